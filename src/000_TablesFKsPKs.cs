@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DataAccessLayer;
-using ErpWeb.Services.LogicLayer;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
@@ -176,40 +174,66 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class DealerPlateNumber_Search
+    public partial class DealerPlateNumber_Search
     {
         // Fields
         #region "Fields - SP parameter/defaults"
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? EntryID_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? EntryID_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedBy_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedBy_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedTo_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedTo_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedAt_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? IssuedAt_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public string Reference_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public string Notes_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? Staff_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public int? Staff_2 { get; set; } = null;
+        #endif
         #endregion
 
         public string SysDataSP { private get; set; } = "sp_ts2js";
 
+        #if REPEAT // built in DealerPlateNumber_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (this.EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.IssuedBy_1.HasValue ? "" : ", @IssuedBy=" + Utils.valNull(this.IssuedBy_1.ToString(), true)) + (!this.IssuedBy_2.HasValue ? "" : ", @IssuedBy_2=" + Utils.valNull(this.IssuedBy_2.ToString(), true)) + (!this.IssuedTo_1.HasValue ? "" : ", @IssuedTo=" + Utils.valNull(this.IssuedTo_1.ToString(), true)) + (!this.IssuedTo_2.HasValue ? "" : ", @IssuedTo_2=" + Utils.valNull(this.IssuedTo_2.ToString(), true)) + (!this.IssuedAt_1.HasValue ? "" : ", @IssuedAt=" + Utils.valNull(this.IssuedAt_1.ToString(), true)) + (!this.IssuedAt_2.HasValue ? "" : ", @IssuedAt_2=" + Utils.valNull(this.IssuedAt_2.ToString(), true)) + (this.Reference_1 == null ? "" : ", @Reference=" + Utils.valNull(this.Reference_1, false)) + (this.Notes_1 == null ? "" : ", @Notes=" + Utils.valNull(this.Notes_1, false)) + (!this.Staff_1.HasValue ? "" : ", @Staff=" + Utils.valNull(this.Staff_1.ToString(), true)) + (!this.Staff_2.HasValue ? "" : ", @Staff_2=" + Utils.valNull(this.Staff_2.ToString(), true));
         }
+        #endif
     }
 }

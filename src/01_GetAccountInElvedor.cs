@@ -101,10 +101,12 @@ namespace ErpWeb.Services.Models
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #if REPEAT // built in WsElvedorGetAccountInElvedor.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(search) + "', @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);

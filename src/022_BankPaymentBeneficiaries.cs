@@ -17,11 +17,14 @@ namespace ErpWeb.Services.Models
 
         #region Public Properties
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         [ForeignKey("BankPaymentFK")]
         [InverseProperty("BankPaymentBeneficiariesBankPaymentFKs")]
         public virtual BankPayment BankPaymentBankPaymentFK
@@ -35,7 +38,9 @@ namespace ErpWeb.Services.Models
                 return DBbankPaymentFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         [ForeignKey("Beneficiary")]
         [InverseProperty("BankPaymentBeneficiariesBeneficiarys")]
         public virtual TaxPayer TaxPayerBeneficiary
@@ -49,26 +54,35 @@ namespace ErpWeb.Services.Models
                 return DBbeneficiary;
             }
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         public static string RowFirst(int id, string search = "")      // First
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         public static string RowLast(int id, string search = "")        // Last     
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         public static string RowNext(int id, string search = "")        // Next         
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BankPaymentBeneficiaries.cs
         public static string RowPrevious(int id, string search = "")    // Previous     
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 
@@ -84,10 +98,12 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in BankPaymentBeneficiaries_Search.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) + OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) + OTWB.B(181128) + Utils.valNull(BankPaymentFK_1.ToString(), true) + OTWB.B(181171) + Utils.valNull(BankPaymentFK_2.ToString(), true) + OTWB.B(181214) + Utils.valNull(Beneficiary_1.ToString(), true) + OTWB.B(181253) + Utils.valNull(Beneficiary_2.ToString(), true) + OTWB.B(26928) + Utils.valNull(Amount_1.ToString(), true) + OTWB.B(26957) + Utils.valNull(Amount_2.ToString(), true) + OTWB.B(17503) + Utils.valNull(Notes_1, false);
         }
+        #endif
 
     }
 

@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPaymentGatewayRedirect",  Schema="dbo")]
-	public class PaymentGatewayRedirect
+	public partial class PaymentGatewayRedirect
 	{
         private PaymentGateway paymentGatewayPaymentGatewayFK;
 
@@ -111,10 +111,12 @@ namespace ErpWeb.Services.Models
                 }
 
         
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return global::A.OTWB.B(8419) +                     (EntryID < 1 ? global::A.OTWB.B(15109) : global::A.OTWB.B(15084) + EntryID.ToString() + global::A.OTWB.B(6461)) +                     (PaymentGatewayFK < 1 ? "" : withParents ? global::A.OTWB.B(285455) + PaymentGatewayPaymentGatewayFK.ToStringUrlParameters(withParents) + global::A.OTWB.B(3607) : global::A.OTWB.B(285412) + PaymentGatewayFK.ToString() + global::A.OTWB.B(6461)) +                     (String.IsNullOrEmpty(TransactionRef) ? global::A.OTWB.B(1022153) : global::A.OTWB.B(1022114) + TransactionRef + global::A.OTWB.B(6461)) +                     (String.IsNullOrEmpty(Clientname) ? global::A.OTWB.B(1015541) : global::A.OTWB.B(1015510) + Clientname + global::A.OTWB.B(6461)) +                     (String.IsNullOrEmpty(RedirectUrl) ? global::A.OTWB.B(1086880) : global::A.OTWB.B(1086847) + RedirectUrl + global::A.OTWB.B(6461)) +                     (String.IsNullOrEmpty(Notes) ? global::A.OTWB.B(15845) : global::A.OTWB.B(15824) + Notes + global::A.OTWB.B(6461)) +                     (!CreatedBy.HasValue ? global::A.OTWB.B(15897) : global::A.OTWB.B(15868) + CreatedBy.ToString() + global::A.OTWB.B(6461)) +                     (!CreatedOn.HasValue ? global::A.OTWB.B(15957) : global::A.OTWB.B(15928) + CreatedOn.ToString() + global::A.OTWB.B(6461)) +                     (!UpdatedBy.HasValue ? global::A.OTWB.B(16017) : global::A.OTWB.B(15988) + UpdatedBy.ToString() + global::A.OTWB.B(6461)) +                     (!UpdatedOn.HasValue ? global::A.OTWB.B(16077) : global::A.OTWB.B(16048) + UpdatedOn.ToString() + global::A.OTWB.B(6461)) + global::A.OTWB.B(16108) +                     IsDeleted.ToString() + global::A.OTWB.B(16137) +                     SysRowVersion.ToString() + global::A.OTWB.B(6461) +                     (String.IsNullOrEmpty(SysRef) ? global::A.OTWB.B(16199) : global::A.OTWB.B(16176) + SysRef + global::A.OTWB.B(6461)) + global::A.OTWB.B(16224);
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -122,6 +124,7 @@ namespace ErpWeb.Services.Models
         }
 
         
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         [ForeignKey("PaymentGatewayFK")][InverseProperty("PaymentGatewayRedirectPaymentGatewayFKs")]
 		public virtual PaymentGateway PaymentGatewayPaymentGatewayFK
         {
@@ -130,38 +133,49 @@ namespace ErpWeb.Services.Models
                 return this.PaymentGatewayFK >= 1 ? paymentGatewayPaymentGatewayFK = paymentGatewayPaymentGatewayFK ?? DTO.PaymentGateway_X(global::A.OTWB.B(285800) + PaymentGatewayFK.ToString())[0] : null;
             }
         }
+        #endif
 
 
 
         public static string SysDataSP { private get; set; } = global::A.OTWB.B(1086915);
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public static string RowFirst(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public static string RowLast(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public static string RowPrevious(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public static string RowNext(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
     
 
-    public class PaymentGatewayRedirect_Search
+    public partial class PaymentGatewayRedirect_Search
     {
 		
 		[Display(Name="EntryID")][RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
@@ -212,9 +226,11 @@ namespace ErpWeb.Services.Models
 			
 		public string Notes_2 { get; set; }
         public string SysDataSP { private get; set; } = global::A.OTWB.B(1086915);
+        #if REPEAT // built in PaymentGatewayRedirect.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!PaymentGatewayFK_1.HasValue ? "" : global::A.OTWB.B(286852) + ErpWeb.Services.MyCode.Utils.valNull(PaymentGatewayFK_1.ToString(), true)) + (!PaymentGatewayFK_2.HasValue ? "" : global::A.OTWB.B(286901) + ErpWeb.Services.MyCode.Utils.valNull(PaymentGatewayFK_2.ToString(), true)) + (TransactionRef_1 == null ? "" : global::A.OTWB.B(1023115) + ErpWeb.Services.MyCode.Utils.valNull(TransactionRef_1)) + (Clientname_1 == null ? "" : global::A.OTWB.B(1015824) + ErpWeb.Services.MyCode.Utils.valNull(Clientname_1)) + (RedirectUrl_1 == null ? "" : global::A.OTWB.B(1086972) + ErpWeb.Services.MyCode.Utils.valNull(RedirectUrl_1)) + (Notes_1 == null ? "" : global::A.OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1));
         }
+        #endif
     }
 }

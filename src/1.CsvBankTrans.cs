@@ -13,9 +13,11 @@ namespace ErpWeb.Services.Models
     {
         #region " _Properties "
 
+        #if REPEAT // built in CsvBankTrans.cs
         public CsvBankTrans()
         {
         }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;

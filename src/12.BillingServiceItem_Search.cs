@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BillingServiceItem_Search
+	public partial class BillingServiceItem_Search
 	{
 		#region Generated Constructor
 
@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 		#region Generated Service Properties
 
 
+		#if REPEAT // built in BillingServiceItem_Search.cs
 		public string SysDataSP {
 			get {
 				return _SysDataSP;
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#endif
 		private string _SysDataSP = "dbo.SysData";
 		#endregion
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DTO;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models

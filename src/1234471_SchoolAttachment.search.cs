@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DTO;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
@@ -16,6 +15,7 @@ namespace ErpWeb.Services.Models
         /// Create a string of SQL EXEC and parameters ready to execute by SqlCommand
         /// </summary>
         /// <returns></returns>
+		#if REPEAT // built in SchoolAttachment.2.cs
 		public string Search()
 		{
 			return "SELECT * FROM " + SysDataSP
@@ -33,5 +33,6 @@ namespace ErpWeb.Services.Models
 				+ ((!AttachmentType_1.HasValue) ? "" : ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true))
 				+ ((!AttachmentType_2.HasValue) ? "" : ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true));
 		}
+		#endif
     }
 }

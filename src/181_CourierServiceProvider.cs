@@ -81,8 +81,9 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// For Search
 	/// </summary>
-	public class CourierServiceProvider_Search
+	public partial class CourierServiceProvider_Search
 	{
+		#if REPEAT // built in CourierServiceProvider_Search.cs
 		public int? EntryID_1{get;set;}
 		public int? EntryID_2{get;set;}
 		public int? CustomerFK_1{get;set;}
@@ -92,6 +93,7 @@ namespace ErpWeb.Services.Models
 		public string Url_1{get;set;}
 		public int? CourierCustomerFK_1{get;set;}
 		public int? CourierCustomerFK_2{get;set;}
+		#endif
 
 		public string SysDataSP { private get; set; } = A.OTWB.B(220057);
 		public string Search()	=> A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525))+(  EntryID_1==null?"":A.OTWB.B(16669)+Utils.valNull(EntryID_1.ToString(),true))

@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(2000)]
         public string Notes_1 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         [Display(Name="EntryID")]
         public int? EntryID_2 { get; set; }
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(400)]
         public string DiagnosisName_2 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         [Display(Name="ParentFK")]
         public int? ParentFK_2 { get; set; }

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     
     public partial class VehicleParking_Search
     {
+        #if REPEAT // built in VehicleParking_Search.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> VehicleFK_1 { get; set; }
         public Nullable<int> ParkingLocationFK_1 { get; set; }
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
         public Nullable<int> ExpectedDurationFK_2 { get; set; }
         public Nullable<int> BillDetailsFK_2 { get; set; }
         public Nullable<int> PrepaidParkingVehicleFK_2 { get; set; }
+        #endif
         
         public string Search()
         {

@@ -10,7 +10,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace ErpWeb.Services.Models
 {
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Checks run in order: account access, the RCM switch, the released-order and budget

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsJalraviaApi_Search
+    public partial class WsJalraviaApi_Search
     {
         public WsJalraviaApi_Search()
         {
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public string HttpResponseEndPoint_1 { get; set; }
 
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", 
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
@@ -96,7 +96,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string HttpResponseEndPoint_2 { get; set; }
 
+        #if REPEAT // built in Models.6.cs
         public string SysDataSP { private get; set; }
+        #endif
         public string Search()
         {
             string search =
@@ -125,12 +127,14 @@ namespace ErpWeb.Services.Models
 namespace ErpWeb.Services.Models
 {
     [Table("tbHotelManager", Schema = "dbo")]
-    public class HotelManager
+    public partial class HotelManager
     {
+        #if REPEAT // built in Models.6.cs
         public static string SysDataSP { private get; set; } = "pWH_SPay";
         public HotelManager()
         {
         }
+        #endif
         
         [Display(Name = "Id")]
         [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
@@ -179,15 +183,19 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in Models.6.cs
         public string _ModelName
         {
             get { return "HotelManager"; }
         }
+        #endif
 
+        #if REPEAT // built in Models.6.cs
         public string _TableName
         {
             get { return "tbHotelManager"; }
         }
+        #endif
         
         public string _SelectSQL
         {
@@ -229,6 +237,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in Models.6.cs
         [ForeignKey("HotelFK")]
         [InverseProperty("HotelManagerHotelFKs")]
         public virtual Hotel HotelHotelFK
@@ -241,9 +250,11 @@ namespace ErpWeb.Services.Models
                 return _HotelHotelFK;
             }
         }
+        #endif
         private Hotel _HotelHotelFK;
         
 
+        #if REPEAT // built in Models.6.cs
         [InverseProperty("HotelManagerNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK
@@ -256,6 +267,7 @@ namespace ErpWeb.Services.Models
                 return _NoncorporateNoncorporateFK;
             }
         }
+        #endif
         private Noncorporate _NoncorporateNoncorporateFK;
         
         #region Static CRUD

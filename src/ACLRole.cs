@@ -21,10 +21,12 @@ namespace ErpWeb.Services.Models
         {
             get { return "tbACLRole"; }
         }
+        #if REPEAT // built in ACLRole_Partial.cs
         public string _SelectSQL
         {
             get { return "SELECT * FROM vw_tbACLRole WHERE vw_tbACLRole.EntryID = "; }
         }
+        #endif
         static string SysDataSP = "SP_tbACLRole"; [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int _EntryID; [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _RoleName; [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -37,12 +39,17 @@ namespace ErpWeb.Services.Models
         bool _IsDeleted; [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         long _SysRowVersion;
 
+        #if REPEAT // built in ACLRole_Partial.cs
         public override string ToString()
         { return this.ToStringUrlParameters().Replace("&", "&amp;").Replace("?", "").Replace("=", ""); }
+        #endif
 
+        #if REPEAT // built in ACLRole_Partial.cs
         public string ToStringJson(bool withParents = true)
         { return this.ToStringUrlParameters(withParents).Replace("&", "&amp;").Replace("?", "").Replace("=", ":").Replace("&amp;", ",").Replace("\\", "\\/"); }
+        #endif
 
+        #if REPEAT // built in ACLRole_Partial.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "&") +
@@ -56,6 +63,7 @@ namespace ErpWeb.Services.Models
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&";
         }
+        #endif
 
         public string ToStringUrl()
         {

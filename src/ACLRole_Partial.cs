@@ -8,8 +8,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
+    #if REPEAT // built in ACLRole.cs
     [Table("tbACLRole", Schema = "dbo")]
-    public class ACLRole
+    #endif
+    public partial class ACLRole
     {
         [Key]
         [Display(Name = "Id")]
@@ -56,15 +58,19 @@ namespace ErpWeb.Services.Models
         [HiddenInput]
         public long SysRowVersion { get; set; }
 
+        #if REPEAT // built in ACLRole.cs
         public string _ModelName
         {
             get { return "ACLRole"; }
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public string _TableName
         {
             get { return "tbACLRole"; }
         }
+        #endif
 
         public string _SelectSQL
         {
@@ -99,76 +105,98 @@ namespace ErpWeb.Services.Models
                     "";
         }
 
+        #if REPEAT // built in ACLRole.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MenuAssign>> MenuAssignACLRoleFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.MenuAssign(@" WHERE tbMenuAssign.RoleFK = " + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ObjectRole>> ObjectRoleACLRoleFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.ObjectRole(@" WHERE tbObjectRole.RoleFK = " + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserRole>> UserRoleACLRoleFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.UserRole(@" WHERE tbUserRole.RoleFK = " + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string SysDataSP { private get; set; } = "SysDataACLRoleSP";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC [" + SysDataSP + @"] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                 Utils.valNull(search) + @", @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @xoper = 'first', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @xoper = 'last', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @xoper = 'prev', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @xoper = 'next', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in ACLRole.cs
         public static string ALLWithIsDeleted(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC [SysDataACLRoleIsDeletedSP] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
                 Utils.valNull(search) + @", @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
     }
 
 
 
-    public class ACLRole_Search
+    public partial class ACLRole_Search
     {
+        #if REPEAT // built in ACLRole_Search.cs
         public string SysDataSP { private get; set; } = "SysDataACLRoleSP";
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> EntryID_1 { get; set; }

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using System.Web.Mvc;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {

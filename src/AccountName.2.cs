@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAccountName", Schema = "dbo")]
-    public class AccountName
+    public partial class AccountName
     {
         private Revenue _revenueRevenueFK;
         private GLChart _glChartAccountFK;

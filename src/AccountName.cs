@@ -5,16 +5,18 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BLL;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AccountName.2.cs
     [Table("tbAccountName", Schema = "dbo")]
+    #endif
     public partial class AccountName
     {
         private Revenue _RevenueRevenueFK;
 
+        #if REPEAT // built in AccountName.2.cs
         public virtual async Task<ICollection<BillItem>> BillItemAccountNameFKs(string sqlFilter = "") => await DTO.BillItems(A.OTWB.B(236237) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237156) + sqlFilter : ""));
         public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeAccountNameFKs(string sqlFilter = "") => await DTO.CourtFilingTypes(A.OTWB.B(237172) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237180) + sqlFilter : ""));
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesAccountNameFKs(string sqlFilter = "") => await DTO.InspectionTypeFees(A.OTWB.B(237188) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237196) + sqlFilter : ""));
@@ -22,17 +24,23 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateAccountNameFKs(string sqlFilter = "") => await DTO.LicensedActivityRates(A.OTWB.B(237236) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237251) + sqlFilter : ""));
         public virtual async Task<ICollection<NuisanceType>> NuisanceTypeAccountNameFKs(string sqlFilter = "") => await DTO.NuisanceTypes(A.OTWB.B(237267) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237282) + sqlFilter : ""));
         public virtual async Task<ICollection<TaxableItem>> TaxableItemAccountNameFKs(string sqlFilter = "") => await DTO.TaxableItems(A.OTWB.B(237298) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237313) + sqlFilter : ""));
+        #endif
 
+        #if REPEAT // built in AccountName.2.cs
         [ForeignKey("RevenueFK")]
         [InverseProperty("AccountNameRevenueFKs")]
         public virtual Revenue RevenueRevenueFK { get => _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue(A.OTWB.B(236203) + RevenueFK.ToString()).Result[0]); }
+        #endif
 
         private GLChart _GLChartAccountFK;
+        #if REPEAT // built in AccountName.2.cs
         [ForeignKey("AccountFK")]
         [InverseProperty("AccountNameAccountFKs")]
         public virtual GLChart GLChartAccountFK { get => _GLChartAccountFK ?? (_GLChartAccountFK = DTO.GLChart(A.OTWB.B(236296) + AccountFK.ToString()).Result[0]); }
+        #endif
 
         private static string _SysDataSP = A.OTWB.B(236389);
+        #if REPEAT // built in AccountName.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -49,6 +57,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = ""){
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         } 
+        #endif
     }
 
     // Search

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BLL;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class AccountTax_Search
+    public partial class AccountTax_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int? _EntryID_1 = null;
@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 				_IsCreditTax_2 = value;
 			}
 		}
+    #if REPEAT // built in AccountTax_Search.cs
     public string SysDataSP {
       private get {
         return _SysDataSP;
@@ -141,6 +142,7 @@ namespace ErpWeb.Services.Models
         _SysDataSP = value;
       }
     }
+    #endif
     private static string QuoteProcedureName(string name)
     {
       string[] parts = (name ?? "").Split('.');

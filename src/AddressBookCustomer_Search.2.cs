@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-public class AddressBookCustomer_Search 
+public partial class AddressBookCustomer_Search 
 {
         
         [Display(Name = "EntryID")]

@@ -3,13 +3,13 @@ using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Dto;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressBookCustomer_Search
+    public partial class AddressBookCustomer_Search
     {
+        #if REPEAT // built in AddressBookCustomer_Search.2.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> CustomerFK_1 { get; set; }
@@ -40,7 +40,9 @@ namespace ErpWeb.Services.Models
         public Nullable<bool> IsShipping_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AddressBookCustomer_Search.2.cs
         private string _SysDataSP = "sp_AddressBookCustomer_List";
         public string SysDataSP {
             private get { return _SysDataSP; }
@@ -77,5 +79,6 @@ namespace ErpWeb.Services.Models
             (Notes_1 == null ? "" : ",\"Notes_1\": " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))
             );
         }
+        #endif
     }
 }

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Dto;
 using System.Globalization;
 using ErpWeb.Services.Models;
 

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressBookEmployee_Search
+    public partial class AddressBookEmployee_Search
     {
         #region Properties
         string sysDataSP = "uspAddressBookEmployees_Search";
@@ -121,9 +121,11 @@ namespace ErpWeb.Services.Models
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #if REPEAT // built in AddressBookEmployee_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "true") + "," + Utils.GetSessionValue(Sessions.SessionID, "true") + "" + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(),true) : "") + "" + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(),true) : "") + "" + (EmployeeFK_1.HasValue ? "," + Utils.valNull(EmployeeFK_1.ToString(),true) : "") + "" + (EmployeeFK_2.HasValue ? "," + Utils.valNull(EmployeeFK_2.ToString(),true) : "") + "" + (AddressCountryFK_1.HasValue ? "," + Utils.valNull(AddressCountryFK_1.ToString(),true) : "") + "" + (AddressCountryFK_2.HasValue ? "," + Utils.valNull(AddressCountryFK_2.ToString(),true) : "") + "" + (AddressStateFK_1.HasValue ? "," + Utils.valNull(AddressStateFK_1.ToString(),true) : "") + "" + (AddressStateFK_2.HasValue ? "," + Utils.valNull(AddressStateFK_2.ToString(),true) : "") + "" + (AddressTownFK_1.HasValue ? "," + Utils.valNull(AddressTownFK_1.ToString(),true) : "") + "" + (AddressTownFK_2.HasValue ? "," + Utils.valNull(AddressTownFK_2.ToString(),true) : "") + "" + (AddressStreetFK_1.HasValue ? "," + Utils.valNull(AddressStreetFK_1.ToString(),true) : "") + "" + (AddressStreetFK_2.HasValue ? "," + Utils.valNull(AddressStreetFK_2.ToString(),true) : "") + "" + (AddressBuildingFK_1.HasValue ? "," + Utils.valNull(AddressBuildingFK_1.ToString(),true) : "") + "" + (AddressBuildingFK_2.HasValue ? "," + Utils.valNull(AddressBuildingFK_2.ToString(),true) : "") + "" + (AddressLine1_1 != null ? ",N" + Utils.valNull(AddressLine1_1,false) : "") + "" + (AddressLine2_1 != null ? ",N" + Utils.valNull(AddressLine2_1,false) : "") + "" + (AddressTypesFK_1.HasValue ? "," + Utils.valNull(AddressTypesFK_1.ToString(),true) : "") + "" + (AddressTypesFK_2.HasValue ? "," + Utils.valNull(AddressTypesFK_2.ToString(),true) : "") + "" + (IsActive_1.HasValue ? "," + Utils.valNull(IsActive_1.ToString(),true) : "") + "" + (IsPrimary_1.HasValue ? "," + Utils.valNull(IsPrimary_1.ToString(),true) : "") + "" + (IsBilling_1.HasValue ? "," + Utils.valNull(IsBilling_1.ToString(),true) : "") + "" + (IsShipping_1.HasValue ? "," + Utils.valNull(IsShipping_1.ToString(),true) : "") + "" + (Notes_1 != null ? ",N" + Utils.valNull(Notes_1,false) : "");
         }
+        #endif
     }
 }

@@ -1,15 +1,12 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Controllers;
-using ErpWeb.Services.MyCode.Validation;
-using ErpWeb.Services.Models.Common;
-using ErpWeb.Services.Models.Core;
-using ErpWeb.Services.Models.Security;
+using static ErpWeb.Services.Models.Common;
 namespace ErpWeb.Services.Models {
-	public class AddressBookUser_Search {
+	public partial class AddressBookUser_Search {
 		public AddressBookUser_Search() {}
 
+		#if REPEAT // built in AddressBookUser_Search.cs
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1 {get;set;}
@@ -100,6 +97,7 @@ namespace ErpWeb.Services.Models {
 		[Display(Name = "Notes")]
 		[MaxLength(50)]
 		public string Notes_2 {get;set;}
+		#endif
 		private string _sysDataSP = "[rms].[S_AddressBookUser]";
 		public string SysDataSP {
 			private get {
@@ -109,8 +107,10 @@ namespace ErpWeb.Services.Models {
 				_sysDataSP = value;
 			}
 		}
+		#if REPEAT // built in AddressBookUser_Search.cs
 		public string Search() {
 			return $"EXEC {SysDataSP} NULL, {nameof(Sessions.UserEntryID)} = {Utils.GetSessionValue(Sessions.UserEntryID)}, {nameof(Sessions.SessionID)} = {Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1.HasValue? " ,EntryID=" + Utils.valNull(EntryID_1.ToString(), isInt: true): "")}{(EntryID_2.HasValue? " ,EntryID2=" + Utils.valNull(EntryID_2.ToString(), isInt: true): "")}{(UserDataFK_1.HasValue? " ,UserDataFK=" + Utils.valNull(UserDataFK_1.ToString(), isInt: true): "")}{(UserDataFK_2.HasValue? " ,UserDataFK2=" + Utils.valNull(UserDataFK_2.ToString(), isInt: true): "")}{(AddressCountryFK_1.HasValue? " ,AddressCountryFK=" + Utils.valNull(AddressCountryFK_1.ToString(), isInt: true): "")}{(AddressCountryFK_2.HasValue? " ,AddressCountryFK2=" + Utils.valNull(AddressCountryFK_2.ToString(), isInt: true): "")}{(AddressStateFK_1.HasValue? " ,AddressStateFK=" + Utils.valNull(AddressStateFK_1.ToString(), isInt: true): "")}{(AddressStateFK_2.HasValue? " ,AddressStateFK2=" + Utils.valNull(AddressStateFK_2.ToString(), isInt: true): "")}{(AddressTownFK_1.HasValue? " ,AddressTownFK=" + Utils.valNull(AddressTownFK_1.ToString(), isInt: true): "")}{(AddressTownFK_2.HasValue? " ,AddressTownFK2=" + Utils.valNull(AddressTownFK_2.ToString(), isInt: true): "")}{(AddressStreetFK_1.HasValue? " ,AddressStreetFK=" + Utils.valNull(AddressStreetFK_1.ToString(), isInt: true): "")}{(AddressStreetFK_2.HasValue? " ,AddressStreetFK2=" + Utils.valNull(AddressStreetFK_2.ToString(), isInt: true): "")}{(AddressBuildingFK_1.HasValue? " ,AddressBuildingFK=" + Utils.valNull(AddressBuildingFK_1.ToString(), isInt: true): "")}{(AddressBuildingFK_2.HasValue? " ,AddressBuildingFK2=" + Utils.valNull(AddressBuildingFK_2.ToString(), isInt: true): "")}{(AddressLine1_1!= null? " ,AddressLine1=" + Utils.valNull(AddressLine1_1, isInt: false): "")}{(AddressLine2_1!=null? " ,AddressLine2=" + Utils.valNull(AddressLine2_1, isInt: false): "")}{(AddressTypesFK_1.HasValue? " ,AddressTypesFK=" + Utils.valNull(AddressTypesFK_1.ToString(), isInt: true): "")}{(AddressTypesFK_2.HasValue? " ,AddressTypesFK2=" + Utils.valNull(AddressTypesFK_2.ToString(), isInt: true): "")}{(IsActive_1.HasValue? " ,IsActive=" + Utils.valNull(IsActive_1.ToString(), isInt: true): "")}{(IsPrimary_1.HasValue? " ,IsPrimary=" + Utils.valNull(IsPrimary_1.ToString(), isInt: true): "")}{(IsBilling_1.HasValue? " ,IsBilling=" + Utils.valNull(IsBilling_1.ToString(), isInt: true): "")}{(IsShipping_1.HasValue? " ,IsShipping=" + Utils.valNull(IsShipping_1.ToString(), isInt: true): "")}{(Notes_1!=null? " ,Notes=" + Utils.valNull(Notes_1, isInt: false): "")}";
 		}
+		#endif
 	}
 }

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
 	/// <summary>Class AddressBookUser_Search.</summary>
-	public class AddressBookUser_Search
+	public partial class AddressBookUser_Search
 	{
 		/// <summary>Gets or sets the EntryID_1.</summary>
 		/// <value>The EntryID_1.</value>
@@ -252,11 +252,13 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = $"Sys{DataUtils.EntityName}";
         /// <summary>Gets or sets the sys data sp.</summary>
         /// <value>The sys data sp.</value>
+        #if REPEAT // built in AddressBookUser_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         /// <summary>Searches this instance.</summary>
         /// <returns>System.String.</returns>
         public string Search() =>

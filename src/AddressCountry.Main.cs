@@ -16,7 +16,9 @@ namespace ErpWeb.Services.Models
     /// STANDARD - Defines all countries addresses
     /// MEANING - ADDRESS
     /// </summary>
+    #if REPEAT // built in AddressCountry.cs
     [Table("tbAddressCountry",Schema="dbo")]
+    #endif
     public partial class AddressCountry
     {
        #region constructor, destructor, others        
@@ -137,26 +139,40 @@ public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
 
         #region reflection
 
+        #if REPEAT // built in AddressCountry.cs
         public string _ModelName => "AddressCountry";
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public string _TableName => "tbAddressCountry";
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public string _SelectSQL => "select * from dbo.fnAddressCountry(@sysUserEntryID,@sysSessionID,null)";
+        #endif
 
         #endregion
 
         #region methods
+#if REPEAT // built in AddressCountry.cs
 public override string ToString()
 {return ToStringUrlParameters().Replace(CNST.O,CNST.P).Replace(CNST.Q,CNST.R).Replace(CNST.G, "");}
+#endif
         
+#if REPEAT // built in AddressCountry.cs
 public string ToStringJson(bool withParents = true)
 {return ToStringUrlParameters(withParents).Replace(CNST.O,CNST.P).Replace(CNST.Q,CNST.R).Replace(CNST.S,CNST.T).Replace(CNST.U,CNST.V).Replace(CNST.W,CNST.X);}
+#endif
 
+#if REPEAT // built in AddressCountry.cs
 public string ToStringUrlParameters(bool withParents = false)
 {return CNST.A +(EntryID >= 1? CNST.H + EntryID.ToString() + CNST.G : CNST.I) +(string.IsNullOrEmpty(CountryName)? CNST.J : CNST.E + CountryName + CNST.G) +(string.IsNullOrEmpty(OfficialLanguage)? CNST.K : CNST.F + OfficialLanguage + CNST.G) +(!CurrencyFK.HasValue ? "" :(withParents ? CNST.L + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + CNST.Z : CNST.M + CurrencyFK.ToString() + CNST.G)) +(!TimezoneFromGMT.HasValue ? CNST.N : CNST.aa + TimezoneFromGMT.ToString() + CNST.G) +(!PhoneCountryCode.HasValue ? CNST.ab : CNST.ac + PhoneCountryCode.ToString() + CNST.G) +(!CreatedBy.HasValue ? CNST.ad : CNST.ae + CreatedBy.ToString() + CNST.G) +(!CreatedOn.HasValue ? CNST.af : CNST.ag + CreatedOn.ToString() + CNST.G) +(!UpdatedBy.HasValue ? CNST.ah : CNST.ai + UpdatedBy.ToString() + CNST.G) +(!UpdatedOn.HasValue ? CNST.aj : CNST.ak + UpdatedOn.ToString() + CNST.G) +CNST.al + IsDeleted.ToString() +CNST.am + SysRowVersion.ToString() +CNST.G +(string.IsNullOrEmpty(SysRef)? CNST.an : CNST.ao + SysRef + CNST.G) +CNST.ap;}
+#endif
 
+#if REPEAT // built in AddressCountry.cs
 public string ToStringUrl()
 {return ToStringUrlParameters().Replace(CNST.A,"").Replace(CNST.ap,"").Replace(CNST.G,"");}
+#endif
 
 //Getting Data from related models - this link  AddressBookCustomer.AddressCountryFK with AddressCountry.EntryID
 public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressCountryFKs(string sqlFilter = "")
@@ -329,20 +345,30 @@ public virtual async Task<ICollection<VesselFlag>> VesselFlagFlagFKs(string sqlF
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
         //sp to get all the data
+        #if REPEAT // built in AddressCountry.cs
         public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
         {return CNST.V9 + SysDataSP +CNST.W9 + Utils.GetSessionValue(Sessions.UserEntryID) +CNST.X9 + Utils.GetSessionValue(Sessions.SessionID) +CNST.Y9 + Utils.valNull(search) +CNST.Z9 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +CNST.ca + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public static string RowFirst(int id, string search = "")
         {return CNST.V9 + SysDataSP +CNST.W9 + Utils.GetSessionValue(Sessions.UserEntryID) +CNST.X9 + Utils.GetSessionValue(Sessions.SessionID) +CNST.Y9 + Utils.valNull(search) +CNST.da + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public static string RowLast(int id, string search = "")
         {return CNST.V9 + SysDataSP +CNST.W9 + Utils.GetSessionValue(Sessions.UserEntryID) +CNST.X9 + Utils.GetSessionValue(Sessions.SessionID) +CNST.Y9 + Utils.valNull(search) +CNST.ea + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public static string RowPrevious(int id, string search = "")
         {return CNST.V9 + SysDataSP +CNST.W9 + Utils.GetSessionValue(Sessions.UserEntryID) +CNST.X9 + Utils.GetSessionValue(Sessions.SessionID) +CNST.Y9 + Utils.valNull(search) +CNST.fa + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in AddressCountry.cs
         public static string RowNext(int id, string search = "")
         {return CNST.V9 + SysDataSP +CNST.W9 + Utils.GetSessionValue(Sessions.UserEntryID) +CNST.X9 + Utils.GetSessionValue(Sessions.SessionID) +CNST.Y9 + Utils.valNull(search) +CNST.ga + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
 
         #endregion

@@ -10,10 +10,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAddressCountry", Schema = "dbo")]
-    public class AddressCountry
+    public partial class AddressCountry
     {
         #region DataElement Properties
 
+        #if REPEAT // built in AddressCountry.Main.cs
         [Key]
 		public System.Int32 EntryID {get; set;}
 		public System.String CountryName {get; set;}
@@ -28,6 +29,7 @@ namespace ErpWeb.Services.Models
 		public Boolean IsDeleted {get; set;}
 		public System.Int64 SysRowVersion {get; set;}
 		public System.String SysRef {get; set;}
+        #endif
         
         #endregion
 
@@ -108,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         #region Member table Collection-properties
 
+        #if REPEAT // built in AddressCountry.Main.cs
         public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressCountryFKs(string sqlFilter = "")
         {
             return await DTO.AddressBookCustomer_X(sqlFilter + "&Custom_54=" + EntryID.ToString());
@@ -180,6 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.VesselFlag_X(sqlFilter + "&Custom_1283=" + EntryID.ToString());
         }
+        #endif
         #endregion
         
         #region Foreign Key Single table lookup-properties
@@ -187,6 +191,7 @@ namespace ErpWeb.Services.Models
         private Currency _CurrencyCurrencyFK;
         
 
+        #if REPEAT // built in AddressCountry.Main.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("AddressCountryCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -197,11 +202,14 @@ namespace ErpWeb.Services.Models
                 return (!this.CurrencyFK.HasValue) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("&Custom_12=" + CurrencyFK.ToString())[0]);
             }
         }
+        #endif
         #endregion
         
         #region Base CRUD Table functions.
 
+        #if REPEAT // built in AddressCountry.Main.cs
         private static string SysDataSP = "AddressCountry";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -247,7 +255,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
     }
-    public class AddressCountry_Search
+    public partial class AddressCountry_Search
     {
         #region Vars and Props
 
@@ -260,23 +268,35 @@ namespace ErpWeb.Services.Models
         }
 
         //Elements;
+        #if REPEAT // built in AddressCountry_Search.cs
         public System.Int32? EntryID_1 {get; set;}
         public System.Int32? EntryID_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public string CountryName_1 {get; set;}
         public string CountryName_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public string OfficialLanguage_1 {get; set;}
         public string OfficialLanguage_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public System.Int32? CurrencyFK_1 {get; set;}
         public System.Int32? CurrencyFK_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public System.Byte? TimezoneFromGMT_1 {get; set;}
         public System.Byte? TimezoneFromGMT_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public System.Int16? PhoneCountryCode_1 {get; set;}
         public System.Int16? PhoneCountryCode_2 {get; set;}
+        #endif
 
         #endregion
 
@@ -289,6 +309,7 @@ namespace ErpWeb.Services.Models
 
         #region Search funcion
 
+        #if REPEAT // built in AddressCountry_Search.cs
         public string Search()
         {
             return @"exec " + SysDataSP + @"_Select " + 
@@ -305,6 +326,7 @@ namespace ErpWeb.Services.Models
                 (PhoneCountryCode_1 == null ? "" : ", @PhoneCountryCode_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_1.ToString(), true)) +
                 (PhoneCountryCode_2 == null ? "" : ", @PhoneCountryCode_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_2.ToString(), true));
         }
+        #endif
         #endregion
     }
 }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 
 {
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class AddressCountry_Search
+	public partial class AddressCountry_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name="EntryID")]
@@ -60,11 +60,13 @@ namespace ErpWeb.Services.Models
 		public short? PhoneCountryCode_2 { get; set; }
 
 		private string _spDataName = "Sys.pAddressCountry_Search";
+		#if REPEAT // built in AddressCountry.cs
 		public string SysDataSP
 		{
 			private get { return _spDataName; }
 			set { _spDataName = value; }
 		}
+		#endif
 
 		public string Search()
 		{

@@ -29,12 +29,12 @@ namespace ErpWeb.Services.Models
         public Nullable<int> UserdataFK_1 { get; set; }
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         public Nullable<int> EntryID_2 { get; set; }
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "ParentFK")]
         public Nullable<int> ParentFK_2 { get; set; }
 
@@ -43,12 +43,12 @@ namespace ErpWeb.Services.Models
         public string AddressGroupName_2 { get; set; }
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "DepartmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DepartmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "DepartmentFK")]
         public Nullable<int> DepartmentFK_2 { get; set; }
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "UserdataFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "UserdataFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "UserdataFK")]
         public Nullable<int> UserdataFK_2 { get; set; }
 

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DatabaseRequest;
 
 namespace ErpWeb.Services.Models
 {
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Bound form model for the maintenance search. Each filter has a start (_1) and end (_2)
     /// property, and Search turns the filled-in values into script for the client data source.
     /// </summary>
-    public class AddressLocationAmenityMtce_Search
+    public partial class AddressLocationAmenityMtce_Search
     {
         /// <summary>
         /// A public parameterless constructor is needed for the MVC model binder to create this
@@ -115,7 +114,9 @@ namespace ErpWeb.Services.Models
         /// The getter is private, so the name can be set from outside but only this class reads it,
         /// in Search.
         /// </summary>
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         /// <summary>
         /// The fragments are written in a fixed order: the procedure name first, then the session
         /// user and session id, then only the filters that have a value. A null filter adds an

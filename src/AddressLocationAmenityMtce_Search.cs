@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressLocationAmenityMtce_Search
+    public partial class AddressLocationAmenityMtce_Search
     {
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationAmenityFK_1 { get; set; }
         public DateTime? MaintenanceDate_1 { get; set; }
@@ -23,16 +24,20 @@ namespace ErpWeb.Services.Models
         public int? MaintenanceChargeIcePaymentFK_2 { get; set; }
         public DateTime? PeriodStart_2 { get; set; }
         public DateTime? PeriodEnd_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "dbo.AddressLocationAmenityMtce_json";
 
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
         public AddressLocationAmenityMtce_Search() { }
+        #endif
 
         public string SysDataSP
         {
             private get { return _SysDataSP; } set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
         public string Search()
         {
             string sql = @"exec " + SysDataSP + @" 
@@ -59,5 +64,6 @@ namespace ErpWeb.Services.Models
 
             return sql;
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class AddressLocationAmenity_Search
+	public partial class AddressLocationAmenity_Search
 	{
 
 		#region MAIN SEARCH PROPERTIES
@@ -125,11 +125,13 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in AddressLocationAmenity_Search.cs
 		public string Search()
 		{
 			string ParamValues = "";
 			ParamValues = "exec " + SysDataSP +" @sysUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1 == null) ? "": ", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "": ", @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((AddressLocationFK_1 == null) ? "": ", @AddressLocationFK=" + MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true)) + ((AddressLocationFK_2 == null) ? "": ", @AddressLocationFK2=" + MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true)) + ((AmenityFK_1 == null) ? "": ", @AmenityFK=" + MyCode.Utils.valNull(AmenityFK_1.ToString(), true)) + ((AmenityFK_2 == null) ? "": ", @AmenityFK2=" + MyCode.Utils.valNull(AmenityFK_2.ToString(), true)) + ((Capacity_1 == null) ? "": ", @Capacity=" + MyCode.Utils.valNull(Capacity_1.ToString(), true)) + ((Capacity_2 == null) ? "": ", @Capacity2=" + MyCode.Utils.valNull(Capacity_2.ToString(), true)) + ((OwnedBy_1 == null) ? "": ", @OwnedBy=" + MyCode.Utils.valNull(OwnedBy_1.ToString(), true)) + ((OwnedBy_2 == null) ? "": ", @OwnedBy2=" + MyCode.Utils.valNull(OwnedBy_2.ToString(), true)) + ((DateInstalled_1 == null) ? "": ", @DateInstalled=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateInstalled_1))) + ((DateInstalled_2 == null) ? "": ", @DateInstalled2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateInstalled_2))) + ((DateRemoved_1 == null) ? "": ", @DateRemoved=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1))) + ((DateRemoved_2 == null) ? "": ", @DateRemoved2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2))) + ((BillDetailsFK_1 == null) ? "": ", @BillDetailsFK=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) + ((BillDetailsFK_2 == null) ? "": ", @BillDetailsFK2=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true)) + ((Notes_1 == null) ? "": ", @Notes=" + MyCode.Utils.valNull(Notes_1, false)) + ((SerialNo_1 == null) ? "": ", @SerialNo=" + MyCode.Utils.valNull(SerialNo_1, false));
             return ParamValues;
 		}
+		#endif
 	}
 }

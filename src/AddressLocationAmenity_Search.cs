@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressLocationAmenity_Search
+    public partial class AddressLocationAmenity_Search
     {
+        #if REPEAT // built in AddressLocationAmenity_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
         public int? AmenityFK_1 { get; set; }
@@ -25,15 +26,18 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         public string Notes_2 { get; set; }
         public string SerialNo_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "dbo.AddressLocationAmenity_Search_json";
 
         public AddressLocationAmenity_Search() { }
 
+        #if REPEAT // built in AddressLocationAmenity_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; } set { _SysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

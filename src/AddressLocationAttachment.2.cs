@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
   using ErpWeb.Services.MyCode;
   
   [System.ComponentModel.DataAnnotations.Schema.TableAttribute("tbAddressLocationAttachment", Schema = "dbo")]
-  public class AddressLocationAttachment
+  public partial class AddressLocationAttachment
   {
     public AddressLocationAttachment() {}
 

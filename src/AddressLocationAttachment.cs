@@ -8,9 +8,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AddressLocationAttachment.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table(name: "tbAddressLocationAttachment", Schema = "dbo")]
+    #endif
     public partial class AddressLocationAttachment
     {
+	   #if REPEAT // built in AddressLocationAttachment.2.cs
 	   public string _ModelName
 	   {
 		  get { return "AddressLocationAttachment"; }
@@ -23,7 +26,9 @@ namespace ErpWeb.Services.Models
 	   {
 		  get { return "SELECT * FROM dbo.tbAddressLocationAttachment"; }
 	   }
+	   #endif
 
+	   #if REPEAT // built in AddressLocationAttachment.2.cs
 	   public override string ToString()
 	   {
 		  return ToStringUrlParameters().Replace("true", "1").Replace("false", "0").Replace("?", "");
@@ -55,7 +60,9 @@ namespace ErpWeb.Services.Models
 	   {
 		  return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("", "");
 	   }
+	   #endif
 
+	   #if REPEAT // built in AddressLocationAttachment.2.cs
 	   [InverseProperty("AddressLocationAttachmentAddressLocationFKs")]
 	   [ForeignKey("AddressLocationFK")]
 	   public virtual AddressLocation AddressLocationAddressLocationFK
@@ -68,7 +75,9 @@ namespace ErpWeb.Services.Models
 	   {
 		  get { return !AttachmentType.HasValue ? null : (addressLocationAttachmentTypeAttachmentType ?? (addressLocationAttachmentTypeAttachmentType = DTO.AddressLocationAttachmentType_X( "EntryID=" + AttachmentType)[0])); }
 	   }
+	   #endif
 
+	   #if REPEAT // built in AddressLocationAttachment.2.cs
 	   public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	   {
 		  return "exec " + SysDataSP + " @UserEntryID = "+MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "")+", @SessionID = "+ MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "") +", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -89,6 +98,7 @@ namespace ErpWeb.Services.Models
 	   {
 		  return "exec " + SysDataSP + " @UserEntryID = "+MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "")+", @SessionID = "+ MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "") +", @Search = " + MyCode.Utils.valNull(search) + ", @RecordID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	   }
+	   #endif
 
 	   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	   private int _EntryID;

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// Lookup record for an attachment type on an address location; IsRequired is filled from the
 	/// reader and defaults to false there.
 	/// </summary>
-	public class AddressLocationAttachmentType {
+	public partial class AddressLocationAttachmentType {
 		public int EntryID {get; set ;}
 		public string AddressLocationAttachmentTypeName {get; set ;}
 		public bool IsRequired {get; set ;}

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
   using System.ComponentModel.DataAnnotations;
   using ErpWeb.Services.MyCode;
 
-  public class AddressLocationAttachment_Search 
+  public partial class AddressLocationAttachment_Search 
   {
     [Display(Name = "EntryID")]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
       set { _SysDataSP = value; }
     }
 
+    #if REPEAT // built in AddressLocationAttachment_Search.cs
     public string Search()
     {
       return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -73,5 +74,6 @@ namespace ErpWeb.Services.Models
 			 + (AttachmentType_1.HasValue ? ", " + Utils.valNull(AttachmentType_1.ToString(), true) : "")
 			 + (AttachmentType_2.HasValue ? ", " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
     }
+    #endif
   }
 }

@@ -6,10 +6,10 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Data.SqlClient;
 	using ErpWeb.Services.MyCode;
-	using ErpWeb.Services.Models.Common;
+	using static ErpWeb.Services.Models.Common;
 	using Newtonsoft.Json;
 	using System.Linq;
-	using ErpWeb.Services.Models.DTO;
+	using static ErpWeb.Services.Models.DTO;
 	using System.Threading.Tasks;
 
 	/// <summary>

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// A customer's occupancy of an address location over a date range; EndDate null leaves the
 	/// range open.
 	/// </summary>
-	public class AddressLocationOccupant {
+	public partial class AddressLocationOccupant {
 		public int EntryID {get; set ;}
 		public int AddressLocationFK {get; set ;}
 		public int CustomerFK {get; set ;}

@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
 	#region AddressLocationOccupant for SEARCH
 
-	public class AddressLocationOccupant_Search
+	public partial class AddressLocationOccupant_Search
 	{
 		public AddressLocationOccupant_Search() { }
 		#region properties
@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region public methods
 
+        #if REPEAT // built in AddressLocationOccupant_Search.cs
         public string Search()
         {
             string sqlCmd =
@@ -97,6 +98,7 @@ namespace ErpWeb.Services.Models
 
             return sqlCmd;
         }
+        #endif
 
         #endregion
     }

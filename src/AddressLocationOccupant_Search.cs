@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Holds optional filter pairs for the occupant search. Each field comes in _1 and _2 forms,
     /// and a filter is sent only when its value is set.
     /// </summary>
-    public class AddressLocationOccupant_Search
+    public partial class AddressLocationOccupant_Search
     {
         /// <summary>
         /// Per-instance stored procedure name. Callers can redirect the search to another procedure
@@ -17,7 +17,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DBMS Stored procedure to query
         /// </summary>
+        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+        #endif
 
 
         /// <summary>
@@ -50,22 +52,26 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Null leaves a filter out of the query entirely. Zero is a set value and is still sent.
         /// </summary>
+        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
         public int? AddressLocationFK_2 { get; set; }
         public int? CustomerFK_1 { get; set; }
         public int? CustomerFK_2 { get; set; }
+        #endif
         /// <summary>
         /// Date filters are formatted with Utils.ToDateString, so the time of day is kept only if
         /// that helper keeps it.
         /// </summary>
+        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
         public DateTime? StartDate_1 { get; set; }
         public DateTime? StartDate_2 { get; set; }
         public DateTime? EndDate_1 { get; set; }
         public DateTime? EndDate_2 { get; set; }
         public int? PropertyUsageFK_1 { get; set; }
         public int? PropertyUsageFK_2 { get; set; }
+        #endif
         #endregion
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// ownership is still open.
     /// </summary>
     [Table("tbAddressLocationOwner", Schema = "dbo")]
-    public class AddressLocationOwner
+    public partial class AddressLocationOwner
     {
         #region Fields
         public int EntryID { get; set; }

@@ -7,7 +7,8 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// A customer's ownership of an address location, with optional title document details.
 	/// </summary>
-	public class AddressLocationOwner {
+	public partial class AddressLocationOwner {
+		#if REPEAT // built in AddressLocationOwner.2.cs
 		public int EntryID {get; set ;}
 		public int AddressLocationFK {get; set ;}
 		public int CustomerFK {get; set ;}
@@ -20,12 +21,15 @@ namespace ErpWeb.Services.Models{
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
 		public string SysRef {get; set ;}
+		#endif
 		/// <summary>
 		/// These three title fields are read from their own columns after the common audit columns;
 		/// all three may be empty.
 		/// </summary>
+		#if REPEAT // built in AddressLocationOwner.2.cs
 		public int? OwnershipTitleTypeFK {get; set ;}
 		public string TitleDocReference {get; set ;}
 		public DateTime? TitleDocLastValidated {get; set ;}
+		#endif
 	}
 }

@@ -3,14 +3,14 @@ using System.Linq;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     ///   This will hold the ranged values search details
     /// </summary>
-    public class AddressLocationOwner_Search
+    public partial class AddressLocationOwner_Search
     {
      #region Properties
         private string _dataSP = "dbo.AddressLocationOwnership_GetIndex5";

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Filter set for owner searches. It mirrors the occupant search and adds title-type,
     /// title-document and validation-date filters.
     /// </summary>
-    public class AddressLocationOwner_Search
+    public partial class AddressLocationOwner_Search
     {
         /// <summary>
         /// Instance copy of the procedure name, starting with the same value as
@@ -17,12 +17,15 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DBMS Stored procedure to query
         /// </summary>
+        #if REPEAT // built in AddressLocationOwner_Search.2.cs
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+        #endif
 
 
         /// <summary>
         /// Generates a URL query to search AddressLocationOwners table
         /// </summary>
+        #if REPEAT // built in AddressLocationOwner_Search.2.cs
         public string Search()
         {
             // Filters are appended in a fixed order after the user and session identifiers. Each
@@ -47,7 +50,9 @@ namespace ErpWeb.Services.Models
                       + ( TitleDocLastValidated_2 != null ? A.OTWB.B(245712) + Utils.valNull(Utils.ToDateString( TitleDocLastValidated_2))  : "" );
 
         }
+        #endif
         #region Search filters
+        #if REPEAT // built in AddressLocationOwner_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
@@ -60,13 +65,16 @@ namespace ErpWeb.Services.Models
         public DateTime? EndDate_2 { get; set; }
         public int? OwnershipTitleTypeFK_1 { get; set; }
         public int? OwnershipTitleTypeFK_2 { get; set; }
+        #endif
         /// <summary>
         /// TitleDocReference_2 is never read by Search, so setting it has no effect on the query.
         /// </summary>
+        #if REPEAT // built in AddressLocationOwner_Search.2.cs
         public string TitleDocReference_1 { get; set; }
         public string TitleDocReference_2 { get; set; }
         public DateTime? TitleDocLastValidated_1 { get; set; }
         public DateTime? TitleDocLastValidated_2 { get; set; }
+        #endif
         #endregion
     }
 }

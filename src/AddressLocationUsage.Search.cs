@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in AddressLocationUsage_Search.cs
         public string Search()
         {
             return "DECLARE @" + SysDataSP + " varchar(50) = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SysDataSP_ varchar(30) = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -29,5 +30,6 @@ namespace ErpWeb.Services.Models
                     (this.Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, isNumber: false)) +
                     "";
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
    {
-      public class AddressLocationUsage_Search
+      public partial class AddressLocationUsage_Search
          {
             /// <summary>
             /// EntryID

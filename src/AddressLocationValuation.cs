@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// Per-year averages for one address location; each average is nullable so a missing figure
 	/// stays distinct from a stored zero.
 	/// </summary>
-	public class AddressLocationValuation {
+	public partial class AddressLocationValuation {
 		public int EntryID {get; set ;}
 		public int AddressLocationFK {get; set ;}
 		/// <summary>

@@ -3,11 +3,13 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressLocationValuation_Search
+    public partial class AddressLocationValuation_Search
     {
         #region search override
 
+        #if REPEAT // built in AddressLocationValuation_Search.2.cs
         public string SysDataSP { private get; set; } = global::A.OTWB.B(246616);
+        #endif
         public string Search()
         {
             return
@@ -35,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         #region Plain Old C# Object
 
+        #if REPEAT // built in AddressLocationValuation_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
@@ -49,6 +52,7 @@ namespace ErpWeb.Services.Models
         public decimal? AvgPropertyRentPerSquareMeter_2 { get; set; }
         public decimal? AvgPropertySalesPricePerSquareMeter_1 { get; set; }
         public decimal? AvgPropertySalesPricePerSquareMeter_2 { get; set; }
+        #endif
 
         #endregion
     }

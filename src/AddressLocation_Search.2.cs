@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressLocation_Search
+    public partial class AddressLocation_Search
     {
         public AddressLocation_Search()
         {

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     {
 
 	   private string sysDataSP = "";
+	   #if REPEAT // built in AddressLocation_Search.2.cs
 	   public string SysDataSP
 	   {
 		  private get { return sysDataSP; }
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
                   + (AddressWardFK_1 == null ? "" : ", @AddressWardFK_1 = " + MyCode.Utils.valNull (AddressWardFK_1.ToString(), true))
                   + (AddressWardFK_2 == null ? "" : ", @AddressWardFK_2 = " + MyCode.Utils.valNull (AddressWardFK_2.ToString(), true));
 	   }
+	   #endif
 	   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	   private int? entryID_1;
 	   [DebuggerBrowsable(DebuggerBrowsableState.Never)]

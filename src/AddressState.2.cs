@@ -87,10 +87,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("{", "[(").Replace("}", "?").Replace("&", "");
         }
+        #if REPEAT // built in AddressState.3.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "[(").Replace("}", "?").Replace("=", "<<eq>>").Replace("&", "<<amp>>").Replace("?", "");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -126,136 +128,166 @@ namespace ErpWeb.Services.Models
 		/// ReferenceName: AddressBookCustomerAddressStateFK; ConceptualPropertyName: AddressBookCustomerAddressStateFKs
 		/// <para>Referencing: 'AddressBookCustomer'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.AddressBookCustomer_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: AddressBookEmployeeAddressStateFK; ConceptualPropertyName: AddressBookEmployeeAddressStateFKs
 		/// <para>Referencing: 'AddressBookEmployee'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.AddressBookEmployee_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: AddressBookUserAddressStateFK; ConceptualPropertyName: AddressBookUserAddressStateFKs
 		/// <para>Referencing: 'AddressBookUser'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.AddressBookUser_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: AddressLocationAddressStateFK; ConceptualPropertyName: AddressLocationAddressStateFKs
 		/// <para>Referencing: 'AddressLocation'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.AddressLocation_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: AddressTownAddressStateFK; ConceptualPropertyName: AddressTownAddressStateFKs
 		/// <para>Referencing: 'AddressTown'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressTown>> AddressTownAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.AddressTown_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: CorporateIncorporationState; ConceptualPropertyName: CorporateIncorporationStates
 		/// <para>Referencing: 'Corporate'.'IncorporationState'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Corporate>> CorporateIncorporationStates(string sqlFilter = "")
 		{
 			return await DTO.Corporate_X("IncorporationState=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: CorporateIdentificationStateOfIssue; ConceptualPropertyName: CorporateIdentificationStateOfIssues
 		/// <para>Referencing: 'CorporateIdentification'.'StateOfIssue'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
 			return await DTO.CorporateIdentification_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: DrivingLicenseStateOfIssue; ConceptualPropertyName: DrivingLicenseStateOfIssues
 		/// <para>Referencing: 'DrivingLicense'.'StateOfIssue'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseStateOfIssues(string sqlFilter = "")
 		{
 			return await DTO.DrivingLicense_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: EmployeeStateOfResidence; ConceptualPropertyName: EmployeeStateOfResidenceFKs
 		/// <para>Referencing: 'Employee'.'StateOfResidence'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Employee>> EmployeeStateOfResidenceFKs(string sqlFilter = "")
 		{
 			return await DTO.Employee_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: NoncorporateStateOfBirth; ConceptualPropertyName: NoncorporateStateOfBirths
 		/// <para>Referencing: 'Noncorporate'.'StateOfBirth'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Noncorporate>> NoncorporateStateOfBirths(string sqlFilter = "")
 		{
 			return await DTO.Noncorporate_X("StateOfBirth=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: NoncorporateIdentificationStateOfIssue; ConceptualPropertyName: NoncorporateIdentificationStateOfIssues
 		/// <para>Referencing: 'NoncorporateIdentification'.'StateOfIssue'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
 			return await DTO.NoncorporateIdentification_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: TaxAuthorityAddressStateFK; ConceptualPropertyName: TaxAuthorityAddressStateFKs
 		/// <para>Referencing: 'TaxAuthority'.'AddressStateFK'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityAddressStateFKs(string sqlFilter = "")
 		{
 			return await DTO.TaxAuthority_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: WhtOnBankInterestStateOfResidence; ConceptualPropertyName: WhtOnBankInterestStateOfResidences
 		/// <para>Referencing: 'WhtOnBankInterest'.'StateOfResidence'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestStateOfResidences(string sqlFilter = "")
 		{
 			return await DTO.WhtOnBankInterest_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: WhtOnContractStateOfResidence; ConceptualPropertyName: WhtOnContractStateOfResidences
 		/// <para>Referencing: 'WhtOnContract'.'StateOfResidence'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<WhtOnContract>> WhtOnContractStateOfResidences(string sqlFilter = "")
 		{
 			return await DTO.WhtOnContract_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
 		/// <summary>
 		/// ReferenceName: WhtOnDividendBeneficiariesStateOfResidence; ConceptualPropertyName: WhtOnDividendBeneficiariesStateOfResidences
 		/// <para>Referencing: 'WhtOnDividendBeneficiaries'.'StateOfResidence'</para>
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesStateOfResidences(string sqlFilter = "")
 		{
 			return await DTO.WhtOnDividendBeneficiaries_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
+		#endif
 		
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -15,8 +15,10 @@ namespace ErpWeb.Services.Models
     /// - [Entity Class (AddressState)] Table = AddressState
     /// - Principal Table = AddressState (AddressStateState)
     /// </summary>
+    #if REPEAT // built in AddressState.2.cs
     [Table("tbAddressState", Schema = "dbo")]
-    public class AddressState 
+    #endif
+    public partial class AddressState 
     {
         #region Constructor
         public AddressState() {}
@@ -28,6 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return (Convert.ToString(Utils.valNull(search)) ?? "").Replace("\"", "\"\"");
         }
+        #if REPEAT // built in AddressState.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"Exec " + SysDataSP + @" 
@@ -64,6 +67,7 @@ namespace ErpWeb.Services.Models
                 , """ + SearchValue(search) 
                 + @""", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
+        #endif
         #endregion
 
         #region Properties
@@ -125,6 +129,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// - Table = AddressCountry
         /// </summary>
+        #if REPEAT // built in AddressState.2.cs
         private AddressCountry _AddressCountryAddressCountryFK;
         [ForeignKey("AddressCountryFK")]
         [InverseProperty("AddressStateAddressCountryFKs")]
@@ -138,10 +143,12 @@ namespace ErpWeb.Services.Models
                 return _AddressCountryAddressCountryFK; 
             }
         }
+        #endif
         #endregion
         #endregion
 
         #region Json Schema
+        #if REPEAT // built in AddressState.2.cs
         public string _ModelName { get { return "AddressState"; } }
         public string _TableName { get { return "[AddressState]"; } }
         public string _SelectSQL { get { return @"Select * From [AddressState]"; } }
@@ -149,12 +156,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("&", ", ").Replace(@"""""""", @"""").Replace("?", "") ;
         }
+        #endif
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
                 .Replace("&", ", ").Replace(@"""""""", @"""")
                 .Replace(":", @""":""").Replace(", ", @""", """).Replace(" =", @""":");
         }
+        #if REPEAT // built in AddressState.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" 
@@ -174,6 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("?","").Replace("&","");
         }
+        #endif
         #endregion
 
         #region Table Child Relations (Do not modify the following lines) //<TableRelations>

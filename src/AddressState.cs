@@ -7,7 +7,8 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// A state belonging to a country, keyed by AddressCountryFK.
 	/// </summary>
-	public class AddressState {
+	public partial class AddressState {
+		#if REPEAT // built in AddressState.3.cs
 		public int EntryID {get; set ;}
 		public int AddressCountryFK {get; set ;}
 		public string StateName {get; set ;}
@@ -17,9 +18,12 @@ namespace ErpWeb.Services.Models{
 		public DateTime? UpdatedOn {get; set ;}
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
+		#endif
 		/// <summary>
 		/// Filled with an empty string fallback when read, so callers see "" more often than null.
 		/// </summary>
+		#if REPEAT // built in AddressState.3.cs
 		public string SysRef {get; set ;}
+		#endif
 	}
 }

@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressState_Search
+    public partial class AddressState_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -35,8 +35,11 @@ namespace ErpWeb.Services.Models
 
         string _SysDataSP = "[ups].[usp_System_tbAddressState_Search]";
         public AddressState_Search() {}
+        #if REPEAT // built in AddressState_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in AddressState_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -44,5 +47,6 @@ namespace ErpWeb.Services.Models
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
 				(!EntryID_1.HasValue?"":", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue?"":", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!AddressCountryFK_1.HasValue?"":", @AddressCountryFK_1=" + Utils.valNull(AddressCountryFK_1.ToString(), true)) + (!AddressCountryFK_2.HasValue?"":", @AddressCountryFK_2=" + Utils.valNull(AddressCountryFK_2.ToString(), true)) + (StateName_1==null ? "" : ", @StateName_1=" + Utils.valNull(StateName_1, false));
         }
+        #endif
     }
 }

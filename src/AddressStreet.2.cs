@@ -18,42 +18,76 @@ namespace ErpWeb.Services.Models
 {
 	// tbAddressStreet
 	[Table("tbAddressStreet", Schema = "dbo")]
-	public class AddressStreet
+	public partial class AddressStreet
 	{
 		#region Properties
+		#if REPEAT // built in AddressStreet.3.cs
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int AddressTownFK { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public string StreetAreaName { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public string GoogleStreetName { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public string ZipCode { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public string SysRef { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? AdjoiningStreet1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? AdjoiningStreet2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? PreviousStreetNameFK { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public byte? AdjoiningCount { get; set; }
+		#endif
 
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? AddressStreetAdjoinFK { get; set; }
+		#endif
 		#endregion
 
 		#region Model Index
@@ -143,101 +177,129 @@ namespace ErpWeb.Services.Models
 		#region Child Relationships
 		// Data Model Information:
 		// One to Many, AddressBookCustomer.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressBookCustomerAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressBookEmployee.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressBookEmployeeAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressBookUser.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressBookUserAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressBuilding.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressBuilding>> AddressBuildingAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressBuildingAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressLocation.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressLocationAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressStreet.AdjoiningStreet1 -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet1s( string sqlFilter = "" )
 		{
 			return await this.AddressStreetAdjoiningStreet1s( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressStreet.AdjoiningStreet2 -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet2s( string sqlFilter = "" )
 		{
 			return await this.AddressStreetAdjoiningStreet2s( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressStreet.PreviousStreetNameFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetPreviousStreetNameFKs( string sqlFilter = "" )
 		{
 			return await this.AddressStreetPreviousStreetNameFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressStreetList.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressStreetList>> AddressStreetListAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressStreetListAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, AddressStreetValuation.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<AddressStreetValuation>> AddressStreetValuationAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.AddressStreetValuationAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, EnumerationArea.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<EnumerationArea>> EnumerationAreaAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.EnumerationAreaAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, LucRate.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<LucRate>> LucRateAddressStreetFks( string sqlFilter = "" )
 		{
 			return await this.LucRateAddressStreetFks( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, TruckRouting.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<TruckRouting>> TruckRoutingAddressStreetFKs( string sqlFilter = "" )
 		{
 			return await this.TruckRoutingAddressStreetFKs( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		
 		// Data Model Information:
 		// One to Many, WasteBillingRate.AddressStreetFK -> AddressStreet.EntryID
+		#if REPEAT // built in AddressStreet.3.cs
 		public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRateAddressStreetFks( string sqlFilter = "" )
 		{
 			return await this.WasteBillingRateAddressStreetFks( securityToken:null, sqlFilter: sqlFilter );
 		}
+		#endif
 		#endregion
 
 		#region Parent Relationships

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAddressStreet", Schema = "dbo")]
-    public class AddressStreet
+    public partial class AddressStreet
     {
         #region "Fields"
 
@@ -105,17 +105,22 @@ namespace ErpWeb.Services.Models
         //####################
         #region Other Properties
         // ....................
+        #if REPEAT // built in AddressStreet.2.cs
         public string _ModelName { get { return "AddressStreet"; } }
         public string _TableName { get { return "tbAddressStreet"; } }
+        #endif
 
         // ....................
+        #if REPEAT // built in AddressStreet.2.cs
         public string _SelectSQL { get 
         { 
             return MyWeb.SelectStatement(DALBase._TableName_(_TableName), "*", "{Filter}", "{OrderBy}");
             }         
 
         }
+        #endif
         // ....................
+        #if REPEAT // built in AddressStreet.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace(MyWeb.Field_Editor_Begin, MyWeb.Field_Editor_Begin_Template).Replace(MyWeb.Field_Editor_End, MyWeb.Field_Editor_End_Template).Replace("&", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(MyWeb.Field_Editor_Begin, MyWeb.Field_Editor_Begin_Template).Replace(MyWeb.Field_Editor_End, MyWeb.Field_Editor_End_Template).Replace("&", "|").Replace("%", "˙").Replace("$", "/"); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -142,6 +147,7 @@ namespace ErpWeb.Services.Models
                 + MyWeb.Field_Editor_End;
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace(MyWeb.Field_Editor_Begin, "").Replace(MyWeb.Field_Editor_End, "").Replace("&", ""); }
+        #endif
 
         //--------------------
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStreetFKs(string sqlFilter = "")
@@ -229,6 +235,7 @@ namespace ErpWeb.Services.Models
 		}
 
         //--------------------
+        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AddressTownFK))]
         [InverseProperty(nameof(AddressTown.AddressStreetAddressTownFKs))]
         public virtual AddressTown AddressTownAddressTownFK
@@ -239,7 +246,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressTown _AddressTownAddressTownFK;
+        #endif
         //--------------------
+        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AdjoiningStreet1))]
         [InverseProperty(nameof(AddressStreet.AddressStreetAdjoiningStreet1s))]
         public virtual AddressStreet AddressStreetAdjoiningStreet1
@@ -250,7 +259,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet1;
+        #endif
         //--------------------
+        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AdjoiningStreet2))]
         [InverseProperty(nameof(AddressStreet.AddressStreetAdjoiningStreet2s))]
         public virtual AddressStreet AddressStreetAdjoiningStreet2
@@ -261,7 +272,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet2;
+        #endif
         //--------------------
+        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(PreviousStreetNameFK))]
         [InverseProperty(nameof(AddressStreet.AddressStreetPreviousStreetNameFKs))]
         public virtual AddressStreet AddressStreetPreviousStreetNameFK
@@ -272,7 +285,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetPreviousStreetNameFK;
+        #endif
         //--------------------
+        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AddressStreetAdjoinFK))]
         [InverseProperty(nameof(AddressStreetAdjoin.AddressStreetAddressStreetAdjoinFKs))]
         public virtual AddressStreetAdjoin AddressStreetAdjoinAddressStreetAdjoinFK
@@ -283,14 +298,18 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreetAdjoin _AddressStreetAdjoinAddressStreetAdjoinFK;
+        #endif
 
         #endregion Other Properties
         
         //#################################################
         #region "Stored Procedures"
         private static string _SysDataSP = "spAddressStreetGet";
+        #if REPEAT // built in AddressStreet.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in AddressStreet.2.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -311,6 +330,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,5," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion "Stored Procedures"
     }
 }

@@ -7,7 +7,8 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// A street within a town, with optional links to adjoining and previous street records.
 	/// </summary>
-	public class AddressStreet {
+	public partial class AddressStreet {
+		#if REPEAT // built in AddressStreet.3.cs
 		public int EntryID {get; set ;}
 		public int AddressTownFK {get; set ;}
 		public string StreetAreaName {get; set ;}
@@ -20,17 +21,22 @@ namespace ErpWeb.Services.Models{
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
 		public string SysRef {get; set ;}
+		#endif
 		/// <summary>
 		/// The adjoining and previous street links are all nullable ints; a street with no
 		/// neighbours keeps them null.
 		/// </summary>
+		#if REPEAT // built in AddressStreet.3.cs
 		public int? AdjoiningStreet1 {get; set ;}
 		public int? AdjoiningStreet2 {get; set ;}
 		public int? PreviousStreetNameFK {get; set ;}
+		#endif
 		/// <summary>
 		/// Byte, so the count it holds is limited to 0 to 255.
 		/// </summary>
+		#if REPEAT // built in AddressStreet.3.cs
 		public byte? AdjoiningCount {get; set ;}
 		public int? AddressStreetAdjoinFK {get; set ;}
+		#endif
 	}
 }

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         private const string SortTerm = @"(?:(?:\[[A-Za-z0-9_ ]+\]|[A-Za-z_][A-Za-z0-9_]*)(?:\.(?:\[[A-Za-z0-9_ ]+\]|[A-Za-z_][A-Za-z0-9_]*))*|\d+)(?:\s+(?:ASC|DESC))?";
 

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressStreetList_Search
+    public partial class AddressStreetList_Search
     {
         private string sysDataSP = "[str:1426858]";
 

@@ -42,13 +42,16 @@ namespace ErpWeb.Services.Models
         #region SysDataSP
         string _SysDataSP = "SysDataSPAddressStreetListSelect";
 
+        #if REPEAT // built in AddressStreetList_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         #endregion SysDataSP
 
+        #if REPEAT // built in AddressStreetList_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -57,6 +60,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1==null ? "" : ",@pEntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))+(EntryID_2==null ? "" : ",@pEntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))+(AddressTownFK_1==null ? "" : ",@pAddressTownFK_1=" + Utils.valNull(AddressTownFK_1.ToString(),true))+(AddressTownFK_2==null ? "" : ",@pAddressTownFK_2=" + Utils.valNull(AddressTownFK_2.ToString(),true))+(StreetAreaName_1==null ? "" : ",@pStreetAreaName_1=" + Utils.valNull(StreetAreaName_1, false))+(Lat_1==null ? "" : ",@pLat_1=" + Utils.valNull(Lat_1.ToString(),true))+(Lat_2==null ? "" : ",@pLat_2=" + Utils.valNull(Lat_2.ToString(),true))+(Lng_1==null ? "" : ",@pLng_1=" + Utils.valNull(Lng_1.ToString(),true))+(Lng_2==null ? "" : ",@pLng_2=" + Utils.valNull(Lng_2.ToString(),true))+(GoogleStreetName_1==null ? "" : ",@pGoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false))+(AddressStreetFK_1==null ? "" : ",@pAddressStreetFK_1=" + Utils.valNull(AddressStreetFK_1.ToString(),true))+(AddressStreetFK_2==null ? "" : ",@pAddressStreetFK_2=" + Utils.valNull(AddressStreetFK_2.ToString(),true))
                 + "";
         }
+        #endif
 
     } // AddressStreetList_Search
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// Per-year averages for one street, parallel to AddressLocationValuation but with "Average"
 	/// spelled out in the names.
 	/// </summary>
-	public class AddressStreetValuation {
+	public partial class AddressStreetValuation {
 		public int EntryID {get; set ;}
 		public int AddressStreetFK {get; set ;}
 		/// <summary>

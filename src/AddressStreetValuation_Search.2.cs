@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Every filter is a pair: _1 is the start value and _2 is the end value. Either side may be
     /// left empty.
     /// </summary>
-    public class AddressStreetValuation_Search
+    public partial class AddressStreetValuation_Search
     {
 
         #region Properties
@@ -107,7 +107,9 @@ namespace ErpWeb.Services.Models
 		/// Callers can set this but not read it. It can point the search at another procedure, and
 		/// Search uses it to open the command text.
 		/// </summary>
+		#if REPEAT // built in AddressStreetValuation_Search.cs
 		public string SysDataSP { private get; set; } = Constants.Base_SysData_SP;
+		#endif
         #endregion
 
         #region Methods

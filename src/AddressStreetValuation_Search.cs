@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
         
+        #if REPEAT // built in AddressStreetValuation_Search.2.cs
         public string Search() 
 		{
 			return "\n\n" +
@@ -90,6 +91,7 @@ namespace ErpWeb.Services.Models
                         "" + (AveragePropertySalesPricePerSquareMeter_1.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_1.ToString(),true)) + 
                         "" + (AveragePropertySalesPricePerSquareMeter_2.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_2.ToString(),true)) + "";
 		}
+        #endif
                
     }
 }

@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
 
-using static ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressStreet_Search
+    public partial class AddressStreet_Search
     {
         #region Properties
 
@@ -97,7 +96,9 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "AddressStreetAdjoinFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AddressStreetAdjoinFK_2 { get; set; }
+        #if REPEAT // built in AddressStreet_Search.cs
         public string SysDataSP { private get; set; } = "SysData.AddressStreet_Search";
+        #endif
         public string Search()
         {
             return "Exec " + SysDataSP + " @user=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)

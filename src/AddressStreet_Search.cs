@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
         
+        #if REPEAT // built in AddressStreet_Search.2.cs
         public string Search() 
 		{
 			return "\n\n" +
@@ -112,6 +113,7 @@ namespace ErpWeb.Services.Models
                         "" + (AddressStreetAdjoinFK_1.HasValue == false ? "" : ",        @AddressStreetAdjoinFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressStreetAdjoinFK_1.ToString(),true)) + 
                         "" + (AddressStreetAdjoinFK_2.HasValue == false ? "" : ",        @AddressStreetAdjoinFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressStreetAdjoinFK_2.ToString(),true)) + "";
 		}
+        #endif
                
     }
 }

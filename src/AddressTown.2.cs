@@ -15,11 +15,17 @@ namespace ErpWeb.Services.Models
     public partial class AddressTown
 	{
 		
+		#if REPEAT // built in AddressTown.3.cs
 		public string _ModelName { get { return "AddressTown"; } }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		public string _TableName { get { return "tbAddressTown"; } }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		public string _SelectSQL { get { return "SELECT EntryID,AddressStateFK,LGA,TownName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion FROM dbo.tbAddressTown"; } }
+		#endif
 
 		// Note Xml serialisation does not support circular references which exist in this model.
         public override string ToString()
@@ -56,83 +62,109 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("#", "").Replace("NULL", "");
         }
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.AddressBookCustomer_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.AddressBookEmployee_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.AddressBookUser_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.AddressLocation_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.AddressStreet_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<Employee>> EmployeeBirthTownFKs(string sqlFilter = "")
         {
             return await DTO.Employee_BirthTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<JobAirfare>> JobAirfareStartLocationFKs(string sqlFilter = "")
         {
             return await DTO.JobAirfare_StartLocationFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<JobAirfare>> JobAirfareEndLocationFKs(string sqlFilter = "")
         {
             return await DTO.JobAirfare_EndLocationFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceShippedFroms(string sqlFilter = "")
         {
             return await DTO.JobCustomsClearance_ShippedFrom_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<LicensedCustomer>> LicensedCustomerActivityLocationFKs(string sqlFilter = "")
         {
             return await DTO.LicensedCustomer_ActivityLocationFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryWorkPlaces(string sqlFilter = "")
         {
             return await DTO.NoncorporateWorkHistory_WorkPlace_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityAddressTownFKs(string sqlFilter = "")
         {
             return await DTO.TaxAuthority_AddressTownFK_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
+		#if REPEAT // built in AddressTown.3.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
 		public virtual async Task<ICollection<Vacancylocation>> VacancylocationLocations(string sqlFilter = "")
         {
             return await DTO.Vacancylocation_Location_X(EntryID.ToString(), sqlFilter);
         }
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int entryID;
@@ -170,6 +202,7 @@ namespace ErpWeb.Services.Models
 
 		private static string sysDataSP = "SysAddressTown";
 		
+		#if REPEAT // built in AddressTown.3.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -206,6 +239,7 @@ namespace ErpWeb.Services.Models
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @NextRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
+		#endif
 	}
 	public partial class AddressTown_Search
 	{
@@ -232,6 +266,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 		#endregion
 
+		#if REPEAT // built in AddressTown_Search.cs
 		public string Search()
 		{
 			return "EXECUTE " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -243,5 +278,6 @@ namespace ErpWeb.Services.Models
 													(LGA_1 == null ? "" : ", @LGA1=" + ErpWeb.Services.MyCode.Utils.valNull(LGA_1, false)) +
 													(TownName_1 == null ? "" : ", @TownName1=" + ErpWeb.Services.MyCode.Utils.valNull(TownName_1, false));
 		}
+		#endif
     }
 }

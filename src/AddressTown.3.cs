@@ -11,14 +11,18 @@ namespace ErpWeb.Services.Models
 {   
     // Table: dbo.tbAddressTown
 
+    #if REPEAT // built in AddressTown.2.cs
     [Table("tbAddressTown", Schema="dbo")]
-    public class AddressTown
+    #endif
+    public partial class AddressTown
     {   
         public AddressTown()
         { // Constructor
         }
         
+        #if REPEAT // built in AddressTown.2.cs
         static string sysDataSP = "";
+        #endif
         public static string SysDataSP
         {
             private get { return sysDataSP; }
@@ -182,6 +186,7 @@ namespace ErpWeb.Services.Models
             get { return ""; }
         }
 
+        #if REPEAT // built in AddressTown.2.cs
         public override string ToString() 
 	    {
 		    return ToStringUrlParameters(false).Replace("\"", "'").Replace("\\", "\\\\").Replace("&quot;", "");
@@ -209,6 +214,7 @@ namespace ErpWeb.Services.Models
 	    {
 		    return ToStringUrlParameters(false).Replace("RALRAREXEntryID=", "").Replace("&amp;", "").Replace("&quot;", "");
 	    }
+        #endif
         #endregion
         
         #region Navigation
@@ -304,8 +310,11 @@ namespace ErpWeb.Services.Models
             return await DTO.Vacancylocation(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
 
+        #if REPEAT // built in AddressTown.2.cs
         AddressState addressStateAddressStateFK;
+        #endif
 
+        #if REPEAT // built in AddressTown.2.cs
         [ForeignKey("AddressStateFK")]
         [InverseProperty("AddressTownAddressStateFKs")]
         public virtual AddressState AddressStateAddressStateFK
@@ -314,6 +323,7 @@ namespace ErpWeb.Services.Models
                 return this.AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X(" where EntryID=" + this.AddressStateFK.ToString())[0]) : null;
             }
         }
+        #endif
 
         #endregion
     }

@@ -7,12 +7,15 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// A town within a state, keyed by AddressStateFK.
 	/// </summary>
-	public class AddressTown {
+	public partial class AddressTown {
+		#if REPEAT // built in AddressTown.3.cs
 		public int EntryID {get; set ;}
 		public int AddressStateFK {get; set ;}
+		#endif
 		/// <summary>
 		/// LGA and TownName are read by named keys, unlike most columns here.
 		/// </summary>
+		#if REPEAT // built in AddressTown.3.cs
 		public string LGA {get; set ;}
 		public string TownName {get; set ;}
 		public int? CreatedBy {get; set ;}
@@ -22,5 +25,6 @@ namespace ErpWeb.Services.Models{
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
 		public string SysRef {get; set ;}
+		#endif
 	}
 }

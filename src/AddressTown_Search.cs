@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class AddressTown_Search
+    public partial class AddressTown_Search
     {
         private int? _EntryID_1 = null;
                 private int? _AddressStateFK_1 = null;
@@ -43,7 +43,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         [Display(Name = "TownName")]
         public string TownName_2 { get => _TownName_2; set => _TownName_2 = value; }
+        #if REPEAT // built in AddressTown.2.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {

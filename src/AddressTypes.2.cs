@@ -3,20 +3,20 @@ using System.Collections.Generic;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;  
-using ErpWeb.Services.MyCode.Validators; 
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbAddressTypes", Schema = "dbo")]
-    public class AddressTypes
+    public partial class AddressTypes
     {
         public AddressTypes()
         {
 
         }
         
+        #if REPEAT // built in Services.cs
         private int _EntryID;
         private string _AddressType;
         private int? _CreatedBy;
@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         private DateTime? _UpdatedOn;
         private bool _IsDeleted;
         private long _SysRowVersion;
+        #endif
         private static string _SysDataSP = global::A.OTWB.B(250793);
         
         [Display(Name = "Id")]
@@ -131,31 +132,41 @@ namespace ErpWeb.Services.Models
         
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in Services.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Services.cs
         public static string RowFirst(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Services.cs
         public static string RowLast(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Services.cs
         public static string RowPrevious(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Services.cs
         public static string RowNext(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
         
     }

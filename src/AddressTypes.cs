@@ -7,7 +7,8 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// Lookup list of address types; it has no SysRef column, so none is read.
 	/// </summary>
-	public class AddressTypes {
+	public partial class AddressTypes {
+		#if REPEAT // built in AddressTypes.2.cs
 		public int EntryID {get; set ;}
 		public string AddressType {get; set ;}
 		public int? CreatedBy {get; set ;}
@@ -16,5 +17,6 @@ namespace ErpWeb.Services.Models{
 		public DateTime? UpdatedOn {get; set ;}
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
+		#endif
 	}
 }

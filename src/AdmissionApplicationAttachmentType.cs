@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Microsoft.CSharp.RuntimeBinder;
-using ErpWeb.Services.MyCode.JsonData;
 
 namespace ErpWeb.Services.Models
 {

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
-using ErpWeb.Services.Models.Helpers;
 using ErpWeb.Services.MyCode;
 	
 namespace ErpWeb.Services.Models

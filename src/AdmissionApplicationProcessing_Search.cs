@@ -7,7 +7,6 @@ using System.Web;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models

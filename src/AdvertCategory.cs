@@ -11,9 +11,11 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAdvertCategory", Schema="dbo")]
-    public class AdvertCategory
+    public partial class AdvertCategory
     {
+        #if REPEAT // built in bin_moddel_tbAdvertCategory.cs
         public AdvertCategory() { }
+        #endif
 
 
         private static string _SysDataSP = "SysDataAddOnShared_Read";
@@ -74,9 +76,13 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in bin_moddel_tbAdvertCategory.cs
         public override string ToString() => ToStringUrlParameters(false).Replace("?","").Replace("&",", ").Replace("\"","");
+        #endif
 
+        #if REPEAT // built in bin_moddel_tbAdvertCategory.cs
         public string ToStringJson(Boolean withParents = true) => ToStringUrlParameters(withParents).Replace("?","").Replace("&",", ").Replace("=",": ").Replace(": \"\\/Date",":\"\\/Date").Replace("}","}}");
+        #endif
 
         public string ToStringUrlParameters(Boolean withParents=false){
          return "?"+
@@ -91,7 +97,9 @@ namespace ErpWeb.Services.Models
 "";
         }
 
+        #if REPEAT // built in bin_moddel_tbAdvertCategory.cs
         public string ToStringUrl() => ToStringUrlParameters(false).Replace("?","").Replace("&amp;","&").Replace("\"","");
+        #endif
 
         public virtual async Task<ICollection<JobAdvert>> JobAdvertAdvertCategoryFKs(string sqlFilter = "")
         {
@@ -102,17 +110,19 @@ namespace ErpWeb.Services.Models
 
         //------- Stored Procedure Scripts -------
 
+    #if REPEAT // built in bin_moddel_tbAdvertCategory.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "Exec " + SysDataSP + " @UserEntryID=" + GetSessionValue<int?>(Sessions.UserEntryID, null) + ", @SessionID=" + GetSessionValue<Guid?>(Sessions.SessionID, null) + " ,@Search=" + valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     public static string RowFirst(int id, string search="") => "exec "+SysDataSP+" @UserEntryID="+GetSessionValue<int?>(Sessions.UserEntryID, null)+", @SessionID="+GetSessionValue<Guid?>(Sessions.SessionID, null)+",@Search="+valNull(search)+",@GotoFirstID="+id.ToString(CultureInfo.InvariantCulture)+"";
     public static string RowLast(int id, string search="") => "exec "+SysDataSP+" @UserEntryID="+GetSessionValue<int?>(Sessions.UserEntryID, null)+", @SessionID="+GetSessionValue<Guid?>(Sessions.SessionID, null)+",@Search="+valNull(search)+",@GotoLastID="+id.ToString(CultureInfo.InvariantCulture)+"";
     public static string RowPrevious(int id, string search="") => "exec "+SysDataSP+" @UserEntryID="+GetSessionValue<int?>(Sessions.UserEntryID, null)+", @SessionID="+GetSessionValue<Guid?>(Sessions.SessionID, null)+",@Search="+valNull(search)+",@GotoPreviousID="+id.ToString(CultureInfo.InvariantCulture)+"";
     public static string RowNext(int id, string search="") => "exec "+SysDataSP+" @UserEntryID="+GetSessionValue<int?>(Sessions.UserEntryID, null)+", @SessionID="+GetSessionValue<Guid?>(Sessions.SessionID, null)+",@Search="+valNull(search)+",@GotoNextID="+id.ToString(CultureInfo.InvariantCulture)+"";
+    #endif
 
 
     } //EoF
 
 
-    public class AdvertCategory_Search
+    public partial class AdvertCategory_Search
 
     {
         public AdvertCategory_Search() { }

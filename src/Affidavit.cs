@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models{
 	/// <summary>
 	/// A sworn statement linking a declarant and a commissioner, with an optional bill detail link.
 	/// </summary>
-	public class Affidavit {
+	public partial class Affidavit {
 		public int EntryID {get; set ;}
 		public int Declarant {get; set ;}
 		public string Subject {get; set ;}

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAffidavitAttachment", Schema = "dbo")]
-    public class AffidavitAttachment
+    public partial class AffidavitAttachment
     {
         #region properties
 
@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
             set { base64Data = value; }
         }
         #region Other :: Custom
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public string _ModelName
         {
             get { return "AffidavitAttachment"; }
@@ -187,6 +188,7 @@ namespace ErpWeb.Services.Models
         {
             get { return "SELECT * FROM tbAffidavitAttachment "; }
         }
+        #endif
 
         // used in URLs
         public override string ToString()
@@ -271,6 +273,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -278,7 +281,9 @@ namespace ErpWeb.Services.Models
                 + "', @Value = \"" + Utils.valNull(search)
                 + "\", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public static string RowFirst(int id, string search = "")
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -286,7 +291,9 @@ namespace ErpWeb.Services.Models
                 + "', @Value = \"" + Utils.valNull(search)
                 + "\", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public static string RowLast(int id, string search = "")
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -294,7 +301,9 @@ namespace ErpWeb.Services.Models
                 + "', @Value = \"" + Utils.valNull(search)
                 + "\", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public static string RowPrevious(int id, string search = "")
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -302,7 +311,9 @@ namespace ErpWeb.Services.Models
                 + "', @Value = \"" + Utils.valNull(search)
                 + "\", @Prev = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AffidavitAttachment.Designer.cs
         public static string RowNext(int id, string search = "")
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -310,6 +321,7 @@ namespace ErpWeb.Services.Models
                 + "', @Value = \"" + Utils.valNull(search)
                 + "\", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
 
@@ -317,7 +329,7 @@ namespace ErpWeb.Services.Models
 
 
     // SEARCH CLASS:
-    public class AffidavitAttachment_Search
+    public partial class AffidavitAttachment_Search
     {
         #region properties
 
@@ -478,6 +490,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
         
+        #if REPEAT // built in AffidavitAttachment_Search.cs
         public string Search()
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -495,6 +508,7 @@ namespace ErpWeb.Services.Models
                 + (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true) : "")
             ;
         }
+        #endif
         #endregion
     }
 }

@@ -5,9 +5,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AffidavitAttachment.2.cs
     [Table("tbAffidavitAttachment", Schema = "dbo")]
-    public class AffidavitAttachment
+    #endif
+    public partial class AffidavitAttachment
     {
+        #if REPEAT // built in AffidavitAttachment.2.cs
         public int EntryID{ get; set; }
         public int AffidavitFK{ get; set; }
         public string Filename{ get; set; }
@@ -22,13 +25,16 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted{ get; set; }
         public long SysRowVersion{ get; set; }
         public string SysRef{ get; set; }
+        #endif
         public string SysTitle{ get; set; }
         private Affidavit P;
         private AffidavitAttachmentType Q;
         
         private static string R = "[tbAffidavitAttachment]";
 
+        #if REPEAT // built in AffidavitAttachment.2.cs
         public static string SysDataSP  {private get { return QuoteIdentifier(R); } set { R = value;} }
+        #endif
 
         private static string QuoteIdentifier(string name)
         {
@@ -65,6 +71,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in AffidavitAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace("&", "");
@@ -97,8 +104,10 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
         #region Property getters
+        #if REPEAT // built in AffidavitAttachment.2.cs
         [ForeignKey("AffidavitFK")]
         [InverseProperty("AffidavitAttachmentAffidavitFKs")]
         public virtual Affidavit AffidavitAffidavitFK
@@ -117,6 +126,7 @@ namespace ErpWeb.Services.Models
 	                return (AttachmentType != null ? (Q ?? (Q = ErpWeb.Services.Models.DTO.AffidavitAttachmentType_X(" EntryID=" + AttachmentType.ToString())[0])) : null);	
                 }
         }
+        #endif
         #endregion
         #region SQL
         // Append all

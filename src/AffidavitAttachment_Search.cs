@@ -4,8 +4,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class AffidavitAttachment_Search
+    public partial class AffidavitAttachment_Search
     {
+        #if REPEAT // built in AffidavitAttachment.2.cs
         public int? EntryID_1{ get; set; }
         public int? AffidavitFK_1{ get; set; }
         public string Filename_1{ get; set; }
@@ -20,12 +21,15 @@ namespace ErpWeb.Services.Models
         public string MimeType_2{ get; set; }
         public string Notes_2{ get; set; }
         public int? AttachmentType_2{ get; set; }
+        #endif
         
         private string O = "[tbAffidavitAttachment]";
 
 
         
+        #if REPEAT // built in AffidavitAttachment.2.cs
         public string SysDataSP  {private get { return QuoteIdentifier(O); } set { O = value;} }
+        #endif
 
         private static string QuoteIdentifier(string name)
         {

@@ -4,15 +4,17 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class AffidavitRecipient_Search
+	public partial class AffidavitRecipient_Search
     {
 		private string _sysDataSP;
 
+		#if REPEAT // built in AffidavitRecipient_Search.cs
 		public string SysDataSP
 		{
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 
 			[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 

@@ -7,8 +7,9 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class AffidavitRecipient_Search
+    public partial class AffidavitRecipient_Search
     {
+        #if REPEAT // built in AffidavitRecipient_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AffidavitFK_1 { get; set; }
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         public int? NoncorporateLocationFK_2 { get; set; }
         public int? CorporateLocationFK_1 { get; set; }
         public int? CorporateLocationFK_2 { get; set; }
+        #endif
         public string SysRef_1 { get; set; }
         public AffidavitRecipient_Search()
         {
@@ -37,6 +39,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in AffidavitRecipient_Search.2.cs
         public string Search()
         {
             string search = "";
@@ -61,5 +64,6 @@ namespace ErpWeb.Services.Models
             +(this.CorporateLocationFK_2==null?"" :@",@CorporateLocationFK_2=" + Utils.valNull(this.CorporateLocationFK_2.ToString(), true));
             return search;
         }
+        #endif
     }
 }

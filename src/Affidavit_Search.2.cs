@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// 
     /// Generated on 8/12/2021 10:32:11 AM
     /// </summary>
-    public class Affidavit_Search
+    public partial class Affidavit_Search
     {
 
         /// <summary>
@@ -190,6 +189,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in Affidavit_Search.cs
         public string Search()
         {
             return "[" + SysDataSP + "]" +
@@ -211,5 +211,6 @@ namespace ErpWeb.Services.Models
                     (Notes_1 != null ? ", @Notes = " + Utils.valNull(Notes_1, false) : "");
 
         }
+        #endif
     }
 }

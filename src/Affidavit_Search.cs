@@ -5,8 +5,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Affidavit_Search
+    public partial class Affidavit_Search
     {
+        #if REPEAT // built in Affidavit_Search.2.cs
         public int? EntryID_1{ get; set; }
         public int? Declarant_1{ get; set; }
         public string Subject_1{ get; set; }
@@ -23,12 +24,15 @@ namespace ErpWeb.Services.Models
         public int? AffidavitTypeFK_2{ get; set; }
         public int? BillDetailsFK_2{ get; set; }
         public string Notes_2{ get; set; }
+        #endif
         
         private string Q = "[tbAffidavit]";
 
 
         
+        #if REPEAT // built in Affidavit_Search.2.cs
         public string SysDataSP  {private get { return QuoteIdentifier(Q); } set { Q = value;} }
+        #endif
 
         private static string QuoteIdentifier(string name)
         {

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 using System.Web;
-using static ErpWeb.Services.MyCode.DBContext;
 using System.Collections.Concurrent;
 
 namespace ErpWeb.Services.Models

@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using dbo=ErpWeb.Data;
 
 namespace ErpWeb.Services.Models
 {
-    public class AgentBankingTransactions_Search
+    public partial class AgentBankingTransactions_Search
     {
         private string _SysDataSP = "exec SysData " + Constants.ModelID + ",";
 
@@ -83,6 +82,7 @@ namespace ErpWeb.Services.Models
                         OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CommissionPaymentFK_2 { get; set; }
 
+        #if REPEAT // built in AgentBankingTransactions_Search.cs
         public string Search()
         {
             return "" +
@@ -102,5 +102,6 @@ namespace ErpWeb.Services.Models
             (CommissionPaymentFK_1.HasValue? "@CommissionPaymentFK_1=" + Utils.valNull(CommissionPaymentFK_1.ToString(), true): "") +
             (CommissionPaymentFK_2.HasValue? "@CommissionPaymentFK_2=" + Utils.valNull(CommissionPaymentFK_2.ToString(), true): "");
         }
+        #endif
     }
 }

@@ -7,12 +7,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class AgentBankingTransactions_Search
     {
+        #if REPEAT // built in AgentBankingTransactions_Search.2.cs
         private string _SysDataSP = "spSysData";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         public string Search()
         {
             string str = "exec " + SysDataSP + " 'AgentBankingTransactions', "

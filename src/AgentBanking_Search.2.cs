@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// condition only for a property that has a value, so a form left entirely empty adds no
     /// conditions at all.
     /// </summary>
-    public class AgentBanking_Search
+    public partial class AgentBanking_Search
     {
 		/// <summary>
 		/// The pattern ^\d+$ allows digits only, so a negative number such as -5 fails validation
@@ -65,45 +65,45 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
         [Display(Name = "CustomerBankAccountFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CustomerBankAccountFK_2 { get; set; }
         [Display(Name = "AddressLocationFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AddressLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AddressLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AddressLocationFK_2 { get; set; }
         [Display(Name = "DateStarted")]
         [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateStarted_2 { get; set; }
         [Display(Name = "DateStopped")]
         [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateStopped_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateStopped_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateStopped_2 { get; set; }
         [Display(Name = "IsSuspended")]
         public bool? IsSuspended_2 { get; set; }
         [Display(Name = "CashInLimitTotal")]
         [DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "CashInLimitTotal_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CashInLimitTotal_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? CashInLimitTotal_2 { get; set; }
         [Display(Name = "CashInLimitPerTransaction")]
         [DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "CashInLimitPerTransaction_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CashInLimitPerTransaction_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? CashInLimitPerTransaction_2 { get; set; }
         [Display(Name = "CashOutLimitTotal")]
         [DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "CashOutLimitTotal_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CashOutLimitTotal_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? CashOutLimitTotal_2 { get; set; }
         [Display(Name = "CashOutLimitPerTransaction")]
         [DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "CashOutLimitPerTransaction_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CashOutLimitPerTransaction_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? CashOutLimitPerTransaction_2 { get; set; }
         [Display(Name = "AgentProductFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AgentProductFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AgentProductFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AgentProductFK_2 { get; set; }
 		
 		

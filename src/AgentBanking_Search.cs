@@ -3,8 +3,11 @@ namespace ErpWeb.Services.Models
     public partial class AgentBanking_Search
     {
 		
+		#if REPEAT // built in AgentBanking_Search.2.cs
 		public string SysDataSP { private get; set;} = "spU_SysData" ;
+		#endif
 		
+		#if REPEAT // built in AgentBanking_Search.2.cs
 		public string Search() 
 		{
 			return "exec "
@@ -36,6 +39,7 @@ namespace ErpWeb.Services.Models
 ;
 
 		}
+		#endif
 	
     }
 }

@@ -7,12 +7,11 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using dbo=ErpWeb.Data;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbAgentProduct", Schema="dbo")]
-    public class AgentProduct
+    public partial class AgentProduct
     {
         private static string _SysDataSP = "exec SysData " + Constants.ModelID + ",";
 
@@ -89,11 +88,14 @@ namespace ErpWeb.Services.Models
                 "";
         }
 
+        #if REPEAT // built in AgentProduct.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("null", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in AgentProduct.cs
         public async virtual Task<ICollection<AgentBanking>> AgentBankingAgentProductFKs(string sqlFilter = "")
         {
             List<AgentBanking> ret = new List<AgentBanking>();
@@ -103,6 +105,7 @@ namespace ErpWeb.Services.Models
 
             return ret;
         }
+        #endif
 
         public static string SysDataSP
         {

@@ -10,10 +10,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AgentProduct.2.cs
     [Table("tbAgentProduct", Schema = "dbo")]
+    #endif
     public partial class AgentProduct
     {
         public AgentProduct() { }
+        #if REPEAT // built in AgentProduct.2.cs
         public string _ModelName { get { return "Agent Product"; } }
         public string _TableName { get { return "tbAgentProduct"; } }
         public string _SelectSQL { get { return "select * from tbAgentProduct"; } }
@@ -36,6 +39,7 @@ namespace ErpWeb.Services.Models
                 + "Row Version=" + SysRowVersion.ToString() + "#";
             return str;
         }
+        #endif
         public string ToStringUrl()
         {
             var str = ToStringUrlParameters()
@@ -45,6 +49,7 @@ namespace ErpWeb.Services.Models
             return str;
         }
 
+        #if REPEAT // built in AgentProduct.2.cs
         private static string _SysDataSP = "spSysData";
         public static string SysDataSP
         {
@@ -93,6 +98,7 @@ namespace ErpWeb.Services.Models
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
                  + "'" + MyCode.Utils.valNull(search) + "',2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public async virtual Task<ICollection<AgentBanking>> AgentBankingAgentProductFKs(string sqlFilter = "")
         {

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using Common;
 using ErpWeb.Services.MyCode;
 
 

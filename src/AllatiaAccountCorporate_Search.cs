@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class AllatiaAccountCorporate_Search
+	public partial class AllatiaAccountCorporate_Search
 	{
 
 		#region Fields
@@ -28,7 +28,9 @@ namespace ErpWeb.Services.Models
 
 		#region Constructors
 
+		#if REPEAT // built in AllatiaAccountCorporate.Search.cs
 		public     AllatiaAccountCorporate_Search() {}
+		#endif
 
 		#endregion
 
@@ -135,11 +137,14 @@ namespace ErpWeb.Services.Models
 				get { return _CompanyTIN_2; }
 				set { _CompanyTIN_2 = value; }
 			}
+				#if REPEAT // built in AllatiaAccountCorporate.Search.cs
 				public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+				#endif
 		#endregion
 
 		#region Public Methods
 
+		#if REPEAT // built in AllatiaAccountCorporate.Search.cs
 		public string Search()
 		{
 			return   "exec " + SysDataSP + " F4546DE9_Search " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -147,6 +152,7 @@ namespace ErpWeb.Services.Models
 + ( Id_1 == null ?"":", @Id_1 =" + Utils.valNull(Id_1.ToString(), true) )+ ( Id_2 == null ?"":", @Id_2 =" + Utils.valNull(Id_2.ToString(), true) ) + ( AllatiaBankAccountId_1 == null ?"":", @AllatiaBankAccountId_1 =" + Utils.valNull(AllatiaBankAccountId_1.ToString(), true) )+ ( AllatiaBankAccountId_2 == null ?"":", @AllatiaBankAccountId_2 =" + Utils.valNull(AllatiaBankAccountId_2.ToString(), true) ) + ( AllatiaBankAccountFK_1 == null ?"":", @AllatiaBankAccountFK_1 =" + Utils.valNull(AllatiaBankAccountFK_1.ToString(), true) )+ ( AllatiaBankAccountFK_2 == null ?"":", @AllatiaBankAccountFK_2 =" + Utils.valNull(AllatiaBankAccountFK_2.ToString(), true) ) + ( CorporateFullname_1 == null ?"":", @CorporateFullname_1 =" + Utils.valNull(CorporateFullname_1, false) )+ ( CompanyRegNumber_1 == null ?"":", @CompanyRegNumber_1 =" + Utils.valNull(CompanyRegNumber_1, false) )+ ( CompanyTIN_1 == null ?"":", @CompanyTIN_1 =" + Utils.valNull(CompanyTIN_1, false) )
 ;
 		}
+		#endif
 		#endregion	
 	}
 }

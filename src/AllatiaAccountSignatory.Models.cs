@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Maps the class to dbo.tbAllatiaAccountSignatory. _TableName below must name the same table.
     /// </summary>
+    #if REPEAT // built in AllatiaAccountSignatory.cs
     [Table(name: "tbAllatiaAccountSignatory", Schema = "dbo")]
-    public class AllatiaAccountSignatory
+    #endif
+    public partial class AllatiaAccountSignatory
     {
         public AllatiaAccountSignatory()
         {
@@ -30,10 +32,12 @@ namespace ErpWeb.Services.Models
         /// The getter is private: callers may replace the procedure name but can only read it back
         /// through the commands built below.
         /// </summary>
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         public static string SysDataSP {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         /// <summary>
         /// Doubles each single quote so the value can sit inside a quoted SQL literal, e.g. O'Neil

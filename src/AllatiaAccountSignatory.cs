@@ -17,7 +17,9 @@ namespace ErpWeb.Services.Models
     [Table("tbAllatiaAccountSignatory", Schema = "dbo")]
     public partial class AllatiaAccountSignatory
     {
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public AllatiaAccountSignatory() { }
+        #endif
 
         static string sysDataSP = "usp_SysData";
 
@@ -27,15 +29,20 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public string _ModelName { get { return "AllatiaAccountSignatory"; } }
         public string _TableName { get { return "tbAllatiaAccountSignatory"; } }
         public string _SelectSQL { get { return "select * from dbo.tbAllatiaAccountSignatory"; } }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&gt;", ">").Replace("&lt;", "{").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&gt;", ">").Replace("&lt;", "{")
@@ -43,7 +50,9 @@ namespace ErpWeb.Services.Models
                                                            .Replace("new Date('", "new Date(\"")
                                                            .Replace("')}", "\").getTime()}");
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -68,12 +77,16 @@ namespace ErpWeb.Services.Models
                         (String.IsNullOrEmpty(this.SysRef) ? ",'SysRef':null" : ",'SysRef':'" + this.SysRef + "'") +
                       "}";
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         [InverseProperty("AllatiaAccountSignatoryAllatiaBankAccountFKs")]
         [ForeignKey("AllatiaBankAccountFK")]
         public virtual AllatiaBankAccount AllatiaBankAccountAllatiaBankAccountFK
@@ -83,51 +96,68 @@ namespace ErpWeb.Services.Models
                 return (this.AllatiaBankAccountFK < 1 ? null : (this.allatiaBankAccountAllatiaBankAccountFK == null ? this.allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("and EntryID=" + this.AllatiaBankAccountFK.ToString())[0] : this.allatiaBankAccountAllatiaBankAccountFK));
             }
         }
+        #endif
         AllatiaBankAccount allatiaBankAccountAllatiaBankAccountFK;
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public virtual async Task<ICollection<AllatiaSignatoryAddress>> AllatiaSignatoryAddressAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
             return await AllatiaSignatoryAddress.AllatiaSignatoryAddress_AllatiaAccountSignatoryFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public virtual async Task<ICollection<AllatiaSignatoryEmail>> AllatiaSignatoryEmailAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
             return await AllatiaSignatoryEmail.AllatiaSignatoryEmail_AllatiaAccountSignatoryFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public virtual async Task<ICollection<AllatiaSignatoryPhone>> AllatiaSignatoryPhoneAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
             return await AllatiaSignatoryPhone.AllatiaSignatoryPhone_AllatiaAccountSignatoryFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",search=" + Utils.valNull(search) + ",pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",search=" + Utils.valNull(search) + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",search=" + Utils.valNull(search) + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",search=" + Utils.valNull(search) + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.Models.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",search=" + Utils.valNull(search) + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     [Bind(Exclude = "SysDataSP")]
-    public class AllatiaAccountSignatory_Search
+    public partial class AllatiaAccountSignatory_Search
     {
         private string sysDataSP = "usp_SysData";
 
@@ -137,6 +167,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'API-AllatiaAccountSignatory','userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
@@ -161,82 +192,115 @@ namespace ErpWeb.Services.Models
                                                      (!this.SignatoryStoppedDate_1.HasValue ? "" : ",SignatoryStoppedDate_1=" + Utils.valNull(Utils.ToDateString((DateTime)this.SignatoryStoppedDate_1))) +
                                                      (!this.SignatoryStoppedDate_2.HasValue ? "" : ",SignatoryStoppedDate_2=" + Utils.valNull(Utils.ToDateString((DateTime)this.SignatoryStoppedDate_2)));
         }
+        #endif
 
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? EntryID_1 { get; set; }
         
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? EntryID_2 { get; set; }
+        #endif
         
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? Id_1 { get; set; }
         
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? Id_2 { get; set; }
+        #endif
         
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? AllatiaBankAccountId_1 { get; set; }
         
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? AllatiaBankAccountId_2 { get; set; }
+        #endif
         
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? AllatiaBankAccountFK_1 { get; set; }
         
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Int32")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public int? AllatiaBankAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "decimal")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public decimal? SignatoryBVN_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "decimal")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:####0}")]
         public decimal? SignatoryBVN_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [StringLength(50, ErrorMessageResourceType = typeof(ErpWeb.Services.Properties.Multilingual.Resource), ErrorMessageResourceName = "_StringMessage_MaximumLenghtIs_n_characters")]
         public string SignatoryFullname_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [StringLength(50, ErrorMessageResourceType = typeof(ErpWeb.Services.Properties.Multilingual.Resource), ErrorMessageResourceName = "_StringMessage_MaximumLenghtIs_n_characters")]
         public string SignatoryIdDoc_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [StringLength(50, ErrorMessageResourceType = typeof(ErpWeb.Services.Properties.Multilingual.Resource), ErrorMessageResourceName = "_StringMessage_MaximumLenghtIs_n_characters")]
         public string SignatoryIdDocNumber_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryIdDocExpiryDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryIdDocExpiryDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [StringLength(50, ErrorMessageResourceType = typeof(ErpWeb.Services.Properties.Multilingual.Resource), ErrorMessageResourceName = "_StringMessage_MaximumLenghtIs_n_characters")]
         public string SignatoryTIN_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryStartedDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryStartedDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryStoppedDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory_Search.cs
         [Column(TypeName = "Date")]
         [DisplayFormat(ApplyFormatInEditMode = false, DataFormatString = "{0:dd-MM-yyyy}")]
         public DateTime? SignatoryStoppedDate_2 { get; set; }
+        #endif
 
     }
 }

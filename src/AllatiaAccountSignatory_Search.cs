@@ -8,8 +8,10 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AllatiaAccountSignatory.cs
     [Bind(Exclude = "SysDataSP")]
-    public class AllatiaAccountSignatory_Search
+    #endif
+    public partial class AllatiaAccountSignatory_Search
     {
         public AllatiaAccountSignatory_Search()
         {
@@ -17,21 +19,29 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         public int? Id_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "AllatiaBankAccountId")]
         public int? AllatiaBankAccountId_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "AllatiaBankAccountFK")]
         public int? AllatiaBankAccountFK_1 { get; set; }
+        #endif
 
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode = true)]
@@ -70,28 +80,28 @@ namespace ErpWeb.Services.Models
         public DateTime? SignatoryStoppedDate_1 { get; set; }
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "Id_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "Id_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "Id")]
         public int? Id_2 { get; set; }
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AllatiaBankAccountId_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AllatiaBankAccountId_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "AllatiaBankAccountId")]
         public int? AllatiaBankAccountId_2 { get; set; }
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AllatiaBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AllatiaBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "AllatiaBankAccountFK")]
         public int? AllatiaBankAccountFK_2 { get; set; }
 
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SignatoryBVN_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SignatoryBVN_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "SignatoryBVN")]
         public decimal? SignatoryBVN_2 { get; set; }
 
@@ -109,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SignatoryIdDocExpiryDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SignatoryIdDocExpiryDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "SignatoryIdDocExpiryDate")]
         public DateTime? SignatoryIdDocExpiryDate_2 { get; set; }
 
@@ -119,18 +129,20 @@ namespace ErpWeb.Services.Models
 
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SignatoryStartedDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SignatoryStartedDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "SignatoryStartedDate")]
         public DateTime? SignatoryStartedDate_2 { get; set; }
 
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SignatoryStoppedDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SignatoryStoppedDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "SignatoryStoppedDate")]
         public DateTime? SignatoryStoppedDate_2 { get; set; }
 
         private string _SysDataSP = "D_AllatiaAccountSignatory_Search";
+        #if REPEAT // built in AllatiaAccountSignatory.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -8,12 +8,11 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
 using System.Globalization;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbAllatiaBank", Schema = "dbo")]
-	public class AllatiaBank
+	public partial class AllatiaBank
 	{
 		#region Keys
 			[Key]
@@ -89,11 +88,15 @@ namespace ErpWeb.Services.Models
 		/// Built from the URL form: the "?" is dropped and each "&amp;" becomes ", ", including any
 		/// inside BankName.
 		/// </summary>
+		#if REPEAT // built in AllatiaBank.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("&", ""); }
+		#endif
 		/// <summary>
 		/// Same text as ToString, but with "=" turned into ":".
 		/// </summary>
+		#if REPEAT // built in AllatiaBank.cs
 		public string ToStringJson(Boolean withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ":").Replace("'True'", "true").Replace("'False'", "false"); }
+		#endif
 
 		/// <summary>
 		/// Ids and CbnCode below 1 and unset nullable fields are written as empty values, and every
@@ -117,7 +120,9 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Drops every "?", "=" and "&amp;", leaving the names and values run together.
 		/// </summary>
+		#if REPEAT // built in AllatiaBank.cs
 		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+		#endif
 
 		#endregion
 
@@ -153,6 +158,7 @@ namespace ErpWeb.Services.Models
 			/// Page numbers are formatted with the invariant culture so the query string never
 			/// carries localized digits. Missing session values become empty strings.
 			/// </summary>
+			#if REPEAT // built in AllatiaBank.cs
 			public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
@@ -160,42 +166,51 @@ namespace ErpWeb.Services.Models
 					"&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 					"&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 			}
+			#endif
 
 			/// <summary>
 			/// The Row* builders differ only in sysAction and move relative to the given id.
 			/// </summary>
+			#if REPEAT // built in AllatiaBank.cs
 			public static String RowFirst(int id, String search = "")
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 					"&search=" + Utils.valNull(search) + "&sysAction=FIRST&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
+			#endif
 
+			#if REPEAT // built in AllatiaBank.cs
 			public static String RowLast(int id, String search = "")
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 					"&search=" + Utils.valNull(search) + "&sysAction=LAST&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
+			#endif
 
+			#if REPEAT // built in AllatiaBank.cs
 			public static String RowPrevious(int id, String search = "")
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 					"&search=" + Utils.valNull(search) + "&sysAction=PREVIOUS&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
+			#endif
 
+			#if REPEAT // built in AllatiaBank.cs
 			public static String RowNext(int id, String search = "")
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 					"&search=" + Utils.valNull(search) + "&sysAction=NEXT&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
+			#endif
 	}
 	/// <summary>
 	/// Range search: each "_1" field is the start and each "_2" field the end.
 	/// </summary>
-	public class AllatiaBank_Search
+	public partial class AllatiaBank_Search
 	{
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -7,12 +7,13 @@ using System.Globalization;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Mapping;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AllatiaBank.2.cs
     [Table("tbAllatiaBank", Schema = "dbo")]
+    #endif
     public partial class AllatiaBank
     {
         
@@ -48,9 +49,11 @@ namespace ErpWeb.Services.Models
         
 
         #region Custom Fields
+        #if REPEAT // built in AllatiaBank.2.cs
         public string _ModelName => "AllatiaBank";
         public string _TableName => "tbAllatiaBank";
         public string _SelectSQL => "SELECT * FROM [tbAllatiaBank]";
+        #endif
 
         #endregion Custom Fields
 
@@ -60,6 +63,7 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
             => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "|").Replace("=", ": ").Replace("|", ", ").Replace(", , ", ", ");
         
+        #if REPEAT // built in AllatiaBank.2.cs
         public string ToStringUrlParameters(bool withParents = false)
             => $"?"
              + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}=")
@@ -74,21 +78,26 @@ namespace ErpWeb.Services.Models
              + $"&sysRowVersion={SysRowVersion}="
              + "&"
             ;
+        #endif
         
         public string ToStringUrl()
             => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         
         // Children
 
+        #if REPEAT // built in AllatiaBank.2.cs
         public virtual async Task<ICollection<AllatiaBankReport>> AllatiaBankReportAllatiaBankFKs(string sqlFilter = "")
             => (await DTO.AllatiaBankReport_X($"{AllatiaBankReport.SelectSQL}  {(sqlFilter == "" ? ";" : sqlFilter)}"));
+        #endif
 
         // Capabilities
 
         #region Custom Code
 
         private static string sysDataSP = "spAllatiaBank_Q";
+        #if REPEAT // built in AllatiaBank.2.cs
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+        #endif
 
         // LIST ALL
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -173,9 +182,12 @@ namespace ErpWeb.Services.Models
 
 
         private string sysDataSP = "spAllatiaBank_Q";
+        #if REPEAT // built in AllatiaBank.2.cs
         public string SysDataSP { private get => sysDataSP; set =>sysDataSP = value; }
+        #endif
 
         // SEARCH
+        #if REPEAT // built in AllatiaBank.2.cs
         public string Search()
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
@@ -188,6 +200,7 @@ namespace ErpWeb.Services.Models
              + (BankName_1 == null ? "" : $",@BankName_1 = {Utils.valNull(BankName_1, false)}" )
              + (CbnCode_1 == null ? "" : $",@CbnCode_1 = {Utils.valNull(CbnCode_1.ToString(), true)}" )
              + (CbnCode_2 == null ? "" : $",@CbnCode_2 = {Utils.valNull(CbnCode_2.ToString(), true)}" );
+        #endif
     }
 
     #endregion Custom Code

@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAllatiaBankAccount", Schema = "dbo")]
-    public class AllatiaBankAccount
+    public partial class AllatiaBankAccount
     {
 		#region Source Compare
 
@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get; set; } = "dbo.pAllatiaBankAccount";
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -148,34 +149,43 @@ namespace ErpWeb.Services.Models
             + ", @Search=" + Utils.valNull(search)
             + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public static string RowFirst(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             + ", @Search=" + Utils.valNull(search)
             + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public static string RowLast(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             + ", @Search=" + Utils.valNull(search)
             + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public static string RowPrevious(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             + ", @Search=" + Utils.valNull(search)
             + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public static string RowNext(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             + ", @Search=" + Utils.valNull(search)
             + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
         #endregion
 
@@ -214,6 +224,7 @@ namespace ErpWeb.Services.Models
              .Replace("\"", "%22")
            ;
 
+        #if REPEAT // built in AllatiaBankAccount.cs
         public string ToStringUrlParameters(bool withParents = false)
             => (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID.ToString()) +
               (this.Id < 1 ? "" : "&Id=" + this.Id.ToString()) +
@@ -234,6 +245,7 @@ namespace ErpWeb.Services.Models
               (string.IsNullOrEmpty(this.SysRef) ? "" : "&SysRef=" + this.SysRef) +
               ""
             ;
+        #endif
 
         public string ToStringUrl()
          => this

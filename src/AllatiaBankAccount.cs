@@ -7,12 +7,13 @@ using System.Globalization;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Mapping;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AllatiaBankAccount.2.cs
     [Table("tbAllatiaBankAccount", Schema = "dbo")]
+    #endif
     public partial class AllatiaBankAccount
     {
         
@@ -70,17 +71,23 @@ namespace ErpWeb.Services.Models
         private AllatiaBankReport allatiaBankReportAllatiaBankReportFK;
 
         #region Custom Fields
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public string _ModelName => "AllatiaBankAccount";
         public string _TableName => "tbAllatiaBankAccount";
         public string _SelectSQL => "SELECT * FROM [tbAllatiaBankAccount]";
+        #endif
 
         #endregion Custom Fields
 
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public override string ToString()
             => ToStringUrlParameters().Replace("?", "").Replace("&", "|").Replace("=", "");
+        #endif
         
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public string ToStringJson(bool withParents = true)
             => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "|").Replace("=", ": ").Replace("|", ", ").Replace(", , ", ", ");
+        #endif
         
         public string ToStringUrlParameters(bool withParents = false)
             => $"?"
@@ -104,25 +111,33 @@ namespace ErpWeb.Services.Models
              + "&"
             ;
         
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public string ToStringUrl()
             => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        #endif
         
         // Children
 
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public virtual async Task<ICollection<AllatiaAccountCorporate>> AllatiaAccountCorporateAllatiaBankAccountFKs(string sqlFilter = "")
             => (await DTO.AllatiaAccountCorporate_X($"{AllatiaAccountCorporate.SelectSQL} WHERE {AllatiaAccountCorporate._TableName}.{nameof(AllatiaAccountCorporate.AllatiaBankAccountFK)} = {this.Id.ToString()} {(sqlFilter == "" ? "" : " AND ( " + sqlFilter + " )" )}  ;"));
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public virtual async Task<ICollection<AllatiaAccountSignatory>> AllatiaAccountSignatoryAllatiaBankAccountFKs(string sqlFilter = "")
             => (await DTO.AllatiaAccountSignatory_X($"{AllatiaAccountSignatory.SelectSQL} WHERE {AllatiaAccountSignatory._TableName}.{nameof(AllatiaAccountSignatory.AllatiaBankAccountFK)} = {this.Id.ToString()} {(sqlFilter == "" ? "" : " AND ( " + sqlFilter + " )" )}  ;"));
+        #endif
 
         // Parents
 
         #region Navigation Properties
 
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         [ForeignKey("AllatiaBankReportFK")]
         [InverseProperty("AllatiaBankAccountAllatiaBankReportFKs")]
         public virtual AllatiaBankReport AllatiaBankReportAllatiaBankReportFK
             => (AllatiaBankReportFK < 1) ? null : (allatiaBankReportAllatiaBankReportFK ?? (allatiaBankReportAllatiaBankReportFK = DTO.AllatiaBankReport_X($"SELECT * FROM [tbAllatiaBankReport] WHERE Id = {AllatiaBankReportFK.ToString()}")[0]));
+        #endif
 
         #endregion Navigation Properties
 
@@ -131,7 +146,9 @@ namespace ErpWeb.Services.Models
         #region Custom Code
 
         private static string sysDataSP = "spAllatiaBankAccount_Q";
+        #if REPEAT // built in AllatiaBankAccount.2.cs
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+        #endif
 
         // LIST ALL
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

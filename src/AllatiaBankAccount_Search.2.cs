@@ -5,11 +5,12 @@ namespace ErpWeb.Services.Models
     //****************************
     //Do not make modification to this file, as this file will be overwritten by the scaffolding system.
     //****************************
-    public class AllatiaBankAccount_Search
+    public partial class AllatiaBankAccount_Search
     {
         /// <summary>
         /// returns search details
         /// </summary>
+        #if REPEAT // built in AllatiaBankAccount_Search.cs
         public string Search()
         {
             return
@@ -35,6 +36,7 @@ namespace ErpWeb.Services.Models
             (DateClosed_2.HasValue? global::A.OTWB.B(274275) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2)) : "" )+ 
             "";
         }
+        #endif
         string _SysDataSP =
          global::A.OTWB.B(946742);
         public string SysDataSP

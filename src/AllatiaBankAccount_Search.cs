@@ -1,7 +1,8 @@
 namespace ErpWeb.Services.Models
 {
-    public class AllatiaBankAccount_Search
+    public partial class AllatiaBankAccount_Search
     {
+        #if REPEAT // built in AllatiaBankAccount_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? Id_1 { get; set; }
         public int? AllatiaBankReportId_1 { get; set; }
@@ -22,8 +23,11 @@ namespace ErpWeb.Services.Models
         public string AccountCurrency_2 { get; set; }
         public System.DateTime? DateOpened_2 { get; set; }
         public System.DateTime? DateClosed_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaBankAccount_Search.2.cs
         public string SysDataSP { private get; set; } = "allatia";
+        #endif
 
         public string Search()
         {

@@ -1,7 +1,8 @@
 namespace ErpWeb.Services.Models
 {
-    public class AllatiaBankReport_Search
+    public partial class AllatiaBankReport_Search
     {
+        #if REPEAT // built in AllatiaBankReport_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? Id_1 { get; set; }
         public int? AllatiaBankId_1 { get; set; }
@@ -12,8 +13,11 @@ namespace ErpWeb.Services.Models
         public int? AllatiaBankId_2 { get; set; }
         public int? AllatiaBankFK_2 { get; set; }
         public System.DateTime? ReportingDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaBankReport_Search.2.cs
         public string SysDataSP { private get; set; } = "allatia";
+        #endif
 
         public string Search()
         {

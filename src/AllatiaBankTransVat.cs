@@ -5,13 +5,15 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAllatiaBankTransVat", Schema = "dbo")]
-    public class AllatiaBankTransVat
+    public partial class AllatiaBankTransVat
     {
         private ErpWeb.Services.Models.AllatiaBankTrans _AllatiaBankTransAllatiaBankTransFK;
 
         public AllatiaBankTransVat() { }
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public static string SysDataSP { private get; set; } = "Sp0Record";
+        #endif
 
         [Key]
         [Display(Name = "Id")]
@@ -114,9 +116,11 @@ namespace ErpWeb.Services.Models
 
 
         // Nav - Many to 1
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         [InverseProperty("AllatiaBankTransVatAllatiaBankTransFKs")]
         [ForeignKey("AllatiaBankTransFK")]
         public virtual ErpWeb.Services.Models.AllatiaBankTrans AllatiaBankTransAllatiaBankTransFK { get => (this.AllatiaBankTransFK < 1 ? null : _AllatiaBankTransAllatiaBankTransFK ?? (_AllatiaBankTransAllatiaBankTransFK = DTO.AllatiaBankTrans_X("EntryID = " + this.AllatiaBankTransFK.ToString())[0])); }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -158,7 +162,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class AllatiaBankTransVat_Search
+    public partial class AllatiaBankTransVat_Search
     {
 
         [Display(Name = "EntryID")]
@@ -209,7 +213,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "DateRemitted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = ("End value must be greater than or equal to start value"))]
         public System.DateTime? DateRemitted_2 { get; set; }
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public string SysDataSP { private get; set; } = "Sp0Record";
+        #endif
 
         public string Search()
         {

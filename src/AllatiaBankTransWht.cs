@@ -9,8 +9,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AllatiaBankTransVat_Edm.cs
     [Table("tbAllatiaBankTransWht", Schema="dbo")]
-    public class AllatiaBankTransWht
+    #endif
+    public partial class AllatiaBankTransWht
     {
         public AllatiaBankTransWht()
         {
@@ -105,15 +107,19 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&=&=", "&").Replace("&=", "").Replace("=DBNull.Value", "");
         }
+        #endif
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&=&=", "&").Replace("&=", "").Replace("=DBNull.Value", "").Replace("=&", "=@").Replace("NullDateTime", "");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -135,10 +141,12 @@ namespace ErpWeb.Services.Models
                     "";
         }
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&=", "").Replace("=DBNull.Value", "");
         }
+        #endif
 
         [ForeignKey("AllatiaBankTransFK")]
         [InverseProperty("AllatiaBankTransWhtAllatiaBankTransFKs")]
@@ -155,7 +163,9 @@ namespace ErpWeb.Services.Models
         }
         private AllatiaBankTrans _AllatiaBankTransAllatiaBankTransFK;
 
+        #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         public static string SysDataSP { private get; set; } = new object().SysDataSP();
+        #endif
 
         /// <summary>
         /// Builds the command that gets a page of rows.
@@ -235,7 +245,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class AllatiaBankTransWht_Search
+    public partial class AllatiaBankTransWht_Search
     {
         [Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class AllatiaBankTransWht_Search
+    public partial class AllatiaBankTransWht_Search
     {
         #region Global Private Variables
 
@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         #region Global Public Variables
 
+        #if REPEAT // built in AllatiaBankTransWht.cs
         public Int32? EntryID_1 { get; set; } //EntryID
         public Int32? EntryID_2 { get; set; }
         public Int32? Id_1 { get; set; } //Id
@@ -28,11 +29,15 @@ namespace ErpWeb.Services.Models
         public decimal? WhtAmount_2 { get; set; }
         public DateTime? DateRemitted_1 { get; set; } //DateRemitted
         public DateTime? DateRemitted_2 { get; set; }
+        #endif
 
         #endregion
 
+        #if REPEAT // built in AllatiaBankTransWht.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in AllatiaBankTransWht.cs
         public string Search()
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -49,5 +54,6 @@ namespace ErpWeb.Services.Models
                    (DateRemitted_1 == null ? "" : ",@DateRemitted_1 = " + Utils.valNull(Utils.ToDateString(DateRemitted_1))) +
                    (DateRemitted_2 == null ? "" : ",@DateRemitted_2 = " + Utils.valNull(Utils.ToDateString(DateRemitted_2)));
         }
+        #endif
     }
 }

@@ -5,89 +5,129 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 { 
-	public class AllatiaBankTrans_Search
+	public partial class AllatiaBankTrans_Search
 	{
 
 	
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "Id"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? Id_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "AllatiaBankReportId"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? AllatiaBankReportId_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "AllatiaBankReportFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? AllatiaBankReportFK_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "UniqueTransactionID"), MaxLength(50)]
 		public string UniqueTransactionID_1 { get; set; } 
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "PayerNuban"), DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode=true), DataType(DataType.Currency)]
 		public decimal? PayerNuban_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "PayeeNuban"), DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode=true), DataType(DataType.Currency)]
 		public decimal? PayeeNuban_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionCurrency"), MaxLength(3)]
 		public string TransactionCurrency_1 { get; set; } 
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionAmount"), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode=true), DataType(DataType.Currency)]
 		public decimal? TransactionAmount_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionDate"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true), DataType(DataType.Date)]
 		public DateTime? TransactionDate_1 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? EntryID_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "Id"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "Id_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? Id_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "AllatiaBankReportId"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "AllatiaBankReportId_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? AllatiaBankReportId_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "AllatiaBankReportFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "AllatiaBankReportFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? AllatiaBankReportFK_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "UniqueTransactionID"), MaxLength(50)]
 		public string UniqueTransactionID_2 { get; set; } 
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "PayerNuban"), DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode=true), DataType(DataType.Currency), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "PayerNuban_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? PayerNuban_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "PayeeNuban"), DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode=true), DataType(DataType.Currency), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "PayeeNuban_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? PayeeNuban_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionCurrency"), MaxLength(3)]
 		public string TransactionCurrency_2 { get; set; } 
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionAmount"), DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode=true), DataType(DataType.Currency), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "TransactionAmount_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? TransactionAmount_2 { get; set; }
+		#endif
 		
 		
+		#if REPEAT // built in AllatiaBankTrans_Search.cs
 		[Display(Name = "TransactionDate"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true), DataType(DataType.Date), GenericCompare(OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName= "TransactionDate_1", ErrorMessage = "End value must be greater than or equal to start value")]
 		public DateTime? TransactionDate_2 { get; set; }
+		#endif
 		
 		
 		

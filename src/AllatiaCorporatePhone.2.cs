@@ -11,7 +11,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAllatiaCorporatePhone", Schema = "dbo")]
-    public class AllatiaCorporatePhone
+    public partial class AllatiaCorporatePhone
     {
         public AllatiaCorporatePhone() { }
 
@@ -61,8 +61,10 @@ namespace ErpWeb.Services.Models
 
         #region "Optional Override To String Methods"
 
+        #if REPEAT // built in AllatiaCorporatePhone.cs
         public override string ToString() { return ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace("?", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace("/", " ").Replace("\"", " ").Replace("<", " "); }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -83,7 +85,9 @@ namespace ErpWeb.Services.Models
                     + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
                     + "";
         }
+        #if REPEAT // built in AllatiaCorporatePhone.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        #endif
 
         #endregion
 
@@ -91,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         private AllatiaAccountCorporate _allatiaAccountCorporateAllatiaAccountCorporateFK;
 
+        #if REPEAT // built in AllatiaCorporatePhone.cs
         [InverseProperty("AllatiaCorporatePhoneAllatiaAccountCorporateFKs"), ForeignKey("AllatiaAccountCorporateFK")]
         public virtual AllatiaAccountCorporate AllatiaAccountCorporateAllatiaAccountCorporateFK 
         {
@@ -100,6 +105,7 @@ namespace ErpWeb.Services.Models
                         (_allatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("WHERE tbAllatiaAccountCorporate.[EntryID]=" + AllatiaAccountCorporateFK.ToString())[0]));
             }
         }
+        #endif
         
         #endregion
 

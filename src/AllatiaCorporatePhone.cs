@@ -7,15 +7,20 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in AllatiaCorporatePhone.2.cs
     [Table("tbAllatiaCorporatePhone", Schema = "dbo")]
-    public class AllatiaCorporatePhone
+    #endif
+    public partial class AllatiaCorporatePhone
     {
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         static string _SysDataSP = "dbo.sp_AppSys_Data";
         public AllatiaCorporatePhone() { }
         public string _ModelName { get => "AllatiaCorporatePhone"; }
         public string _TableName { get => "tbAllatiaCorporatePhone"; }
         public string _SelectSQL { get => "SELECT EntryID,Id,AllatiaAccountCorporateId,AllatiaAccountCorporateFK,CorporatePhone,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef FROM dbo.tbAllatiaCorporatePhone"; }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public int EntryID { get; set; }
         public int Id { get; set; }
         public int AllatiaAccountCorporateId { get; set; }
@@ -28,6 +33,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         public override string ToString()
         {
@@ -47,6 +53,7 @@ namespace ErpWeb.Services.Models
                 .Replace("\n", "\\n");
         }
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string str = ""
@@ -66,6 +73,7 @@ namespace ErpWeb.Services.Models
                 + "";
             return str;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -98,56 +106,78 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region R A W   S Q L   A P I
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string ALL(
             string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }
 
-    public class AllatiaCorporatePhone_Search
+    public partial class AllatiaCorporatePhone_Search
     {
         private string _SysDataSP = "dbo.sp_AppSys_Data";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in AllatiaCorporatePhone_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone_Search.cs
         public int? Id_1 { get; set; }
         public int? Id_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone_Search.cs
         public int? AllatiaAccountCorporateId_1 { get; set; }
         public int? AllatiaAccountCorporateId_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone_Search.cs
         public int? AllatiaAccountCorporateFK_1 { get; set; }
         public int? AllatiaAccountCorporateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone_Search.cs
         public decimal? CorporatePhone_1 { get; set; }
         public decimal? CorporatePhone_2 { get; set; }
+        #endif
 
         public string Search() {
             string str = ""

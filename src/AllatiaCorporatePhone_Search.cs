@@ -2,12 +2,11 @@ using System.Web.Mvc;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
-    public class AllatiaCorporatePhone_Search
+    public partial class AllatiaCorporatePhone_Search
     {
         public AllatiaCorporatePhone_Search() { }
 
@@ -47,9 +46,12 @@ namespace ErpWeb.Services.Models
 
         #region "Additional Class Method(s)"
 
+        #if REPEAT // built in AllatiaCorporatePhone.cs
         private string _SysDataSP = "myDataCorporatePhone";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in AllatiaCorporatePhone.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -65,6 +67,7 @@ namespace ErpWeb.Services.Models
                                     (CorporatePhone_1 == null ? "" : ", @CorporatePhone_1=" + Utils.valNull(CorporatePhone_1.ToString(), true)) +
                                     (CorporatePhone_2 == null ? "" : ", @CorporatePhone_2=" + Utils.valNull(CorporatePhone_2.ToString(), true));
         }
+        #endif
 
         #endregion
 

@@ -1,4 +1,3 @@
-using CoreErp.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -8,7 +7,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAllatiaSignatoryPhone", Schema = "dbo")]
-    public class AllatiaSignatoryPhone
+    public partial class AllatiaSignatoryPhone
     {
 		[Display(Name = "Id")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -57,7 +56,9 @@ namespace ErpWeb.Services.Models
 
 		public string _ModelName { get { return "AllatiaSignatoryPhone"; } }
         public string _TableName { get { return "tbAllatiaSignatoryPhone"; } }
+        #if REPEAT // built in AllatiaSignatoryPhone.cs
         public string _SelectSQL { get { return "SELECT tbAllatiaSignatoryPhone.*, SysCode, tbAllatiaAccountSignatory.Status AS AllatiaAccountSignatoryFKStatus FROM tbAllatiaSignatoryPhone INNER JOIN tbAllatiaAccountSignatory ON tbAllatiaSignatoryPhone.AllatiaAccountSignatoryFK = tbAllatiaAccountSignatory.EntryID"; } }
+        #endif
 
         public override string ToString()
         {
@@ -98,11 +99,13 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");
         }
 
+		#if REPEAT // built in AllatiaSignatoryPhone.cs
 		[ForeignKey("AllatiaAccountSignatoryFK"), InverseProperty("AllatiaSignatoryPhoneAllatiaAccountSignatoryFKs")]
         public virtual AllatiaAccountSignatory AllatiaAccountSignatoryAllatiaAccountSignatoryFK
         {
             get { return AllatiaAccountSignatoryFK < 1 ? null : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK == null ? _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("EntryID:" + AllatiaAccountSignatoryFK)[0] : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK; }
         }
+		#endif
 
 		static string sysDataSP = "AllatiaSignatoryPhone_S";
 		public static string SysDataSP {

@@ -6,11 +6,15 @@ namespace ErpWeb.Services.Models
 	using static ErpWeb.Services.MyCode.Utils;
 
 	#region Model
+	#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 	[Table(@"tbAllatiaSignatoryPhone", Schema = @"dbo")]
+	#endif
 	public partial class AllatiaSignatoryPhone
 	{
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public string _ModelName { get { return @"AllatiaSignatoryPhone"; } }
 		public string _TableName { get { return @"tbAllatiaSignatoryPhone"; } }
+		#endif
 		public string _SelectSQL
 		{
 			get
@@ -30,16 +34,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("[EntryID]&", "").Replace("EntryID=-1&", "").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("[EntryID]&", "").Replace("EntryID=-1&", "").Replace("Id@=", "id:").Replace("&", ",").Replace(",", "");
 		}
+		#endif
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
@@ -57,11 +66,14 @@ namespace ErpWeb.Services.Models
 				   + (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef=" + this.SysRef + "&")
 				   + "";
 		}
+		#endif
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// Specifies the **Owning object on the other end**, so where to "navigate by"
@@ -79,17 +91,22 @@ namespace ErpWeb.Services.Models
 		AllatiaAccountSignatory _allatiaAccountSignatory;
 
 		static string _sysDataSP = @"AllatiaSignatoryPhone_X";
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public static string SysDataSP
 		{
 			set { _sysDataSP = value; }
 			private get { return _sysDataSP; }
 		}
+		#endif
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -106,6 +123,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 	}
 	#endregion Model
 
@@ -116,11 +134,13 @@ namespace ErpWeb.Services.Models
 	public partial class AllatiaSignatoryPhone_Search
 	{
 		string _sysDataSP = @"AllatiaSignatoryPhone_X";
+		#if REPEAT // built in AllatiaSignatoryPhone_Search.cs
 		public string SysDataSP
 		{
 			set { _sysDataSP = value; }
 			private get { return _sysDataSP; }
 		}
+		#endif
 
 		public string Search()
 		{

@@ -1,11 +1,10 @@
-using CoreErp.Common;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class AllatiaSignatoryPhone_Search {
+    public partial class AllatiaSignatoryPhone_Search {
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
 
@@ -50,6 +49,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+        #if REPEAT // built in AllatiaSignatoryPhone.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -65,5 +65,6 @@ namespace ErpWeb.Services.Models
 						(!SignatoryPhone_2.HasValue ? "" : ",@SignatoryPhone_2 = " + MyCode.Utils.valNull(SignatoryPhone_2.ToString(), true))
 						;
         }
+        #endif
     }
 }

@@ -5,8 +5,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbAllegedCriminalsAttachment", Schema = "dbo")]
-	public class AllegedCriminalsAttachment
+	public partial class AllegedCriminalsAttachment
 	{
+		#if REPEAT // built in Others.cs
 		public int EntryID { get; set; }
 		public int AllegedCriminalsFK { get; set; }
 		public string Filename { get; set; }
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 		public string FilePath { get; set; }
 
 		private AllegedCriminals _AllegedCriminalsAllegedCriminalsFK;

@@ -2,11 +2,12 @@ using ErpWeb.Services.MyCode;
 using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
-	public class AllegedCriminalsAttachment_Search
+	public partial class AllegedCriminalsAttachment_Search
 	{
 		private string _SysDataSP = "Sys";
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+		#if REPEAT // built in Others.cs
 		public int? EntryID_1 { private get; set; } = null;
 		public int? AllegedCriminalsFK_1 { private get; set; } = null;
 		public string Filename_1 { private get; set; } = null;
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
 		public string MimeType_2 { private get; set; } = null;
 		public string Notes_2 { private get; set; } = null;
 		public int? AttachmentType_2 { private get; set; } = null;
+		#endif
 
 		public string Search()
 		{

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Migrator;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

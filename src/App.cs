@@ -1,4 +1,3 @@
-using ErpWeb.Services.AppCode;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
@@ -95,7 +94,9 @@ namespace ErpWeb.Services.Models
     {
         private string _SysDataSP = "spweb_VesselNameAppnProcessingAction";
         /// <summary>Get/Set Stored Procedure's name</summary>
+        #if REPEAT // built in VesselNameAppnProcessingAction_Search.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
         /// <summary>SP Search function</summary>
         public string Search() => "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
             ("" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ApplicationProcessingAction_Search
+    public partial class ApplicationProcessingAction_Search
     {
         int? EntryID, ApplicationTypeFK, ProcessingActionFK, ParentFK, ActionBy, ExpectedDuration, DurationUnit, EntryID2, ApplicationTypeFK2, ProcessingActionFK2, ParentFK2, ActionBy2, ExpectedDuration2, DurationUnit2;
         string ActionRequired, SortOrder, ActionRequired2, SortOrder2;

@@ -59,12 +59,15 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "cstGeneric";
         public ApplicationProcessingAction_Search() {  } // Constructor 
+        #if REPEAT // built in ApplicationProcessingAction_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #endregion Search Properties
 
         #region SQL Clause Generation...
 
+        #if REPEAT // built in ApplicationProcessingAction_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
@@ -89,6 +92,7 @@ namespace ErpWeb.Services.Models
                                                         (SortOrder_1 == null ? "" : (",@SortOrder_1 = " + Utils.valNull(SortOrder_1, false))) +
                                                         (!IsRequired_1.HasValue ? "" : (",@IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true)));
         }
+        #endif
 
         #endregion
     }

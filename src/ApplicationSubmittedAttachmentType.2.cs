@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Threading.Tasks;
-using Common;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
@@ -18,7 +17,7 @@ namespace ErpWeb.Services.Models
 	/// ApplicationSubmittedAttachmentType model
 	/// </summary>
     [Table("tbApplicationSubmittedAttachmentType", Schema = "dbo")]
-    public class ApplicationSubmittedAttachmentType 
+    public partial class ApplicationSubmittedAttachmentType 
     {
         public ApplicationSubmittedAttachmentType()
         {
@@ -67,9 +66,11 @@ namespace ErpWeb.Services.Models
         public Int64 SysRowVersion { get; set; }
 
 
+        #if REPEAT // built in ApplicationSubmittedAttachmentType.cs
         public string _ModelName { get { return "ApplicationSubmittedAttachmentType"; } }
         public string _TableName { get { return "tbApplicationSubmittedAttachmentType"; } }
         public string _SelectSQL { get { return "[api].[tbApplicationSubmittedAttachmentType]"; } }
+        #endif
 
         public override string ToString()
         {
@@ -159,10 +160,12 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "tbApplicationSubmittedAttachmentType";
         public static string SysDataSP { private get {return _SysDataSP;} set { _SysDataSP = value;} }
+        #if REPEAT // built in ApplicationSubmittedAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "Exec " + SysDataSP + " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + ",@Search=" + MyCode.Utils.valNull(search) + ",@Step=" + "First" + ",@Filter1=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + ",@Search=" + MyCode.Utils.valNull(search) + ",@Step=" + "Last" + ",@Filter1=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + ",@Search=" + MyCode.Utils.valNull(search) + ",@Step=" + "Previous" + ",@Filter1=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + ",@Search=" + MyCode.Utils.valNull(search) + ",@Step=" + "Next" + ",@Filter1=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
     }
 }

@@ -8,7 +8,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ApplicationSubmittedAttachmentType.2.cs
 	[Table("tbApplicationSubmittedAttachmentType", Schema="dbo")]
+	#endif
 	public partial class ApplicationSubmittedAttachmentType
 	{
 		private static string SysDataSPValue = "dbo.ApplicationSubmittedAttachmentType";
@@ -27,6 +29,7 @@ namespace ErpWeb.Services.Models
 				return "SELECT * FROM viwApplicationSubmittedAttachmentTypes";
 			}
 		}
+		#if REPEAT // built in ApplicationSubmittedAttachmentType.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&ampull;", "null").Replace("?&amp;", "?").Replace("&amp;", "");
 		}
@@ -54,6 +57,7 @@ namespace ErpWeb.Services.Models
 		{
 			return await DTO.ApplicationSubmittedAttachment_X(sqlFilter + " AND attachmentType = " + EntryID.ToString()) ?? new List<ApplicationSubmittedAttachment>();
 		}
+		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP +
 			" 'selAll'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 

@@ -1,4 +1,3 @@
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -7,7 +6,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     // Search View Model for the ApplicationSubmittedAttachment
-    public class ApplicationSubmittedAttachment_Search
+    public partial class ApplicationSubmittedAttachment_Search
     {
         public ApplicationSubmittedAttachment_Search()
         {

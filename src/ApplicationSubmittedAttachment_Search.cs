@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class ApplicationSubmittedAttachment_Search
 	{
+		#if REPEAT // built in ApplicationSubmittedAttachment_Search.2.cs
 		public ApplicationSubmittedAttachment_Search()
 		{
 		}
@@ -29,5 +30,6 @@ namespace ErpWeb.Services.Models
 				(!AttachmentType_2.HasValue ? "" : ", @attachmentType_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) +
 			"";
 		}
+		#endif
 	}
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ApplicationSubmittedProcessingException_Search
+    public partial class ApplicationSubmittedProcessingException_Search
     {
         private string _SysDataSP{get;set;} = Common.Search.SysDataSP();
 
@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "false")
@@ -101,5 +102,6 @@ namespace ErpWeb.Services.Models
                  + (ExceptionNotes_1 != null ? ", @ExceptionNotes_1=" + Utils.valNull(ExceptionNotes_1, false) : "")
                  + (ResolutionNotes_1 != null ? ", @ResolutionNotes_1=" + Utils.valNull(ResolutionNotes_1, false) : "");
         }
+        #endif
     }
 }

@@ -7,8 +7,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class ApplicationSubmittedProcessingException_Search
+    public partial class ApplicationSubmittedProcessingException_Search
     {
+        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ApplicationSubmittedFK_1 { get; set; }
@@ -23,8 +24,11 @@ namespace ErpWeb.Services.Models
         public string ResolutionNotes_1 { get; set; }
         public string ExceptionNotes_2 { get; set; }
         public string ResolutionNotes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.2.cs
         private string SysDataSP = "";
+        #endif
 
         public string Search()
         {

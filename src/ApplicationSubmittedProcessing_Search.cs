@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// that bounds a range, and Search() turns the pairs that are set into one request string for
     /// the data engine.
     /// </summary>
-    public class ApplicationSubmittedProcessing_Search
+    public partial class ApplicationSubmittedProcessing_Search
     {
 
         #region Fields

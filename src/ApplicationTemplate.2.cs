@@ -12,8 +12,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Database Table Name: tbApplicationTemplate
     /// </summary>
+    #if REPEAT // built in ApplicationTemplate.cs
     [Table(name: ("tbApplicationTemplate"), Schema = ("dbo"))]
-    public class ApplicationTemplate
+    #endif
+    public partial class ApplicationTemplate
     {
         #region Fields
 
@@ -92,7 +94,9 @@ namespace ErpWeb.Services.Models
         /// key, which reads the lazy parent property. Dates use DateTime.ToString(), so their text
         /// follows the current culture.
         /// </summary>
+        #if REPEAT // built in ApplicationTemplate.cs
         public string ToStringUrlParameters(bool withParents = false) { return "{&search=}" + "" + ((EntryID <1) ? "" : ("&EntryID=" + EntryID.ToString() + "{&search=}")) + "" + ((ApplicationTypeFK <1) ? "" : withParents ? ("&ApplicationTypeApplicationTypeFK[0]=" + ApplicationTypeApplicationTypeFK.ToStringUrlParameters(withParents) + "{&search=}") : ("&ApplicationTypeFK=" + ApplicationTypeFK.ToString() + "{&search=}")) + "" + ((ApplicationItemFK <1) ? "" : withParents ? ("&ApplicationItemApplicationItemFK[0]=" + ApplicationItemApplicationItemFK.ToStringUrlParameters(withParents) + "{&search=}") : ("&ApplicationItemFK=" + ApplicationItemFK.ToString() + "{&search=}")) + "" + (string.IsNullOrEmpty(SortOrder) ? "&SortOrder=^" : ("&SortOrder=" + SortOrder + "{&search=}")) + "" + "&IsRequired=" + IsRequired.ToString() + "{&search=}" + "" + (!CreatedBy.HasValue ? "&CreatedBy!" : ("&CreatedBy=" + CreatedBy.ToString() + "{&search=}")) + "" + (!CreatedOn.HasValue ? "&CreatedOn!" : ("&CreatedOn=" + CreatedOn.ToString() + "{&search=}")) + "" + (!UpdatedBy.HasValue ? "&UpdatedBy!" : ("&UpdatedBy=" + UpdatedBy.ToString() + "{&search=}")) + "" + (!UpdatedOn.HasValue ? "&UpdatedOn!" : ("&UpdatedOn=" + UpdatedOn.ToString() + "{&search=}")) + "" + "&IsDeleted=" + IsDeleted.ToString() + "{&search=}" + "" + "&SysRowVersion=" + SysRowVersion.ToString() + "{&search=}" + "" + (string.IsNullOrEmpty(SysRef) ? "&SysRef!" : ("&SysRef=" + SysRef + "{&search=}")) + "" + "{&search=}"; }        
+        #endif
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("{&search=}", "").Replace("{&search=}", "").Replace("&", ""); }
         /// <summary>
         /// Lazy parent lookup. An FK below 1 returns null without calling DTO. Otherwise the first

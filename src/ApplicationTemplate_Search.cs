@@ -2,11 +2,10 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class ApplicationTemplate_Search
+    public partial class ApplicationTemplate_Search
     {
         private int? _EntryID_1;
         private int? _ApplicationTypeFK_1;

@@ -1,5 +1,5 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -14,7 +14,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbApplicationType", Schema = "dbo")]
-    public class ApplicationType
+    public partial class ApplicationType
     {
         private int _EntryID = 0;
         private string _ApplicationTypeName = null;
@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
                 .Replace("'", "\"")
                 .Replace("{,", "{");
         }
+        #if REPEAT // built in ApplicationType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
 + "SysRowVersion=" + SysRowVersion
 ;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");

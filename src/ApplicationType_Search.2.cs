@@ -6,11 +6,10 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-public class ApplicationType_Search
+public partial class ApplicationType_Search
   {
 	public ApplicationType_Search()
 	{
@@ -152,6 +151,7 @@ public class ApplicationType_Search
 		}
 	}
 
+	#if REPEAT // built in ApplicationType_Search.cs
 	public string Search()
 	{
 		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!_EntryID_1.HasValue) ? "" : " and EntryID>="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
@@ -160,5 +160,6 @@ public class ApplicationType_Search
  + ((_ViewTemplate_1 == null) ? "" : " and ViewTemplate like N" + Utils.valNull(_ViewTemplate_1, false) + "") 
  + ((_ReportTemplate_1 == null) ? "" : " and ReportTemplate like N" + Utils.valNull(_ReportTemplate_1, false) + "");
 	}
+	#endif
   }
 }

@@ -4,7 +4,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class ApplicationType_Search
     {
+        #if REPEAT // built in ApplicationType_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo";
+        #endif
 
         public string Search()
         {

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbAppointmentRequestAttachment", Schema = "dbo")]
-    public  class AppointmentRequestAttachment
+    public  partial class AppointmentRequestAttachment
     {
         private AppointmentRequest _AppointmentRequestAppointmentRequestFK;
         private AppointmentRequestAttachmentType _AppointmentRequestAttachmentTypeAttachmentType;
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-	public class AppointmentRequestAttachment_Search 
+	public partial class AppointmentRequestAttachment_Search 
     {
         string _SysDataSP = "sysDataRetrieve_tbAppointmentRequestAttachment";   
    

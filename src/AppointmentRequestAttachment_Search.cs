@@ -1,42 +1,74 @@
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
-	public class AppointmentRequestAttachment_Search {
+	public partial class AppointmentRequestAttachment_Search {
 		#region SearchFields
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? AppointmentRequestFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? AppointmentRequestFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string Filename_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string Filename_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? FileSize_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? FileSize_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string MimeType_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string MimeType_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? AttachmentType_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public int? AttachmentType_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string Notes_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string Notes_2 { get; set; }
+		#endif
 		#endregion SearchFields
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		private string _SysDataSP = "symSearch";
+		#endif
 
         public AppointmentRequestAttachment_Search() { }
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		private static string QuoteProcName(string name) {
 			if (string.IsNullOrEmpty(name)) return name;
@@ -46,6 +78,7 @@ namespace ErpWeb.Services.Models {
 			return string.Join(".", parts);
 		}
 
+		#if REPEAT // built in AppointmentRequestAttachment.cs
 		public string Search() {
 			return
 "Exec " + QuoteProcName(SysDataSP) + " @SysClientFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SysUserFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -60,5 +93,6 @@ namespace ErpWeb.Services.Models {
 (AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
 (AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -7,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class AppointmentRequest_Search
+    public partial class AppointmentRequest_Search
     {
 
         public AppointmentRequest_Search() { }

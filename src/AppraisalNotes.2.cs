@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
     ///   {DBO}.tbAppraisalNotes
     /// </summary>
     [System.ComponentModel.DataAnnotations.Schema.Table("tbAppraisalNotes", Schema = "dbo")]
-    public class AppraisalNotes
+    public partial class AppraisalNotes
     {
         #region DB properties
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
     /// A model that represent this tb:
     ///   dbo.tbAppraisalNotes
     /// </summary>
-    public class AppraisalNotes_Search
+    public partial class AppraisalNotes_Search
     {
         public string SysDataSP { private get; set; } = "AppraisalNotesD_ALL"; //DEFAULT SP
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <value>The entry id_2.</value>
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
-        [Services.GenericCompareAttribute(CompareToPropertyName = "EntryID_1", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
         /// Gets or sets the parent EntryID
         /// for the property: AppraisalAppraisalFK
         /// </summary>
-        [Services.GenericCompareAttribute(CompareToPropertyName = "AppraisalFK_1", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "AppraisalFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name = "AppraisalFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AppraisalFK_2 { get; set; }

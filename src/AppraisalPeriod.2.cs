@@ -12,8 +12,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
-using SysTables = ErpWeb.Services.MyCode.SysTables;
 
 namespace ErpWeb.Services.Models
 {
@@ -21,7 +19,7 @@ namespace ErpWeb.Services.Models
 	/// Represents object <see cref="AppraisalPeriod"/> from entity <c>AppraisalPeriod</c>.<para></para>
 	/// </summary>
 	[Table(name: @"tbAppraisalPeriod", Schema = "dbo")] 
-	public class AppraisalPeriod
+	public partial class AppraisalPeriod
 
 	{
 		public AppraisalPeriod() { }

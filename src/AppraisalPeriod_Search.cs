@@ -10,15 +10,13 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
-using SysTables = ErpWeb.Services.MyCode.SysTables;
 
 namespace ErpWeb.Services.Models
 {
 	/// <summary>
 	/// Represents object <see cref="AppraisalPeriod"/> from entity <c>AppraisalPeriod</c>.<para></para>
 	/// </summary>
-	public class AppraisalPeriod_Search
+	public partial class AppraisalPeriod_Search
 	{
 		public AppraisalPeriod_Search() { }
 
@@ -71,10 +69,12 @@ namespace ErpWeb.Services.Models
 			set { sysDataSP = value; }
 		}
 
+		#if REPEAT // built in AppraisalPeriod.cs
 		public string Search()
 		{
 			return "execute " + SysDataSP + (" 'AppraisalPeriod.All', " + Utils.GetSessionValue(Sessions.UserEntryID, null) + ",") + (" " + Utils.GetSessionValue(Sessions.SessionID, null)) + (EntryID_1.HasValue ? (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "") + (EntryID_2.HasValue ? (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "") + (null == PeriodName_1 ? "" : (", @PeriodName_1 = " + Utils.valNull(PeriodName_1, false))) +	(!StartDate_1.HasValue ? "" : (", @StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)))) +	(!StartDate_2.HasValue ? "" : (", @StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)))) +	(!EndDate_1.HasValue ? "" : (", @EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)))) +	(!EndDate_2.HasValue ? "" : (", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2))));
 		}
+		#endif
 
 	}
 }

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class Appraisal_Search
+    public partial class Appraisal_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -97,6 +96,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
         }
 
+        #if REPEAT // built in Appraisal_Search.cs
         public string Search()
         {
             return SysDataSP + " 'Menu','Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -118,10 +118,13 @@ namespace ErpWeb.Services.Models
             (StaffIssueAssignmentFK_1.HasValue ? ", StaffIssueAssignmentFK_1= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_1.ToString(), true) : "") +
             (StaffIssueAssignmentFK_2.HasValue ? ", StaffIssueAssignmentFK_2= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_2.ToString(), true) : "");
         }
+        #endif
 
+        #if REPEAT // built in Appraisal_Search.cs
         public string Searchhod()
         {
             return "AppraisalSearch " + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) + ", AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) + ", AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) + ", AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) + ", DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) + ", DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) + ", Notes_1= " + MyCode.Utils.valNull(Notes_1, false);
         }
+        #endif
     }
 }

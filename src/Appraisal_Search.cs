@@ -2,15 +2,18 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class Appraisal_Search
+    public partial class Appraisal_Search
     {
+        #if REPEAT // built in Appraisal_Search.2.cs
         private string _SysDataSP = "";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+		#if REPEAT // built in Appraisal_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? AppraiseeFK_1 { get; set; }
@@ -29,6 +32,7 @@ namespace ErpWeb.Services.Models
 		public int? ProjectStaffingFK_2 { get; set; }
 		public int? StaffIssueAssignmentFK_1 { get; set; }
 		public int? StaffIssueAssignmentFK_2 { get; set; }
+		#endif
 
         public string Search()
         {

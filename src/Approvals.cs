@@ -2,13 +2,12 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
 	//^^ Base model start ^^
 	[Table("tbApprovals", Schema = "dbo")]
-	public class Approvals
+	public partial class Approvals
 	{
 
         #region ===============  Composite key properties (render in HTML with HiddenInput attribute)
@@ -91,27 +90,34 @@ namespace ErpWeb.Services.Models
 
 		#endregion ===============  Properties - system columns
 
+		#if REPEAT // built in MISC_Models.cs
 		public string _ModelName { get { return "Approvals"; } }
 		public string _TableName { get { return "tbApprovals"; } }
 		public string _SelectSQL { get { return "SELECT "; } }
+		#endif
 
+		#if REPEAT // built in MISC_Models.cs
 		public override string ToString()
 		{
             return ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", "");
         }
+		#endif
 
         /// <summary>
         /// String value of all properties with square brackets eg {ApprovedOn: 28/09/2020 15:48:55, ApprovedBy: 0}
         /// </summary>
+        #if REPEAT // built in MISC_Models.cs
         public string ToStringJson(bool withParents = true)
 		{
             return ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace(", ", ",\r\n").Replace(" = ", " : ").Replace("=", ":") ;
         }
+        #endif
 
         /// <summary>
         /// String value of all properties "http friendly"
         /// </summary>
         /// e.g. RequestNotes=Excepteur pariatur nostrud culpa&RequestSQL=Eiusmod voluptate aliquip&RequestedBy=16&ApprovedBy=154&EntryID=982508
+        #if REPEAT // built in MISC_Models.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -131,6 +137,7 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(SysRef)  ? "SysRef=null&" : "SysRef=" + SysRef +"&") +
 				"}";
         }
+        #endif
 
         /// <summary>
         /// String value of all properties in URL format, used in view pages
@@ -143,14 +150,18 @@ namespace ErpWeb.Services.Models
 
         #region ===============  Foreign key tables (n:1 navigation properties of Entity Framework)
 
+        #if REPEAT // built in MISC_Models.cs
         [ForeignKey("RequestedBy")]
         [InverseProperty("ApprovalsRequestedBys")]
         public virtual UserData UserDataRequestedBy => RequestedBy == null ? null : _UserDataRequestedBy ?? (_UserDataRequestedBy = DTO.UserData_X("EntryID=" + RequestedBy.ToString())[0]);
+        #endif
         private UserData _UserDataRequestedBy;
 
+        #if REPEAT // built in MISC_Models.cs
         [ForeignKey("ApprovedBy")]
         [InverseProperty("ApprovalsApprovedBys")]
         public virtual UserData UserDataApprovedBy => ApprovedBy == null ? null : _UserDataApprovedBy ?? (_UserDataApprovedBy = DTO.UserData_X("EntryID=" + ApprovedBy.ToString())[0]);
+        #endif
         private UserData _UserDataApprovedBy;
         #endregion ===============  Foreign key tables
 

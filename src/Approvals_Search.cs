@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search properties, nullable, range and like values
 	/// </summary>
-	public class Approvals_Search
+	public partial class Approvals_Search
 	{
 		#region ===============  Properties
 		/* NB Ranges are the colum name with "_1" and "_2" added
@@ -96,6 +95,7 @@ namespace ErpWeb.Services.Models
             private get { return Sp_SysData; }
             set { Sp_SysData = value; }
         }
+		#if REPEAT // built in MISC_Models.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP +
@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 			(ApprovedOn_2 == null ? "" : ", @ApprovedOn_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ApprovedOn_2))) +
 				"";
 		}
+		#endif
 		#endregion
 
 	}

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Models.Interfaces;
 using ErpWeb.Services.MyCode;
 using System.Threading;
 using Newtonsoft.Json;

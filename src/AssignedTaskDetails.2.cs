@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbAssignedTaskDetails", Schema = "dbo")]
-	public class AssignedTaskDetails
+	public partial class AssignedTaskDetails
 	{
 		private AssignedTask m_assignedtaskassignedtaskfk;
 
@@ -80,7 +80,9 @@ namespace ErpWeb.Services.Models
 			"Select * From [dbo].[tbAssignedTaskDetails]" +
 			" Where [EntryID]=@EntryID Order By [EntryID]";
 
+		#if REPEAT // built in AssignedTaskDetails.cs
 		public override string ToString() => ToStringUrlParameters().Replace("&EntryID=", "&_id=").Replace("?EntryID=", "?_id=").Replace("&_TableDeleted=true", "");
+		#endif
 
 		public string ToStringJson(bool withParents = true) =>
 			ToStringUrlParameters(withParents)
@@ -109,8 +111,10 @@ namespace ErpWeb.Services.Models
 			(this.DurationMinutesTakenToComplete == null ? "" : "&DurationMinutesTakenToComplete=" + this.DurationMinutesTakenToComplete.ToString() + "&_TableDeleted=true") +
 			"&_TableDeleted=true";
 
+		#if REPEAT // built in AssignedTaskDetails.cs
 		public string ToStringUrl() =>
 			ToStringUrlParameters().Replace("?_TableDeleted=true", "").Replace("&_TableDeleted=true", "").Replace("&_TableDeleted=true", "");
+		#endif
 		#endregion
 
 		#region Parent Foreign Key Properties

@@ -4,7 +4,9 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    #if REPEAT // built in AssignedTaskDetails.2.cs
     [Table("tbAssignedTaskDetails", Schema = "dbo")]
+    #endif
     public partial class AssignedTaskDetails {
         #region model methods
         public override String ToString()
@@ -12,11 +14,14 @@ namespace ErpWeb.Services.Models {
             return this.ToStringUrlParameters(false).Replace("\"", "'").Replace("!", "\\\"").Replace("#", "");
         }
 
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         public String ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("!", "\\\"").Replace("%2", "\"").Replace("^","&").Replace("HTTPS", "https://");
         }
+        #endif
 
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "JSON()" + " " + "{" + "\r\n"
@@ -33,6 +38,7 @@ namespace ErpWeb.Services.Models {
                + (!DurationMinutesTakenToComplete.HasValue ? "DurationMinutesTakenToComplete:null" + "\r\n" : "DurationMinutesTakenToComplete:" + DurationMinutesTakenToComplete.ToString() + "\r\n")
                + "}" + "#";
         }
+        #endif
 
         public String ToStringUrl()
         {
@@ -44,22 +50,29 @@ namespace ErpWeb.Services.Models {
         #region foreign models
         private AssignedTask _AssignedTaskAssignedTaskFK;
 
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         [ForeignKey(nameof(AssignedTaskFK))]
         [InverseProperty("AssignedTaskDetailsAssignedTaskFKs")]
         public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("AssignedTaskAssignedTaskFK.EntryID=" + AssignedTaskFK.ToString())[0]); } }
+        #endif
         #endregion
 
         #region meta fields
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         public string _ModelName { get { return ("AssignedTaskDetails"); } }
         public string _TableName { get { return ("tbAssignedTaskDetails"); } }
         public string _SelectSQL { get { return "SELECT_AssignedTaskDetails_SystemData @UserEntryID={4}, @SessionID={5}, @Search={2}, @RecordFirstID=NULL, @RecordLastID=NULL, @RecordAroundID=0, @RecordPreviousID=NULL, @RecordNextID=NULL, @PageNo={0}, @PageSize={1}"; } }
+        #endif
         #endregion
 
         #region DTO methods
         #region SQL
         static private String sysDataSP = "SELECT_AssignedTaskDetails_SystemData";
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         static public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in AssignedTaskDetails.2.cs
         static public String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNo=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -80,6 +93,7 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordNextID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
         #endregion
     }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class AssignedTaskDetails_Search
+	public partial class AssignedTaskDetails_Search
 	{
 		#region Public Properties
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 		#region Search
 		public string SysDataSP { private get; set; } = "Core_SelectDataAssignedTaskDetails";
 
+		#if REPEAT // built in AssignedTaskDetails_Search.cs
 		public string Search() =>
 			"Exec " + this.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
@@ -71,6 +72,7 @@ namespace ErpWeb.Services.Models
 			(!this.TaskStep_2.HasValue ? "" : "," + Utils.valNull(TaskStep_2.ToString(), true)) +
 			(!this.DurationMinutesTakenToComplete_1.HasValue ? "" : "," + Utils.valNull(DurationMinutesTakenToComplete_1.ToString(), true)) +
 			(!this.DurationMinutesTakenToComplete_2.HasValue ? "" : "," + Utils.valNull(DurationMinutesTakenToComplete_2.ToString(), true));
+		#endif
 		#endregion
 	}
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models {
         #region model methods
         #region SQL MakeSQL
         private String sysDataSP = "SELECT_AssignedTaskDetails_SystemData";
+        #if REPEAT // built in AssignedTaskDetails_Search.2.cs
         public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
         public String Search()
         {

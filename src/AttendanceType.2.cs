@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///   AttendanceType
     /// </summary>
-    public class AttendanceType
+    public partial class AttendanceType
     {
         private static string sysDataSP = "tbAttendanceType_SearchOne";
         private Rank rankRankFK;
@@ -97,23 +97,32 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         
         
+        #if REPEAT // built in AttendanceType.cs
         public string _ModelName { get { return "AttendanceType"; } }
+        #endif
         
         
+        #if REPEAT // built in AttendanceType.cs
         public string _TableName { get { return "tbAttendanceType"; } }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public string _SelectSQL { get { return "select [EntryID], [AttendanceTypeName], [RankFK], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] from tbAttendanceType"; } }
+        #endif
 
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "''").Replace("{{", "{").Replace("&", "");
         }
 
+        #if REPEAT // built in AttendanceType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'", "''").Replace("{{", "{").Replace("\"", "\\\"").Replace("&", "\",").Replace("{}", "null");
         }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{"
@@ -129,11 +138,14 @@ namespace ErpWeb.Services.Models
                 + "" + (string.IsNullOrEmpty(SysRef) ? "null" : "'SysRef':'" + SysRef + "'&")
                 + "}";
         }
+        #endif
 
+        #if REPEAT // built in AttendanceType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
         
         /// <summary>
         ///   EmployeeAttendance Children
@@ -165,8 +177,11 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in AttendanceType.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
@@ -174,34 +189,43 @@ namespace ErpWeb.Services.Models
                      ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
                      ",'" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                      ",'" + Utils.valNull(search) + "'" +
                      "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                      ",'" + Utils.valNull(search) + "'" +
                      ",-" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in AttendanceType.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                      ",'" + Utils.valNull(search) + "'" +
                      ",-" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in AttendanceType.cs
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                      ",'" + Utils.valNull(search) + "'" +
                      "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
     

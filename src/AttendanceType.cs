@@ -9,7 +9,9 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using ErpWeb.Services.MyCode;
     
+    #if REPEAT // built in AttendanceType.2.cs
     [Table("tbAttendanceType", Schema = "dbo")]
+    #endif
     public partial class AttendanceType
     {
         
@@ -71,10 +73,12 @@ namespace ErpWeb.Services.Models
         /// Escapes backslashes before quotes. Reversing the order would double the backslash added
         /// in front of each quote.
         /// </summary>
+        #if REPEAT // built in AttendanceType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"'", @"\'").Replace("#parents", "")
 ;        }
+        #endif
 
         /// <summary>
         /// "'#parents'" is replaced before the bare "#parents", so a quoted marker becomes an empty
@@ -128,10 +132,12 @@ namespace ErpWeb.Services.Models
         /// Filters EmployeeAttendance rows through EmployeeAttendanceAttendanceTypeFKs_FilterSql,
         /// with sqlFilter added to that filter.
         /// </summary>
+        #if REPEAT // built in AttendanceType.2.cs
         public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceAttendanceTypeFKs(string sqlFilter = "")
         {
             return await DTO.EmployeeAttendance_X(this.EmployeeAttendanceAttendanceTypeFKs_FilterSql(sqlFilter));
         }
+        #endif
 
         /// <summary>
         /// Paging parameters for the list procedure. Numbers use the invariant culture so the
@@ -191,6 +197,7 @@ namespace ErpWeb.Services.Models
         
         #region Parents
         
+        #if REPEAT // built in AttendanceType.2.cs
         [ForeignKey("RankFK")]
         [InverseProperty("AttendanceTypeRankFKs")]
         public virtual Rank RankRankFK
@@ -202,6 +209,7 @@ namespace ErpWeb.Services.Models
                 return RankFK.HasValue ? __RankRankFK ?? (__RankRankFK = DTO.Rank_X("EntryID=" + RankFK.ToString())[0]) : null;
             }
         }
+        #endif
         private Rank __RankRankFK;
         #endregion
     }

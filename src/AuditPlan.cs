@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -8,13 +8,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Web.Mvc;
     using ErpWeb;
-    using ErpWeb.Models;
     using ErpWeb.Services;
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services.Models;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
-    using Common;
+    using static Common;
 
     /// <summary>
     /// Entity class AuditPlanWorkAttachmentType

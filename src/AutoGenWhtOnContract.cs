@@ -167,62 +167,82 @@ namespace ErpWeb.Services.Models
     {
         #region Char Range Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
         #endregion
 
         #region FK Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public int? WhtDeductionFK_1 { get; set; }
         public int? WhtDeductionFK_2 { get; set; }
+        #endif
         #endregion
 
         #region FK Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public int? ContractAwardedBy_1 { get; set; }
         public int? ContractAwardedBy_2 { get; set; }
+        #endif
         #endregion
 
         #region A Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public string ContractName_1 { get; set; }
         public string ContractName_2 { get; set; }
+        #endif
         #endregion
 
         #region FK Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public int? ContractTypeFK_1 { get; set; }
         public int? ContractTypeFK_2 { get; set; }
+        #endif
         #endregion
 
         #region Number and Decimal Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public decimal? ContractAmount_1 { get; set; }
         public decimal? ContractAmount_2 { get; set; }
+        #endif
         #endregion
 
         #region Number and Decimal Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public decimal? ContractPayment_1 { get; set; }
         public decimal? ContractPayment_2 { get; set; }
+        #endif
         #endregion
 
         #region Number and Decimal Search Fields - Specified by user: For Search
 
+        #if REPEAT // built in WhtOnContract_Search.cs
         public decimal? WhtDeducted_1 { get; set; }
         public decimal? WhtDeducted_2 { get; set; }
+        #endif
         #endregion
 
         #region Date Search Fields - Specified by user: For Search
     
+        #if REPEAT // built in WhtOnContract_Search.cs
         public DateTime? ContractStartDate_1 { get; set; }
         public DateTime? ContractStartDate_2 { get; set; }
+        #endif
         #endregion
 
         #region Date Search Fields - Specified by user: For Search
     
+        #if REPEAT // built in WhtOnContract_Search.cs
         public DateTime? ContractEndDate_1 { get; set; }
         public DateTime? ContractEndDate_2 { get; set; }
+        #endif
         #endregion
 
         #region Search

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class AutoSweepSetup_Search
+    public partial class AutoSweepSetup_Search
     {
 
         ///<summary> A default property for 'actual' EntryID item (where name has been translated)</summary>
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' EntryID item (where name has been translated)</summary>
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get => entryID2; set => entryID2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? customerFK2;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' CustomerFK item (where name has been translated)</summary>
         [Display(Name = "CustomerFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CustomerFK_2 { get => customerFK2; set => customerFK2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? debitAccount2;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' DebitAccount item (where name has been translated)</summary>
         [Display(Name = "DebitAccount")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "DebitAccount_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "DebitAccount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? DebitAccount_2 { get => debitAccount2; set => debitAccount2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? creditAccount2;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' CreditAccount item (where name has been translated)</summary>
         [Display(Name = "CreditAccount")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "CreditAccount_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CreditAccount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CreditAccount_2 { get => creditAccount2; set => creditAccount2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? startDate2;
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "StartDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = ("{0:dd-MMM-yyyy}"), ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "StartDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "StartDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? StartDate_2 { get => startDate2; set => startDate2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? endDate2;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "EndDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = ("{0:dd-MMM-yyyy}"), ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "EndDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EndDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? EndDate_2 { get => endDate2; set => endDate2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? frequencyFK2;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' FrequencyFK item (where name has been translated)</summary>
         [Display(Name = "FrequencyFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FrequencyFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "FrequencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? FrequencyFK_2 { get => frequencyFK2; set => frequencyFK2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private decimal? sweepFixedAmount2;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "SweepFixedAmount")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = ("{0:0.00}"), ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SweepFixedAmount_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "SweepFixedAmount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? SweepFixedAmount_2 { get => sweepFixedAmount2; set => sweepFixedAmount2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private decimal? sweepPercentBalance2;
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "SweepPercentBalance")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = ("{0:0.0000}"), ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "SweepPercentBalance_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "SweepPercentBalance_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? SweepPercentBalance_2 { get => sweepPercentBalance2; set => sweepPercentBalance2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string narration2;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         ///<summary> An extended dataset property for 'actual' PaymentGatewayFK item (where name has been translated)</summary>
         [Display(Name = "PaymentGatewayFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "PaymentGatewayFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "PaymentGatewayFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PaymentGatewayFK_2 { get => paymentGatewayFK2; set => paymentGatewayFK2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? lastProcessedDate2;
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "LastProcessedDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = ("{0:dd-MMM-yyyy}"), ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "LastProcessedDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "LastProcessedDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? LastProcessedDate_2 { get => lastProcessedDate2; set => lastProcessedDate2 = value; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private bool? lastProcessedOk2;

@@ -327,7 +327,9 @@ namespace ErpWeb.Services.Models
 
         string _SysDataSP = "ERP_SelectAutoSweepSetup";
 
+        #if REPEAT // built in AutoSweepSetup.Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         System.Nullable<int> _EntryID_1;
@@ -417,6 +419,7 @@ namespace ErpWeb.Services.Models
         /// Creates SQL string to search all records for given filters
         /// </summary>
         /// <returns>A SQL string to retrieve the filtered records</returns>
+        #if REPEAT // built in AutoSweepSetup.Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
@@ -448,5 +451,6 @@ namespace ErpWeb.Services.Models
                 + (Reference_1 == null ?  "" : ", @Reference_1=" + Utils.valNull(Reference_1, false))
                 + "";
         }
+        #endif
     }
 }

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         public WsElvedorAccountStmtTrans_Search() { }
 
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in WsElvedorAccountStmtTrans_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -126,6 +127,7 @@ namespace ErpWeb.Services.Models
                     + (CrBalance_1 == null ? "" : ", @CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1.ToString(), true))
                     + (CrBalance_2 == null ? "" : ", @CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2.ToString(), true));
         }
+        #endif
     }
 
     #endregion

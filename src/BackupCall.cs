@@ -187,47 +187,81 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class BackupCall_Search
+    public partial class BackupCall_Search
     {
         #region GetSet
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? EntryID_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? EntryID_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? GarvaliaDeviceFK_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? GarvaliaDeviceFK_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public string CallerName_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public string CallerName_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public decimal? CalledNumber_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public decimal? CalledNumber_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CalledContactFK_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CalledContactFK_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CallTypeFK_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CallTypeFK_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public DateTime? CallTime_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public DateTime? CallTime_2 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CallDurationSeconds_1 { get; set; } //0
+        #endif
 
+        #if REPEAT // built in BackupCall_Search.cs
         public int? CallDurationSeconds_2 { get; set; } //0
+        #endif
 
         #endregion
 
 
         private string _sysDataSP = "sp_Backup_Call_X";
+        #if REPEAT // built in BackupCall_Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BackupCall_Search
+    public partial class BackupCall_Search
     {
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -87,7 +87,9 @@ namespace ErpWeb.Services.Models
 		public int? CallDurationSeconds_2 { get; set; }
 
 
+        #if REPEAT // built in BackupCall.cs
         private string _sysDataSP = "dbo.spBackupCall_Search";
+        #endif
 
         public string SysDataSP
         {
@@ -95,6 +97,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in BackupCall.cs
         public string Search()
         {
             string str = " DECLARE @return_value int EXEC	@return_value = " + QuoteProcedureName(SysDataSP) + " @chrSessionUserID = '" +
@@ -117,6 +120,7 @@ namespace ErpWeb.Services.Models
 						               (!CallDurationSeconds_2.HasValue ? "" : ",@intCallDurationSeconds_2 = " + Utils.valNull(CallDurationSeconds_2.ToString(), true) + "");
             return str;
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {

@@ -2,7 +2,6 @@ using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyCode.Infrastructure;
 
 namespace ErpWeb.Services.Models
 {

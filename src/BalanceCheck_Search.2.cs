@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -7,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BalanceCheck_Search
+    public partial class BalanceCheck_Search
     {
         #region Specific Fields
         [Display(Name = "EntryID")]

@@ -1,5 +1,3 @@
-using ErpWeb.Services.BLL;
-using ErpWeb.Services.DTOs;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -8,10 +6,13 @@ using System.Data.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class BalanceCheck_Search
+    public partial class BalanceCheck_Search
     {
+        #if REPEAT // built in BalanceCheck_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.spSysDataTable";
+        #endif
 
+        #if REPEAT // built in BalanceCheck_Search.2.cs
         public string Search()
         {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @UserEntry = '" + Utils.GetSessionValue(Sessions.UserEntryID)+ "', @Session = '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -31,6 +32,7 @@ namespace ErpWeb.Services.Models
                    + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) 
                    + ""; 
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {
@@ -46,6 +48,7 @@ namespace ErpWeb.Services.Models
             }
             return string.Join(".", parts);
         }
+                #if REPEAT // built in BalanceCheck_Search.2.cs
                 public int? EntryID_1 { get; set; } 
                 public int? EntryID_2 { get; set; } 
                 public string TagId_1 { get; set; } 
@@ -64,5 +67,6 @@ namespace ErpWeb.Services.Models
                 public decimal? Lng_2 { get; set; } 
                 public string Notes_1 { get; set; } 
                 public string Notes_2 { get; set; } 
+                #endif
     }
 }

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBank", Schema="dbo")]
-    public class Bank
+    public partial class Bank
     {
         private AddressCountry _AddressCountryAddressCountryFK;
         private Customer _CustomerCustomerFK;
@@ -84,11 +84,17 @@ namespace ErpWeb.Services.Models
         public string NIPCode { get; set; }
 
 
+        #if REPEAT // built in Bank.cs
         public string _ModelName { get { return "Bank"; } }
+        #endif
 
+        #if REPEAT // built in Bank.cs
         public string _TableName { get { return "tbBank"; } }
+        #endif
 
+        #if REPEAT // built in Bank.cs
         public string _SelectSQL { get { return "SELECT * FROM Bank"; } }
+        #endif
 
         public override string ToString()
         {
@@ -322,6 +328,7 @@ namespace ErpWeb.Services.Models
 
         #region Foreign Keys
 
+        #if REPEAT // built in Bank.cs
         [ForeignKey("AddressCountryFK")]
         [InverseProperty("BankAddressCountryFKs")]
         public virtual AddressCountry AddressCountryAddressCountryFK
@@ -331,8 +338,10 @@ namespace ErpWeb.Services.Models
                	return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM AddressCountry WHERE EntryID=" + AddressCountryFK)[0]);
             }
         }
+        #endif
         
         
+        #if REPEAT // built in Bank.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("BankCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -342,6 +351,7 @@ namespace ErpWeb.Services.Models
                	return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM Customer WHERE EntryID=" + CustomerFK)[0]);
             }
         }
+        #endif
         
         private static string _SysDataSP = "dbo.BMGT4_Bank$Util";
         public static string SysDataSP

@@ -11,7 +11,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBankAccount", Schema = "dbo")]
-    public class BankAccount
+    public partial class BankAccount
     {  
     public BankAccount() { }                                                                     
         static string SPSysData = "spBankAccount";
@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
             );
         }
         
+        #if REPEAT // built in BankAccount.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return 
@@ -218,6 +219,7 @@ namespace ErpWeb.Services.Models
     + "___________________________="
             ;
         }
+        #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false)
@@ -328,27 +330,36 @@ namespace ErpWeb.Services.Models
         #region Parent Functions
         
             private BankName bankNameBankNameFK;
+            #if REPEAT // built in BankAccount.cs
             [ForeignKey("BankNameFK")]
             [InverseProperty("BankAccountBankNameFKs")]
             public virtual BankName BankNameBankNameFK { get { if (BankNameFK <  1 ) { return null; }  bankNameBankNameFK = bankNameBankNameFK == null? DTO.BankName_X(" where EntryID = " + BankNameFK.ToString())[0]: bankNameBankNameFK; return bankNameBankNameFK;  } }
+            #endif
         
             private Currency currencyCurrencyFK;
+            #if REPEAT // built in BankAccount.cs
             [ForeignKey("CurrencyFK")]
             [InverseProperty("BankAccountCurrencyFKs")]
             public virtual Currency CurrencyCurrencyFK { get { if (CurrencyFK <  1 ) { return null; }  currencyCurrencyFK = currencyCurrencyFK == null? DTO.Currency_X(" where EntryID = " + CurrencyFK.ToString())[0]: currencyCurrencyFK; return currencyCurrencyFK;  } }
+            #endif
         
             private GLChart glChartAccountChartFK;
+            #if REPEAT // built in BankAccount.cs
             [ForeignKey("AccountChartFK")]
             [InverseProperty("BankAccountAccountChartFKs")]
             public virtual GLChart GLChartAccountChartFK { get { if (AccountChartFK <  1 ) { return null; }  glChartAccountChartFK = glChartAccountChartFK == null? DTO.GLChart_X(" where EntryID = " + AccountChartFK.ToString())[0]: glChartAccountChartFK; return glChartAccountChartFK;  } }
+            #endif
         
             private Department departmentDepartmentFK;
+            #if REPEAT // built in BankAccount.cs
             [ForeignKey("DepartmentFK")]
             [InverseProperty("BankAccountDepartmentFKs")]
             public virtual Department DepartmentDepartmentFK { get { if (DepartmentFK == null ) { return null; }  departmentDepartmentFK = departmentDepartmentFK == null? DTO.Department_X(" where EntryID = " + DepartmentFK.ToString())[0]: departmentDepartmentFK; return departmentDepartmentFK;  } }
+            #endif
         
         #endregion
         #region Controller Code
+    #if REPEAT // built in BankAccount.cs
     public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25)
     {
         return  "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText = " + Utils.valNull(search) +
@@ -374,6 +385,7 @@ namespace ErpWeb.Services.Models
         return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText = " + Utils.valNull(search) +
         ", @Operation = 5, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
         #endregion
     }
 }

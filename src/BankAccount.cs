@@ -9,7 +9,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BankAccount.2.cs
     [Table(name: "tbBankAccount", Schema = "dbo")]
+    #endif
     public partial class BankAccount
     {
         private BankName _BankNameBankNameFK;
@@ -17,12 +19,16 @@ namespace ErpWeb.Services.Models
         private GLChart _GLChartAccountChartFK;
         private Department _DepartmentDepartmentFK;
 
+        #if REPEAT // built in BankAccount.2.cs
         public string _ModelName => "BankAccount";
         public string _TableName => "tbBankAccount";
         public string _SelectSQL => "SELECT * FROM dbo.BankAccount_View WHERE ";
+        #endif
         // (*00) - UF-ToStringX-BEGIN
+        #if REPEAT // built in BankAccount.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("&", "&amp;").Replace("\"", "&quot;").Replace("'", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&", "&amp;").Replace("\"", "&quot;").Replace("\\", "\\\\").Replace("/", "\\/").Replace("\n", ""); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -55,160 +61,190 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "&SysRef=" : "&SysRef='" + SysRef + "'")
                 + "&UNDEFINED=&";
         }
+        #if REPEAT // built in BankAccount.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("UNDEFINED=", "").Replace("'", ""); }
+        #endif
 
         // (*00) - UF-ToStringX-END
         // (*01) - IH-childModels-BEGIN
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.AccountChartBankAccount_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankAccountBalance_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankAccountCharges_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankDeposit_X(" ReceivingBankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankPayment>> BankPaymentBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankPayment_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankPaymentBatch>> BankPaymentBatchBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankPaymentBatch_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.BankTransactionDownload_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<PayHistory>> PayHistoryBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.PayHistory_X(" PayrollBankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<PayItem>> PayItemBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.PayItem_X(" PayrollBankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<Pensioner>> PensionerBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.Pensioner_X(" PayrollBankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.RevenueBankAccount_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.StampDutyPayments_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<WhtOnBankInterestRemittance>> WhtOnBankInterestRemittanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.WhtOnBankInterestRemittance_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
         
         
         
  
+        #if REPEAT // built in BankAccount.2.cs
         public virtual async Task<ICollection<WhtOnRentRemittance>> WhtOnRentRemittanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
 		    return await Task.Run(() => DTO.WhtOnRentRemittance_X(" BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
+        #endif
 		
 
         // (*01) - IH-childModels-END
@@ -245,7 +281,9 @@ namespace ErpWeb.Services.Models
         // (*02) - IH-parentModels-END
         // (*08) - TH-SysData-BEGIN
 
+        #if REPEAT // built in BankAccount.2.cs
         private static string SysDataSP = "dbo.BankAccount_SysData";
+        #endif
 
         public static string ALL(
             string search = "",

@@ -8,11 +8,10 @@ using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DTO;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBankAccountBalance", Schema = "dbo")]
-    public class BankAccountBalance
+    public partial class BankAccountBalance
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = @"Id")]
@@ -282,6 +281,7 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in BankAccountBalance.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -312,6 +312,7 @@ namespace ErpWeb.Services.Models
                 ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @NextEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

@@ -8,74 +8,125 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBankAccountBalance", Schema = "dbo")]
-    public class BankAccountBalance
+    public partial class BankAccountBalance
     {
 
         #region Local variables
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Int32 EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Int32 CustomerBankAccountFK { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public DateTime TransDate { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? DrTotalBankBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? CrTotalBankBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? DrAvailBankBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public String Notes { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Int32? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Int32? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Boolean IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Int64 SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public String SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? CrAvailBankBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? DrSystemBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public Decimal? CrSystemBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         private static string SysDataSP = "dbuser_dbo.z_BankAccountBalance";
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string _ModelName { get { return "BankAccountBalance"; } }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string _TableName { get { return "tbBankAccountBalances"; } }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string _SelectSQL { get { return "BankAccountBalance.SelectSQL"; } }
+        #endif
 
         #endregion
 
         #region Serialization
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("id=", "f=").Replace("oz=", "n=").Replace("/", "");
         }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("id=", "f=").Replace("oz=", "n=").Replace("[", "[{").Replace("]", "}]").Replace("{,", "{");
         }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("id=", "").Replace("&", "").Replace("/", "");
         }
+        #endif
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string strOut = "oz=" + (EntryID >= 1 ? "&id=" + EntryID.ToString() + "/" : "&id=")
@@ -98,9 +149,11 @@ namespace ErpWeb.Services.Models
                   + "";
             return strOut;
         }
+        #endif
 
         #endregion Serialization
 
+        #if REPEAT // built in BankAccountBalance.2.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("BankAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
@@ -113,6 +166,7 @@ namespace ErpWeb.Services.Models
                     (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]);
             }
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Shared;
 
 namespace ErpWeb.Services.Models
 {

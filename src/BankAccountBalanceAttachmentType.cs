@@ -9,7 +9,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Consts;
 using ErpWeb.Services.MyCode;
 
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Shared;
 
 namespace ErpWeb.Services.Models
 {

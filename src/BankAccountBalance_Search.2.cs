@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankAccountBalance_Search
+    public partial class BankAccountBalance_Search
     {
         [DataType(DataType.Date)]
         [Display(Name = "TransDate")]

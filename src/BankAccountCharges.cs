@@ -29,8 +29,9 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search="") { return A.OTWB.B(5722)+(_SysDataSP)+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16597)+(id).ToString(CultureInfo.InvariantCulture); }
     }
     [Bind(Exclude = "SysDataSP")]
-    public class BankAccountCharges_Search {//Bank Account Charges
+    public partial class BankAccountCharges_Search {//Bank Account Charges
         private string _SysDataSP = A.OTWB.B(178233);
+        #if REPEAT // built in BankAccountCharges_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search() { return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+(EntryID_1==null ? "" : A.OTWB.B(16669)+Utils.valNull(EntryID_1.ToString(), true))+(EntryID_2==null ? "" : A.OTWB.B(16700)+Utils.valNull(EntryID_2.ToString(), true))+(CustomerBankAccountFK_1==null ? "" : A.OTWB.B(22706)+Utils.valNull(CustomerBankAccountFK_1.ToString(), true))+(CustomerBankAccountFK_2==null ? "" : A.OTWB.B(22765)+Utils.valNull(CustomerBankAccountFK_2.ToString(), true))+(DateStarted_1==null ? "" : A.OTWB.B(178282)+Utils.valNull(Utils.ToDateString(DateStarted_1)))+(DateStarted_2==null ? "" : A.OTWB.B(178321)+Utils.valNull(Utils.ToDateString(DateStarted_2)))+(DateStopped_1==null ? "" : A.OTWB.B(178360)+Utils.valNull(Utils.ToDateString(DateStopped_1)))+(DateStopped_2==null ? "" : A.OTWB.B(178399)+Utils.valNull(Utils.ToDateString(DateStopped_2)))+(COTRate_1==null ? "" : A.OTWB.B(178438)+Utils.valNull(COTRate_1.ToString(), true))+(COTRate_2==null ? "" : A.OTWB.B(178469)+Utils.valNull(COTRate_2.ToString(), true))+(DebitInterestRate_1==null ? "" : A.OTWB.B(178500)+Utils.valNull(DebitInterestRate_1.ToString(), true))+(DebitInterestRate_2==null ? "" : A.OTWB.B(178551)+Utils.valNull(DebitInterestRate_2.ToString(), true))+(CreditInterestRate_1==null ? "" : A.OTWB.B(178602)+Utils.valNull(CreditInterestRate_1.ToString(), true))+(CreditInterestRate_2==null ? "" : A.OTWB.B(178655)+Utils.valNull(CreditInterestRate_2.ToString(), true))+(FixedMonthlyCharge_1==null ? "" : A.OTWB.B(178708)+Utils.valNull(FixedMonthlyCharge_1.ToString(), true))+(FixedMonthlyCharge_2==null ? "" : A.OTWB.B(178761)+Utils.valNull(FixedMonthlyCharge_2.ToString(), true))+(FixedAnnualCharge_1==null ? "" : A.OTWB.B(178814)+Utils.valNull(FixedAnnualCharge_1.ToString(), true))+(FixedAnnualCharge_2==null ? "" : A.OTWB.B(178865)+Utils.valNull(FixedAnnualCharge_2.ToString(), true)); }
         public int? EntryID_1 { get; set; }
@@ -51,5 +52,6 @@ namespace ErpWeb.Services.Models {
         public decimal? FixedMonthlyCharge_2 { get; set; }
         public decimal? FixedAnnualCharge_1 { get; set; }
         public decimal? FixedAnnualCharge_2 { get; set; }
+        #endif
     }
 }

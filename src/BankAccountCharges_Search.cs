@@ -4,8 +4,10 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BankAccountCharges.cs
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class BankAccountCharges_Search
+    #endif
+    public partial class BankAccountCharges_Search
     {
         public BankAccountCharges_Search()
         {

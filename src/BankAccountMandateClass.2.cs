@@ -3,13 +3,12 @@ using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBankAccountMandateClass", Schema = "dbo")]
-	public class BankAccountMandateClass
+	public partial class BankAccountMandateClass
 	{
 		private static string _sysdatap = "dbo.BankAccountMandateClass_Select";
 		private BankAccountMandate _BankAccountMandateBankAccountMandateFK;

@@ -1,11 +1,10 @@
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankAccountMandate_Search
+    public partial class BankAccountMandate_Search
     {
         private string _sysdatap = "dbo.BankAccountMandate_Select";
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -1,12 +1,9 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
-using static ErpWeb.Services.MyCode.Control;
-using Control = ErpWeb.Services.MyCode.Control;
 
 namespace ErpWeb.Services.Models;
 
-public class BankAccountSignatory_Search
+public partial class BankAccountSignatory_Search
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private int? entryId1;
@@ -161,8 +158,10 @@ public class BankAccountSignatory_Search
 		}
 	}
 
+	#if REPEAT // built in BankAccountSignatory_Search.cs
 	public string Search()
 	{
 		return "exec " + SysDataSP + " @Action=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@ForeignKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : (",@Param1=" + Utils.valNull(EntryID_1.ToString(), isDate: true))) + ((!EntryID_2.HasValue) ? "" : (",@Param2=" + Utils.valNull(EntryID_2.ToString(), isDate: true))) + ((!CustomerBankAccountFK_1.HasValue) ? "" : (",@Param3=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), isDate: true))) + ((!CustomerBankAccountFK_2.HasValue) ? "" : (",@Param4=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), isDate: true))) + ((SignatoryClass_1 != null) ? (",@Param5=" + Utils.valNull(SignatoryClass_1, isDate: false)) : "") + ((!NoncorporateFK_1.HasValue) ? "" : (",@Param6=" + Utils.valNull(NoncorporateFK_1.ToString(), isDate: true))) + ((!NoncorporateFK_2.HasValue) ? "" : (",@Param7=" + Utils.valNull(NoncorporateFK_2.ToString(), isDate: true)));
 	}
+	#endif
 }

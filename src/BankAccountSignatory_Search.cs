@@ -5,7 +5,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class BankAccountSignatory_Search
     {
+        #if REPEAT // built in BankAccountSignatory_Search.2.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

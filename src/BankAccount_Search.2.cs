@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class BankAccount_Search
+	public partial class BankAccount_Search
 	{
 		public BankAccount_Search()
 		{
@@ -125,7 +125,9 @@ namespace ErpWeb.Services.Models
 		public string Notes_2 { get; set; }
 
 		private string sysDataSP = "sp_BankAccounts";
+		#if REPEAT // built in BankAccount_Search.cs
 		public string SysDataSP { set { this.sysDataSP = value; } private get { return sysDataSP; } }
+		#endif
 		public string Search()
 		{
 			return "EXEC " + SysDataSP +

@@ -4,7 +4,7 @@ using System;
 namespace ErpWeb.Services.Models
 
 {
-    public class BankAccount_Search
+    public partial class BankAccount_Search
     {
         private string _SysDataSP = "dbuser_dbo.z_BankAccounts";
 
@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in BankAccount_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -46,7 +47,9 @@ namespace ErpWeb.Services.Models
                   + (Notes_1 == null ? "" : ",@Notes_1=N" +Utils.valNull(Notes_1, false))
             ;
         }
+        #endif
 
+        #if REPEAT // built in BankAccount_Search.2.cs
         public Int32? EntryID_1 { get; set; }
         public String AccountName_1 { get; set; }
         public Int32? BankNameFK_1 { get; set; }
@@ -65,7 +68,9 @@ namespace ErpWeb.Services.Models
         public String AccountID_1 { get; set; }
         public Int32? DepartmentFK_1 { get; set; }
         public String Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BankAccount_Search.2.cs
         public Int32? EntryID_2 { get; set; }
         public String AccountName_2 { get; set; }
         public Int32? BankNameFK_2 { get; set; }
@@ -84,5 +89,6 @@ namespace ErpWeb.Services.Models
         public String AccountID_2 { get; set; }
         public Int32? DepartmentFK_2 { get; set; }
         public String Notes_2 { get; set; }
+        #endif
     }
 }

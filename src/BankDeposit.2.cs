@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBankDeposit", Schema="dbo")]
-    public class BankDeposit
+    public partial class BankDeposit
     {
         public BankDeposit()
         {
@@ -245,15 +245,19 @@ namespace ErpWeb.Services.Models
             get { return "SELECT " + _TableName + ".* FROM " + _TableName + ""; }
         }
 
+        #if REPEAT // built in BankDeposit.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&",",").Replace("=", ":");
         }
+        #endif
 
+        #if REPEAT // built in BankDeposit.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&",",").Replace("\"","'").Replace("'false'", "false").Replace("'true'", "true");;
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -310,10 +314,12 @@ namespace ErpWeb.Services.Models
                    "PaymentRef=" + ( string.IsNullOrEmpty(PaymentRef) ? "null" : "'" + PaymentRef + "'" ) + "&";
         }
 
+        #if REPEAT // built in BankDeposit.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&","").Replace("=", "");
         }
+        #endif
 
         public async virtual Task<ICollection<BankDeposit>> BankDepositReversedFKs(string sqlFilter = "")
         {
@@ -496,10 +502,13 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in BankDeposit.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
             return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BankDeposit.cs
         public static string RowFirst(int id, string search="") {
             return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
@@ -512,5 +521,6 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search="") {
             return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
+        #endif
     }
 }

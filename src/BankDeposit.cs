@@ -10,15 +10,20 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in BankDeposit.2.cs
 	[Table("tbBankDeposit", Schema="dbo")]
+	#endif
     public partial class BankDeposit 
     { 
+        #if REPEAT // built in BankDeposit.2.cs
         public string _ModelName { get { return "BankDeposit"; } }
         public string _TableName { get { return "tbBankDeposit"; } }
         public string _SelectSQL { get { return "Select r.* From tbBankDeposit r "; } }
+        #endif
 
 		#region Model Properties 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public int				EntryID									{ get; set; } // EntryID (Primary key)
 		public int				ReceivingBankAccountFK					{ get; set; } // ReceivingBankAccountFK (Length: 4)
 		public DateTime			TransDate								{ get; set; } // TransDate
@@ -69,6 +74,7 @@ namespace ErpWeb.Services.Models {
 		public int?				EbsAssessID								{ get; set; } // EbsAssessID
 		public int?				EbsPrepayID								{ get; set; } // EbsPrepayID
 		public string			PaymentRef								{ get; set; } // PaymentRef (Length: 4000)
+		#endif
 
 		#endregion
 		
@@ -92,103 +98,147 @@ namespace ErpWeb.Services.Models {
 
 		#region foreign keys
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReceivingBankAccountFK"), InverseProperty("BankDepositReceivingBankAccountFKs")]
 		public virtual CustomerBankAccount				CustomerBankAccountReceivingBankAccountFK { get { return ReceivingBankAccountFK < 1 ? null : _customerBankAccountReceivingBankAccountFK ?? (_customerBankAccountReceivingBankAccountFK = Models.DTO.CustomerBankAccount_X(" AND r.EntryID = " + ReceivingBankAccountFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("JobFK"), InverseProperty("BankDepositJobFKs")]
 		public virtual Job								JobJobFK { get { return !JobFK.HasValue ? null : _jobJobFK ?? (_jobJobFK = Models.DTO.Job_X("AND r.EntryID = " + JobFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SenderFK"), InverseProperty("BankDepositSenderFKs")]
 		public virtual Customer							CustomerSenderFK { get { return !SenderFK.HasValue ? null : _customerSenderFK ?? (_customerSenderFK = Models.DTO.Customer_X(" AND r.EntryID = " + SenderFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SenderAccountFK"), InverseProperty("BankDepositSenderAccountFKs")]
 		public virtual CustomerBankAccount				CustomerBankAccountSenderAccountFK { get { return !SenderAccountFK.HasValue ? null : _customerBankAccountSenderAccountFK ?? (_customerBankAccountSenderAccountFK = Models.DTO.CustomerBankAccount_X(" AND r.EntryID = " + SenderAccountFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("UnitsOfMeasureFK"), InverseProperty("BankDepositUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure					UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = Models.DTO.UnitsOfMeasure_X("AND r.EntryID = " + UnitsOfMeasureFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("RevenueFK"), InverseProperty("BankDepositRevenueFKs")]
 		public virtual Revenue							RevenueRevenueFK { get { return !RevenueFK.HasValue ? null : _revenueRevenueFK ?? (_revenueRevenueFK = Models.DTO.Revenue_X("AND r.EntryID = " + RevenueFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SendingChannelFK"), InverseProperty("BankDepositSendingChannelFKs")]
 		public virtual PaymentChannel					PaymentChannelSendingChannelFK { get { return !SendingChannelFK.HasValue ? null : _paymentChannelSendingChannelFK ?? (_paymentChannelSendingChannelFK = Models.DTO.PaymentChannel_X(" AND r.EntryID = " + SendingChannelFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BillHeaderFK"), InverseProperty("BankDepositBillHeaderFKs")]
 		public virtual BillHeader						BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = Models.DTO.BillHeader_X("AND r.EntryID = " + BillHeaderFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BillDetailsFK"), InverseProperty("BankDepositBillDetailsFKs")]
 		public virtual BillDetails						BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = Models.DTO.BillDetails_X(" AND r.EntryID = " + BillDetailsFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("CurrencyFK"), InverseProperty("BankDepositCurrencyFKs")]
 		public virtual Currency							CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = Models.DTO.Currency_X(" AND r.EntryID = " + CurrencyFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("PostedBy"), InverseProperty("BankDepositPostedBys")]
 		public virtual Teller							TellerPostedBy { get { return !PostedBy.HasValue ? null : _tellerPostedBy ?? (_tellerPostedBy = Models.DTO.Teller_X(" AND r.EntryID = " + PostedBy)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BankAccountBalanceFK"), InverseProperty("BankDepositBankAccountBalanceFKs")]
 		public virtual BankAccountBalance				BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _bankAccountBalanceBankAccountBalanceFK ?? (_bankAccountBalanceBankAccountBalanceFK = Models.DTO.BankAccountBalance_X("AND r.EntryID = " + BankAccountBalanceFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReversalFK"), InverseProperty("BankDepositReversalFKs")]
 		public virtual ReversalRequest					ReversalRequestReversalFK { get { return !ReversalFK.HasValue ? null : _reversalRequestReversalFK ?? (_reversalRequestReversalFK = Models.DTO.ReversalRequest_X(" AND r.EntryID = " + ReversalFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReversedFK"), InverseProperty("BankDepositReversedFKs")]
 		public virtual BankDeposit						BankDepositReversedFK { get { return !ReversedFK.HasValue ? null : _bankDepositReversedFK ?? (_bankDepositReversedFK = Models.DTO.BankDeposit_X("AND r.EntryID = " + ReversedFK)[0]); } }
+		#endif
 
+		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("PostingChartFK"), InverseProperty("BankDepositPostingChartFKs")]
 		public virtual PostingChart						PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = Models.DTO.PostingChart_X(" AND r.EntryID = " + PostingChartFK)[0]); } }
+		#endif
 
 		#endregion
 
 
 		#region Children
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<BankDeposit>> BankDepositReversedFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.BankDeposit_X(sqlFilter + " AND BankDepositReversedFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.BankDepositBeneficiaries_X(sqlFilter + " AND BankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.CustomsDuty_X(sqlFilter + " AND CustomsDutyBankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ExpectedFunding_X(sqlFilter + " AND ExpectedFundingBankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ProcessingCharge_X(sqlFilter + " AND ProcessingChargeBankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<ReversalRequest>> ReversalRequestBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ReversalRequest_X(sqlFilter + " AND ReversalRequestBankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.SubscriptionPayment_X(sqlFilter + " AND SubscriptionPaymentBankDepositFK = " + this.EntryID));
 			
 		}
+		#endif
 
 
 		#endregion
@@ -216,6 +266,7 @@ namespace ErpWeb.Services.Models {
 			
 		}
 
+		#if REPEAT // built in BankDeposit.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" 
@@ -270,6 +321,7 @@ namespace ErpWeb.Services.Models {
 				+ (!EbsPrepayID.HasValue ? "" : "&EbsPrepayID=" + EbsPrepayID)
 				+ (string.IsNullOrEmpty(PaymentRef) ? "" : "&PaymentRef=" + PaymentRef);
 		}
+		#endif
 
 		public string ToStringUrl()
 		{

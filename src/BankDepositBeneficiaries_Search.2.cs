@@ -1,13 +1,11 @@
 using A;
 using System.Web;
-using ErpWeb.Services.EntModels;
 using System.ComponentModel.DataAnnotations;
-using global::Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankDepositBeneficiaries_Search
+    public partial class BankDepositBeneficiaries_Search
     {
         #region Constructors
 

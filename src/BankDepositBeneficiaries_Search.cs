@@ -9,8 +9,9 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-	public class BankDepositBeneficiaries_Search
+	public partial class BankDepositBeneficiaries_Search
 	{
+        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -34,11 +35,17 @@ namespace ErpWeb.Services.Models
               (BankTransactionFK_1 == null?"": " ,@BankTransactionFK_1 = " + Utils.valNull(BankTransactionFK_1.ToString(), true)) + 
               (BankTransactionFK_2 == null?"": " ,@BankTransactionFK_2 = " + Utils.valNull(BankTransactionFK_2.ToString(), true));
         }
+        #endif
 
+        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
         private string sysDataSP = "ksp_Accounting_Banking_BankDepositBeneficiaries_Search";
+        #endif
 
+        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
         string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BankDepositFK_1 { get; set; }
@@ -59,5 +66,6 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? BankTransactionFK_1 { get; set; }
         public int? BankTransactionFK_2 { get; set; }
+        #endif
 	}
 }

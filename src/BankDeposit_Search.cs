@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
 		{
 
 		}
+		#if REPEAT // built in BankDeposit_Search.2.cs
 		private string _SysDataSP = "Erp.BankDeposit_SD";
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 		#region Primary Data Properties 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1 ;

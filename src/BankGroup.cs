@@ -18,10 +18,8 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
 
     using ErpWeb.Services;
-    using ErpWeb.Services.Models_Search;
     using ErpWeb.Services.Controllers;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyResource;
 	
 	/// <summary>
 	/// There are no comments for Models.BankGroup in the schema.

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBankName", Schema = "dbo")]
-    public class BankName
+    public partial class BankName
     {
         public BankName()
         {
@@ -119,16 +119,21 @@ namespace ErpWeb.Services.Models
         public string _TableName => "tbBankName";
         public string _SelectSQL => "SELECT * FROM dbo.vwBankName";
 
+        #if REPEAT // built in BankName.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&amp;", "&").Replace("&gt;", ">").Replace("&quot;", "");
         }
+        #endif
 
+        #if REPEAT // built in BankName.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&gt;", ">").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\n", "").Replace("\r", "");
         }
+        #endif
 
+        #if REPEAT // built in BankName.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -157,6 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace(">", "").Replace("@", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
@@ -214,6 +220,7 @@ namespace ErpWeb.Services.Models
 
         #region Parent properties
 
+        #if REPEAT // built in BankName.cs
         [ForeignKey("BankFK")]
         [InverseProperty("BankNameBankFKs")]
         public virtual Bank BankBankFK
@@ -223,8 +230,10 @@ namespace ErpWeb.Services.Models
                 return (BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@"BankNameID=" + BankFK.ToString())[0]) : null);
             }
         }
+        #endif
 		private Bank _BankBankFK;
 
+        #if REPEAT // built in BankName.cs
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("BankNameAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
@@ -234,8 +243,10 @@ namespace ErpWeb.Services.Models
                 return (AddressLocationFK.HasValue ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"AddressLocationID=" + AddressLocationFK.ToString())[0]) : null);
             }
         }
+        #endif
 		private AddressLocation _AddressLocationAddressLocationFK;
 
+        #if REPEAT // built in BankName.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("BankNameCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -245,6 +256,7 @@ namespace ErpWeb.Services.Models
                 return (CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"CustomerID=" + CustomerFK.ToString())[0]) : null);
             }
         }
+        #endif
 		private Customer _CustomerCustomerFK;
 
         #endregion

@@ -16,12 +16,16 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for ErpWeb.Services.Models.BankName in the schema.
     /// </summary>
+    #if REPEAT // built in BankName.2.cs
     [Table("tbBankName", Schema = "dbo")]
+    #endif
     public partial class BankName
     {
+        #if REPEAT // built in BankName.2.cs
         public string _ModelName { get { return "BankName"; } }
         public string _TableName { get { return "tbBankName"; } }
         public string _SelectSQL { get { return SELECT_ALL_FROM_ + _TableName; } }
+        #endif
 
 
         public override string ToString()
@@ -99,35 +103,47 @@ namespace ErpWeb.Services.Models
 
         #region ChildTables
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<BankAccount>> BankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.BankAccount_X(BANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.CustomerBankAccount_X(CUSTOMERBANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.EmployeeBankAccount_X(EMPLOYEEBANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<Investment>> InvestmentBankNameFKs(string sqlFilter = "")
         {
             return DTO.Investment_X(INVESTMENT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<Loan>> LoanBankNameFKs(string sqlFilter = "")
         {
             return DTO.Loan_X(LOAN_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BankName.2.cs
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestBankNameFKs(string sqlFilter = "")
         {
             return DTO.WhtOnBankInterest_X(WHTONBANKINTEREST_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
+        #endif
 
         #endregion
 
@@ -209,6 +225,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        #if REPEAT // built in BankName.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -216,38 +233,47 @@ namespace ErpWeb.Services.Models
                 PAGENO + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 PAGESIZE + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BankName.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
                 SESSIONID + Utils.GetSessionValue(Sessions.SessionID) + QUOT + PARAMETERSTRING + Utils.valNull(search) +
                 FIRSTID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BankName.2.cs
         public static string RowLast(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
                 SESSIONID + Utils.GetSessionValue(Sessions.SessionID) + QUOT + PARAMETERSTRING + Utils.valNull(search) +
                 LASTID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BankName.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
                 SESSIONID + Utils.GetSessionValue(Sessions.SessionID) + QUOT + PARAMETERSTRING + Utils.valNull(search) +
                 PREVIOUSID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BankName.2.cs
         public static string RowNext(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
                 SESSIONID + Utils.GetSessionValue(Sessions.SessionID) + QUOT + PARAMETERSTRING + Utils.valNull(search) +
                 NEXTID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
     #endregion
 
@@ -262,6 +288,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in BankName_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BankFK_1 { get; set; }
@@ -276,6 +303,7 @@ namespace ErpWeb.Services.Models
         public int? AddressLocationFK_2 { get; set; }
         public int? CustomerFK_1 { get; set; }
         public int? CustomerFK_2 { get; set; }
+        #endif
         #endregion
 
 

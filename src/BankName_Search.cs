@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankName_Search
+    public partial class BankName_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return spBankName_Search; } set { spBankName_Search = value; } }
 
 
+        #if REPEAT // built in BankName.cs
         public string Search()
         {
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
@@ -114,6 +115,7 @@ namespace ErpWeb.Services.Models
               (CustomerFK_1 == null ? "" : ",CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)) +
               (CustomerFK_2 == null ? "" : ",CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true));
         }
+        #endif
 
 
     }

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
-    public class BankPaymentAuthorisation_Search
+    public partial class BankPaymentAuthorisation_Search
 
     {
 		[Display(Name = "EntryID")]

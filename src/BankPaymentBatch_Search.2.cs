@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
 using System.Security.AccessControl;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Models.SysData;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankPaymentBatch_Search
+    public partial class BankPaymentBatch_Search
     {
         #region Start/end properties
 

@@ -5,9 +5,10 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankPaymentBatch_Search
+    public partial class BankPaymentBatch_Search
     {
         public BankPaymentBatch_Search() { }
+        #if REPEAT // built in BankPaymentBatch_Search.2.cs
         public string SysDataSP { private get; set; } = "BankPaymentBatch_SearchA";
         public string Search()
         {
@@ -25,6 +26,7 @@ namespace ErpWeb.Services.Models
                    $" {(ReviewedBy_2.HasValue ? ", " + Utils.valNull(ReviewedBy_2.ToString(), true) : "")} " +
                    $" {(Notes_1 != null ? ", " + Utils.valNull(Notes_1, false) : "")} ";
         }
+        #endif
         private static string QuoteProcedureName(string name)
         {
             var builder = new SqlCommandBuilder();
@@ -39,6 +41,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", parts);
         }
         #region generated properties
+        #if REPEAT // built in BankPaymentBatch_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string BatchName_1 { get; set; }
         public int? BankAccountFK_1 { get; set; }
@@ -51,6 +54,7 @@ namespace ErpWeb.Services.Models
         public DateTime? ReviewDate_2 { get; set; }
         public int? ReviewedBy_2 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         #endregion
     }
 }

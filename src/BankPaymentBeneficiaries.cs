@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -14,8 +13,10 @@ namespace ErpWeb.Services.Models
     /// Maps to the dbo.tbBankPaymentBeneficiaries table. Each row links one bank payment to one
     /// payee with an amount.
     /// </summary>
+    #if REPEAT // built in 022_BankPaymentBeneficiaries.cs
     [Table("tbBankPaymentBeneficiaries", Schema = "dbo")]
-    public class BankPaymentBeneficiaries
+    #endif
+    public partial class BankPaymentBeneficiaries
     {
         public BankPaymentBeneficiaries() { }
         /// <summary>
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
             // Missing session values fall back to "no_user". Page numbers use the invariant
             // culture so the text does not depend on the server culture. For example, pageNo 2 and
             // pageSize 25 end the address with "&pageNo=2&pageSize=25".
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Constants.Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Constants.Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
                 "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses the same prefix as ALL but sends no paging values. Only the current id is
             // added, as firstId.
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Constants.Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Constants.Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
                 "&firstId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowLast(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Constants.Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Constants.Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
                 "&lastId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             // The id is sent under the beforeTenantId key, and RowNext sends it under
             // afterTenantId. Both differ from the firstId and lastId keys used above.
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Constants.Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Constants.Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
                  "&beforeTenantId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowNext(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Constants.Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Constants.Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
                  "&afterTenantId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

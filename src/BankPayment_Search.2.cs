@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-	public class BankPayment_Search
+	public partial class BankPayment_Search
 	{
 		private string SP = null;
 		public string SysDataSP { private get {return SP;} set{ SP = value;}}
@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "BeneficiaryBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name ="BeneficiaryBankAccountFK")]
 		public int? BeneficiaryBankAccountFK_2{get; set;}
+		#if REPEAT // built in BankPayment_Search.cs
 		public string Search()
 		{
 			return SysDataSP +" UserEntryID = "+ GetSessionValue(Sessions.UserEntryID,"null")
@@ -210,5 +211,6 @@ namespace ErpWeb.Services.Models
 +(BeneficiaryBankAccountFK_1.HasValue ? ","+"BeneficiaryBankAccountFK_1="+ valNull(BeneficiaryBankAccountFK_1.ToString(), true)  :"")
 +(BeneficiaryBankAccountFK_2.HasValue ? ","+"BeneficiaryBankAccountFK_2="+ valNull(BeneficiaryBankAccountFK_2.ToString(), true)  :"");
 		}
+		#endif
 	}
 }

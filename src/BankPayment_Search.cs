@@ -5,184 +5,230 @@ namespace ErpWeb.Services.Models
     ///<summary>
     /// tbBankPayment SysSP
     ///</summary>
-    public class BankPayment_Search
+    public partial class BankPayment_Search
     {
         ///<summary>
         /// Enter BankPayment
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter DebitBankAccount
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? DebitBankAccountFK_1 { get; set; }
         public int? DebitBankAccountFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter TransDate
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public DateTime? TransDate_1 { get; set; }
         public DateTime? TransDate_2 { get; set; }
+        #endif
 
         
         
         ///<summary>
         /// Enter TransRef
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public string TransRef_1 { get; set; }
         public string TransRef_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter PayrollProcess
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? PayrollProcessFK_1 { get; set; }
         public int? PayrollProcessFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter AmountPaid
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public decimal? AmountPaid_1 { get; set; }
         public decimal? AmountPaid_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter ValueDate
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public DateTime? ValueDate_1 { get; set; }
         public DateTime? ValueDate_2 { get; set; }
+        #endif
 		
         
         
         ///<summary>
         /// Enter Currency
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? CurrencyFK_1 { get; set; }
         public int? CurrencyFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter BankRef
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public string BankRef_1 { get; set; }
         public string BankRef_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter Quantity
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? Quantity_1 { get; set; }
         public int? Quantity_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter UnitsOfMeasure
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? UnitsOfMeasureFK_1 { get; set; }
         public int? UnitsOfMeasureFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter Notes
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         
 
         
         ///<summary>
         /// Enter BankNotes
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public string BankNotes_1 { get; set; }
         public string BankNotes_2 { get; set; }
+        #endif
         
 
         
         ///<summary>
         /// Enter BillHeader
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? BillHeaderFK_1 { get; set; }
         public int? BillHeaderFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter BillRow
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter BankAccountBalance
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? BankAccountBalanceFK_1 { get; set; }
         public int? BankAccountBalanceFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter PostingChart
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? PostingChartFK_1 { get; set; }
         public int? PostingChartFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter PaymentRef
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public string PaymentRef_1 { get; set; }
         public string PaymentRef_2 { get; set; }
+        #endif
         
 
         
         ///<summary>
         /// Enter Invoice
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? InvoiceFK_1 { get; set; }
         public int? InvoiceFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter InvoiceRequest
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? InvoiceRequestFK_1 { get; set; }
         public int? InvoiceRequestFK_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter PaymentCount
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? PaymentCount_1 { get; set; }
         public int? PaymentCount_2 { get; set; }
+        #endif
         
         
         
         ///<summary>
         /// Enter BeneficiaryBankAccount
         ///</summary>
+        #if REPEAT // built in BankPayment_Search.2.cs
         public int? BeneficiaryBankAccountFK_1 { get; set; }
         public int? BeneficiaryBankAccountFK_2 { get; set; }
+        #endif
         
 
+        #if REPEAT // built in BankPayment_Search.2.cs
         string SysDataSP = "BankPayment_Search_SP";
+        #endif
 
         public string Search()
         {

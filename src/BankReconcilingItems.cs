@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Ext;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBankReconcilingItems", Schema = "dbo")]

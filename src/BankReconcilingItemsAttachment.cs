@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Web;
-using MyExtensions;
 using ErpWeb.Services.MyCode;
 
 
@@ -125,18 +124,18 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? EntryID_2 {get;set;}
 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "BankReconciliationFK")]
-		[GenericCompare(CompareToPropertyName = "BankReconciliationFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "BankReconciliationFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? BankReconciliationFK_2 {get;set;}
 
 		[Display(Name = "Amount")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? Amount_2 {get;set;}
 
 		/// <summary>
@@ -160,13 +159,13 @@ namespace ErpWeb.Services.Models
 		[DataType(DataType.Date)]
 		[Display(Name = "DateResolved")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "DateResolved_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "DateResolved_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public DateTime? DateResolved_2 {get;set;}
 
 		[Display(Name = "DrBankBalanceAfterResolution")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "DrBankBalanceAfterResolution_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "DrBankBalanceAfterResolution_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? DrBankBalanceAfterResolution_2 {get;set;}
 
 		/// <summary>
@@ -178,44 +177,44 @@ namespace ErpWeb.Services.Models
 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DebitBankAccountFK")]
-		[GenericCompare(CompareToPropertyName = "DebitBankAccountFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "DebitBankAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? DebitBankAccountFK_2 {get;set;}
 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "CreditBankAccountFK")]
-		[GenericCompare(CompareToPropertyName = "CreditBankAccountFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "CreditBankAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? CreditBankAccountFK_2 {get;set;}
 
 		[Display(Name = "CrBankBalanceAfterResolution")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "CrBankBalanceAfterResolution_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "CrBankBalanceAfterResolution_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public decimal? CrBankBalanceAfterResolution_2 {get;set;}
 
 		[DataType(DataType.Date)]
 		[Display(Name = "BankConfirmationDate")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "BankConfirmationDate_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "BankConfirmationDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public DateTime? BankConfirmationDate_2 {get;set;}
 
 		[Display(Name = "ObjectsFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "ObjectsFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "ObjectsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? ObjectsFK_2 {get;set;}
 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Eid")]
-		[GenericCompare(CompareToPropertyName = "Eid_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "Eid_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? Eid_2 {get;set;}
 
 		[Display(Name = "IcePaymentFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "IcePaymentFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "IcePaymentFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? IcePaymentFK_2 {get;set;}
 
 		[Display(Name = "IceCheckFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "IceCheckFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "IceCheckFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? IceCheckFK_2 {get;set;}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

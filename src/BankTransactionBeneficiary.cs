@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
-    using static ErpWeb.Services.MyCode.Config._SysCode;
     using static ErpWeb.Services.MyCode.Utils;
 
     [Table("tbBankTransactionBeneficiary", Schema = "dbo")]

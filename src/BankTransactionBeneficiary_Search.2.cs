@@ -1,20 +1,18 @@
-using Common;
 using System.ComponentModel.DataAnnotations;
-using css.FromDB;
-using Data;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankTransactionBeneficiary_Search
+    public partial class BankTransactionBeneficiary_Search
     {
         public BankTransactionBeneficiary_Search()
         {
 
         }
 
+        #if REPEAT // built in BankTransactionBeneficiary_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { set; get; }
@@ -43,8 +41,10 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         [Display(Name = "Notes")]
         public string Notes_1 { set; get; }
+        #endif
 
 
+        #if REPEAT // built in BankTransactionBeneficiary_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -57,11 +57,13 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Beneficiary")]
         [GenericCompare(CompareToPropertyName = "Beneficiary_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? Beneficiary_2 { set; get; }
+        #endif
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [Display(Name = "Amount")]
         [GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? Amount_2 { set; get; }
+        #if REPEAT // built in BankTransactionBeneficiary_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "RevenueFK")]
         [GenericCompare(CompareToPropertyName = "RevenueFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -79,6 +81,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         [Display(Name = "Notes")]
         public string Notes_2 { set; get; }
+        #endif
 
         private string _sysData_SP = "SP_pk_chk_a_BankTransactionBeneficiary";
         public string SysDataSP

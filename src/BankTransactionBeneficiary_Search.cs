@@ -4,10 +4,9 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
-    using static ErpWeb.Services.MyCode.Config._SysCode;
     using static ErpWeb.Services.MyCode.Utils;
 
-    public class BankTransactionBeneficiary_Search
+    public partial class BankTransactionBeneficiary_Search
     {   
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         int? _EntryID_1;
@@ -88,11 +87,13 @@ namespace ErpWeb.Services.Models
             set { _Amount_1 = value; } 
         } 
 
+        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
         public decimal? Amount_2
         { 
             get { return _Amount_2; } 
             set { _Amount_2 = value; } 
         } 
+        #endif
 
         public int? RevenueFK_1
         { 
@@ -159,13 +160,16 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = MyCode._SysDataSP.BankTransactionBeneficiary;
         
         // Data Source - Stored Procedure (SP)
+        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
         public string SysDataSP { 
 			private get
             { return _SysDataSP; }
             set { _SysDataSP = value; }
 		}
+        #endif
 
                 
+        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
         public  string Search() {
             return "exec sp_SELECT " + SysDataSP + 
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
@@ -186,6 +190,7 @@ namespace ErpWeb.Services.Models
                     (PostingChartFK_2 == null ?             "" : ",@PostingChartFK_2 = " + valNull(PostingChartFK_2.ToString(), true)) +
                     (Notes_1 == null ?                      "" : ",@Notes = " + valNull(Notes_1, false));
         }
+        #endif
         
 #endregion
 

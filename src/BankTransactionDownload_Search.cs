@@ -1,5 +1,3 @@
-using Common;
-using ErpWeb.Models.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -3,7 +3,7 @@ using System;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbBankTransactionObject", Schema = "dbo")]
-    public class BankTransactionObject
+    public partial class BankTransactionObject
     {
         // Default constructor.
         public BankTransactionObject() { }

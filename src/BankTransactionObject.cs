@@ -8,9 +8,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in BankTransactionObject.2.cs
 	[Table(name: "tbBankTransactionObject", Schema = "dbo")]
-	public class BankTransactionObject
+	#endif
+	public partial class BankTransactionObject
 	{
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public int EntryID { get; set; }
 		public int BankTransactionFK { get; set; }
 		public int ObjectsFK { get; set; }
@@ -23,17 +26,23 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		public decimal? PaidAmount { get; set; }
+		#endif
 
 		private BankTransaction bankTransactionBankTransactionFK;
 		private Objects objectsObjectsFK;
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public BankTransactionObject() { }
+		#endif
 
 		static string _SysDataSP = "sp_SysDataWebGetValues";
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public string _ModelName { get => "BankTransactionObject"; }
 		public string _TableName { get => "tbBankTransactionObject"; }
 		public string _SelectSQL { get => "select EntryID, EntryID as BankTransactionObjectPK, BankTransactionObjectFK, ObjectsFK, Eid, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, PaidAmount from tbBankTransactionObject"; }
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public override string ToString() => ToStringUrlParameters().Replace("&", "§").Replace(";", "¶").Replace("\r", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "§").Replace(";", "¶").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n");
 		public string ToStringUrlParameters(bool withParents = false) => "" +
@@ -52,36 +61,56 @@ namespace ErpWeb.Services.Models
 				"PaidAmount=" + (PaidAmount == null ? "" : (PaidAmount.ToString() + ";")) +
 				"zed=";
 		public string ToStringUrl() => ToStringUrlParameters().Replace("&", "").Replace("zed=", "").Replace(";", "");
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectBankTransactionFKs")]
 		[ForeignKey("BankTransactionFK")]
 		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("BankTransactionPK = " + BankTransactionFK.ToString())[0]);
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectObjectsFKs")]
 		[ForeignKey("ObjectsFK")]
 		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("ObjectsPK = " + ObjectsFK.ToString())[0]);
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.CustomsDuty_X("CustomsDutyBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.ExpectedFunding_X("ExpectedFundingBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.FuelVoucherPrepayment_X("FuelVoucherPrepaymentBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public virtual async Task<ICollection<PayHistory>> PayHistoryBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.PayHistory_X("PayHistoryBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.SubscriptionPayment_X("SubscriptionPaymentBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
+		#if REPEAT // built in BankTransactionObject.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowFirst(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_First', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowLast(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_Last', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowPrevious(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_Previous', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowNext(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_Next', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+		#endif
 	}
 
-	public class BankTransactionObject_Search
+	public partial class BankTransactionObject_Search
 	{
+		#if REPEAT // built in BankTransactionObject_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? BankTransactionFK_1 { get; set; }
 		public int? ObjectsFK_1 { get; set; }
@@ -92,11 +121,16 @@ namespace ErpWeb.Services.Models
 		public int? ObjectsFK_2 { get; set; }
 		public int? Eid_2 { get; set; }
 		public decimal? PaidAmount_2 { get; set; }
+		#endif
 
 		string sysDataSP = "sp_SysDataWebGetValues";
+		#if REPEAT // built in BankTransactionObject_Search.cs
 		public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+		#endif
 
+		#if REPEAT // built in BankTransactionObject_Search.cs
 		public BankTransactionObject_Search() { }
+		#endif
 		public string Search() => "EXEC [dbo].[" + sysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject'" +
 			(EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +

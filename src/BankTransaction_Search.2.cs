@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class BankTransaction_Search
+    public partial class BankTransaction_Search
     {
         public BankTransaction_Search()
         {

@@ -1,4 +1,3 @@
-using MyDataMapper;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// One search form: fields ending in _1 hold the start of a range and fields ending in _2 hold
     /// the end.
     /// </summary>
-    public class Bank_Search
+    public partial class Bank_Search
     {
         #region EntryID_1
         /// <summary>
@@ -123,6 +122,7 @@ namespace ErpWeb.Services.Models
         /// Builds a one-line summary from the stored name, the session's user and session ID, and
         /// each filled criterion.
         /// </summary>
+        #if REPEAT // built in Bank_Search.cs
         public string Search()
         {
             // A criterion is added only when it is not null, so an empty-string name still adds "-
@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
                                 (IsInactive_1 == null ? "" : (" - IsInactive_1: " + Utils.valNull(IsInactive_1.ToString(), true))) +
                                 (NIPCode_1 == null ? "" : (" - NIPCode_1: " + Utils.valNull(NIPCode_1, false)));
         }   
+        #endif
     }
     #endregion
 }

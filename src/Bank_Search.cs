@@ -3,58 +3,79 @@ using System.Data.SqlClient;
 
 using ErpWeb.Services.MyCode;
 
-using AD;
 
 
 
 namespace ErpWeb.Services.Models
 
 {
-    public class Bank_Search
+    public partial class Bank_Search
 
     {
 
+        #if REPEAT // built in Bank_Search.2.cs
         public string SysDataSP { private get; set; } = "usp_core_Bank_Search";
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public string BankName_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? EntryID_2 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? AddressCountryFK_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? AddressCountryFK_2 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public string CentralBankCode_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? CustomerFK_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public int? CustomerFK_2 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public bool? IsInactive_1 { get; set; } = null;
+        #endif
 
 
 
+        #if REPEAT // built in Bank_Search.2.cs
         public string NIPCode_1 { get; set; } = null;
+        #endif
 
 
 

@@ -21,15 +21,19 @@ namespace ErpWeb.Services.Models
 		public  String _TableName    { get {   return "tbLicenseRevocation";} }
 		public  String _SelectSQL    { get {   return "SELECT * FROM tbLicenseRevocation";}}
 
+		#if REPEAT // built in LicenseRevocation.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace(", ", "&").Replace(" = ", "=").Replace(";", "");
 		}
+		#endif
 		
+		#if REPEAT // built in LicenseRevocation.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return ToStringUrlParameters(withParents).Replace(", ", "&").Replace(" = ", "=").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "");
 		}	
+		#endif
 		
 		/// <summary>
 		/// Create a URL-like string of parameters and values, not including the table name
@@ -89,36 +93,46 @@ namespace ErpWeb.Services.Models
 
         #region SP Helpers
 
+        #if REPEAT // built in LicenseRevocation.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			// Note that sessionID and UserEntryID are dynamically passed into the procedure call for each user
             return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = "
                 + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseRevocation.cs
         public static string RowFirst(int id, string search = "")
         {
             return " EXEC " + SysDataSP + " @Command = 'RowFirst', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseRevocation.cs
         public static string RowLast(int id, string search = "")
         {
             return " EXEC " + SysDataSP + " @Command = 'RowLast', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseRevocation.cs
         public static string RowPrevious(int id, string search = "")
         {
             return " EXEC " + SysDataSP + " @Command = 'RowPrevious', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseRevocation.cs
         public static string RowNext(int id, string search = "")
         {
             return " EXEC " + SysDataSP + " @Command = 'RowNext', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 		
         #endregion
 
@@ -132,6 +146,7 @@ namespace ErpWeb.Services.Models
 		public LicenseRevocation_Search()
 		{}
 
+		#if REPEAT // built in LicenseRevocation_Search.cs
 		public string Search()
 		{
 			return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
@@ -146,6 +161,7 @@ namespace ErpWeb.Services.Models
                + (RevocationReason_1 == null ? "" : " AND RevocationReason LIKE '%" + Utils.valNull(RevocationReason_1, false) )
                ;
 		}
+		#endif
 
     }
 

@@ -2,14 +2,14 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using DTO = ErpWeb.Services.MyCode.DataAccessLayer.Helper;
-using dto = ErpWeb.Services.MyCode.DataAccessLayer.Helper;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class BenefitInKind_Search
+	public partial class BenefitInKind_Search
 	{  
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _EntryID_1;
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1
@@ -17,7 +17,9 @@ namespace ErpWeb.Services.Models
 			get { return _EntryID_1; }
 			set { _EntryID_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _CustomerTaxAuthorityFK_1;
+		#endif
 		[Display(Name = "CustomerTaxAuthorityFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CustomerTaxAuthorityFK_1
@@ -25,7 +27,9 @@ namespace ErpWeb.Services.Models
 			get { return _CustomerTaxAuthorityFK_1; }
 			set { _CustomerTaxAuthorityFK_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _Staff_1;
+		#endif
 		[Display(Name = "Staff")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? Staff_1
@@ -33,7 +37,9 @@ namespace ErpWeb.Services.Models
 			get { return _Staff_1; }
 			set { _Staff_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _BenefitTypeFK_1;
+		#endif
 		[Display(Name = "BenefitTypeFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? BenefitTypeFK_1
@@ -41,7 +47,9 @@ namespace ErpWeb.Services.Models
 			get { return _BenefitTypeFK_1; }
 			set { _BenefitTypeFK_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private DateTime? _DateStarted_1;
+		#endif
 		[Display(Name = "DateStarted")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -50,7 +58,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateStarted_1; }
 			set { _DateStarted_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private DateTime? _DateStopped_1;
+		#endif
 		[Display(Name = "DateStopped")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -59,7 +69,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateStopped_1; }
 			set { _DateStopped_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private decimal? _MonthlyMonetaryEquivalent_1;
+		#endif
 		[Display(Name = "MonthlyMonetaryEquivalent")]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Currency)]
@@ -68,7 +80,9 @@ namespace ErpWeb.Services.Models
 			get { return _MonthlyMonetaryEquivalent_1; }
 			set { _MonthlyMonetaryEquivalent_1 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _EntryID_2;
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -77,7 +91,9 @@ namespace ErpWeb.Services.Models
 			get { return _EntryID_2; }
 			set { _EntryID_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _CustomerTaxAuthorityFK_2;
+		#endif
 		[Display(Name = "CustomerTaxAuthorityFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "CustomerTaxAuthorityFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -86,7 +102,9 @@ namespace ErpWeb.Services.Models
 			get { return _CustomerTaxAuthorityFK_2; }
 			set { _CustomerTaxAuthorityFK_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _Staff_2;
+		#endif
 		[Display(Name = "Staff")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "Staff_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -95,7 +113,9 @@ namespace ErpWeb.Services.Models
 			get { return _Staff_2; }
 			set { _Staff_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private int? _BenefitTypeFK_2;
+		#endif
 		[Display(Name = "BenefitTypeFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "BenefitTypeFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -104,7 +124,9 @@ namespace ErpWeb.Services.Models
 			get { return _BenefitTypeFK_2; }
 			set { _BenefitTypeFK_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private DateTime? _DateStarted_2;
+		#endif
 		[Display(Name = "DateStarted")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -114,7 +136,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateStarted_2; }
 			set { _DateStarted_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private DateTime? _DateStopped_2;
+		#endif
 		[Display(Name = "DateStopped")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -124,7 +148,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateStopped_2; }
 			set { _DateStopped_2 = value; }
 		} 
+		#if REPEAT // built in BenefitInKind_Search.cs
 		private decimal? _MonthlyMonetaryEquivalent_2;
+		#endif
 		[Display(Name = "MonthlyMonetaryEquivalent")]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Currency)]

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
 		public BenefitInKind_Search() { }
 		
+		#if REPEAT // built in BenefitInKind_Search.2.cs
 		public string Search() {
 			return "exec " + SysDataSP + " 'BenefitInKind_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
 		 	+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) + "")
@@ -57,5 +58,6 @@ namespace ErpWeb.Services.Models
 			+ (!MonthlyMonetaryEquivalent_1.HasValue ? "" : ",@MonthlyMonetaryEquivalent_1=" + Utils.valNull(MonthlyMonetaryEquivalent_1.ToString(),true) + "")
 			+ (!MonthlyMonetaryEquivalent_2.HasValue ? "" : ",@MonthlyMonetaryEquivalent_2=" + Utils.valNull(MonthlyMonetaryEquivalent_2.ToString(),true) + "");
 		}
+		#endif
 	}
 }

@@ -9,15 +9,15 @@ using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using DTO = ErpWeb.Services.MyCode.DataAccessLayer.Helper;
-using dto = ErpWeb.Services.MyCode.DataAccessLayer.Helper;
 namespace ErpWeb.Services.Models
 {	
 	//Table: tbBenefitType
 	[Table("tbBenefitType", Schema = "dbo")]
-	public class BenefitType
+	public partial class BenefitType
 	{
+		#if REPEAT // built in BenefitType.cs
 		private int _EntryID;
+		#endif
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)] //<-- Identity property
 		[Display(Name = "Id")]
@@ -27,7 +27,9 @@ namespace ErpWeb.Services.Models
 			get { return _EntryID; }
 			set { _EntryID = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private string _BenefitTypeName;
+		#endif
 		[Display(Name = "Benefit Type Name")]
 		[Required]
 		[MaxLength(150)]
@@ -36,7 +38,9 @@ namespace ErpWeb.Services.Models
 			get { return _BenefitTypeName; }
 			set { _BenefitTypeName = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private int? _CreatedBy;
+		#endif
 		[Display(Name = "Created By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CreatedBy
@@ -44,7 +48,9 @@ namespace ErpWeb.Services.Models
 			get { return _CreatedBy; }
 			set { _CreatedBy = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private DateTime? _CreatedOn;
+		#endif
 		[Display(Name = "Created On")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -53,7 +59,9 @@ namespace ErpWeb.Services.Models
 			get { return _CreatedOn; }
 			set { _CreatedOn = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private int? _UpdatedBy;
+		#endif
 		[Display(Name = "Updated By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? UpdatedBy
@@ -61,7 +69,9 @@ namespace ErpWeb.Services.Models
 			get { return _UpdatedBy; }
 			set { _UpdatedBy = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private DateTime? _UpdatedOn;
+		#endif
 		[Display(Name = "Updated On")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
@@ -70,7 +80,9 @@ namespace ErpWeb.Services.Models
 			get { return _UpdatedOn; }
 			set { _UpdatedOn = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private bool _IsDeleted;
+		#endif
 		[Display(Name = "Deleted?")]
 		[Required(AllowEmptyStrings = false)]
 		public bool IsDeleted
@@ -78,7 +90,9 @@ namespace ErpWeb.Services.Models
 			get { return _IsDeleted; }
 			set { _IsDeleted = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		private long _SysRowVersion;
+		#endif
 		[Display(Name = "Sys Row Version")]
 		[HiddenInput]	
 		public long SysRowVersion
@@ -86,12 +100,14 @@ namespace ErpWeb.Services.Models
 			get { return _SysRowVersion; }
 			set { _SysRowVersion = value; }
 		} 
+		#if REPEAT // built in BenefitType.cs
 		public string _ModelName{
 			get{return "BenefitType";}
 		}
 		public string _TableName{
 			get{return "tbBenefitType";}
 		}
+		#endif
 		public string _SelectSQL{
 			get{
 			return @"SELECT 
@@ -107,15 +123,19 @@ LEFT OUTER JOIN tbCustomerTaxAuthority ON x.CustomerTaxAuthorityFK = tbCustomerT
 LEFT OUTER JOIN tbStaff ON x.StaffFK = tbStaff.EntryID 
 LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order by x.EntryID Desc";}
 		}
+		#if REPEAT // built in BenefitType.cs
 		public override string ToString(){
 			return ToStringUrlParameters(withParents: false).Replace("?","{").Replace("&","}").Replace("=",":");
 		}
+		#endif
 		/// <summary>
 		/// This will enclose key value pairs with double quotes, so that it can be used as a Json string
 		/// </summary>
+		#if REPEAT // built in BenefitType.cs
 		public string ToStringJson(bool withParents = true){
 			return ToStringUrlParameters(withParents).Replace("?","{").Replace("&","}").Replace(",",",\"").Replace(":","\":\"").Replace("{","{\"");
 		}
+		#endif
 		public string ToStringUrlParameters(bool withParents = false){
 			return "?ToString=true" +
 (EntryID < 1 ? "": 
@@ -134,6 +154,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 "&SysRowVersion=" + SysRowVersion.ToString() +
 "";
 		}
+		#if REPEAT // built in BenefitType.cs
 		public string ToStringUrl(){
 			return ToStringUrlParameters(withParents: false).Replace("?","").Replace("&","").Replace("=","");
 		}
@@ -142,6 +163,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 			return await DTO.BenefitInKind("EXEC GetBenefitInKind @BenefitTypeFK=" + this.EntryID + sqlFilter + ""	
 			);
 		}
+		#endif
 		private static string _SysDataSP = "GetBenefitType";
 		public static string SysDataSP
 		{

@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // BenefitType
+    #if REPEAT // built in BenefitType.2.cs
     [Table("tbBenefitType", Schema="dbo")]
+    #endif
     public partial class BenefitType
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -42,10 +44,12 @@ namespace ErpWeb.Services.Models
             get { return "tbBenefitType"; }
         }
         
+        #if REPEAT // built in BenefitType.2.cs
         public string _SelectSQL
         {
             get { return " SELECT * FROM tbBenefitType "; }
         }
+        #endif
         
         #region Extensions
 
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in BenefitType.2.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
            	string s = "?";
@@ -76,6 +81,7 @@ namespace ErpWeb.Services.Models
           	
            	return s;                
         }
+        #endif
 
        public string ToStringUrl()
        {
@@ -101,6 +107,7 @@ namespace ErpWeb.Services.Models
 
 #region DATA ACCESS
 
+        #if REPEAT // built in BenefitType.2.cs
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {
             return "exec " + SysDataSP + " 'BenefitType_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
@@ -108,34 +115,43 @@ namespace ErpWeb.Services.Models
             	+ ",@PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             	+ ",@PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BenefitType.2.cs
         public static string RowFirst(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
              	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BenefitType.2.cs
         public static string RowLast(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
              	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BenefitType.2.cs
         public static string RowPrevious(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
              	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BenefitType.2.cs
         public static string RowNext(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
             	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 		#endregion			
      

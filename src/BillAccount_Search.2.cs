@@ -1,14 +1,11 @@
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Display;
-using ErpWeb.Services.Lang;
 
 namespace ErpWeb.Services.Models {
-  public class BillAccount_Search {
+  public partial class BillAccount_Search {
 
     #region Public Properties
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -88,13 +85,16 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// The system data SP (for the query)
     /// </summary>
+    #if REPEAT // built in BillAccount_Search.cs
     public String SysDataSP { private get; set; } = "ve_Select_BillAccounts_Recs_Search_TenantClient";
+    #endif
     #endregion
 
     #region Search
     /// <summary>
     /// Returns the search criteria.
     /// </summary>
+    #if REPEAT // built in BillAccount_Search.cs
     public String Search() {
       return SysDataSP +
       " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models {
         (CourierAddressFK_2 == null ? "" : ", @CourierAddressFK_2 = " + Utils.valNull(CourierAddressFK_2.ToString(), true))
       ;
     }
+    #endif
     #endregion
   }
 }

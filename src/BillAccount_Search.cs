@@ -17,7 +17,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region BillAccount_Search
-    public class BillAccount_Search
+    public partial class BillAccount_Search
     {
         public string Search()
         {
@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in BillAccount_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatUserFK_1 { get; set; }
@@ -65,6 +66,7 @@ namespace ErpWeb.Services.Models
         public string FriendlyName_1 { get; set; }
         public int? CourierAddressFK_1 { get; set; }
         public int? CourierAddressFK_2 { get; set; }
+        #endif
         #endregion Fields
     }
     #endregion BillAccount_Search

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in BillBoardBooking_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP +
@@ -183,5 +184,6 @@ namespace ErpWeb.Services.Models
 (BillDetailsFK_1 == null ? "" : ", " + Utils.valNull(BillDetailsFK_1.ToString(), true)) + //Immediate FK 1
 (BillDetailsFK_2 == null ? "" : ", " + Utils.valNull(BillDetailsFK_2.ToString(), true)); //Immediate FK 2
         }
+        #endif
     }
 }

@@ -13,7 +13,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
   [Table("tbBillBoardBookingAttachment", Schema= "dbo")]
-  public class BillBoardBookingAttachment
+  public partial class BillBoardBookingAttachment
   {
     public BillBoardBookingAttachment()
     {
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 		}
   }
 
-  public class BillBoardBookingAttachment_Search 
+  public partial class BillBoardBookingAttachment_Search 
   {
 
     public BillBoardBookingAttachment_Search ()

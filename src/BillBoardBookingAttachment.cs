@@ -9,17 +9,25 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models {
 	//Entity Model
+	#if REPEAT // built in BillBoardBookingAttachment.2.cs
 	[Table("tbBillBoardBookingAttachment", Schema = "dbo")]
+	#endif
 	public partial class BillBoardBookingAttachment {
 		/// <summary>
 		/// The model, table and select-procedure names are fixed strings, so renaming the class or
 		/// table does not change them.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string _ModelName { get { return "BillBoardBookingAttachment"; } }
+		#endif
 
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string _TableName { get { return "dbo.tbBillBoardBookingAttachment"; } }
+		#endif
 
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string _SelectSQL { get { return "dbo.spBillBoardBookingAttachment_Search"; } }
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _EntryID;
@@ -70,18 +78,22 @@ namespace ErpWeb.Services.Models {
 		/// Drops every "&amp;" and turns "?" and "=" into "/". For example, "?x_EntryID=5&amp;"
 		/// becomes "/x_EntryID/5".
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&", "").Replace("?", "/").Replace("=", "/");
 		}
+		#endif
 
 		/// <summary>
 		/// Defaults to withParents=true, so linked booking and type records are nested in the
 		/// output. Each "=" becomes ":", each "Json" marker becomes a double quote, and every
 		/// capital "V" is removed.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string ToStringJson(bool withParents=true) {
 			return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", "").Replace("=", ":").Replace("Json", "\"").Replace("V", "");
 		}
+		#endif
 
 		/// <summary>
 		/// Builds a query-style string of every field. Text and nullable fields with no value emit
@@ -90,6 +102,7 @@ namespace ErpWeb.Services.Models {
 		/// parameter string followed by "&amp;&amp;". Building that nested string loads the parent
 		/// records.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents=false) {
 			return 
 				"?" +
@@ -110,17 +123,21 @@ namespace ErpWeb.Services.Models {
 					"" +
 			"";
 		}
+		#endif
 
 		//** Helper Methods
 
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string ToStringUrl() {
 			// Strips "?" and "&" but keeps "=". Replacing "" with "" returns the string unchanged.
 			return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// Get BillBoardBookingBillBoardBookingFK - BillBoardBookingFK->BillBoardBookingAttachments
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		[ForeignKey("BillBoardBookingFK")]
 		[InverseProperty("BillBoardBookingAttachmentBillBoardBookingFKs")]
 		public virtual BillBoardBooking BillBoardBookingBillBoardBookingFK { 
@@ -131,6 +148,7 @@ namespace ErpWeb.Services.Models {
 				BillBoardBookingFK < 1 ? null : (_BillBoardBookingBillBoardBookingFK==null ? (_BillBoardBookingBillBoardBookingFK = DTO.BillBoardBooking_X("ByID/" + BillBoardBookingFK.ToString())[0]) : _BillBoardBookingBillBoardBookingFK);
 			}
 		}
+		#endif
 		/// <summary>
 		/// Cache for the booking getter. It is filled on first read and never cleared here.
 		/// </summary>
@@ -139,6 +157,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Get BillBoardBookingAttachmentTypeAttachmentType - AttachmentType->BillBoardBookingAttachments
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("BillBoardBookingAttachmentAttachmentTypes")]
 		public virtual BillBoardBookingAttachmentType BillBoardBookingAttachmentTypeAttachmentType { 
@@ -149,6 +168,7 @@ namespace ErpWeb.Services.Models {
 				!AttachmentType.HasValue ? null : (_BillBoardBookingAttachmentTypeAttachmentType==null ? (_BillBoardBookingAttachmentTypeAttachmentType = DTO.BillBoardBookingAttachmentType_X("ByID/" + AttachmentType.ToString())[0]) : _BillBoardBookingAttachmentTypeAttachmentType);
 			}
 		}
+		#endif
 		/// <summary>
 		/// Cache for the attachment type getter, filled on first read.
 		/// </summary>
@@ -164,43 +184,53 @@ namespace ErpWeb.Services.Models {
 		/// numbers use the invariant culture, so pageNo 2 and pageSize 25 always give
 		/// "&amp;x_pageNo=2&amp;x_pageSize=25".
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 				 "&x_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&x_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Sends the session identity, the search text and the current EntryID to the CRUD
 		/// procedure.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowFirst(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowLast(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowPrevious(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowNext(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}//--- end-of-model
 
 	//Search Model
@@ -261,6 +291,7 @@ namespace ErpWeb.Services.Models {
 		/// text, only the _1 field is sent. A text filter set to "" is still sent, because only
 		/// null is skipped.
 		/// </summary>
+		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string Search() {
 			return SysDataSP 
 				+ "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
@@ -278,5 +309,6 @@ namespace ErpWeb.Services.Models {
 				+ (!AttachmentType_2.HasValue ? "" : "&x_AttachmentType_2="+Utils.valNull(AttachmentType_2.ToString(),true))
 				+ "";
 		}
+		#endif
 	}//--- end-of-modelSearch
 }

@@ -7,10 +7,14 @@ using System.Dynamic;
 // BillBoardBookingPayment
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BillBoardBookingPayment.2.cs
     [Table("tbBillBoardBookingPayment", Schema = "dbo")]
-    public class BillBoardBookingPayment
+    #endif
+    public partial class BillBoardBookingPayment
     {
+        #if REPEAT // built in BillBoardBookingPayment.2.cs
         static string SysDataSP = "stBillBoardBookingPayment";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " exec SysDataJSON 2, '" + SysDataSP + "', " +
@@ -308,13 +312,21 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BillBoardBookingPayment.2.cs
         private BillBoardBooking _BillBoardBookingBillBoardBookingFK;
+        #endif
 
+        #if REPEAT // built in BillBoardBookingPayment.2.cs
         private Currency _CurrencyCurrencyFK;
+        #endif
 
+        #if REPEAT // built in BillBoardBookingPayment.2.cs
         private BankAccount _BankAccountBankAccountFK;
+        #endif
 
+        #if REPEAT // built in BillBoardBookingPayment.2.cs
         private Customer _CustomerPaidBy;
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _PaidBy;

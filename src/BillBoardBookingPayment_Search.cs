@@ -8,9 +8,11 @@ using ErpWeb.Services.MyCode;
 //BillBoardBookingPayment
 namespace ErpWeb.Services.Models
 {
-    public class BillBoardBookingPayment_Search
+    public partial class BillBoardBookingPayment_Search
     {
+        #if REPEAT // built in BillBoardBookingPayment_Search.2.cs
         string SysDataSP = "stBillBoardBookingPayment";
+        #endif
         public string Search()
         {
             return " exec SysDataJSON 2, '" + SysDataSP + "', " +

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	/// Each searchable column has a pair of properties. The _1 property is the lower bound and the
 	/// _2 property is the upper bound. Search turns every filled bound into one condition.
 	/// </summary>
-	public class BillBoardBooking_Search
+	public partial class BillBoardBooking_Search
 {
 		/// <summary>
 		/// Only the lower bound carries the numeric pattern check here. The range check against the

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Generic.HelperTypes;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// This is the search form for billboard rates. Every field is a pair: _1 is the lower bound
 	/// and _2 is the upper bound. Either bound may be left empty.
 	/// </summary>
-	public class BillBoardRate_Search 
+	public partial class BillBoardRate_Search 
 	{
 
 		#region "ValidationAttributes"
@@ -170,6 +169,7 @@ namespace ErpWeb.Services.Models
 		private string mSysDataSP = "dbo.BillBoardRate_SearchSP ";
 		#endregion
 		#region "Search"
+		#if REPEAT // built in BillBoardRate_Search.cs
 		public string Search()
 		{
 			// Each bound is appended only when it has a value, so blank form fields send no
@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
 		;
 			return s;
 		}
+		#endif
 		#endregion
 	}
 

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillBoardSize", Schema="dbo")]
-    public class BillBoardSize
+    public partial class BillBoardSize
     {
         public BillBoardSize()
         {
@@ -226,40 +226,50 @@ FROM tbBillBoardSize entry
         
         #region Procs
 
+        #if REPEAT // built in BillBoardSize.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
                 + "null, N" + Utils.valNull(search) + ", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
+        #endif
         
+        #if REPEAT // built in BillBoardSize.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillBoardSize.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillBoardSize.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillBoardSize.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
+        #endif
         #endregion
         
         #endregion

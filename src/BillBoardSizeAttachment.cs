@@ -13,21 +13,29 @@ namespace ErpWeb.Services.Models
 	[Table("tbBillBoardSizeAttachment", Schema = "dbo")]
 	public partial class BillBoardSizeAttachment
     {
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		private static string _SysDataSP = "RSP_Records";
+		#endif
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		public string _ModelName { get { return "BillBoardSizeAttachment"; } }
 		public string _TableName { get { return "tbBillBoardSizeAttachment"; } }
 		public string _SelectSQL { get { return "select * from vwBillBoardSizeAttachment"; } }
+		#endif
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("[{","{").Replace("}]","}").Replace("\"","");
 		}
+		#endif
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("[{", "{").Replace("}]", "}").Replace("[null]","null").Replace(@"\",@"\\").Replace(@"""",@"\""");
 		}
+		#endif
 
 
 		public string ToStringUrlParameters(Boolean withParents = false)
@@ -52,19 +60,25 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("[{", "").Replace("}]", "").Replace("\"", "");
 		}
+		#endif
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		private BillBoardSize _BillBoardSizeBillBoardSizeFK;
 		[InverseProperty("BillBoardSizeAttachmentBillBoardSizeFKs"),ForeignKey("BillBoardSizeFK")]
         public virtual BillBoardSize BillBoardSizeBillBoardSizeFK { get { return BillBoardSizeFK >= 1 ? (_BillBoardSizeBillBoardSizeFK == null ? _BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("EntryID=" + BillBoardSizeFK)[0] : _BillBoardSizeBillBoardSizeFK) : null; } }
+		#endif
 
 
+		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		private BillBoardSizeAttachmentType _BillBoardSizeAttachmentTypeAttachmentType;
 		[InverseProperty("BillBoardSizeAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual BillBoardSizeAttachmentType BillBoardSizeAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? (_BillBoardSizeAttachmentTypeAttachmentType == null ? _BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("EntryID=" + AttachmentType)[0] : _BillBoardSizeAttachmentTypeAttachmentType) : null; } }
+		#endif
 
 
 		public static string ALL(string search = "",

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
 	#region  Filter Class
-	public class BillBoardSizeAttachment_Search
+	public partial class BillBoardSizeAttachment_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

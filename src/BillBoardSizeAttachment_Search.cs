@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         { 
         }
 
+        #if REPEAT // built in BillBoardSizeAttachment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BillBoardSizeFK_1 { get; set; }
@@ -39,8 +40,10 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         private string _sqlFilter = " A.IsDeleted = 0 ";
 
+        #if REPEAT // built in BillBoardSizeAttachment_Search.2.cs
         public string Search()
 {
     return 
@@ -57,6 +60,7 @@ namespace ErpWeb.Services.Models
 	(AttachmentType_1 != null ? ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true) : "") + 
 	(AttachmentType_2 != null ? ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "") ;
 }
+        #endif
 
 
 

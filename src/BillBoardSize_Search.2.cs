@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillBoardSize_Search
+    public partial class BillBoardSize_Search
     {
         #region PK / FK 
         
@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in BillBoardSize_Search.cs
         public string Search()
         {
             return "EXEC " + 
@@ -104,6 +105,7 @@ namespace ErpWeb.Services.Models
                 + (!WidthInCm_2.HasValue ? ", null" : ", " + Utils.valNull(WidthInCm_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion
     }
 }

@@ -309,6 +309,7 @@ namespace ErpWeb.Services.Models {
 		public BillComplaints_Search() { //ctor
 		}
 
+		#if REPEAT // built in BillComplaints_Search.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -333,6 +334,7 @@ namespace ErpWeb.Services.Models {
 				(!AssignedToStaffFK_1.HasValue ? "" : ",@AssignedToStaffFK_1 = " + MyCode.Utils.valNull(AssignedToStaffFK_1.ToString(), true)) +
 				(!AssignedToStaffFK_2.HasValue ? "" : ",@AssignedToStaffFK_2 = " + MyCode.Utils.valNull(AssignedToStaffFK_2.ToString(), true));
 		}
+		#endif
 	} //BillComplaints_Search
 #pragma warning restore 1591
 }

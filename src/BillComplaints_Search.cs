@@ -6,7 +6,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class BillComplaints_Search
+    public partial class BillComplaints_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -68,41 +68,70 @@ namespace ErpWeb.Services.Models
         #region Model
 
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [Key]
         public int EntryID { get { return _EntryID; } set { _EntryID = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public int BillDeliveryFK { get { return _BillDeliveryFK; } set { _BillDeliveryFK = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [StringLength(250)]
         public string Filename { get { return _Filename; } set { _Filename = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public int? FileSize { get { return _FileSize; } set { _FileSize = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [StringLength(100)]
         public string MimeType { get { return _MimeType; } set { _MimeType = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [StringLength(1000)]
         public string Notes { get { return _Notes; } set { _Notes = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public int? AttachmentType { get { return _AttachmentType; } set { _AttachmentType = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [ConcurrencyCheck]
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value;  } } 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [StringLength(4000)]
         public string SysRef { get { return _SysRef; } set { _SysRef = value;  } } 
+        #endif
 
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [ForeignKey("BillDeliveryFK"), InverseProperty("BillDeliveryAttachmentBillDeliveryFKs")]
         public virtual BillDelivery BillDeliveryBillDeliveryFK
         {
@@ -111,7 +140,9 @@ namespace ErpWeb.Services.Models
                 return BillDeliveryFK >= 1 ? _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X("EntryID=" + BillDeliveryFK.ToString())[0]) : null;
             }
         } private BillDelivery _BillDeliveryBillDeliveryFK; 
+        #endif
 
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         [ForeignKey("AttachmentType"), InverseProperty("BillDeliveryAttachmentAttachmentTypes")]
         public virtual BillDeliveryAttachmentType BillDeliveryAttachmentTypeAttachmentType
         {
@@ -120,6 +151,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType != null ? _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]) : null;
             }
         } private BillDeliveryAttachmentType _BillDeliveryAttachmentTypeAttachmentType; 
+        #endif
 
 
 

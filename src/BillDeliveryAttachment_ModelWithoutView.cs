@@ -9,8 +9,10 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BillDeliveryAttachment.cs
     [Table("tbBillDeliveryAttachment", Schema = "dbo")]
-    public class BillDeliveryAttachment
+    #endif
+    public partial class BillDeliveryAttachment
 	{
 
 		public BillDeliveryAttachment()
@@ -85,11 +87,14 @@ namespace ErpWeb.Services.Models
 		// =========== NON FIELDS ==============
 		public string Base64Data { get; set; }
 
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		public string _ModelName { get { return "ErpWeb.Services.Models.BillDeliveryAttachment"; } }
 		public string _TableName { get { return "tbBillDeliveryAttachment"; } }
 		public string _SelectSQL { get { return " select * from  tbBillDeliveryAttachment where IsDeleted = 0 "; } }
+		#endif
 		// =====================================
 
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace(AppS.QRem4, AppS.QNL).Replace(AppS.QRem6, AppS.QSt).Replace(AppS.AmpChar2, "");
@@ -121,6 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(false).Replace(AppS.QSt, "").Replace(AppS.QMRk0, "").Replace(AppS.AmpChar2, "");
 		}
+		#endif
 
 		[ForeignKey("BillDeliveryFK")]
 		[InverseProperty("BillDeliveryAttachmentBillDeliveryFKs")]
@@ -131,7 +137,9 @@ namespace ErpWeb.Services.Models
 				if (BillDeliveryFK >= 1) { return _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X(" where EntryID = " + BillDeliveryFK.ToString() + "")[0]); } else { return null; }
 			}
 		}
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		private BillDelivery _BillDeliveryBillDeliveryFK;
+		#endif
 
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("BillDeliveryAttachmentAttachmentTypes")]
@@ -142,15 +150,20 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType.HasValue) { return _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X(" where EntryID = " + AttachmentType.ToString() + "")[0]); } else { return null; }
 			}
 		}
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		private BillDeliveryAttachmentType _BillDeliveryAttachmentTypeAttachmentType;
+		#endif
 
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		private static string _SysDataSP = "spSelectLinkedData";
+		#endif
 			public static string SysDataSP
 			{
 				private get { return _SysDataSP; }
 				set { _SysDataSP = value; }
 			}
 
+		#if REPEAT // built in BillDeliveryAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -171,11 +184,12 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', 'next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 	}
 	
 
-    public class BillDeliveryAttachment_Search
+    public partial class BillDeliveryAttachment_Search
 	{
 		// Fields
 		[Display(Name = "EntryID")]
@@ -245,6 +259,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+	    #if REPEAT // built in BillDeliveryAttachment_Search.cs
 	    public string Search()
 	    {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
@@ -262,5 +277,6 @@ namespace ErpWeb.Services.Models
 			"";
 
         }
+	    #endif
 	}
 }

@@ -21,7 +21,9 @@ namespace ErpWeb.Services.Models
         private string _Notes_2;
         private int? _AttachmentType_1;
         private int? _AttachmentType_2;
+        #if REPEAT // built in BillDeliveryAttachment_ModelWithoutView.cs
         private string _SysDataSP;
+        #endif
 
         public BillDeliveryAttachment_Search()
         {

@@ -6,7 +6,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillDelivery_Search
+    public partial class BillDelivery_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -83,9 +83,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "dbo.BillDelivery_search";
 
+        #if REPEAT // built in BillDelivery.cs
         public string Search()
         {
             return " exec " + this.SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + (EntryID_1.HasValue ? " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (BillHeaderFK_1.HasValue ? " , @BillHeaderFK_1 = " + Utils.valNull(BillHeaderFK_1.ToString(), true) : "") + (BillHeaderFK_2.HasValue ? " , @BillHeaderFK_2 = " + Utils.valNull(BillHeaderFK_2.ToString(), true) : "") + (DateDelivered_1.HasValue ? " , @DateDelivered_1 = " + Utils.valNull(Utils.ToDateString(DateDelivered_1)) : "") + (DateDelivered_2.HasValue ? " , @DateDelivered_2 = " + Utils.valNull(Utils.ToDateString(DateDelivered_2)) : "") + (DeliveredBy_1.HasValue ? " , @DeliveredBy_1 = " + Utils.valNull(DeliveredBy_1.ToString(), true) : "") + (DeliveredBy_2.HasValue ? " , @DeliveredBy_2 = " + Utils.valNull(DeliveredBy_2.ToString(), true) : "") + (ReceivedBy_1.HasValue ? " , @ReceivedBy_1 = " + Utils.valNull(ReceivedBy_1.ToString(), true) : "") + (ReceivedBy_2.HasValue ? " , @ReceivedBy_2 = " + Utils.valNull(ReceivedBy_2.ToString(), true) : "") + (BillDeliveryTypeFK_1.HasValue ? " , @BillDeliveryTypeFK_1 = " + Utils.valNull(BillDeliveryTypeFK_1.ToString(), true) : "") + (BillDeliveryTypeFK_2.HasValue ? " , @BillDeliveryTypeFK_2 = " + Utils.valNull(BillDeliveryTypeFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

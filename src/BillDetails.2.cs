@@ -9,10 +9,8 @@ using System.Web;
 using System.Web.Configuration;
 using System.Web.UI.WebControls;
 
-using ErpWeb.Services.MyClasses;
 using Newtonsoft.Json;
 
-using static ErpWeb.Services.MyCode.Global;
 
 namespace ErpWeb.Services.Models
 {
@@ -21,20 +19,26 @@ namespace ErpWeb.Services.Models
 
         #region -------------------------- RowLast, RowPrevious, RowNext
 
+        #if REPEAT // built in BillDetails.cs
         public static string RowLast(int id, string search = "")
         {
             return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + @"',-1) WHERE EntryID < " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillDetails.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + @"',0) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillDetails.cs
         public static string RowNext(int id, string search = "")
         {
             return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + @"',1) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion -------------------------- RowLast, RowPrevious, RowNext
 

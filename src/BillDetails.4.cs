@@ -13,7 +13,6 @@ using System.Xml.Serialization;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using erp.DAL;
 
 
 namespace ErpWeb.Services.Models

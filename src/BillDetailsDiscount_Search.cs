@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

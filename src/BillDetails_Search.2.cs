@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillDetails_Search
+    public partial class BillDetails_Search
     {
         private string sysDataSP;
         public BillDetails_Search()

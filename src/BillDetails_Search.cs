@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     {
         #region Constructor
 
+        #if REPEAT // built in BillDetails_Search.2.cs
         public string Search()
         {
             return
@@ -28,6 +29,7 @@ namespace ErpWeb.Services.Models
                 (!Eid_1.HasValue ? "" : A.OTWB.B(301108) + ErpWeb.Services.MyCode.Utils.valNull(Eid_1.ToString(), true)) + (!Eid_2.HasValue ? "" : A.OTWB.B(301131) + ErpWeb.Services.MyCode.Utils.valNull(Eid_2.ToString(), true));
         }
         public BillDetails_Search() { }
+        #endif
 
         #endregion
         private int? _EntryID_1;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     // BillGroup
     
     [Table("tbBillGroup", Schema = "dbo")]
-    public class BillGroup {
+    public partial class BillGroup {
     
         #region PropertyModels
         
@@ -503,6 +503,7 @@ namespace ErpWeb.Services.Models
                    return dtos;
         } 
         
+        #if REPEAT // built in BillGroup.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("BillGroupDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK {
@@ -513,7 +514,9 @@ namespace ErpWeb.Services.Models
                   
           }
         }
+        #endif
         
+        #if REPEAT // built in BillGroup.cs
         [ForeignKey("BelongsTo")]
         [InverseProperty("BillGroupBelongsTos")]
         public virtual Noncorporate NoncorporateBelongsTo {
@@ -524,7 +527,9 @@ namespace ErpWeb.Services.Models
                   
           }
         }
+        #endif
         
+        #if REPEAT // built in BillGroup.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BillGroupParentFKs")]
         public virtual BillGroup BillGroupParentFK {
@@ -535,6 +540,7 @@ namespace ErpWeb.Services.Models
                   
           }
         }
+        #endif
         #endregion
         
         public static string SysDataSP {

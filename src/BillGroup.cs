@@ -10,11 +10,14 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BillGroup.2.cs
     [Table("tbBillGroup", Schema = "dbo")]
+    #endif
     public partial class BillGroup
     {
         private static string _sysDataName;
 
+        #if REPEAT // built in BillGroup.2.cs
         public string _ModelName => "BillGroup";
         public string _TableName => "tbBillGroup";
         public string _SelectSQL => "exec spBillGroup_Sel ";
@@ -22,13 +25,17 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?&", "?").Replace("&&", "&").Replace("&[", "");
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?&", "?").Replace("&&", "&")
                     .Replace("'", "\\'").Replace("&#", "'").Replace("&!", "&\\!");
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -56,11 +63,14 @@ namespace ErpWeb.Services.Models
                     + (!ParentFK.HasValue ? "" : !withParents ? "&ParentFK=" + ParentFK + "&" : "&&BillGroupParentFK=" + BillGroupParentFK.ToStringUrlParameters(withParents) + "&]")
                     + "&";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
         private int _EntryID;
         private string _BillGroupName;
@@ -85,49 +95,93 @@ namespace ErpWeb.Services.Models
         private int? _BelongsTo;
         private int? _ParentFK;
 
+        #if REPEAT // built in BillGroup.2.cs
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string BillGroupName { get { return _BillGroupName; } set { _BillGroupName = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? DueDays { get { return _DueDays; } set { _DueDays = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public decimal? EarlyPaymentDiscountRate { get { return _EarlyPaymentDiscountRate; } set { _EarlyPaymentDiscountRate = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public decimal? LatePaymentInterestRate { get { return _LatePaymentInterestRate; } set { _LatePaymentInterestRate = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? EarlyPaymentDaysForDiscount { get { return _EarlyPaymentDaysForDiscount; } set { _EarlyPaymentDaysForDiscount = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? LatePaymentDaysForInterest { get { return _LatePaymentDaysForInterest; } set { _LatePaymentDaysForInterest = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string Notes1 { get { return _Notes1; } set { _Notes1 = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string Notes2 { get { return _Notes2; } set { _Notes2 = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string Notes3 { get { return _Notes3; } set { _Notes3 = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string Notes4 { get { return _Notes4; } set { _Notes4 = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string Email { get { return _Email; } set { _Email = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? BelongsTo { get { return _BelongsTo; } set { _BelongsTo = value; } }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        #endif
 
         private Department _DepartmentDepartmentFK;
 
@@ -171,100 +225,136 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BillGroup.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledCacItem>> BilledCacItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCacItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledCustomer>> BilledCustomerBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCustomer_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCustomerItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledMeter_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledMeterItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledProperty>> BilledPropertyBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledProperty_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledStockItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledVehicle>> BilledVehicleBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledVehicle_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledVehicleItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BillGroup>> BillGroupParentFKs(string sqlFilter = "")
         {
             return await DTO.BillGroup_XAsync("where ParentFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BillHeader>> BillHeaderBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BillHeader_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in BillGroup.2.cs
         public virtual async Task<ICollection<BillProcess>> BillProcessBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BillProcess_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
+        #endif
 
     }
 }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class BillGroup_Search
+	public partial class BillGroup_Search
 	{
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;
@@ -358,6 +358,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in BillGroup_Search.cs
         public string Search()
         {
             return "{ call " + SysDataSP +
@@ -389,5 +390,6 @@ namespace ErpWeb.Services.Models
             (!this.ParentFK_1.HasValue ? "" : ",\r\n" + "@ParentFK_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1.ToString(), true)) +
             (!this.ParentFK_2.HasValue ? "" : ",\r\n" + "@ParentFK_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true));
         }
+        #endif
 	}
 }

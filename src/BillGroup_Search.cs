@@ -1,7 +1,6 @@
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Web.Security;
-using ErpWeb.Models.MyCode;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -9,12 +8,15 @@ namespace ErpWeb.Services.Models
 	public partial class BillGroup_Search
 	{
 		//Entity
+		#if REPEAT // built in BillGroup_Search.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
+		#endif
 		/// <summary>
 		/// Fields ending in _1 and _2 pair up as two bounds of one criterion, such as DueDays_1 and
 		/// DueDays_2. BillGroupName, the Notes fields and Email are read only through their _1
 		/// member when the query is built, so their _2 values never reach the search.
 		/// </summary>
+		#if REPEAT // built in BillGroup_Search.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _BillGroupName_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DueDays_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _EarlyPaymentDiscountRate_1;
@@ -29,10 +31,12 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DepartmentFK_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _BelongsTo_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ParentFK_1;
+		#endif
 		/// <summary>
 		/// EntryID_2 is emitted right after EntryID_1, keeping the two ends of the range next to
 		/// each other in the query.
 		/// </summary>
+		#if REPEAT // built in BillGroup_Search.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _BillGroupName_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DueDays_2;
@@ -48,11 +52,14 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DepartmentFK_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _BelongsTo_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ParentFK_2;
+		#endif
 		/// <summary>
 		/// The stored procedure name sent as SysDataSP, the first key of every query this class
 		/// builds.
 		/// </summary>
+		#if REPEAT // built in BillGroup_Search.2.cs
 		private string _SysDataSP = "Search_BillGroup";
+		#endif
 
 		/// <summary>
 		/// Every criterion starts out null, so a new instance searches with only the procedure

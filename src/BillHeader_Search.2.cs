@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class BillHeader_Search
+    public partial class BillHeader_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -377,8 +377,11 @@ namespace ErpWeb.Services.Models
         public int? BilledMeterFK_2 { get; set; }
 
         private string sysDataSP = "sysDataSearchProc";
+        #if REPEAT // built in BillHeader_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in BillHeader_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -459,5 +462,6 @@ namespace ErpWeb.Services.Models
                 (BilledMeterFK_1.HasValue ? " ,@SearchValues_73=>=" + BilledMeterFK_1.ToString().valNull() : "") +
                 (BilledMeterFK_2.HasValue ? " ,@SearchValues_74=<=" + BilledMeterFK_2.ToString().valNull() : "");
         }
+        #endif
     }
 }

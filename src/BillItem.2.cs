@@ -12,7 +12,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBillItem", Schema="dbo")]
-	public class BillItem
+	public partial class BillItem
     {
 		private Revenue _revenueRevenueFK;
 		private PostingChart _postingChartPostingChartFK;
@@ -103,9 +103,11 @@ namespace ErpWeb.Services.Models
 		[Required]
 		public bool IsDeleted { get; set; }
 
+		#if REPEAT // built in BillItem.cs
 		[HiddenInput]
 		[Display(Name ="Sys Row Version")]
 		public long SysRowVersion { get; set; }
+		#endif
 
 		[Display(Name ="Sys Ref")]
 		[MaxLength(150)]
@@ -166,25 +168,33 @@ namespace ErpWeb.Services.Models
 		public string _TableName { get { return "tbBillItem"; } }
 		public string _SelectSQL { get { return "exec spBillItem_X @p0"; } }
 
+		#if REPEAT // built in BillItem.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(@"/BillItem/", "").Replace(@"?Id", "").Replace(@"&", "");
 		}
+		#endif
 
+		#if REPEAT // built in BillItem.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace(@"/BillItem/", "").Replace(@"?Id", "").Replace(@"""", @"\""").Replace(@"'", @"&#") + @"""";
 		}
+		#endif
 
+		#if REPEAT // built in BillItem.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "/BillItem/" + "?Id=" + (this.EntryID<1 ? "" : this.EntryID.ToString()) + "&" + "BillItemName=" + (string.IsNullOrEmpty(this.BillItemName) ? "" : BillItemName) + "&" + "EarlyPaymentDiscountRate=" + (this.EarlyPaymentDiscountRate == null ? "" : this.EarlyPaymentDiscountRate.ToString()) + "&" + "LatePaymentInterestRate=" + (this.LatePaymentInterestRate == null ? "" : this.LatePaymentInterestRate.ToString()) + "&" + "EarlyPaymentDaysForDiscount=" + (this.EarlyPaymentDaysForDiscount == null ? "" : this.EarlyPaymentDaysForDiscount.ToString()) + "&" + "LatePaymentDaysForInterest=" + (this.LatePaymentDaysForInterest == null ? "" : this.LatePaymentDaysForInterest.ToString()) + "&" + "DueDays=" + (this.DueDays == null ? "" : this.DueDays.ToString()) + "&" + "IsRecurring=" + this.IsRecurring.ToString() + "&" + (this.RevenueFK == null ? "" : (withParents? "Revenue=" + RevenueRevenueFK.ToStringUrlParameters(withParents) + "&" : "RevenueFK=" + this.RevenueFK.ToString() + "&")) + (this.PostingChartFK == null ? "" : (withParents? "PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + this.PostingChartFK.ToString() + "&")) + (this.PostingChartDiscountFK == null ? "" : (withParents? "PostingChartPostingChartDiscountFK=" + PostingChartPostingChartDiscountFK.ToStringUrlParameters(withParents) + "&" : "PostingChartDiscountFK=" + this.PostingChartDiscountFK.ToString() + "&")) + (this.PostingChartPenaltyFK == null ? "" : (withParents? "PostingChartPostingChartPenaltyFK=" + PostingChartPostingChartPenaltyFK.ToStringUrlParameters(withParents) + "&" : "PostingChartPenaltyFK=" + this.PostingChartPenaltyFK.ToString() + "&")) + "CreatedBy=" + (this.CreatedBy == null ? "" : this.CreatedBy.ToString()) + "&" + "CreatedOn=" + (this.CreatedOn == null ? "" : this.CreatedOn.ToString()) + "&" + "UpdatedBy=" + (this.UpdatedBy == null ? "" : this.UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (this.UpdatedOn == null ? "" : this.UpdatedOn.ToString()) + "&" + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : SysRef) + "&" + (this.DepartmentFK == null ? "" : (withParents? "Department=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "&" : "DepartmentFK=" + this.DepartmentFK.ToString() + "&")) + "IsDeduction=" + this.IsDeduction.ToString() + "&" + (this.BelongsTo == null ? "" : (withParents? "Noncorporate=" + NoncorporateBelongsTo.ToStringUrlParameters(withParents) + "&" : "BelongsTo=" + this.BelongsTo.ToString() + "&")) + (this.ParentFK == null ? "" : (withParents? "BillItem=" + BillItemParentFK.ToStringUrlParameters(withParents) + "&" : "ParentFK=" + this.ParentFK.ToString() + "&")) + "ParentDiscountRate=" + (this.ParentDiscountRate == null ? "" : this.ParentDiscountRate.ToString()) + "&" + "MinDiscountAmount=" + (this.MinDiscountAmount == null ? "" : this.MinDiscountAmount.ToString()) + "&" + "MinDiscountQuantity=" + (this.MinDiscountQuantity == null ? "" : this.MinDiscountQuantity.ToString()) + "&" + "SysController=" + (string.IsNullOrEmpty(this.SysController) ? "" : SysController) + "&" + (this.FrequencyFK == null ? "" : (withParents? "Frequency=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "&" : "FrequencyFK=" + this.FrequencyFK.ToString() + "&")) + "FixedAmount=" + (this.FixedAmount == null ? "" : this.FixedAmount.ToString()) + "&" + (this.RateTable == null ? "" : (withParents? "Objects=" + ObjectsRateTable.ToStringUrlParameters(withParents) + "&" : "RateTable=" + this.RateTable.ToString() + "&")) + (this.CurrencyFK == null ? "" : (withParents? "Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK.ToString() + "&")) + "";
 		}
+		#endif
 
+		#if REPEAT // built in BillItem.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(@"/BillItem/", "").Replace(@"?Id", "").Replace(@"&", "");
 		}
+		#endif
 
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBillItemFKs(string sqlFilter = "")
 		{

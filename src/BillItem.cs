@@ -14,113 +14,149 @@ namespace ErpWeb.Services.Models
 
     
 
+    #if REPEAT // built in BillItem.2.cs
     [Table("tbBillItem", Schema = @"dbo")]
+    #endif
 
     public partial class BillItem
 
     {
 
+        #if REPEAT // built in BillItem.2.cs
         [Key]
 
         [Column("EntryID", TypeName = "int")]
 
         public int EntryID { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("BillItemName", TypeName = "nvarchar(250)")]
 
         public string BillItemName { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("EarlyPaymentDiscountRate", TypeName = "decimal")]
 
         public decimal? EarlyPaymentDiscountRate { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("LatePaymentInterestRate", TypeName = "decimal")]
 
         public decimal? LatePaymentInterestRate { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("EarlyPaymentDaysForDiscount", TypeName = "int")]
 
         public int? EarlyPaymentDaysForDiscount { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("LatePaymentDaysForInterest", TypeName = "int")]
 
         public int? LatePaymentDaysForInterest { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("DueDays", TypeName = "int")]
 
         public int? DueDays { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("IsRecurring", TypeName = "bit")]
 
         public bool IsRecurring { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("RevenueFK", TypeName = "int")]
 
         public int? RevenueFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("PostingChartFK", TypeName = "int")]
 
         public int? PostingChartFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("PostingChartDiscountFK", TypeName = "int")]
 
         public int? PostingChartDiscountFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("PostingChartPenaltyFK", TypeName = "int")]
 
         public int? PostingChartPenaltyFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("CreatedBy", TypeName = "int")]
 
         public int? CreatedBy { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("CreatedOn", TypeName = "datetime")]
 
         public DateTime? CreatedOn { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("UpdatedBy", TypeName = "int")]
 
         public int? UpdatedBy { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("UpdatedOn", TypeName = "datetime")]
 
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("IsDeleted", TypeName = "bit")]
 
         public bool IsDeleted { get; set; }
+        #endif
 
 
 
@@ -132,91 +168,123 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("SysRef", TypeName = "nvarchar(50)")]
 
         public string SysRef { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("DepartmentFK", TypeName = "int")]
 
         public int? DepartmentFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("IsDeduction", TypeName = "bit")]
 
         public bool IsDeduction { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("BelongsTo", TypeName = "int")]
 
         public int? BelongsTo { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("ParentFK", TypeName = "int")]
 
         public int? ParentFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("ParentDiscountRate", TypeName = "decimal")]
 
         public decimal? ParentDiscountRate { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("MinDiscountAmount", TypeName = "decimal")]
 
         public decimal? MinDiscountAmount { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("MinDiscountQuantity", TypeName = "int")]
 
         public int? MinDiscountQuantity { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("SysController", TypeName = "nvarchar(50)")]
 
         public string SysController { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("FrequencyFK", TypeName = "int")]
 
         public int? FrequencyFK { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("FixedAmount", TypeName = "money")]
 
         public decimal? FixedAmount { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("RateTable", TypeName = "int")]
 
         public int? RateTable { get; set; }
+        #endif
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [Column("CurrencyFK", TypeName = "int")]
 
         public int? CurrencyFK { get; set; }
+        #endif
 
 
 
         // String to represent model name, table name and ToString Primary Key
 
+        #if REPEAT // built in BillItem.2.cs
         public string _ModelName => "BillItem";
+        #endif
 
+        #if REPEAT // built in BillItem.2.cs
         public string _TableName => "tbBillItem";
+        #endif
 
+        #if REPEAT // built in BillItem.2.cs
         public string _SelectSQL => "SELECT * FROM [vw_BillItem]";
+        #endif
 
         static string _PK = "EntryID";
 
@@ -330,74 +398,119 @@ namespace ErpWeb.Services.Models
 
         // Foreign Children Model List 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillDetails>> BillDetailsBillItemFKs(string sqlFilter = "") => (await DTO.BillDetails_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledCacItem>> BilledCacItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledCacItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledCustomerItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledMeterItem>> BilledMeterItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledMeterItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrearsBillItemFKs(string sqlFilter = "") => (await DTO.BilledPreviousYearsArrears_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledPropertyItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledVehicleItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItem>> BillItemParentFKs(string sqlFilter = "") => (await DTO.BillItem_X(sqlFilter + " AND (ParentFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemBudget>> BillItemBudgetBillItemFKs(string sqlFilter = "") => (await DTO.BillItemBudget_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemDiscount>> BillItemDiscountBillItemFKs(string sqlFilter = "") => (await DTO.BillItemDiscount_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemTax>> BillItemTaxBillItemFKs(string sqlFilter = "") => (await DTO.BillItemTax_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionBillItemFKs(string sqlFilter = "") => (await DTO.BillPaymentInstruction_X(sqlFilter + " AND (BillItem = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<ExpectedDeposit>> ExpectedDepositBillItemFKs(string sqlFilter = "") => (await DTO.ExpectedDeposit_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<HealthInsuranceBenefit>> HealthInsuranceBenefitBillItemFKs(string sqlFilter = "") => (await DTO.HealthInsuranceBenefit_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IcePayment>> IcePaymentAssessmentTypeFKs(string sqlFilter = "") => (await DTO.IcePayment_X(sqlFilter + " AND (AssessmentType = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IssueCategory>> IssueCategoryBillItemFKs(string sqlFilter = "") => (await DTO.IssueCategory_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<RewardPoint>> RewardPointBillItemFKs(string sqlFilter = "") => (await DTO.RewardPoint_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<TrafficViolationCharge>> TrafficViolationChargeBillItemFKs(string sqlFilter = "") => (await DTO.TrafficViolationCharge_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehiclePlateLicenseRate>> VehiclePlateLicenseRateBillItemFKs(string sqlFilter = "") => (await DTO.VehiclePlateLicenseRate_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleRegistration>> VehicleRegistrationBillItemFKs(string sqlFilter = "") => (await DTO.VehicleRegistration_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateBillItemFKs(string sqlFilter = "") => (await DTO.VehicleRegistrationRate_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
+        #endif
 
 
+        #if REPEAT // built in BillItem.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionBillItemFKs(string sqlFilter = "") => (await DTO.WsTsaRcMdaCollection_X(sqlFilter + " AND (BillItem = " + this.EntryID + ")"));
+        #endif
 
         // Foreign Parent Models 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("RevenueFK")]
         [InverseProperty("BillItemRevenueFKs")]
 
@@ -405,11 +518,13 @@ namespace ErpWeb.Services.Models
 
             (RevenueFK.HasValue ? RevenueRevenueFKField ?? (RevenueRevenueFKField = DTO.Revenue_X("EntryID = " + this.RevenueFK)[0]) : null)
 ;
+        #endif
         Revenue RevenueRevenueFKField;
 
 
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BillItemPostingChartFKs")]
 
@@ -417,9 +532,11 @@ namespace ErpWeb.Services.Models
 
             (PostingChartFK.HasValue ? PostingChartPostingChartFKField ?? (PostingChartPostingChartFKField = DTO.PostingChart_X("EntryID = " + this.PostingChartFK)[0]) : null)
 ;
+        #endif
         PostingChart PostingChartPostingChartFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("PostingChartDiscountFK")]
         [InverseProperty("BillItemPostingChartDiscountFKs")]
 
@@ -427,9 +544,11 @@ namespace ErpWeb.Services.Models
 
             (PostingChartDiscountFK.HasValue ? PostingChartPostingChartDiscountFKField ?? (PostingChartPostingChartDiscountFKField = DTO.PostingChart_X("EntryID = " + this.PostingChartDiscountFK)[0]) : null)
 ;
+        #endif
         PostingChart PostingChartPostingChartDiscountFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("PostingChartPenaltyFK")]
         [InverseProperty("BillItemPostingChartPenaltyFKs")]
 
@@ -437,9 +556,11 @@ namespace ErpWeb.Services.Models
 
             (PostingChartPenaltyFK.HasValue ? PostingChartPostingChartPenaltyFKField ?? (PostingChartPostingChartPenaltyFKField = DTO.PostingChart_X("EntryID = " + this.PostingChartPenaltyFK)[0]) : null)
 ;
+        #endif
         PostingChart PostingChartPostingChartPenaltyFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("BillItemDepartmentFKs")]
 
@@ -447,9 +568,11 @@ namespace ErpWeb.Services.Models
 
             (DepartmentFK.HasValue ? DepartmentDepartmentFKField ?? (DepartmentDepartmentFKField = DTO.Department_X("EntryID = " + this.DepartmentFK)[0]) : null)
 ;
+        #endif
         Department DepartmentDepartmentFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("BelongsTo")]
         [InverseProperty("BillItemBelongsTos")]
 
@@ -457,9 +580,11 @@ namespace ErpWeb.Services.Models
 
             (BelongsTo.HasValue ? NoncorporateBelongsToField ?? (NoncorporateBelongsToField = DTO.Noncorporate_X("EntryID = " + this.BelongsTo)[0]) : null)
 ;
+        #endif
         Noncorporate NoncorporateBelongsToField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BillItemParentFKs")]
 
@@ -467,9 +592,11 @@ namespace ErpWeb.Services.Models
 
             (ParentFK.HasValue ? BillItemParentFKField ?? (BillItemParentFKField = DTO.BillItem_X("EntryID = " + this.ParentFK)[0]) : null)
 ;
+        #endif
         BillItem BillItemParentFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("FrequencyFK")]
         [InverseProperty("BillItemFrequencyFKs")]
 
@@ -477,9 +604,11 @@ namespace ErpWeb.Services.Models
 
             (FrequencyFK.HasValue ? FrequencyFrequencyFKField ?? (FrequencyFrequencyFKField = DTO.Frequency_X("EntryID = " + this.FrequencyFK)[0]) : null)
 ;
+        #endif
         Frequency FrequencyFrequencyFKField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("RateTable")]
         [InverseProperty("BillItemRateTables")]
 
@@ -487,9 +616,11 @@ namespace ErpWeb.Services.Models
 
             (RateTable.HasValue ? ObjectsRateTableField ?? (ObjectsRateTableField = DTO.Objects_X("EntryID = " + this.RateTable)[0]) : null)
 ;
+        #endif
         Objects ObjectsRateTableField;
 
 
+        #if REPEAT // built in BillItem.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BillItemCurrencyFKs")]
 
@@ -498,31 +629,42 @@ namespace ErpWeb.Services.Models
             (CurrencyFK.HasValue ? CurrencyCurrencyFKField ?? (CurrencyCurrencyFKField = DTO.Currency_X("EntryID = " + this.CurrencyFK)[0]) : null)
 
 ;
+        #endif
         Currency CurrencyCurrencyFKField;
 
 
         // Select ALL
+        #if REPEAT // built in BillItem.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
+        #endif
      
 
         // Select row in order of current sorting user
+        #if REPEAT // built in BillItem.2.cs
         public static string RowFirst(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "', @PageNo=1, @PageSize=1, @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
+        #endif
      
+        #if REPEAT // built in BillItem.2.cs
         public static string RowLast(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "', @PageNo=1, @PageSize=1, @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
+        #endif
      
+        #if REPEAT // built in BillItem.2.cs
         public static string RowPrevious(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "', @PageNo=1, @PageSize=1, @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
+        #endif
      
+        #if REPEAT // built in BillItem.2.cs
         public static string RowNext(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "', @PageNo=1, @PageSize=1, @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
+        #endif
      
     }
 

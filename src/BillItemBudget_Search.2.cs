@@ -9,7 +9,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-	public class BillItemBudget_Search
+	public partial class BillItemBudget_Search
 	{
 
 		public BillItemBudget_Search() { }
@@ -49,7 +49,9 @@ namespace ErpWeb.Services.Models
 
 		#region //--==--==--==-- Methods -==--==--==--
 
+		#if REPEAT // built in BillItemBudget_Search.cs
 		public String SysDataSP { private get; set; } = "UI_BillItemBudget";
+		#endif
 		public String Search()
 		{
 			string srch = "";

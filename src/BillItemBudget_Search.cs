@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search parameters for BillItemBudget
     /// </summary>
-    public class BillItemBudget_Search
+    public partial class BillItemBudget_Search
     {
         private string _SysDataSP { get; set; } = "net_spSysData";
 
@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in BillItemBudget_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? BillItemFK_1 { get; set; } = null;
@@ -31,7 +32,9 @@ namespace ErpWeb.Services.Models
         public decimal? ActualAmount_2 { get; set; } = null;
         public string VarianceNotes_1 { get; set; } = null;
         public string VarianceNotes_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in BillItemBudget_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -52,5 +55,6 @@ namespace ErpWeb.Services.Models
                 + (VarianceNotes_1 == null ? "" : " @VarianceNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(VarianceNotes_1, false))
                 + "";
         }
+        #endif
     }
 }

@@ -1,13 +1,12 @@
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.DataAccess;
 using Newtonsoft.Json;
 using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillItemDiscount_Search
+    public partial class BillItemDiscount_Search
     {
         #region Variables
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] int? _EntryID_1; [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "EntryID")] public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
@@ -31,7 +30,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] int? _PostingChartFK_2; [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "PostingChartFK_1", ErrorMessage = "End value must be greater than or equal to start value"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "PostingChartFK")] public int? PostingChartFK_2 { get { return _PostingChartFK_2; } set { _PostingChartFK_2 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] string _Notes_2; [MaxLength(100), Display(Name = "Notes")] public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] string _SysDataSP = "uspBillItemDiscount_SearchSysData";
+        #if REPEAT // built in BillItemDiscount_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         #endregion
         public string Search()
         {

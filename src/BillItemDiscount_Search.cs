@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in BillItemDiscount_Search.2.cs
         private string _SysDataSP = "" + "v" + "wl" + "O" + "Up" + "li" + "n" + "k" + "Pri" + "n" + "t" + "Ca" + "" + "c" + "h" + "e";//View
+        #endif
 
         public string SysDataSP
         {
@@ -27,6 +29,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BillItemDiscount_Search.2.cs
         public string Search()
         {
             return @"SELECT * FROM " + SysDataSP + @"_X(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : @" and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -49,6 +52,7 @@ namespace ErpWeb.Services.Models
         (!PostingChartFK_2.HasValue ? "" : @" and t.PostingChartFK <= " + Utils.valNull(PostingChartFK_2.ToString(), true)) +
         (Notes_1 == null ? "" : @" and t.Notes = " + Utils.valNull(Notes_1, false)) + "";
     }
+        #endif
 }
 
 }

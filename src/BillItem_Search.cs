@@ -1,9 +1,10 @@
 namespace ErpWeb.Services.Models
 {
-    public class BillItem_Search
+    public partial class BillItem_Search
     {
         #region Declarations
 
+            #if REPEAT // built in BillItem_Search.2.cs
             private int? _EntryID_1;
             private int? _EntryID_2;
             private string _BillItemName_1;
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
             private int? _CurrencyFK_1;
             private int? _CurrencyFK_2;
             private string _SysDataSP = "";
+            #endif
         #endregion
             
         #region Public Properties
@@ -652,10 +654,12 @@ namespace ErpWeb.Services.Models
             /// <summary>
             /// Builds the stored procedure call text from the filters that have a value.
             /// </summary>
+            #if REPEAT // built in BillItem_Search.2.cs
             public string Search()
             {
                 return "" + SysDataSP + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : "" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BillItemName_1 == null ? "" : "" + MyCode.Utils.valNull(BillItemName_1, false)) + (!EarlyPaymentDiscountRate_1.HasValue ? "" : "" + MyCode.Utils.valNull(EarlyPaymentDiscountRate_1.ToString(), true)) + (!EarlyPaymentDiscountRate_2.HasValue ? "" : "" + MyCode.Utils.valNull(EarlyPaymentDiscountRate_2.ToString(), true)) + (!LatePaymentInterestRate_1.HasValue ? "" : "" + MyCode.Utils.valNull(LatePaymentInterestRate_1.ToString(), true)) + (!LatePaymentInterestRate_2.HasValue ? "" : "" + MyCode.Utils.valNull(LatePaymentInterestRate_2.ToString(), true)) + (!EarlyPaymentDaysForDiscount_1.HasValue ? "" : "" + MyCode.Utils.valNull(EarlyPaymentDaysForDiscount_1.ToString(), true)) + (!EarlyPaymentDaysForDiscount_2.HasValue ? "" : "" + MyCode.Utils.valNull(EarlyPaymentDaysForDiscount_2.ToString(), true)) + (!LatePaymentDaysForInterest_1.HasValue ? "" : "" + MyCode.Utils.valNull(LatePaymentDaysForInterest_1.ToString(), true)) + (!LatePaymentDaysForInterest_2.HasValue ? "" : "" + MyCode.Utils.valNull(LatePaymentDaysForInterest_2.ToString(), true)) + (!DueDays_1.HasValue ? "" : "" + MyCode.Utils.valNull(DueDays_1.ToString(), true)) + (!DueDays_2.HasValue ? "" : "" + MyCode.Utils.valNull(DueDays_2.ToString(), true)) + (!IsRecurring_1.HasValue ? "" : "" + MyCode.Utils.valNull(IsRecurring_1.ToString(), true)) + (!RevenueFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(RevenueFK_1.ToString(), true)) + (!RevenueFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(RevenueFK_2.ToString(), true)) + (!PostingChartFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) + (!PostingChartFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) + (!PostingChartDiscountFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartDiscountFK_1.ToString(), true)) + (!PostingChartDiscountFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartDiscountFK_2.ToString(), true)) + (!PostingChartPenaltyFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartPenaltyFK_1.ToString(), true)) + (!PostingChartPenaltyFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(PostingChartPenaltyFK_2.ToString(), true)) + (!DepartmentFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(DepartmentFK_1.ToString(), true)) + (!DepartmentFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true)) + (!IsDeduction_1.HasValue ? "" : "" + MyCode.Utils.valNull(IsDeduction_1.ToString(), true)) + (!BelongsTo_1.HasValue ? "" : "" + MyCode.Utils.valNull(BelongsTo_1.ToString(), true)) + (!BelongsTo_2.HasValue ? "" : "" + MyCode.Utils.valNull(BelongsTo_2.ToString(), true)) + (!ParentFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(ParentFK_2.ToString(), true)) + (!ParentDiscountRate_1.HasValue ? "" : "" + MyCode.Utils.valNull(ParentDiscountRate_1.ToString(), true)) + (!ParentDiscountRate_2.HasValue ? "" : "" + MyCode.Utils.valNull(ParentDiscountRate_2.ToString(), true)) + (!MinDiscountAmount_1.HasValue ? "" : "" + MyCode.Utils.valNull(MinDiscountAmount_1.ToString(), true)) + (!MinDiscountAmount_2.HasValue ? "" : "" + MyCode.Utils.valNull(MinDiscountAmount_2.ToString(), true)) + (!MinDiscountQuantity_1.HasValue ? "" : "" + MyCode.Utils.valNull(MinDiscountQuantity_1.ToString(), true)) + (!MinDiscountQuantity_2.HasValue ? "" : "" + MyCode.Utils.valNull(MinDiscountQuantity_2.ToString(), true)) + (SysController_1 == null ? "" : "" + MyCode.Utils.valNull(SysController_1, false)) + (!FrequencyFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(FrequencyFK_1.ToString(), true)) + (!FrequencyFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(FrequencyFK_2.ToString(), true)) + (!FixedAmount_1.HasValue ? "" : "" + MyCode.Utils.valNull(FixedAmount_1.ToString(), true)) + (!FixedAmount_2.HasValue ? "" : "" + MyCode.Utils.valNull(FixedAmount_2.ToString(), true)) + (!RateTable_1.HasValue ? "" : "" + MyCode.Utils.valNull(RateTable_1.ToString(), true)) + (!RateTable_2.HasValue ? "" : "" + MyCode.Utils.valNull(RateTable_2.ToString(), true)) + (!CurrencyFK_1.HasValue ? "" : "" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + (!CurrencyFK_2.HasValue ? "" : "" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true));
             }
+            #endif
         #endregion
     }
 }

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
     
     public partial class BillMeter_Search
     {
+        #if REPEAT // built in BillMeter_Search.cs
         public int? EntryID_1 {get; set;}
         public int? EntryID_2 {get; set;}
         public string MeterSerial_1 {get; set;}
@@ -112,6 +113,7 @@ namespace ErpWeb.Services.Models
         public bool? IsInActive_2 {get; set;}
         public string Notes_1 {get; set;}
         public string Notes_2 {get; set;}
+        #endif
         
         // Constructor
         public BillMeter_Search(){

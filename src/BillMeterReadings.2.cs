@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [System.ComponentModel.DataAnnotations.Schema.Table("tbBillMeterReadings", Schema = "dbo")]
-	public class BillMeterReadings
+	public partial class BillMeterReadings
 	{
 		private BillMeter _billMeterBillMeterFK;
 		private UserData _userDataReadingBy;
@@ -100,15 +100,19 @@ public string SysRef { get; set; }
 			return ToStringUrlParameters().Replace("?EntryID=", "").Replace("&EntryID=", "").Replace("?", "");
 		}
 
+#if REPEAT // built in BillMeterReadings.cs
 [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BillMeterReadingsBillMeterFKs"), System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillMeterFK")]
 public virtual BillMeter BillMeterBillMeterFK {
 			get { return BillMeterFK >= 1 ? _billMeterBillMeterFK ?? (_billMeterBillMeterFK = DTO.BillMeter_X("EntryID = " + BillMeterFK)[0]) : null; }
 		}
+#endif
 
+#if REPEAT // built in BillMeterReadings.cs
 [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BillMeterReadingsReadingBys"), System.ComponentModel.DataAnnotations.Schema.ForeignKey("ReadingBy")]
 public virtual UserData UserDataReadingBy {
 			get { return ReadingBy.HasValue ? _userDataReadingBy ?? (_userDataReadingBy = DTO.UserData_X("EntryID = " + ReadingBy)[0]) : null; }
 		}
+#endif
 
 		private static string _SysDataSP = "dbo.BillMeterReadings_X";
 		public static string SysDataSP 

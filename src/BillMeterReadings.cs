@@ -5,7 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BillMeterReadings.2.cs
     [Table("tbBillMeterReadings", Schema="dbo")]
+    #endif
     public partial class BillMeterReadings
     {
         [ForeignKey("BillMeterFK")]
@@ -29,21 +31,28 @@ namespace ErpWeb.Services.Models
         }
         UserData _UserDataReadingBy;
 
+        #if REPEAT // built in BillMeterReadings.2.cs
         public string _ModelName { get { return "BillMeterReadings"; } }
         public string _TableName { get { return "[dbo].[tbBillMeterReadings]"; } }
         public string _SelectSQL { get { return "SELECT [EntryID],[BillMeterFK],[ReadingDate],[MeterReading],[ReadingBy],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM [dbo].[tbBillMeterReadings]"; } }
+        #endif
 
         // Functions
+        #if REPEAT // built in BillMeterReadings.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("BillMeterReadings?", "$").Replace("=", ":").Replace("&", ",");
         }
+        #endif
 
+        #if REPEAT // built in BillMeterReadings.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("BillMeterReadings?", "$").Replace("=", ":").Replace("'", "\\'").Replace("\",","|").Replace("\"","");
         }
+        #endif
 
+        #if REPEAT // built in BillMeterReadings.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "BillMeterReadings?" +
@@ -61,36 +70,49 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
                 "";
         }
+        #endif
              
+        #if REPEAT // built in BillMeterReadings.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("BillMeterReadings?","").Replace("EntryID=","").Replace("&","");
         }
+        #endif
 
         // Methods   
+        #if REPEAT // built in BillMeterReadings.2.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowFirst(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowLast(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowPrevious(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowNext(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

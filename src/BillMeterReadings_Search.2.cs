@@ -5,7 +5,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillMeterReadings_Search
+    public partial class BillMeterReadings_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

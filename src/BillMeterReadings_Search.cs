@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         #endregion constructors and destructors
 
         #region Criteria
+        #if REPEAT // built in BillMeterReadings_Search.2.cs
         public string Search()
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
                 (ReadingBy_2 == null ? "" : ", @ReadingBy_2=" + MyCode.Utils.valNull(ReadingBy_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion Criteria
 
         #region Properties

@@ -7,9 +7,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BillMeter_Search
+	public partial class BillMeter_Search
 		{
+		#if REPEAT // built in BillMeter.cs
 		public BillMeter_Search() {}
+		#endif
 
     		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 public int? EntryID_1 { get; set; }
@@ -54,6 +56,7 @@ public string Notes_2 { get; set; }
 			private get { return _SysDataSP; } 
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in BillMeter.cs
 		public string Search()
 		{
 			System.Text.StringBuilder SB = new System.Text.StringBuilder();
@@ -71,5 +74,6 @@ public string Notes_2 { get; set; }
 		
 			return SB.ToString();
 		}
+		#endif
    	}
 }

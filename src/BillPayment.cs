@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
     #endregion BillPayment
 
     #region BillPayment_Search
-    public class BillPayment_Search
+    public partial class BillPayment_Search
     {
         public string Search()
         {
@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in BillPayment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BillTrackerFK_1 { get; set; }
@@ -214,6 +215,7 @@ namespace ErpWeb.Services.Models
         public int? PmtCount_1 { get; set; }
         public int? PmtCount_2 { get; set; }
         public string PmtRef_1 { get; set; }
+        #endif
         #endregion Fields
     }
     #endregion BillPayment_Search

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using static Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// properties, with _1 as the lower bound and _2 as the upper bound. Search() turns the
     /// non-null ones into the text of a stored-procedure call.
     /// </summary>
-    public class BillPaymentInstruction_Search
+    public partial class BillPaymentInstruction_Search
     {
         /// <summary>
         /// Procedure name that Search() uses unless SysDataSP is set.
@@ -24,10 +23,12 @@ namespace ErpWeb.Services.Models
         /// private, so only this class reads the value, through Search(), while callers can still
         /// replace the procedure name.
         /// </summary>
+        #if REPEAT // built in BillPaymentInstruction_Search.cs
         [ReadOnly(true)]
         public string SysDataSP { private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         
         /// <summary>
         /// Returns only the text of the call; running it is left to the caller.

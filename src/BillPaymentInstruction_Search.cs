@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 			set { _sysDataSP = value; }
 		}
 
+		#if REPEAT // built in BillPaymentInstruction_Search.2.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -46,5 +47,6 @@ namespace ErpWeb.Services.Models
 			((PayeeAmountFixed_1 == null) ? "" : (", @PayeeAmountFixed_1 = " + Utils.valNull(PayeeAmountFixed_1.ToString(), true))) + 
 			((PayeeAmountFixed_2 == null) ? "" : (", @PayeeAmountFixed_2 = " + Utils.valNull(PayeeAmountFixed_2.ToString(), true)));
 		}
+		#endif
 	}
 }

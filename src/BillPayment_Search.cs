@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Generic Search Class
     /// </summary>
-    public class BillPayment_Search
+    public partial class BillPayment_Search
     {
         /// <summary>
         /// Begin Search From: EntryID
@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Sets the sp to execute for data actions, base on controller
         /// </summary>
+        #if REPEAT // built in BillPayment.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
@@ -151,5 +152,6 @@ namespace ErpWeb.Services.Models
                 + (PmtCount_2 != null ? ", @_PmtCountEnd=" + Utils.valNull(PmtCount_2.ToString(), true) : "")
                 + (PmtRef_1 != null ? ", @_PmtRefStart=" + Utils.valNull(PmtRef_1, false) : "");
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillPeriod", Schema = "dbo")]
-    public class BillPeriod
+    public partial class BillPeriod
     {
         public BillPeriod()
         {

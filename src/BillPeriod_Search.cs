@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillPeriod_Search
+    public partial class BillPeriod_Search
     {
         public BillPeriod_Search()
         {

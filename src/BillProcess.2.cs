@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.DTO;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -12,7 +11,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillProcess", Schema = "dbo")]
-    public class BillProcess
+    public partial class BillProcess
     {
         private BillGroup _billGroupBillGroupFK;
 
@@ -82,9 +81,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in BillProcess.cs
         public string _ModelName { get { return "BillProcesses"; } }
         public string _TableName { get { return "tbBillProcess"; } }
         public string _SelectSQL { get { return "select tbBillProcess.* from tbBillProcess "; } }
+        #endif
 
         public override string ToString()
         {
@@ -149,6 +150,7 @@ namespace ErpWeb.Services.Models
                             ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in BillProcess.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -168,6 +170,7 @@ namespace ErpWeb.Services.Models
                 "SysRef=" + (!string.IsNullOrEmpty(SysRef) ? SysRef + "&" : "") +
             "";
         }
+        #endif
 
         public string ToStringUrl()               
         {
@@ -179,9 +182,11 @@ namespace ErpWeb.Services.Models
             return await BillProcessDetails_X("where BillProcessFK = " + this.EntryID.ToString() + "\n" + sqlFilter);
         }
 
+        #if REPEAT // built in BillProcess.cs
         [InverseProperty("BillProcessBillGroupFKs")]
         [ForeignKey("BillGroupFK")]
         public virtual BillGroup BillGroupBillGroupFK { get { return BillGroupFK < 1 ? null : (_billGroupBillGroupFK ?? (_billGroupBillGroupFK = BillGroup_X("where EntryID = " + BillGroupFK.ToString())[0])); } }
+        #endif
 
 
     }

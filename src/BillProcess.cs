@@ -14,7 +14,9 @@ namespace ErpWeb.Services.Models
     using System.Web.SessionState;
     using Newtonsoft.Json;
 
+    #if REPEAT // built in BillProcess.2.cs
     [Table("tbBillProcess", Schema = "dbo")]
+    #endif
     public partial class BillProcess
     // Create partial class of BillProcess and override virutal methods.
     {
@@ -94,17 +96,21 @@ namespace ErpWeb.Services.Models
             get { return "SELECT * FROM [dbo].[vwBillProcess]"; }
         }
 
+        #if REPEAT // built in BillProcess.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ": ");
         }
+        #endif
 
+        #if REPEAT // built in BillProcess.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ")
                 .Replace(@" ""\/Date", @":""\/Date")
                 .Replace(@"\/""]", @"\/""");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -128,10 +134,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in BillProcess.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("EntryID=-&", "").Replace("&", "").Replace("&", "");
         }
+        #endif
 
         #endregion Overrides
 
@@ -152,39 +160,51 @@ namespace ErpWeb.Services.Models
 
         #region Child Objects
 
+        #if REPEAT // built in BillProcess.2.cs
         public virtual async Task<ICollection<BillProcessDetails>> BillProcessDetailsBillProcessFKs(string sqlFilter = "")
         {
             return DTO.BillProcessDetails_X("?EntryID=-&BillProcessFK=" + EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter + "&"));
         }
+        #endif
 
         #endregion //Child Objects
 
         #region Static Methods
 
+        #if REPEAT // built in BillProcess.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillProcess.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', First=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillProcess.2.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillProcess.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BillProcess.2.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion //Static Methods
 
     } // class

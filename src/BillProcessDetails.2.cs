@@ -1,8 +1,6 @@
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DTO;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
@@ -10,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillProcessDetails", Schema = "dbo")]
-    public class BillProcessDetails
+    public partial class BillProcessDetails
     {
         public BillProcessDetails() 
         {
@@ -169,6 +167,7 @@ namespace ErpWeb.Services.Models
                 return "SELECT * FROM fnSys_BillProcessDetails(";
             }
         }
+        #if REPEAT // built in BillProcessDetails.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "sp" + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -189,16 +188,21 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 		
+        #if REPEAT // built in BillProcessDetails.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(", EntryID: ", "");
         }
+        #endif
 
+        #if REPEAT // built in BillProcessDetails.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace(", EntryID: ", "").Replace(": ", ":\"").Replace(", ", "\", ");
         }
+        #endif
 		
         public string ToStringUrlParameters(bool withParents=false)
         {
@@ -273,9 +277,11 @@ namespace ErpWeb.Services.Models
 		private UserData mcUserDataReviewedBy;
 		
     }
-    public class BillProcessDetails_Search 
+    public partial class BillProcessDetails_Search 
     {
+        #if REPEAT // built in BillProcessDetails.cs
         public BillProcessDetails_Search() { }
+        #endif
 
         string spName="spSysData_BillProcessDetails";
         public string SysDataSP 

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 {
 	using A;
 
+	#if REPEAT // built in BillProcessDetails.2.cs
 	[Table("tbBillProcessDetails", Schema = "dbo")]
+	#endif
     public partial class BillProcessDetails
     {
         
@@ -49,6 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the data model<br />
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         public string _ModelName
         {
             get
@@ -56,10 +59,12 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(312078);
             }
         }
+        #endif
 
         /// <summary>
         /// The name of the underlying table in the database<br />
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         public string _TableName
         {
             get
@@ -67,10 +72,12 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(312115);
             }
         }
+        #endif
 
         /// <summary>
         /// Base SQL query<br />
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         public string _SelectSQL
         {
             get
@@ -78,6 +85,7 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(312156);
             }
         }
+        #endif
         #endregion
 
         #region to string
@@ -98,6 +106,7 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(15067), OTWB.B(3604))
                 .Replace(OTWB.B(15074), OTWB.B(15079));
         }
+        #if REPEAT // built in BillProcessDetails.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 
@@ -123,6 +132,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
         }
+        #endif
         #endregion
 
         #region referenced models
@@ -130,6 +140,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Smart getter of referenced BillProcess data model
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         [ForeignKey("BillProcessFK")]
         [InverseProperty("BillProcessDetailsBillProcessFKs")]
         public virtual BillProcess BillProcessBillProcessFK
@@ -139,10 +150,12 @@ namespace ErpWeb.Services.Models
                 return BillProcessFK >= 1 ? _BillProcessBillProcessFK ?? (_BillProcessBillProcessFK = DTO.BillProcess_X(OTWB.B(312483) + BillProcessFK.ToString())[0]) : null;
             }
         }
+        #endif
         UserData _UserDataReviewedBy;
         /// <summary>
         /// Smart getter of referenced UserData data model
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         [ForeignKey("ReviewedBy")]
         [InverseProperty("BillProcessDetailsReviewedBys")]
         public virtual UserData UserDataReviewedBy
@@ -152,6 +165,7 @@ namespace ErpWeb.Services.Models
                 return ReviewedBy >= 1 ? _UserDataReviewedBy ?? (_UserDataReviewedBy = DTO.UserData_X(OTWB.B(26609) + ReviewedBy.ToString())[0]) : null;
             }
         }
+        #endif
         #endregion //referenced models
 
         #region sql
@@ -252,6 +266,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL for searching data with the filled search criteria
         /// </summary>
+        #if REPEAT // built in BillProcessDetails.2.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) +
@@ -268,6 +283,7 @@ namespace ErpWeb.Services.Models
              (IsApproved_1 == null ? "" : OTWB.B(312854)+ Utils.valNull(IsApproved_1.ToString(), true)) 
              ;
         }
+        #endif
         #endregion //constructor and SQL
     }
 }

@@ -5,9 +5,11 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     [S.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class BillProcess_Search
+    public partial class BillProcess_Search
     {
+        #if REPEAT // built in BillProcess_Search.cs
         private int? _EntryID_1;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1
@@ -15,7 +17,9 @@ namespace ErpWeb.Services.Models
             get { return _EntryID_1; }
             set { _EntryID_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private string _BillProcessName_1;
+        #endif
         [Display(Name = "BillProcessName")]
         [MaxLength(50)]
         public string BillProcessName_1
@@ -23,7 +27,9 @@ namespace ErpWeb.Services.Models
             get { return _BillProcessName_1; }
             set { _BillProcessName_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private int? _BillGroupFK_1;
+        #endif
         [Display(Name = "BillGroupFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? BillGroupFK_1
@@ -31,7 +37,9 @@ namespace ErpWeb.Services.Models
             get { return _BillGroupFK_1; }
             set { _BillGroupFK_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private short? _BillYear_1;
+        #endif
         [Display(Name = "BillYear")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public short? BillYear_1
@@ -39,7 +47,9 @@ namespace ErpWeb.Services.Models
             get { return _BillYear_1; }
             set { _BillYear_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private byte? _BillMonth_1;
+        #endif
         [Display(Name = "BillMonth")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public byte? BillMonth_1
@@ -47,14 +57,18 @@ namespace ErpWeb.Services.Models
             get { return _BillMonth_1; }
             set { _BillMonth_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private bool? _IsClosed_1;
+        #endif
         [Display(Name = "IsClosed")]
         public bool? IsClosed_1
         {
             get { return _IsClosed_1; }
             set { _IsClosed_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private S.DateTime? _ClosedDate_1;
+        #endif
         [Display(Name = "ClosedDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
@@ -63,7 +77,9 @@ namespace ErpWeb.Services.Models
             get { return _ClosedDate_1; }
             set { _ClosedDate_1 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private int? _EntryID_2;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -72,7 +88,9 @@ namespace ErpWeb.Services.Models
             get { return _EntryID_2; }
             set { _EntryID_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private string _BillProcessName_2;
+        #endif
         [Display(Name = "BillProcessName")]
         [MaxLength(50)]
         public string BillProcessName_2
@@ -80,7 +98,9 @@ namespace ErpWeb.Services.Models
             get { return _BillProcessName_2; }
             set { _BillProcessName_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private int? _BillGroupFK_2;
+        #endif
         [Display(Name = "BillGroupFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "BillGroupFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -89,7 +109,9 @@ namespace ErpWeb.Services.Models
             get { return _BillGroupFK_2; }
             set { _BillGroupFK_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private short? _BillYear_2;
+        #endif
         [Display(Name = "BillYear")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "BillYear_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -98,7 +120,9 @@ namespace ErpWeb.Services.Models
             get { return _BillYear_2; }
             set { _BillYear_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private byte? _BillMonth_2;
+        #endif
         [Display(Name = "BillMonth")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "BillMonth_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -107,14 +131,18 @@ namespace ErpWeb.Services.Models
             get { return _BillMonth_2; }
             set { _BillMonth_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private bool? _IsClosed_2;
+        #endif
         [Display(Name = "IsClosed")]
         public bool? IsClosed_2
         {
             get { return _IsClosed_2; }
             set { _IsClosed_2 = value; }
         }
+        #if REPEAT // built in BillProcess_Search.cs
         private S.DateTime? _ClosedDate_2;
+        #endif
         [Display(Name = "ClosedDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]

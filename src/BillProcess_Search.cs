@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         #endregion constructors and destructors
 
         #region Criteria
+        #if REPEAT // built in BillProcess_Search.2.cs
         public string Search()
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -41,6 +42,7 @@ namespace ErpWeb.Services.Models
                 (ClosedDate_2 == null ? "" : ", @ClosedDate_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ClosedDate_2)))
             ;
         }
+        #endif
         #endregion Criteria
 
         #region Properties
@@ -87,7 +89,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<System.DateTime> _ClosedDate_2;
 
+        #if REPEAT // built in BillProcess_Search.2.cs
         private string _SysDataSP = "BillProcess_X"; // this is the default select SP
+        #endif
 
         #endregion //Properties
     } // class

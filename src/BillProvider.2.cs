@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillProvider", Schema = "dbo")]
-    public class BillProvider
+    public partial class BillProvider
     {
         public BillProvider()
         {
@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace(@"Model.", @"M_").Replace(@"ViewBag.", @"B_").Replace(@"<", @"").Replace(@">", @"""").Replace(@"@(Model._ModelName)", "BillProvider");
         }
 
+        #if REPEAT // built in BillProvider.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + "EntryID" + "=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "&" : @"0" + "&") +
@@ -105,6 +106,7 @@ namespace ErpWeb.Services.Models
      "UpdatedBy" + (this.UpdatedBy == null ? @"" : "=" + this.UpdatedBy.ToString() + "&") + 
      "UpdatedOn" + (this.UpdatedOn == null ? @"" : "=" + this.UpdatedOn.ToString() + "&") + @"IsDeleted=" + this.IsDeleted.ToString() + "&" + @"SysRowVersion=" + this.SysRowVersion.ToString() + "&" + "SysRef" + (string.IsNullOrEmpty(this.SysRef) == true ? @"" : "=" + this.SysRef + "&") + @"";
         }
+        #endif
 
         public string ToStringUrl()
         {

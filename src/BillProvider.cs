@@ -7,18 +7,21 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.DataHelper;
 
 #pragma warning disable CA1416
 
 namespace ErpWeb.Services.Models {
+    #if REPEAT // built in BillProvider.2.cs
     [Table("tbBillProvider", Schema = "dbo")]
-    public class BillProvider {
+    #endif
+    public partial class BillProvider {
+		#if REPEAT // built in BillProvider.2.cs
 		public string _ModelName { get { return @"BillProvider"; } }
         public string _TableName { get { return @"tbBillProvider"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbBillProvider WITH(NOLOCK) "; } }
         public override string ToString() { return ToStringUrlParameters().Replace("=", ":").Replace("?", "{").Replace("&", ",\",\""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=", ":").Replace("?", "{").Replace("&", ",\",\"").Replace("$", "&").Replace("\"\"", "\"}"); }
+		#endif
         public string ToStringUrlParameters(bool withParents = false) { return 
             "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") + 
             (string.IsNullOrEmpty(BillProviderName) ? "" : "BillProviderName=" + BillProviderName + "&") + 
@@ -30,22 +33,31 @@ namespace ErpWeb.Services.Models {
             "IsDeleted=" + IsDeleted.ToString() + 
             "&SysRowVersion=" + SysRowVersion.ToString() + 
             "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") + "?"; }
+        #if REPEAT // built in BillProvider.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("\"", "").Replace("&", "}"); }
+        #endif
             
+        #if REPEAT // built in BillProvider.2.cs
         public virtual async Task<ICollection<BillService>> BillServiceBillProviderFKs(string sqlFilter = "") { return await DTO.BillService_X($"EntryID WITH (NOLOCK) WHERE BillProviderFK = {EntryID} {(string.IsNullOrEmpty(sqlFilter) ? "" : $"AND {sqlFilter}")}"); }
+        #endif
         
+        #if REPEAT // built in BillProvider.2.cs
         [InverseProperty("BillProviderCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID WITH (NOLOCK) WHERE " + CustomerFK.ToString())[0]) : null; } }
         private Customer _CustomerCustomerFK;
+        #endif
         private static string _SysDataSP = "spA_UserExecute ";
+        #if REPEAT // built in BillProvider.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"ALL\", \"" + Utils.valNull(search) + "\", \"1\", \"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\", \"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowFirst\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowLast\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowPrevious\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowNext\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
+		#if REPEAT // built in BillProvider.2.cs
 		public int EntryID { get; set; }
 		public string BillProviderName { get; set; }
 		public int? CustomerFK { get; set; }
@@ -56,6 +68,7 @@ namespace ErpWeb.Services.Models {
 		public bool IsDeleted { get; set; }
 		public Int64 SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 	}
 
     public class BillProvider_Search {

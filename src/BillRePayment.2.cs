@@ -6,7 +6,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBillRePayment", Schema = "dbo")]
-    public class BillRePayment
+    public partial class BillRePayment
     {
         // ----- Attributes-----
 
@@ -79,9 +79,11 @@ namespace ErpWeb.Services.Models
 
 
         // ----- Properties -----
+        #if REPEAT // built in BillRePayment.cs
         public string _ModelName { get { return A.OTWB.B(1309148); } }
         public string _TableName { get { return A.OTWB.B(1309175); } }
         public string _SelectSQL { get { return A.OTWB.B(1309206); } }
+        #endif
 
         public override string ToString()
         {
@@ -124,14 +126,18 @@ namespace ErpWeb.Services.Models
         private ChatUser ChatUser_FK_RePaidBy;
 
         // Parent
+        #if REPEAT // built in BillRePayment.cs
         [ForeignKey("BillPaymentFK")]
         [InverseProperty("BillRePaymentBillPaymentFKs")]
         public virtual BillPayment BillPaymentBillPaymentFK { get { return BillPaymentFK < 1 ? null : (BillPayment_FK_BillPaymentFK == null ? BillPayment_FK_BillPaymentFK = DTO.BillPayment_X(A.OTWB.B(1309403) + BillPaymentFK.ToString())[0] : BillPayment_FK_BillPaymentFK); } }
+        #endif
         
         // Parent
+        #if REPEAT // built in BillRePayment.cs
         [ForeignKey("RePaidBy")]
         [InverseProperty("BillRePaymentRePaidBys")]
         public virtual ChatUser ChatUserRePaidBy { get { return RePaidBy < 1 ? null : (ChatUser_FK_RePaidBy == null ? ChatUser_FK_RePaidBy = DTO.ChatUser_X(A.OTWB.B(191484) + RePaidBy.ToString())[0] : ChatUser_FK_RePaidBy); } }
+        #endif
 
         // ----- Static Executer Results -----
         private static string _SysDataSP = A.OTWB.B(1309504);
@@ -141,11 +147,13 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in BillRePayment.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search="") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search="") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search="") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search="") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
     }
 

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-	public class BillRePayment_Search
+	public partial class BillRePayment_Search
 	{
 		[System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
@@ -33,34 +33,34 @@ namespace ErpWeb.Services.Models
 		public string PmtRef_1 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
 		public int? EntryID_2 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="BillPaymentFK")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "BillPaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "BillPaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
 		public int? BillPaymentFK_2 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="AmountPaid")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "AmountPaid_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "AmountPaid_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.Currency)]
 		public decimal? AmountPaid_2 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="DatePaid")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "DatePaid_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DatePaid_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.Date)]
 		public System.DateTime? DatePaid_2 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="RePaidBy")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "RePaidBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "RePaidBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
 		public int? RePaidBy_2 {get; set;}
 	
 		[System.ComponentModel.DataAnnotations.Display(Name="PmtCount")]
-		[ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = "PmtCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "PmtCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
 		public int? PmtCount_2 {get; set;}
 	
@@ -68,8 +68,11 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.MaxLength(50)]
 		public string PmtRef_2 {get; set;}
 	
+		#if REPEAT // built in BillRePayment.cs
 		public string SysDataSP { private get; set; } = A.OTWB.B(1309504);
+		#endif
 	
+		#if REPEAT // built in BillRePayment.cs
 		public string Search()
 		{
 			return A.OTWB.B(5722) +SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) +
@@ -88,5 +91,6 @@ namespace ErpWeb.Services.Models
 				(PmtRef_1 == null ? "" : A.OTWB.B(952270) + ErpWeb.Services.MyCode.Utils.valNull(PmtRef_1, false))
 				;
 		}
+		#endif
 	}
 }

@@ -49,9 +49,10 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture); }
     }
 
-    public class BillReminderCall_Search
+    public partial class BillReminderCall_Search
     {
         public BillReminderCall_Search() { }
+        #if REPEAT // built in Services_Classes.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> BillTracker_1 { get; set; }
         public Nullable<int> ReminderPhoneFK_1 { get; set; }
@@ -62,12 +63,15 @@ namespace ErpWeb.Services.Models
         public Nullable<int> ReminderPhoneFK_2 { get; set; }
         public Nullable<int> ReminderCount_2 { get; set; }
         public Nullable<System.DateTime> ReminderDate_2 { get; set; }
+        #endif
 
         private string sysDataSP = "" + A.OTWB.B(1308102);
+        #if REPEAT // built in Services_Classes.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + ((EntryID_1 != null) ? (A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) : "") + ((EntryID_2 == null) ? "" : (A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true))) + ((BillTracker_1 == null) ? "" : (A.OTWB.B(1308147) + Utils.valNull(BillTracker_1.ToString(), true))) + ((BillTracker_2 == null) ? "" : (A.OTWB.B(1308186) + Utils.valNull(BillTracker_2.ToString(), true))) + ((ReminderPhoneFK_1 == null) ? "" : (A.OTWB.B(1308225) + Utils.valNull(ReminderPhoneFK_1.ToString(), true))) + ((ReminderPhoneFK_2 == null) ? "" : (A.OTWB.B(1308272) + Utils.valNull(ReminderPhoneFK_2.ToString(), true))) + ((ReminderCount_1 == null) ? "" : (A.OTWB.B(1308319) + Utils.valNull(ReminderCount_1.ToString(), true))) + ((ReminderCount_2 == null) ? "" : (A.OTWB.B(1308362) + Utils.valNull(ReminderCount_2.ToString(), true))) + ((ReminderDate_1 == null) ? "" : (A.OTWB.B(1308405) + Utils.valNull(Utils.ToDateString(ReminderDate_1)))) + ((ReminderDate_2 == null) ? "" : (A.OTWB.B(1308446) + Utils.valNull(Utils.ToDateString(ReminderDate_2))));
         }
+        #endif
     }
 }

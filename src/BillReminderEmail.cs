@@ -9,10 +9,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbBillReminderEmail", Schema = "dbo")]
-    public class BillReminderEmail
+    public partial class BillReminderEmail
     {
         public BillReminderEmail() { }
 
+        #if REPEAT // built in Services_Classes.cs
         public int EntryID { get; set; }
         public int BillTracker { get; set; }
         public int ReminderEmailFK { get; set; }
@@ -25,8 +26,10 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         private ReminderEmail reminderEmail;
         private static string sysDataSP = "" + A.OTWB.B(1308825);
+        #if REPEAT // built in Services_Classes.cs
         public string _ModelName { get { return "" + A.OTWB.B(1308487); } }
         public string _TableName { get { return "" + A.OTWB.B(1308522); } }
         public string _SelectSQL { get { return "" + A.OTWB.B(1308561); } }
@@ -37,7 +40,9 @@ namespace ErpWeb.Services.Models
             return ("" + A.OTWB.B(8419) + ((EntryID < 1) ? A.OTWB.B(15109) : ("" + A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461))) + ((BillTracker < 1) ? A.OTWB.B(1307769) : ("" + A.OTWB.B(1307736) + BillTracker.ToString() + A.OTWB.B(6461))) + ((ReminderEmailFK < 1) ? "" : ((withParents) ? ("" + A.OTWB.B(1308679) + ReminderEmailReminderEmailFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : ("" + A.OTWB.B(1308638) + ReminderEmailFK.ToString() + A.OTWB.B(6461)))) + ((!ReminderCount.HasValue) ? A.OTWB.B(1307923) : ("" + A.OTWB.B(1307886) + ReminderCount.ToString() + A.OTWB.B(6461))) + A.OTWB.B(1307962) + ReminderDate.ToString() + A.OTWB.B(6461) + ((!CreatedBy.HasValue) ? A.OTWB.B(15897) : ("" + A.OTWB.B(15868) + CreatedBy.ToString() + A.OTWB.B(6461))) + ((!CreatedOn.HasValue) ? A.OTWB.B(15957) : ("" + A.OTWB.B(15928) + CreatedOn.ToString() + A.OTWB.B(6461))) + ((!UpdatedBy.HasValue) ? A.OTWB.B(16017) : ("" + A.OTWB.B(15988) + UpdatedBy.ToString() + A.OTWB.B(6461))) + ((!UpdatedOn.HasValue) ? A.OTWB.B(16077) : ("" + A.OTWB.B(16048) + UpdatedOn.ToString() + A.OTWB.B(6461))) + A.OTWB.B(16108) + IsDeleted.ToString() + A.OTWB.B(16137) + SysRowVersion.ToString() + A.OTWB.B(6461) + ((string.IsNullOrEmpty(SysRef)) ? A.OTWB.B(16199) : ("" + A.OTWB.B(16176) + SysRef + A.OTWB.B(6461))) + A.OTWB.B(16224));
         }
         public string ToStringUrl() { return ("" + ToStringUrlParameters()).Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), ""); }
+        #endif
         // Parent Table --> Table(ReminderEmail)[R]
+        #if REPEAT // built in Services_Classes.cs
         [ForeignKey(name: "ReminderEmailFK")]
         [InverseProperty("BillReminderEmailReminderEmailFKs")]
         public virtual ReminderEmail ReminderEmailReminderEmailFK { get { if (ReminderEmailFK < 1) return null; if (reminderEmail == null) reminderEmail = DTO.ReminderEmail_X("" + A.OTWB.B(1308720) + ReminderEmailFK.ToString())[0]; return reminderEmail; } }
@@ -47,6 +52,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture); }
+        #endif
     }
 
 

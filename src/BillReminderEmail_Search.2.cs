@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillReminderEmail_Search
+    public partial class BillReminderEmail_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -46,8 +46,11 @@ namespace ErpWeb.Services.Models
         // -----------------------------------------------
 
         private string _SysDataSP = "Entry.SP_Dynamic_X_BillReminderEmail"; 
+        #if REPEAT // built in BillReminderEmail_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in BillReminderEmail_Search.cs
         public string Search()
         {
             return "EXEC" + 
@@ -61,5 +64,6 @@ namespace ErpWeb.Services.Models
                 (ReminderDate_1.HasValue ? (" @ReminderDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_1))) : "") + (ReminderDate_2.HasValue ? (" @ReminderDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_2))) : "")
                 ;
         }
+        #endif
     }
 }

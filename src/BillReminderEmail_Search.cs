@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BillReminderEmail_Search
+	public partial class BillReminderEmail_Search
 	{
+		#if REPEAT // built in BillReminderEmail_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? BillTracker_1 { get; set; }
@@ -17,9 +18,12 @@ namespace ErpWeb.Services.Models
 		public int? ReminderCount_2 { get; set; }
 		public DateTime? ReminderDate_1 { get; set; }
 		public DateTime? ReminderDate_2 { get; set; }
+		#endif
 
 		// Instance methods:
+		#if REPEAT // built in BillReminderEmail_Search.2.cs
 		string _SysDataSP = OTWB.B(1308825);
+		#endif
 		public string SysDataSP
 		{
 			private get { return this._SysDataSP; }

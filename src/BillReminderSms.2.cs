@@ -6,12 +6,14 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBillReminderSms", Schema = "dbo")]
-	public class BillReminderSms 
+	public partial class BillReminderSms 
 	{
 		public BillReminderSms() {}
 
         private static string _SysDataSP = "Entry.SP_Dynamic_X_BillReminderSms"; 
+        #if REPEAT // built in BillReminderSms.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         [Display(Name = "Id")]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -75,6 +77,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get {return "BillReminderSms";} }
         public string _TableName { get {return "dbo.tbBillReminderSms";} }
         public string _SelectSQL { get {return "SELECT * FROM dbo.tbBillReminderSms X WHERE";} }
+        #if REPEAT // built in BillReminderSms.cs
         public override string ToString()
         {
         	return ToStringUrlParameters().Replace("?", "{{").Replace("={", "={{").Replace("}", "");
@@ -101,11 +104,14 @@ namespace ErpWeb.Services.Models
 				;
 			
         }
+        #endif
 
+        #if REPEAT // built in BillReminderSms.cs
         public string ToStringUrl()
         {
         	return ToStringUrlParameters().Replace("?", "").Replace("}", "");
         }
+        #endif
 
 
 		//----------------------------------------------------

@@ -11,9 +11,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in BillReminderSms.2.cs
 	[Table("tbBillReminderSms", Schema = "dbo")]
-	public class BillReminderSms
+	#endif
+	public partial class BillReminderSms
     {
+        #if REPEAT // built in BillReminderSms.2.cs
         public int EntryID { get; set; }
         public int BillTracker { get; set; }
         public int ReminderPhoneFK { get; set; }
@@ -26,14 +29,19 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in BillReminderSms.2.cs
         private ReminderPhone _ReminderPhoneReminderPhoneFK;
+        #endif
 
         //  Non-Mapped Property:
 
+        #if REPEAT // built in BillReminderSms.2.cs
         public string _ModelName { get { return OTWB.B(1308966); } }
         public string _TableName { get { return OTWB.B(1308997); } }
         public string _SelectSQL { get { return OTWB.B(1309032); } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters(false).
@@ -81,16 +89,21 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(6461), "");
         }
 
+		#if REPEAT // built in BillReminderSms.2.cs
 		[ForeignKey("ReminderPhoneFK")]
 		[InverseProperty("BillReminderSmsReminderPhoneFKs")]
 		public virtual ReminderPhone ReminderPhoneReminderPhoneFK { get { return this.ReminderPhoneFK >= 1 ? (this._ReminderPhoneReminderPhoneFK ?? (this._ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X(OTWB.B(1307997) + this.ReminderPhoneFK.ToString())[0])) : null; } }
+		#endif
 
+		#if REPEAT // built in BillReminderSms.2.cs
 		private static string _SysDataSP = OTWB.B(1309105);
+		#endif
 		public static string SysDataSP
 		{
 			private get { return BillReminderSms._SysDataSP; }
 			set { BillReminderSms._SysDataSP = value; }
 		}
+		#if REPEAT // built in BillReminderSms.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return OTWB.B(5722) + BillReminderSms.SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -111,10 +124,12 @@ namespace ErpWeb.Services.Models
 		{
 			return OTWB.B(5722) + BillReminderSms.SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 	
-	public class BillReminderSms_Search
+	public partial class BillReminderSms_Search
 	{
+		#if REPEAT // built in BillReminderSms_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? BillTracker_1 { get; set; }
@@ -125,6 +140,7 @@ namespace ErpWeb.Services.Models
 		public int? ReminderCount_2 { get; set; }
 		public DateTime? ReminderDate_1 { get; set; }
 		public DateTime? ReminderDate_2 { get; set; }
+		#endif
 		
 
 		// Instance methods:

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillReminderSms_Search
+    public partial class BillReminderSms_Search
     {
         // Basic
         [Display(Name = "EntryID")]
@@ -45,8 +45,11 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = nameof(ReminderDate_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ReminderDate_2 { get; set; }
 
+        #if REPEAT // built in BillReminderSms.cs
         public string SysDataSP { private get; set; } = A.OTWB.B(1309105);
+        #endif
 
+        #if REPEAT // built in BillReminderSms.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
@@ -62,5 +65,6 @@ namespace ErpWeb.Services.Models
                 + (!ReminderDate_2.HasValue ? "" : A.OTWB.B(1308446) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ReminderDate_2)))
                 ;
         }
+        #endif
     }
 }

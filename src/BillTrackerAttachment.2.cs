@@ -9,17 +9,11 @@ namespace ErpWeb.Services.Models
 
     using ErpWeb.Services;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Models.ModelBinders;
-    using ErpWeb.Services.Models.Repository;
-    using ErpWeb.Services.Models.DataModel;
-    using ErpWeb.Services.Log4Net;
-    using static ErpWeb.Services.Models.MyModelExtension;
-    using static ErpWeb.Services.Models.Enums;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
 
     [Table("tbBillTrackerAttachment", Schema = "dbo")]
-    public class BillTrackerAttachment
+    public partial class BillTrackerAttachment
     {
         public BillTrackerAttachment()
         {
@@ -106,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         #region "External Data"
 
+        #if REPEAT // built in BillTrackerAttachment.cs
         [ForeignKey("BillTrackerFK")]
         [InverseProperty("BillTrackerAttachmentBillTrackerFKs")]
         public virtual BillTracker BillTrackerBillTrackerFK
@@ -115,7 +110,9 @@ namespace ErpWeb.Services.Models
                 return this.BillTrackerFK >= 1 ? _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("BillTrackerPK|" + this.BillTrackerFK.ToString() + "")[0]) : null;
             }
         }
+        #endif
 
+        #if REPEAT // built in BillTrackerAttachment.cs
         [InverseProperty("BillTrackerAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual BillTrackerAttachmentType BillTrackerAttachmentTypeAttachmentType
@@ -125,6 +122,7 @@ namespace ErpWeb.Services.Models
                 return this.AttachmentType.HasValue ? _BillTrackerAttachmentTypeAttachmentType ?? (_BillTrackerAttachmentTypeAttachmentType = DTO.BillTrackerAttachmentType_X("EntryID|" + this.AttachmentType.ToString() + "")[0]) : null;
             }
         }
+        #endif
 
         #endregion "External Data"
 
@@ -142,10 +140,12 @@ namespace ErpWeb.Services.Models
 
         public string _TableName { get { return "tbBillTrackerAttachment"; } }
 
+        #if REPEAT // built in BillTrackerAttachment.cs
         public string _SelectSQL
         {
             get { return "SELECT tbBillTrackerAttachment.EntryID,tbBillTrackerAttachment.BillTrackerFK,tbBillTrackerAttachment.Filename,tbBillTrackerAttachment.FileSize,tbBillTrackerAttachment.MimeType,tbBillTrackerAttachment.Notes,tbBillTrackerAttachment.AttachmentType,tbBillTrackerAttachment.CreatedBy,tbBillTrackerAttachment.CreatedOn,tbBillTrackerAttachment.UpdatedBy,tbBillTrackerAttachment.UpdatedOn,tbBillTrackerAttachment.IsDeleted,tbBillTrackerAttachment.SysRowVersion,tbBillTrackerAttachment.SysRef FROM tbBillTrackerAttachment"; }
         }
+        #endif
 
         public override string ToString()
         {
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search object, it will have the combination of Defaults properties for search and the all the rest of the parameters for easy sub searching
     /// </summary>
-    public class BillTrackerAttachment_Search
+    public partial class BillTrackerAttachment_Search
     {
         public BillTrackerAttachment_Search()
         {

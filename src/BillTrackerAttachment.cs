@@ -14,7 +14,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Table: Bill Tracker Attachments
     /// </summary>
+    #if REPEAT // built in BillTrackerAttachment.2.cs
     [Table("tbBillTrackerAttachment", Schema = "dbo")]
+    #endif
     public partial class BillTrackerAttachment
     {
         /// <summary>
@@ -136,12 +138,16 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Constructor
         /// </summary>
+        #if REPEAT // built in BillTrackerAttachment.2.cs
         public BillTrackerAttachment()
         {
         }
+        #endif
         #region Public Functions
+        #if REPEAT // built in BillTrackerAttachment.2.cs
         public string _ModelName { get { return "BillTrackerAttachment"; } }
         public string _TableName { get { return "tbBillTrackerAttachment"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -152,6 +158,7 @@ namespace ErpWeb.Services.Models
  FROM dbo.tbBillTrackerAttachment";
             }
         }
+        #if REPEAT // built in BillTrackerAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(withParents: false).Replace("&Sortquestn;", "?").Replace("&Sortamp;", "&").Replace("&Sortsemi;", "");
@@ -184,6 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "").Replace("&", "");
         }
+        #endif
         #endregion
         #region Navigational Properties
 
@@ -229,6 +237,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Public SP helpers
+        #if REPEAT // built in BillTrackerAttachment.2.cs
         public static string SysDataSP { private get; set; } = "p_SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -250,6 +259,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 
@@ -297,6 +307,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> pvAttachmentType_2;
 
+        #if REPEAT // built in BillTrackerAttachment.2.cs
         public BillTrackerAttachment_Search()
         {
         }
@@ -305,5 +316,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerFK_1 == null ? "" : ",@BillTrackerFK_1=" + Utils.valNull(BillTrackerFK_1.ToString())) + (BillTrackerFK_2 == null ? "" : ",@BillTrackerFK_2=" + Utils.valNull(BillTrackerFK_2.ToString())) + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString())) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString())) + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString())) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString()));
         }
+        #endif
     }
 }

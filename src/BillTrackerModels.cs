@@ -203,6 +203,7 @@ namespace ErpWeb.Services.Models
 			set { SysDataSP_ = value; }
 		}
 
+		#if REPEAT // built in BillTracker_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -219,6 +220,7 @@ namespace ErpWeb.Services.Models
 				+ (Balance_1 == null ? "" : ", @balance_1 = " + Utils.valNull(Balance_1.ToString(), true)) //range of values between two numbers [different]
 				+ (Balance_2 == null ? "" : ", @balance_2 = " + Utils.valNull(Balance_2.ToString(), true));
 		}
+		#endif
 	}
 
 	#endregion

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
 	/// Search criteria for tracked bills. Each field comes as a pair: the _1 property is the start
 	/// of the range and the _2 property is the end.
 	/// </summary>
-	public class BillTracker_Search
+	public partial class BillTracker_Search
 	{
 
 		#region Query Properties
@@ -92,7 +91,9 @@ namespace ErpWeb.Services.Models
 		/// The getter is private, so callers can choose which stored procedure to run but cannot
 		/// read the name back. The default is BillTracker_Get.
 		/// </summary>
+		#if REPEAT // built in BillTrackerModels.cs
 		public String SysDataSP { private get; set; } = "BillTracker_Get";
+		#endif
 		public string Search()
 		{
 			// Any "]" in the procedure name is doubled so the name stays one bracketed identifier.

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBilledCacItem", Schema = "dbo")]
-    public class BilledCacItem
+    public partial class BilledCacItem
     {
         private BilledCacItem _BilledCacItemParentFK;
         private BillGroup _BillGroupBillGroupFK;
@@ -128,8 +128,10 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "Posting Chart")]
         public int? PostingChartFK {get; set;}
     
+        #if REPEAT // built in BilledCacItem.cs
         [MaxLength(150), Display(Name = "Notes"), Required]
         public string Notes {get; set;}
+        #endif
     
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "Created By")]
         public int? CreatedBy {get; set;}
@@ -149,8 +151,10 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Row Version"), HiddenInput]
         public long SysRowVersion {get; set;}
     
+        #if REPEAT // built in BilledCacItem.cs
         [Display(Name = "Sys Ref"), MaxLength(150)]
         public string SysRef {get; set;}
+        #endif
     
         public string _ModelName
         {
@@ -186,10 +190,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(WB.x[10112], WB.x[4394]).Replace(WB.x[15062], WB.x[8419]).Replace(WB.x[3788], WB.x[11900]).Replace(WB.x[15067], WB.x[3604]).Replace(WB.x[15074], WB.x[15079]);
         }
     
+        #if REPEAT // built in BilledCacItem.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return WB.x[8419]+ (EntryID < 1 ? WB.x[15109] : WB.x[15084]+ EntryID.ToString()+WB.x[6461])+ (ParentFK == null ? "" : withParents ? WB.x[196864]+BilledCacItemParentFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[196837]+ParentFK.ToString()+WB.x[6461])+ (BillGroupFK < 1 ? "" : withParents ? WB.x[302795]+BillGroupBillGroupFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[302762]+BillGroupFK.ToString()+WB.x[6461])+ (BillItemFK < 1 ? "" : withParents ? WB.x[15167]+BillItemBillItemFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[15136]+BillItemFK.ToString()+WB.x[6461])+ WB.x[177704]+DateStarted.ToString()+WB.x[6461]+ (DateStopped == null ? WB.x[177770] : WB.x[177737]+DateStopped.ToString()+WB.x[6461])+ (FixedAmount == null ? WB.x[196802] : WB.x[196769]+FixedAmount.ToString()+WB.x[6461])+ (MinAmount == null ? WB.x[314178] : WB.x[314149]+MinAmount.ToString()+WB.x[6461])+ (MaxAmount == null ? WB.x[276098] : WB.x[276069]+MaxAmount.ToString()+WB.x[6461])+ (CurrencyFK == null ? "" : withParents ? WB.x[189145]+CurrencyCurrencyFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[189114]+CurrencyFK.ToString()+WB.x[6461])+ (ParentPercent == null ? WB.x[314382] : WB.x[314345]+ParentPercent.ToString()+WB.x[6461])+ (PricePerUnit == null ? WB.x[314456] : WB.x[314421]+PricePerUnit.ToString()+WB.x[6461])+ (UnitsOfMeasureFK == null ? "" : withParents ? WB.x[278212]+UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[278169]+UnitsOfMeasureFK.ToString()+WB.x[6461])+ WB.x[308836]+IsDeduction.ToString()+WB.x[314493]+IsOnceAtStart.ToString()+WB.x[314532]+IsOnceAtEnd.ToString()+WB.x[314567]+IsMonthly.ToString()+WB.x[314598]+IsYearly.ToString()+WB.x[314627]+IsMonth01.ToString()+WB.x[314658]+IsMonth02.ToString()+WB.x[314689]+IsMonth03.ToString()+WB.x[314720]+IsMonth04.ToString()+WB.x[314751]+IsMonth05.ToString()+WB.x[314782]+IsMonth06.ToString()+WB.x[314813]+IsMonth07.ToString()+WB.x[314844]+IsMonth08.ToString()+WB.x[314875]+IsMonth09.ToString()+WB.x[314906]+IsMonth10.ToString()+WB.x[314937]+IsMonth11.ToString()+WB.x[314968]+IsMonth12.ToString()+WB.x[314999]+IsBySchedule.ToString()+WB.x[6461]+ (MinViolationCount == null ? WB.x[315081] : WB.x[315036]+MinViolationCount.ToString()+WB.x[6461])+ (MaxViolationCount == null ? WB.x[315173] : WB.x[315128]+MaxViolationCount.ToString()+WB.x[6461])+ (PostingChartFK == null ? "" : withParents ? WB.x[15785]+PostingChartPostingChartFK.ToStringUrlParameters(withParents)+WB.x[3607] : WB.x[15746]+PostingChartFK.ToString()+WB.x[6461])+ (string.IsNullOrEmpty(Notes) ? WB.x[15845] : WB.x[15824]+Notes+WB.x[6461])+ (CreatedBy == null ? WB.x[15897] : WB.x[15868]+CreatedBy.ToString()+WB.x[6461])+ (CreatedOn == null ? WB.x[15957] : WB.x[15928]+CreatedOn.ToString()+WB.x[6461])+ (UpdatedBy == null ? WB.x[16017] : WB.x[15988]+UpdatedBy.ToString()+WB.x[6461])+ (UpdatedOn == null ? WB.x[16077] : WB.x[16048]+UpdatedOn.ToString()+WB.x[6461])+ WB.x[16108]+IsDeleted.ToString()+WB.x[16137]+SysRowVersion.ToString()+WB.x[6461]+ (string.IsNullOrEmpty(SysRef) ? WB.x[16199] : WB.x[16176]+SysRef+WB.x[6461])+ WB.x[16224];
         }
+        #endif
     
         public string ToStringUrl()
         {

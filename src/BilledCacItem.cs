@@ -10,151 +10,247 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 {	
+	#if REPEAT // built in BilledCacItem.2.cs
 	[Table("tbBilledCacItem", Schema="dbo")]
-	public class BilledCacItem 
+	#endif
+	public partial class BilledCacItem 
 	{
+		#if REPEAT // built in BilledCacItem.2.cs
 		public BilledCacItem()
 		{
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private BilledCacItem _BilledCacItemParentFK;
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private BillGroup _BillGroupBillGroupFK;
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private BillItem _BillItemBillItemFK;
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private Currency _CurrencyCurrencyFK;
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		private PostingChart _PostingChartPostingChartFK;
+		#endif
 
 
 
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("EntryID", TypeName="int")]
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("ParentFK", TypeName="int")]
 		public int? ParentFK { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("BillGroupFK", TypeName="int")]
 		public int BillGroupFK { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("BillItemFK", TypeName="int")]
 		public int BillItemFK { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("DateStarted", TypeName="datetime")]
 		public DateTime DateStarted { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("DateStopped", TypeName="datetime")]
 		public DateTime? DateStopped { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("FixedAmount", TypeName="money")]
 		public decimal? FixedAmount { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("MinAmount", TypeName="money")]
 		public decimal? MinAmount { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("MaxAmount", TypeName="money")]
 		public decimal? MaxAmount { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("CurrencyFK", TypeName="int")]
 		public int? CurrencyFK { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("ParentPercent", TypeName="float")]
 		public decimal? ParentPercent { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("PricePerUnit", TypeName="money")]
 		public decimal? PricePerUnit { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("UnitsOfMeasureFK", TypeName="int")]
 		public int? UnitsOfMeasureFK { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsDeduction", TypeName="bit")]
 		public bool IsDeduction { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsOnceAtStart", TypeName="bit")]
 		public bool IsOnceAtStart { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsOnceAtEnd", TypeName="bit")]
 		public bool IsOnceAtEnd { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonthly", TypeName="bit")]
 		public bool IsMonthly { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsYearly", TypeName="bit")]
 		public bool IsYearly { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth01", TypeName="bit")]
 		public bool IsMonth01 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth02", TypeName="bit")]
 		public bool IsMonth02 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth03", TypeName="bit")]
 		public bool IsMonth03 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth04", TypeName="bit")]
 		public bool IsMonth04 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth05", TypeName="bit")]
 		public bool IsMonth05 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth06", TypeName="bit")]
 		public bool IsMonth06 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth07", TypeName="bit")]
 		public bool IsMonth07 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth08", TypeName="bit")]
 		public bool IsMonth08 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth09", TypeName="bit")]
 		public bool IsMonth09 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth10", TypeName="bit")]
 		public bool IsMonth10 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth11", TypeName="bit")]
 		public bool IsMonth11 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsMonth12", TypeName="bit")]
 		public bool IsMonth12 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsBySchedule", TypeName="bit")]
 		public bool IsBySchedule { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("MinViolationCount", TypeName="int")]
 		public int? MinViolationCount { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("MaxViolationCount", TypeName="int")]
 		public int? MaxViolationCount { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("PostingChartFK", TypeName="int")]
 		public int? PostingChartFK { get; set; }
+		#endif
 
 		[Column("Notes", TypeName="nvarchar")]
 		[StringLength(100, ErrorMessage="Notes cannot be longer than 100 characters.")]
 		public string Notes { get; set; }
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("CreatedBy", TypeName="int")]
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("CreatedOn", TypeName="datetime")]
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("UpdatedBy", TypeName="int")]
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("UpdatedOn", TypeName="datetime")]
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("IsDeleted", TypeName="bit")]
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[Column("SysRowVersion", TypeName="bigint")]
 		public long SysRowVersion { get; set; }
+		#endif
 
 		[Column("SysRef", TypeName="nvarchar")]
 		[StringLength(255, ErrorMessage="SysRef cannot be longer than 255 characters.")]
@@ -163,27 +259,37 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public string _ModelName {
 			get { return "Billed Cac Item"; }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public string _TableName {
 			get { return "tbBilledCacItem"; }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public string _SelectSQL {
 			get { return "SELECT tbBilledCacItem.* FROM tbBilledCacItem /**JOINS**/ /**WHERE**/ /**ORDERBY**/"; }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","\r\n").Replace("=","");
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public string ToStringJson(bool withParents=true) 
 		{
 			return ToStringUrlParameters(withParents).Replace("?","").Replace("&","\r\n").Replace("=",":").Replace("_StartDate", "_Date").Replace("_Date=\"","_JsonDate__Date=\"");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents=false)
 		{
@@ -232,84 +338,112 @@ namespace ErpWeb.Services.Models
 				+ "&";
 		}
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemParentFKs(string sqlFilter="")
 			{
 				return await DTO.BilledCacItem(sqlFilter);
 			}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[ForeignKey("ParentFK")]
 		[InverseProperty("BilledCacItemParentFKs")]
 		public virtual BilledCacItem BilledCacItemParentFK {
 			get { return ParentFK==null ? null : _BilledCacItemParentFK ?? (_BilledCacItemParentFK = DTO.BilledCacItem_X("ParentFK = " + ParentFK)[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[InverseProperty("BilledCacItemBillGroupFKs")]
 		[ForeignKey("BillGroupFK")]
 		public virtual BillGroup BillGroupBillGroupFK {
 			get { return BillGroupFK< 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("BillGroupFK = " + BillGroupFK)[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[InverseProperty("BilledCacItemBillItemFKs")]
 		[ForeignKey("BillItemFK")]
 		public virtual BillItem BillItemBillItemFK {
 			get { return BillItemFK< 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("BillItemFK = " + BillItemFK)[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("BilledCacItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
 			get { return CurrencyFK==null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("CurrencyFK = " + CurrencyFK)[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[ForeignKey("UnitsOfMeasureFK")]
 		[InverseProperty("BilledCacItemUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
 			get { return UnitsOfMeasureFK==null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("UnitsOfMeasureFK = " + UnitsOfMeasureFK)[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("BilledCacItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
 			get { return PostingChartFK==null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartFK = " + PostingChartFK)[0]); }
 		}
+		#endif
 
  
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string SysDataSP { private get; set; } = "obnodex006u_Sys_Data";
+		#endif
 
 		private static string QuoteText(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
 		}
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(QuoteText(search)) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(QuoteText(search)) + "', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(QuoteText(search)) + "', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(QuoteText(search)) + "', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(QuoteText(search)) + "', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class BilledCacItem_Search
+	public partial class BilledCacItem_Search
 	{
 		private int? _EntryID_1 = null;
 		[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -561,11 +561,13 @@ namespace ErpWeb.Services.Models
 			set { _Notes_2 = value; }
 		}
 		private string _SysDataSP = @"BilledCacItem_Search";
+		#if REPEAT // built in BilledCacItem_Search.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 	
 		/// <summary>
 		/// This function returns a SQL Execute Statement

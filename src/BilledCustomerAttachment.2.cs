@@ -10,7 +10,7 @@ using ExtensionAttribute = System.Runtime.CompilerServices.ExtensionAttribute;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBilledCustomerAttachment", Schema = "dbo")]
-    public class BilledCustomerAttachment
+    public partial class BilledCustomerAttachment
     {        public BilledCustomerAttachment()
         {
         }
@@ -38,61 +38,83 @@ namespace ErpWeb.Services.Models
         public string Filename { get; set; }
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         [Display(Name="File Size")]
         public int? FileSize { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Mime Type")]
         [MaxLength(150)]
         public string MimeType { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Notes")]
         [MaxLength(50)]
         public string Notes { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Attachment Type")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? AttachmentType { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         [Display(Name="Created By")]
         public int? CreatedBy { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Created On")]
         [DataType(DataType.Date)]
         [DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
         public DateTime? CreatedOn { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         [Display(Name="Updated By")]
         public int? UpdatedBy { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Updated On")]
         [DataType(DataType.Date)]
         [DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
         public DateTime? UpdatedOn { get; set; }
+        #endif
     
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Deleted?")]
         [Required]
         public bool IsDeleted { get; set; }
+        #endif
     
     
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [HiddenInput]
         [Display(Name="Sys Row Version")]
         public Int64 SysRowVersion { get; set; }
+        #endif
     
     
+        #if REPEAT // built in BilledCustomerAttachment.cs
         [Display(Name="Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
+        #endif
         
         public string Base64Data { get; set; }
         
@@ -100,11 +122,13 @@ namespace ErpWeb.Services.Models
 
         public string _TableName { get { return "tbBilledCustomerAttachment"; } }
 
+        #if REPEAT // built in BilledCustomerAttachment.cs
         public string _SelectSQL {
             get {
                 return "select * from viewBilledCustomerAttachment";
             }
         }
+        #endif
 
         public override string ToString()
         {

@@ -12,11 +12,15 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models {
+    #if REPEAT // built in BilledCustomerAttachment.2.cs
     [Table("tbBilledCustomerAttachment", Schema = "dbo")]
-    public class BilledCustomerAttachment {
+    #endif
+    public partial class BilledCustomerAttachment {
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public string _ModelName { get { return "BilledCustomerAttachment"; } }
         public string _TableName { get { return "tbBilledCustomerAttachment"; } }
+        #endif
         public string _SelectSQL {
             get {
                 return "SELECT [_Entry].[ID] AS [EntryID]," + 
@@ -37,23 +41,29 @@ namespace ErpWeb.Services.Models {
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _entryID;
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         [Column("EntryID")]
         public int EntryID {
             set { _entryID = value; }
             get { return _entryID; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _billedCustomerFK;
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         [Column("BilledCustomerFK")]
         public int BilledCustomerFK {
             set { _billedCustomerFK = value; }
             get { return _billedCustomerFK; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _filename;
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         [Column("Filename")]
         public string Filename {
             set { _filename = value; }
             get { return _filename; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _fileSize;
         [Column("FileSize")]
         public int? FileSize {
@@ -126,16 +136,23 @@ namespace ErpWeb.Services.Models {
             set { _sysData = value; }
             get { return _sysData; }
         }
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         static string SysDataSP = "cmm_BilledCustomerAttachmentSysData";
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("=&", "=N__&").Replace("=?", "=N_?").Replace("=\"\"", "=");
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("=&", "=N__&").Replace("=?", "=N_?").Replace("\"{", "{").Replace("}\"", "}").Replace("\\\"", "\"");
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?___="
                 + ((EntryID < 1) ? "" : "&EntryID=" + EntryID + "")
@@ -154,11 +171,15 @@ namespace ErpWeb.Services.Models {
                 + ((string.IsNullOrEmpty(SysRef)) ? "" : "&SysRef=" + SysRef + "")
                 + "&";
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?___=", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         [InverseProperty("BilledCustomerAttachmentBilledCustomerFKs")]
         [ForeignKey("BilledCustomerFK")]
         public virtual BilledCustomer BilledCustomerBilledCustomerFK { 
@@ -177,27 +198,38 @@ namespace ErpWeb.Services.Models {
                 return null;
             }
         }
+        #endif
         BilledCustomer _billedCustomer;
         BilledCustomerAttachmentType _attachmentTypeEntry;
         
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",NULL," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowFirst(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowLast(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowPrevious(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowNext(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

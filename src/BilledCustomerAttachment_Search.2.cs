@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledCustomerAttachment_Search
+    public partial class BilledCustomerAttachment_Search
     {
         public BilledCustomerAttachment_Search()
         {
@@ -15,33 +15,47 @@ namespace ErpWeb.Services.Models
         string sysDataSP = "spBilledCustomerAttachment";
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="BilledCustomerFK")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? BilledCustomerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="Filename")]
         [MaxLength(250)]
         public string Filename_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? FileSize_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="MimeType")]
         [MaxLength(150)]
         public string MimeType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="Notes")]
         [MaxLength(50)]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? AttachmentType_1 { get; set; }
+        #endif
 
         [Display(Name="EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
@@ -53,22 +67,28 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "BilledCustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? BilledCustomerFK_2 { get; set; }
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="Filename")]
         [MaxLength(250)]
         public string Filename_2 { get; set; }
+        #endif
 
         [Display(Name="FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? FileSize_2 { get; set; }
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="MimeType")]
         [MaxLength(150)]
         public string MimeType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.cs
         [Display(Name="Notes")]
         [MaxLength(50)]
         public string Notes_2 { get; set; }
+        #endif
 
         [Display(Name="AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]

@@ -11,11 +11,15 @@ using System.Diagnostics;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models {
-    public class BilledCustomerAttachment_Search {
+    public partial class BilledCustomerAttachment_Search {
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         string SysDataSP = "cmm_BilledCustomerAttachmentSysData";
+        #endif
 
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         public BilledCustomerAttachment_Search() { }
+        #endif
  
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _entryID_1;
         public int? EntryID_1 {
@@ -53,25 +57,31 @@ namespace ErpWeb.Services.Models {
             get { return _attachmentType_1; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _entryID_2;
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         public int? EntryID_2 {
             set { _entryID_2 = value; }
             get { return _entryID_2; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _billedCustomerFK_2;
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         public int? BilledCustomerFK_2 {
             set { _billedCustomerFK_2 = value; }
             get { return _billedCustomerFK_2; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _filename_2;
         public string Filename_2 {
             set { _filename_2 = value; }
             get { return _filename_2; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _fileSize_2;
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         public int? FileSize_2 {
             set { _fileSize_2 = value; }
             get { return _fileSize_2; }
         }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _mimeType_2;
         public string MimeType_2 {
             set { _mimeType_2 = value; }
@@ -83,6 +93,7 @@ namespace ErpWeb.Services.Models {
             get { return _notes_2; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _attachmentType_2;
+        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
         public int? AttachmentType_2 {
             set { _attachmentType_2 = value; }
             get { return _attachmentType_2; }
@@ -101,6 +112,7 @@ namespace ErpWeb.Services.Models {
                 + ((!AttachmentType_1.HasValue) ? "" : "," + Utils.valNull(AttachmentType_1.ToString(), true) + "")
                 + ((!AttachmentType_2.HasValue) ? "" : "," + Utils.valNull(AttachmentType_2.ToString(), true) + "");
         }
+        #endif
   
     }
 }

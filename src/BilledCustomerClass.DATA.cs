@@ -5,12 +5,13 @@ using System.ComponentModel.DataAnnotations;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Services.Structs;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in BilledCustomerClass.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbBilledCustomerClass", Schema = "dbo")]
-	public class BilledCustomerClass
+	#endif
+	public partial class BilledCustomerClass
 	{
 		#region ConnectionStringsUtility
 		static String _SysDataSP = "DataBRIVALIN";
@@ -198,6 +199,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":")
 				.Replace("&", ",").Replace("\"", "\'").Replace("{", "").Replace("}", "");
 		}
+        #if REPEAT // built in BilledCustomerClass.cs
         public String ToStringUrlParameters(bool withParents = false)
         {
 			return "?" 
@@ -211,6 +213,7 @@ namespace ErpWeb.Services.Models
 			+ "IsDeleted=" + IsDeleted + "&"
 			+ "SysRowVersion=" + SysRowVersion + "";
         }
+        #endif
         public String ToStringUrl()
         {
 			return ToStringUrlParameters(false).Replace("?", "").Replace("BilledCustomerClassName=", "").Replace("&", "");
@@ -260,7 +263,7 @@ namespace ErpWeb.Services.Models
         #endregion Links Methods
 		#endregion Basic Methods
 	}
-	public class BilledCustomerClass_Search
+	public partial class BilledCustomerClass_Search
 	{
         #region Fields
 		[Display(Name = "EntryID")]

@@ -12,19 +12,25 @@ namespace ErpWeb.Services.Models
     {
         private static string sysDataSP = "SYS_DATA_SP";
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public string _ModelName { get { return "BilledCustomerClass"; } }
         public string _TableName { get { return "tbBilledCustomerClass"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [BilledCustomerClassName], [CustomerClassRate], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [OriginalID], [SysRowVersion] FROM [dbo].[tbBilledCustomerClass] WHERE [EntryID] = @EntryID"; } }
+        #endif
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", Environment.NewLine).Replace("=", ":").Replace("[", "");
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&", Environment.NewLine).Replace("=", ":").Replace("[", " ").Replace("\r\n", " ").Replace("\"", "'");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -41,37 +47,48 @@ namespace ErpWeb.Services.Models
             "]";
         }
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("&", "");
         }
+        #endif
 
 
         #region Relations
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public virtual async Task<ICollection<BilledCustomer>> BilledCustomerBilledCustomerClassFKs(string sqlFilter="")
         {
             return await BilledCustomer.SelectWhere(sqlFilter, "@BilledCustomerClassFK", this.EntryID);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBilledCustomerClassFKs(string sqlFilter="")
         {
             return await BilledCustomerItem.SelectWhere(sqlFilter, "@BilledCustomerClassFK", this.EntryID);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemBilledCustomerClassFKs(string sqlFilter="")
         {
             return await BilledStockItem.SelectWhere(sqlFilter, "@BilledCustomerClassFK", this.EntryID);
         }
+        #endif
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledCustomerClassFKs(string sqlFilter="")
         {
             return await BillHeader.SelectWhere(sqlFilter, "@BilledCustomerClassFK", this.EntryID);
         }
+        #endif
 
         #endregion
         #region data sp
 
+        #if REPEAT // built in BilledCustomerClass.DATA.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + sysDataSP +
@@ -113,6 +130,7 @@ namespace ErpWeb.Services.Models
             "H_Search=" + MyCode.Utils.valNull(search) + "&" +
             "H_NextRowOfId=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion data sp
     }
 
@@ -120,6 +138,7 @@ namespace ErpWeb.Services.Models
         {
             private string sysDataSP = "SYS_DATA_SP";
 
+            #if REPEAT // built in BilledCustomerClass.DATA.cs
             public string Search()
             {
                 return
@@ -129,5 +148,6 @@ namespace ErpWeb.Services.Models
 				 + ""
                 ;
             }
+            #endif
         }
 }

@@ -8,10 +8,9 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using System.Threading.Tasks;
     using System.Web.Mvc;
-    using ErpWeb.Services.MyCode.Models;
 
 	[Table("tbBilledCustomerItem", Schema="dbo")]
-	public class BilledCustomerItem {
+	public partial class BilledCustomerItem {
 		public BilledCustomerItem () {}
 
 		#region Helpers
@@ -271,10 +270,12 @@ namespace ErpWeb.Services.Models {
            	return ToStringUrlParameters().Replace("\"","][").Replace(",", ".").Replace("\"", "");
         } 
 
+        #if REPEAT // built in DTO.BilledCustomerItem.cs
         public string ToStringJson(bool withParents = true)
         {
            	return ToStringUrlParameters(withParents).Replace("\"","][").Replace(",", ".").Replace(":", "{colon}").Replace("*", "{star}").Replace("!", "{exclamation}");
         } 
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {

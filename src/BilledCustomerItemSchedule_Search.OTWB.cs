@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BilledCustomerItemSchedule_Search
+	public partial class BilledCustomerItemSchedule_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -1,19 +1,15 @@
 using System;
 using System.Data.SqlClient;
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ExceptionHandling;
-using ErpWeb.Services.Hubs;
-using ErpWeb.Services.EmailUtility;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class BilledCustomerItem_Search
+    public partial class BilledCustomerItem_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -638,6 +634,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in BilledCustomerItem_Search.cs
         public string Search()
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -700,6 +697,7 @@ namespace ErpWeb.Services.Models
             (Notes_1 != null ? " @Notes_1=" + Utils.valNull(Notes_1, false) : "")
             ;
         }
+        #endif
 
     }
 }

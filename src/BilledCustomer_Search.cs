@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Shared;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Models.Payroll;
 
 
 
@@ -15,7 +11,7 @@ using ErpWeb.Services.MyCode.Models.Payroll;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledCustomer_Search
+    public partial class BilledCustomer_Search
     {
 
 

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -13,7 +12,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBilledMeterCustomer", Schema = "dbo")]
-    public class BilledMeterCustomer
+    public partial class BilledMeterCustomer
     {
         #region Properties
 
@@ -101,6 +100,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Convert to UrlParameters
         /// </summary>
+        #if REPEAT // built in BilledMeterCustomer.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{"
@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : $"SysRef={SysRef},")
                 +"}";
         }
+        #endif
 
         /// <summary>
         /// Convert to UrlParameters
@@ -130,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         #region Foreign Keys
 
+        #if REPEAT // built in BilledMeterCustomer.cs
         [ForeignKey("BilledMeterFK")]
         [InverseProperty("BilledMeterCustomerBilledMeterFKs")]
         public virtual BilledMeter BilledMeterBilledMeterFK
@@ -139,8 +141,10 @@ namespace ErpWeb.Services.Models
                 return BilledMeterFK < 1 ? null : _BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("EntryID=" + BilledMeterFK.ToString() + "")[0]);
             }
         }
+        #endif
         BilledMeter _BilledMeterBilledMeterFK;
 
+        #if REPEAT // built in BilledMeterCustomer.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("BilledMeterCustomerCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -150,6 +154,7 @@ namespace ErpWeb.Services.Models
                 return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString() + "")[0]);
             }
         }
+        #endif
         Customer _CustomerCustomerFK; 
 
         #endregion Foreign Keys
@@ -178,46 +183,56 @@ namespace ErpWeb.Services.Models
         /// Generate all sql
         /// </summary>
         /// <example>BilledMeterCustomer.ALL("", 1, 400)</example>
+        #if REPEAT // built in BilledMeterCustomer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @PageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowspPage = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         /// <summary>
         /// Generate first row sql
         /// </summary>
         /// <example>BilledMeterCustomer.RowFirst(1)</example> 
+        #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav = 'EntryID  = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         /// <summary>
         /// Generate last row sql
         /// </summary>
         /// <example>BilledMeterCustomer.RowLast(1)</example> 
+        #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowLast(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         /// <summary>
         /// Generate previous row sql
         /// </summary>
         /// <example>BilledMeterCustomer.RowPrevious(1)</example>
+        #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         /// <summary>
         /// Generate next row sql
         /// </summary> 
         /// <example>BilledMeterCustomer.RowNext(1)</example>
+        #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowNext(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         #endregion Row Sql Functions
     }

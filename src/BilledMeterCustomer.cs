@@ -1,7 +1,5 @@
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Codes;
-using ErpWeb.Services.Models.Sync;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -16,16 +14,21 @@ namespace ErpWeb.Services.Models
 {
     //Customer meter
 	[Table("tbBilledMeterCustomer", Schema="dbo")]
-    public class BilledMeterCustomer
+    public partial class BilledMeterCustomer
     {
         public BilledMeterCustomer() {}
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         private static string _SysDataSP = "dSMbmBilledMeterCustomer";
+        #endif
 
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string _ModelName { get { return "BilledMeterCustomer"; } }
         public string _TableName { get { return "tbBilledMeterCustomer"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbBilledMeterCustomer"; } }
+        #endif
 
         //Database Columns
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public int EntryID { get; set; }
         public int BilledMeterFK { get; set; }
         public int CustomerFK { get; set; }
@@ -38,16 +41,21 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "''").Replace("BilledMeterCustomer_", "").Replace("null", "");
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'", "''").Replace("BilledMeterCustomer_", "").Replace("true", "True").Replace("false", "False").Replace("null", "null");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -68,10 +76,12 @@ namespace ErpWeb.Services.Models
                 "";
         }
 
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("BilledMeterCustomer_", "").Replace("&", "").Replace("null", "");
         }
+        #endif
         //Database Columns
 
         //Child Tables
@@ -89,7 +99,9 @@ namespace ErpWeb.Services.Models
                 return _BilledMeterBilledMeterFK;
             }
         }
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         private BilledMeter _BilledMeterBilledMeterFK;
+        #endif
 
         [InverseProperty("BilledMeterCustomerCustomerFKs"), ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
@@ -101,15 +113,19 @@ namespace ErpWeb.Services.Models
                 return _CustomerCustomerFK;
             }
         }
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         private Customer _CustomerCustomerFK;
+        #endif
         //Parents
 
         //Queries
+        #if REPEAT // built in BilledMeterCustomer.2.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -165,12 +181,15 @@ namespace ErpWeb.Services.Models
     }
 
     //This is used for passing data from the view/client to server
-    public class BilledMeterCustomer_Search
+    public partial class BilledMeterCustomer_Search
     {
         public BilledMeterCustomer_Search() {}
+        #if REPEAT // built in BilledMeterCustomer_Search.cs
         public string SysDataSP { private get; set; } = "dSMbmBilledMeterCustomer";
+        #endif
 
         //Database Columns
+        #if REPEAT // built in BilledMeterCustomer_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BilledMeterFK_1 { get; set; }
@@ -181,6 +200,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_1 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
+        #endif
         //Database Columns
 
         public string Search()

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -13,7 +12,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledMeterCustomer_Search
+    public partial class BilledMeterCustomer_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -82,10 +81,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BilledMeterCustomer.cs
         public string Search()
         {
             return $@"EXEC {SysDataSP} @User = { GetSessionValue(Sessions.UserEntryID)} , @SessionID = {GetSessionValue(Sessions.SessionID)}" + (EntryID_1.HasValue ? "EntryID  >= " + valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " AND EntryID  <= " + valNull(EntryID_2.ToString(), true)) + (!BilledMeterFK_1.HasValue ? "" : " AND BilledMeterFK  >= " + valNull(BilledMeterFK_1.ToString(), true)) + (!BilledMeterFK_2.HasValue ? "" : " AND BilledMeterFK  <= " + valNull(BilledMeterFK_2.ToString(), true)) + (!CustomerFK_1.HasValue ? "" : " AND CustomerFK  >= " + valNull(CustomerFK_1.ToString(), true)) + (!CustomerFK_2.HasValue ? "" : " AND CustomerFK  <= " + valNull(CustomerFK_2.ToString(), true)) + (!DateStarted_1.HasValue ? "" : " AND DateStarted  >= " + valNull(ToDateString(DateStarted_1))) + (!DateStarted_2.HasValue ? "" : " AND DateStarted  <= " + valNull(ToDateString(DateStarted_2))) + (!DateStopped_1.HasValue ? "" : " AND DateStopped  >= " + valNull(ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : " AND DateStopped  <= " + valNull(ToDateString(DateStopped_2)));
           
         }
+        #endif
     }
 }

@@ -11,11 +11,13 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
    [Table("tbBilledMeterItem", Schema = "dbo")]
-   public class BilledMeterItem
+   public partial class BilledMeterItem
    {
+      #if REPEAT // built in BilledMeterItem.cs
       public string _ModelName { get { return "BilledMeterItem"; } }
       public string _TableName { get { return "tbBilledMeterItem"; } }
       public string _SelectSQL { get { return "SELECT * FROM tbBilledMeterItem [als] "+Environment.NewLine; } }   
+      #endif
 
       #region Properties
       [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -398,7 +400,9 @@ namespace ErpWeb.Services.Models
       #endregion
 
       #region Other
+      #if REPEAT // built in BilledMeterItemDTO.cs
       public static string SysDataSP { private get; set; } = "[dbo].[zSysData]";
+      #endif
 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
       {

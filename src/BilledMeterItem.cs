@@ -8,7 +8,9 @@ using MyCode = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
+    #if REPEAT // built in BilledMeterItem.2.cs
     [Table("tbBilledMeterItem", Schema = "dbo")]
+    #endif
     public partial class BilledMeterItem
     {
         public BilledMeterItem()
@@ -63,16 +65,21 @@ namespace ErpWeb.Services.Models
 
         #region Methods (6) 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public override string ToString()
         { 
 			return ToStringUrlParameters().Replace("?", "").Replace("null", "?").Replace("&", "");
         } 
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public string ToStringJson(bool withParents = true)
         { 
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("null", "?").Replace("=",":").Replace("[", "{").Replace("]","}");
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "EntryID=&" : "entryName=&EntryID=" + EntryID.ToString() + "&") +
@@ -122,32 +129,40 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(SysRef) ? "sysRef=&" : "sysRef=" + SysRef + "&") +
 				"";
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public string ToStringUrl()
         { 
             return ToStringUrlParameters(false).Replace("?", "").Replace("null", "").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// returns ICollection: of BillDetails linked to BilledMeterItem through the BilledMeterItemFK property
         /// </summary>
+        #if REPEAT // built in BilledMeterItem.2.cs
         public virtual async Task<ICollection<BillDetails>> BillDetailsBilledMeterItemFKs(string sqlFilter = "") 
         { 
             return await BillDetails.BillDetailsX("WHERE BilledMeterItemFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
         }
+        #endif
 
         /// <summary>
         /// returns ICollection: of BilledMeterItem linked to BilledMeterItem through the ParentFK property
         /// </summary>
+        #if REPEAT // built in BilledMeterItem.2.cs
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemParentFKs(string sqlFilter = "") 
         { 
             return await X("WHERE ParentFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
         }
+        #endif
 
         #endregion Methods 
 
         #region Navigation Properties (7) 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BilledMeterItemParentFKs")]
         public virtual BilledMeterItem BilledMeterItemParentFK
@@ -157,7 +172,9 @@ namespace ErpWeb.Services.Models
                 return !ParentFK.HasValue ? null : _billedMeterItemParentFK ?? (_billedMeterItemParentFK = DTO.BilledMeterItem_X("WHERE EntryID =" + ParentFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("BilledMeterClassFK")]
         [InverseProperty("BilledMeterItemBilledMeterClassFKs")]
         public virtual BilledMeterClass BilledMeterClassBilledMeterClassFK
@@ -167,7 +184,9 @@ namespace ErpWeb.Services.Models
                 return BilledMeterClassFK < 1 ? null : _billedMeterClassBilledMeterClassFK ?? (_billedMeterClassBilledMeterClassFK = DTO.BilledMeterClass_X("WHERE EntryID =" + BilledMeterClassFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BilledMeterItemBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK
@@ -177,7 +196,9 @@ namespace ErpWeb.Services.Models
                 return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("WHERE EntryID =" + BillGroupFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("BillItemFK")]
         [InverseProperty("BilledMeterItemBillItemFKs")]
         public virtual BillItem BillItemBillItemFK
@@ -187,7 +208,9 @@ namespace ErpWeb.Services.Models
                 return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("WHERE EntryID =" + BillItemFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BilledMeterItemCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -197,7 +220,9 @@ namespace ErpWeb.Services.Models
                 return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("WHERE EntryID =" + CurrencyFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("BilledMeterItemUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
@@ -207,7 +232,9 @@ namespace ErpWeb.Services.Models
                 return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("WHERE EntryID =" + UnitsOfMeasureFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BilledMeterItemPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
@@ -217,6 +244,7 @@ namespace ErpWeb.Services.Models
                 return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("WHERE EntryID =" + PostingChartFK.ToString())[0]);
             }
         }
+        #endif
 
         #endregion Navigation Properties 
     }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 		#region Methods.Static (5) 
 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @pEntryID=-1,@pUserFK=" +
@@ -35,7 +36,9 @@ namespace ErpWeb.Services.Models
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pPageNo=" +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-2,@pUserFK=" +
@@ -44,8 +47,10 @@ namespace ErpWeb.Services.Models
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-3,@pUserFK=" +
@@ -54,8 +59,10 @@ namespace ErpWeb.Services.Models
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-4,@pUserFK=" +
@@ -64,8 +71,10 @@ namespace ErpWeb.Services.Models
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in BilledMeterItem.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-5, @pUserFK=" +
@@ -74,6 +83,7 @@ namespace ErpWeb.Services.Models
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
 		#endregion Methods.Static 

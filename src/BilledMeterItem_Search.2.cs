@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///	This class is used to create the search for	BilledMeterItem
     /// </summary>
-    public class BilledMeterItem_Search
+    public partial class BilledMeterItem_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -412,11 +411,13 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "Search_billeditemnew";
 
+        #if REPEAT // built in BilledMeterItem_Search.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
 
         private static string QuoteProcedureName(string name)

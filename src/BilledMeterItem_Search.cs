@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BilledMeterItem_Search.2.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @"
@@ -78,5 +79,6 @@ namespace ErpWeb.Services.Models
 " + (PostingChartFK_2.HasValue ? ",@PostingChartFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true) : "") + @"
 " + (!object.ReferenceEquals(Notes_1, null) ? ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
         }
+        #endif
     }
 }

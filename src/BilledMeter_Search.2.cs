@@ -5,10 +5,9 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using Utils = ErpWeb.Services.MyCode.Utils;
-using Helper = ErpWeb.Services.MyHelpers.QueryHelper;
 namespace ErpWeb.Services.Models
 {
-    public class BilledMeter_Search
+    public partial class BilledMeter_Search
     {
         #region - fields -
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -66,7 +65,9 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return Q; } set { Q = value; } }
         #endregion - Properties -
         #region - Methods -
+        #if REPEAT // built in BilledMeter_Search.cs
         public string Search() { return "EXEC " + SysDataSP + @"AssSel @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 == null ? "" : "\n, @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "\n, @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (AddressLocationFK_1 == null ? "" : "\n, @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true)) + (AddressLocationFK_2 == null ? "" : "\n, @AddressLocationFK_2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true)) + (BilledPropertyClassFK_1 == null ? "" : "\n, @BilledPropertyClassFK_1 = " + Utils.valNull(BilledPropertyClassFK_1.ToString(), true)) + (BilledPropertyClassFK_2 == null ? "" : "\n, @BilledPropertyClassFK_2 = " + Utils.valNull(BilledPropertyClassFK_2.ToString(), true)) + (BillGroupFK_1 == null ? "" : "\n, @BillGroupFK_1 = " + Utils.valNull(BillGroupFK_1.ToString(), true)) + (BillGroupFK_2 == null ? "" : "\n, @BillGroupFK_2 = " + Utils.valNull(BillGroupFK_2.ToString(), true)) + (BillMeterFK_1 == null ? "" : "\n, @BillMeterFK_1 = " + Utils.valNull(BillMeterFK_1.ToString(), true)) + (BillMeterFK_2 == null ? "" : "\n, @BillMeterFK_2 = " + Utils.valNull(BillMeterFK_2.ToString(), true)) + (DateStarted_1 == null ? "" : "\n, @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (DateStarted_2 == null ? "" : "\n, @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (DateStopped_1 == null ? "" : "\n, @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (DateStopped_2 == null ? "" : "\n, @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))) + (Notes_1 == null ? "" : "\n, @Notes_1 = " + Utils.valNull(Notes_1, false)); }
+        #endif
         #endregion - Methods -
     }
 }

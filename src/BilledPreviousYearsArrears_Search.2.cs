@@ -2,13 +2,13 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region Main Model
     
-    public class BilledPreviousYearsArrears_Search
+    public partial class BilledPreviousYearsArrears_Search
     {
         public BilledPreviousYearsArrears_Search()
         { }
@@ -285,6 +285,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         #region Search Options
+        #if REPEAT // built in BilledPreviousYearsArrears_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" +
@@ -319,6 +320,7 @@ namespace ErpWeb.Services.Models
 ;
 
         }
+        #endif
         #endregion
     }
     #endregion

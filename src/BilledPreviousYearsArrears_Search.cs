@@ -6,8 +6,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BilledPreviousYearsArrears_Search
+	public partial class BilledPreviousYearsArrears_Search
 	{
+        #if REPEAT // built in BilledPreviousYearsArrears_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_1 { get; set; }
@@ -36,10 +37,13 @@ namespace ErpWeb.Services.Models
         public int? IcePaymentFK_2 { get; set; }
         public int? BillHeaderFK_1 { get; set; }
         public int? BillHeaderFK_2 { get; set; }
+        #endif
 
 
         private string _System;
+		#if REPEAT // built in BilledPreviousYearsArrears_Search.2.cs
 		public string SysDataSP { private get { return _System; } set { _System = value; } }
+		#endif
 
 		public string Search()
 		{

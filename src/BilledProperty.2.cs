@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 { 
     [Table("tbBilledProperty", Schema = "dbo")]
-    public class BilledProperty
+    public partial class BilledProperty
     {
         #region Properties
         
@@ -270,6 +270,7 @@ namespace ErpWeb.Services.Models
 
 
         private AddressLocation _AddressLocationAddressLocationFK;
+        #if REPEAT // built in BilledProperty.cs
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("BilledPropertyAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
@@ -284,8 +285,10 @@ namespace ErpWeb.Services.Models
                 return AddressLocationFK >= 1 ? _AddressLocationAddressLocationFK : null;
             }
         }
+        #endif
 
         private BilledPropertyClass _BilledPropertyClassBilledPropertyClassFK;
+        #if REPEAT // built in BilledProperty.cs
         [ForeignKey("BilledPropertyClassFK")]
         [InverseProperty("BilledPropertyBilledPropertyClassFKs")]
         public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK
@@ -299,8 +302,10 @@ namespace ErpWeb.Services.Models
                 return BilledPropertyClassFK.HasValue ? _BilledPropertyClassBilledPropertyClassFK : null;
             }
         }
+        #endif
 
         private BillGroup _BillGroupBillGroupFK;
+        #if REPEAT // built in BilledProperty.cs
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BilledPropertyBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK
@@ -314,6 +319,7 @@ namespace ErpWeb.Services.Models
                 return BillGroupFK >= 1 ? _BillGroupBillGroupFK : null;
             }
         }
+        #endif
         #endregion Navigation Functions 
 
         #region SQL Stored Procedures used
@@ -329,34 +335,44 @@ namespace ErpWeb.Services.Models
         /// Page number and size are written with the invariant culture so the digits do not follow
         /// the user's locale. For pageNo 2 the path holds "&amp;PageNo=2&amp;PageSize=25".
         /// </summary>
+        #if REPEAT // built in BilledProperty.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The four row paths differ only in which id parameter they send: afterEntryID,
         /// beforeEntryID, previousEntryID or nextEntryID.
         /// </summary>
+        #if REPEAT // built in BilledProperty.cs
         public static string RowFirst(int id, string search = "")
         {
             return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&afterEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }        
+        #endif
 
+        #if REPEAT // built in BilledProperty.cs
         public static string RowLast(int id, string search = "")
         {
             return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&beforeEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledProperty.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&previousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledProperty.cs
         public static string RowNext(int id, string search = "")
         {
             return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&nextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion SQL Stored Procedures used
     }
 }

@@ -15,11 +15,16 @@ using Newtonsoft.Json;
  
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BilledProperty.2.cs
     [Table("tbBilledProperty", Schema = "dbo")]
-    public class BilledProperty
+    #endif
+    public partial class BilledProperty
     {
+        #if REPEAT // built in BilledProperty.2.cs
         private static string SysDataSP = "vBilledProperty";
+        #endif
 
+        #if REPEAT // built in BilledProperty.2.cs
         public int EntryID { get; set; }
         public int AddressLocationFK { get; set; }
         public int? BilledPropertyClassFK { get; set; }
@@ -35,23 +40,31 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
         public string PropertyRef { get; set; }
+        #endif
 
+        #if REPEAT // built in BilledProperty.2.cs
         public string _ModelName { get { return @"BilledProperty"; } }
         public string _TableName { get { return @"tbBilledProperty"; } }
         public string _SelectSQL { get { return @"Select EntryID = M.EntryID from tbBilledProperty as M"; } }
+        #endif
 
+        #if REPEAT // built in BilledProperty.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "<br />").Replace("?", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in BilledProperty.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "<br />").Replace("?", "").Replace("=", " = ").Replace("{", "<small>{").Replace("}", "}</small>");
 
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return string.Concat("?"
@@ -80,64 +93,83 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("(attributes}", "").Replace("&", "");
         }
+        #endif
 
 
 
 
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BillComplaints_X("select * from vBillComplaints Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BilledPropertyAttachment>> BilledPropertyAttachmentBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyAttachment_X("select * from vBilledPropertyAttachment Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BilledPropertyCustomer>> BilledPropertyCustomerBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyCustomer_X("select * from vBilledPropertyCustomer Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyItemSchedule_X("select * from vBilledPropertyItemSchedule Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BilledPropertyValuation>> BilledPropertyValuationBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyValuation_X("select * from vBilledPropertyValuation Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BillHeader_X("select * from vBillHeader Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<BoreHole>> BoreHoleBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BoreHole_X("select * from vBoreHole Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<LucBuilding>> LucBuildingBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.LucBuilding_X("select * from vLucBuilding Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
+        #if REPEAT // built in BilledProperty.2.cs
         public virtual async Task<ICollection<TelecomMast>> TelecomMastBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.TelecomMast_X("select * from vTelecomMast Where BilledPropertyFK = " + EntryID.ToString());
         }
+        #endif
 
 
         private AddressLocation aAddressLocationAddressLocationFK;

@@ -3,7 +3,7 @@ using System;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbBilledPropertyAttachment", Schema = "dbo")]
-    public class BilledPropertyAttachment
+    public partial class BilledPropertyAttachment
     {
         [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         [System.ComponentModel.DataAnnotations.Key]
@@ -146,15 +146,19 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", " = ");
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -177,12 +181,15 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
         private BilledProperty BilledPropertyBilledPropertyFK_Backing;
+        #if REPEAT // built in BilledPropertyAttachment.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BilledPropertyAttachmentBilledPropertyFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BilledPropertyFK")]
         public virtual BilledProperty BilledPropertyBilledPropertyFK
@@ -192,8 +199,10 @@ namespace ErpWeb.Services.Models
                 return this.BilledPropertyFK < 1 ? null : this.BilledPropertyBilledPropertyFK_Backing ?? (this.BilledPropertyBilledPropertyFK_Backing = DTO.BilledProperty_X("EntryID = " + this.BilledPropertyFK.ToString())[0]);
             }
         }
+        #endif
 
         private BilledPropertyAttachmentType BilledPropertyAttachmentTypeAttachmentType_Backing;
+        #if REPEAT // built in BilledPropertyAttachment.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BilledPropertyAttachmentAttachmentTypes")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         public virtual BilledPropertyAttachmentType BilledPropertyAttachmentTypeAttachmentType
@@ -203,6 +212,7 @@ namespace ErpWeb.Services.Models
                 return !this.AttachmentType.HasValue ? null : this.BilledPropertyAttachmentTypeAttachmentType_Backing ?? (this.BilledPropertyAttachmentTypeAttachmentType_Backing = DTO.BilledPropertyAttachmentType_X("EntryID = " + this.AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         private static string sysDataSP = "[dbo].[spBilledPropertyAttachment]";
         public static string SysDataSP
@@ -217,29 +227,39 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @firstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @lastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @previousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @nextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 /// <remarks>
 /// The class models a table named 'tbBilledPropertyAttachment'.
 /// </remarks>
+#if REPEAT // built in BilledPropertyAttachment.2.cs
 [Table("tbBilledPropertyAttachment", Schema = "dbo")]
+#endif
 public partial class BilledPropertyAttachment
 {
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -45,9 +47,11 @@ private string _SysSecFilter;
 private string _SysRef;
 private BilledProperty _BilledPropertyBilledPropertyFK;
 private BilledPropertyAttachmentType _BilledPropertyAttachmentTypeAttachmentType;
+#if REPEAT // built in BilledPropertyAttachment.2.cs
 public string _ModelName { get { return "Billed Property Attachment"; } }
 public string _TableName { get { return "tbBilledPropertyAttachment"; } }
 public string _SelectSQL { get { return @"SELECT * FROM dbo.tbBilledPropertyAttachment"; } }
+#endif
 static string __name = "BilledPropertyAttachment"; // for debugging
 
 		public override string ToString()
@@ -63,6 +67,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 			return ret;
 		}
 
+		#if REPEAT // built in BilledPropertyAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string ret = "?";
@@ -83,6 +88,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 			ret += "";
 			return ret;
 		}
+		#endif
 
 		public string ToStringUrl()
 		{

@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class BilledPropertyAttachment_Search
+    public partial class BilledPropertyAttachment_Search
     {
         /// <summary>
         /// Column name is EntryID
@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BilledPropertyAttachment_Search.cs
         public string Search()
         {
             string s = "EXEC " + SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
@@ -148,5 +149,6 @@ namespace ErpWeb.Services.Models
             s += AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) + "" : "";
             return s;
         }
+        #endif
     }
 }

@@ -9,12 +9,11 @@ using System.Web.Mvc;
 
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyApp;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbBilledPropertyClass", Schema = "dbo")]
-    public class BilledPropertyClass
+    public partial class BilledPropertyClass
     {
         public BilledPropertyClass() { }
 
@@ -67,12 +66,16 @@ namespace ErpWeb.Services.Models
         [HiddenInput]
         public long SysRowVersion { get; set; }
 
+        #if REPEAT // built in _clsDTO.cs
         public string _ModelName { get { return "BilledPropertyClass"; } }
         public string _TableName { get { return "tbBilledPropertyClass"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbBilledPropertyClass]"; } }
+        #endif
 
+        #if REPEAT // built in _clsDTO.cs
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public override string ToString() { return ToStringUrlParameters().Replace("=", "~").Replace("&", "_").Replace("'", ""); }
+        #endif
 
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public string ToStringJson(bool withParents = true)
@@ -80,11 +83,13 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("=", "~").Replace("&", "_").Replace("/", "|").Replace("'", @"\'").Replace("\"", @"""");
         }
 
+        #if REPEAT // built in _clsDTO.cs
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" + (EntryID >= 1 ? "EntryID=" + EntryID + "'" : "EntryID=") + (string.IsNullOrEmpty(BilledPropertyClassName) ? "BilledPropertyClassName=" : "BilledPropertyClassName='" + BilledPropertyClassName + "'") + (PropertyClassRate == null ? "PropertyClassRate=" : "PropertyClassRate='" + PropertyClassRate + "'") + (CreatedBy == null ? "CreatedBy=" : "CreatedBy='" + CreatedBy + "'") + (CreatedOn == null ? "CreatedOn=" : "CreatedOn='" + CreatedOn + "'") + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy='" + UpdatedBy + "'") + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn='" + UpdatedOn + "'") + "&IsDeleted=" + (IsDeleted == true ? "True" : "False") + "&SysRowVersion=" + SysRowVersion + "";
         }
+        #endif
 
 
         public string ToStringUrl()
@@ -99,34 +104,44 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in _clsDTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in _clsDTO.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='first', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
 
+        #if REPEAT // built in _clsDTO.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='last', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
 
+        #if REPEAT // built in _clsDTO.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='previous', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
 
+        #if REPEAT // built in _clsDTO.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='next', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
 
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBilledPropertyClassFKs(string sqlFilter = "")

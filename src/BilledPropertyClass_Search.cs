@@ -3,11 +3,10 @@ using System.Web;
 
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyApp;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledPropertyClass_Search
+    public partial class BilledPropertyClass_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -44,9 +43,11 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in _clsDTO.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1=" + MyCode.Utils.valNull(BilledPropertyClassName_1, false)) + (!PropertyClassRate_1.HasValue ? "" : ", @PropertyClassRate_1=" + MyCode.Utils.valNull(PropertyClassRate_1.ToString(), true)) + (!PropertyClassRate_2.HasValue ? "" : ", @PropertyClassRate_2=" + MyCode.Utils.valNull(PropertyClassRate_2.ToString(), true));
         }
+        #endif
     }
 }

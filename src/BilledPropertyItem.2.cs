@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Sys Data Model_Name: tbBilledPropertyItem_Get (Table,Filters,First, Next, New, Update,Delete)
     /// </summary>
     /// <example>var result = ErpWeb.Services.Models.BilledPropertyItem.SysDataSP = "tbBilledPropertyItem_Get"; .ToString();</example>
-    public class BilledPropertyItem
+    public partial class BilledPropertyItem
     {
         #region Gen >  Fields 
 
@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
         private UnitsOfMeasure _unitsOfMeasureUnitsOfMeasureFK;
         private PostingChart _postingChartPostingChartFK;
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BilledPropertyItemParentFKs")]
         public virtual BilledPropertyItem BilledPropertyItemParentFK { 
@@ -243,7 +244,9 @@ namespace ErpWeb.Services.Models
                 return ParentFK == null ? null : _billedPropertyItemParentFK ?? (_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("EntryID=" + ParentFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("BilledPropertyClassFK")]
         [InverseProperty("BilledPropertyItemBilledPropertyClassFKs")]
         public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK { 
@@ -251,7 +254,9 @@ namespace ErpWeb.Services.Models
                 return BilledPropertyClassFK < 1 ? null : _billedPropertyClassBilledPropertyClassFK ?? (_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("EntryID=" + BilledPropertyClassFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BilledPropertyItemBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK { 
@@ -259,7 +264,9 @@ namespace ErpWeb.Services.Models
                 return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("EntryID=" + BillGroupFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("BillItemFK")]
         [InverseProperty("BilledPropertyItemBillItemFKs")]
         public virtual BillItem BillItemBillItemFK { 
@@ -267,7 +274,9 @@ namespace ErpWeb.Services.Models
                 return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("EntryID=" + BillItemFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BilledPropertyItemCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { 
@@ -275,7 +284,9 @@ namespace ErpWeb.Services.Models
                 return CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("BilledPropertyItemUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { 
@@ -283,7 +294,9 @@ namespace ErpWeb.Services.Models
                 return UnitsOfMeasureFK == null ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("EntryID=" + UnitsOfMeasureFK.ToString())[0]) ; 
             } 
         }
+        #endif
 
+        #if REPEAT // built in BilledPropertyItem.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BilledPropertyItemPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { 
@@ -291,9 +304,11 @@ namespace ErpWeb.Services.Models
                 return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]) ; 
             } 
         }
+        #endif
         #endregion
 
         #region  Gen > Model and Table
+        #if REPEAT // built in BilledPropertyItem.cs
         public  string _ModelName {
         get{
               return "BilledPropertyItem";
@@ -309,6 +324,7 @@ namespace ErpWeb.Services.Models
               return "SELECT EntryID,ParentFK,BilledPropertyClassFK,BillGroupFK,BillItemFK,DateStarted,DateStopped,FixedAmount,MinAmount,MaxAmount,CurrencyFK,MeterRate,ValuationRate,ParentPercent,PricePerUnit,UnitsOfMeasureFK,IsDeduction,IsOnceAtStart,IsOnceAtEnd,IsMonthly,IsYearly,IsMonth01,IsMonth02,IsMonth03,IsMonth04,IsMonth05,IsMonth06,IsMonth07,IsMonth08,IsMonth09,IsMonth10,IsMonth11,IsMonth12,IsBySchedule,MinViolationCount,MaxViolationCount,PostingChartFK,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef,IsRenewalBillingOnly from tbBilledPropertyItem where EntryID="; 
         }
         }
+        #endif
         #endregion
 
         #region Gen > ToString
@@ -331,6 +347,7 @@ namespace ErpWeb.Services.Models
         /// <example>ToStringUrlParameters() result 
         /// ?EntryID=X&ParentFK=X&BilledPropertyClassFK=X&BillGroupFK=X&BillItemFK=X&DateStarted=X&DateStopped=X&FixedAmount=X&MinAmount=X&MaxAmount=X&CurrencyFK=X&MeterRate=X&ValuationRate=X&ParentPercent=X&PricePerUnit=X&UnitsOfMeasureFK=X&IsDeduction=X&IsOnceAtStart=X&IsOnceAtEnd=X&IsMonthly=X&IsYearly=X&IsMonth01=X&IsMonth02=X&IsMonth03=X&IsMonth04=X&IsMonth05=X&IsMonth06=X&IsMonth07=X&IsMonth08=X&IsMonth09=X&IsMonth10=X&IsMonth11=X&IsMonth12=X&IsBySchedule=X&MinViolationCount=X&MaxViolationCount=X&PostingChartFK=X&Notes=X&CreatedBy=X&CreatedOn=X&UpdatedBy=X&UpdatedOn=X&IsDeleted=X&SysRowVersion=X&SysRef=X&IsRenewalBillingOnly=X
         /// </example> 
+        #if REPEAT // built in BilledPropertyItem.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string asp = "?";
@@ -382,6 +399,7 @@ namespace ErpWeb.Services.Models
             asp += "IsRenewalBillingOnly=" + IsRenewalBillingOnly.ToString();
             return asp;
         }
+        #endif
         #endregion
 
         #region Gen > ToStringUrl
@@ -392,10 +410,12 @@ namespace ErpWeb.Services.Models
         /// <example> ToStringUrl() results in this string 
         /// /X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X/X
         /// </example> 
+        #if REPEAT // built in BilledPropertyItem.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("=", "/").Replace("&", "/");
         }
+        #endif
         #endregion
 
         #region Gen > Access to Foreign Tables
@@ -464,6 +484,7 @@ namespace ErpWeb.Services.Models
         /// <value>API url</value>
         /// <param name="search">Optional parameters that will be part of the filter "First where id=1 and ....".</param>
         /// <returns>Url string end point</returns>
+        #if REPEAT // built in BilledPropertyItem.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             { 
                 return "db/" + SysDataSP +
@@ -473,6 +494,7 @@ namespace ErpWeb.Services.Models
                 "&pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 "&pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+        #endif
 
         /// <summary>
         /// Get a Url for API end point [SysDataSP] with all fields for the first record
@@ -481,6 +503,7 @@ namespace ErpWeb.Services.Models
         /// <value>API url</value>
         /// <param name="search">Optional parameters that will be part of the filter "First where id=1 and ....".</param>
         /// <returns>Url string end point</returns>
+        #if REPEAT // built in BilledPropertyItem.cs
         public static string RowFirst(int id, string search = "")
         {
                 return "db/" + SysDataSP +
@@ -489,6 +512,7 @@ namespace ErpWeb.Services.Models
                 "&Filters=" + MyCode.Utils.valNull(search) + 
                 "&pToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get a Url for API end point [SysDataSP] with all fields for the last record
@@ -497,6 +521,7 @@ namespace ErpWeb.Services.Models
         /// <value>API url</value>
         /// <param name="search">Optional parameters that will be part of the filter "First where id=1 and ....".</param>
         /// <returns>Url string end point</returns>
+        #if REPEAT // built in BilledPropertyItem.cs
         public static string RowLast(int id, string search = "")
         {
                 return "db/" + SysDataSP +
@@ -504,6 +529,7 @@ namespace ErpWeb.Services.Models
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 "&Filters=" + MyCode.Utils.valNull(search) + "&pFromRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get a Url for API end point [SysDataSP] with all fields for the record before id
@@ -512,6 +538,7 @@ namespace ErpWeb.Services.Models
         /// <value>API url</value>
         /// <param name="search">Optional parameters that will be part of the filter "First where id=1 and ....".</param>
         /// <returns>Url string end point</returns>
+        #if REPEAT // built in BilledPropertyItem.cs
         public static string RowPrevious(int id, string search = "")
         {
                 return "db/" + SysDataSP +
@@ -519,6 +546,7 @@ namespace ErpWeb.Services.Models
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 "&Filters=" + MyCode.Utils.valNull(search) + "&pBeforeRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get a Url for API end point [SysDataSP] with all fields for the record after id
@@ -527,6 +555,7 @@ namespace ErpWeb.Services.Models
         /// <value>API url</value>
         /// <param name="search">Optional parameters that will be part of the filter "First where id=1 and ....".</param>
         /// <returns>Url string end point</returns>
+        #if REPEAT // built in BilledPropertyItem.cs
         public static string RowNext(int id, string search = "")
         {
                 return "db/" + SysDataSP +
@@ -534,6 +563,7 @@ namespace ErpWeb.Services.Models
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 "&Filters=" + MyCode.Utils.valNull(search) + "&pAfterRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

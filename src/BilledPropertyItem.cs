@@ -10,11 +10,14 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in BilledPropertyItem.2.cs
 	[Table("tbBilledPropertyItem", Schema = "dbo")]
+	#endif
 	public partial class BilledPropertyItem
 	{
 		// Instance Properties
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public int EntryID { get; set; }
 		public int? ParentFK { get; set; }
 		public int BilledPropertyClassFK { get; set; }
@@ -61,7 +64,9 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		public bool IsRenewalBillingOnly { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		private BilledPropertyItem _billedPropertyItemParentFK;
 		private BilledPropertyClass _billedPropertyClassBilledPropertyClassFK;
 		private BillGroup _billGroupBillGroupFK;
@@ -69,6 +74,7 @@ namespace ErpWeb.Services.Models
 		private Currency _currencyCurrencyFK;
 		private UnitsOfMeasure _unitsOfMeasureUnitsOfMeasureFK;
 		private PostingChart _postingChartPostingChartFK;
+		#endif
 
 		public string _ModelName
 		{
@@ -101,9 +107,13 @@ namespace ErpWeb.Services.Models
 
 		private static string UrlShortList = "/erp/BilledPropertyItems?fromInsert=";
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("~", "").Replace("=null", "=") .Replace("'","") ; }
+		#endif
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("~", "").Replace("=null", "=").Replace("&", "','").Replace("=", "\":\"").Replace("'",""); }
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -165,20 +175,26 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("~", "").Replace("&returnURL='", "").Replace("'", "");
 		}
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledPropertyItemFKs(string sqlFilter = "")
 		{
 			return await DTO.BillDetails_X("WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemParentFKs(string sqlFilter = "")
 		{
 			return await DTO.BilledPropertyItem_X("WHERE ModelX.ParentFK = " + this.EntryID.ToString(), sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyItemFKs(string sqlFilter = "")
 		{
 			return await DTO.BilledPropertyItemSchedule_X("WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
 		}
+		#endif
 
 		// model Foreign key(s)  = fieldX involved
 

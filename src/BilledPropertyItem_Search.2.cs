@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledPropertyItem_Search
+    public partial class BilledPropertyItem_Search
     {
 
         #region fields
@@ -945,6 +945,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region methods
+        #if REPEAT // built in BilledPropertyItem_Search.cs
         public string Search()
         {
             string s = "exec " + SysDataSP + Environment.NewLine +
@@ -1011,6 +1012,7 @@ namespace ErpWeb.Services.Models
             s += IsRenewalBillingOnly_1 == null ? "" : @",@IsRenewalBillingOnly=" + Utils.valNull(IsRenewalBillingOnly_1.ToString(), true);
             return s;
         }
+        #endif
         #endregion
     }
 

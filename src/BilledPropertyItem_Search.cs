@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class BilledPropertyItem_Search
 	{
+		#if REPEAT // built in BilledPropertyItem_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
 		public int? BilledPropertyClassFK_1 { get; set; }
@@ -44,7 +45,9 @@ namespace ErpWeb.Services.Models
 		public int? PostingChartFK_1 { get; set; }
 		public string Notes_1 { get; set; }
 		public bool? IsRenewalBillingOnly_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in BilledPropertyItem_Search.2.cs
 		public int? EntryID_2 { get; set; }
 		public int? ParentFK_2 { get; set; }
 		public int? BilledPropertyClassFK_2 { get; set; }
@@ -84,6 +87,7 @@ namespace ErpWeb.Services.Models
 		public int? PostingChartFK_2 { get; set; }
 		public string Notes_2 { get; set; }
 		public bool? IsRenewalBillingOnly_2 { get; set; }
+		#endif
 
 		private string sysDataSP = "";
 

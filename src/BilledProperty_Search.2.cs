@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledProperty_Search
+    public partial class BilledProperty_Search
     {
         public string SysDataSP { private get; set; } = "BilledProperty_Search";
 

@@ -12,8 +12,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BilledProperty_Search
+    public partial class BilledProperty_Search
     {
+        #if REPEAT // built in BilledProperty_Search.2.cs
         private string SysDataSP = "vBilledProperty";
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -29,10 +30,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_2 { get; set; }
         public string Notes_1 { get; set; }
         public string PropertyRef_1 { get; set; }
+        #endif
 
         public BilledProperty_Search() { }
 
 
+        #if REPEAT // built in BilledProperty_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
                 + (PropertyRef_1 == null ? "" : ", @PropertyRef_1 = " + Utils.valNull(PropertyRef_1, false))
             ;
         }
+        #endif
 
     }
 }

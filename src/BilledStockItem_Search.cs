@@ -4,196 +4,237 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class BilledStockItem_Search
+	public partial class BilledStockItem_Search
 	{
 		
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> EntryID_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "ItemName")]
 		[MaxLength(250)]
 		public string ItemName_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "ParentFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> ParentFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "BilledCustomerClassFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> BilledCustomerClassFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "BillGroupFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> BillGroupFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "InvoiceItemFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> InvoiceItemFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "DateStarted")]
 		[DataType(DataType.Date),DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		public Nullable<DateTime> DateStarted_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "DateStopped")]
 		[DataType(DataType.Date),DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		public Nullable<DateTime> DateStopped_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "FixedAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		public Nullable<decimal> FixedAmount_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "MinAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		public Nullable<decimal> MinAmount_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "MaxAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		public Nullable<decimal> MaxAmount_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "CurrencyFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> CurrencyFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "ParentPercent")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.0000}", ApplyFormatInEditMode = true)]
 		public Nullable<decimal> ParentPercent_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "PricePerUnit")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		public Nullable<decimal> PricePerUnit_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "UnitsOfMeasureFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> UnitsOfMeasureFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "IsDeduction")]
 		public Nullable<bool> IsDeduction_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "PostingChartFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> PostingChartFK_1 { get; set; }
+		#endif
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "Notes")]
 		[MaxLength(150)]
 		public string Notes_1 { get; set; }
+		#endif
 		
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(EntryID_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(EntryID_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> EntryID_2 { get; set; }
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "ItemName")]
 		[MaxLength(250)]
 		public string ItemName_2 { get; set; }
+		#endif
 	
 
 		[Display(Name = "ParentFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(ParentFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(ParentFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> ParentFK_2 { get; set; }
 	
 
 		[Display(Name = "BilledCustomerClassFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(BilledCustomerClassFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(BilledCustomerClassFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> BilledCustomerClassFK_2 { get; set; }
 	
 
 		[Display(Name = "BillGroupFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(BillGroupFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(BillGroupFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> BillGroupFK_2 { get; set; }
 	
 
 		[Display(Name = "InvoiceItemFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(InvoiceItemFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(InvoiceItemFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> InvoiceItemFK_2 { get; set; }
 	
 
 		[Display(Name = "DateStarted")]
 		[DataType(DataType.Date),DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(DateStarted_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(DateStarted_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<DateTime> DateStarted_2 { get; set; }
 	
 
 		[Display(Name = "DateStopped")]
 		[DataType(DataType.Date),DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(DateStopped_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(DateStopped_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<DateTime> DateStopped_2 { get; set; }
 	
 
 		[Display(Name = "FixedAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(FixedAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(FixedAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<decimal> FixedAmount_2 { get; set; }
 	
 
 		[Display(Name = "MinAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(MinAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(MinAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<decimal> MinAmount_2 { get; set; }
 	
 
 		[Display(Name = "MaxAmount")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(MaxAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(MaxAmount_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<decimal> MaxAmount_2 { get; set; }
 	
 
 		[Display(Name = "CurrencyFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(CurrencyFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(CurrencyFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> CurrencyFK_2 { get; set; }
 	
 
 		[Display(Name = "ParentPercent")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.0000}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(ParentPercent_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(ParentPercent_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<decimal> ParentPercent_2 { get; set; }
 	
 
 		[Display(Name = "PricePerUnit")]
 		[DataType(DataType.Currency),DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = nameof(PricePerUnit_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(PricePerUnit_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<decimal> PricePerUnit_2 { get; set; }
 	
 
 		[Display(Name = "UnitsOfMeasureFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(UnitsOfMeasureFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(UnitsOfMeasureFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> UnitsOfMeasureFK_2 { get; set; }
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "IsDeduction")]
 		public Nullable<bool> IsDeduction_2 { get; set; }
+		#endif
 	
 
 		[Display(Name = "PostingChartFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = nameof(PostingChartFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = nameof(PostingChartFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public Nullable<int> PostingChartFK_2 { get; set; }
 	
 
+		#if REPEAT // built in z.Billed_Stock_Item.cs
 		[Display(Name = "Notes")]
 		[MaxLength(150)]
 		public string Notes_2 { get; set; }
@@ -235,5 +276,6 @@ namespace ErpWeb.Services.Models
 	+(               !PostingChartFK_2.HasValue  ? "" : ",@PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true))
 	+(                      Notes_1 == null   ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false));
 		}
+		#endif
 	}
 }

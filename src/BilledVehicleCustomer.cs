@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Common;
+    using static Common;
     using ErpWeb.Services.MyCode;
     using System.Runtime.CompilerServices;
 

@@ -1,5 +1,5 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models

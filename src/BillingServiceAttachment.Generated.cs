@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repositories;
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
@@ -19,7 +17,7 @@ namespace ErpWeb.Services.Models
 {
 [Table("tbBillingServiceAttachment", Schema="dbo")]
 
-public class BillingServiceAttachment
+public partial class BillingServiceAttachment
 { 
     
  public BillingServiceAttachment()
@@ -224,7 +222,7 @@ public static string RowNext(int id, string search = "") {
 }
 
 }
-public class BillingServiceAttachment_Search
+public partial class BillingServiceAttachment_Search
 { 
     
  public BillingServiceAttachment_Search()
@@ -314,9 +312,11 @@ public class BillingServiceAttachment_Search
 		
        		
 		
+        #if REPEAT // built in tbBillingServiceAttachment.cs
         public string Search()
         {
             return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))+(!EntryID_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+(!BillingServiceFK_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_1.ToString(), true))+(!BillingServiceFK_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_2.ToString(), true))+(Filename_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) +(!FileSize_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true))+(!FileSize_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true))+(MimeType_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) +(Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +(!AttachmentType_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true))+(!AttachmentType_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
 }
 }

@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
 		/// search object.
 		/// </summary>
 		private string SysDataSPdefault = "spRetrieveModelData";
+		#if REPEAT // built in BillingServicePaymentInstruction_Search.cs
 		public string SysDataSP { private get { return SysDataSPdefault; } set { SysDataSPdefault = value; } }
 		public string Search()
 		{
@@ -286,5 +287,6 @@ namespace ErpWeb.Services.Models
 					 (PayeeAmountFixed_2==null ? "" : "&PayeeAmountFixed_2="+Utils.valNull(PayeeAmountFixed_2.ToString(), true))
 			;
 		}
+		#endif
 	}
 }

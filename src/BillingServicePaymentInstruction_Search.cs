@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// the start date and PaymentEndDate_1/_2 bound the end date, so there are two separate date
     /// ranges rather than one. A null property adds nothing to the call.
     /// </summary>
-    public class BillingServicePaymentInstruction_Search
+    public partial class BillingServicePaymentInstruction_Search
     {
         /// <summary>
         /// EntryID

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillingServicePayment_Search
+    public partial class BillingServicePayment_Search
     {
         
 
@@ -45,23 +45,23 @@ public bool? IsCompletedOk_1 { get; set; }
 
 [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 [Display(Name = "EntryID")]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public int? EntryID_2 { get; set; }
 
 [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 [Display(Name = "BillingServiceFK")]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "BillingServiceFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "BillingServiceFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public int? BillingServiceFK_2 { get; set; }
 
 [Display(Name = "AmountPaid")]
 [DataType(DataType.Currency)]
 [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "AmountPaid_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "AmountPaid_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public decimal? AmountPaid_2 { get; set; }
 
 [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 [Display(Name = "PaymentGatewayFK")]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "PaymentGatewayFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "PaymentGatewayFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public int? PaymentGatewayFK_2 { get; set; }
 
 [MaxLength(150)]
@@ -71,22 +71,24 @@ public string GatewayReference_2 { get; set; }
 [DataType(DataType.Date)]
 [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 [Display(Name = "DateRequested")]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateRequested_1", OperatorName =  ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual )]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateRequested_1", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual )]
 public DateTime? DateRequested_2 { get; set; }
 
 [DataType(DataType.Date)]
 [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 [Display(Name = "DateCompleted")]
-[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateCompleted_1", OperatorName =  ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual )]
+[GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateCompleted_1", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual )]
 public DateTime? DateCompleted_2 { get; set; }
 
 [Display(Name = "IsCompletedOk")]
 public bool? IsCompletedOk_2 { get; set; }
+    #if REPEAT // built in BillingServicePayment_Search.cs
     private string _SysDataSP { get; set; } = "BillingServicePayment_SearchSelect";
 public string SysDataSP {
       private get { return this._SysDataSP;  }
       set { this._SysDataSP = value; }
 }
+    #endif
 
 public string Search()
 {

@@ -2,14 +2,13 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Models.Enums;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillingServiceRecurringMembers_Search
+    public partial class BillingServiceRecurringMembers_Search
     {
 
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -117,12 +117,15 @@ namespace ErpWeb.Services.Models
 		{
 		}
 		
+		#if REPEAT // built in BillingServiceRecurringMembers_Search.2.cs
 		public string SysDataSP{
 			
 			private get{ return _SysDataSP; }
 			set{ _SysDataSP = value; }
 		}
+		#endif
 		
+		#if REPEAT // built in BillingServiceRecurringMembers_Search.2.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " 'BillingServiceRecurringMembers','ALL','||=UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "=EntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")
@@ -154,6 +157,7 @@ namespace ErpWeb.Services.Models
                 				+ (Quantity_2 == null ? "" : "+ ' and (Quantity <= " + MyCode.Utils.valNull(Quantity_2.ToString(),true))
                 				;
 		}
+		#endif
 		
 	}
 }

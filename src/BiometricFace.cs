@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Dynamic;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Data;
 
 namespace ErpWeb.Services.Models
 {

@@ -124,9 +124,10 @@ namespace ErpWeb.Services.Models
     }
   }
 
-  public class BiometricFaceVerification_Search
+  public partial class BiometricFaceVerification_Search
   {
     // Properties and fields
+    #if REPEAT // built in BiometricFaceVerification_Search.Generated.cs
     public int? EntryID_1 { get; set; }
     public int? EntryID_2 { get; set; }
     public int? BiometricFaceFK_1 { get; set; }
@@ -145,12 +146,15 @@ namespace ErpWeb.Services.Models
     public bool? IsVerifiedOk_2 { get; set; }
     public string Notes_1 { get; set; }
     public string Notes_2 { get; set; }
+    #endif
 
     // Constructors
     public BiometricFaceVerification_Search() { }
 
     private string _sysDataSP = "spSysBiometricFaceVerification";
+    #if REPEAT // built in BiometricFaceVerification_Search.Generated.cs
     public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = CheckProcedureName(value); } }
+    #endif
 
     private static readonly Regex ProcedureNamePattern = new Regex(@"^(\[[^\]]+\]|[A-Za-z_@#][A-Za-z0-9_@#$]*)(\.(\[[^\]]+\]|[A-Za-z_@#][A-Za-z0-9_@#$]*)){0,3}$", RegexOptions.CultureInvariant);
 
@@ -161,9 +165,11 @@ namespace ErpWeb.Services.Models
       return name;
     }
 
+    #if REPEAT // built in BiometricFaceVerification_Search.Generated.cs
     public string Search()
     {
       return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (BiometricFaceFK_1.HasValue ? ", @BiometricFaceFK_1=" + MyCode.Utils.valNull(BiometricFaceFK_1.ToString(), true) : "") + (BiometricFaceFK_2.HasValue ? ", @BiometricFaceFK_2=" + MyCode.Utils.valNull(BiometricFaceFK_2.ToString(), true) : "") + (VerifiedByFK_1.HasValue ? ", @VerifiedByFK_1=" + MyCode.Utils.valNull(VerifiedByFK_1.ToString(), true) : "") + (VerifiedByFK_2.HasValue ? ", @VerifiedByFK_2=" + MyCode.Utils.valNull(VerifiedByFK_2.ToString(), true) : "") + (VerifiedOn_1.HasValue ? ", @VerifiedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_1)) : "") + (VerifiedOn_2.HasValue ? ", @VerifiedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_2)) : "") + (VerificationRoleFK_1.HasValue ? ", @VerificationRoleFK_1=" + MyCode.Utils.valNull(VerificationRoleFK_1.ToString(), true) : "") + (VerificationRoleFK_2.HasValue ? ", @VerificationRoleFK_2=" + MyCode.Utils.valNull(VerificationRoleFK_2.ToString(), true) : "") + (Similarity_1.HasValue ? ", @Similarity_1=" + MyCode.Utils.valNull(Similarity_1.ToString(), true) : "") + (Similarity_2.HasValue ? ", @Similarity_2=" + MyCode.Utils.valNull(Similarity_2.ToString(), true) : "") + (DeviceID_1 != null ? ", @DeviceID_1=" + MyCode.Utils.valNull(DeviceID_1, false) : "") + (IsVerifiedOk_1.HasValue ? ", @IsVerifiedOk_1=" + MyCode.Utils.valNull(IsVerifiedOk_1.ToString(), true) : "") + (Notes_1 != null ? ", @Notes_1=" + MyCode.Utils.valNull(Notes_1, false) : "");
     }
+    #endif
   }
 }

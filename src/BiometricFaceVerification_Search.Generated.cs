@@ -5,7 +5,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	//BiometricFaceVerification search code
-	public class BiometricFaceVerification_Search
+	public partial class BiometricFaceVerification_Search
 	{
 		#region Properties
 

@@ -2,7 +2,6 @@ using System;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -33,16 +33,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AttachmentType"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> AttachmentType_1 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<Int32> EntryID_2 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "BiometricIrisFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "BiometricIrisFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "BiometricIrisFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "BiometricIrisFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> BiometricIrisFK_2 { get; set; }
 
         [Display(Name = "Filename"), MaxLength(250)]
         public string Filename_2 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "FileSize"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "FileSize"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> FileSize_2 { get; set; }
 
         [Display(Name = "MimeType"), MaxLength(150)]
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Notes"), MaxLength(50)]
         public string Notes_2 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "AttachmentType"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), Display(Name = "AttachmentType"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> AttachmentType_2 { get; set; }
         public string SysDataSP { private get; set; } = "sp_SysData";
 

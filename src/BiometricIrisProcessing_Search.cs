@@ -1,7 +1,6 @@
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using System.ComponentModel.DataAnnotations.Schema;
 
 

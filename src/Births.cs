@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ForeignClasses;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// This class is used to set the attributes of the record
     /// </summary>
     [Table("tbBirthsAttachment", Schema = "dbo")]
-    public class BirthsAttachment
+    public partial class BirthsAttachment
     {
         private Births baBirthsBirthsFK;
         private BirthsAttachmentType baBirthsAttachmentTypeAttachmentType;
@@ -91,9 +91,11 @@ namespace ErpWeb.Services.Models
 
         public string Base64Data { get; set; }
 
+        #if REPEAT // built in BirthsAttachment.cs
         public string _ModelName { get { return "BirthsAttachment"; } }
         public string _TableName { get { return "tbBirthsAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.vwBirthsAttachment"; } } 
+        #endif
 
         /// <summary>
         /// This method contains all the details of the selected row. 
@@ -137,6 +139,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
         /// Returns null when no parent is set, otherwise loads and caches the referenced parent record
         /// </summary>
+        #if REPEAT // built in BirthsAttachment.cs
         [ForeignKey("BirthsFK")]
         [InverseProperty("BirthsAttachmentBirthsFKs")]
         public virtual Births BirthsBirthsFK
@@ -149,6 +152,7 @@ namespace ErpWeb.Services.Models
 
             }
         }
+        #endif
 
         /// <summary>
         /// Returns null when no attachment type is set, otherwise loads and caches the referenced attachment type
@@ -204,7 +208,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This class is used to search the BirthsAttachment object
     /// </summary>
-    public class BirthsAttachment_Search
+    public partial class BirthsAttachment_Search
     {
         private string SysDataSPValue = "web01Birth_001";
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

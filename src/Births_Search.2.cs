@@ -1,14 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
     using System;
         
-    public  class Births_Search
+    public  partial class Births_Search
     {
         public Births_Search() { }
 

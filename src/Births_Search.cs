@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in Births_Search.2.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + @" @EnquiryType='BR'" + 
@@ -44,5 +45,6 @@ namespace ErpWeb.Services.Models
         			(Applicant_2 == null ? "" : ",@Applicant2= " + Utils.valNull(Applicant_2.ToString(), true)) 
          			;
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models {
     using System.Web.Mvc;
     
     [Table("tbBoreHole", Schema="dbo")]
-    public class BoreHole {
+    public partial class BoreHole {
         
         private int _EntryID;
         private int _BilledPropertyFK;
@@ -299,38 +299,53 @@ namespace ErpWeb.Services.Models {
         /// This method will return a SQL statement using the stored procedure set above. 
         /// Normal CRUD operations can then be carried out using this SQL statement
         /// </summary>
+        #if REPEAT // built in BoreHole.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
         
         private static string SearchLiteral(string search) {
             return Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(search)).Replace("\'", "\'\'");
         }
         
+        #if REPEAT // built in BoreHole.cs
         public static string RowFirst(int id, string search = "") {
             return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public static string RowLast(int id, string search = "") {
             return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 2, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public static string RowPrevious(int id, string search = "") {
             return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public static string RowNext(int id, string search = "") {
             return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 4, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("ÇÇ", "=").Replace("ÆÆÆÆÆ ", "<>").Replace("Ø", "");
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public string ToStringJson(bool withParents=true) {
             return ToStringUrlParameters(withParents).Replace("ÇÇ", "=").Replace("ÆÆÆÆÆ ", "<>").Replace("\'", "\'\'").Replace("ÆÆÆÆÆ", "\'").Replace("Ø", "");
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public string ToStringUrlParameters(bool withParents=false) {
 			return "ÆÆÆÆÆ "
                 + (EntryID < 1 ? "EntryIDÇÇnullØ" : "EntryIDÇÇ"+EntryID.ToString()+"Ø")+
@@ -355,11 +370,15 @@ namespace ErpWeb.Services.Models {
                 (string.IsNullOrEmpty(SysRef)? "SysRefÇÇnullØ" : "SysRefÇÇ"+SysRef+"Ø")
                 + "ÆÆÆÆÆ";
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("ÆÆÆÆÆ ", "").Replace("ÆÆÆÆÆ", "").Replace("Ø", "");
         }
+        #endif
 
+        #if REPEAT // built in BoreHole.cs
         [ForeignKey("BilledPropertyFK")]
         [InverseProperty("BoreHoleBilledPropertyFKs")]
         public virtual BilledProperty BilledPropertyBilledPropertyFK {
@@ -369,7 +388,9 @@ namespace ErpWeb.Services.Models {
                         : null;
             }
         }
+        #endif
         
+        #if REPEAT // built in BoreHole.cs
         [ForeignKey("DrilledByFK")]
         [InverseProperty("BoreHoleDrilledByFKs")]
         public virtual LicensedCustomer LicensedCustomerDrilledByFK {
@@ -379,6 +400,7 @@ namespace ErpWeb.Services.Models {
                         : null;
             }
         }
+        #endif
 
         public virtual async Task<ICollection<BoreHoleAttachment>> BoreHoleAttachmentBoreHoleFKs(string sqlFilter = "") {
             if ((sqlFilter.Trim() != "") 

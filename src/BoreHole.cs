@@ -18,7 +18,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in BoreHole.2.cs
 	[Table("tbBoreHole", Schema = "dbo")]
+	#endif
 	public partial class BoreHole
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -85,9 +87,11 @@ namespace ErpWeb.Services.Models
 
 		private LicensedCustomer _drilledBy;
 
+		#if REPEAT // built in BoreHole.2.cs
 		public string _ModelName { get { return A.OTWB.B(693174); } }
 		public string _TableName { get { return A.OTWB.B(693191); } }
 		public string _SelectSQL { get { return A.OTWB.B(693212); } }
+		#endif
 
 		//
 		//	ToString()
@@ -172,6 +176,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
+        #if REPEAT // built in BoreHole.2.cs
         public virtual async Task<ICollection<BoreHoleAttachment>> BoreHoleAttachmentBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleAttachment_Search(BoreHoleAttachment.SelectSQL()
@@ -179,6 +184,7 @@ namespace ErpWeb.Services.Models
 
             return entry.Rows;
         }   // BoreHoleAttachmentBoreHoleFKs
+        #endif
 
 
         /// <summary>
@@ -187,6 +193,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
+        #if REPEAT // built in BoreHole.2.cs
         public virtual async Task<ICollection<BoreHoleIssue>> BoreHoleIssueBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleIssue_Search(BoreHoleIssue.SelectSQL()
@@ -194,6 +201,7 @@ namespace ErpWeb.Services.Models
 
             return entry.Rows;
         }   // BoreHoleIssueBoreHoleFKs
+        #endif
 
 
         /// <summary>
@@ -202,6 +210,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
+        #if REPEAT // built in BoreHole.2.cs
         public virtual async Task<ICollection<BoreHoleUsage>> BoreHoleUsageBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleUsage_Search(BoreHoleUsage.SelectSQL()
@@ -209,6 +218,7 @@ namespace ErpWeb.Services.Models
 
             return entry.Rows;
         }   // BoreHoleUsageBoreHoleFKs
+        #endif
 
 
         //

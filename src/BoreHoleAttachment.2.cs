@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBoreHoleAttachment", Schema = "dbo")]
-	public class BoreHoleAttachment
+	public partial class BoreHoleAttachment
 	{
 		public BoreHoleAttachment()
 		{
@@ -170,20 +170,24 @@ namespace ErpWeb.Services.Models
 
 		#region Foreign Key (Parents ) Properties and Methods
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		[InverseProperty("BoreHoleAttachmentBoreHoleFKs")]
 		[ForeignKey("BoreHoleFK")]
 		public virtual BoreHole BoreHoleBoreHoleFK
 		{
 			get { return (BoreHoleFK < 1) ? null : __BoreHoleBoreHoleFK ?? (__BoreHoleBoreHoleFK = DTO.BoreHole_X("SELECT * FROM BoreHoleView WHERE EntryID = " + BoreHoleFK.ToString())[0]); }
 		}
+		#endif
 		private BoreHole __BoreHoleBoreHoleFK;
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("BoreHoleAttachmentAttachmentTypes")]
 		public virtual BoreHoleAttachmentType BoreHoleAttachmentTypeAttachmentType
 		{
 			get { return (AttachmentType == null) ? null : __BoreHoleAttachmentTypeAttachmentType ?? (__BoreHoleAttachmentTypeAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM BoreHoleAttachmentTypeView WHERE UID = " + AttachmentType.ToString())[0]); }
 		}
+		#endif
 		private BoreHoleAttachmentType __BoreHoleAttachmentTypeAttachmentType;
 
 		#endregion
@@ -191,37 +195,47 @@ namespace ErpWeb.Services.Models
 		#region SQL SP for paging and first, last, previous, next
 		public static string SysDataSP { private get; set; } = "sysspBoreHoleAttachment";
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "First" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Last" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Previous" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Next" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 
 	}
 
 	//Create a search object to pass in search params
-	public class BoreHoleAttachment_Search
+	public partial class BoreHoleAttachment_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]

@@ -4,9 +4,12 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BoreHoleAttachment.2.cs
     [Table("tbBoreHoleAttachment", Schema = "dbo")]
-    public  class BoreHoleAttachment
+    #endif
+    public  partial class BoreHoleAttachment
     {
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public int EntryID { get; set; }
         public int BoreHoleFK { get; set; }
         public string Filename { get; set; }
@@ -20,25 +23,35 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
         public string SysFileAs { get; set; }
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string SysRef { get; set; }
+        #endif
     
         private BoreHole _BoreHoleFK_BoreHole;
         private BoreHoleAttachmentType _AttachmentType_BoreHoleAttachmentType;
 
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         private static string SysDataSP = "getBoreHoleAttachment";
         public string _ModelName { get { return "BoreHoleAttachment"; } }
         public string _TableName { get { return "tbBoreHoleAttachment"; } }
+        #endif
 
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string _SelectSQL { get { return "SELECT * FROM tbBoreHoleAttachment LIMIT 25"; } }
+        #endif
         
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public override string ToString() { 
             return this.ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Convert ToStringUrlParameters to JSON string
         /// </summary>
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string ToStringJson(bool withParents = true) {
             return (this.ToStringUrlParameters(withParents)
                 .Replace("{", "[")
@@ -47,7 +60,9 @@ namespace ErpWeb.Services.Models
                 .Replace(", ", ",")
                 .Replace("&", ", "));
         }
+        #endif
         
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false) { 
             return "{"
                 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
@@ -66,10 +81,13 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&") 
                 + "}";
         }
+        #endif
 
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string ToStringUrl() {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Child <-> Parent Navigation Property
@@ -171,8 +189,9 @@ namespace ErpWeb.Services.Models
     ///     SessionID,
     ///     filter values);
     /// </summary>
-    public class BoreHoleAttachment_Search
+    public partial class BoreHoleAttachment_Search
     {
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? BoreHoleFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -187,12 +206,16 @@ namespace ErpWeb.Services.Models
         public string MimeType_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         private string SysDataSP = "getBoreHoleAttachment";
+        #endif
         
         public BoreHoleAttachment_Search() {
         }
 
+        #if REPEAT // built in BoreHoleAttachment.2.cs
         public string Search() {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
@@ -210,5 +233,6 @@ namespace ErpWeb.Services.Models
 + (AttachmentType_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)))
             ;
         }
+        #endif
     }//End Class BoreHoleAttachment_Search
 } //End Namespace

@@ -5,8 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using ErpWeb.Main.MyCode;
-using static ErpWeb.Data.Constants;
 
 
 namespace ErpWeb.Services.Models

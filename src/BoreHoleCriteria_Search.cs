@@ -1,7 +1,5 @@
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
-using ErpWeb.Main.MyCode;
-using static ErpWeb.Data.Constants;
 
 
 namespace ErpWeb.Services.Models

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using Newtonsoft.Json;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DAL;
 
 namespace ErpWeb.Services.Models
 {

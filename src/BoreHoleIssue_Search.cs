@@ -1,8 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
-using ErpWeb.Main.MyCode;
-using static ErpWeb.Data.Constants;
 
 
 namespace ErpWeb.Services.Models

@@ -9,9 +9,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using ErpWeb.Services.BL;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Interfaces;
 
 /// <summary>
 /// BoreHoleUsageType_Search Model Search Argument Class

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class BoreHole_Search
+    public partial class BoreHole_Search
     {
         public BoreHole_Search()
         { }
@@ -131,6 +130,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSp = value; }
         }
 
+        #if REPEAT // built in BoreHole.cs
         public string Search()
         {
             return SysDataSP
@@ -159,5 +159,6 @@ namespace ErpWeb.Services.Models
                + (!LastInspectionDate_2.HasValue ? "" : ",@LastInspectionDate_2 = " + Utils.valNull(Utils.ToDateString(LastInspectionDate_2)))
                ;
         }
+        #endif
     }
 }

@@ -1,10 +1,9 @@
-using PojoCommon;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class BroadcastMessages_Search
+    public partial class BroadcastMessages_Search
     {
 
         
@@ -159,6 +158,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = @"[sp_BroadcastMessages_Search]";
         #endregion
 
+        #if REPEAT // built in BroadcastMessages_Search.cs
         public string Search()
         {
             return SysDataSP +
@@ -195,5 +195,6 @@ namespace ErpWeb.Services.Models
             (StopDate_2 != null ? ",@p30 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDate_2)) + "'" : "")
 ;
         }
+        #endif
     }
 }

@@ -6,8 +6,9 @@ namespace ErpWeb.Services.Models
     using System.Web;
     using ErpWeb.Services.Models;
 
-    public class BroadcastMessages_Search
+    public partial class BroadcastMessages_Search
     {
+        #if REPEAT // built in BroadcastMessages_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateGroupFK_1 { get; set; }
@@ -22,15 +23,19 @@ namespace ErpWeb.Services.Models
         public string EmailTemplateFile_1 { get; set; }
         public string SmsTemplateFile_1 { get; set; }
         public string AttachmentFormat_1 { get; set; }
+        #endif
         public string Format_1 { get; set; }
         public string Format_2 { get; set; }
+        #if REPEAT // built in BroadcastMessages_Search.2.cs
         public int? FrequencyFK_1 { get; set; }
         public int? FrequencyFK_2 { get; set; }
         public DateTime? LastSentDate_1 { get; set; }
         public DateTime? LastSentDate_2 { get; set; }
         public bool? IsColumnarFormat_1 { get; set; }
         public bool? IsEnabled_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in BroadcastMessages_Search.2.cs
         public string Notes_1 { get; set; }
         public int? UserGroupFK_1 { get; set; }
         public int? UserGroupFK_2 { get; set; }
@@ -40,8 +45,11 @@ namespace ErpWeb.Services.Models
         public DateTime? StartDate_2 { get; set; }
         public DateTime? StopDate_1 { get; set; }
         public DateTime? StopDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in BroadcastMessages_Search.2.cs
         public string SysDataSP { private get; set; } = "Gen.sp__Ref_School_Data";
+        #endif
 
         public string Search()
         {

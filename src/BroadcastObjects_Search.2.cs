@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class BroadcastObjects_Search
+  public partial class BroadcastObjects_Search
   {
     private int? _EntryID_1;
     private int? _ObjectsFK_1;
@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
     public bool? NotifySms_2 { get => _NotifySms_2; set => _NotifySms_2 = value; }
 
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+    #if REPEAT // built in BroadcastObjects_Search.cs
     public string Search()
     {
       return SysDataSP +
@@ -107,5 +108,6 @@ namespace ErpWeb.Services.Models
         (NotifyEmail_1 == null ? "" : "PLACEHOLDER_NotifyEmail_1" + Utils.valNull(NotifyEmail_1.ToString(), true)) +
         (NotifySms_1 == null ? "" : "PLACEHOLDER_NotifySms_1" + Utils.valNull(NotifySms_1.ToString(), true));
     }
+    #endif
   }
 }

@@ -6,9 +6,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class BroadcastObjects_Search
+    public partial class BroadcastObjects_Search
     {
+        #if REPEAT // built in BroadcastObjects_Search.2.cs
         public string SysDataSP { private get; set; } = "sp_SysData_901_BroadcastObjects";
+        #endif
 
         public string Search()
         {
@@ -35,6 +37,7 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in BroadcastObjects_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }
@@ -53,5 +56,6 @@ namespace ErpWeb.Services.Models
         public bool? NotifySms_1 { get; set; }
         public bool? NotifyEmail_2 { get; set; }
         public bool? NotifySms_2 { get; set; }
+        #endif
     }
 }

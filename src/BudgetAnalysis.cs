@@ -255,6 +255,7 @@ public partial class BudgetAnalysis_Search
     }
 
     //search
+    #if REPEAT // built in BudgetAnalysis_Search.cs
     public string Search()
     {
         return "EXEC " + SysDataSP + " Action='Search'"
@@ -276,5 +277,6 @@ public partial class BudgetAnalysis_Search
             + (TotalCost_2 == null ? "" : ",TotalCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_2.ToString(),true))
             ;
     }
+    #endif
 }
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Models.Entities.Setting;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
@@ -6,11 +5,10 @@ using System.Linq;
 using System.Web;
 using ErpWeb;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class BudgetAnalysis_Search
+    public partial class BudgetAnalysis_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
   using System.Web.Mvc;
 
   [Table("tbBudgetItem", Schema = "dbo")]
-  public class BudgetItem
+  public partial class BudgetItem
   {
     //Generated columns
 
@@ -60,11 +60,17 @@ namespace ErpWeb.Services.Models
 
 
 
+    #if REPEAT // built in BudgetItem.cs
     public string _ModelName { get { return "BudgetItem"; } }
+    #endif
 
+    #if REPEAT // built in BudgetItem.cs
     public string _TableName { get { return "tbBudgetItem"; } }
+    #endif
 
+    #if REPEAT // built in BudgetItem.cs
     public string _SelectSQL { get { return "tbBudgetItem.*"; } }
+    #endif
 
 
     public override string ToString()
@@ -138,6 +144,7 @@ namespace ErpWeb.Services.Models
 
     private BudgetItem budgetItemParentFK;
 
+    #if REPEAT // built in BudgetItem.cs
     [InverseProperty("BudgetItemParentFKs")]
     [ForeignKey("ParentFK")]
     public virtual BudgetItem BudgetItemParentFK
@@ -149,6 +156,7 @@ namespace ErpWeb.Services.Models
         return budgetItemParentFK;
         }
       }
+    #endif
 
     private static string sysDataSP = "BudgetItem_Select";
 
@@ -164,6 +172,7 @@ namespace ErpWeb.Services.Models
       }
     }
 
+    #if REPEAT // built in BudgetItem.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "execute " + SysDataSP + " default" + 
@@ -172,8 +181,10 @@ namespace ErpWeb.Services.Models
       "," + Services.MyCode.Utils.valNull(search) +
       "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
 
+    #if REPEAT // built in BudgetItem.cs
     public static string RowFirst(int id, string search = "")
     {
       return "execute " + SysDataSP + " default" + 
@@ -206,6 +217,7 @@ namespace ErpWeb.Services.Models
       "," + Services.MyCode.Utils.valNull(search) +
       ", Row_Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
   }
 
 

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
   using System.ComponentModel.DataAnnotations;
 
-  public class BudgetItem_Search
+  public partial class BudgetItem_Search
   {
     [Display(Name = "EntryID")]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    #if REPEAT // built in BudgetItem_Search.cs
     public string Search()
     {
       return "execute " + SysDataSP + " default"+
@@ -53,5 +54,6 @@ namespace ErpWeb.Services.Models
       (!ParentFK_1.HasValue ? "" : ",ParentFK_1=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(),true))+ 
       (!ParentFK_2.HasValue ? "" : ",ParentFK_2=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true));
     }
+    #endif
   }
 }

@@ -15,17 +15,23 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// EntryID
 		/// </summary>
+		#if REPEAT // built in BudgetItem_Search.2.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 
 		/// <summary>
 		/// BudgetItem Type Name
 		/// </summary>
+		#if REPEAT // built in BudgetItem_Search.2.cs
 		public string BudgetItemName_1 { get; set; }
+		#endif
 
 		/// <summary>
 		/// Parent
 		/// </summary>
+		#if REPEAT // built in BudgetItem_Search.2.cs
 		public int? ParentFK_1 { get; set; }
+		#endif
 
 		/// <summary>
 		/// Report

@@ -1,13 +1,12 @@
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using Erp.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class Budget_Search          
+    public partial class Budget_Search          
 	{
 		public Budget_Search()
 		{

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         private string _SysDataSP = "SYS_DATA_SP";
 
+        #if REPEAT // built in Budget_Search.2.cs
         public string Search()
         {
             return "Exec " + _SysDataSP + " @sysModel = '" + nameof(Budget) + "'" +
@@ -36,5 +37,6 @@ namespace ErpWeb.Services.Models
                     (VarianceNotes_1 == null ? "" : ",@" + nameof(VarianceNotes_1) + " = " + Utils.valNull(VarianceNotes_1, false)) +
                     "";
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class BuildingAttachment_Search
+    public partial class BuildingAttachment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "BuildingAttachment_SELECT_X";
 
+        #if REPEAT // built in BuildingAttachment_Search.cs
         public string Search()
         {
             return "SELECT * FROM " + this.SysDataSP +
@@ -92,10 +93,11 @@ namespace ErpWeb.Services.Models
                     (!this.AttachmentType_1.HasValue ? "" : "',@AttachmentType_1 = '" + Utils.valNull(this.AttachmentType_1.ToString(), true)) +
                     (!this.AttachmentType_2.HasValue ? "" : "',@AttachmentType_2 = '" + Utils.valNull(this.AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 
     [Table("tbBuildingAttachment", Schema = "dbo")]
-    public class BuildingAttachment
+    public partial class BuildingAttachment
     {
 
         public BuildingAttachment() { }
@@ -214,10 +216,12 @@ namespace ErpWeb.Services.Models
                 "";
         }
 
+        #if REPEAT // built in BuildingAttachment.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
         [InverseProperty("BuildingAttachmentBuildingFKs")]
         [ForeignKey("BuildingFK")]

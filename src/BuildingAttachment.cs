@@ -12,143 +12,184 @@ namespace ErpWeb.Services.Models
 { 
 	//SQL TABLE ADI : tbBuildingAttachment
 	[Table("tbBuildingAttachment",Schema = "dbo")]
-	public class BuildingAttachment
+	public partial class BuildingAttachment
 	{
 //TANIMLAMALAR BURADAN
 		//TABLO ADI
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string _ModelName { get { return "BuildingAttachment"; } }
 		public string _TableName { get { return "tbBuildingAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbBuildingAttachment"; } }
+		#endif
 		//TABLO ADI
 
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public static string SysDataSP { get; set; } = "BuildingAttachments_X";
+		#endif
 		
 		/// <summary>
 		/// Entry ID
 		/// EntryID
 		/// int, not null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int EntryID { get; set; }
+		#endif
 
 		/// <summary>
 		/// Building PK
 		/// BuildingFK
 		/// int, not null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int BuildingFK { get; set; }
+		#endif
 
 		/// <summary>
 		/// Filename
 		/// Filename
 		/// nvarchar(4000), null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string Filename { get; set; }
+		#endif
 
 		/// <summary>
 		/// Files Size
 		/// FileSize
 		/// int, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int? FileSize { get; set; }
+		#endif
 
 		/// <summary>
 		/// 
 		/// MimeType
 		/// varchar(50), null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string MimeType { get; set; }
+		#endif
 
 		/// <summary>
 		/// 
 		/// Notes
 		/// txt, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string Notes { get; set; }
+		#endif
 
 		/// <summary>
 		/// Attachment Type
 		/// AttachmentType
 		/// int, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int? AttachmentType { get; set; }
+		#endif
 
 		/// <summary>
 		/// created by
 		/// CreatedBy
 		/// int, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int? CreatedBy { get; set; }
+		#endif
 
 		/// <summary>
 		/// created on
 		/// CreatedOn
 		/// datetime, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
 		/// <summary>
 		/// last updated by
 		/// UpdatedBy
 		/// int, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 
 		/// <summary>
 		/// last updated on
 		/// UpdatedOn
 		/// datetime, null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
 		/// <summary>
 		/// deleted
 		/// IsDeleted
 		/// bit, not null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public bool IsDeleted { get; set; }
+		#endif
 
 		/// <summary>
 		/// row version
 		/// SysRowVersion
 		/// bigint, not null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public long SysRowVersion { get; set; }
+		#endif
 
 		/// <summary>
 		/// re 
 		/// SysRef
 		/// nvarchar(50), null
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string SysRef { get; set; }
+		#endif
 
 //FK ile tablodan gelenler
 		/// <summary>
 		/// Building text
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		[ForeignKey("BuildingFK"),InverseProperty("BuildingAttachmentBuildingFKs")]
 		public virtual Building BuildingBuildingFK
 		{ get { return (this.BuildingFK >= 1 ? _BuildingBuildingFK ?? (_BuildingBuildingFK = DTO.Building_X("Where EntryID=" + this.BuildingFK.ToString())[0]) : null); } }
 		private Building _BuildingBuildingFK;
+		#endif
 		/// <summary>
 		/// BuildingAttachmentType text
 		/// </summary>
+		#if REPEAT // built in BuildingAttachment.2.cs
 		[ForeignKey("AttachmentType"),InverseProperty("BuildingAttachmentAttachmentTypes")]
 		public virtual BuildingAttachmentType BuildingAttachmentTypeAttachmentType
 		{ get { return (this.AttachmentType.HasValue ? _BuildingAttachmentTypeAttachmentType ?? (_BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("Where EntryID=" + this.AttachmentType.ToString())[0]) : null); } }
 		private BuildingAttachmentType _BuildingAttachmentTypeAttachmentType;
+		#endif
 
 //TABLODA OLAN
 		//ToString string
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("model","").Replace("?","").Replace("&","");
 		}
+		#endif
 		//ToString string başlangıcı
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("model","").Replace("?","").Replace("EntryID=","id: ").Replace("&","");
 		}
+		#endif
 
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return  "?" +
@@ -168,6 +209,7 @@ namespace ErpWeb.Services.Models
 				$"{(string.IsNullOrEmpty(SysRef) ? "model.SysRef=&" : "model.SysRef=" + SysRef +"&")}" +
 				$"";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -177,6 +219,7 @@ namespace ErpWeb.Services.Models
 
 
 //FONKSIYONLAR
+		#if REPEAT // built in BuildingAttachment.2.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
@@ -218,5 +261,6 @@ namespace ErpWeb.Services.Models
 				$", @SearchString='" + Utils.valNull(search) + "'" +
 				", @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Models.SP;
-using ErpWeb.Services.Models.SP10;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -15,6 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class BuildingAttachment_Search
     {
         #region --Properties--
+        #if REPEAT // built in BuildingAttachment.2.cs
         [JsonIgnore]
         public int? EntryID_1 { get; set; }
         [JsonIgnore]
@@ -43,6 +42,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_1 { get; set; }
         [JsonIgnore]
         public int? AttachmentType_2 { get; set; }
+        #endif
         string TableName = "dbo.tbBuildingAttachment_";
         #endregion
 

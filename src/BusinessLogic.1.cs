@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Extentions;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

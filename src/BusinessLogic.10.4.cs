@@ -2,12 +2,10 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Helpers;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Resources;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
-using DALIB;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

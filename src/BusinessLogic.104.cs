@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using System.Threading.Tasks;
     using ErpWeb.Services.Models;
-    using ErpWeb.Services.Attributes;
 
     /// <summary>
     /// Builds and sends change notifications for single records. Each method writes one e-mail

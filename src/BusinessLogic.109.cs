@@ -8,10 +8,8 @@ namespace ErpWeb.Services.Models {
     using System.IO;
     using System.Data.SqlClient;
     using Newtonsoft.Json;
-    using static A.CalleQueryString;
     using System.Data.Entity.SqlServer;
     using static A.OTWB;
-    using Db = Services.MyCode.DB;
     using Utils = Services.MyCode.Utils;
 
     public partial class BusinessLogic

@@ -3,12 +3,10 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.WorkflowHelpers;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Net.Http;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.BusinessLogics;
 namespace ErpWeb.Services.Models
 {
 	public partial class BusinessLogic

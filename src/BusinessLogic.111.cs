@@ -1,11 +1,8 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.ViewModels;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Classes;
-using ErpWeb.Services.Models.Entities;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 

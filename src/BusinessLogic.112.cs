@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.QueryResponses;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;

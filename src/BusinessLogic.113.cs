@@ -6,7 +6,6 @@ using System.Dynamic;
 
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Utilities;
 
 namespace ErpWeb.Services.Models
 {

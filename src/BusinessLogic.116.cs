@@ -1,10 +1,8 @@
-using ErpWeb.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Data.Entity;
 using static ErpWeb.Services.MyCode.Utils;
 using System.IO;
-using static ErpWeb.Services.MyCode.Queries;
 using System.Web;
 
 namespace ErpWeb.Services.Models

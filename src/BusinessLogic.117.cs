@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.MyCode;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,6 +1,4 @@
-using ErpWeb.Services.CustomModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,7 +1,6 @@
 namespace ErpWeb.Services.Models
 {
     using System; using System.Collections.Generic; using System.Data; using System.Linq; using System.Data.SqlClient; using System.Web; using System.Net; using System.Threading.Tasks; using ErpWeb.Services.MyCode;
-    using MyErpWS.Shared; using ErpWeb.Controllers;
     using System.Text; using System.Text.RegularExpressions;
 
     public partial class BusinessLogic

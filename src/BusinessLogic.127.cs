@@ -1,7 +1,5 @@
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Modules;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Objects.BL;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -13,7 +11,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using static ErpWeb.Services.Modules.BusinessLogic;
+using static ErpWeb.Services.Models.BusinessLogic;
 using static ErpWeb.Services.MyCode.Utils;
 using DataTable = System.Data.DataTable;
 

@@ -9,10 +9,8 @@ using System.IO;
 using System.Web.Configuration;
 using Newtonsoft.Json;
 using System.Web.UI.WebControls;
-using ErpWeb.Library.Service;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CommonClasses;
 
 
 

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Models.BSP;
-using LawsuitWeb.Models.PointerCode;
 using Newtonsoft.Json;
 using System;
 using System.Resources;
@@ -8,7 +6,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
-using static LawsuitWeb.Models.ERP;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,15 +1,11 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DB;
-using ErpWeb.Services.MyCodeV1;
 using System;
 using System.IO;
 using System.Web;
 using System.Runtime.Remoting.Messaging;
 using System.Threading.Tasks;
 using System.Web.Management;
-using ErpWeb.Services.Models.Vav;
-using ErpWeb.Services.MyCode.Context;
 using static ErpWeb.Services.MyCode.Utils;
 using static ErpWeb.Services.Models.CommonBusinessLogic;
 

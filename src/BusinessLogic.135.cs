@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Data.MyClasses;
-using ErpWeb.Data;
 
 namespace ErpWeb.Services.Models
 {

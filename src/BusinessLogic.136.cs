@@ -1,8 +1,5 @@
 using A;
-using ErpWeb.Services.Data;
-using ErpWeb.Services.Models.Search;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataSets;
 using Newtonsoft.Json;
 using System;
 using System.Data.Entity;

@@ -6,18 +6,14 @@ using System.Data.Entity.Validation;
 using ErpWeb.Services.MyCode;
 using System.Net.Http;
 using System.IO;
-using Microsoft.SqlServer.Management.Smo;
-using ErpWeb.Services.MyCode.Entities.DataCntx;
 using System.Web.Mvc;
 using DataTable = System.Data.DataTable;
 using DataRow = System.Data.DataRow;
 using System.Dynamic;
 using System.Web;
 using System.Xml.Serialization;
-using ErpWeb.Services.MyCode.Reports;
 using System.Data.SqlClient;
 using System.Data.Entity.Infrastructure;
-using ErpWeb.Services.MyCode.Entities.Models;
 
 namespace ErpWeb.Services.Models
 {

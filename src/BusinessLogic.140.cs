@@ -7,11 +7,9 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Net.Http;
-using ErpWeb.Services.MyCode.DbAccess;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Configuration;
 using System.Web.UI.WebControls;
-using ErpWeb.Services.Models.ViewModels.AjaxJsonResult;
 
 namespace ErpWeb.Services.Models
 {

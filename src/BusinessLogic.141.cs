@@ -1,8 +1,4 @@
-using Abp.Application.Services.Dto;
-using Abp.UI;
-using ErpWeb.Entities;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repositories.Interfaces;
 using System;
 using System.IO;
 using System.Linq;

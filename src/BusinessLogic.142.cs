@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Resources;
 using System.Web.Mvc;
-using ErpWeb.Controllers;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 

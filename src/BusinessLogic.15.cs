@@ -2,15 +2,13 @@ using System;
 using System.Linq;
 using System.Data.Entity;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Web.Mvc;
 using System.Data.Entity.Migrations;
 using ErpWeb.Services.MyCode;
-using Bea = ErpWeb.Services.Models.BusinessLogicExtension;
 using System.Net.Mail;
 using System.Linq.Expressions;
 using System.Data.Entity.Validation;
-using ErpWeb.Services.MyCode.Data;
 
 namespace ErpWeb.Services.Models
 {

@@ -5,22 +5,16 @@ using System;
 using System.Threading.Tasks;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Misc;
-using SMSExtension;
-using Ext.Net.MVC;
 using System.Web.Mvc;
 using System.Net.Http;
 
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Ext.Net;
-using Ext.Net.Utilities;
 using System.Web.UI.HtmlControls;
 using RouteData = System.Web.Routing.RouteData;
 using RequestContext = System.Web.Routing.RequestContext;
 using System.ComponentModel.DataAnnotations;
 using System.Web.UI;
-using HtmlAgilityPack;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Serialization;
 

@@ -1,6 +1,4 @@
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Jsons;
-using ErpWeb.Services.Models.Hosted;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data.SqlClient;

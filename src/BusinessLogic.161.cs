@@ -6,8 +6,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomClasses;
-using ErpWeb.Services.MyCode.Globals;
 
 namespace ErpWeb.Services.Models
 {

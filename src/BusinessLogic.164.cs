@@ -1,8 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyEntitiesModel;
-using ErpWeb.Services.MyClasses;
-using ErpWeb.Services.MyModel;
-using ErpWeb.Services.MyCode.Contracts;
 using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Data.SqlClient;

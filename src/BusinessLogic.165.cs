@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.EntityClass;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -1,20 +1,12 @@
 using System;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using PagedList;
 using System.IO;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
-using PagedList.Mvc;
-using System.Web.Script.Serialization;
 using System.Web.Mvc;
 using System.Threading.Tasks;
-using JWT.Algorithms;
-using JWT.Exceptions;
-using JWT.Serializers;
-using JWT;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data.Entity.Core.Objects;
@@ -23,12 +15,8 @@ using System.Net.Http.Headers;
 using System.Net.Http;
 
 using System.Web.Http;
-using ErpWeb.Services.Models.MyClasses;
 using A;
-using VELVINIX.MyVar;
-using VELVINIX.MyFunctions;
 using static ErpWeb.Services.MyCode.Utils;
-using AForge.Video;
 
 namespace ErpWeb.Services.Models
 {

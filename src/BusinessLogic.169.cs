@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.ViewModels;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,5 +1,4 @@
-using ErpWeb.Services.Entities;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

@@ -1,8 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MySQLModel;
-using ErpWeb.Services.Properties;
-using Erp.Services.MyData;
-using MyDataReporter;
 
 using Newtonsoft.Json;
 using System;

@@ -1,14 +1,4 @@
-using ErpWeb.Models.Authentication;
-using ErpWeb.Models.MyCode;
-using ErpWeb.Models.ViewModels.DashboardViewModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Pdf;
-using ErpWeb.Services.ViewModels.AdminViewModels;
-using ErpWeb.Services.ViewModels.DashboardViewModels;
-using ErpWeb.Services.ViewModels.ElvedorViewModels;
-using ErpWeb.Services.ViewModels.HomeViewModels;
-using ErpWeb.Services.ViewModels.IcbViewModels;
-using ErpWeb.Services.ViewModels.PaymentViewModels;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -1,10 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyModels;
-using ErpWeb.Services.MyModels.HR;
-using ErpWeb.Services.MyModels.Integration;
-using ErpWeb.Services.MyModels.Logging;
-using ErpWeb.Services.MyModels.WDB;
-using ErpWeb.Services.MyModels.ZNPHC;
 using Newtonsoft.Json;
 using System;
 using System.IO;
@@ -15,7 +9,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Mvc;
-using System.Web.Script.Serialization;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using CENTRALData;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;

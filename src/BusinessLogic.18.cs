@@ -1,7 +1,7 @@
 using System.Web;
 using System.Data.Entity;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services;
 using Newtonsoft.Json;
 using System.Net.Http;

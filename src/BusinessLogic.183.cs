@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpUi.Entities;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

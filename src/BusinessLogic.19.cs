@@ -5,8 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Threading.Tasks;
 using System.Web.Configuration;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using DataTable = System.Data.DataTable;
 
 namespace ErpWeb.Services.Models

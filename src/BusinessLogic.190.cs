@@ -4,12 +4,8 @@ using System.Threading.Tasks;
 
 using Newtonsoft.Json;
 
-using ErpWeb.DataEntities.Coop;
-using ErpWeb.Database.Logic.Coop;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Dynamic;
-using ErpWeb.Shared.MyCode;
-using ErpModels.HR;
 
 namespace ErpWeb.Services.Models {
     public partial class BusinessLogic {

@@ -14,13 +14,10 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models;
 using ErpWeb.Services;
 using static ErpWeb.Services.MyCode.Utils; //Classes && Utils
 using ErpWeb;
-using ErpWeb.Data;
 using System.Data.Entity.Infrastructure;
-using PagedList;
 
 namespace ErpWeb.Services.Models
 {

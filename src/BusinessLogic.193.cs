@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Repository;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Enum;
-using ErpWeb.Services.Models.MyCode;
-using ErpWeb.Services.Models.SMSDrive;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

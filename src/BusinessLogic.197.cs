@@ -1,10 +1,5 @@
-using ErpWeb.Services.Models.BusinessLogicModel;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.QueryModule.QueryMethod;
-using InMemoryFramework;
-using ManageMenu.Services.Models;
 using Newtonsoft.Json;
-using QRCoder;
 using System;
 using System.Drawing.Drawing2D;
 using System.IO;

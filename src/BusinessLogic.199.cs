@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Encryption;
 using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 using System.Resources;

@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using System.IO;
-using Microsoft.Ajax.Utilities;
 using static System.Net.WebRequestMethods;
 using System.Data.Entity.Migrations;
 

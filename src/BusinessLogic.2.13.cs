@@ -1,5 +1,3 @@
-using ErpWeb.Data;
-using ErpWeb.Data.Constants.Security;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Entities;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using SecurityLayer;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using static A.OTWB;

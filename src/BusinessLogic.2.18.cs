@@ -1,10 +1,8 @@
-using Model.ViewModel;
-using Model;
 using System;
 using System.Threading.Tasks;
 using System.Data.Entity.Core.Objects;
-using static Model.MyCode.Utils;
-using static BusinessLogic.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

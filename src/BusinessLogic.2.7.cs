@@ -4,7 +4,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
 
 namespace ErpWeb.Services.Models
 {

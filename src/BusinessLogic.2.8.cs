@@ -1,4 +1,3 @@
-using ErpWeb.Services.DataBase.ApiGen;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -7,7 +6,6 @@ using System.Linq;
 using System.IO;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Migrations;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Web;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 using System.Net.Http;
 

@@ -2,14 +2,8 @@ using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
-using ErpWeb.Common;
-using ErpWeb.Data.BLL;
-using ErpWeb.Data.EF;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Code.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.DAL;
-using ErpWeb.Services.MyCode.HelperClasses;
 
 namespace ErpWeb.Services.Models
 {

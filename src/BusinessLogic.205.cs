@@ -4,9 +4,7 @@ using ErpWeb.Services.Models;
 using System;
 using System.Web;
 using System.Data.SqlClient;
-using Microsoft.IdentityModel.Tokens;
 using System.Web.Management;
-using static Antlr.Runtime.Tree.TreeWizard;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -1,5 +1,3 @@
-using ErpWeb.Areas.UnivConfig.Models;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.DgLogins;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -14,9 +13,7 @@ using System.Web;
 using System.Net.Http.Headers;
 using System.Data;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Utils.ProfileTemplate;
 using Newtonsoft.Json.Serialization;
-using ErpWeb.Services.MyCode.Login.Models.DgLogins;
 
 namespace ErpWeb.Services.Models
 {

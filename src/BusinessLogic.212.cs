@@ -3,7 +3,7 @@ using System.Web;
 using System.Data.Entity;
 using System.Text;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using Globals;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +10,6 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI.WebControls;
-using static Globals.CommonBusinessLogic;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Web.UI;
 

@@ -1,4 +1,3 @@
-using ErpWeb.Services.DAL;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -9,9 +8,7 @@ using System.IO;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Web.UI.WebControls;
-using System.Web.Script.Serialization;
 using System.Web;
-using ErpWeb.Services.DTO;
 
 namespace ErpWeb.Services.Models
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.View;
-using static ErpWeb.Services.MyCode.ERPOperations;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

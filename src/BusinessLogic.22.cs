@@ -3,10 +3,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.Mvc;
-using ErpWeb.Services.MyCode.Controllers;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.VM;
 
 namespace ErpWeb.Services.Models
 {

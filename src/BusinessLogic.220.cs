@@ -5,8 +5,7 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Security.Cryptography;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Persistence;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

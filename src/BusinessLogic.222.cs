@@ -9,8 +9,6 @@ using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
-using static ErpWeb.Services.MyCode.ErpWebConstants;
-using static ErpWeb.Services.ErpWebConstants;
 using static ErpWeb.Services.MyCode.Utils.CrudAction;
 
 namespace ErpWeb.Services.Models

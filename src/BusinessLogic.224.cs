@@ -1,7 +1,4 @@
-using ErpWeb.Services.Models.Notifications;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Components;
-using ErpWeb.Services.MyCode.Security;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BusinessObject;
 using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Data;

@@ -1,4 +1,3 @@
-using ErpWeb.Security;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -1,9 +1,6 @@
-using SmartERP.Models;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Models;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.ServiceModels;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;

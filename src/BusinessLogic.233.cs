@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Net.Mail;
 using System.Threading.Tasks;
-using Models.MyCode;
 
 namespace ErpWeb.Services.Models
 {

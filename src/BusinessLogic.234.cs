@@ -4,7 +4,6 @@ using System.Web;
 using System.Dynamic;
 using System.IO;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DATA;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,5 +1,4 @@
-using ErpWeb.Services.MyCode.Utils;
-using MyCode;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Views.Home;
 using Newtonsoft.Json;
 using System;
 using System.IO;

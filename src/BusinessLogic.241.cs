@@ -5,10 +5,8 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Net.Mail;
-using ErpWeb.Models;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using UFlexi;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

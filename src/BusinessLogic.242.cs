@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.PageingAndSorting;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using ErpWeb.Entities;
 using Newtonsoft.Json;
 using System;
 using System.IO;

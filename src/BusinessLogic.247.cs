@@ -1,4 +1,3 @@
-using ErpWeb.Services.DatabaseContext;
 using ErpWeb.Services.MyCode;
 using System;
 using System.IO;

@@ -1,8 +1,4 @@
-using Core;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Helpers;
-using Microsoft.AspNet.SignalR;
-using Microsoft.Extensions.FileSystemGlobbing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;

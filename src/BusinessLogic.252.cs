@@ -3,9 +3,6 @@ using System.Web.Mvc;
 
 using System.Data.Entity;
 
-using Microsoft.AspNet.Identity.EntityFramework;
-using Microsoft.AspNet.Identity;
-using ErpWeb.Models.MyCode;
 
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -17,7 +14,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using System.IO;
-using Microsoft.Ajax.Utilities;
 using System.Security.Cryptography;
 
 namespace ErpWeb.Services.Models

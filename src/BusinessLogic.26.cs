@@ -1,5 +1,4 @@
-using ErpWeb.Services.MyCode.Service;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 

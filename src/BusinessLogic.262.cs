@@ -3,18 +3,14 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 
-using ErpWeb.Models;
 using System.Web.UI;
 using System.Web.Security;
 using ErpWeb.Services.MyCode;
 using System.Web;
 using System.IO;
 using Newtonsoft.Json;
-using ZXing;
 using Newtonsoft.Json.Linq;
-using WebGrease;
 
-using ERPP.Services.Models;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,10 +1,3 @@
-using ErpWeb.Models.MyClasses;
-using ErpWeb.Models.MyClasses.BusinessLogic;
-using ErpWeb.Models.MyClasses.BusinessLogic.LoanPortfolio;
-using ErpWeb.Models.MyClasses.General;
-using ErpWeb.Models.MyClasses.Payroll;
-using ErpWeb.Models.MyClasses.Reports.BankingOperations.Account;
-using ErpWeb.Models.MyClasses.Reports.BankingOperations.MembershipManagemen;
 using ErpWeb.Services.Models;
 using System;
 using System.Collections.Generic;

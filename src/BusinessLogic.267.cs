@@ -8,11 +8,7 @@ using System.Web;
 using System.Web.UI;
 
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Entities;
-using static ErpWeb.Services.MyCode.Config;
-using static ErpWeb.Services.MyCode.BusinessLogic;
-using ErpWeb.Services.Areas.Administration.Models;
-using ErpWeb.Services.Areas.Human_Resources.Models;
+using static ErpWeb.Services.Models.BusinessLogic;
 
 namespace ErpWeb.Services.Models
 {

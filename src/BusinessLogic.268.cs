@@ -4,12 +4,8 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.ViewModels;
-using static Global.TranslationService;
 using System.Linq;
-using ErpWeb.Data;
-using ErpWeb.Data.ViewModels;
 using System.Web;
-using Z.EntityFramework.Plus;
 using Newtonsoft.Json;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
 using System;
 using System.Linq;
 using System.Web;

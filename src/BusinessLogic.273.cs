@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Web;
 
 using static ErpWeb.Services.MyCode.Utils;
-using dgmctypes = ErpWeb.Services.MyModel.GlobalDataModelTypes;
 
 namespace ErpWeb.Services.Models
 {

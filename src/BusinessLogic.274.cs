@@ -1,11 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.ApiControllers;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Returns;
-using ErpWeb.Services.ViewModel.Returns;
-using ErpWeb.Services.ViewModel.Utils;
 using System;
 using System.Dynamic;
 using System.IO;

@@ -1,8 +1,5 @@
-using ERPApiClient;
-using ErpWeb.Services.Custom;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using SendToDataEntryService;
 using System;
 using System.Data;
 using System.IO;

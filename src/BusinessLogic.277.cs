@@ -10,7 +10,6 @@ using System.Net.Http;
 using System.IO;
 using System.Linq.Expressions;
 using System.ComponentModel.Design;
-using ErpWeb.Services.MyCode.Classes;
 
 namespace ErpWeb.Services.Models
 {

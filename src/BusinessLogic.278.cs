@@ -6,11 +6,8 @@ using System.Web;
 using System.IO;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Security;
 using static ErpWeb.Services.MyCode.Utils;
 using static ErpWeb.Services.Models.CommonBusinessLogic;
-using ErpWeb.Services.Models.ViewModels;
-using ErpWeb.Services.MyCode.Crud;
 
 
 namespace ErpWeb.Services.Models

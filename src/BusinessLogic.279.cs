@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;

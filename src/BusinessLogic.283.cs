@@ -9,7 +9,6 @@ using System.Data.Entity;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using fastJSON;
 namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic

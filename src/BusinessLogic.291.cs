@@ -1,6 +1,4 @@
 using Common;
-using Data;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Entities;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Areas.Pension.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -11,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Configuration;
-using static ErpWeb.Services.MyCode.DbLogWriter;
 using static ErpWeb.Services.MyCode.Utils;
 using File = System.IO.File;
 

@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Models.BusinessLogic;
 using ErpWeb.Services.MyCode;
 using System;
 using System.IO;

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Web;
 using static System.Net.WebRequestMethods;
 using File = System.IO.File;
-using static ErpWeb.Services.MyCode.GlobalVariables;
 
 namespace ErpWeb.Services.Models
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
 
 
 namespace ErpWeb.Services.Models

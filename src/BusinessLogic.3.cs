@@ -2,8 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Transactions;
 using System.Web;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.BusinessLogics;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,18 +2,12 @@ namespace ErpWeb.Services.Models
 {
     using System.Data.SqlClient;
     using System.Threading.Tasks;
-    using ErpWeb.Services.Data;
-    using ErpWeb.Services.MyCode.Interfaces;
-    using ErpWeb.Services.MyCode.Utils;
-    using ErpWeb.Services.Resources;
-    using static ErpWeb.Services.MyCode.Utils.LoginUtils;
+    using static ErpWeb.Services.MyCode.Utils;
     using System.Net.Http.Headers;
     using System.Net.Http;
     using System.Security.Policy;
     using System.Security.Cryptography;
     using System.Security.Authentication;
-    using ErpWeb.Services.Utils;
-    using static ErpWeb.Services.MyCode.CommonMethods;
     using ErpWeb.Services.MyCode;
 
     public partial class BusinessLogic

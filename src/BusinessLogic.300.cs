@@ -6,10 +6,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.Mvc;
-using ErpWeb.Services.DButil;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.DButil.Models;
-using static ErpWeb.Services.MyCode.Data;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Web.UI.WebControls;
@@ -17,9 +14,6 @@ using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.IO;
 using System.Net.Mime;
-using OpenPop.Mime;
-using OpenPop.Mime.Header;
-using OpenPop.Pop3;
 using System.Data.Entity.Core.Objects;
 
 namespace ErpWeb.Services.Models

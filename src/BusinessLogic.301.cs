@@ -6,11 +6,8 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
-using ErpWeb.Services.MyCode.Security;
 using Newtonsoft.Json;
 using static System.Math;
-using ErpWeb.Services.MyCode.Enums;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Models.Entities;
 using System;
 using System.Globalization;
 using System.IO;

@@ -1,7 +1,6 @@
 #nullable disable
-using Architecture.ViewModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Data.Entity;
 using System.Data.SqlClient;
@@ -11,11 +10,6 @@ using System.Web.Security;
 using System.Net.Http;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Generated;
-using Services.Models.Entities;
-using IdentityModel.Client;
-using ErpWeb.Services.MyCode.BiCommon;
-using Services.Models.Generated;
 
 
 namespace ErpWeb.Services.Models

@@ -1,10 +1,8 @@
-using ErpWeb.DatabaseObjects;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.DatabaseObjects.Filtering;
 
 namespace ErpWeb.Services.Models
 {

@@ -4,7 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 using System.Transactions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models

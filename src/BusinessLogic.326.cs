@@ -1,6 +1,4 @@
 using A;
-using DataAccessLibrary;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,5 @@
 using ErpWeb.Services;
-using ErpWeb.Services.Context;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Threading.Tasks;
 using System.Security.Cryptography;

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.App_Start;
 
 namespace ErpWeb.Services.Models
 {

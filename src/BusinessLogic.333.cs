@@ -4,11 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Personnel;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.HResult;
-using static ErpWeb.Services.MyCode.HttpCodes;
 
 namespace ErpWeb.Services.Models
 {

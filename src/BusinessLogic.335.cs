@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Dal.Base.Models;
-using ErpWeb.Services.MyCode.Dal.Models;
-using ErpWeb.Services.MyCode.Models;
 using System.IO;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;

@@ -1,14 +1,4 @@
-using ErpWeb.Services.ApiCalls;
-using ErpWeb.Services.ApiCalls.Accounting;
-using ErpWeb.Services.ApiCalls.BusinessPartner;
-using ErpWeb.Services.ApiCalls.Common.SMS;
-using ErpWeb.Services.ApiCalls.Delivery;
-using ErpWeb.Services.ApiCalls.HumanResources;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Resources;
-using ErpWeb.Services.Resources.BusinessPartner;
-using ErpWeb.Services.Resources.Delivery;
-using ErpWeb.Services.Resources.HumanResources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,3 @@
-using ErpWeb.Data;
-using ErpWeb.Data.AppClasses;
-using ErpWeb.Data.AppCode;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data;
@@ -10,13 +7,8 @@ using System.Web;
 using System.Web.UI;
 
 using DataRow = System.Data.DataRow;
-using Microsoft.AspNet.Identity;
-using Microsoft.AspNet.Identity.EntityFramework;
-using ErpWeb.Services.AppCode;
-using Elmah;
 
 
-using Microsoft.AspNet.Identity.Owin;
 
 namespace ErpWeb.Services.Models
 {

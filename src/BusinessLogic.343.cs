@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity.Validation;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Database;
 
 namespace ErpWeb.Services.Models
 

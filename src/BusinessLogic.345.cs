@@ -6,12 +6,10 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 using System.IO;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Controllers;
 using System.Net.Mail;
-using ErpWeb.Services.MyCode.Security;
 using System.Data.SqlClient;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.CommonBusinessLogic;
+using static ErpWeb.Services.Models.CommonBusinessLogic;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,4 @@
-using ErpWeb.Services.Entities;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.RepositoryClasses;
 using System;
 using System.Threading.Tasks;
 using System.Web;

@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repositories;
 using ErpWeb.Services.ViewModels;
 using System;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System.IO;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Models;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Web;

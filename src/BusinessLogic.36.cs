@@ -1,6 +1,4 @@
-using ErpWeb.Services.Entities.Model;
-using ErpWeb.Services.MyCode.General;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 using System.Web;
 

@@ -3,11 +3,6 @@ using System.Xml.Serialization;
 using System.IO;
 
 using System.Threading.Tasks;
-using ErpWeb.Data.Entities;
-using ValroriaErp.Data.Entities;
-using SqlServerDataAdapter;
-using ErpWeb.Data.ViewModels;
-using ErpWeb.Data;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

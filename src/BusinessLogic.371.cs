@@ -1,17 +1,3 @@
-using Erp.BackOffice.Account;
-using Erp.BackOffice.Admin;
-using Erp.BackOffice.ARReceipt;
-using Erp.BackOffice.EVTEVO.MDAS;
-using Erp.BackOffice.Service;
-using Erp.BackOffice.SystemSetting;
-using Erp.BackOffice.Worklist;
-using Erp.BackOffice.ZRpt;
-using ErpWeb.Models.AppCode;
-using ErpWeb.Models.Repository.Admin;
-using ErpWeb.Models.Repository.Dapper;
-using ErpWeb.Models.Repository.KendoGrid;
-using ErpWeb.Models.Repository.SystemSetting;
-using ErpWeb.Services.Models.Tables;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -19,7 +5,7 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.SessionState;
-using static ErpWeb.Models.BusinessLogic;
+using static ErpWeb.Services.Models.BusinessLogic;
 
 namespace ErpWeb.Services.Models
 {

@@ -7,7 +7,7 @@ using System.Web;
 
 using static ErpWeb.Services.MyCode.Utils;
 
-using static ErpWeb.Data.CommonData; using static ErpWeb.Services.Models.CommonBusinessLogic;
+using static ErpWeb.Services.Models.CommonBusinessLogic;
 using System.Linq.Expressions;
 
 using System.IO;
@@ -15,7 +15,6 @@ using System.IO;
 using A;
 
 namespace ErpWeb.Services.Models {
-using ErpWeb.Data;
 
 public partial class BusinessLogic
 {

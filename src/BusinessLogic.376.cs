@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System.Web.UI;
-using ErpWeb.Services.MyCodeBff.Utils;
 using System.Net.Http;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Linq;

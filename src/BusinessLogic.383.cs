@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System.Configuration;
-using ErpWeb.Services.Rest;
 
 #region OnlineJobReportAttachmentType 
 

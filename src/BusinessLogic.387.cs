@@ -1,7 +1,4 @@
-using ErpWeb.Services.Entities;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.ViewModels;
-using ErpWeb.Services.MyCode.ViewModels.LabelValue;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -12,7 +9,6 @@ using System.Web;
 using System.Web.Security;
 using System.Web.Mvc;
 using System.Runtime.ConstrainedExecution;
-using Check = ErpWeb.Services.MyCode.Check;
 
 namespace ErpWeb.Services.Models
 {

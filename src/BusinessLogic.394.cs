@@ -8,8 +8,6 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Data.AppModels;
-using ErpWeb.Data.SPs;
 
 using static ErpWeb.Services.MyCode.Utils;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Web;
 using System.Threading.Tasks;
-using ErpWeb.Services.models;
 
 namespace ErpWeb.Services.Models
 {

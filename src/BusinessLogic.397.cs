@@ -1,11 +1,4 @@
-using ErpWeb.Controllers;
-using ErpWeb.Controllers.PaymentManagement;
-using ErpWeb.Models.DAL;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.EnterpriseManagement.CO;
-using ErpWeb.Services.MyCode.EnterpriseManagement.LO;
-using ErpWeb.Services.MyCode.PaymentManagement;
-using ErpWeb.Services.MyCode.PaymentManagement.BusinessLogic;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;

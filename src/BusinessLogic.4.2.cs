@@ -1,9 +1,4 @@
-using ErpWeb.Context;
-using ErpWeb.DataLayer;
-using ErpWeb.DataLayers;
-using ErpWeb.Models;
-using ErpWeb.Services.MyCode.Logic;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.ViewModels;
 using System;
 using System.Data;

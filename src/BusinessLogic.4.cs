@@ -1,15 +1,8 @@
-using ErpWeb.Services.MyCode.Overrides.Controllers;
-using ErpWeb.Services.MyCode.Overrides.Controllers.Deliveries;
-using ErpWeb.Services.MyCode.Overrides.Controllers.Pickups;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.Utils.Exceptions;
-using ErpWeb.Services.MyCode.Utils.Helpers;
-using DbAccess;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Web.Mvc;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Net.Http;
-using static Services.Models.ApiController;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Net.Http.Headers;

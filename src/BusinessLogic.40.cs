@@ -1,8 +1,4 @@
-using ErpWeb.Models.ServiceEntities;
-using ErpWeb.Services.MyCode.CrudEvent;
-using ErpWeb.Services.MyCode.Services;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Entities;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using System.Threading.Tasks;

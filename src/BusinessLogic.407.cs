@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Net;
 using System.Net.Mail;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Interfaces;
 using A;
 
 namespace ErpWeb.Services.Models

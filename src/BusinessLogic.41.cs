@@ -1,7 +1,6 @@
-using ErpWeb.Services.MyCode.Repo;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

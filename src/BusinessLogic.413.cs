@@ -3,14 +3,10 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.SessionState;
 using System.IO;
-using ErpWeb.Models.Classes;
-using ErpWeb.Models;
-using ErpWeb.Models.MyCode.Classes;
 using ErpWeb.Services.MyCode;
 using System.Dynamic;
 using ErpWeb;
 
-using ErpWeb.Areas.ICP.Models;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 

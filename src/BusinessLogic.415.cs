@@ -1,10 +1,5 @@
-using ADOLibrary;
-using ADOLibrary.MyCode;
-using EntityLayer.MyModule.Models.CapitalAllotment;
-using EntityLayer.MyModule.Models.Member;
-using EntityLayer.MyModule.Models.Registrations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using ErpWeb.Data;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -1,23 +1,17 @@
 using ErpWeb.Services.MyCode;
 
-using EntityFramework.Extensions;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Transactions;
 using System.Web.Mvc;
 using System.IO;
 using System.Threading.Tasks;
-using ErpWeb.Services.Managers;
 using ErpWeb.Services.Models;
 using System.Web.UI;
 using System.Net.Mail;
 using System.Net.Http;
-using ErpWeb.Filters;
 
-using ErpWeb.CustomExceptions;
-using EntityFramework.Caching;
 using System.Data.SqlClient;
-using static ErpWeb.Filters.Access_Right;
 using System.Web.Configuration;
 using System.Resources;
 

@@ -1,8 +1,7 @@
 using System;
 using System.Web;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
-using ErpWeb.Models;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyDbContext;
 using System;
 using System.Threading.Tasks;
 

@@ -1,5 +1,5 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Web;

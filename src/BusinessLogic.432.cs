@@ -1,9 +1,6 @@
 using System;
 using System.Web;
-using ErpWeb.Services.DataModels;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DTO;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -4,8 +4,6 @@ using System.Web;
 using System.Data.Entity.Validation;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Data.AppModels;
-using ErpWeb.Data;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DataValidation;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Dynamic;
 using System.Threading.Tasks;

@@ -1,11 +1,6 @@
 using System;
-using ErpWeb.Models.ModelsExtended;
 using System.Web.Mvc;
 using System.Threading.Tasks;
-using ErpWeb.Models.SecondaryModels;
-using ErpWeb.Models.ModelViews;
-using ErpWeb.Models.DataAccess;
-using ErpWeb.Services.MyCode.Controller;
 
 namespace ErpWeb.Services.Models // Services.Models
 {

@@ -1,6 +1,3 @@
-using ErpWeb.Services.Models.EFModels;
-using ErpWeb.Services.Models.EntityFramework;
-using ErpWeb.Services.Models.Item;
 using Newtonsoft.Json;
 using System;
 using System.Dynamic;
@@ -8,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Security.Claims;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Constant;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {

@@ -3,18 +3,9 @@ using System.Linq;
 using System.Web;
 using System.Net.Http;
 
-using ErpWeb.Context.Models.DbModels;
-using ErpWeb.Data.Models.Load;
-using ErpWeb.Services.Models.Load;
 
-using ErpWeb.Data.Models.ErpProcedures;
-using ErpWeb.Services.Models.UsersModel;
-using ErpWeb.Data.Models.DbContext.Accounts;
-using ErpWeb.Data.Models.DbContext.Common;
 
-using ErpWeb.Data.Models.ErpViewModel;
 using static ErpWeb.Services.MyCode.Constants;
-using ErpWeb.Services.FileManager;
 
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using COMMON;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -1,5 +1,3 @@
-using Erp.Model;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;

@@ -1,9 +1,3 @@
-using ErpWeb.Model;
-using ErpWeb.Model.MyClasses;
-using ErpWeb.Data;
-using ErpWeb.Data.Repository;
-using ErpWeb.Model.AppClasses;
-using ErpWeb.Model.ViewModels;
 using System;
 using System.IO;
 using System.Threading.Tasks;

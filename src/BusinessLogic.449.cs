@@ -1,8 +1,4 @@
-using ErpWeb.Data;
-using ErpWeb.Data.LinqKit;
-using ErpWeb.Data.Models;
 using ErpWeb.Services.MyCode;
-using LINQtoCSV;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System;

@@ -1,13 +1,5 @@
-using ErpWeb.Services.Constants;
-using ErpWeb.Services.Interfaces;
-using ErpWeb.Services.MyCode.Context;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Services;
-using GroupDocs.Viewer.Options;
-using GroupDocs.Viewer.Results;
-using GroupDocs.Viewer.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Linq;
-using SpreadsheetLight;
 using System.Data.Entity;
 using System.Threading.Tasks;
 using System.Web.Http;

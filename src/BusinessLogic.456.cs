@@ -1,6 +1,4 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.ViewModels;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

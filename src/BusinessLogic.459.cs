@@ -5,7 +5,6 @@ using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.UI;
-using ErpWeb.Services.My;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;

@@ -1,8 +1,5 @@
 using System.Threading.Tasks;
-using ErpWeb.Services.DtoModels;
-using ErpWeb.Services.Linq;
-using ErpWeb.Services.Models.Case;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

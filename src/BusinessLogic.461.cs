@@ -1,6 +1,3 @@
-using A1WebCenter.Business;
-using A1WebCenter.DataModels;
-using ErpWeb.Models.Data;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.Entity;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using A;
-using DataServices;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -4,28 +4,15 @@ using System.Data.Entity.Infrastructure;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Ajax.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static ErpWeb.Services.MyCode.Utils;
-using AssemblyInfo = ErpWeb.Services.MyCode.AssemblyInfo;
 using System.IO;
-using iTextSharp.text;
-using iTextSharp.text.html.simpleparser;
-using iTextSharp.text.pdf;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using Microsoft.Office.Interop.Excel;
 using ErpWeb.Services.Controllers;
 using System.Net.Http;
-using iTextSharp.text.xml;
-using Syncfusion.Pdf.Parsing;
-using Excel = Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
-using static ErpWeb.Services.MyCode.Utils.StringTools;
-using static ErpWeb.Services.MyCode.Utils.TypeTools;
-using static ErpWeb.Services.Models.ServiceRequestsConstants;
-using MyCode;
 using static ErpWeb.Services.Models.Constants;
 
 namespace ErpWeb.Services.Models

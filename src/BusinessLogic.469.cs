@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CachedObjects;
 using System;
 using System.Threading.Tasks;
 

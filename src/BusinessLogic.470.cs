@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Repository;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Net;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Models.MyClasses;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
 

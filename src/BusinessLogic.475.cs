@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Web;
-using Encore;
-using Encore.Event;
 using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Threading.Tasks;

@@ -4,7 +4,6 @@ using System.Web;
 using System.Threading.Tasks;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Ef;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System.Security.Policy;

@@ -1,5 +1,3 @@
-using ErpWeb.Models.MyCode;
-using ErpWeb.Models.ViewModels;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;

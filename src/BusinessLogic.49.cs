@@ -1,8 +1,7 @@
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Data;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Security.Policy;
 
 namespace ErpWeb.Services.Models

@@ -1,4 +1,3 @@
-using ErpWeb.Data.ViewModels;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

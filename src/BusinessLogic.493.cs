@@ -1,23 +1,10 @@
 using System;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.ViewModels.KendoModel;
-using ErpWeb.Models.Entities.Security;
-using ErpWeb.Models.ViewModels.Security;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Web.Mvc;
-using ErpWeb.Models.ViewModels;
-using ErpWeb.Models.Entities.Common;
-using ErpWeb.Models.ViewModels.Common;
-using ErpWeb.Models.ViewModels.Accounts;
-using ErpWeb.Models.Entities.Payroll;
-using ErpWeb.Models.Entities.Accounts;
-using ErpWeb.Models.Entities.Dom;
-using WebGrease.Css.Extensions;
-using Kendo.Mvc.Extensions;
 
 namespace ErpWeb.Services.Models
 {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using ErpWeb.Services.Repository.Models;
 using ErpWeb.Services.MyCode;
 using System.Data.Entity;
 using System.Net.Mail;

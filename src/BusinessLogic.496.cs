@@ -3,10 +3,8 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
-using CI.QueryEngine;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
-using Permission = ErpWeb.Services.MyCode.Utils.Permission;
 
 namespace ErpWeb.Services.Models
 {

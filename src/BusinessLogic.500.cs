@@ -1,5 +1,3 @@
-using Erp.BackOffice.Account;
-using Erp.Tables;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -7,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.STableCommonRow;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.Model;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyDataManager;
 using System;
 using System.Data.SqlClient;
 using System.IO;

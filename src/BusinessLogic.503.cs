@@ -1,5 +1,4 @@
 #nullable disable
-using ErpWeb.Services.Models.DbModels;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -1,7 +1,4 @@
-using ErpWeb.Services.Data;
-using ErpWeb.Services.DataModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Sessions;
 using System;
 using System.Security.Claims;
 using System.Threading.Tasks;

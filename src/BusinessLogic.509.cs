@@ -1,10 +1,6 @@
-using ErpWeb.Data.EfStructures;
-using ErpWeb.Data.MyClasses;
-using ErpWeb.Data.ViewModels;
 
 using ErpWeb.Services.MyCode;
 
-using ErpWeb.Data.Repository;
 
 using System;
 using System.Data.Entity;

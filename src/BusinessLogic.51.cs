@@ -1,4 +1,3 @@
-using ErpWeb.Data.Models;
 using System.Dynamic;
 using System.Web;
 using System.Threading.Tasks;

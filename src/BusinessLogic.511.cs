@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Entities;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Interfaces;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.Entity;

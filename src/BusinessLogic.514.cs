@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using System.Web.SessionState;
 using ErpWeb.Services.MyCode;
 using System.Net.Mail;
-using ErpWeb.Services.MyDB;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,9 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
-using ErpWeb.Services.ViewModels.Common;
-using ErpWeb.Services.ViewModels.Quote;
-using ErpWeb.Services.ViewModels.Setup;
-using ErpWeb.Services.ViewModels.Task;
 using Newtonsoft.Json;
 using System;
 using System.Net;

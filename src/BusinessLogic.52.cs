@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 
 namespace ErpWeb.Services.Models

@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Entities;
-using ErpWeb.Services.MyCode.Extensions;
 
 using System;
 using System.IO;
@@ -10,11 +8,8 @@ using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.Business;
 using System.Drawing.Imaging;
 using System.Net.Cache;
-using ErpWeb.Services.MyCode.Methods;
-using ErpWeb.Services.MyCode.Basics.GenMethods;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using US = ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.EF;
 using System.Data.Common;
 
 namespace ErpWeb.Services.Models

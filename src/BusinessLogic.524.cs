@@ -5,7 +5,6 @@ using System.Data;
 using System.Web.Routing;
 using System.Threading.Tasks;
 
-using ErpWeb.Data.Models.Entities.Default;
 using ErpWeb.Services.MyCode;
 using System.IO;
 using Newtonsoft.Json;

@@ -2,9 +2,6 @@ using System;
 using System.Net.Http;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Entities;
-using static ErpWeb.Services.Models.Entities.uSP_Admission;
-using ErpWeb.Services.Models.TableEntities;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

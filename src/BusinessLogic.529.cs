@@ -1,4 +1,3 @@
-using ErpWeb.Services.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Linq;

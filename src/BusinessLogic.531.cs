@@ -5,7 +5,6 @@ using System.Web;
 using System.IO;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using ErpWeb.Log.Employees;
 
 namespace ErpWeb.Services.Models
 {

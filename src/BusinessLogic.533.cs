@@ -5,21 +5,14 @@ using System.Linq;
 using System.IO;
 using System.Web;
 using System.Web.Mvc;
-using Kendo.Mvc.UI;
-using ErpWeb.Areas.ErpWeb.Models;
 using System.Threading.Tasks;
-using Serilog.Core;
-using Kendo.Mvc.Extensions;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using static System.Net.Mime.MediaTypeNames;
 using System.Web.Services.Description;
 using FormCollection = System.Web.Mvc.FormCollection;
 using System.Dynamic;
-using Aspose.Cells.Charts;
 using DocumentFormat.OpenXml.Office2010.Excel;
-using ErpWeb.MyCode;
-using Aspose.Cells;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,7 +1,5 @@
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Database;
-using ErpWeb.Services.Models.MenuRelated;
 using System;
 using System.Dynamic;
 using System.IO;

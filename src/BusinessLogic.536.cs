@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 

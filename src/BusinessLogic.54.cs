@@ -1,13 +1,6 @@
 using Newtonsoft.Json;
-using ErpWeb.Helpers.MyCode;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Custom;
-using ErpWeb.Services.MyCode.Helpers;
-using ErpWeb.Services.MyCode.Helpers.UI;
-using ErpWeb.Services.MyCode.Services;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.Utils.Messaging;
-using ErpWeb.Services.MyCode.Utils.Messaging.SMS;
+using static ErpWeb.Services.MyCode.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Software.Models;
-using ErpWeb.Services.Software.Service;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -11,13 +9,9 @@ using System.Web.Http.Results;
 using System.Xml.Serialization;
 using static ErpWeb.Services.MyCode.Utils;
 using static System.Net.Mime.MediaTypeNames;
-using Microsoft.Reporting.WebForms;
-using static ErpWeb.Services.Software.Models.Models;
 using Newtonsoft.Json.Converters;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Serialization;
-using ErpWeb.Services.EducationMgt.Service;
-using ErpWeb.Services.EducationMgt.Model;
 using System.Security.Policy;
 
 namespace ErpWeb.Services.Models

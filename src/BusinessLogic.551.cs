@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using System.Threading.Tasks;
-using ErpWeb.Services.Interfaces;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models 
 {

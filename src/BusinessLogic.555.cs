@@ -1,5 +1,3 @@
-using ErpWeb.MyCode;
-using ErpWeb.Services.MyCode.DatabaseHandlers;
 using ErpWeb.Services.MyCode;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;

@@ -1,15 +1,11 @@
-using ErpWeb.Services.Data;
-using ErpWeb.Services.Data.ModelExtension;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.ViewModels;
 using System;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Web;
-using static ErpWeb.Services.MyCode.Utils.General;
 using System.IO;
-using static ErpWeb.Services.MyCode.Utils.UserOnlineRef;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,7 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 using System.Threading.Tasks;
 using System.Net.Http;

@@ -3,10 +3,8 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Data.Models;
 using System.Data.Entity.Validation;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Data;
 using System.Xml.Serialization;
 using System.IO;
 using System.Net.Http;
@@ -15,7 +13,6 @@ using ErpWeb.Services.ViewModels;
 using System.CodeDom.Compiler;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
-using SalesPartyInfo = ErpWeb.Services.ViewModels.SalesPartyInfo;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;

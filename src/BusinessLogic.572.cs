@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ViewBuilders.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static ErpWeb.Services.MyCode.Utils;

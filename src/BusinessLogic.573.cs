@@ -8,7 +8,6 @@ using System.Web;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using System.Net.Mail;
-using ErpModel;
 using ErpWeb;
 using ErpWeb.Services;
 using Newtonsoft.Json;

@@ -9,16 +9,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services;
-using ErpWeb.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using ErpWeb.Services.MyCode;
-using static System.Linq.Dynamic.DynamicQueryable;
 using Newtonsoft.Json.Converters;
 using System.Web;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,16 +1,6 @@
-using ErpWeb.Services.EntityFramework;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Collections;
-using ErpWeb.Services.Models.Common;
-using ErpWeb.Services.Models.Contact.FileMgt;
-using ErpWeb.Services.Models.Import;
-using ErpWeb.Services.Models.Inventory.FileMgt;
-using ErpWeb.Services.Models.ListOfValues;
-using ErpWeb.Services.Models.Marina.Mooring;
-using ErpWeb.Services.Models.PaymentGateway;
-using ErpWeb.Services.Models.Sales.FileMgt;
-using ErpWeb.Services.Models.Util;
-using ErpWeb.Services.MyCode.DAL;
+using static ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.PaymentGateway;
 using System;
 using System.Dynamic;
 using System.Threading.Tasks;

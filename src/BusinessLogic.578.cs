@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using SecurityLayer;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using System.Collections;

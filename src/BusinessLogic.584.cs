@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DAL;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;

@@ -1,4 +1,3 @@
-using Microsoft.AspNet.Identity;
 using System;
 using System.IO;
 using System.Web;
@@ -7,14 +6,11 @@ using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 using System.Web.Security;
 using Newtonsoft.Json;
-using ErpWeb.Services.Payloads;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 
-using ErpWeb.Services.EfCode.Interfaces;
-using ErpWeb.Services.EfCode;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Web;
 using System.Threading.Tasks;
-using Services.Models;
-using ErpWeb.Services.Models.Business;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Linq.Expressions;

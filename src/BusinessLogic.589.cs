@@ -1,7 +1,4 @@
-using ErpWeb.Services.DataAccess;
-using ErpWeb.Services.FilterModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 using System;
 using System.Threading.Tasks;
 

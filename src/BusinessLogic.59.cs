@@ -1,5 +1,5 @@
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

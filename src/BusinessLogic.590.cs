@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.ViewModels;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.IO;

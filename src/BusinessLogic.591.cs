@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
-using ErpWeb.DAL;
 using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Security.Cryptography;

@@ -1,6 +1,3 @@
-using ErpWeb.Models.SearchEngine;
-using ErpWeb.Models.ViewModels;
-using ErpWeb.Services.Models.ViewModels;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Net;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.DataAccess;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 

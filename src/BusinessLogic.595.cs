@@ -1,6 +1,4 @@
-using ErpWeb.Services.API;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.API;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;

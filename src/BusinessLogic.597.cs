@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.DataModel;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.Models;
 
 namespace ErpWeb.Services.Models
 {

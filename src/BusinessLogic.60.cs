@@ -1,14 +1,8 @@
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Repository;
-using ErpWeb.Services.MyCode.Utils;
-using AttributesAndValidation;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services;
-using Repository.Pattern.Repositories;
-using Repository.Pattern.UnitOfWork;
-using Service.Pattern;
-using ErpWeb.Repository.Services;
 
 namespace ErpWeb.Services.Models
 {

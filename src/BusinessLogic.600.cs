@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
-using ErpWeb.Services.MyCode.DBAccess;
 using System.Threading.Tasks;
 using System.IO;
 

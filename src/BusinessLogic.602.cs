@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.PreOrderViewModels;
 using System;
 using System.Collections.Generic;
 using System.Data;

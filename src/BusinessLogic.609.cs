@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.Auth;
-using qmat;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,9 +1,7 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.RestrictionTemplate.Schedule;
 using System;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.WebSocket;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

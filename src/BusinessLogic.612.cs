@@ -3,10 +3,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Services;
-using ErpWeb.Services.Services;
-using ErpWeb.Services.MyCode.Services.Models;
-using ErpWeb.Services.MyCode.Services.Azure;
 
 namespace ErpWeb.Services.Models
 {

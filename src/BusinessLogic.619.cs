@@ -1,5 +1,3 @@
-using Antlr.Runtime.Misc;
-using ClosedXML.Excel;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -12,9 +10,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.UI;
-using static ErpWeb.Controllers.SharedController;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Enums;
 
 
 

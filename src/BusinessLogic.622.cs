@@ -1,12 +1,4 @@
-using ErpWeb.Dtos;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Data;
-using ErpWeb.Services.MyCode.DbProvider;
-using ErpWeb.Services.MyCode.EnumGenerated;
-using ErpWeb.Services.MyCode.EnumManual;
-using ErpWeb.Services.MyCode.Extensions;
-using ErpWeb.Services.Services.Implementations;
-using ErpWeb.Services.Services.Interfaces_and_BaseClasses;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -15,8 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Transactions;
 using System.Web;
-using ErpWeb.Services.MyCode.Ancillary;
-using IEmailSenderService = ErpWeb.Services.Services.Interfaces_and_BaseClasses.IEmailSenderService;
 
 namespace ErpWeb.Services.Models
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.MyCode.Models.Composite;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -1,10 +1,6 @@
 using DocumentFormat.OpenXml.Wordprocessing;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto.Prng;
-using Org.BouncyCastle.Utilities.Collections;
-using PagedList;
 using System;
 using System.Data.Entity.Core.Objects;
 using System.Diagnostics.CodeAnalysis;
@@ -16,8 +12,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Configuration;
 using System.Web.UI;
-using ZXing.Aztec.Internal;
-using ZXing.Datamatrix.Encoder;
 
 namespace ErpWeb.Services.Models
 {

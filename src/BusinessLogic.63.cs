@@ -1,14 +1,7 @@
 using System.Data.SqlClient;
-using ErpWeb.Services.Business;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DAL;
-using ErpWeb.Services.Models.BO;
-using ErpWeb.Services.MyCode.Reports;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.DataAccess;
+using static ErpWeb.Services.MyCode.Utils;
 
-using static ErpWeb.Services.MyCode.DataAccess.EntityCommandsBuilder;
-using static ErpWeb.Services.Models.BusinessLogic.TicketETATaskLogic;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -1,14 +1,3 @@
-using ErpWeb.Areas.billing.Models;
-using ErpWeb.Areas.corporate.Models;
-using ErpWeb.Areas.crm.Models;
-using ErpWeb.Areas.docs.Models;
-using ErpWeb.Areas.hr.Models;
-using ErpWeb.Areas.lib.Models;
-using ErpWeb.Areas.reports.Models;
-using ErpWeb.Areas.sales.Models;
-using ErpWeb.Areas.sys.Models;
-using ErpWeb.Common;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;

@@ -4,19 +4,15 @@ using System.Data.SqlClient;
 using System.Web.UI;
 using System.Web.Mvc;
 using System.Web.SessionState;
-using BLL.Models;
 using System.Web.Http;
 using ErpWeb.Services.MyCode;
-using Errors;
 using System.Threading.Tasks;
 using System.Data.Entity.Infrastructure;
-using static ErpWeb.Services.MyCode.EnumUtils;
 using System.Web;
 using System.IO;
 using System.Linq;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using ErpWeb.Services.MyCode.Dto;
 
 namespace ErpWeb.Services.Models {
 	public partial class BusinessLogic {		

@@ -1,4 +1,3 @@
-using ErpWeb.DataModel;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

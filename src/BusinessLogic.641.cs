@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using ErpWeb.Services.ViewModels;
-using ErpWeb.Business.Domain;
 using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.MyCode;
 

@@ -1,6 +1,4 @@
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Utils.Validations;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlClient;
 using System;
 using System.Net.Http;

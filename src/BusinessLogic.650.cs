@@ -1,19 +1,11 @@
 using ErpWeb.Services.MyCode;
 
 using System.Data.SqlClient;
-using ErpWeb.Services.MyCode.ConfigUtils;
-using ErpWeb.Services.MyCode.CryptoUtils;
-using ErpWeb.Services.MyCode.DBUtils;
-using ErpWeb.Services.MyCode.EXCELUtils.FileIO;
-using ErpWeb.Services.MyCode.FileUtils;
-using ErpWeb.Services.MyCode.HtmlUtils;
-using ErpWeb.Services.MyCode.RequestTracking;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using System;
 using System.Net;
-using ErpWeb.Services.MyCode.EXCELUtils.FileIO.Infrastructure;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;

@@ -1,4 +1,3 @@
-using ErpSystem.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Threading.Tasks;

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ApiCode;
 
 
 

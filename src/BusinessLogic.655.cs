@@ -1,8 +1,5 @@
 using ErpWeb.Services.MyCode;
 
-using ErpWeb.Services.MyModels;
-using ErpWeb.Services.MyModels.Inventory;
-using ErpWeb.Services.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Data.SqlClient;

@@ -1,17 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using ErpWeb.Services.Areas.Nominal.Models;
-using ErpWeb.Services.Areas.Nominal.Models.ViewModels;
-using ErpWeb.Services.Areas.Payroll.Models.API;
-using ErpWeb.Services.Areas.Stock.Models.ViewModels;
-using ErpWeb.Services.Areas.Trip.Models.ViewModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.SP;
-using ErpWeb.Services.MyCode.SP.Tables;
-using ErpWeb.Services.MyCode.SP.Tables.Nominal;
-using ErpWeb.Services.MyCode.SP.Tables.Payroll;
-using ErpWeb.Services.MyCode.SP.Views.ViewPopup;
-using MoreLinq;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

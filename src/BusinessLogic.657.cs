@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Models.DataModels;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Data;
@@ -9,7 +7,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.IO;
 using System.Xml.Serialization;
-using static ErpWeb.Output.Models.FacturaEstruturasXMLPortugal;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models

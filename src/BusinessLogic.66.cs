@@ -1,8 +1,7 @@
 using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 using System.Threading.Tasks;
-using ErpWeb.Services.CoreUtils;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 
 

@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Repositories;
 using Newtonsoft.Json;
 using System;
 using System.Collections;

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using ErpWeb.Data;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.ClassCustomException;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.DTO_Interface;
-using static ErpWeb.Services.MyCode.BL_Interface;
 
 namespace ErpWeb.Services.Models
 {

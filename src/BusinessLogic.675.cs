@@ -1,8 +1,4 @@
-using ErpWeb.Services.Helpers;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.SecurityProc;
-using ErpWeb.Services.TableImportExport;
-using ErpWeb.Services.TableValueParameters;
 using System;
 using System.Collections;
 using System.Collections.Generic;

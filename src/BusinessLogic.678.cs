@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Models.DAL;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 

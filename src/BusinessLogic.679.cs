@@ -6,7 +6,6 @@ using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System.IO;
 using System.Data.Entity.Validation;
-using ErpWeb.Services.Mycode.Controllers;
 
 namespace ErpWeb.Services.Models
 {

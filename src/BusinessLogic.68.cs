@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.DataObjects;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models

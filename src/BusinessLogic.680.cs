@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.CustomModels.Report;
-using ErpWeb.Services.MyCode.CustomModels;
 using System.Data;
 using ErpWeb.Services.MyCode;
 

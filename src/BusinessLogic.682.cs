@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.UnitOfWork.GenericRepository;
-using ErpWeb.Services.UnitOfWork;
 using ErpWeb.Services.ViewModels;
 using System.Collections.Generic;
 using System;

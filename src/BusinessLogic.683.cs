@@ -1,7 +1,5 @@
 using System;
 using System.Web;
-using ErpWeb.Areas.Utilities.Models;
-using ErpWeb.Areas.Configuration.Models;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;

@@ -1,12 +1,4 @@
-using ErpWeb.Models.BusinessLogics;
-using ErpWeb.Models.Entities;
-using ErpWeb.Models.Entities.vmodels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataAccess;
-using ErpWeb.Services.MyCode.Data_Access;
-using ErpWeb.Services.Models.BusinessLogics;
-using ErpWeb.Services.Models.Entities;
-using ErpWeb.Services.Models.Entities.vmodels;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 

@@ -1,9 +1,4 @@
-using ErpWeb.Services.AmtDatabase;
-using ErpWeb.Services.Models.CustomClasses;
-using ErpWeb.Services.Models.Tables;
-using ErpWeb.Services.Models.Tables.User;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DBKeys;
 using Newtonsoft.Json;
 using System;
 using System.Data.SqlClient;
@@ -11,7 +6,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.DBKeys.LucBuildingAttachmentApprovalKeys;
 using A;
 
 namespace ErpWeb.Services.Models

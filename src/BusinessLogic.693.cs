@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Web;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyClasses;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Controllers;
 using static A.OTWB;

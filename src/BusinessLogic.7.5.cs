@@ -1,6 +1,6 @@
 using System;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 using System.Web;
 

@@ -2,9 +2,7 @@ using System;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Data;
-using ErpWeb.Data.Models;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 
 namespace  ErpWeb.Services.Models

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// Runs after a NoticeType record is posted. The value of p decides which one of the
         /// Created, Edited or Deleted lines goes into the body.
         /// </summary>
-        public static async partial Task NoticeTypeAfterPost(NoticeType r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
+        public static async Task NoticeTypeAfterPost(NoticeType r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
         {
             string PartnerName = MyCode.Utils.GetClientName();
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async partial Task NotifyAfterPost(Notify r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
+        public static async Task NotifyAfterPost(Notify r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
         {
             string PartnerName = MyCode.Utils.GetClientName();
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async partial Task NotifyAttachmentTypeAfterPost(NotifyAttachmentType r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
+        public static async Task NotifyAttachmentTypeAfterPost(NotifyAttachmentType r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
         {
             string PartnerName = MyCode.Utils.GetClientName();
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         /// An attachment builds no mail of its own. It re-sends the parent Notify alert, which
         /// lists every attachment link. The parent is only used when NotifyFK is above zero.
         /// </summary>
-        public static async partial Task NotifyAttachmentAfterPost(NotifyAttachment r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
+        public static async Task NotifyAttachmentAfterPost(NotifyAttachment r, MyCode.Utils.CrudAction p, string DatabaseName, bool useNoUser)
         {
             string PartnerName = MyCode.Utils.GetClientName();
 

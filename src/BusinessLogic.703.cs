@@ -1,5 +1,4 @@
 using Microsoft.CSharp.RuntimeBinder;
-using ErpWeb.Services.DataEntry;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Net.Http;

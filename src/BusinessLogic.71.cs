@@ -1,15 +1,9 @@
 using System;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Db;
-using ErpWeb.Services.MyCode.Business;
-using ErpWeb.Services.MyCode.Crm;
-using ErpWeb.Services.MyCode.Utils.Models;
-using ErpWeb.Services.MyCode.Auth;
-using ErpWeb.Services.MyCode.Files;
 
 namespace ErpWeb.Services.Models
 {

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataAccess;
-using ErpWeb.Services.MyCode.ServicePattern;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

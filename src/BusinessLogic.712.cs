@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Configuration;
-using ErpWeb.Services.MyCode.Interface;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.Models;
 using System;
 using System.Data.SqlClient;

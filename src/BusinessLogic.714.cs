@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Security.Policy;
 using System.Web.UI.WebControls;
-using ErpWeb.Services.MyCode.DynamicalClass;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

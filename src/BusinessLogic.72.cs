@@ -7,7 +7,7 @@ using System.Net.Http;
 
 namespace ErpWeb.Services.Models
 {
-    public static partial class BusinessLogic
+    public partial class BusinessLogic
     {
 
         #if REPEAT // built in BusinessLogic.44.cs

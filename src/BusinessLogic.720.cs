@@ -1,7 +1,3 @@
-using ErpWeb.Data.BONL;
-using ErpWeb.Data.BONL.Metadata;
-using ErpWeb.Data.MyBONL;
-using ErpWeb.Data;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using System.Threading.Tasks;

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.UI.WebControls;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Db;
-using ErpWeb.Services.MyCode.Interfaces;
 namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic

@@ -1,7 +1,6 @@
 using A;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Entities;
 using System;
 using System.IO;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Linq;
 
 using ErpWeb.Services.MyCode;
 
-using ErpWeb.Services.Data_Access;
 using ErpWeb.Services.ViewModels;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;

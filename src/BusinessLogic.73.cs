@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Threading.Tasks;
 
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 
 

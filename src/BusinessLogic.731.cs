@@ -1,21 +1,11 @@
 using Dapper;
-using Antlr.Runtime.Misc;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using Dapper.Contrib.Extensions;
 using ErpWeb.Services.MyCode;
-using Reports.ReportClasses;
-using S2 = Reports.Indusry;
 using Newtonsoft.Json;
-using DapperParameters;
-using MySql.Data.MySqlClient;
-using DataAccess;
-using DataAccess.DapperRepository;
-using DataAccess.Interface;
-using Reports;
 
 namespace ErpWeb.Services.Models
 {
@@ -28,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// argument's type. The e-mail and the SMS are checked separately, so either can go out
         /// without the other.
         /// </summary>
-        public static async Task CrudAction(StaffAttendanceAttachmentType StaffAttendanceAttachmentType, MyCode.Utils.CrudAction cAction, string context, bool option)
+        public static async Task StaffAttendanceAttachmentTypeCrudAction(StaffAttendanceAttachmentType StaffAttendanceAttachmentType, MyCode.Utils.CrudAction cAction, string context, bool option)
         {
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
@@ -64,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same flow as the attachment-type overload, with the issue fields as rows.
         /// </summary>
-        public static async Task CrudAction(StaffIssuesMonitoring StaffIssuesMonitoring, MyCode.Utils.CrudAction cAction, string context, bool option)
+        public static async Task StaffIssuesMonitoringCrudAction(StaffIssuesMonitoring StaffIssuesMonitoring, MyCode.Utils.CrudAction cAction, string context, bool option)
         {
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
@@ -98,7 +88,7 @@ namespace ErpWeb.Services.Models
         /// Same flow, with the loan fields as rows. Optional fields get a row only when they hold a
         /// value.
         /// </summary>
-        public static async Task CrudAction(StaffLoanDetail StaffLoanDetail, MyCode.Utils.CrudAction cAction, string context, bool option)
+        public static async Task StaffLoanDetailCrudAction(StaffLoanDetail StaffLoanDetail, MyCode.Utils.CrudAction cAction, string context, bool option)
         {
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
@@ -148,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the other overloads, the action name is put at the start of both the subject and
         /// the SMS, and the e-mail carries only the EntryID and audit rows.
         /// </summary>
-        public static async Task CrudAction(StaffLoanRepayment StaffLoanRepayment, MyCode.Utils.CrudAction cAction, string context, bool option)
+        public static async Task StaffLoanRepaymentCrudAction(StaffLoanRepayment StaffLoanRepayment, MyCode.Utils.CrudAction cAction, string context, bool option)
         {
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";

@@ -1,4 +1,3 @@
-using A.OTWB;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Entities;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;

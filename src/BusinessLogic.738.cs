@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repositories;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

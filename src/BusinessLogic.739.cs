@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Entity;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

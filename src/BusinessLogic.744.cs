@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
 using System;
 using System.Linq;
 using System.Security.Principal;

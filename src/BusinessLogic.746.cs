@@ -1,10 +1,5 @@
-using ErpWeb.Common.Classes;
-using ErpWeb.Repository.Entities;
-using ErpWeb.Repository.IRepository;
-using ErpWeb.Repository.Repository;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.ViewModels;
-using log4net;
 using System;
 using System.Data.SqlClient;
 using System.Linq;

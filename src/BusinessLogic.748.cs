@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpBackOffice.DataModel;
 using System;
 using System.Web.Configuration;
 using Newtonsoft.Json;

@@ -1,7 +1,5 @@
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Services;
 using System;
 using System.IO;
 using System.Linq;

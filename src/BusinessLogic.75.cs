@@ -1,11 +1,7 @@
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.Models.Framework;
-using ErpData;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Framework;
 namespace ErpWeb.Services.Models{
 	public partial class BusinessLogic{
 

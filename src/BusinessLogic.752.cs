@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Net.Mail;
 using System.Web;
 using Newtonsoft.Json;
-using System.Web.Script.Serialization;
 using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Net.Http;

@@ -5,7 +5,6 @@ using System.Web;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Collections;
-using ErpWeb.Filters;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 

@@ -6,10 +6,6 @@ using System.Security.Cryptography;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Http;
-using ErpWeb.Services.MyCode.Logic;
-using ErpWeb.Services.MyCode.Sql;
-using ErpWeb.Services.MyCode.Sql.Exceptions;
 using Newtonsoft.Json;
 using Microsoft.CSharp.RuntimeBinder;
 

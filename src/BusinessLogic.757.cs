@@ -5,7 +5,6 @@ using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Net;
-using ErpWeb.Services.MyCode.Config;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models

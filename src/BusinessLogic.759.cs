@@ -7,13 +7,13 @@ using System.Web;
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models
 {
-    public static partial class BusinessLogic
+    public partial class BusinessLogic
     {
         /// <summary>
         /// Before a licence is saved, checks the issuing customer. The check runs only when
         /// IssuedBy holds a value, so a licence with no issuer is saved unchecked.
         /// </summary>
-        public static async Task PreInsertQueueBuilder(this VehicleLicense Target, MyCode.Utils.CrudAction crudAction)
+        public static async Task PreInsertQueueBuilder(VehicleLicense Target, MyCode.Utils.CrudAction crudAction)
         {
             if (Target.IssuedBy.HasValue)
             {
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// After a licence is created, edited or deleted, e-mails a summary to the looked-up
         /// address, with the current user on copy, and texts the SMS address if there is one.
         /// </summary>
-        public static async Task QA_PostUpdateQueueBuilder(this VehicleLicense Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
+        public static async Task QA_PostUpdateQueueBuilder(VehicleLicense Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
         {
             string Client = MyCode.Utils.GetClientName();
             string EmailAddress = "";
@@ -96,13 +96,13 @@ namespace ErpWeb.Services.Models
                 await MyCode.Utils.SendSMS(SmsAddress, Client + " :: Attachment has been inserted on trip sheet.", "", "3388", "", "");
             }
         }
-        public static async Task PreInsertQueueBuilder(this VehicleLicenseFee Target, MyCode.Utils.CrudAction crudAction)
+        public static async Task PreInsertQueueBuilder(VehicleLicenseFee Target, MyCode.Utils.CrudAction crudAction)
         {
         }
         /// <summary>
         /// Same notice flow as for a licence, but for a licence fee. It has no attachment links.
         /// </summary>
-        public static async Task QA_PostUpdateQueueBuilder(this VehicleLicenseFee Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
+        public static async Task QA_PostUpdateQueueBuilder(VehicleLicenseFee Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
         {
             string Client = MyCode.Utils.GetClientName();
             string EmailAddress = "";
@@ -137,30 +137,30 @@ namespace ErpWeb.Services.Models
                 await MyCode.Utils.SendSMS(SmsAddress, Client + " :: Attachment has been inserted on trip sheet.", "", "3388", "", "");
             }
         }
-        public static async Task PreInsertQueueBuilder(this VehicleLicenseFeeAttachment Target, MyCode.Utils.CrudAction crudAction)
+        public static async Task PreInsertQueueBuilder(VehicleLicenseFeeAttachment Target, MyCode.Utils.CrudAction crudAction)
         {
         }
-        public static async Task PreInsertQueueBuilder(this VehicleLicenseFeeAttachmentType Target, MyCode.Utils.CrudAction crudAction)
+        public static async Task PreInsertQueueBuilder(VehicleLicenseFeeAttachmentType Target, MyCode.Utils.CrudAction crudAction)
         {
         }
         /// <summary>
         /// Sends every change to a fixed IT notification address, with the current user on copy.
         /// The body names the type and the action as text, such as "Create".
         /// </summary>
-        public static async Task QA_PostUpdateQueueBuilder(this VehicleLicenseFeeAttachmentType Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
+        public static async Task QA_PostUpdateQueueBuilder(VehicleLicenseFeeAttachmentType Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
         {
             string clientName = MyCode.Utils.GetClientName();
             string emailid = await CommonBusinessLogic.GetUserEmail();
             await MyCode.Utils.SendMail("it.notification@fleet.example", emailid, "", "", ("Type : " + HttpUtility.HtmlEncode(Target.Name) + " has been " + crudAction.ToString() + " in " + clientName), " :: " + clientName.ToUpper() + " :: Vehicle License Fee Attachment Type", true, "");
             return;
         }
-        public static async Task PreInsertQueueBuilder(this VehicleLicenseFeePayments Target, MyCode.Utils.CrudAction crudAction)
+        public static async Task PreInsertQueueBuilder(VehicleLicenseFeePayments Target, MyCode.Utils.CrudAction crudAction)
         {
         }
         /// <summary>
         /// Same notice flow for a fee payment, opened by a line that names the action.
         /// </summary>
-        public static async Task QA_PostUpdateQueueBuilder(this VehicleLicenseFeePayments Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
+        public static async Task QA_PostUpdateQueueBuilder(VehicleLicenseFeePayments Target, MyCode.Utils.CrudAction crudAction, string QueueName, bool isWebJob)
         {
             string Client = MyCode.Utils.GetClientName();
             string EmailAddress = "";

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Repository;
 using ErpWeb.Services;
 using System.Data.Entity;
 using Newtonsoft.Json;

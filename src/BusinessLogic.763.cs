@@ -12,7 +12,6 @@ using System.IO;
 using System.Collections.Concurrent;
 using System.Data.Common;
 
-using ErpWeb.Models.Entities;
 
 namespace ErpWeb.Services.Models {
 	public partial class BusinessLogic {

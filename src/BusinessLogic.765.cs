@@ -5,16 +5,10 @@ using System.IO;
 using System.Web.Configuration;
 using System.Data.Entity;
 using System.Threading.Tasks;
-using EFCache;
-using CacheManager.Core;
 
-using ErpWeb.Services.Models.DatabaseModel;
 using ErpWeb.Services.MyCode;
-using Microsoft.AspNet.Identity;
 using System.Data.Entity.Core.Objects;
 using System.Net.Mail;
-using Microsoft.AspNet.SignalR;
-using Quavirel.EFProviderWrapperToolkit;
 using System.Security.Claims;
 
 namespace ErpWeb.Services.Models

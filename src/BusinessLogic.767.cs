@@ -1,5 +1,3 @@
- using ErpWeb.DAL.ModelWrapper;
-using ErpWeb.DAL.Model;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
@@ -7,10 +5,8 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ModelResources.Common;
 using System.Data.SqlClient;
 using System.IO;
-using ErpWeb.DAL.Queries;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,14 +2,11 @@ using System;
 using System.Threading.Tasks;
 using System.Net.Mail;
 using System.Web;
-using SYMENEX.Framework;
 using System.Web.WebPages;
 using ErpWeb.Services;
 using System.Web.Security;
 using System.Web.UI.WebControls;
-using SYMENEX.FrameWork;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Modules;
 using Newtonsoft.Json;
 using A;
 

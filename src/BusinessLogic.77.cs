@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

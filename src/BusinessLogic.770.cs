@@ -1,7 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.ClientDB;
 using System.Web;
 using System.Net.Mail;
 using System;

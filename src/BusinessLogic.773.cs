@@ -8,7 +8,6 @@ using static ErpWeb.Services.MyCode.Utils;
 using System.Net.Mail;
 using System.Web;
 using Newtonsoft.Json.Serialization;
-using static ErpWeb.Services.MyCode.DataBaseHelper;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {

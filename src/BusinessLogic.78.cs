@@ -1,10 +1,6 @@
-using ErpWeb.CRUD;
-using ErpWeb.Modules.Security.CRUD;
-using ErpWeb.Security.DataBaseConnectors;
 using ErpWeb.Services.Models;
 using System.Threading.Tasks;
-using ErpWeb.Extensions;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

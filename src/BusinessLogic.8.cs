@@ -1,5 +1,4 @@
-using ErpWeb.Services.EF;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,12 +1,6 @@
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Repository;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Services;
-using ErpWeb.Services.MyCode.Security;
-using ErpWeb.Services.MyCode.Emails;
-using ErpWeb.Services.MyCode.Templates;
-using ErpWeb.Services.MyCode.Tasks;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;

@@ -1,10 +1,7 @@
 using System;
 using System.Web.Mvc;
 using System.Threading.Tasks;
-using selneVel.MyClass;
 using Newtonsoft.Json;
-using selneVel.Library.Connection;
-using ErpWeb.Models;
 using ErpWeb.Services.Controllers;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
@@ -13,7 +10,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using System.IO;
-using selneVel.Library.IO;
 
 namespace ErpWeb.Services.Models
 {

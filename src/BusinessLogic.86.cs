@@ -1,10 +1,5 @@
-using ErpWeb.Models;
-using ErpWeb.Models.Common;
-using ErpWeb.Models.Common.ExceptionLog;
-using ErpWeb.Models.Common.UserPermission;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Views.Erp.Finance.ObservationCode.Partials;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -17,7 +12,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public partial class BusinessLogic : Controller
+    public partial class BusinessLogic
     {
         #region InvoiceRequestLpo
         /// <summary>

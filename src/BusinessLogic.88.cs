@@ -1,7 +1,4 @@
-using ErpWeb.Interface;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Dto;
-using ErpWeb.Services.MyCode.Models;
 using Newtonsoft.Json;
 using System;
 using System.IO;

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.OtherModels;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

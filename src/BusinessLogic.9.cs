@@ -1,5 +1,4 @@
-using ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Resources;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Web;
 
 namespace ErpWeb.Services.Models

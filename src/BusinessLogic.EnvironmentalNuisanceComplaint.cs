@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

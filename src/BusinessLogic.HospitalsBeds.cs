@@ -1,5 +1,3 @@
-using ErpWeb.Models.Entities.ERP;
-using ErpWeb.Services.Controllers.Api;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -10,20 +8,15 @@ using System.Threading.Tasks;
 
 using Newtonsoft.Json.Converters;
 
-using ErpWeb.Services.MyCode.App_Traslate;
 
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.Interface;
-using ErpWeb.Services.Models.Subscriptions;
 using System.IO;
 
 using static ErpWeb.Services.MyCode.Constants;
-using ErpWeb.Models.ViewModels;
 
 using System.Web.Mvc;
 
 
-using ERP.Model.ViewModels;
 namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic

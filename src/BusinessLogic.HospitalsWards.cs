@@ -1,4 +1,3 @@
-using ErpWeb.Models.Entities.ERP;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {

@@ -2,12 +2,11 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using AppCore;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public partial class BusinessLogic : IDisposable
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Builds an HTML e-mail describing a plot after a create, edit or delete and sends it to

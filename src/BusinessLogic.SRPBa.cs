@@ -1,11 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using AppCore;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public partial class BusinessLogic : IDisposable
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Sends no e-mail of its own. An attachment change is reported through the owning plot's

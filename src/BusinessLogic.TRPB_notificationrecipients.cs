@@ -1,10 +1,9 @@
 using System;
-using AppCore;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public partial class BusinessLogic : IDisposable
+	public partial class BusinessLogic
 	{
 	}
 }

@@ -1,12 +1,11 @@
 using System;
 using System.Threading.Tasks;
 using System.Web;
-using AppCore;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public partial class BusinessLogic : IDisposable
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Notifies about an attachment type change. It sends an HTML e-mail to the mailing list,

@@ -1,12 +1,11 @@
 using System;
 using System.Threading.Tasks;
 using System.Web;
-using AppCore;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public partial class BusinessLogic : IDisposable
+	public partial class BusinessLogic
 	{
 		/// <summary>
 		/// Plot coordinates have no workflow scripts; the body is empty.

@@ -1,7 +1,7 @@
 /* Warning: C# is case sensitive language. Please take care when pasting code snippets that you get your upper and lower case letter right */
 
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

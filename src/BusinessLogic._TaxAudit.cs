@@ -1,9 +1,5 @@
 using System;
 using System.Web;
-using MyWeb.SqlHandler;
-using MyCode;
-using ErpWeb.Models.MyClasses;
-using ErpWeb.Models.SysCode;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 

@@ -1,17 +1,9 @@
 namespace ErpWeb.Services.Models
 {
-	using Lorrevan.Models;
-	using ErpWeb.Data.AppModels;
-	using ErpWeb.Data.LogModels;
-	using Microsoft.AspNet.Identity;
-	using Microsoft.AspNet.Identity.EntityFramework;
-	using Microsoft.AspNet.Identity.Owin;
-	using Microsoft.Owin.Security;
-	using Microsoft.Reporting.WebForms;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
 	using ErpWeb.Services.MyCode;
-	using ErpWeb.Services.MyCode.Utils;
+	using static ErpWeb.Services.MyCode.Utils;
 	using System.Data.SqlClient;
 	using System.Net.Http;
 	using System.Threading.Tasks;

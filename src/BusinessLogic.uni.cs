@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using System;
 using System.Web.Security;
 using System.Data.Entity;

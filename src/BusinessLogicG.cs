@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Entities;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -1,8 +1,5 @@
-using ErpWeb.Services.Data;
-using ErpWeb.Services.Transactions;
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Security;
 using System.Dynamic;
 using System.Web.Mvc;
 using System.Threading.Tasks;

@@ -1,8 +1,4 @@
-using ErpWeb.DAL;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.ServiceModels;
 using System;
 using System.Data.Common;
 using System.Data.Linq;

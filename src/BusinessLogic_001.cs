@@ -1,5 +1,3 @@
-using ErpWeb.Services.DbContext;
-using ErpWeb.Services.Enum;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,5 @@
 namespace ErpWeb.Services.Models
 {
-    using ErpWeb.Services.Models.Base;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
     using System;

@@ -1,8 +1,7 @@
 using Dapper;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.MyCode.Utils;
-using ErpWeb.Services.View_Models;
-using MyDataService.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,7 +1,7 @@
 using Dapper;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.MyCode.Utils;
-using MyDataService.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Data.Entity;

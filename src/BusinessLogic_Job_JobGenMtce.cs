@@ -3,8 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Web;
 using Dapper;
-using ErpWeb.Data.EF;
-using ErpWeb.Data.POCO;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;

@@ -1,11 +1,4 @@
-using ErpWeb.Libraries.Static;
-using ErpWeb.Models;
-using ErpWeb.Models.Entities;
-using ErpWeb.Models.ViewModels;
 using ErpWeb.Services.MyCode;
-using HiQPdf;
-using Microsoft.AspNet.Identity;
-using Microsoft.AspNet.Identity.Owin;
 using System;
 using System.Data.Entity;
 using System.IO;

@@ -5,7 +5,6 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 using ErpWeb.Services.ViewModels;
 using System.Web.UI;
-using ErpWeb.Data;
 using System.Linq;
 using System.Threading.Tasks;
 

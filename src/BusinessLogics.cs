@@ -1,14 +1,9 @@
-using ErpWeb.Data.ViewOnly;
 using Newtonsoft.Json;
 using System;
 using System.Web;
-using ErpWeb.Data;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using  MyCode=ErpWeb.Services.MyCode;
-using static ErpWeb.Data.BO.MyConstants;
-using ErpWeb.Data.AspNetUsers;
 using System.Data.SqlClient;
-using static ErpWeb.Services.MyCode.MyGlobal;
 using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     [Table("tbBusinessRule", Schema = "dbo")]
 
-    public class BusinessRule
+    public partial class BusinessRule
     {
         /// <summary>
         /// Static, so one value is shared by every BusinessRule and every request in the process.
@@ -86,12 +86,16 @@ namespace ErpWeb.Services.Models
         /// For EntryID 5 with everything else unset this gives
         /// "&amp;EntryID=5&amp;IsDeleted=False&amp;SysRowVersion=0&amp;_Rule=GET{}".
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public override string ToString() { return ToStringUrlParameters().Replace("%27", "=").Replace("%26", "&").Replace("&amp;", ""); }
+        #endif
         /// <summary>
         /// withParents defaults to true here, so a set ACLRoleFK triggers the role lookup through
         /// ACLRoleACLRoleFK.
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public string ToStringJson(bool withParents=true) { return ToStringUrlParameters(withParents).Replace("%27", "=").Replace("%26", "&").Replace("\"%27", "\":\"").Replace("%27%26\"",",\"").Replace("&amp;", "");}
+        #endif
 
         /// <summary>
         /// Builds "&amp;Name%27value&amp;" pairs, with "%27" between key and value, and ends with
@@ -99,6 +103,7 @@ namespace ErpWeb.Services.Models
         /// nullables. IsDeleted and SysRowVersion are always written. With withParents, the role's
         /// own parameter string follows "ACLRoleFK" in place of the id.
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -117,11 +122,14 @@ namespace ErpWeb.Services.Models
 
             + "_Rule=GET{}";
         }
+        #endif
         /// <summary>
         /// Strips every "&amp;", every "%27" and the rule suffix, so the same example becomes
         /// "EntryID5IsDeletedFalseSysRowVersion0".
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&","").Replace("_Rule=GET{}", "").Replace("%27",""); }
+        #endif
 
 
         [ForeignKey("ACLRoleFK")]
@@ -155,6 +163,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Numbers use the invariant culture so the digits do not depend on the server locale.
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "&SP%27" + SysDataSP
@@ -164,11 +173,13 @@ namespace ErpWeb.Services.Models
                 + "&PageNo%27" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "&PageSize%27" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The Row* builders share ALL's prefix without paging. They differ only in the final
         /// IdFirst, IdLast, IdPrevious or IdNext key.
         /// </summary>
+        #if REPEAT // built in BusinessRule.cs
         public static string RowFirst(int id, string search = "")
         {
             return "&SP%27" + SysDataSP
@@ -177,7 +188,9 @@ namespace ErpWeb.Services.Models
                 + "&Search%27" + MyCode.Utils.valNull(search)
                 + "&IdFirst%27" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in BusinessRule.cs
         public static string RowLast(int id, string search = "")
         {
             return "&SP%27" + SysDataSP
@@ -186,6 +199,7 @@ namespace ErpWeb.Services.Models
                 + "&Search%27" + MyCode.Utils.valNull(search)
                 + "&IdLast%27" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowPrevious(int id, string search = "")
         {

@@ -6,12 +6,16 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BusinessRule.2.cs
     [Table("tbBusinessRule", Schema = "dbo")]
+    #endif
     public partial class BusinessRule
     {
+        #if REPEAT // built in BusinessRule.2.cs
         public string _ModelName { get { return "BusinessRule"; } } // Do Not Edit
         public string _TableName { get { return "tbBusinessRule"; } } // Do Not Edit
         public string _SelectSQL { get { return DTO.BusinessRule_X; } } // Do Not Edit
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
@@ -41,7 +45,7 @@ namespace ErpWeb.Services.Models
         private long _SysRowVersion;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int? _ACLRoleFK;
+        private int? _ACLRoleFKValue;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysRef;
@@ -81,6 +85,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ";").Replace("=", ":");
         }
 
+        #if REPEAT // built in BusinessRule.2.cs
         [ForeignKey("ACLRoleFK")]
         [InverseProperty("BusinessRuleACLRoleFKs")]
         public virtual ACLRole ACLRoleACLRoleFK
@@ -93,9 +98,11 @@ namespace ErpWeb.Services.Models
                 return _ACLRoleACLRoleFK ?? (_ACLRoleACLRoleFK = DTO.ACLRole_X(" and " + nameof(DTO.ACLRole_X) + "." + nameof(ACLRole.EntryID) + "=" + ACLRoleFK.ToString())[0]);
             }
         }
+        #endif
 
         private ACLRole _ACLRoleACLRoleFK;
 
+        #if REPEAT // built in BusinessRule.2.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BusinessRuleOverride>> BusinessRuleOverrideBusinessRuleFKs(string sqlFilter = "")
         {
             return await DTO.BusinessRuleOverride_X("" + nameof(DTO.BusinessRuleOverride_X)
@@ -106,8 +113,11 @@ namespace ErpWeb.Services.Models
                                                             + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter)
                                                              , false);
         }
+        #endif
 
+        #if REPEAT // built in BusinessRule.2.cs
         public static string SysDataSP { private get; set; } = Globals.DTOII_SPSSchema;
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -140,6 +150,7 @@ namespace ErpWeb.Services.Models
                                        + "";
         }
 
+        #if REPEAT // built in BusinessRule.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
@@ -149,7 +160,9 @@ namespace ErpWeb.Services.Models
                              + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                              + "";
         }
+        #endif
 
+        #if REPEAT // built in BusinessRule.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
@@ -159,5 +172,6 @@ namespace ErpWeb.Services.Models
                                        + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
         }
+        #endif
     }
 }

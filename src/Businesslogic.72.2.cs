@@ -1,12 +1,9 @@
-using Microsoft.Ajax.Utilities;
 using System;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utils;
-using Org.BouncyCastle.Utilities;
-using Vereyon.Web;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Data.Odbc;
 using Newtonsoft.Json.Linq;
 

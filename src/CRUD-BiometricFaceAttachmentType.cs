@@ -13,38 +13,38 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(int id)
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync("CALL.BiometricFaceAttachmentType" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V("CALL.BiometricFaceAttachmentType" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync(Services.Models.BiometricFaceAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL("", 1, 25));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search)
         {
             if (search.ToLower() != "null" && search.Length > 150) { throw new Exception("ERR:Invalid text length."); }
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync("VALUE.BiometricFaceAttachmentType" + MyCode.Utils.SingleQuotesExceptNull(search));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V("VALUE.BiometricFaceAttachmentType" + MyCode.Utils.SingleQuotesExceptNull(search));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(int skip, int take)
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync(Services.Models.BiometricFaceAttachmentType.ALL("", skip, take));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL("", skip, take));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search, int skip, int take)
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search, string sortBy, int sortOrder, int skip, int take)
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take) + ",S,S,S:" + sortBy + ",I,I:" + sortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take) + ",S,S,S:" + sortBy + ",I,I:" + sortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search, int skip, int take, string sortBy)
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.RunViewAsync(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take) + sortBy);
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take) + sortBy);
             return DTO.BiometricFaceAttachmentType(item);
         }
     }

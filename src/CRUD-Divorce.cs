@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             sqlPram += "seed36" + qotes;
             #endregion
 
-            var sdr = await Utils.InsertOrUpdate("seed60", sqlValueNames.Substring(2), sqlPram.Substring(2),
+            var sdr = await Utils.I("seed60", sqlValueNames.Substring(2), sqlPram.Substring(2),
                 sqlValues.Substring(2), sqlParams.Substring(5).Replace("seed19", "seed66"));
 
             return DTO.DivorceAttachment(sdr);
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlValues == "") return null;
 
-            var sdr = await Utils.UpdateWhere("seed60", sqlValues.Substring(2), sqlParams.Substring(5).Replace("seed19", "seed66"));
+            var sdr = await Utils.K("seed60", sqlValues.Substring(2), sqlParams.Substring(5).Replace("seed19", "seed66"));
 
             return DTO.DivorceAttachment(sdr);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(qotes)) qotes = txt.NullString;
             var sqlParams = "seed64" + qotes;
 
-            var result = await Utils.DeleteWhere("seed60", sqlParams.Substring(5).Replace("seed19", "seed66"));
+            var result = await Utils.M("seed60", sqlParams.Substring(5).Replace("seed19", "seed66"));
             return result;
         }
         //-------------------------------------------------------------------------------------------------------

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.App_Data.BaseModels;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

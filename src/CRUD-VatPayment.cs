@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.App_Data.BaseModels;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -8,13 +8,12 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repos;
 
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-		public static async Task<int> Update(BankPaymentBeneficiaries BankPaymentBeneficiaries)
+		public static async Task<int> Delete(BankPaymentBeneficiaries BankPaymentBeneficiaries)
 		{
 			BankPaymentBeneficiaries ExistingBankPaymentBeneficiaries = await CheckBeforeUpdate(BankPaymentBeneficiaries);
 
@@ -50,34 +49,34 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiaries(int EntryID, int PageSize = 0, int PageIndex = 0)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL("", 1, 25));
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL("", 1, 25));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiaries(int PageSize, int PageIndex)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync("EXEC spBankPaymentBeneficiariesList " + PageSize.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V("EXEC spBankPaymentBeneficiariesList " + PageSize.ToString(CultureInfo.InvariantCulture));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesW(string Filter, string LangCode)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync("EXEC BankPaymentBeneficiariesListW " + Filter + ", " + LangCode);
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V("EXEC BankPaymentBeneficiariesListW " + Filter + ", " + LangCode);
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
 
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex));
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, string OrderBy, int SortOption, int PageSize, int PageIndex)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex, string QuerySuffix)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + QuerySuffix);
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + QuerySuffix);
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
 
@@ -122,7 +121,7 @@ namespace ErpWeb.Services.Models
 			QueryColumns += "";
 			QueryUpdate = QueryUpdate + "" + tmpValue;
 
-			SqlDataReader FuelTypeDataSet = await Utils.ExecuteInsertAsync("", QueryColumns.Substring(2), QueryValues.Substring(2), QueryUpdate.Substring(2), QueryParameter.Substring(5).Replace("&", ","));
+			SqlDataReader FuelTypeDataSet = await Utils.I("", QueryColumns.Substring(2), QueryValues.Substring(2), QueryUpdate.Substring(2), QueryParameter.Substring(5).Replace("&", ","));
 			return DTO.FuelType(FuelTypeDataSet);
 		}
     }

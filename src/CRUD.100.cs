@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
-using static BLL.StaticStuff;
 using System.Data;
 using System;
 using System.Security.Cryptography;

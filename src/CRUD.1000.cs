@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ClassAssignment>> ClassAssignment()
         {
             SqlDataReader sqlRdr = await Utils.
-                R(Models.ClassAssignment.
+                V(Models.ClassAssignment.
                 ALL(@""));
             List<ClassAssignment> collection = DTO.ClassAssignment(sqlRdr);
             return collection;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             int RowsPerPage = 10)
         {
             SqlDataReader sqlRdr = await Utils.
-                R(Models.ClassAssignment.
+                V(Models.ClassAssignment.
                 ALL(Filter,
                 RowNumberOfLastRowOnCurrentPage,
                 RowsPerPage));
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                         int RowsPerPage = 10)
         {
             SqlDataReader sqlRdr = await Utils.
-                R(Models.ClassAssignment.
+                V(Models.ClassAssignment.
                 ALL(SimpleFilter,
                 PageIndex,
                 RowNumberOfLastRowOnCurrentPage,
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 
         //Applies filter and sorting if specified
         //(for web api, same as before but no paging)
-        public static async Task<List<ClassAssignment>> ClassAssignment(
+        public static async Task<List<ClassAssignment>> ClassAssignmentNoPaging(
                                         string filter = "",
                                         string sortExpression = "",
                                         int schoolClassFK = 0,
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                                         int userFK = 0)
         {
             SqlDataReader sqlRdr = await Utils
-                .R(Models.ClassAssignment
+                .V(Models.ClassAssignment
                 .ALLnoPaging(filter, userFK, schoolClassFK, schoolCourseFK));
             List<ClassAssignment> collection = DTO.ClassAssignment(sqlRdr);
             return collection;
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         public static async Task<ClassAssignment> R(long EntryID)
         {
             SqlDataReader sqlRdr = await Utils.
-                R(Models.ClassAssignment.
+                V(Models.ClassAssignment.
                 ALL(@" AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
             List<ClassAssignment> collection = DTO.ClassAssignment(sqlRdr);
             if (collection != null && collection.Count == 1)

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return  DTO.ClassAssignmentDetails(reader);
         }
 
-        public static async Task<List<ClassAssignmentDetails>> All(string student, int searchAssignmentState, int classFK)
+        public static async Task<List<ClassAssignmentDetails>> ClassAssignmentDetails(string student, int searchAssignmentState, int classFK)
         {
             var reader = await V(ClassAssignmentDetails.ALL(student, searchAssignmentState, classFK));
             return  DTO.ClassAssignmentDetails(reader);

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                sqlInsFields = "" + sqlInsFields + ", IsDeleted";
                sqlUpdSetList = "" + sqlUpdSetList + ".IsDeleted=  " + sNewVal;
 
-               var dr = await MyCode.Utils.CreateDRAsync(
+               var dr = await MyCode.Utils.I(
                          "Cbo.ClassAssignmentSubmittedAttachment",
                          sqlInsFields.Substring(2),
                          sqlInsValList.Substring(2),
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                     return null;
                }
 
-               var dr = await MyCode.Utils.UpdateDRAsync(
+               var dr = await MyCode.Utils.K(
                               "Cbo.ClassAssignmentSubmittedAttachment",
                               sqlUpdSetList.Substring(2),
                               sqlWhereUpd.Substring(5).Replace(",", " "));
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                if (string.IsNullOrEmpty(sNV)) sNV = "";
                sqlWhere = sqlWhere + ".EntryID= " + sNV;
 
-               var result = await MyCode.Utils.DeleteDRAsync(
+               var result = await MyCode.Utils.M(
                               "Cbo.ClassAssignmentSubmittedAttachment",
                               sqlWhere.Substring(5).Replace(",", " "));
 
@@ -187,7 +187,8 @@ namespace ErpWeb.Services.Models
                return fromDb;
           }
 
-          public static async Task<List<ClassAssignmentSubmittedAttachment>> Select(int EntryId)
+          #if REPEAT // built in CRUD.1006.cs
+          public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(int EntryId)
           {
                var dr = await MyCode.Utils.GetSqlDRAsync(
                             "Select top 1 E.EntryID, E.ClassAssignmentSubmittedFK, E.Filename, E.FileSize, E.MimeType, E.Notes, E.AttachmentType, E.CreatedBy, E.CreatedOn, E.UpdatedBy, E.UpdatedOn, E.IsDeleted, E.SysAssemblyEntry, E.SysRowVersion from Cbo.ClassAssignmentSubmittedAttachment E  Where  E.EntryID = " + EntryId.ToString(CultureInfo.InvariantCulture)
@@ -195,6 +196,7 @@ namespace ErpWeb.Services.Models
                             );
                return DTO.ClassAssignmentSubmittedAttachment(dr);
           }
+          #endif
 
           public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(int ClassAssignmentSubmittedFK)
           {

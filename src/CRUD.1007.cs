@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
-using ErpWebServices;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 
@@ -12,35 +11,35 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ClassAssignmentSubmittedAttachment>> GET(string primaryKey, string userKey)
+        public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string primaryKey, string userKey)
         {
             if (primaryKey.ToLower() != "all" && int.TryParse(primaryKey, out int id) == false)
                 throw new Exception("Bad inputs.");
             if (userKey.ToLower() != "all" && userKey.Length > 250)
                 throw new Exception("User Key error.");
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetDataReader($"exec [dbo].[c_x_sp_t7_ClassAssignmentSubmittedAttachment 'r','{primaryKey}','" + SingleQuotesExceptNull(userKey));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V($"exec [dbo].[c_x_sp_t7_ClassAssignmentSubmittedAttachment 'r','{primaryKey}','" + SingleQuotesExceptNull(userKey));
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
 
-        public static async Task<List<ClassAssignmentSubmittedAttachment>> GET(string userKey, int StartRowIndex, int MaximumRows)
+        public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetDataReader(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows));
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
 
-        public static async Task<List<ClassAssignmentSubmittedAttachment>> GET(string userKey, string ForeignKeyName, int ForeignKeyValue, int StartRowIndex, int MaximumRows)
+        public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, string ForeignKeyName, int ForeignKeyValue, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetDataReader(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + " and [" + (ForeignKeyName ?? "").Replace("]", "]]") + "] = " + ForeignKeyValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + " and [" + (ForeignKeyName ?? "").Replace("]", "]]") + "] = " + ForeignKeyValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
 
-        public static async Task<List<ClassAssignmentSubmittedAttachment>> GET(string userKey, int StartRowIndex, int MaximumRows, string whereClause)
+        public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, int StartRowIndex, int MaximumRows, string whereClause)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetDataReader(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + whereClause);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + whereClause);
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
@@ -93,7 +92,7 @@ namespace ErpWeb.Services.Models
             sqlCmdKeys += $",[IsDeleted]";
             sqlCmdValues += $",{fieldValue}";
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.InsertData("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(2), sqlCmdValues.Substring(2), sqlCmdKeyValue.Substring(2), pretty.Substring(5).Replace("\r\n", " "));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(2), sqlCmdValues.Substring(2), sqlCmdKeyValue.Substring(2), pretty.Substring(5).Replace("\r\n", " "));
 
             return DTO.ClassAssignmentSubmittedAttachmentType(dr);
 
@@ -148,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (pretty == "") return null;
 
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EditData("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", pretty.Substring(2), sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", pretty.Substring(2), sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
 
             return DTO.ClassAssignmentSubmittedAttachmentType(dr);
 
@@ -166,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(fieldValue)) fieldValue = strNull;
             sqlCmdKeyValue += $",@EntryID={fieldValue}";
 
-            return await ErpWeb.Services.MyCode.Utils.DeleteData("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
+            return await ErpWeb.Services.MyCode.Utils.M("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
         }
 
     }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var dr = await GetSqlDataReader("SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAssignment(dr);
         }
-        public async static Task<List<CourseAssignment>> Filter(string EntryID, string SchoolCourseFK, string CourseTeacherFK)
+        public async static Task<List<CourseAssignment>> CourseAssignment(string EntryID, string SchoolCourseFK, string CourseTeacherFK)
         {
             if (EntryID.ToLower() != "all" && !int.TryParse(EntryID, out int tmpInt)) throw new Exception("Invalid parameter passed");
             if (SchoolCourseFK.ToLower() != "all" && !int.TryParse(SchoolCourseFK, out tmpInt)) throw new Exception("Invalid parameter passed");
@@ -27,17 +27,17 @@ namespace ErpWeb.Services.Models
                 $"SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID in ({EntryID}) AND a.SchoolCourseFK in ({SchoolCourseFK}) AND a.CourseTeacherFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CourseTeacherFK));
             return DTO.CourseAssignment(dr);
         }
-        public async static Task<List<CourseAssignment>> ALL()
+        public async static Task<List<CourseAssignment>> CourseAssignment()
         {
             var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL("", 1, 25));
             return DTO.CourseAssignment(dr);
         }
-        public async static Task<List<CourseAssignment>> ALL(string filter, int a, int b)
+        public async static Task<List<CourseAssignment>> CourseAssignment(string filter, int a, int b)
         {
             var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b));
             return DTO.CourseAssignment(dr);
         }
-        public async static Task<List<CourseAssignment>> ALL(string filter, string fieldName, int fieldValue, int a, int b)
+        public async static Task<List<CourseAssignment>> CourseAssignment(string filter, string fieldName, int fieldValue, int a, int b)
         {
             var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b) + " AND a." + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAssignment(dr);

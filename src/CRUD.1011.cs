@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// <param name="identifier">Either IDCourse or IDStudent</param>
         /// <param name="identifierValue">Identifier value</param>
         /// <returns></returns>
-        public static async Task<List<CourseAssignmentDetails>> ALL(string identifier, string identifierValue)
+        public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string identifier, string identifierValue)
         {
             // Check input validity to eliminate risk of SQL Injection
             if (identifier.ToLower() != "null" && !int.TryParse(identifier, out int temp))
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Non integer IdentifierValue submitted");
             }
 
-            var dr = await MyCode.Utils.ExecProcedureReader("spCourseAssignmentDetails '" + identifier + "', '" + identifierValue);
+            var dr = await MyCode.Utils.V("spCourseAssignmentDetails '" + identifier + "', '" + identifierValue);
             return DTO.CourseAssignmentDetails(dr);
         }
 
@@ -39,9 +39,9 @@ namespace ErpWeb.Services.Models
         /// <param name="total">How many records to fetch (pagination)</param>
         /// <param name="start">How many records to skip (pagination)</param>
         /// <returns></returns>
-        public static async Task<List<CourseAssignmentDetails>> ALL(string courseID, int total, int start)
+        public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string courseID, int total, int start)
         {
-            var dr = await MyCode.Utils.ExecProcedureReader(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start));
             return DTO.CourseAssignmentDetails(dr);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         /// <param name="total">How many records to fetch (for pagination)</param>
         /// <param name="start">How many records to skip (for pagination)</param>
         /// <returns></returns>
-        public static async Task<List<CourseAssignmentDetails>> ALL(string courseID, string sortField, int sortOrder, int total, int start)
+        public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string courseID, string sortField, int sortOrder, int total, int start)
         {
             // Only plain column names may be used for sorting
             if (!Regex.IsMatch(sortField ?? "", @"^[\w\.\[\]]*$"))
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid sort field");
             }
 
-            var dr = await MyCode.Utils.ExecProcedureReader(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start) + " ORDER BY " + sortField + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start) + " ORDER BY " + sortField + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CourseAssignmentDetails(dr);
         }
@@ -73,9 +73,9 @@ namespace ErpWeb.Services.Models
         /// <param name="start">How many records to skip (for pagination)</param>
         /// <param name="filter">Filter appended to the query</param>
         /// <returns></returns>
-        public static async Task<List<CourseAssignmentDetails>> ALL(string courseID, int total, int start, string filter)
+        public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string courseID, int total, int start, string filter)
         {
-            var dr = await MyCode.Utils.ExecProcedureReader(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start) + filter);
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start) + filter);
 
             return DTO.CourseAssignmentDetails(dr);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             FieldNames += ", IsDeleted";
             FieldList += ", IsDeleted=" + v1;
 
-            var dr = await MyCode.Utils.ExecInsertReader("tblCourseAssignments", FieldNames.Substring(2), FieldValues.Substring(2), FieldList.Substring(2), FieldKeys.Substring(5).Replace("=nullModel,", "=null,"));
+            var dr = await MyCode.Utils.I("tblCourseAssignments", FieldNames.Substring(2), FieldValues.Substring(2), FieldList.Substring(2), FieldKeys.Substring(5).Replace("=nullModel,", "=null,"));
             result = DTO.CourseAssignmentResult(dr);
             return result;
         }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using static ErpWeb.Services.Sys.Abstraction;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD

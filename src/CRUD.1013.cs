@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourseAssignmentSubmitted(reader);
         }
 
-        public async static Task<List<CourseAssignmentSubmitted>> L(string search, string condition, int isDeleted,
+        public async static Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted(string search, string condition, int isDeleted,
             int pageNumber, int pageSize)
 
         {
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourseAssignmentSubmitted(reader);
         }
 
-        public async static Task<List<CourseAssignmentSubmitted>> L(string search, int pageNumber, int pageSize,
+        public async static Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted(string search, int pageNumber, int pageSize,
             string condition)
         {
             SqlDataReader reader = await Utils.V(
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourseAssignmentSubmitted(reader);
         }
 
-        public async static Task<List<CourseAssignmentSubmitted>> L(string firstId, string secondId)
+        public async static Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted(string firstId, string secondId)
         {
             int parsed;
             if (firstId.ToLower() != "null")

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
         /// <summary>Returns list_get_CourseAssignmentSubmittedAttachment_by_CourseAssignmentSubmittedAttachmentID</summary>
-        public static async Task<List<CourseAssignmentSubmittedAttachment>> Get(string pCourseAssignmentSubmittedAttachmentID, string pCourseAssignmentSubmittedAttachmentIDFiles)
+        public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentID, string pCourseAssignmentSubmittedAttachmentIDFiles)
         {
             if (pCourseAssignmentSubmittedAttachmentID.ToLower() != "null" && !Int32.TryParse(pCourseAssignmentSubmittedAttachmentID, out int x)) throw new Exception("Parameter wasn't an int but had an ID. Did you switch up the parameters?");
             if (pCourseAssignmentSubmittedAttachmentIDFiles.ToLower() != "null" && pCourseAssignmentSubmittedAttachmentIDFiles.Length > 250) throw new Exception("CourseAssignmentSubmittedAttachmentIDFiles must be 250 characters or less");
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>Returns list_all_by_CourseAssignmentSubmittedAttachmentID</summary>
-        public static async Task<List<CourseAssignmentSubmittedAttachment>> GetAll(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2)
+        public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2)
         {
             var data = await MyCode.Utils.V(CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2));
             return DTO.CourseAssignmentSubmittedAttachment(data);
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>Returns CourseAssignmentSubmittedAttachment WHERE additionalWhereClause</summary>
-        public static async Task<List<CourseAssignmentSubmittedAttachment>> GetWhere(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2, string pAdditionalWhereClause)
+        public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2, string pAdditionalWhereClause)
         {
             var data = await MyCode.Utils.V(CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + pAdditionalWhereClause);
             return DTO.CourseAssignmentSubmittedAttachment(data);

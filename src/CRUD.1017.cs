@@ -8,14 +8,13 @@ using System.Web;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
-using ErpWeb.Models;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<QuestionBank>> ALL()
+        public static async Task<List<QuestionBank>> QuestionBank()
         {
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL("", 1, 25)));
         }
@@ -25,7 +24,7 @@ namespace ErpWeb.Services.Models
             return DTO.QuestionBank(await V(A.OTWB.B(2202539) + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<QuestionBank>> ALL(string EntryID, string QuestionSummary)
+        public static async Task<List<QuestionBank>> QuestionBank(string EntryID, string QuestionSummary)
         {
             if (EntryID.ToLower() != A.OTWB.B(1525) && !int.TryParse(EntryID, out _)) throw new Exception(A.OTWB.B(1721880));
             if (QuestionSummary.ToLower() != A.OTWB.B(1525) && QuestionSummary.Length > 500) throw new Exception(A.OTWB.B(2202650));
@@ -33,17 +32,17 @@ namespace ErpWeb.Services.Models
                 SingleQuotesExceptNull(QuestionSummary)));
         }
 
-        public static async Task<List<QuestionBank>> ALL(string QuestionSummary, int PageNo, int ItemsPerPage)
+        public static async Task<List<QuestionBank>> QuestionBank(string QuestionSummary, int PageNo, int ItemsPerPage)
         {
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL(QuestionSummary, PageNo, ItemsPerPage)));
         }
 
-        public static async Task<List<QuestionBank>> ALL(string QuestionSummary, string FieldName, int FieldValue, int PageNo, int ItemsPerPage)
+        public static async Task<List<QuestionBank>> QuestionBank(string QuestionSummary, string FieldName, int FieldValue, int PageNo, int ItemsPerPage)
         {
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL(QuestionSummary, PageNo, ItemsPerPage) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<QuestionBank>> ALL(string QuestionSummary, int PageNo, int ItemsPerPage, string ExtraCondition)
+        public static async Task<List<QuestionBank>> QuestionBank(string QuestionSummary, int PageNo, int ItemsPerPage, string ExtraCondition)
         {
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL(QuestionSummary, PageNo, ItemsPerPage) + ExtraCondition));
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         //	LIST
 
-        public static async Task<List<BoreHoleUsage>> List()
+        public static async Task<List<BoreHoleUsage>> BoreHoleUsage()
         {
             System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleUsage.ALL(filter: "", page: 1, pagesize: 25));
 
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         //		BY BOREHOLE AND USAGE TYPE
 
-        public static async Task<List<BoreHoleUsage>> List(string boreholefk, string boreholeusagetypefk)
+        public static async Task<List<BoreHoleUsage>> BoreHoleUsage(string boreholefk, string boreholeusagetypefk)
         {
             int iParsed;
 

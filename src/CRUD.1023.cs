@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             NewValue = Utils.valNull(OldAccount.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (OldValue != NewValue) ExctraWords = ExctraWords + "<IsDeleted>" + OldValue;
             if (ExctraWords == "") return null;
-            SqlDataReader dr = await Utils.UpdateRecordAsync("tblStudentAppraisalPeriod", ExctraWords.Substring(2), Values.Substring(5).Replace("\n", "<TD>"));
+            SqlDataReader dr = await Utils.K("tblStudentAppraisalPeriod", ExctraWords.Substring(2), Values.Substring(5).Replace("\n", "<TD>"));
             return DTO.StudentAppraisalPeriod(dr);
         }
         public static async Task<int> Delete(StudentAppraisalPeriod account)
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             EntryID = account.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             Values = Values + "EntryID|Numeric|" + EntryID;
-            return await Utils.DeleteRecordAsync("tblStudentAppraisalPeriod", Values.Substring(5).Replace("\n", "<TD>"));
+            return await Utils.M("tblStudentAppraisalPeriod", Values.Substring(5).Replace("\n", "<TD>"));
         }
 
         private static async Task<StudentAppraisalPeriod> VerifyBeforeUpdate(StudentAppraisalPeriod account)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             {
                 Values = Values + "|AppraisalPeriodentryID-List";
             }
-            SqlDataReader dr = await Utils.GetSQLDataReaderAsync("Execute proc_tblStudentAssessment '" + Values + "'");
+            SqlDataReader dr = await Utils.V("Execute proc_tblStudentAssessment '" + Values + "'");
 
             return DTO.StudentAssessment(dr);
         }

@@ -1,5 +1,3 @@
-using AppCode.Utility;
-using ErpWeb.Mobile.WS.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -15,14 +13,14 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType()
         {
-            var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsageType.ALL("", 1, 25));
+            var Rdr = await Utils.V(Models.BoreHoleUsageType.ALL("", 1, 25));
             return DTO.BoreHoleUsageType(Rdr);
         }
 
         #if REPEAT // built in CRUD.104.cs
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType(int EntryID)
         {
-            var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsageType.ALL($"EntryID = {EntryID.ToString()}"));
+            var Rdr = await Utils.V(Models.BoreHoleUsageType.ALL($"EntryID = {EntryID.ToString()}"));
             return DTO.BoreHoleUsageType(Rdr);
         }
         #endif
@@ -149,19 +147,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage(string CondExpr, int PageNo, int NoOfRows)
         {
-            var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows));
+            var Rdr = await Utils.V(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows));
             return DTO.BoreHoleUsage(Rdr);
         }
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage(string CondExpr, string SortColumn, int SortOrder, int PageNo, int NoOfRows)
         {
-            var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows) + ", " + SortColumn + ", " + SortOrder.ToString(CultureInfo.InvariantCulture));
+            var Rdr = await Utils.V(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows) + ", " + SortColumn + ", " + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.BoreHoleUsage(Rdr);
         }
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage(string CondExpr, int PageNo, int NoOfRows, string OrderBy)
         {
-            var Rdr = await Utils.GetSqlReaderAsync(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows) + OrderBy);
+            var Rdr = await Utils.V(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows) + OrderBy);
             return DTO.BoreHoleUsage(Rdr);
         }
     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.Resources;
 
 namespace ErpWeb.Services.Models
 {

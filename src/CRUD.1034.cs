@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Web;
 using static A.OTWB;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Logger;
 using System.Globalization;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;

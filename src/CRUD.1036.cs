@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             return entry;
         }
 
-        public static async Task<List<HotelRoomCategoryAttachment>> ALL()
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment()
         {
             List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL("", 1, 25)));
             return entries;
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return entries;
         }
 
-        public static async Task<List<HotelRoomCategoryAttachment>> Search(string EntryID, string Parameter)
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string EntryID, string Parameter)
         {
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int NEntryID)) throw new Exception("EntryIDFormatIsInvalidInSearchCondition");
             if (Parameter.ToLower() != "null" && Parameter.Length > 250) throw new Exception("ParameterMaximumLengthExceeded");
@@ -64,20 +64,20 @@ namespace ErpWeb.Services.Models
             return entries;
         }
 
-        public static async Task<List<HotelRoomCategoryAttachment>> Search(string HotelRoomCategoryEntryID, int Page, int PageSize)
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string HotelRoomCategoryEntryID, int Page, int PageSize)
         {
             List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL(HotelRoomCategoryEntryID, Page, PageSize)));
             return entries;
         }
 
-        public static async Task<List<HotelRoomCategoryAttachment>> Search(string Value, string Sort, int Descending, int Page, int PageSize)
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string Value, string Sort, int Descending, int Page, int PageSize)
         {
             string SafeSort = Regex.Replace(Sort ?? "", @"[^\w\.\[\]]", "");
             List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL(Value, Page, PageSize) + " ORDER BY " + SafeSort + " " + Convert.ToString(Descending, CultureInfo.InvariantCulture)));
             return entries;
         }
 
-        public static async Task<List<HotelRoomCategoryAttachment>> Search(string Value, int Page, int PageSize, string OrderBy)
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string Value, int Page, int PageSize, string OrderBy)
         {
             if (!IsOrderByClause(OrderBy)) throw new Exception("OrderByFormatIsInvalid");
             List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL(Value, Page, PageSize) + OrderBy));
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             QueryValues += ", OldDeletedBy=DeletedBy";
             QueryValues += ", OldDeletedOn=DeletedOn";
 
-            List<HotelRoomCategoryAttachmentType> entries = DTO.HotelRoomCategoryAttachmentType(await Utils.U("HotelRoomCategoryAttachmentType", QueryValues.Substring(2), "EntryID = " + item.EntryID.ToString()));
+            List<HotelRoomCategoryAttachmentType> entries = DTO.HotelRoomCategoryAttachmentType(await Utils.K("HotelRoomCategoryAttachmentType", QueryValues.Substring(2), "EntryID = " + item.EntryID.ToString()));
 
             return entries;
         }

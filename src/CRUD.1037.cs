@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             sql += ", EntryID = " + entryID;
             return await Utils.M("HotelRoomCategoryAttachmentType", sql.Substring(5).Replace("'", "''"));
         }
-        public async static Task<List<HotelRoomCategoryAttachmentType>> ALL()
+        public async static Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType()
         {
             SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL("", 1, 25));
             return DTO.HotelRoomCategoryAttachmentType(RS);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }
 
-        public async static Task<List<HotelRoomCategoryAttachmentType>> ALL(string SearchTxt, int page, int PageSize)
+        public async static Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType(string SearchTxt, int page, int PageSize)
         {
             SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL(SearchTxt, page, PageSize));
             return DTO.HotelRoomCategoryAttachmentType(RS);

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyModels;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Data;
 using System.Security.Policy;
@@ -74,7 +73,7 @@ namespace ErpWeb.Services.Models
                 cn += ", IsDeleted";
                 wh += ", IsDeleted = " + sv;
 
-                SqlDataReader dr = await Utils.InsertRecordAsync("SchoolAttachment", cn.Substring(2), tn.Substring(2), wh.Substring(2), en.Substring(5).Replace("EntryIDA, ", ""));
+                SqlDataReader dr = await Utils.I("SchoolAttachment", cn.Substring(2), tn.Substring(2), wh.Substring(2), en.Substring(5).Replace("EntryIDA, ", ""));
 
                 return DTO.SchoolAttachment(dr);
             }
@@ -122,7 +121,7 @@ namespace ErpWeb.Services.Models
                 tn = valNull(o.IsDeleted + "", true);
                 if (sv != tn) cn += ", IsDeleted = " + sv;
                 if (cn == "") return null;
-                SqlDataReader dr = await Utils.UpdateRecordAsync("SchoolAttachment", cn.Substring(2), en.Substring(5).Replace("EntryIDA, ", ""));
+                SqlDataReader dr = await Utils.K("SchoolAttachment", cn.Substring(2), en.Substring(5).Replace("EntryIDA, ", ""));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)
@@ -142,7 +141,7 @@ namespace ErpWeb.Services.Models
                 sv = x.EntryID + "";
                 if (string.IsNullOrEmpty(sv)) sv = "null";
                 en += " and EntryID = " + sv;
-                return await Utils.DeleteRecordAsync("SchoolAttachment", en.Substring(5).Replace("EntryIDA, ", ""));
+                return await Utils.M("SchoolAttachment", en.Substring(5).Replace("EntryIDA, ", ""));
             }
             catch (Exception)
             {
@@ -177,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.SchoolAttachment.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL("", 1, 25));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)
@@ -190,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReaderAsync("School.PA_ReadSchoolAttachment " + x.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V("School.PA_ReadSchoolAttachment " + x.ToString(CultureInfo.InvariantCulture));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)
@@ -212,7 +211,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("Filename must not be longer than 250 characters.");
                 }
-                SqlDataReader dr = await Utils.ExecuteReaderAsync("select * from SchoolAttachment where SchoolFK = " + SchoolFK + " and Filename = " + SingleQuotesExceptNull(Filename));
+                SqlDataReader dr = await Utils.V("select * from SchoolAttachment where SchoolFK = " + SchoolFK + " and Filename = " + SingleQuotesExceptNull(Filename));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)

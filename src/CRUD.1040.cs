@@ -5,7 +5,6 @@ using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
-using ErpWeb.Services.Models.Services;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

@@ -11,22 +11,22 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CustomerTurnover>> ALL()
+        public static async Task<List<CustomerTurnover>> CustomerTurnover()
         {
             return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL("", 1, 25)));
         }
 
-        public static async Task<List<CustomerTurnover>> ALL(string SRH, int pagindex, int pagesize)
+        public static async Task<List<CustomerTurnover>> CustomerTurnover(string SRH, int pagindex, int pagesize)
         {
             return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL(SRH, pagindex, pagesize)));
         }
 
-        public static async Task<List<CustomerTurnover>> ALL(string SRH, string FK, int FKID, int pagindex, int pagesize)
+        public static async Task<List<CustomerTurnover>> CustomerTurnover(string SRH, string FK, int FKID, int pagindex, int pagesize)
         {
             return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL(SRH, pagindex, pagesize) + " AND " + FK + " = " + FKID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<CustomerTurnover>> ALL(string FK1, string FK2, string FK3)
+        public static async Task<List<CustomerTurnover>> CustomerTurnover(string FK1, string FK2, string FK3)
         {
             int N;
             if (FK1.ToLower() != "null" && !int.TryParse(FK1, out N)) throw new Exception("Invalid value for the first key.");

@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
             return DTO.FormqAttachmentType(rdr);
         }
 
-        public static async Task<List<FormqAttachmentType>> ALL()
+        public static async Task<List<FormqAttachmentType>> FormqAttachmentType()
         {
             var rdr = await Utils.V(Models.FormqAttachmentType.ALL("", 1, 25));
             return DTO.FormqAttachmentType(rdr);
         }
 
-        public static async Task<List<FormqAttachmentType>> ALL(string WhereCndtn, int PageNum, int RowsPerPage)
+        public static async Task<List<FormqAttachmentType>> FormqAttachmentType(string WhereCndtn, int PageNum, int RowsPerPage)
         {
             var rdr = await Utils.V(Models.FormqAttachmentType.ALL(WhereCndtn, PageNum, RowsPerPage));
             return DTO.FormqAttachmentType(rdr);

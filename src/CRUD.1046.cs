@@ -9,7 +9,7 @@ using System.Globalization;
 
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Config;
+using static ErpWeb.Services.Models.Config;
 
 namespace ErpWeb.Services.Models
 {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(Msg.ForeignKeyError + Tables.FormqDutyPayment + ".FormqDutyAssessmentFK");
             }
 
-            var dr = await Utils.SelectAsyncCon(
+            var dr = await Utils.V(
                 "SELECT * FROM " + Tables.FormqDutyAssessment +
                 " WHERE EntryID=" + sEntryID +
                 " AND FormqDutyAssessmentFK=" + sFormqDutyAssessmentFK);
@@ -202,13 +202,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FormqDutyAssessment>> GetFormqDutyAssessment(string branchFilter, int lo, int hi)
         {
-            var dr = await Utils.SelectAsyncCon(FormqDutyAssessment.ALL(branchFilter, lo, hi));
+            var dr = await Utils.V(FormqDutyAssessment.ALL(branchFilter, lo, hi));
             return DTO.FormqDutyAssessment(dr);
 
         }
         public static async Task<List<FormqDutyAssessment>> GetFormqDutyAssessmentByFK(string branchFilter, string column, int value, int lo, int hi)
         {
-            var dr = await Utils.SelectAsyncCon(
+            var dr = await Utils.V(
                 FormqDutyAssessment.ALL(branchFilter, lo, hi) +
                 " AND " +
                 column + "=" + value.ToString(CultureInfo.InvariantCulture));
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FormqDutyAssessment>> GetFormqDutyAssessment(string branchFilter, int lo, int hi, string wh)
         {
-            var dr = await Utils.SelectAsyncCon(FormqDutyAssessment.ALL(branchFilter, lo, hi) + wh);
+            var dr = await Utils.V(FormqDutyAssessment.ALL(branchFilter, lo, hi) + wh);
             return DTO.FormqDutyAssessment(dr);
 
         }

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
 			if (Comments == "") return null;
 
-			return Models.DTO.FormqItems(await Utils.ExecAsync( "CommitType", Comments.Substring(2), SqlString.Substring(5).Replace(Constants.SystemField.RowVersion + System.Data.SqlTypes.SqlInt32.Null.ToString(), Constants.SystemField.RowVersion + "](" + Constants.SystemField.RowVersion + "+1)")));
+			return Models.DTO.FormqItems(await Utils.GetExecAsync( "CommitType", Comments.Substring(2), SqlString.Substring(5).Replace(Constants.SystemField.RowVersion + System.Data.SqlTypes.SqlInt32.Null.ToString(), Constants.SystemField.RowVersion + "](" + Constants.SystemField.RowVersion + "+1)")));
 
 		}
 
@@ -129,12 +129,12 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<FormqItems>> FormqItems()
 
 		{
-			return  DTO.FormqItems( await Utils.GetReaderAsync(Models.FormqItems.ALL("", 1, 25)));
+			return  DTO.FormqItems( await Utils.V(Models.FormqItems.ALL("", 1, 25)));
 
 		}
 		public async static Task<List<FormqItems>> FormqItems(int EntryID)
 		{
-			return  DTO.FormqItems(await Utils.GetReaderAsync("SELECT * FROM " + "  I_Tbl_1101250650093_SE WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) ) );
+			return  DTO.FormqItems(await Utils.V("SELECT * FROM " + "  I_Tbl_1101250650093_SE WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) ) );
 
 
 		}
@@ -151,27 +151,27 @@ namespace ErpWeb.Services.Models
 
 			
 
-		return DTO.FormqItems(await Utils.GetReaderAsync(SqlString ));
+		return DTO.FormqItems(await Utils.V(SqlString ));
 }
 
 
 		public async static Task<List<FormqItems>> FormqItems(string Filter, int _AppNo, int _RexWideLevel)
 		{
-			return  DTO.FormqItems(await Utils.GetReaderAsync(Models.FormqItems.ALL(Filter , _AppNo , _RexWideLevel )));
+			return  DTO.FormqItems(await Utils.V(Models.FormqItems.ALL(Filter , _AppNo , _RexWideLevel )));
 
 		}
 	
 
 		public async static Task<List<FormqItems>> FormqItems(string Filter, string Sort, int Offset, int _AppNo, int _RexWideLevel)
         {
-            return DTO.FormqItems(await Utils.GetReaderAsync(
+            return DTO.FormqItems(await Utils.V(
                      Models.FormqItems.ALL(Filter, _AppNo, _RexWideLevel) + " ORDER BY " + Sort + " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture)));
 
         }
 
 		public async static Task<List<FormqItems>> FormqItems(string Filter, int _AppNo, int _RexWideLevel, string Suffix)
 		{
-			return  DTO.FormqItems(await Utils.GetReaderAsync(Models.FormqItems.ALL(Filter , _AppNo , _RexWideLevel ) + Suffix));
+			return  DTO.FormqItems(await Utils.V(Models.FormqItems.ALL(Filter , _AppNo , _RexWideLevel ) + Suffix));
 
 		}
     }

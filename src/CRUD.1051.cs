@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AttendanceType>> AttendanceType_All(int selectTopRow)
         {
-            var readerOutput = await mc.ReadData("EXEC spAttendanceType_Select " + selectTopRow.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var readerOutput = await mc.V("EXEC spAttendanceType_Select " + selectTopRow.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AttendanceType(readerOutput);
         }
 
@@ -26,25 +26,25 @@ namespace ErpWeb.Services.Models
             if (search.ToLower() != "null" && search.Length > 150)
                 throw new Exception("Invalid search value entered. Please keep it shorter than 150 characters.");
 
-            var readerOutput = await mc.ReadData("EXEC spAttendanceType_Search " + mc.SingleQuotesExceptNull(search));
+            var readerOutput = await mc.V("EXEC spAttendanceType_Search " + mc.SingleQuotesExceptNull(search));
             return DTO.AttendanceType(readerOutput);
         }
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, int pagesize, int pagenumber)
         {
-            var readerOutput = await mc.ReadData(AttendanceType.ALL(searchByColumn, pagesize, pagenumber));
+            var readerOutput = await mc.V(AttendanceType.ALL(searchByColumn, pagesize, pagenumber));
             return DTO.AttendanceType(readerOutput);
         }
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, string filterColumn, int filterValue, int pagesize, int pagenumber)
         {
-            var readerOutput = await mc.ReadData(AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + " WHERE " + filterColumn + " = " + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var readerOutput = await mc.V(AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + " WHERE " + filterColumn + " = " + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AttendanceType(readerOutput);
         }
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, int pagesize, int pagenumber, string search)
         {
-            var readerOutput = await mc.ReadData(AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + search);
+            var readerOutput = await mc.V(AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + search);
             return DTO.AttendanceType(readerOutput);
         }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             CommaSeparatedColumnNames += ", IsDeleted";
             commaSeparatedValuePairs += (", " + "IsDeleted" + "=" + columnValue);
 
-            var readerOutput = await mc.InsertData("EmployeeAttendance", CommaSeparatedColumnNames.Substring(2), CommaSeparatedValues.Substring(2),
+            var readerOutput = await mc.I("EmployeeAttendance", CommaSeparatedColumnNames.Substring(2), CommaSeparatedValues.Substring(2),
                 commaSeparatedValuePairs.Substring(2), columnCheckString.Substring(5).Replace(", ", " AND "));
             return DTO.EmployeeAttendance(readerOutput);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             if(commaSeparatedValuePairs == "")
                 return null;
 
-            var readerOutput = await mc.UpdateData("EmployeeAttendance", commaSeparatedValuePairs.Substring(2), columnCheck.Substring(5).Replace(", ", " AND "));
+            var readerOutput = await mc.K("EmployeeAttendance", commaSeparatedValuePairs.Substring(2), columnCheck.Substring(5).Replace(", ", " AND "));
             return DTO.EmployeeAttendance(readerOutput);
         }
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(columnValue)) columnValue = "null";
             columnCheckString += (" AND EntryID=" + columnValue);
 
-            var rowseffected = await mc.DeleteData("EmployeeAttendance", columnCheckString.Substring(5).Replace(", ", " AND "));
+            var rowseffected = await mc.M("EmployeeAttendance", columnCheckString.Substring(5).Replace(", ", " AND "));
             return rowseffected;
         }
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<EmployeeAttendance> BeforeUpdateEmployeeAttendance(EmployeeAttendance employeeAttendance)
         {
-            var readerOutput = await mc.ReadData("EXEC spEmployeeAttendance_GetByPk " + employeeAttendance.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
+            var readerOutput = await mc.V("EXEC spEmployeeAttendance_GetByPk " + employeeAttendance.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
             List<EmployeeAttendance> ob = DTO.EmployeeAttendance(readerOutput);
             return ob[0];
         }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
             columns = columns + EncodedStrings.Get(2221874);
             updates = updates + EncodedStrings.Get(2221889) + value;
 
-            var dr = await MyCode.Utils.InsertRecord(EncodedStrings.Get(2221910), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
+            var dr = await MyCode.Utils.I(EncodedStrings.Get(2221910), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
             var result = DTO.DealerPlateNumber(dr);
             return result;
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
                 sets = sets + EncodedStrings.Get(2221889) + value;
             if (sets == "")
                 return null;
-            var dr = await MyCode.Utils.UpdateRecord(EncodedStrings.Get(2221910), sets.Substring(2), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
+            var dr = await MyCode.Utils.K(EncodedStrings.Get(2221910), sets.Substring(2), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
             var result = DTO.DealerPlateNumber(dr);
             return result;
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models {
                 entryId = EncodedStrings.Get(1525);
             where = where + EncodedStrings.Get(1492638) + entryId;
 
-            var affected = await MyCode.Utils.DeleteRecord(EncodedStrings.Get(2221910), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
+            var affected = await MyCode.Utils.M(EncodedStrings.Get(2221910), where.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
             return affected;
         }
 
@@ -174,13 +174,13 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DealerPlateNumber>> DealerPlateNumber() {
-            var dr = await MyCode.Utils.GetReader(ErpWeb.Services.Models.DealerPlateNumber.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL("", 1, 25));
             var list = DTO.DealerPlateNumber(dr);
             return list;
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DealerPlateNumber>> DealerPlateNumber(int EntryID) {
-            var dr = await MyCode.Utils.GetReader(EncodedStrings.Get(2221957) + EntryID.ToString(
+            var dr = await MyCode.Utils.V(EncodedStrings.Get(2221957) + EntryID.ToString(
                 System.Globalization.CultureInfo.InvariantCulture));
             var list = DTO.DealerPlateNumber(dr);
             return list;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models {
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DealerPlateNumber>> DealerPlateNumber(string Filter1,
                 int startIndex, int pageSize) {
-            var dr = await MyCode.Utils.GetReader(ErpWeb.Services.Models.DealerPlateNumber.ALL(Filter1, startIndex, pageSize));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL(Filter1, startIndex, pageSize));
             var list = DTO.DealerPlateNumber(dr);
             return list;
         }

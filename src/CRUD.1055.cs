@@ -1,6 +1,4 @@
-using ErpWeb.Data;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Security;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<EmployeeNetpay>> GetEmployeeNetpayAll(string SearchText, string OrderBy, int PageSize, int CategoryID, int ProductID)
         {
-            return DTO.EmployeeNetpay(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + " ORDER BY " + OrderBy + " OFFSET 0 ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + " ORDER BY " + OrderBy + " OFFSET 0 ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture)));
         }
         /// <summary>
         /// Employee + Netpay
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<EmployeeNetpay>> GetEmployeeNetpayAll(string SearchText, int CategoryID, int ProductID, string Filters)
         {
-            return DTO.EmployeeNetpay(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + Filters));
+            return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + Filters));
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             fieldJoin += ", UD5col";
             valueJoin += ", UD5col=" + fieldUD;
             //End of Custom One   
-            return DTO.RoadType(await Utils.InsertAsync("[RoadType]", fieldJoin.Substring(2), valueForUnion.Substring(2), valueJoin.Substring(2), valueJoinUD.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
+            return DTO.RoadType(await Utils.I("[RoadType]", fieldJoin.Substring(2), valueForUnion.Substring(2), valueJoin.Substring(2), valueJoinUD.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
         }
         /// <summary>
         /// ACTION=Update VALIDATE=True
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (fieldWithValue == "") return null;
             //End of Custom One
 
-            return DTO.RoadType(await Utils.UpdateAsync("[RoadType]", fieldWithValue.Substring(2), whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
+            return DTO.RoadType(await Utils.K("[RoadType]", fieldWithValue.Substring(2), whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
         }
         /// <summary>
         /// ACTION=Delete VALIDATE=True
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             whereCondition += " AND [RoadTypeID]=" + fieldUD;
             //End of Custom One
 
-            return await Utils.DeleteAsync("[RoadType]", whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation));
+            return await Utils.M("[RoadType]", whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation));
         }
         /// <summary>
         /// Loads the stored record, checks that it was not changed meanwhile and that the current user may change it.
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<RoadType>> RoadType()
         {
-            return DTO.RoadType(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.RoadType.ALL("", 1, 25)));
+            return DTO.RoadType(await Utils.V(ErpWeb.Services.Models.RoadType.ALL("", 1, 25)));
         }
         /// <summary>
         /// To Get a single records based on Primary Key.. 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<RoadType>> GetRoadType(string RoadTypeID)
         {
-            return DTO.RoadType(await Utils.ExecuteReaderAsync(BusinessLogic.RoadType("" + RoadTypeID + "")));
+            return DTO.RoadType(await Utils.V(BusinessLogic.RoadType("" + RoadTypeID + "")));
 
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<RoadType>> RoadType(int RoadTypeID)
         {
-            return DTO.RoadType(await Utils.ExecuteReaderAsync("Select " + Utils.ValidateModules.Select + " from [RoadType] where [RoadTypeID]=" + RoadTypeID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.RoadType(await Utils.V("Select " + Utils.ValidateModules.Select + " from [RoadType] where [RoadTypeID]=" + RoadTypeID.ToString(CultureInfo.InvariantCulture)));
         }
 
 

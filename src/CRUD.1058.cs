@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Search string too long");
             }
             return DTO.RoadType(
-               await Utils.GetData("SELECT * FROM roadTypeMaster " 
+               await Utils.V("SELECT * FROM roadTypeMaster " 
                                     + "WHERE RoadTypeMasterFK IN(" + Utils.SingleQuotesExceptNull(searchText)
                 )
             );
@@ -29,20 +29,20 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RoadType>> SelectAllRoadType(string type = "", int max = 20, int skip = 0)
         {
             return DTO.RoadType(
-                 await Utils.GetData(RoadType.ALL(type, max, skip))
+                 await Utils.V(RoadType.ALL(type, max, skip))
             );
         }
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, string fieldName, int fieldValue, int skip, int max) =>
           DTO.RoadType(
-          await Utils.GetData(RoadType.ALL(searchText, skip, max)
+          await Utils.V(RoadType.ALL(searchText, skip, max)
                                + " AND " + fieldName
                                + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))
         );
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, int skip, int max, string condition) =>
           DTO.RoadType(
-          await Utils.GetData(RoadType.ALL(searchText, skip, max) + condition)
+          await Utils.V(RoadType.ALL(searchText, skip, max) + condition)
         );
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             valuesWithColName += ", IsDeleted=" + val;
 
             return DTO.DealerPlateNumberBilling(
-                await Utils.InsertData(
+                await Utils.I(
                     "dealerPLateNumberDetails",
                     columns.Substring(2),
                     values.Substring(2),
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (valuesWithColName == "") return null;
 
             return DTO.DealerPlateNumberBilling(
-                await Utils.UpdateData(
+                await Utils.K(
                     "dealerPLateNumberDetails",
                     valuesWithColName.Substring(2),
                     valuesWithColNameWithajex.Substring(5).Replace("=null", " IS NULL")
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             val = data.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";
             valuesWithColName += " AND EntryID=" + val;
-            return await Utils.DeleteData(
+            return await Utils.M(
                 "dealerPLateNumberDetails",
                 valuesWithColName.Substring(5).Replace("=null", " IS NULL")
             );

@@ -9,7 +9,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using TabularSqlData;
 using System.Security.Cryptography;
 using System.Security;
 using System.Security.Policy;

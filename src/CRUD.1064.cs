@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             return item;
         }
 
-        public static async Task<List<ExpectedDeposit>> GetAll()
+        public static async Task<List<ExpectedDeposit>> ExpectedDeposit()
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL("", 1, 25));
             return DTO.ExpectedDeposit(r);
@@ -56,13 +56,13 @@ namespace ErpWeb.Services.Models
             return DTO.ExpectedDeposit(r);
         }
 
-        public static async Task<List<ExpectedDeposit>> GetAll(string _ExtraFilter, int _GroupByEntityForeignKey, int _GetDataLimit)
+        public static async Task<List<ExpectedDeposit>> ExpectedDeposit(string _ExtraFilter, int _GroupByEntityForeignKey, int _GetDataLimit)
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL(_ExtraFilter, _GroupByEntityForeignKey, _GetDataLimit));
             return DTO.ExpectedDeposit(r);
         }
 
-        public static async Task<List<ExpectedDeposit>> GetAllByColumn(string _ExtraFilter, string _ColumnName, int _Value, int _GroupByEntityForeignKey, int _GetDataLimit)
+        public static async Task<List<ExpectedDeposit>> ExpectedDeposit(string _ExtraFilter, string _ColumnName, int _Value, int _GroupByEntityForeignKey, int _GetDataLimit)
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL(_ExtraFilter, _GroupByEntityForeignKey, _GetDataLimit) + " AND F." + _ColumnName + " = " + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.ExpectedDeposit(r);

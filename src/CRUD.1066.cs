@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Page Select Method
         ///</summary>
-        public async static Task<List<ProcessingFeeInvoice>> GetPage(string where, int Page, int PageSize)
+        public async static Task<List<ProcessingFeeInvoice>> ProcessingFeeInvoice(string where, int Page, int PageSize)
         {
             return DTO.ProcessingFeeInvoice(await Utils.V(ErpWeb.Services.Models.ProcessingFeeInvoice.ALL(where, Page, PageSize)));
         }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Page Select Method
         ///</summary>
-        public async static Task<List<ProcessingFeeInvoice>> GetPage(string where, int Page, int PageSize, string Extra)
+        public async static Task<List<ProcessingFeeInvoice>> ProcessingFeeInvoice(string where, int Page, int PageSize, string Extra)
         {
             return DTO.ProcessingFeeInvoice(await Utils.V(ErpWeb.Services.Models.ProcessingFeeInvoice.ALL(where, Page, PageSize) + Extra));
         }

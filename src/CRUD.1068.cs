@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.Lookups;
 using A;
 
 namespace ErpWeb.Services.Models
@@ -14,11 +13,11 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region Read
-        public static async Task<List<ProcessingFeePayrollService>> Read()
+        public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService()
         {
             var Reader = await Utils.V(ProcessingFeePayrollService.ALL("", 1, 25)); return DTO.ProcessingFeePayrollService(Reader);
         }
-        public static async Task<List<ProcessingFeePayrollService>> Read(int EntryID)
+        public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService(int EntryID)
         {
             var Reader = await Utils.V(OTWB.B(2235337) + EntryID.ToString(CultureInfo.InvariantCulture)); return DTO.ProcessingFeePayrollService(Reader);
         }

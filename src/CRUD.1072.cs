@@ -7,7 +7,6 @@ using System.Web;
 using System.Net.Http;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using ErpWeb.Services.Settings;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -19,22 +18,22 @@ namespace ErpWeb.Services.Models
             int parsedValue;
             if (plotOwnershipID.ToLower() != OTWB.B(1525) && !int.TryParse(plotOwnershipID, out parsedValue)) throw new Exception(OTWB.B(2010890));
             if (rentalRateDate.ToLower() != OTWB.B(1525) && !int.TryParse(rentalRateDate, out parsedValue)) throw new Exception(OTWB.B(2008696));
-            var dr = await Utils.ReadAsync(string.Concat(OTWB.B(2237823), plotOwnershipID, OTWB.B(2008106), rentalRateDate));
+            var dr = await Utils.V(string.Concat(OTWB.B(2237823), plotOwnershipID, OTWB.B(2008106), rentalRateDate));
             return DTO.PlotOwnershipByRelatives(dr);
         }
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string filter, int pageNumber, int rowsPerPage)
         {
-            var dr = await Utils.ReadAsync(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage));
+            var dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage));
             return DTO.PlotOwnershipByRelatives(dr);
         }
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string filter, string sortColumn, int sortIndex, int pageNumber, int rowsPerPage)
         {
-            var dr = await Utils.ReadAsync(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + OTWB.B(1493668) + sortColumn + OTWB.B(1493675) + sortIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + OTWB.B(1493668) + sortColumn + OTWB.B(1493675) + sortIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PlotOwnershipByRelatives(dr);
         }
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string filter, int pageNumber, int rowsPerPage, string strOrderBy)
         {
-            var dr = await Utils.ReadAsync(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + strOrderBy);
+            var dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + strOrderBy);
             return DTO.PlotOwnershipByRelatives(dr);
         }
         public static async Task<List<RentalRate>> CreateRentalRate(RentalRate plotOwnership)

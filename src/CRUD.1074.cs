@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 using Newtonsoft.Json.Serialization;
 using System.Threading.Tasks;
 using System.Data;

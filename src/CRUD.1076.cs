@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Web.Caching;
 using ErpWeb.Services.Models;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.FileDataX;
 namespace ErpWeb.Services.Models
 {
 	public partial class CRUD

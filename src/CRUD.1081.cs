@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         /// <returns> </returns>
         public static async Task<List<MeetingRole>> fnGetMeetingRole()
         {
-            var myreader = await Utils.RunSqlReturnDReader(MeetingRole.ALL("", 1, 25));
+            var myreader = await Utils.V(MeetingRole.ALL("", 1, 25));
 
             return DTO.MeetingRole(myreader);
         }
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> fnGetMeetingRoleDetails(int entryID)
         {
-            var myreader = await Utils.RunSqlReturnDReader($"SELECT * FROM MeetingRole WHERE EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            var myreader = await Utils.V($"SELECT * FROM MeetingRole WHERE EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.MeetingRole(myreader);
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRechargeTrans>> GetWsRechargeTransFull(string searchText, int currentpage, int perpage, string qry)
         {
-            var myreader = await Utils.RunSqlReturnDReader(
+            var myreader = await Utils.V(
                 WsRechargeTrans.ALL(searchText, currentpage, perpage) + qry);
 
             return DTO.WsRechargeTrans(myreader);
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRechargeTrans>> GetWsRechargeTransMobile(string search, string qry, int mobileNo, int currentpage, int perpage)
         {
-            var myreader = await Utils.RunSqlReturnDReader(
+            var myreader = await Utils.V(
                 WsRechargeTrans.ALL(search, currentpage, perpage) + " " + qry + " AND ReceiverMobileNo = " + mobileNo.ToString(CultureInfo.InvariantCulture));
 
             return DTO.WsRechargeTrans(myreader);

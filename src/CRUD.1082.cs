@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="wild">Wildcard Search on Column</param>
         /// <returns></returns>
-        public static async Task<List<MeetingRole>> ALL(string wild)
+        public static async Task<List<MeetingRole>> MeetingRole(string wild)
         {
             if (wild.ToLower() != global::A.OTWB.B(1525) && wild.Length > 150)
             {
                 throw new Exception(global::A.OTWB.B(2242422));
             }
-            SqlDataReader rs = await Utils.ExecuteReader(global::A.OTWB.B(2242547) + Utils.SingleQuotesExceptNull(wild));
+            SqlDataReader rs = await Utils.V(global::A.OTWB.B(2242547) + Utils.SingleQuotesExceptNull(wild));
             return DTO.MeetingRole(rs);
         }
 
@@ -32,9 +32,9 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="DateF">Start Date on Subform</param>
         /// <returns></returns>
-        public static async Task<List<MeetingRole>> ALL(string DateF, int CompanyLocationFK, int PrimaryContactFK)
+        public static async Task<List<MeetingRole>> MeetingRole(string DateF, int CompanyLocationFK, int PrimaryContactFK)
         {
-            SqlDataReader rs = await Utils.ExecuteReader(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK));
+            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK));
             return DTO.MeetingRole(rs);
         }
 
@@ -45,9 +45,9 @@ namespace ErpWeb.Services.Models
         /// <param name="FilterColumnName">The column in the recordsets Filter Section</param>
         /// <param name="FilterValue">The value the filter column must have</param>
         /// <returns></returns>
-        public static async Task<List<MeetingRole>> ALL(string DateF, string FilterColumnName, int FilterValue, int CompanyLocationFK, int PrimaryContactFK)
+        public static async Task<List<MeetingRole>> MeetingRole(string DateF, string FilterColumnName, int FilterValue, int CompanyLocationFK, int PrimaryContactFK)
         {
-            SqlDataReader rs = await Utils.ExecuteReader(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + global::A.OTWB.B(1493668) + FilterColumnName + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + global::A.OTWB.B(1493668) + FilterColumnName + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MeetingRole(rs);
         }
 
@@ -57,9 +57,9 @@ namespace ErpWeb.Services.Models
         /// <param name="DateF">Start Date on Subform</param>
         /// <param name="Filter">The filter appended to the query</param>
         /// <returns></returns>
-        public static async Task<List<MeetingRole>> ALL(string DateF, int CompanyLocationFK, int PrimaryContactFK, string Filter)
+        public static async Task<List<MeetingRole>> MeetingRole(string DateF, int CompanyLocationFK, int PrimaryContactFK, string Filter)
         {
-            SqlDataReader rs = await Utils.ExecuteReader(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + Filter);
+            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + Filter);
             return DTO.MeetingRole(rs);
         }
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             NS += global::A.OTWB.B(1492493);
             NSU += global::A.OTWB.B(1492516) + SCV;
 
-            SqlDataReader rs = await Utils.InsertRecord(global::A.OTWB.B(2242930), NS.Substring(2), NSV.Substring(2), NSU.Substring(2), NSW.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader rs = await Utils.I(global::A.OTWB.B(2242930), NS.Substring(2), NSV.Substring(2), NSU.Substring(2), NSW.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.MeetingRoles(rs);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 			// No Updates Made then exit
             if (NSU == "")
                 return null;
-            SqlDataReader rs = await Utils.UpdateRecord(global::A.OTWB.B(2242930), NSU.Substring(2), NSV.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader rs = await Utils.K(global::A.OTWB.B(2242930), NSU.Substring(2), NSV.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.MeetingRoles(rs);
         }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             }
             SCO += global::A.OTWB.B(1492638) + SC;
 
-            int rs = await Utils.DeleteRecord(global::A.OTWB.B(2242930), SCO.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int rs = await Utils.M(global::A.OTWB.B(2242930), SCO.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return rs;
         }
     }

@@ -188,14 +188,14 @@ namespace ErpWeb.Services.Models
 
         #region SELECT
 
-        public static async Task<List<WsUniversalAPI>> All()
+        public static async Task<List<WsUniversalAPI>> WsUniversalAPI()
         {
-            SqlDataReader dr = await MyCode.Utils.GetResult(ErpWeb.Services.Models.WsUniversalAPI.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL("", 1, 25));
             return DTO.WsUniversalAPI(dr);
         }
         public static async Task<List<WsUniversalAPI>> WsUniversalAPI(int EntryID)
         {
-            SqlDataReader dr = await MyCode.Utils.GetResult(global::A.OTWB.B(2243441) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V(global::A.OTWB.B(2243441) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsUniversalAPI(dr);
         }
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(1932544));
             }
-            SqlDataReader dr = await MyCode.Utils.GetResult(global::A.OTWB.B(2243510) + MyCode.Utils.SingleQuotesExceptNull(filter));
+            SqlDataReader dr = await MyCode.Utils.V(global::A.OTWB.B(2243510) + MyCode.Utils.SingleQuotesExceptNull(filter));
             return DTO.WsUniversalAPI(dr);
 
         }
@@ -213,21 +213,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsUniversalAPI>> DisplayWithPagination(string strFilter, int offset, int rows_per_page)
         {
             SqlDataReader dr;
-            dr = await MyCode.Utils.GetResult(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page));
+            dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page));
             return DTO.WsUniversalAPI(dr);
         }
 
         public static async Task<List<WsUniversalAPI>> CRUD_ByHashKey_ByField_WithPagination(string strFilter, string field, int HashKey, int offset, int rows_per_page)
         {
             SqlDataReader dr;
-            dr = await MyCode.Utils.GetResult(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + HashKey.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + HashKey.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsUniversalAPI(dr);
         }
 
         public static async Task<List<WsUniversalAPI>> Field(string strFilter, int offset, int rows_per_page, string field)
         {
             SqlDataReader dr;
-            dr = await MyCode.Utils.GetResult(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + field);
+            dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + field);
             return DTO.WsUniversalAPI(dr);
         }
 

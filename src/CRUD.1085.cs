@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WsUniversalRequest>> GetById(int id)
+        public static async Task<List<WsUniversalRequest>> WsUniversalRequest(int id)
         {
             return DTO.WsUniversalRequest((await Utils.V(global::A.OTWB.B(2244293) + id.ToString(CultureInfo.InvariantCulture))));
         }
@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
             }
             return DTO.WsUniversalRequest(await Utils.V(global::A.OTWB.B(2244509) + uniqueRefType + global::A.OTWB.B(2126116) + Utils.SingleQuotesExceptNull(uniqueRef)));
         }
-        public static async Task<List<WsUniversalRequest>> GetAll(string filter, int topN, int lastN)
+        public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string filter, int topN, int lastN)
         {
             return DTO.WsUniversalRequest((await Utils.V(WsUniversalRequest.ALL(filter, topN, lastN))));
         }
-        public static async Task<List<WsUniversalRequest>> GetAllByColumn(string filter, string columnName, int columnValue, int topN, int lastN)
+        public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string filter, string columnName, int columnValue, int topN, int lastN)
         {
             return DTO.WsUniversalRequest((await Utils.V(WsUniversalRequest.ALL(filter, topN, lastN) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture))));
         }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             #endregion UPDATE tables  
 
             if (_Error == "") return null;
-            Sqlx.SqlDataReader _Reader = await Utils.UpdateAsync("[$Prefix$_WebServices].dbo.[WsUniversalRequestTrans]", _Error.Substring(2), _SQL.Substring(5).Replace("[EntryID]=", "WHERE EntryID="));
+            Sqlx.SqlDataReader _Reader = await Utils.K("[$Prefix$_WebServices].dbo.[WsUniversalRequestTrans]", _Error.Substring(2), _SQL.Substring(5).Replace("[EntryID]=", "WHERE EntryID="));
             return DTO.WsUniversalRequestTrans(_Reader);
         }
         public async static Task<int> _Delete(WsUniversalRequestTrans X)
@@ -113,25 +113,25 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_SQL)) _SQL = "0";
             _Error += " AND " + "[EntryID]=" + _SQL;
 
-            return await Utils.DeleteAsync("[$Prefix$_WebServices].dbo.[WsUniversalRequestTrans]", _Error.Substring(5).Replace("[EntryID]=", "WHERE EntryID="));
+            return await Utils.M("[$Prefix$_WebServices].dbo.[WsUniversalRequestTrans]", _Error.Substring(5).Replace("[EntryID]=", "WHERE EntryID="));
         }
         public async static Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans()
-        { return DTO.WsUniversalRequestTrans(await Utils.GetReaderAsync(ErpWeb.Services.Models.WsUniversalRequestTrans.ALL("", 1, 25))); }
+        { return DTO.WsUniversalRequestTrans(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestTrans.ALL("", 1, 25))); }
         public async static Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(int EntryID)
-        { return DTO.WsUniversalRequestTrans(await Utils.GetReaderAsync("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE Entryid = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
+        { return DTO.WsUniversalRequestTrans(await Utils.V("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE Entryid = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(string Customer, string Vehicle, string StartDate)
         {
             if (Customer.ToLower() != "0") if (!int.TryParse(Customer, out int x)) throw new Exception("Error: Invalid 'Customer ' value passed");
             if (Vehicle.ToLower() != "0") if (!int.TryParse(Vehicle, out int x)) throw new Exception("Error: Invalid 'Vehicle ' value passed");
             if (StartDate.ToLower() != "0") if (!DateTime.TryParse(StartDate, out DateTime y)) throw new Exception("Error: Invalid 'StartDate' value passed");
-            return DTO.WsUniversalRequestTrans(await Utils.GetReaderAsync("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE StatusCode >0 AND IsDeleted = 0 AND CustomerFK=" + Customer +
+            return DTO.WsUniversalRequestTrans(await Utils.V("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE StatusCode >0 AND IsDeleted = 0 AND CustomerFK=" + Customer +
                 " AND VehicleFK=" + Vehicle +
                 " AND InsuranceStartDate=" + StartDate));
         }
         public static async Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(String Data, int WsUniversalRequestPinFK, int StatusCode)
         {
             if (Data.ToLower() != "blankfilter") if (!int.TryParse(Data, out int x)) throw new Exception("Error: Invalid 'Data' value passed. Integer was expected");
-            return DTO.WsUniversalRequestTrans(await Utils.GetReaderAsync("SELECT * FROM " + ErpWeb.Services.MyCode.Utils.ERPDB1() + ".[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE StatusCode >0 AND IsDeleted = 0 AND " +
+            return DTO.WsUniversalRequestTrans(await Utils.V("SELECT * FROM " + ErpWeb.Services.MyCode.Utils.ERPDB1() + ".[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE StatusCode >0 AND IsDeleted = 0 AND " +
                 (",'" + Data + "',").Replace(",blankFilter,", ",'',").Replace(",'',", ",5=5,").Substring(1) + "AND " +
                 "WsUniversalRequestPinFK=" + WsUniversalRequestPinFK.ToString() + " AND WsUniversalRequestPinFK>0 AND Statuscode>0" +
                 " UNION " +

@@ -1,5 +1,4 @@
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Authentication;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Validate;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
@@ -7,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
-using SchoolActivityModel = ErpWeb.Services.Models.SchoolActivity;
+using SchoolActivityModel = PriraBex.Services.Models.SchoolActivity;
 
 
 namespace ErpWeb.Services.Models

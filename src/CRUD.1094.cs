@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         //Get all entries based on passed search criteria.
-        static async Task<List<SchoolRating>> GetAll(string WHERE, int OFFSET, int LIMIT)
+        static async Task<List<SchoolRating>> SchoolRating(string WHERE, int OFFSET, int LIMIT)
         {
             SqlDataReader DR = await Utils.V(SchoolRating.ALL(WHERE, OFFSET, LIMIT));
             return DTO.SchoolRating(DR);
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
 
         //Get entries grouped by menu columns, followed by the passed filter.
-        static async Task<List<SchoolRating>> GetFiltered(string _Grp, int OFFSET, int LIMIT, string FILTER)
+        static async Task<List<SchoolRating>> SchoolRating(string _Grp, int OFFSET, int LIMIT, string FILTER)
         {
             SqlDataReader DR = await Utils.V(
                 SchoolRating.ALL(_Grp, OFFSET, LIMIT) + FILTER);

@@ -132,7 +132,7 @@ public static async Task<WsCalrariaBulkTransfer> DELETE(WsCalrariaBulkTransfer v
 							}
 				return val_to_delete;
 }
-public static async Task<List<WsCalrariaBulkTransfer>> ALL()
+public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer()
 {
 		var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL("", 1, 25));
 		return DTO.WsCalrariaBulkTransfer(Reader);
@@ -142,12 +142,12 @@ public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(In
 		var Reader = await ErpWeb.Services.MyCode.Utils.V(SELECT_QUERY_BASE+" WHERE WsCalrariaBulkTransfer.EntryID="+EntryID.ToString(CultureInfo.InvariantCulture));
 		return DTO.WsCalrariaBulkTransfer(Reader);
 }
-		public static async Task<List<WsCalrariaBulkTransfer>> ALL(string tableAlias, int pageNumber, int pageSize)
+		public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string tableAlias, int pageNumber, int pageSize)
 		{
 			var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL(tableAlias, pageNumber, pageSize));
 			return DTO.WsCalrariaBulkTransfer(Reader);
 		}
-		public static async Task<List<WsCalrariaBulkTransfer>> ALL(string tableAlias, int pageNumber, int pageSize, string whereClause)
+		public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string tableAlias, int pageNumber, int pageSize, string whereClause)
 		{
 			var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL(tableAlias, pageNumber, pageSize) + whereClause);
 			return DTO.WsCalrariaBulkTransfer(Reader);

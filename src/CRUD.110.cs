@@ -9,10 +9,8 @@ using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
 using ErpWeb.Services.MyCode;
-using localization;
-using ErpWeb.Services.Models.ADO;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Models.ADO.DTO;
+using static ErpWeb.Services.Models.DTO;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

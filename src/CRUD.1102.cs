@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<Donation>> All()
+        public static async Task<List<Donation>> Donation()
         {
             SqlDataReader dr = await Utils.V(Models.Donation.ALL("", 1, 25));
             return DTO.Donation(dr);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return DTO.Donation(dr);
         }
 
-        public static async Task<List<Donation>> Find(string FindList, string FindText, string Status)
+        public static async Task<List<Donation>> Donation(string FindList, string FindText, string Status)
         {
             if (FindList.ToLower() != "0" && !Int32.TryParse(FindList, out Int32 number1)) { throw new Exception("List Filter parameter is not a valid Integer"); }
             if (FindText.ToLower() != "0" && !Int32.TryParse(FindText, out Int32 number2)) { throw new Exception("Find Text parameter is not a valid Integer"); }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
-        public async static Task<List<PlateLicenseType>> List()
+        public async static Task<List<PlateLicenseType>> PlateLicenseType()
         {
             var dr = await Utils.V(Models.PlateLicenseType.ALL("", 1, 25));
             return DTO.PlateLicenseType(dr);

@@ -2,13 +2,13 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
 
     public partial class CRUD
     {
-        public static async Task<List<VehiclePlateLicenseRate>> ReadAll()
+        public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate()
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(VehiclePlateLicenseRate.ALL("", 1, 25));
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
-        public static async Task<List<VehiclePlateLicenseRate>> Read(int id)
+        public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(int id)
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(OTWB.B(2262100) + id.ToString(CultureInfo.InvariantCulture));
             var list = DTO.VehiclePlateLicenseRate(reader);
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
-        public static async Task<List<VehiclePlateLicenseRate>> Read(string Fields, int take, int num)
+        public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, int take, int num)
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(VehiclePlateLicenseRate.ALL(Fields, take, num));
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
-        public static async Task<List<VehiclePlateLicenseRate>> ReadWhere(string Fields, string wherefield, int wherevalue, int take, int num)
+        public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, string wherefield, int wherevalue, int take, int num)
         {
             if (!string.IsNullOrEmpty(wherefield) && !Regex.IsMatch(wherefield, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$"))
             { throw new Exception("Invalid field name."); }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
-        public static async Task<List<VehiclePlateLicenseRate>> Read(string Fields, int take, int num, string sortOrder)
+        public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, int take, int num, string sortOrder)
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(VehiclePlateLicenseRate.ALL(Fields, take, num) + sortOrder);
             var list = DTO.VehiclePlateLicenseRate(reader);

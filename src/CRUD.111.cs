@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // select ALL
-        public static async System.Threading.Tasks.Task<List<MeetingToDos>> GetAllAsync()
+        public static async System.Threading.Tasks.Task<List<MeetingToDos>> MeetingToDos()
         {
             var s = new List<MeetingToDos>();
             SqlDataReader dr;
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 //get data
-                dr = await Utils.Query(MeetingToDos.ALL("", 1, 25));
+                dr = await Utils.V(MeetingToDos.ALL("", 1, 25));
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 //get data
-                dr = await Utils.Query(MeetingToDos.ALL(filter, pageIndex, pageSize));
+                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize));
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.Query(MeetingToDos.ALL(filter, pageIndex, pageSize) + strOrderBy);
+                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize) + strOrderBy);
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.Query(MeetingToDos.ALL(filter, pageIndex, pageSize) + " and " +
+                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize) + " and " +
                     column + " <= " + lastValue.ToString(CultureInfo.InvariantCulture));
 
                 s = DTO.MeetingToDos(dr);
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.Query("select * from MeetingToDos where MeetingToDos.MeetingToDoID = " +
+                dr = await Utils.V("select * from MeetingToDos where MeetingToDos.MeetingToDoID = " +
                     meetingToDoID.ToString(CultureInfo.InvariantCulture));
 
                 s = DTO.MeetingToDos(dr);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.Query("select * from MeetingToDos where MeetingToDos.MeetingToDoID = " + meetingToDoID +
+                dr = await Utils.V("select * from MeetingToDos where MeetingToDos.MeetingToDoID = " + meetingToDoID +
                     " and MeetingToDos.MeetingID = " + meetingID);
 
                 s = DTO.MeetingToDos(dr);

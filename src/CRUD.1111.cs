@@ -13,14 +13,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SparePartCategory>> SparePartCategory()
         {
             var query = ErpWeb.Services.Models.SparePartCategory.ALL("", 1, 25);
-            var reader = await Utils.ExecuteReaderAsync(query);
+            var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }
 
         public static async Task<List<SparePartCategory>> SparePartCategory(int id)
         {        
             var query = "SELECT * FROM [t_SparePartCategory] (nolock) where IsDeleted = 0 AND [EntryID] = " + id.ToString(CultureInfo.InvariantCulture);
-            var reader = await Utils.ExecuteReaderAsync(query);
+            var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }
 
@@ -32,14 +32,14 @@ namespace ErpWeb.Services.Models
             }
         
             var query = "SELECT * FROM [t_SparePartCategory] (nolock) where IsDeleted = 0 AND [CategoryName] = " + Utils.SingleQuotesExceptNull(Name);
-            var reader = await Utils.ExecuteReaderAsync(query);
+            var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }
 
         public static async Task<List<SparePartCategory>> SparePartCategory(string Name, int pageNumberx, int pageSizex)
         {
             var query = ErpWeb.Services.Models.SparePartCategory.ALL(Name, pageNumberx, pageSizex);
-            var reader = await Utils.ExecuteReaderAsync(query);
+            var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var reader = await Utils.InsertAsync("t_SparePartCategory", Keys.Substring(2), Vals.Substring(2), ValsAudit.Substring(2), ValsCDC.Substring(5).Replace("'null'", "Null"));
+            var reader = await Utils.I("t_SparePartCategory", Keys.Substring(2), Vals.Substring(2), ValsAudit.Substring(2), ValsCDC.Substring(5).Replace("'null'", "Null"));
 
             return DTO.SparePartCategory(reader);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             #endregion
 
 
-            var reader = await Utils.UpdateAsync("t_SparePartCategory", Keys.Substring(2), Vals.Substring(5).Replace("'null'", "Null"));
+            var reader = await Utils.K("t_SparePartCategory", Keys.Substring(2), Vals.Substring(5).Replace("'null'", "Null"));
 
             return DTO.SparePartCategory(reader);
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var res = await Utils.DeleteAsync("t_SparePartCategory", Vals.Substring(5).Replace("'null'", "Null"));
+            var res = await Utils.M("t_SparePartCategory", Vals.Substring(5).Replace("'null'", "Null"));
 
             return res;
 

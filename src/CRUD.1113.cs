@@ -11,7 +11,8 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<SparePartCategoryList>> ALL(int id) => DTO.SparePartCategoryList(await Utils.RE($@"
+        #if REPEAT // built in CRUD.2.29.cs
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(int id) => DTO.SparePartCategoryList(await Utils.RE($@"
             SELECT sa.[EntryID]
                   ,sa.[DisplayOrder]
                   ,sa.[SparepartFK]
@@ -33,8 +34,9 @@ namespace ErpWeb.Services.Models
               WHERE sa.IsDeleted = 0 and sa.[SparepartFK] = {id}
               ORDER BY sa.[SparepartFK]
             "));
+        #endif
 
-        public static async Task<List<SparePartCategoryList>> ALL(string cat, string part)
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, string part)
         {
             if (cat.ToLower() != "null" && !int.TryParse(cat, out int a)) throw new Exception("Category number is wrong!");
 
@@ -62,12 +64,14 @@ namespace ErpWeb.Services.Models
               WHERE sa.IsDeleted = 0 and sc.EntryID={cat} and s.EntryID = {part}"));
         }
 
-        public static async Task<List<SparePartCategoryList>> ALL(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.RE(SparePartCategoryList.ALL(cat, skip, take)));
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.RE(SparePartCategoryList.ALL(cat, skip, take)));
 
-        public static async Task<List<SparePartCategoryList>> ALL(string cat, string field, int value, int skip, int take) => DTO.SparePartCategoryList(
+        #if REPEAT // built in CRUD.1112.cs
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, string field, int value, int skip, int take) => DTO.SparePartCategoryList(
             await Utils.RE(SparePartCategoryList.ALL(cat, skip, take) + " and " + field + " = " + value.ToString(CultureInfo.InvariantCulture)));
+        #endif
 
-        public static async Task<List<SparePartCategoryList>> ALL(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(
             await Utils.RE(SparePartCategoryList.ALL(cat, skip, take) + ord));
 
         public static async Task<List<SparepartModel>> POST(SparepartModel item)
@@ -117,7 +121,7 @@ namespace ErpWeb.Services.Models
             col += @",[IsDeleted]";
             val += @",@" + vid;
 
-            var res = await Utils.INS("SparePartCategoryList", col.Substring(2), val.Substring(2), sus.Substring(2), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.I("SparePartCategoryList", col.Substring(2), val.Substring(2), sus.Substring(2), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
             return DTO.SparepartModel(res);
         }
 
@@ -154,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             if (txt == "") return null;
 
-            var res = await Utils.UPD("SparePartCategoryList", txt.Substring(2), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.K("SparePartCategoryList", txt.Substring(2), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
             return DTO.SparepartModel(res);
         }
 
@@ -172,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(me)) me = "NULL";
             txt = txt + @",[EntryID]=@" + me;
 
-            var res = await Utils.DEL("SparePartCategoryList", txt.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.M("SparePartCategoryList", txt.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
             return res;
         }
     }

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models

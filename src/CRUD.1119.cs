@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             if (errMessage == "") return null;
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.UpdateAsync(StringPool.Get(2268797), errMessage.Substring(2), sSQL.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K(StringPool.Get(2268797), errMessage.Substring(2), sSQL.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
             return DTO.SparepartAttachment(rdr);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             errMessage = errMessage + StringPool.Get(1492638) + B;
 
-            return await ErpWeb.Services.MyCode.Utils.DeleteAsync(StringPool.Get(2268797), errMessage.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
+            return await ErpWeb.Services.MyCode.Utils.M(StringPool.Get(2268797), errMessage.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
         }
 
         private static async Task<SparepartAttachment> GetVerified(SparepartAttachment m)
@@ -125,15 +125,15 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<SparepartAttachment>> ALL()
+        public static async Task<List<SparepartAttachment>> SparepartAttachment()
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(Models.SparepartAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL("", 1, 25));
             return DTO.SparepartAttachment(rdr);
         }
 
         public static async Task<List<SparepartAttachment>> SparepartAttachment(Int32 EntryID)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(StringPool.Get(2268848) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(StringPool.Get(2268848) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String entries, String whereClause)
@@ -148,24 +148,24 @@ namespace ErpWeb.Services.Models
             if (whereClause.ToLower() != StringPool.Get(1525) && whereClause.Length > 250)
                 throw new Exception(StringPool.Get(1510688));
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(
                 StringPool.Get(2268973) + entries + StringPool.Get(1510186) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(whereClause));
             return DTO.SparepartAttachment(rdr);
         }
 
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, Int32 pageNbr, Int32 pageSize)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize));
             return DTO.SparepartAttachment(rdr);
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, String orderBy, Int32 orderOption, Int32 pageNbr, Int32 pageSize)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1493668) + orderBy + StringPool.Get(1493675) + orderOption.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1493668) + orderBy + StringPool.Get(1493675) + orderOption.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, Int32 pageNbr, Int32 pageSize, String orderBy)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.QueryAsync(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1510763) + orderBy + StringPool.Get(1510770) + pageNbr.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1510763) + orderBy + StringPool.Get(1510770) + pageNbr.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
     }

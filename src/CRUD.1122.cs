@@ -10,19 +10,19 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<SparepartCombo>> ALL()
+        public static async Task<List<SparepartCombo>> SparepartCombo()
         {
             SqlDataReader reader = await Utils.V(SparepartCombo.ALL("", 1, 25));
             return DTO.SparepartCombo(reader);
         }
 
-        public static async Task<List<SparepartCombo>> ByID(int id)
+        public static async Task<List<SparepartCombo>> SparepartCombo(int id)
         {
             SqlDataReader reader = await Utils.V(global::A.OTWB.B(2269981) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartCombo(reader);
         }
 
-        public static async Task<List<SparepartCombo>> All(string filter, int currentPage, int pageSize)
+        public static async Task<List<SparepartCombo>> SparepartCombo(string filter, int currentPage, int pageSize)
         {
             SqlDataReader reader = await Utils.V(SparepartCombo.ALL(filter, currentPage, pageSize));
             return DTO.SparepartCombo(reader);
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             return DTO.SparepartCombo(reader);
         }
 
-        public static async Task<List<SparepartCombo>> All(string filter, int currentPage, int pageSize, string sqlSuffix)
+        public static async Task<List<SparepartCombo>> SparepartCombo(string filter, int currentPage, int pageSize, string sqlSuffix)
         {
             SqlDataReader reader = await Utils.V(SparepartCombo.ALL(filter, currentPage, pageSize) + sqlSuffix);
             return DTO.SparepartCombo(reader);

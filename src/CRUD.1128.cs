@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader r;
 
-            r = await Utils.dlUpdate("SqlChangeDeleteDetails", sqlWhr.Substring(2)
+            r = await Utils.K("SqlChangeDeleteDetails", sqlWhr.Substring(2)
                 , sqlSET.Substring(5).Replace(", =", "="));
             return DTO.SqlChangeDeleteDetails(r);
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             sql += "AND EntryID = " + EntryID;
 
-            return await Utils.dlDelete("SqlChangeDeleteDetails", sql.Substring(5).Replace(", =", "="));
+            return await Utils.M("SqlChangeDeleteDetails", sql.Substring(5).Replace(", =", "="));
         }
 
         async static Task<SqlChangeDeleteDetails> CheckRecord(SqlChangeDeleteDetails db)
@@ -121,14 +121,14 @@ namespace ErpWeb.Services.Models
         async static Task<List<SqlChangeDeleteDetails>> SelectTop()
         {
             SqlDataReader r;
-            r = await Utils.dlSelect(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL("", 1, 25));
+            r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL("", 1, 25));
             return DTO.SqlChangeDeleteDetails(r);
         }
 
         async static Task<List<SqlChangeDeleteDetails>> SelectByEntryID(int Value)
         {
             SqlDataReader r;
-            r = await Utils.dlSelect("SqlChangeDeleteDetails WHERE EntryID = " + Value.ToString(CultureInfo.InvariantCulture));
+            r = await Utils.V("SqlChangeDeleteDetails WHERE EntryID = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.SqlChangeDeleteDetails(r);
         }
 
@@ -144,21 +144,21 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The StartRow should be an integer value");
             if (RowsCount.ToLower() != "null" && !(int.TryParse(RowsCount, out ponit)))
                 throw new Exception("The RowsCount should be an integer value");
-            r = await Utils.dlSelect("SqlChangeDeleteDetails WHERE " + Filter + " ORDER BY " + OrderBy + " OFFSET " + StartRow + " ROWS FETCH NEXT " + RowsCount);
+            r = await Utils.V("SqlChangeDeleteDetails WHERE " + Filter + " ORDER BY " + OrderBy + " OFFSET " + StartRow + " ROWS FETCH NEXT " + RowsCount);
             return DTO.SqlChangeDeleteDetails(r);
         }
 
         async static Task<List<SqlChangeDeleteDetails>> SelectAll(string Filter, int StartRow, int RowsCount)
         {
             SqlDataReader r;
-            r = await Utils.dlSelect(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL(Filter, StartRow, RowsCount));
+            r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL(Filter, StartRow, RowsCount));
             return DTO.SqlChangeDeleteDetails(r);
         }
 
         async static Task<List<SqlChangeDeleteDetails>> SelectExcludingUser(string Filter, string Condition, int UserID, int StartRow, int RowsCount)
         {
             SqlDataReader r;
-            r = await Utils.dlSelect(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL(Filter, StartRow, RowsCount) + " WHERE " + Condition + " AND CreatedBy <> " + UserID.ToString(CultureInfo.InvariantCulture));
+            r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL(Filter, StartRow, RowsCount) + " WHERE " + Condition + " AND CreatedBy <> " + UserID.ToString(CultureInfo.InvariantCulture));
             return DTO.SqlChangeDeleteDetails(r);
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ErpWeb.Models;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.IO;

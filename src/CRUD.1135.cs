@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }
-        public static async System.Threading.Tasks.Task<List<WsUbaAccountStmtTrans>> All()
+        public static async System.Threading.Tasks.Task<List<WsUbaAccountStmtTrans>> WsUbaAccountStmtTrans()
         {
             SqlDataReader dr = await GetReader(ErpWeb.Services.Models.WsUbaAccountStmtTrans.ALL("", 1, 25));
             List<WsUbaAccountStmtTrans> data = DTO.WsUbaAccountStmtTrans(dr);

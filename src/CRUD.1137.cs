@@ -6,8 +6,6 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Data;
 using System.Data.SqlClient;
-using ErpWeb.Services.Reconciliation;
-using ErpWeb.Services.Sweeping;
 
 namespace ErpWeb.Services.Models
 {

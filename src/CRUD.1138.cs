@@ -7,7 +7,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.ApiHelper;
 using static ErpWeb.Services.MyCode.Utils;
 using static ErpWeb.Services.Models.DTO;
 

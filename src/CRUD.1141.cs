@@ -5,8 +5,6 @@ using System.Linq;
 using System.Globalization;
 using System.Data.SqlClient;
 using System.Web;
-using ErpWeb.Services.DataSets;
-using ErpWeb.Services.Partial;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -45,13 +45,13 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock()
         {
             // Uses an empty search key and returns the first page of 25 rows.
-            SqlDataReader rsm = await Utils.RetRST(ErpWeb.Services.Models.GarvaliaAppLock.ALL("", 1, 25));
+            SqlDataReader rsm = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL("", 1, 25));
             List<GarvaliaAppLock> lClass = DTO.GarvaliaAppLock(rsm);
             return lClass;
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(int EntryID)
         {
-            SqlDataReader rsm = await Utils.RetRST(OTWB.B(2281180) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rsm = await Utils.V(OTWB.B(2281180) + EntryID.ToString(CultureInfo.InvariantCulture));
             List<GarvaliaAppLock> lClass = DTO.GarvaliaAppLock(rsm);
             return lClass;
         }
@@ -148,25 +148,25 @@ namespace ErpWeb.Services.Models
             // into the query.
             if (EntryID.ToLower() != OTWB.B(1525) && !int.TryParse(EntryID, out int myTstInt)) throw new Exception(OTWB.B(2281287));
             if (SearchKey.ToLower() != OTWB.B(1525) && !int.TryParse(SearchKey, out myTstInt)) throw new Exception(OTWB.B(2281370));
-            SqlDataReader sql = await Utils.RetRST(OTWB.B(2281447) + EntryID + OTWB.B(2281066) + SearchKey);
+            SqlDataReader sql = await Utils.V(OTWB.B(2281447) + EntryID + OTWB.B(2281066) + SearchKey);
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string SearchKey, int RowsPerPage, int Page)
         {
-            SqlDataReader sql = await Utils.RetRST(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page));
+            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page));
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string SearchKey, string OrderBy, int Page, int SearchDev, int SearchApp)
         {
-            SqlDataReader sql = await Utils.RetRST(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, SearchDev, SearchApp) + OTWB.B(1493668) + SafeOrderBy(OrderBy) + OTWB.B(1493675) + Page.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, SearchDev, SearchApp) + OTWB.B(1493668) + SafeOrderBy(OrderBy) + OTWB.B(1493675) + Page.ToString(CultureInfo.InvariantCulture));
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string SearchKey, int RowsPerPage, int Page, string OrderBy)
         {
-            SqlDataReader sql = await Utils.RetRST(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page) + SafeOrderBy(OrderBy));
+            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page) + SafeOrderBy(OrderBy));
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }

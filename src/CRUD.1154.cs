@@ -80,7 +80,8 @@ namespace ErpWeb.Services.Models
 			SqlDataReader rdr = await Utils.V(PgLinks.ALL());
 			return DTO.PgLinks(rdr);
 		}
-		public async Task<List<PgLinks>> ALL(string qry, int PageNumber = 1, int PageSize = 25)
+		#if REPEAT // built in CRUD.1155.cs
+		public async Task<List<PgLinks>> PgLinks(string qry, int PageNumber = 1, int PageSize = 25)
 		{
 			SqlDataReader rdr;
 			switch (qry)
@@ -93,6 +94,7 @@ namespace ErpWeb.Services.Models
 					throw new Exception("Query not allowed.");
 			}
 		}
+		#endif
 		public async Task<List<PgLinks_META>> MetaDataConfiguration()
 		{
 			SqlDataReader rdr = await Utils.V(PgLinks.MetaDataConfiguration($"PgLinks_META"));

@@ -5,7 +5,6 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
-using SignalRChat;
 using System.Data;
 
 namespace ErpWeb.Services.Models

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             return tmp;
         }
 
-        public static async Task<List<PgProcessing>> GetAll()
+        public static async Task<List<PgProcessing>> PgProcessing()
         {
             return DTO.PgProcessing(await Utils.V(ErpWeb.Services.Models.PgProcessing.ALL("", 1, 25)));
         }

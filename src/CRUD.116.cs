@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         #region gets
 
-        public async static Task<List<WasteWaterCriteria>> ALL()
+        public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria()
         {
             SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL("", 1, 25));
             return DTO.WasteWaterCriteria(DR);
@@ -204,17 +204,17 @@ namespace ErpWeb.Services.Models
             #endregion
         }
 
-        public async static Task<List<WasteWaterCriteria>> ALL(string keywords, int pageNumber, int pageSize)
+        public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, int pageNumber, int pageSize)
         {
             SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize)); 
             return DTO.WasteWaterCriteria(DR);
         }
-        public async static Task<List<WasteWaterCriteria>> All(string keywords, string orderby, int ts, int pageNumber, int pageSize)
+        public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, string orderby, int ts, int pageNumber, int pageSize)
         {
             SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize) + ", @orderBy = "+ orderby + ", @ts ="+ ts.ToString(CultureInfo.InvariantCulture));
             return DTO.WasteWaterCriteria(DR);
         }
-        public async static Task<List<WasteWaterCriteria>> ALL(string keywords, int pageNumber, int pageSize, string filter)
+        public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, int pageNumber, int pageSize, string filter)
         {
             SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize) + filter);
             return DTO.WasteWaterCriteria(DR);

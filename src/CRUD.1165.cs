@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Routines;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

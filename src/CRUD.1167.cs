@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         /// Get all WsPmtGateWayRequest entries from Database
         /// </summary>
         /// <returns>A List with WsPmtGateWayRequest</returns>
-        public static async Task<List<WsPmtGateWayRequest>> ALL()
+        public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest()
         {
             var dr = await V(Models.WsPmtGateWayRequest.ALL("",1, 25));
             return DTO.WsPmtGateWayRequest(dr);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         /// Get the WsPmtGateWayRequest entries with the given parent and pending value from Database
         /// </summary>
         /// <returns>A List with WsPmtGateWayRequest</returns>
-        public static async Task<List<WsPmtGateWayRequest>> ALL(string WsPmtGateWayRequestFK, string Pending)
+        public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(string WsPmtGateWayRequestFK, string Pending)
         {
             int _ParentID;
             if (WsPmtGateWayRequestFK.ToLower() != "null" && !int.TryParse(WsPmtGateWayRequestFK, out _ParentID))
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         /// Get a page of WsPmtGateWayRequest entries from Database
         /// </summary>
         /// <returns>A List with WsPmtGateWayRequest</returns>
-        public static async Task<List<WsPmtGateWayRequest>> ALL(string Filter, int PageNumber, int PageSize)
+        public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(string Filter, int PageNumber, int PageSize)
         {
             var dr = await V(Models.WsPmtGateWayRequest.ALL(Filter, PageNumber, PageSize));
             return DTO.WsPmtGateWayRequest(dr);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// Get a page of WsPmtGateWayRequest entries with the given field value from Database
         /// </summary>
         /// <returns>A List with WsPmtGateWayRequest</returns>
-        public static async Task<List<WsPmtGateWayRequest>> ALL(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
+        public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
             var dr = await V(Models.WsPmtGateWayRequest.ALL(Filter, PageNumber, PageSize) + " and [" + FieldName.Replace("]", "]]") + "]=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsPmtGateWayRequest(dr);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// Get a page of WsPmtGateWayRequest entries with an additional clause from Database
         /// </summary>
         /// <returns>A List with WsPmtGateWayRequest</returns>
-        public static async Task<List<WsPmtGateWayRequest>> ALL(string Filter, int PageNumber, int PageSize, string AdditionalClause)
+        public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(string Filter, int PageNumber, int PageSize, string AdditionalClause)
         {
             var dr = await V(Models.WsPmtGateWayRequest.ALL(Filter, PageNumber, PageSize) + AdditionalClause);
             return DTO.WsPmtGateWayRequest(dr);

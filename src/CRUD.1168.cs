@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 SQLSTR = SQLSTR + Tables.WSPaymentResponse.IsDeleted_SET_ + currentVariable;
             if (SQLSTR == "")
                 return null;
-            var dr = await ErpWeb.Services.MyCode.Utils.UpdateAsync(Tables.WSPaymentResponse.NAME, SQLSTR.Substring(2),
+            var dr = await ErpWeb.Services.MyCode.Utils.K(Tables.WSPaymentResponse.NAME, SQLSTR.Substring(2),
                 first.Substring(5).Replace(" AND  = '' OR", ""));
             return DTO.WsPmtGateWayResponse(dr);
         }

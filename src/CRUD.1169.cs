@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Enums;
 using ErpWeb.Services.Models;
 using System;
 using System.Data;

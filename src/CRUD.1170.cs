@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(vO)) vO = "NULL";
             xmlLog = xmlLog + "<EntryID>" + vO;
 
-            int rt = await ErpWeb.Services.MyCode.Utils.PostDelete("BillPayment", xmlLog.Substring(5).Replace("\r", ""));
+            int rt = await ErpWeb.Services.MyCode.Utils.M("BillPayment", xmlLog.Substring(5).Replace("\r", ""));
             return rt;
         }
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillPeriod>> V()
+        public static async Task<List<BillPeriod>> BillPeriod()
         {
             return DTO.BillPeriod(await MyCode.Utils.V(ErpWeb.Services.Models.BillPeriod.ALL("", 1, 25)));
         }
@@ -81,12 +81,12 @@ namespace ErpWeb.Services.Models
             return DTO.BillPeriod(await MyCode.Utils.V($"AND A.EntryID = {pEntryID.ToString(CultureInfo.InvariantCulture)}"));
         }
 
-        public static async Task<List<BillPeriod>> V(string FTS, int pPage, int pPageSize)
+        public static async Task<List<BillPeriod>> BillPeriod(string FTS, int pPage, int pPageSize)
         {
             return DTO.BillPeriod(await MyCode.Utils.V(ErpWeb.Services.Models.BillPeriod.ALL(FTS, pPage, pPageSize)));
         }
 
-        public static async Task<List<BillPeriod>> V(string pStartdate, string pEnddate)
+        public static async Task<List<BillPeriod>> BillPeriod(string pStartdate, string pEnddate)
         {
             if (pStartdate.ToLower() != "null")
             {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             return rv;
         }
 
-        public static async Task<List<BillReminderCall>> ALL()
+        public static async Task<List<BillReminderCall>> BillReminderCall()
         {
             SqlDataReader dr = await Utils.V(Models.BillReminderCall.ALL("", 1, 25));
             return DTO.BillReminderCall(dr);
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return DTO.BillReminderCall(dr);
         }
 
-        public static async Task<List<BillReminderCall>> Search(
+        public static async Task<List<BillReminderCall>> BillReminderCall(
            string StartNbr, string EndNbr, string ReceiptFK)
         {
             if (StartNbr.ToLower() != "0" && !int.TryParse(StartNbr, out int i))
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             return DTO.BillReminderCall(dr);
         }
 
-        public static async Task<List<BillReminderCall>> Page(string itemSql, int start, int end)
+        public static async Task<List<BillReminderCall>> BillReminderCall(string itemSql, int start, int end)
         {
             SqlDataReader dr = await Utils.V(Models.BillReminderCall.ALL(itemSql, start, end));
             return DTO.BillReminderCall(dr);
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             return DTO.BillReminderCall(dr);
         }
 
-        public static async Task<List<BillReminderCall>> PageWhere(string item, int start, int end, string deptSql)
+        public static async Task<List<BillReminderCall>> BillReminderCall(string item, int start, int end, string deptSql)
         {
             SqlDataReader dr = await Utils.V(
                Models.BillReminderCall.ALL(item, start, end)

@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Modelator;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -36,36 +35,36 @@ namespace ErpWeb.Services.Models
             return dto;
         }
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All()
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment()
         {
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL("", 1, 25)));
 
         }
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All(int EntryID)
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(int EntryID)
         {
             return DTO.BillRePayment(await Utils.V(OTWB.B(2299876) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All(string WhereClause, string OrderBy)
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, string OrderBy)
         {
             if (WhereClause.ToLower() != OTWB.B(1525) && !Int32.TryParse(WhereClause, out int id)) throw new Exception(OTWB.B(2299989));
             if (OrderBy.ToLower() != OTWB.B(1525) && !Int32.TryParse(OrderBy, out id)) throw new Exception(OTWB.B(2296385));
             return DTO.BillRePayment(await Utils.V(OTWB.B(2300076) + WhereClause + OTWB.B(2296593) + OrderBy + OTWB.B(1508159)));
         }
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All(string WhereClause, int MaximumRows, int StartRowIndex)
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, int MaximumRows, int StartRowIndex)
         {
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL(WhereClause, MaximumRows, StartRowIndex)));
         }
 
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All(string WhereClause, string OrderBy, int RowOffset, int MaximumRows, int StartRowIndex)
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, string OrderBy, int RowOffset, int MaximumRows, int StartRowIndex)
         {
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL(WhereClause, MaximumRows, StartRowIndex) + OTWB.B(1493668) + OrderBy + OTWB.B(1493675) + RowOffset.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
-        public static async System.Threading.Tasks.Task<List<BillRePayment>> All(string WhereClause, int MaximumRows, int StartRowIndex, string OrderBy)
+        public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, int MaximumRows, int StartRowIndex, string OrderBy)
         {
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL(WhereClause, MaximumRows, StartRowIndex) + OrderBy));
         }

@@ -15,11 +15,11 @@ namespace ErpWeb.Services.Models
         //BillService
         public static async Task<List<BillService>> BillService()
         {
-            return DTO.BillService(await Utils.ExecReader(Models.BillService.ALL("", 1, 25)));
+            return DTO.BillService(await Utils.V(Models.BillService.ALL("", 1, 25)));
         }
         public static async Task<List<BillService>> BillService(int EntryID)
         {
-            return DTO.BillService(await Utils.ExecReader(Models.BillService.ByEntryID( EntryID)));
+            return DTO.BillService(await Utils.V(Models.BillService.ByEntryID( EntryID)));
         }
         public static async Task<List<BillService>> BillService(string Operator, string Query2search)
         {
@@ -27,19 +27,19 @@ namespace ErpWeb.Services.Models
                 throw new Exception(Consts.LOperatorIsWrong);
             if (Query2search.ToLower() != Consts.strNull && Query2search.Length > 150)
                 throw new Exception(Consts.QueryIsLong);
-            return DTO.BillService(await Utils.ExecReader(" where " + Operator + " " + Utils.SingleQuotesExceptNull(Query2search)));
+            return DTO.BillService(await Utils.V(" where " + Operator + " " + Utils.SingleQuotesExceptNull(Query2search)));
         }
         public static async Task<List<BillService>> BillService(string Column2search, int PageNumber, int pageSize)
         {
-            return DTO.BillService(await Utils.ExecReader(Models.BillService.ALL(Column2search, PageNumber, pageSize)));
+            return DTO.BillService(await Utils.V(Models.BillService.ALL(Column2search, PageNumber, pageSize)));
         }
         public static async Task<List<BillService>> BillService(string Column2search, string Column2filter, int Value2filter, int PageNumber, int pageSize)
         {
-            return DTO.BillService(await Utils.ExecReader(Models.BillService.ALL(Column2search, PageNumber, pageSize) + " and " + Column2filter + "=" + Value2filter.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BillService(await Utils.V(Models.BillService.ALL(Column2search, PageNumber, pageSize) + " and " + Column2filter + "=" + Value2filter.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<BillService>> BillService(string Column2search, int PageNumber, int pageSize, string Order2by)
         {
-            return DTO.BillService(await Utils.ExecReader(Models.BillService.ALL(Column2search, PageNumber, pageSize) + Order2by));
+            return DTO.BillService(await Utils.V(Models.BillService.ALL(Column2search, PageNumber, pageSize) + Order2by));
         }
         public static async Task<int> BillService(BillService BillService)
         {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             update += ", IsDeleted=" + value;
 
-            return DTO.BillTracker(await Utils.ExecInsert("spInvSetBillTracker", columns.Substring(2), values.Substring(2), update.Substring(2), where.Substring(5).Replace(ConstsCodes.CRLF, ConstsCodes.comma)));
+            return DTO.BillTracker(await Utils.I("spInvSetBillTracker", columns.Substring(2), values.Substring(2), update.Substring(2), where.Substring(5).Replace(ConstsCodes.CRLF, ConstsCodes.comma)));
         }
     }
 }

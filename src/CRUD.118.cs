@@ -9,9 +9,6 @@ using ErpWeb.Services.MyCode;
 using System.Data.Common;
 using System.IO;
 using System.Threading.Tasks;
-using ErpWeb.Administration.Models;
-using ErpWeb.Finance.Models;
-using ErpWeb.Models;
 
 namespace ErpWeb.Services.Models
 {

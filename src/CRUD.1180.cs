@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 
-using static DatabaseCore.SqlConnections;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Web;
 using System.IO;

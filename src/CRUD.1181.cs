@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Maintenance>> Maintenance()
         {
-            return DTO.Maintenance(await Utils.ExecuteReaderAd(Models.Maintenance.ALL("", 1, 25)));
+            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL("", 1, 25)));
         }
 
         public static async Task<List<Maintenance>> Maintenance(string serviceCode, string actionStatus, string apartmentNumber, string scDate, string userID)
@@ -27,27 +27,27 @@ namespace ErpWeb.Services.Models
             if (userID.ToLower() != "x" && !int.TryParse(userID, out n))
                 throw new Exception("Kullanıcı kodu sadece nümerik olmalı !");
 
-            return DTO.Maintenance(await Utils.ExecuteReaderAd("exec rp_Maintenance_SRC_Ex " + serviceCode + ",'" + actionStatus + "'," + apartmentNumber + ",'" + scDate + "','" + userID + "'"));
+            return DTO.Maintenance(await Utils.V("exec rp_Maintenance_SRC_Ex " + serviceCode + ",'" + actionStatus + "'," + apartmentNumber + ",'" + scDate + "','" + userID + "'"));
         }
 
         public static async Task<List<Maintenance>> Maintenance(string lastSysRowID, int direction, int actionStatus)
         {
-            return DTO.Maintenance(await Utils.ExecuteReaderAd(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus)));
+            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus)));
         }
 
         public static async Task<List<Maintenance>> Maintenance(string lastSysRowID, string orderBy, int pageSize, int direction, int actionStatus)
         {
-            return DTO.Maintenance(await Utils.ExecuteReaderAd(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus) + " " + orderBy + " " + pageSize.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus) + " " + orderBy + " " + pageSize.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<Maintenance>> Maintenance(string lastSysRowID, int direction, int actionStatus, string filter)
         {
-            return DTO.Maintenance(await Utils.ExecuteReaderAd(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus) + filter));
+            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus) + filter));
         }
 
         public static async Task<List<Maintenance>> Maintenance(int entryID)
         {
-            return DTO.Maintenance(await Utils.ExecuteReaderAd("SELECT * FROM VW_Maintenance_ActionDD Maintenance WHERE Entry_EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Maintenance(await Utils.V("SELECT * FROM VW_Maintenance_ActionDD Maintenance WHERE Entry_EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<int> Maintenance(Maintenance m)
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             sqlCols += ", SysRowVersion";
             sqlSets += ", SysRowVersion = " + EntryIDString;
 
-            return DTO.MaintenanceAction(await Utils.Insert("MaintenanceAction", sqlCols.Substring(2), sqlVals.Substring(2), sqlSets.Substring(2), sqlWhere.Substring(5).Replace("= null", "IS NULL")));
+            return DTO.MaintenanceAction(await Utils.I("MaintenanceAction", sqlCols.Substring(2), sqlVals.Substring(2), sqlSets.Substring(2), sqlWhere.Substring(5).Replace("= null", "IS NULL")));
         }
     }
 }

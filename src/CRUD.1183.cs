@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using DTO = ErpWeb.Services.MyCode.DTO;
+using DTO = ErpWeb.Services.Models.DTO;
 using System;
 using System.IO;
 using System.Collections.Generic;

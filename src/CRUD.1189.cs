@@ -17,21 +17,21 @@ namespace ErpWeb.Services.Models
             if (status.ToLower() != "null" && !int.TryParse(status, out var _))
                 throw new Exception("Status is Invalid");
 
-            var reader = await Utils.GetReaderBySql("exec EasyCoachSearch " + name + "," + status);
+            var reader = await Utils.V("exec EasyCoachSearch " + name + "," + status);
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
 
         public static async Task<List<SchoolManager>> GetManager(string username, int crudType, int memberId)
         {
-            var reader = await Utils.GetReaderBySql(SchoolManager.ALL(username, crudType, memberId));
+            var reader = await Utils.V(SchoolManager.ALL(username, crudType, memberId));
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
 
         public static async Task<List<SchoolManager>> GetManager(string username, int crudType, int memberId, string sConditions)
         {
-            var reader = await Utils.GetReaderBySql(SchoolManager.ALL(username, crudType, memberId) + sConditions);
+            var reader = await Utils.V(SchoolManager.ALL(username, crudType, memberId) + sConditions);
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SchoolManager>> GetManager(string username, string sConditions, int intPageSize, int crudType, int memberId)
         {
             var sqlstring = SchoolManager.ALL(username, crudType, memberId) + " And " + sConditions + " And EntryID IN (SELECT TOP " + intPageSize.ToString(CultureInfo.InvariantCulture);
-            var reader = await Utils.GetReaderBySql(sqlstring);
+            var reader = await Utils.V(sqlstring);
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             dbFields += ",[IsDeleted]";
             sqlIns += ",[IsDeleted]=" + sql_Para;
 
-            var reader = await Utils.SqlSelectIfNotExistsInsert(
+            var reader = await Utils.I(
                 "SchoolTimetable",
                 dbFields.Substring(2),
                 sql_Value.Substring(2),
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (newfield != oldfield) dbFields += ",[IsDeleted]=" + newfield;
 
             if (dbFields == "") return null;
-            var reader = await Utils.SqlUpdate("SchoolTimetable", dbFields.Substring(2), sql_Value.Substring(5).Replace("And", "Where"));
+            var reader = await Utils.K("SchoolTimetable", dbFields.Substring(2), sql_Value.Substring(5).Replace("And", "Where"));
             var rsp = DTO.SchoolTimetable(reader);
             return rsp;
         }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sql_Para)) sql_Para = "null";
             sql_Cond += " And [EntryID]=" + sql_Para;
 
-            var rows = await Utils.SqlDelete("SchoolTimetable", sql_Cond.Substring(5).Replace("And", "Where"));
+            var rows = await Utils.M("SchoolTimetable", sql_Cond.Substring(5).Replace("And", "Where"));
             return rows;
         }
     }

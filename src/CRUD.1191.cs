@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return DTO.Mda(dr);
         }
 
-        public static async Task<List<Mda>> MdaCustomer(string CustomerName)
+        public static async Task<List<Mda>> Mda(string CustomerName)
         {
             if (CustomerName.ToLower() != "NULL" && CustomerName.Length > 250)
             {

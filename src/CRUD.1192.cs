@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.ExecAsync("viw_Customer", sql.Substring(2), where.Substring(5).Replace("viw_Customer", "viw_Customer"));
+                SqlDataReader dr = await Utils.GetExecAsync("viw_Customer", sql.Substring(2), where.Substring(5).Replace("viw_Customer", "viw_Customer"));
                 return DTO.MdaCustomer(dr);
             }
         }
@@ -109,12 +109,12 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MdaCustomer>> MdaCustomer()
         {
             //return the first 25 records in the search
-            SqlDataReader dr = await Utils.VectorAsync(Models.MdaCustomer.ALL("",1,25));
+            SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL("",1,25));
             return DTO.MdaCustomer(dr);
         }
         public static async Task<List<MdaCustomer>> MdaCustomer(int EntryID)
         {
-            SqlDataReader dr = await Utils.VectorAsync(" WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(" WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MdaCustomer(dr);
         }
         public static async Task<List<MdaCustomer>> MdaCustomer(string s)
@@ -124,25 +124,25 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("Invalid input: please contact support."));
             }
 
-            SqlDataReader dr = await Utils.VectorAsync(" Where CustomerName LIKE " + Utils.SingleQuotesExceptNull(s));
+            SqlDataReader dr = await Utils.V(" Where CustomerName LIKE " + Utils.SingleQuotesExceptNull(s));
             return DTO.MdaCustomer(dr);
         }
 
         public static async Task<List<MdaCustomer>> MdaCustomer(string s, int From, int BLOCKSIZE)
         {
-            SqlDataReader dr = await Utils.VectorAsync(Models.MdaCustomer.ALL(s, From, BLOCKSIZE));
+            SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL(s, From, BLOCKSIZE));
             return DTO.MdaCustomer(dr);
         }
 
         public static async Task<List<MdaCustomer>> MdaCustomer(string s, string fieldName, int fieldValue, int From, int BLOCKSIZE)
         {
-            SqlDataReader dr = await Utils.VectorAsync(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MdaCustomer(dr);
         }
 
         public static async Task<List<MdaCustomer>> MdaCustomer(string s, int From, int BLOCKSIZE, string sqlorderby)
         {
-            SqlDataReader dr = await Utils.VectorAsync(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + sqlorderby);
+            SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + sqlorderby);
             return DTO.MdaCustomer(dr);
         }
     }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<MdaPayment>> GetAll()
+        public async Task<List<MdaPayment>> MdaPayment()
         {
             // CO-ODINATE 1
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MdaPayment.ALL("", 1, 25));
@@ -41,14 +41,14 @@ namespace ErpWeb.Services.Models
             // CO-ODINATE 6
             return DTO.MdaPayment(dr);
         }
-        public async Task<List<MdaPayment>> GetById(int id)
+        public async Task<List<MdaPayment>> MdaPayment(int id)
         {
             // CO-ODINATE 1
             SqlDataReader dr = await Utils.V("HeadMdaPayment" + id.ToString(CultureInfo.InvariantCulture));
             // CO-ODINATE 6
             return DTO.MdaPayment(dr);
         }
-        public async Task<List<MdaPayment>> Search(string mdaPaymentFK, string createdBy, string createdOn, string statusCode, string nextStatus, string nextStatusRoleIDs)
+        public async Task<List<MdaPayment>> MdaPayment(string mdaPaymentFK, string createdBy, string createdOn, string statusCode, string nextStatus, string nextStatusRoleIDs)
         {
             // CO-ODINATE 1
             int intValue;

@@ -49,13 +49,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI(string FilterWhereClause, int PageNo = 1, int PageSize = 25)
         {
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize));
             return DTO.WsRegencyAPI(reader);
         }
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI(int EntryID)
         {
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ID(EntryID));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ID(EntryID));
             return DTO.WsRegencyAPI(reader);
         }
 
@@ -64,25 +64,25 @@ namespace ErpWeb.Services.Models
             if (_DataItem.ToLower() != "" && _DataItem.Length > 250)
                 throw new Exception("PrimaryKeyValues in WHERE clause string seems incorrect. Exceeds maximum length for the field.");
 
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ByPK(_DataItem));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ByPK(_DataItem));
             return DTO.WsRegencyAPI(reader);
         }
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI()
         {
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL("", 1, 25));
             return DTO.WsRegencyAPI(reader);
         }
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI(string FilterWhereClause, string Column, int Value, int PageNo, int PageSize)
         {
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize) + "" + Column + "" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize) + "" + Column + "" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsRegencyAPI(reader);
         }
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI(string FilterWhereClause, int PageNo, int PageSize, string AdditionalClause)
         {
-            SqlDataReader reader = await MyCode.Utils.S2B(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize) + AdditionalClause);
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize) + AdditionalClause);
             return DTO.WsRegencyAPI(reader);
         }
 

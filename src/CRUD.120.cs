@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
             if (data.UpdatedBy.HasValue && FromDB_DaysOfWeek.CreatedBy.HasValue && FromDB_DaysOfWeek.CreatedBy.Value != data.UpdatedBy.Value)
             {
-                var appConfigs = await DTO.Config(Utils.AppConfigsGetQuery(data.UpdatedBy.Value.ToString()));
+                var appConfigs = await DTO.Config(Utils.V(data.UpdatedBy.Value.ToString()));
 
                 if (appConfigs != null)
                 {

@@ -14,11 +14,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<RequestProvider>> Read(int EntryID)
+        #if REPEAT // built in CRUD_RequestProvider.cs
+        public static async Task<List<RequestProvider>> RequestProvider(int EntryID)
         {
             var Reader = await Utils.DataReader(A.OTWB.B(2319413) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);
         }
+        #endif
         public static async Task<List<RequestProvider>> Select(string fromID, string toID)
         {
             if (fromID.ToLower() != A.OTWB.B(1525) && !int.TryParse(fromID, out _))
@@ -29,18 +31,18 @@ namespace ErpWeb.Services.Models
             var Reader = await Utils.DataReader(A.OTWB.B(2319706) + fromID + A.OTWB.B(2319277) + toID);
             return DTO.RequestProvider(Reader);
         }
-        public static async Task<List<RequestProvider>> All(string name, int pagenumber, int pagesize)
+        public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize)
         {
             var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize));
             return DTO.RequestProvider(Reader);
         }
-        public static async Task<List<RequestProvider>> All(string name, string field, int value, int pagenumber, int pagesize)
+        public static async Task<List<RequestProvider>> RequestProvider(string name, string field, int value, int pagenumber, int pagesize)
         {
             var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize)
                 + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);
         }
-        public static async Task<List<RequestProvider>> All(string name, int pagenumber, int pagesize, string filter)
+        public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize, string filter)
         {
             var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize) + filter);
             return DTO.RequestProvider(Reader);
@@ -96,7 +98,7 @@ namespace ErpWeb.Services.Models
             s2 = s2 + A.OTWB.B(1492516) + v;
 
 
-            var Reader = await Utils.Insert(A.OTWB.B(2319919), valF.Substring(2), s1.Substring(2), s2.Substring(2), valG.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+            var Reader = await Utils.I(A.OTWB.B(2319919), valF.Substring(2), s1.Substring(2), s2.Substring(2), valG.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             return DTO.RequestTemplate(Reader);
         }
         public static async Task<List<RequestTemplate>> Update(RequestTemplate C)
@@ -159,7 +161,7 @@ namespace ErpWeb.Services.Models
                 v = A.OTWB.B(1525);
             valG = valG + A.OTWB.B(1492638) + v;
 
-            return await Utils.Delete(A.OTWB.B(2319919),
+            return await Utils.M(A.OTWB.B(2319919),
                     valG.Substring(5).Replace(A.OTWB.B(1492606),A.OTWB.B(1492621)));
         }
         static async Task<RequestTemplate> GetStored(RequestTemplate C)

@@ -9,11 +9,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
-        public static async Task<List<BankDepositBeneficiaries>> Index() {
+        public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries() {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL("", 1, 25));
             return DTO.BankDepositBeneficiaries(dr);
         }
-        public static async Task<List<BankDepositBeneficiaries>> Index(int Limit) {
+        public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(int Limit) {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.A + Limit.ToString(CultureInfo.InvariantCulture));
             return DTO.BankDepositBeneficiaries(dr);
         }
@@ -28,18 +28,18 @@ namespace ErpWeb.Services.Models {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.A + wc + " ORDER BY " + sort + " " + order);
             return DTO.BankDepositBeneficiaries(dr);
         }
-        public static async Task<List<BankDepositBeneficiaries>> Index(string wc, int PageNumber, int PageSize) {
+        public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string wc, int PageNumber, int PageSize) {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL(wc, PageNumber, PageSize));
             return DTO.BankDepositBeneficiaries(dr);
         }
-        public static async Task<List<BankDepositBeneficiaries>> Index(string wc, string sort, int order, int PageNumber, int PageSize) {
+        public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string wc, string sort, int order, int PageNumber, int PageSize) {
             if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new Exception("Parameter sort is not valid.");
 
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL(wc, PageNumber, PageSize) + ErpWeb.Services.Models.BankDepositBeneficiaries.OrderBy + sort + ErpWeb.Services.Models.BankDepositBeneficiaries.OrderRule + order.ToString(CultureInfo.InvariantCulture));
             return DTO.BankDepositBeneficiaries(dr);
         }
-        public static async Task<List<BankDepositBeneficiaries>> Index(string wc, int PageNumber, int PageSize, string Filters) {
+        public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string wc, int PageNumber, int PageSize, string Filters) {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL(wc, PageNumber, PageSize) + Filters);
             return DTO.BankDepositBeneficiaries(dr);
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
         }
         public static async Task<int> DeleteRecord(PaymentChannel Data) {
             string D = Data.EntryID.ToString(CultureInfo.InvariantCulture);
-            return await Utils.E(ErpWeb.Services.Models.PaymentChannel.W + D);
+            return await Utils.GetExecAsync(ErpWeb.Services.Models.PaymentChannel.W + D);
         }
     }
 }

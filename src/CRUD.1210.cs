@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ReportNameUser>> ALLAsync()
+        public static async Task<List<ReportNameUser>> ReportNameUser()
         {
             SqlDataReader sdr = await V(global::ErpWeb.Services.Models.ReportNameUser.ALL("", 1, 25));
             var Table = DTO.ReportNameUser(sdr);

@@ -48,7 +48,7 @@ and EntryID = " + E.CreatedBy.Value.ToString() + @" and IsActive = " + 1.ToStrin
             return E;
         }
 
-        public async static Task<List<AgentBanking>> ALL()
+        public async static Task<List<AgentBanking>> AgentBanking()
         {
             return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL("", 1, 25)));
         }
@@ -59,12 +59,12 @@ and EntryID = " + E.CreatedBy.Value.ToString() + @" and IsActive = " + 1.ToStrin
 where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<AgentBanking>> ALL(String pString, int top, int skip)
+        public async static Task<List<AgentBanking>> AgentBanking(String pString, int top, int skip)
         {
             return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL(pString, top, skip)));
         }
 
-        public async static Task<List<AgentBanking>> ALL(String AgentBankingFK, String IceCheckFK, String IcePaymentFK)
+        public async static Task<List<AgentBanking>> AgentBanking(String AgentBankingFK, String IceCheckFK, String IcePaymentFK)
         {
             if (AgentBankingFK.ToLower() != "null" && !Int32.TryParse(AgentBankingFK, out int i)) throw new Exception(localization.InvalidParameter + ": AgentBankingFK");
             if (IceCheckFK.ToLower() != "null" && !Int32.TryParse(IceCheckFK, out i)) throw new Exception(localization.InvalidParameter + ": IceCheckFK");
@@ -76,12 +76,12 @@ and IceCheckFK = isnull(" + IceCheckFK + @", IceCheckFK)
 and IcePaymentFK = isnull(" + IcePaymentFK + @", IcePaymentFK)"));
         }
 
-        public async static Task<List<AgentBanking>> ALL(String pString, String kColumn, int kValue, int top, int skip)
+        public async static Task<List<AgentBanking>> AgentBanking(String pString, String kColumn, int kValue, int top, int skip)
         {
             return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL(pString, top, skip) + " and [" + (kColumn ?? "").Replace("]", "]]") + "] = " + kValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<AgentBanking>> ALL(String pString, int top, int skip, String sOrder)
+        public async static Task<List<AgentBanking>> AgentBanking(String pString, int top, int skip, String sOrder)
         {
             return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL(pString, top, skip) + sOrder));
         }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<HospitalDiagnosis>> Q(string ID)
+        public static async Task<List<HospitalDiagnosis>> HospitalDiagnosis(string ID)
         {
 
             if (ID.ToLower() != "null" && ID.Length > 150)
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return string.Join(",", ids);
         }
 
-        public static async Task<List<HospitalDiagnosis>> R(int StartRowNum, int EndRowNum)
+        public static async Task<List<HospitalDiagnosis>> HospitalDiagnosis(int StartRowNum, int EndRowNum)
         {
 
 
@@ -148,7 +148,8 @@ namespace ErpWeb.Services.Models
                 return DTO.HospitalDiagnosis(reader);
         }
 
-        public static async Task<List<HospitalDiagnosis>> R(string SQLWhereClause, int StartRowNum, int EndRowNum)
+        #if REPEAT // built in CRUD.1218.cs
+        public static async Task<List<HospitalDiagnosis>> HospitalDiagnosis(string SQLWhereClause, int StartRowNum, int EndRowNum)
         {
 
             using (SqlDataReader reader = await Utils.V(
@@ -157,6 +158,7 @@ namespace ErpWeb.Services.Models
 
                 return DTO.HospitalDiagnosis(reader);
         }
+        #endif
 
         public static async Task<List<HospitalDiagnosis>> R(string OrderBy, string SQLWhereClause, int StartRowNum, int EndRowNum)
         {
@@ -285,7 +287,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            using (SqlDataReader reader = await Utils.U(Database.HospitalDiagnosis.Table, columns_values.Substring(1), Where.Substring(1)))
+            using (SqlDataReader reader = await Utils.K(Database.HospitalDiagnosis.Table, columns_values.Substring(1), Where.Substring(1)))
 
                 return DTO.HospitalDiagnosis(reader);
         }
@@ -386,7 +388,7 @@ namespace ErpWeb.Services.Models
             return DTO.EquipmentAttachmentType(reader);
         }
 
-        public static async Task<List<EquipmentAttachmentType>> Q(string ID)
+        public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string ID)
         {
 
             if (ID.ToLower() != "null" && ID.Length > 150)
@@ -399,7 +401,7 @@ namespace ErpWeb.Services.Models
             return DTO.EquipmentAttachmentType(reader);
         }
 
-        public static async Task<List<EquipmentAttachmentType>> R()
+        public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType()
         {
 
 
@@ -410,7 +412,7 @@ namespace ErpWeb.Services.Models
             return DTO.EquipmentAttachmentType(reader);
         }
 
-        public static async Task<List<EquipmentAttachmentType>> R(string SQLWhereClause, int StartRowNum, int EndRowNum)
+        public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string SQLWhereClause, int StartRowNum, int EndRowNum)
         {
 
             SqlDataReader reader = await Utils.V(
@@ -420,7 +422,7 @@ namespace ErpWeb.Services.Models
             return DTO.EquipmentAttachmentType(reader);
         }
 
-        public static async Task<List<EquipmentAttachmentType>> R(string SQLWhereClause, string OrderBy, int OffsetRows, int StartRowNum, int EndRowNum)
+        public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string SQLWhereClause, string OrderBy, int OffsetRows, int StartRowNum, int EndRowNum)
         {
 
             SqlDataReader reader = await Utils.V(
@@ -430,7 +432,7 @@ namespace ErpWeb.Services.Models
             return DTO.EquipmentAttachmentType(reader);
         }
 
-        public static async Task<List<EquipmentAttachmentType>> R(string SQLWhereClause, int StartRowNum, int EndRowNum, string SQLOrderByClause)
+        public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string SQLWhereClause, int StartRowNum, int EndRowNum, string SQLOrderByClause)
         {
 
             SqlDataReader reader = await Utils.V(

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (SQLDetails == "")
                 return null;
 
-            SqlDataReader dr = await Utils.UpdateAsync("HospitalDiagnosis",
+            SqlDataReader dr = await Utils.K("HospitalDiagnosis",
                 SQLDetails.Substring(2),
                 SQLValues.Substring(5).Replace("''", "NULL")
                 );
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 WhereString = "null";
             Del += ", EntryID = " + WhereString;
 
-            return await Utils.DeleteAsync("HospitalDiagnosis", Del.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("HospitalDiagnosis", Del.Substring(5).Replace("''", "NULL"));
         }
 
         private async static Task<HospitalDiagnosis> Fetch(HospitalDiagnosis obj)
@@ -132,13 +132,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosis()
         {
-            SqlDataReader dr = await Utils.ReaderAsync(ErpWeb.Services.Models.HospitalDiagnosis.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL("", 1, 25));
             return DTO.HospitalDiagnosis(dr);
         }
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosis(string HospitalDiagnosisT, int PageNo, int Count)
         {
-            SqlDataReader dr = await Utils.ReaderAsync(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count));
             return DTO.HospitalDiagnosis(dr);
         }
 
@@ -149,13 +149,13 @@ namespace ErpWeb.Services.Models
                 throw new Exception("FK Name Must be a Column Name");
             }
 
-            SqlDataReader dr = await Utils.ReaderAsync(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count) + " AND " + FKName + " = " + FK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count) + " AND " + FKName + " = " + FK.ToString(CultureInfo.InvariantCulture));
             return DTO.HospitalDiagnosis(dr);
         }
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosisFiltered(string HospitalDiagnosisT, int PageNo, int Count, string Filter)
         {
-            SqlDataReader dr = await Utils.ReaderAsync(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count) + Filter);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count) + Filter);
             return DTO.HospitalDiagnosis(dr);
         }
 
@@ -175,14 +175,14 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader dr = await Utils.ReaderAsync("EXEC HospitalDiagnosis_List @PageNo = " + PageNo + ", @Count = " + Count + ", @OrderBy = " + OrderBy + ";");
+            SqlDataReader dr = await Utils.V("EXEC HospitalDiagnosis_List @PageNo = " + PageNo + ", @Count = " + Count + ", @OrderBy = " + OrderBy + ";");
 
             return DTO.HospitalDiagnosis(dr);
         }
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosis(int EntryIDT)
         {
-            SqlDataReader dr = await Utils.ReaderAsync("SELECT * FROM HospitalDiagnosis WHERE EntryID = " + EntryIDT.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM HospitalDiagnosis WHERE EntryID = " + EntryIDT.ToString(CultureInfo.InvariantCulture));
             return DTO.HospitalDiagnosis(dr);
         }
     }

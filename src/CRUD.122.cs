@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
-using ErpWeb.Services.MyCode.Crypt;
 
 namespace ErpWeb.Services.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.ValidationStatus;
 using System.Data.SqlClient;
 using System.Data;
 using Newtonsoft.Json;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<OnlineJobReportAttachment>> R(string DC, string EID)
+        public async static Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string DC, string EID)
         {
             SqlDataReader E;
 
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader E = await Utils.V(OnlineJobReportAttachment.ALL(RS, PG, RC) + global::A.OTWB.B(1493668) + WC + global::A.OTWB.B(1493675) + SC.ToString(CultureInfo.InvariantCulture));
             return DTO.OnlineJobReportAttachment(E);
         }
-        public async static Task<List<OnlineJobReportAttachment>> R(string RS, int PG, int RC, string WC)
+        public async static Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string RS, int PG, int RC, string WC)
         {
             SqlDataReader E = await Utils.V(OnlineJobReportAttachment.ALL(RS, PG, RC) + WC);
             return DTO.OnlineJobReportAttachment(E);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             List<OnlineJobReportAttachmentType> object_item = await R(D);
             List<Config> lists_item = await Config.L(Config.types._);
             List<UserData> List_users_item = await UserData.L(UserData.types.user);
-            DataTable dataTable = await Utils.R(global::A.OTWB.B(1525));
+            DataTable dataTable = await Utils.V(global::A.OTWB.B(1525));
 
             if (object_item == null)
             {

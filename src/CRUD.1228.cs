@@ -9,21 +9,21 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // RECORD - R
-        public static async Task<List<GalriniaClientProjectFramework>> R()
+        public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework()
         {
             System.Data.SqlClient.SqlDataReader r = await Utils.V(GalriniaClientProjectFramework.ALL("", 1, 25));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }
 
-        public static async Task<List<GalriniaClientProjectFramework>> R(int recordId)
+        public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(int recordId)
         {
             System.Data.SqlClient.SqlDataReader r = await Utils.V(global::A.OTWB.B(2332168) + recordId.ToString(CultureInfo.InvariantCulture));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }
 
-        public static async Task<List<GalriniaClientProjectFramework>> R(string entryId, string clientId)
+        public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(string entryId, string clientId)
         {
             if (entryId.ToLower() != global::A.OTWB.B(1525) && !Int32.TryParse(entryId, out int v)) { throw new Exception(global::A.OTWB.B(2332259)); }
             if (clientId.ToLower() != global::A.OTWB.B(1525) && !Int32.TryParse(clientId, out v)) { throw new Exception(global::A.OTWB.B(2332356)); }

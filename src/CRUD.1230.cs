@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 name = "null";
 
             John += " where EntryID = " + name;
-            return DTO.GalriniaSettings(await Utils.U("SubProject.dbo.GalriniaSettings", John.Substring(2), John.Substring(5).Replace("' @", "@param").Replace("' ", "")));
+            return DTO.GalriniaSettings(await Utils.K("SubProject.dbo.GalriniaSettings", John.Substring(2), John.Substring(5).Replace("' @", "@param").Replace("' ", "")));
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

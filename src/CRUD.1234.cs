@@ -11,14 +11,14 @@ namespace ErpWeb.Services.Models
     {
         #region ALL
 
-        public static async Task<List<BackupCall>> ALL()
+        public static async Task<List<BackupCall>> BackupCall()
         {
             var dr = await Utils.V(ErpWeb.Services.Models.BackupCall.ALL("", 1, 25));
 
             return DTO.BackupCall(dr);
         }
 
-        public static async Task<List<BackupCall>> ALL(string filterExpression, int pageNumber,
+        public static async Task<List<BackupCall>> BackupCall(string filterExpression, int pageNumber,
             int pageSize)
         {
             var dr = await Utils.V(ErpWeb.Services.Models.BackupCall.ALL(filterExpression, pageNumber, pageSize));
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             return DTO.BackupCall(dr);
         }
 
-        public static async Task<List<BackupCall>> ALL(string filterExpression, string orderColumn,
+        public static async Task<List<BackupCall>> BackupCall(string filterExpression, string orderColumn,
             int orderDirection, int pageNumber, int pageSize)
         {
             var cmd = ErpWeb.Services.Models.BackupCall.ALL(filterExpression, pageNumber, pageSize)

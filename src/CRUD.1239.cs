@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Security;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 using System;
@@ -84,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             if (detail == "") return null;
 
-            SqlDataReader result = await Utils.UpdateAsync("WsBraberexPmtRequestTrans", detail.Substring(2), value.Substring(5).Replace("null", "''"));
+            SqlDataReader result = await Utils.K("WsBraberexPmtRequestTrans", detail.Substring(2), value.Substring(5).Replace("null", "''"));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 
@@ -104,7 +103,7 @@ namespace ErpWeb.Services.Models
 
             // proceed
             string xml = detail.Substring(5).Replace("null", "''");
-            int n = await Utils.DeleteAsync("WsBraberexPmtRequestTrans", xml);
+            int n = await Utils.M("WsBraberexPmtRequestTrans", xml);
             return n;
         }
 
@@ -156,13 +155,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransAll()
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(WsBraberexPmtRequestTrans.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(WsBraberexPmtRequestTrans.ALL("", 1, 25));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransByRequest(int wsBraberexPmtRequestFK)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync("SELECT * FROM WsBraberexPmtRequestTrans WHERE WsBraberexPmtRequestFK=" + wsBraberexPmtRequestFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader result = await Utils.V("SELECT * FROM WsBraberexPmtRequestTrans WHERE WsBraberexPmtRequestFK=" + wsBraberexPmtRequestFK.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 
@@ -175,7 +174,7 @@ namespace ErpWeb.Services.Models
             if (bankCode.ToLower() != "null" && bankCode.Length > 50) throw new Exception("Invalid Bank Code as it is 50-char long");
             if (accountID.ToLower() != "null" && accountID.Length > 50) throw new Exception("Invalid Account ID as it is 50-char long");
 
-            SqlDataReader result = await Utils.ExecuteReaderAsync("SELECT * FROM WsBraberexPmtRequestTrans WHERE uniqueId=" + uniqueId +
+            SqlDataReader result = await Utils.V("SELECT * FROM WsBraberexPmtRequestTrans WHERE uniqueId=" + uniqueId +
                 " AND employeeCode=" + employeeCode.SingleQuotesExceptNull() +
                 " AND bankCode=" + bankCode.SingleQuotesExceptNull() +
                 " AND accountID=" + accountID.SingleQuotesExceptNull());
@@ -184,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransList(string whereClause, int sortOrder, int itemsPerPage)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(WsBraberexPmtRequestTrans.ALL(whereClause, sortOrder, itemsPerPage));
+            SqlDataReader result = await Utils.V(WsBraberexPmtRequestTrans.ALL(whereClause, sortOrder, itemsPerPage));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
     }

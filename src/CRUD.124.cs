@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             Fields += ", IsDeleted";
             SPParams += ", @IsDeleted = " + Value;
 
-            SqlDataReader dr = await Utils.CreateStoreProcedure("ReversalRequestAttachment", Fields.Substring(2), Values.Substring(2), SPParams.Substring(2), SQLParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
+            SqlDataReader dr = await Utils.I("ReversalRequestAttachment", Fields.Substring(2), Values.Substring(2), SPParams.Substring(2), SQLParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
             return DTO.ReversalRequestAttachment(dr);
         }
        
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of ReversalRequestAttachment</returns>
         public static async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment()
         {
-            SqlDataReader dr = await Utils.GetReader(ErpWeb.Services.Models.ReversalRequestAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL("", 1, 25));
             return DTO.ReversalRequestAttachment(dr);
         }
         
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         /// <returns> A list of ReversalRequestAttachment</returns>
         public static async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(int EntryID)
         {
-            SqlDataReader dr = await Utils.GetReader("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ReversalRequestAttachment(dr);
         }
         
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(ErpWeb.Services.MyCode.Language.WhereTooLongError);
             }
-            SqlDataReader dr = await Utils.GetReader("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE ReversalRequestFK = " + ParentEntryID + " AND " + Utils.SingleQuotesExceptNull(WhereLike));
+            SqlDataReader dr = await Utils.V("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE ReversalRequestFK = " + ParentEntryID + " AND " + Utils.SingleQuotesExceptNull(WhereLike));
             return DTO.ReversalRequestAttachment(dr);
         }
     }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             }
             wID += " AND EntryID = " + ewID;
 
-            return await Utils.ExecAsync( "WsSynenexCppTrans", wID.Substring( 5 ).Replace( " AND !HARD " , "" ) );
+            return await Utils.GetExecAsync( "WsSynenexCppTrans", wID.Substring( 5 ).Replace( " AND !HARD " , "" ) );
         }
 
         public async static Task<Models.WsSynenexCppTrans> Update(WsSynenexCppTrans O)
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             S = S + ", " + "[SysIsReadOnly]" + " = " + F;
 
             SqlDataReader LO_R;
-            LO_R = await Utils.InsertRecordAndRead ( "NqrBankNo", Q.Substring( 2 ), V.Substring( 2 ), S.Substring( 2 ), WC.Substring( 5 ).Replace( ", !EntryID", "" ) );
+            LO_R = await Utils.I ( "NqrBankNo", Q.Substring( 2 ), V.Substring( 2 ), S.Substring( 2 ), WC.Substring( 5 ).Replace( ", !EntryID", "" ) );
 
             return DTO.NqrBankNo( LO_R );
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Error updating. Record has been changed. Try reloading the window. #");
             }
 
-            SqlDataReader LO_R = await Utils.GetReaderAsync( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( SessionManager.UserEntryID, true ) + ", [UpdatedOn] = " + Utils.ToDateString( DateTime.UtcNow ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
+            SqlDataReader LO_R = await Utils.V( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( SessionManager.UserEntryID, true ) + ", [UpdatedOn] = " + Utils.ToDateString( DateTime.UtcNow ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
 
             return DTO.NqrBankNo( LO_R );
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         /// :::::::::::::::::::::::::::::::::::::::::::::::::::::::::::::
         public static async Task<List<Models.WsSynenexCppTrans>> ReadAllWsSynenexCppTrans( )
         {
-            SqlDataReader LO_R = await Utils.GetReaderAsync(Models.WsSynenexCppTrans.ALL("", 1, 25));
+            SqlDataReader LO_R = await Utils.V(Models.WsSynenexCppTrans.ALL("", 1, 25));
 
             return DTO.WsSynenexCppTrans(LO_R);
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// :::::::::::::::::::::::::::::::::::::::::::::::::::::::::::::
         public static async Task<List<Models.WsSynenexCppTrans>> ReadOneWsSynenexCppTrans(int EntryID)
         {
-            SqlDataReader LO_R = await Utils.GetReaderAsync("SELECT Top 1 * FROM WsSynenexCppTrans WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader LO_R = await Utils.V("SELECT Top 1 * FROM WsSynenexCppTrans WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.WsSynenexCppTrans(LO_R);
         }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value for SysOwner. #");
             }
 
-            SqlDataReader LO_R = await Utils.GetReaderAsync("EXEC [WsSynenexCppTrans_ReadGivenFilters] " + SysCreator + ", " + SysCreatorTeam + ", " + Utils.SingleQuotesExceptNull(TrackingID) + ", '" + SysCreateDate + "', " + SysOwner + "");
+            SqlDataReader LO_R = await Utils.V("EXEC [WsSynenexCppTrans_ReadGivenFilters] " + SysCreator + ", " + SysCreatorTeam + ", " + Utils.SingleQuotesExceptNull(TrackingID) + ", '" + SysCreateDate + "', " + SysOwner + "");
 
             return DTO.WsSynenexCppTrans(LO_R);
         }
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             int N
             )
         {
-            SqlDataReader LO_R = await Utils.GetReaderAsync( Models.WsSynenexCppTrans.ALL( T, I, N ) );
+            SqlDataReader LO_R = await Utils.V( Models.WsSynenexCppTrans.ALL( T, I, N ) );
 
             return DTO.WsSynenexCppTrans( LO_R );
         }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 int N
             )
         {
-            SqlDataReader LO_R = await Utils.GetReaderAsync(Models.WsSynenexCppTrans.ALL(T, I, N) + " AND SysCreator = " + Utils.SingleQuotesExceptNull(D) + " AND SysCreatorTeam = " + E.ToString(System.Globalization.CultureInfo.InvariantCulture) );
+            SqlDataReader LO_R = await Utils.V(Models.WsSynenexCppTrans.ALL(T, I, N) + " AND SysCreator = " + Utils.SingleQuotesExceptNull(D) + " AND SysCreatorTeam = " + E.ToString(System.Globalization.CultureInfo.InvariantCulture) );
 
             return DTO.WsSynenexCppTrans(LO_R);
         }
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             string W
             )
         {
-            SqlDataReader LO_R = await Utils.GetReaderAsync( Models.WsSynenexCppTrans.ALL( T, I, N ) + W );
+            SqlDataReader LO_R = await Utils.V( Models.WsSynenexCppTrans.ALL( T, I, N ) + W );
 
             return DTO.WsSynenexCppTrans( LO_R );
         }

@@ -127,12 +127,12 @@ namespace ErpWeb.Services.Models
             return DTO.NqrBankNo(await Utils.V("exec NqrBankNo_SEL " + EntryID.ToString()));
         }
 
-        static public async Task<List<NqrBankNo>> ALL()
+        static public async Task<List<NqrBankNo>> NqrBankNo()
         {
             return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL("", 1, 25)));
         }
 
-        static public async Task<List<NqrBankNo>> ALL(string pkFields)
+        static public async Task<List<NqrBankNo>> NqrBankNo(string pkFields)
         {
             if(pkFields.ToLower() != "null" && pkFields.Length > 20)
                 throw new Exception("Int32 input expected");
@@ -140,17 +140,17 @@ namespace ErpWeb.Services.Models
             return DTO.NqrBankNo(await Utils.V("exec NqrBankNo_ALL " + Utils.SingleQuotesExceptNull(pkFields)));
         }
 
-        static public async Task<List<NqrBankNo>> ALL(string CustomWhere, int PageNo, int PageSize)
+        static public async Task<List<NqrBankNo>> NqrBankNo(string CustomWhere, int PageNo, int PageSize)
         {
             return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL(CustomWhere, PageNo, PageSize)));
         }
 
-        static public async Task<List<NqrBankNo>> ALL(string CustomWhere, int PageNo, int PageSize, string orderBy)
+        static public async Task<List<NqrBankNo>> NqrBankNo(string CustomWhere, int PageNo, int PageSize, string orderBy)
         {
             return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL(CustomWhere, PageNo, PageSize) + orderBy));
         }
 
-        static public async Task<List<NqrBankNo>> ALL(string CustomWhere, string fkName, int fkValue, int PageNo, int PageSize)
+        static public async Task<List<NqrBankNo>> NqrBankNo(string CustomWhere, string fkName, int fkValue, int PageNo, int PageSize)
         {
             return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL(CustomWhere, PageNo, PageSize) + ", @" + fkName + "=" + fkValue.ToString()));
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             return DTO.NqrIssuedAttachment(R);
         }
 
-        public static async Task<List<NqrIssuedAttachment>> L(string BankBranchCode, string CurrencyCode)
+        public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string BankBranchCode, string CurrencyCode)
         {
             if (BankBranchCode.ToLower() != A.OTWB.B(1525) && !int.TryParse(BankBranchCode, out int i))
             {
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             return DTO.NqrIssuedAttachment(R);
         }
 
-        public static async Task<List<NqrIssuedAttachment>> L(string categorization, string fieldName,
+        public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, string fieldName,
             int fieldValue, int itemID, int nqrIssuedAttachmentTypID)
         {
             var R = await Utils.MakeSQLQuery(NqrIssuedAttachment.ALL(categorization, itemID,
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             return DTO.NqrIssuedAttachment(R);
         }
 
-        public static async Task<List<NqrIssuedAttachment>> L(string categorization, int itemID,
+        public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, int itemID,
             int nqrIssuedAttachmentTypID, string whereClausePredicateFilter)
         {
             var R = await Utils.MakeSQLQuery(NqrIssuedAttachment.ALL(categorization, itemID,

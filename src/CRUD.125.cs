@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        static public async Task<List<ReversalRequestAttachment>> View(string sViewName, int iStartRowNumber, int iEndRowNumber)
+        static public async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string sViewName, int iStartRowNumber, int iEndRowNumber)
         {
             List<ReversalRequestAttachment> Entries;
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL(sViewName, iStartRowNumber, iEndRowNumber));
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return Entries;
         }
 
-        static public async Task<List<ReversalRequestAttachment>> View(string sViewName, string sFieldName, int iFieldValue, int iStartRowNumber, int iEndRowNumber)
+        static public async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string sViewName, string sFieldName, int iFieldValue, int iStartRowNumber, int iEndRowNumber)
         {
             List<ReversalRequestAttachment> Entries;
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL(sViewName, iStartRowNumber, iEndRowNumber) +
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             return Entries;
         }
 
-        static public async Task<List<ReversalRequestAttachment>> Search(string sViewName, int iStartRowNumber, int iEndRowNumber, string sWhere)
+        static public async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string sViewName, int iStartRowNumber, int iEndRowNumber, string sWhere)
         {
             List<ReversalRequestAttachment> Entries;
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL(sViewName, iStartRowNumber, iEndRowNumber) + sWhere);

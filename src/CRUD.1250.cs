@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustObj;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 	        strFields = strFields + " AND EntryID=" + NqrTypeEntryID;
 
-		    return await ErpWeb.Services.MyCode.Utils.DeleteAsync("t_NqrType", strFields.Substring(5).Replace("\"NULL\"", "NULL"));
+		    return await ErpWeb.Services.MyCode.Utils.M("t_NqrType", strFields.Substring(5).Replace("\"NULL\"", "NULL"));
          }
 
         public async static Task<NqrType> GetNqrType( NqrType NqrType )
@@ -87,13 +86,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrType>> NqrType()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.NqrType.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL("", 1, 25));
             return DTO.NqrType(reader);
         }
 
         public async static Task<List<NqrType>> NqrType( int EntryID )
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync("SELECT * FROM t_NqrType WHERE t_NqrType.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM t_NqrType WHERE t_NqrType.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NqrType(reader);
         }
 
@@ -104,25 +103,25 @@ namespace ErpWeb.Services.Models
                 throw new Exception("FunctionName cannot be longer than 150 characters.");
             }
 
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync("SELECT * FROM t_NqrType WHERE t_NqrType.FunctionName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FunctionName));
+            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM t_NqrType WHERE t_NqrType.FunctionName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FunctionName));
             return DTO.NqrType(reader);
         }
 
         public async static Task<List<NqrType>> NqrType( string filter, int page, int pageSize )
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize));
             return DTO.NqrType(reader);
         }
 
         public async static Task<List<NqrType>> NqrType( string filter, string fieldName, int fieldValue, int page, int pageSize )
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.NqrType(reader);
         }
 
         public async static Task<List<NqrType>> NqrType( string filter, int page, int pageSize, string extraSql )
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + extraSql);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + extraSql);
             return DTO.NqrType(reader);
         }
 
@@ -221,7 +220,7 @@ namespace ErpWeb.Services.Models
                 strValues = strValues + ", " + val;
                 strFields2 = strFields2 + ", " + "IsDeleted=" + val;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.MergeAsync("t_WsNqrAPI", strFields.Substring(2), strValues.Substring(2), strFields2.Substring(2), strKeys.Substring(5).Replace("\"NULL\"", "NULL"));
+            var reader = await ErpWeb.Services.MyCode.Utils.I("t_WsNqrAPI", strFields.Substring(2), strValues.Substring(2), strFields2.Substring(2), strKeys.Substring(5).Replace("\"NULL\"", "NULL"));
 
 		    return DTO.WsNqrAPI(reader);
         }

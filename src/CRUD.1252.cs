@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.Models.NeaProcedures;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -15,19 +14,19 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<WsNqrRequest>> GET()
+        public static async Task<List<WsNqrRequest>> WsNqrRequest()
         {
             SqlDataReader dr = await V(Models.WsNqrRequest.ALL("", 1, 25));
             return DTO.WsNqrRequest(dr);
         }
 
-        public static async Task<List<WsNqrRequest>> GET(int R)
+        public static async Task<List<WsNqrRequest>> WsNqrRequest(int R)
         {
             SqlDataReader dr = await V(OTWB.B(2351779) + R.ToString(CultureInfo.InvariantCulture));
             return DTO.WsNqrRequest(dr);
         }
 
-        public static async Task<List<WsNqrRequest>> GET(string F, string E)
+        public static async Task<List<WsNqrRequest>> WsNqrRequest(string F, string E)
         {
             int e;
             if (F.ToLower() != OTWB.B(1525) && !int.TryParse(F, out e))
@@ -41,13 +40,13 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<WsNqrRequest>> GET(string F, int S, int E)
+        public static async Task<List<WsNqrRequest>> WsNqrRequest(string F, int S, int E)
         {
             SqlDataReader dr = await V(Models.WsNqrRequest.ALL(F, S, E));
             return DTO.WsNqrRequest(dr);
         }
 
-        public static async Task<List<WsNqrRequest>> GET(string O, int F, int S, string W)
+        public static async Task<List<WsNqrRequest>> WsNqrRequest(string O, int F, int S, string W)
         {
             SqlDataReader dr = await V(Models.WsNqrRequest.ALL(O, F, S) + W);
             return DTO.WsNqrRequest(dr);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 return DTO.WsNqrResponseTrans(
-                       await Utils.GetReaderAsync(Models.WsNqrResponseTrans.ALL("", 1, 25)));
+                       await Utils.V(Models.WsNqrResponseTrans.ALL("", 1, 25)));
             }
             catch
             {
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 return DTO.WsNqrResponseTrans(
-                       await Utils.GetReaderAsync("SELECT * FROM [WsNqrResponseTrans] WHERE [EntryID]=" + EntryID_.ToString(CultureInfo.InvariantCulture)));
+                       await Utils.V("SELECT * FROM [WsNqrResponseTrans] WHERE [EntryID]=" + EntryID_.ToString(CultureInfo.InvariantCulture)));
             }
             catch
             {
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 return DTO.WsNqrResponseTrans(
-                       await Utils.GetReaderAsync(Models.WsNqrResponseTrans.ALL(Where_, PageNo_, PageSize_)));
+                       await Utils.V(Models.WsNqrResponseTrans.ALL(Where_, PageNo_, PageSize_)));
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 return DTO.WsNqrResponseTrans(
-                    await Utils.GetReaderAsync(
+                    await Utils.V(
                         "EntryID=" + EntryID +
                         " And WsNqrResponseFK=" + FK));
             }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 return DTO.WsNqrResponseTrans(
-                    await Utils.GetReaderAsync(
+                    await Utils.V(
                         Models.WsNqrResponseTrans.ALL(
                             "EntryID=" + EntryID +
                             " And WsNqrResponseFK=" + FK, PageNo_, PageSize_)));
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
                 if (TableName == "") return null;
                 return DTO.WsNqrResponseTrans(
-                    await Utils.ExecAsync("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(5).Replace(", ", " And ")));
+                    await Utils.GetExecAsync("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(5).Replace(", ", " And ")));
             }
             catch
             {
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(stUpdateData)) stUpdateData = "NULL";
                 DataQ += ", EntryID=" + stUpdateData;
 
-                return await Utils.DelAsync("WsNqrResponseTrans", DataQ.Substring(5).Replace(", ", " And "));
+                return await Utils.M("WsNqrResponseTrans", DataQ.Substring(5).Replace(", ", " And "));
             }
             catch
             {

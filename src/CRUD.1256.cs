@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Globalization;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.tools;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using ErpWeb.Models;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System.Collections.Generic;

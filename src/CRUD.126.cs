@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             fields = fields + ", IsDeleted";
             setClause = setClause + ", IsDeleted = " + value;
 
-            SqlDataReader DataReader = await Utils.InsertOrUpdate(
+            SqlDataReader DataReader = await Utils.I(
                 "tblReversals_RequestProcessings",
                 fields.Substring(2),
                 values.Substring(2),
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             if (fields == "") return null;
 
-            SqlDataReader DataReader = await Utils.UpdateRecord(
+            SqlDataReader DataReader = await Utils.K(
                 "tblReversals_RequestProcessings",
                 fields.Substring(2),
                 whereClause.Substring(5).Replace("= null", "is null"));
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(value)) value = "null";
             whereClause = whereClause + " and EntryID = " + value;
 
-            return await Utils.DeleteRecord(
+            return await Utils.M(
                 "tblReversals_RequestProcessings",
                 whereClause.Substring(5).Replace("= null", "is null"));
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ReversalRequestAttachmentType>> ListReversalRequestAttachmentType(int entryID)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader("[Reversals_ListReversalRequestAttachmentTypes] " + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DataReader = await Utils.V("[Reversals_ListReversalRequestAttachmentTypes] " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ReversalRequestAttachmentType(DataReader);
         }
         public static async Task<List<ReversalRequestAttachmentType>> ListByFriendlyCode(string code)
@@ -194,13 +194,13 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader DataReader = await Utils.GetDataReader(
+            SqlDataReader DataReader = await Utils.V(
                 "[Reversals_ListAtMgmt_ByFriendlyCode] " + SingleQuotesExceptNull(code));
             return DTO.ReversalRequestAttachmentType(DataReader);
         }
         public static async Task<List<ReversalRequestAttachmentType>> ListPaginatedFiltered(string FilterAscDESC, int PageNumber, int PageSize)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader(
+            SqlDataReader DataReader = await Utils.V(
                 ReversalRequestAttachmentType.ALL(FilterAscDESC, PageNumber, PageSize));
             return DTO.ReversalRequestAttachmentType(DataReader);
         }
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
    
         public static async Task<List<ReversalRequestAttachmentType>> ListPaginatedFilteredMgmt(string FilterAscDESC, string tableName, int entryID, int PageNumber, int PageSize)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader(
+            SqlDataReader DataReader = await Utils.V(
                 ReversalRequestAttachmentType.ALL(FilterAscDESC, PageNumber, PageSize) +
                 " where TableName = '" + (tableName ?? "").Replace("'", "''") +
                 "' and EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ReversalRequestAttachmentType>> ListAllFilteredMgmt(string FilterAscDESC, int PageNumber, int PageSize, string whereClause)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader(
+            SqlDataReader DataReader = await Utils.V(
                 ReversalRequestAttachmentType.ALL(FilterAscDESC, PageNumber, PageSize) + whereClause);
             return DTO.ReversalRequestAttachmentType(DataReader);
         }

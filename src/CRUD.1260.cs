@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Globalization;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Context;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region Queries
-        public static async Task<List<SocialMediaTalneViotachment>> Read(string id, string value)
+        public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, string value)
         {
             if (id.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(id, out int parsedId))
             {
@@ -23,17 +23,17 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.V(global::A.OTWB.B(2359711) + id + global::A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(value));
             return DTO.SocialMediaTalneViotachment(reader);
         }
-        public static async Task<List<SocialMediaTalneViotachment>> Read(string id, int pageIndex, int pageSize)
+        public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, int pageIndex, int pageSize)
         {
             var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize));
             return DTO.SocialMediaTalneViotachment(reader);
         }
-        public static async Task<List<SocialMediaTalneViotachment>> Read(string id, string column, int value, int pageIndex, int pageSize)
+        public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, string column, int value, int pageIndex, int pageSize)
         {
             var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SocialMediaTalneViotachment(reader);
         }
-        public static async Task<List<SocialMediaTalneViotachment>> Read(string id, int pageIndex, int pageSize, string filter)
+        public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, int pageIndex, int pageSize, string filter)
         {
             var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + filter);
             return DTO.SocialMediaTalneViotachment(reader);

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Interfaces;
 using ErpWeb.Services.Models;
 using System;
 using System.Collections.Generic;

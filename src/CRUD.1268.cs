@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<SentChatAttachment>> SentChatAttachments(string searchWords = "", int pageNumber = 1, int rowspPage = 25)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecuteReader(Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage));
+            SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage));
             return DTO.SentChatAttachment(reader);
         }
 
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             int rowspPage
             )
         {
-            SqlDataReader reader = await MyCode.Utils.ExecuteReader(
+            SqlDataReader reader = await MyCode.Utils.V(
                 Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage) +
                 $" ORDER BY {QuoteSortColumn(sortColumn)} {sortOrder.ToString(CultureInfo.InvariantCulture)}"
                 );
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<SentChatAttachment>> SentChatAttachmentsFiltered(string searchWords, int pageNumber, int rowspPage, string filter)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecuteReader(Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage) + filter);
+            SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage) + filter);
             return DTO.SentChatAttachment(reader);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentTypes()
         {
-            SqlDataReader reader = await MyCode.Utils.ExecuteReader(Models.SentChatAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachmentType.ALL("", 1, 25));
             return DTO.SentChatAttachmentType(reader);
         }
         #endregion
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader reader = await MyCode.Utils.ExecuteUpdate(
+            SqlDataReader reader = await MyCode.Utils.K(
                 CrudConfig.TableName,
                 values.Substring(2),
                 condition.Substring(5).Replace(") AUTO", ") ")
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
             condition += $" AND [EntryID] = {entryID}";
 
-            return await MyCode.Utils.ExecuteDelete(CrudConfig.TableName, condition.Substring(5).Replace(") AUTO", ") "));
+            return await MyCode.Utils.M(CrudConfig.TableName, condition.Substring(5).Replace(") AUTO", ") "));
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using static ErpWeb.Services.Models.Classes;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD

@@ -14,17 +14,17 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<ChatUser>> ALL()
+        public async static Task<List<ChatUser>> ChatUser()
         {
             SqlDataReader dr = await Utils.V(Models.ChatUser.ALL("",1,25));
             return (DTO.ChatUser(dr));
         }
-        public async static Task<List<ChatUser>> ALL(string search)
+        public async static Task<List<ChatUser>> ChatUser(string search)
         {
             SqlDataReader dr = await Utils.V(Models.ChatUser.ALL(search, 1, 25));
             return (DTO.ChatUser(dr));
         }
-        public async static Task<List<ChatLogin>> ALL(string fs, int noncorporate, int limit, string where)
+        public async static Task<List<ChatLogin>> ChatLogin(string fs, int noncorporate, int limit, string where)
         {
             
             SqlDataReader dr = await Utils.V(ChatLogin.ALL(fs, noncorporate, limit) + where);

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Tables;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Data.Common;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Models.Enums;
 
 namespace ErpWeb.Services.Models
 {

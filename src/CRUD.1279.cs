@@ -8,12 +8,9 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Mvc;
 
-using ErpWeb.DataTransform;
-using ErpWeb.DB;
 
 using ErpWeb.Services.MyCode;
 
-using BribeFenMainEntityObject.BribeFenMainEntityObject;
 
 using static ErpWeb.Services.MyCode.Utils;
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (valuationDate.ToLower() != "null" && !DateTime.TryParse(valuationDate, out DateTime Date))
                 { throw new Exception("تاریخ تعلق باید تاریخ باشد"); }
 
-            SqlDataReader sqlDataReader = await Utils.ExecuteReader("select * from CacCapitalAllotmentCallUp where IsDeleted=0 and CacCapitalChangeFK="+ capitalChangeId + " and ValuationDate='" + valuationDate);
+            SqlDataReader sqlDataReader = await Utils.V("select * from CacCapitalAllotmentCallUp where IsDeleted=0 and CacCapitalChangeFK="+ capitalChangeId + " and ValuationDate='" + valuationDate);
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentCallUp>> GetCacCapitalAllotmentCallUpList(string key, int firstFilter, int secondFilter)
         { 
-            SqlDataReader sqlDataReader = await Utils.ExecuteReader(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter));
+            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter));
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 placeTypeValue = placeTypeId.ToString(CultureInfo.InvariantCulture);
             }
 
-            SqlDataReader sqlDataReader = await Utils.ExecuteReader(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) +
+            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) +
                                             " and CacCapitalAllotmentCallUp.CacPlaceTypeFK=" + placeTypeValue + " and CacShareTypeFK=" + shareType.ToString(CultureInfo.InvariantCulture));
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentCallUp>> GetCacCapitalAllotmentCallUpWhere(string key, int firstFilter, int secondFilter, string condition)
         { 
-            SqlDataReader sqlDataReader = await Utils.ExecuteReader(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) + condition);
+            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) + condition);
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 fields += ", IsDeleted";
                 values += ", IsDeleted=" + temp;
 
-            SqlDataReader sqlDataReader = await Utils.Insert(
+            SqlDataReader sqlDataReader = await Utils.I(
                 "CacCapitalChangeDiscount", fields.Substring(2), keys.Substring(2), values.Substring(2),
                 id.Substring(5).Replace("(EntryID)", "EntryID"));
             var result = DTO.CacCapitalChangeDiscount(sqlDataReader);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             if (fields == "") { return null; }
 
-            SqlDataReader sqlDataReader = await Utils.Update("CacCapitalChangeDiscount", fields.Substring(2), id.Substring(5).Replace("(EntryID)", "EntryID"));
+            SqlDataReader sqlDataReader = await Utils.K("CacCapitalChangeDiscount", fields.Substring(2), id.Substring(5).Replace("(EntryID)", "EntryID"));
             var result = DTO.CacCapitalChangeDiscount(sqlDataReader);
 
             return result;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(keys)) { keys = "null"; }
             fields += " and EntryID=" + keys;
 
-            var deleted = await Utils.Delete("CacCapitalChangeDiscount", fields.Substring(5).Replace("(EntryID)", "EntryID"));
+            var deleted = await Utils.M("CacCapitalChangeDiscount", fields.Substring(5).Replace("(EntryID)", "EntryID"));
 
             return deleted;
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             List<PickupRequestProduct> result;
 
-            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.ExecuteQuery("SELECT * FROM [PickupRequestProduct] WHERE [EntryID] = " + id.ToString(CultureInfo.InvariantCulture)));
+            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [PickupRequestProduct] WHERE [EntryID] = " + id.ToString(CultureInfo.InvariantCulture)));
 
             return result;
         }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (productId.ToLower() != "1" && !int.TryParse(productId, out parsed))
                 throw new Exception("Invalid product id");
 
-            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.ExecuteQuery("SELECT * FROM [PickupRequestProduct] WHERE [PickupRequestFK] = " + pickupRequestId + " AND [ProductFK] = " + productId));
+            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [PickupRequestProduct] WHERE [PickupRequestFK] = " + pickupRequestId + " AND [ProductFK] = " + productId));
 
             return result;
         }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             List<PickupRequestProduct> result;
 
-            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.ExecuteQuery(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count)));
+            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count)));
 
             return result;
         }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(field) && !Regex.IsMatch(field, @"^[A-Za-z0-9_\.]+$"))
                 throw new ArgumentException("Invalid field name", nameof(field));
 
-            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.ExecuteQuery(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count) + " AND [" + field + "] = " + value.ToString(CultureInfo.InvariantCulture)));
+            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count) + " AND [" + field + "] = " + value.ToString(CultureInfo.InvariantCulture)));
 
             return result;
         }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             List<PickupRequestProduct> result;
 
-            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.ExecuteQuery(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count) + condition));
+            result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count) + condition));
 
             return result;
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             strUpdates += ", [IsDeleted] = " + vStrValue;
 
 
-            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.Insert("Fendetia_Scripts", strCols.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strKeys.Substring(5).Replace(", ", "], [")));
+            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.I("Fendetia_Scripts", strCols.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strKeys.Substring(5).Replace(", ", "], [")));
 
             return result;
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 strValues += ", [IsDeleted] = " + vStrValue + ""; //INTEGER
 
             if (strValues == "") return null;
-            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.Update("Fendetia_Scripts", strValues.Substring(2), strCols.Substring(5).Replace(", ", "], [")));
+            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.K("Fendetia_Scripts", strValues.Substring(2), strCols.Substring(5).Replace(", ", "], [")));
 
             return result;
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 vStrValue = "1";
             strCols += ", [EntryID]" + vStrValue;
 
-            result = await ErpWeb.Services.MyCode.Utils.Delete("Fendetia_Scripts", strCols.Substring(5).Replace(", ", "], ["));
+            result = await ErpWeb.Services.MyCode.Utils.M("Fendetia_Scripts", strCols.Substring(5).Replace(", ", "], ["));
 
             return result;
         }

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 using ErpWeb.Services;
-using ErpWeb.Services.Globals;
 
 namespace ErpWeb.Services.Models
 {

@@ -15,14 +15,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<ShopEmail>> AllAsync()
+        public async Task<List<ShopEmail>> ShopEmail()
         {
-            SqlDataReader dr = await Utils.SqlC(ErpWeb.Services.Models.ShopEmail.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL("", 1, 25));
             return DTO.ShopEmail(dr);
         }
         public async Task<List<ShopEmail>> AllFilterAsync(int EntryID)
         {
-            SqlDataReader dr = await Utils.SqlC(global::A.OTWB.B(2377410) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2377410) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ShopEmail(dr);
         }
         public async Task<List<ShopEmail>> AllFilterAsync(string StackTrace, string ExceptionMessage)
@@ -35,24 +35,24 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(1526702));
             }
-            SqlDataReader dr = await Utils.SqlC(global::A.OTWB.B(2377515) + StackTrace + global::A.OTWB.B(1498018) +
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2377515) + StackTrace + global::A.OTWB.B(1498018) +
                 Utils.SingleQuotesExceptNull(ExceptionMessage));
             return DTO.ShopEmail(dr);
         }
-        public async Task<List<ShopEmail>> AllAsync(string SearchTXT, int SearchEntryID, int ShopLocationFK)
+        public async Task<List<ShopEmail>> ShopEmail(string SearchTXT, int SearchEntryID, int ShopLocationFK)
         {
-            SqlDataReader dr = await Utils.SqlC(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK));
             return DTO.ShopEmail(dr);
         }
-        public async Task<List<ShopEmail>> AllAsync(string SearchTXT, string OrderByColumn, int OrderType, int SearchEntryID, int ShopLocationFK)
+        public async Task<List<ShopEmail>> ShopEmail(string SearchTXT, string OrderByColumn, int OrderType, int SearchEntryID, int ShopLocationFK)
         {
-            SqlDataReader dr = await Utils.SqlC(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK) +
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK) +
                 global::A.OTWB.B(1493668) + SafeColumn(OrderByColumn) + global::A.OTWB.B(1493675) + OrderType.ToString(CultureInfo.InvariantCulture));
             return DTO.ShopEmail(dr);
         }
-        public async Task<List<ShopEmail>> AllAsync(string SearchTXT, int SearchEntryID, int ShopLocationFK, string Condition)
+        public async Task<List<ShopEmail>> ShopEmail(string SearchTXT, int SearchEntryID, int ShopLocationFK, string Condition)
         {
-            SqlDataReader dr = await Utils.SqlC(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK) + Condition);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK) + Condition);
             return DTO.ShopEmail(dr);
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             fld = Data.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fld)) fld = global::A.OTWB.B(1525);
             dt += global::A.OTWB.B(1492638) + fld;
-            return await Utils.SqlDelete(global::A.OTWB.B(2377379),
+            return await Utils.M(global::A.OTWB.B(2377379),
                 dt.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using Models;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             if (QueryStringData == "") return null;
 
-            SqlDataReader dr = await Utils.Update("PayItemApproval", QueryStringData.Substring(2), QueryString.Substring(5).Replace("<>", ","));
+            SqlDataReader dr = await Utils.K("PayItemApproval", QueryStringData.Substring(2), QueryString.Substring(5).Replace("<>", ","));
 
             return DTO.PayItemApproval(dr);
         }
@@ -129,14 +129,14 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             QueryString += " AND EntryID=" + EntryID;
 
-            var ID = await Utils.Delete("PayItemApproval", QueryString.Substring(5).Replace("<>", ","));
+            var ID = await Utils.M("PayItemApproval", QueryString.Substring(5).Replace("<>", ","));
 
             return ID;
         }
         #endregion
 
         #region Select PayItemApproval
-        public static async Task<List<PayItemApproval>> ListFirstPage()
+        public static async Task<List<PayItemApproval>> PayItemApproval()
         {
             SqlDataReader dr = await Execute(Models.PayItemApproval.ALL("", 1, 25));
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CacCapitalAllotmentPayment>> ByID(int id)
+        public static async Task<List<CacCapitalAllotmentPayment>> CacCapitalAllotmentPayment(int id)
         {
             List<CacCapitalAllotmentPayment> L;
             using (var R = await MyCode.Utils.V("SELECT * FROM CacCapitalAllotmentPayment WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture)))

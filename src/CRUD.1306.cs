@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
             string X = "";
             string Xc = "";
-            Skills OldDBval = await Skills(m);
+            Skills OldDBval = await SkillsCheck(m);
             Skills Xd;
             Xd = OldDBval;
             OldDBval = null;
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Delete);
 
-            Skills OldDBval = await Skills(m);
+            Skills OldDBval = await SkillsCheck(m);
             Skills Xd;
             Xd = OldDBval;
             OldDBval = null;
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M(Str.B(2383855), V.Substring(5).Replace(Str.B(1492606), Str.B(1492621)));
         }
 
-        private static async System.Threading.Tasks.Task<Skills> Skills(Skills m)
+        private static async System.Threading.Tasks.Task<Skills> SkillsCheck(Skills m)
         {
             List<Skills> XZ = await Skills(m.EntryID);
             if (XZ == null || XZ.Count != 1) throw new Exception(Str.B(1492669));

@@ -6,8 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Controllers.ValidateController;
-using ErpWeb.Data.Models;
 using Newtonsoft.Json;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.Models;
@@ -18,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         // READ
 
-        public static async Task<List<SkillsRank>> ALL(string filter, int top, int skip)
+        public static async Task<List<SkillsRank>> SkillsRank(string filter, int top, int skip)
         {
             SqlDataReader rdr = await Utils.V(SkillsRank.ALL(filter, top, skip));
             return DTO.SkillsRank(rdr);

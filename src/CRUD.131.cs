@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             return a;
         }
 
-        public static async Task<List<CustomerIdentification>> GetMany(string sortColumn, int pageIndex, int pageSize)
+        public static async Task<List<CustomerIdentification>> CustomerIdentification(string sortColumn, int pageIndex, int pageSize)
         {
             SqlDataReader rd = await V(Models.CustomerIdentification.ALL(sortColumn, pageIndex, pageSize));
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return a;
         }
 
-        public static async Task<List<CustomerIdentification>> GetWhere(string sortColumn, int pageIndex, int pageSize, string where)
+        public static async Task<List<CustomerIdentification>> CustomerIdentification(string sortColumn, int pageIndex, int pageSize, string where)
         {
             SqlDataReader rd = await V(Models.CustomerIdentification.ALL(sortColumn, pageIndex, pageSize) + where);
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             return origObj;
         }
 
-        public static async Task<List<AddressLga>> ALL()
+        public static async Task<List<AddressLga>> AddressLga()
         {
             List<AddressLga> retVal;
             SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL("", 1, 25));
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<AddressLga>> ALL(string Name, int CurrentPage, int RowsPerPage)
+        public static async Task<List<AddressLga>> AddressLga(string Name, int CurrentPage, int RowsPerPage)
         {
             List<AddressLga> retVal;
             SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL(Name, CurrentPage, RowsPerPage));
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<AddressLga>> ALL(string Name, string Notes, int OrderBy, int CurrentPage, int RowsPerPage)
+        public static async Task<List<AddressLga>> AddressLga(string Name, string Notes, int OrderBy, int CurrentPage, int RowsPerPage)
         {
             List<AddressLga> retVal;
             SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL(Name, CurrentPage, RowsPerPage) + ") A1 WHERE Notes like '%" + Notes?.Replace("'", "''") + "%' ORDER BY " + OrderBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<AddressLga>> ALL(string Name, int CurrentPage, int RowsPerPage, string Condition)
+        public static async Task<List<AddressLga>> AddressLga(string Name, int CurrentPage, int RowsPerPage, string Condition)
         {
             List<AddressLga> retVal;
             SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL(Name, CurrentPage, RowsPerPage) + Condition);

@@ -87,35 +87,35 @@ namespace ErpWeb.Services.Models
             return PKW_;
         }
 
-        public static async Task<List<ExpenseType>> ALL()
+        public static async Task<List<ExpenseType>> ExpenseType()
         {
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL("", 1, 25)));
         }
         #endregion CRUD
 
-        public static async Task<List<ExpenseType>> ALL(int PKm)
+        public static async Task<List<ExpenseType>> ExpenseType(int PKm)
         {
             return DTO.ExpenseType(await Utils.V(A.OTWB.B(2386149) + PKm.ToString(CultureInfo.InvariantCulture)));
         }
         #region All
 
-        public static async Task<List<ExpenseType>> ALL(string PKm)
+        public static async Task<List<ExpenseType>> ExpenseType(string PKm)
         {
             if (PKm.ToLower() != A.OTWB.B(1525) && PKm.Length > 150) throw new Exception(A.OTWB.B(2386212));
             return DTO.ExpenseType(await Utils.V(A.OTWB.B(2386337) + Utils.SingleQuotesExceptNull(PKm)));
         }
 
-        public static async Task<List<ExpenseType>> ALL(string PKm, int PKW_, int PC)
+        public static async Task<List<ExpenseType>> ExpenseType(string PKm, int PKW_, int PC)
         {
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL(PKm, PKW_, PC)));
         }
 
-        public static async Task<List<ExpenseType>> ALL(string PKm, string PPa, int PKv, int PKW_, int PC)
+        public static async Task<List<ExpenseType>> ExpenseType(string PKm, string PPa, int PKv, int PKW_, int PC)
         {
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL(PKm, PKW_, PC) + A.OTWB.B(1493668) + PPa + A.OTWB.B(1493675) + PKv.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<ExpenseType>> ALL(string PKm, int PKW_, int PC, string PPa)
+        public static async Task<List<ExpenseType>> ExpenseType(string PKm, int PKW_, int PC, string PPa)
         {
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL(PKm, PKW_, PC) + PPa));
         }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution()
 		{
-			SqlDataReader DT = await Utils.SelectAsync(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL("", 1, 25));
+			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL("", 1, 25));
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution(int entryID)
 		{
-			SqlDataReader DT = await Utils.SelectAsync("SELECT * FROM probateassetsbankaccountsdistribution WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader DT = await Utils.V("SELECT * FROM probateassetsbankaccountsdistribution WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("ProbateAssetsBankAccountsFK must be a number.");
 			if (probateRelativesFK.ToLower() != "" && !int.TryParse(probateRelativesFK, out Number))
 				throw new Exception("ProbateRelativesFK must be a number.");
-			SqlDataReader DT = await Utils.SelectAsync("SELECT * FROM probateassetsbankaccountsdistribution WHERE ProbateAssetsBankAccountsFK = " + probateAssetsBankAccountsFK + " AND ProbateRelativesFK = " + probateRelativesFK);
+			SqlDataReader DT = await Utils.V("SELECT * FROM probateassetsbankaccountsdistribution WHERE ProbateAssetsBankAccountsFK = " + probateAssetsBankAccountsFK + " AND ProbateRelativesFK = " + probateRelativesFK);
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution(string keywords, int pageNumber = 1, int pageSize = -1)
 		{
-			SqlDataReader DT = await Utils.SelectAsync(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize));
+			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize));
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, "^[A-Za-z_][A-Za-z0-9_]*$"))
 				throw new Exception("Invalid field name.");
-			SqlDataReader DT = await Utils.SelectAsync(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution(string keywords, int pageNumber, int pageSize, string condition)
 		{
-			SqlDataReader DT = await Utils.SelectAsync(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize) + condition);
+			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize) + condition);
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			
 			if (SQL.ToString() != "")
 			{
-				SqlDataReader DT = await Utils.UpdateAsync("probateassetsbankaccountsdistribution", SQL.ToString().Substring(2), TL.ToString().Substring(5).Replace("'", "''"));
+				SqlDataReader DT = await Utils.K("probateassetsbankaccountsdistribution", SQL.ToString().Substring(2), TL.ToString().Substring(5).Replace("'", "''"));
 				return DTO.ProbateAssetsBankAccountsDistribution(DT);
 			}
 			else
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 			if(String.IsNullOrEmpty(ValueA))
 				ValueA = "-1";
 			SQL.Append(" AND EntryID = " + ValueA);
-			int result = await Utils.DeleteAsync("probateassetsbankaccountsdistribution", SQL.ToString().Substring(5).Replace("'", "''"));
+			int result = await Utils.M("probateassetsbankaccountsdistribution", SQL.ToString().Substring(5).Replace("'", "''"));
 			return result;
 		}
 

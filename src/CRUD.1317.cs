@@ -22,26 +22,26 @@ namespace ErpWeb.Services.Models
             }
 
             {
-                var reader = await MyCode.Utils.Reading("AllCategories " + pageIndex + "," + pageSize);
+                var reader = await MyCode.Utils.V("AllCategories " + pageIndex + "," + pageSize);
                 return DTO.ProbateAssetsBuilding(reader);
             }
         }
         public static async Task<List<ProbateAssetsBuilding>> ProbateAssetsBuilding(string entryID, int pageIndex, int pageSize)
         {
-            SqlDataReader reader = await MyCode.Utils.Reading(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize));
             return DTO.ProbateAssetsBuilding(reader);
         }
 
         public static async Task<List<ProbateAssetsBuilding>> ProbateAssetsBuilding(string entryID, string sortBy, int sortOrder, int pageIndex, int pageSize)
         {
             string safeSortBy = Regex.Replace(sortBy ?? "", @"[^\w\.\[\]]", "");
-            SqlDataReader reader = await MyCode.Utils.Reading(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize) + " order by " + safeSortBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize) + " order by " + safeSortBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateAssetsBuilding(reader);
         }
 
         public static async Task<List<ProbateAssetsBuilding>> ProbateAssetsBuilding(string entryID, int pageIndex, int pageSize, string filter)
         {
-            SqlDataReader reader = await MyCode.Utils.Reading(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize) + filter);
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize) + filter);
             return DTO.ProbateAssetsBuilding(reader);
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             item = item + "," + text;
             value += ",[IsDeleted]";
             text2 = text2 + ",[IsDeleted]=" + text;
-            SqlDataReader reader = await MyCode.Utils.Inserting("ProbateAssetsBuildingDistribution", value.Substring(2), item.Substring(2), text2.Substring(2), value2.Substring(5).Replace(",", ", "));
+            SqlDataReader reader = await MyCode.Utils.I("ProbateAssetsBuildingDistribution", value.Substring(2), item.Substring(2), text2.Substring(2), value2.Substring(5).Replace(",", ", "));
             return DTO.ProbateAssetsBuildingDistribution(reader);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             if (value4 != value5) value += ",[IsDeleted]=" + value4;
             if (value == "")
                 return null;
-            var dataSet = await MyCode.Utils.Updating("ProbateAssetsBuildingDistribution", value.Substring(2), value2.Substring(5).Replace(",", ", "));
+            var dataSet = await MyCode.Utils.K("ProbateAssetsBuildingDistribution", value.Substring(2), value2.Substring(5).Replace(",", ", "));
             return DTO.ProbateAssetsBuildingDistribution(dataSet);
         }
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             }
 
             group = group + " and [EntryID]=" + id;
-            var value = await MyCode.Utils.Remove("ProbateAssetsBuildingDistribution", group.Substring(5).Replace(",", ", "));
+            var value = await MyCode.Utils.M("ProbateAssetsBuildingDistribution", group.Substring(5).Replace(",", ", "));
             return value;
         }
 

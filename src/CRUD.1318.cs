@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.DTO;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             return _db;
         }
 
-        public static async Task<List<ProbateAssetsLifeInsurancePolicy>> ALL()
+        public static async Task<List<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicy()
         {
             SqlDataReader _sqlDataReader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.ALL("", 1, 25));
             return DTO.ProbateAssetsLifeInsurancePolicy(_sqlDataReader);

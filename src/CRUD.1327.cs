@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> List(string Filter0, string Top0)
+        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string Filter0, string Top0)
         {
             if (Filter0.ToLower() != "null" && (!int.TryParse(Filter0, out int Filter)))
                 throw new Exception("Filter must be an integer");
@@ -25,15 +25,15 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> All(string filterArray, int Top, int Page)
+        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string filterArray, int Top, int Page)
         {
             return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Top, Page)));
         }
-        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> Get(string filterArray, string fieldName, int fieldValue, int Limit, int Page)
+        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string filterArray, string fieldName, int fieldValue, int Limit, int Page)
         {
             return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Limit, Page) + " where " + fieldName + " in (" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
-        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> Probate(string Filter, int Top, int Page, string Entry)
+        public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string Filter, int Top, int Page, string Entry)
         {
             return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(ProbateAssetsLifeInsurancePolicyDistribution.ALL(Filter, Top, Page) + Entry));
         }

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Data;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.ClassHelpers2;
 using ErpWeb.Services.MyCode;
 using static System.String;
 using static ErpWeb.Services.MyCode.Utils;

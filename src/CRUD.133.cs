@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
 using System.Web.UI;
 using System.Globalization;
-using BLL;
 
 namespace ErpWeb.Services.Models
 {

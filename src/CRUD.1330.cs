@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         //READ
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(int id)
         {
-            SqlDataReader SqlData = await enums.ExecuteQuery(OTWB.B(2396454) + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SqlData = await enums.V(OTWB.B(2396454) + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);
             return List;
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             if (value.ToLower() != OTWB.B(1525) && !int.TryParse(value, out parsed))
                 throw new Exception(OTWB.B(1574840));
 
-            SqlDataReader SqlData = await enums.ExecuteQuery(OTWB.B(2396579) + field + OTWB.B(1573513) + value);
+            SqlDataReader SqlData = await enums.V(OTWB.B(2396579) + field + OTWB.B(1573513) + value);
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);
             return List;
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(string field, int value, int ClientId)
         {
-            SqlDataReader SqlData = await enums.ExecuteQuery(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId));
+            SqlDataReader SqlData = await enums.V(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId));
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);
             return List;
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(string field, string expresionAnd, int top, int value, int ClientId)
         {
-            SqlDataReader SqlData = await enums.ExecuteQuery(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + OTWB.B(1493668) + expresionAnd + OTWB.B(1493675) + top.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SqlData = await enums.V(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + OTWB.B(1493668) + expresionAnd + OTWB.B(1493675) + top.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);
             return List;
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(string field, int value, int ClientId, string expresionAnd)
         {
-            SqlDataReader SqlData = await enums.ExecuteQuery(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + expresionAnd);
+            SqlDataReader SqlData = await enums.V(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + expresionAnd);
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);
             return List;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             onlyFieldNames = onlyFieldNames + OTWB.B(1492493);
             onlyWhereValues = onlyWhereValues + OTWB.B(1492516) + tempValue;
 
-            SqlDataReader SqlData = await enums.InsertIfNotExists(OTWB.B(2396868), onlyFieldNames.Substring(2), onlyUpdateValues.Substring(2), onlyWhereValues.Substring(2), onlyInsertValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader SqlData = await enums.I(OTWB.B(2396868), onlyFieldNames.Substring(2), onlyUpdateValues.Substring(2), onlyWhereValues.Substring(2), onlyInsertValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
 
             List<ProbateAssetsSharesDistribution> List = DTO.ProbateAssetsSharesDistribution(SqlData);
             return List;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader SqlData = await enums.UpdateWhere(OTWB.B(2396868), onlyFieldNames.Substring(2), onlyWhereValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader SqlData = await enums.K(OTWB.B(2396868), onlyFieldNames.Substring(2), onlyWhereValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
 
             List<ProbateAssetsSharesDistribution> List = DTO.ProbateAssetsSharesDistribution(SqlData);
             return List;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tempValue)) tempValue = OTWB.B(1525);
             onlyWhereValues = onlyWhereValues + OTWB.B(1492638) + tempValue;
 
-            int affected = await enums.DeleteWhere(OTWB.B(2396868), onlyWhereValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            int affected = await enums.M(OTWB.B(2396868), onlyWhereValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return affected;
         }
         #endregion

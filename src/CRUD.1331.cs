@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        public static async Task<ProbateAssetsSharesDistribution> ProbateAssetsSharesDistribution(ProbateAssetsSharesDistribution I)
+        public static async Task<ProbateAssetsSharesDistribution> ProbateAssetsSharesDistributionCheck(ProbateAssetsSharesDistribution I)
         {
             List<ProbateAssetsSharesDistribution> _list = await CRUD.ProbateAssetsSharesDistribution(I.EntryID);
             if (_list == null || _list.Count != 1) throw new Exception(global::A.OTWB.B(1492669));

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.MyTable;
-using ErpWeb.Services.MyCode.MyHtml;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

@@ -23,24 +23,24 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid 'where'");
             }
 
-            return DTO.CustomerTaxAuthorityAttachmentType(await Utils.GetRecord("select * from CustomerTaxAuthorityAttachmentTypes cc " + Utils.SingleQuotesExceptNull(where)));
+            return DTO.CustomerTaxAuthorityAttachmentType(await Utils.V("select * from CustomerTaxAuthorityAttachmentTypes cc " + Utils.SingleQuotesExceptNull(where)));
         }
 
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(string where, int limit, int start)
         {
-            SqlDataReader sdr = await Utils.GetRecord(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start));
+            SqlDataReader sdr = await Utils.V(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start));
             return DTO.CustomerTaxAuthorityAttachmentType(sdr);
         }
 
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(string where, string having, int havingValue, int limit, int start)
         {
-            SqlDataReader sdr = await Utils.GetRecord(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start) + " " + having + " " + havingValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start) + " " + having + " " + havingValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerTaxAuthorityAttachmentType(sdr);
         }
 
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(string where, int limit, int start, string having)
         {
-            SqlDataReader sdr = await Utils.GetRecord(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start) + having);
+            SqlDataReader sdr = await Utils.V(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start) + having);
             return DTO.CustomerTaxAuthorityAttachmentType(sdr);
         }
 
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             _fields += ", IsDeleted";
             _values += ", " + _auditTrail;
 
-            return DTO.ExceptionType(await Utils.PostRecord("ExceptionTypes", _fields.Substring(2), _values.Substring(2), s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
+            return DTO.ExceptionType(await Utils.I("ExceptionTypes", _fields.Substring(2), _values.Substring(2), s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
         }
 
         // PUT
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
             if (s == "") return null;
 
-            return DTO.ExceptionType(await Utils.PutRecord("ExceptionTypes", s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
+            return DTO.ExceptionType(await Utils.K("ExceptionTypes", s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
         }
 
         // DELETE
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             _fieldsAndValues = exceptionType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_fieldsAndValues)) _fieldsAndValues = "null";
             s += ", EntryID = " + _fieldsAndValues;
-            return await Utils.Delete("ExceptionTypes", s.Substring(5).Replace(",", " and "));
+            return await Utils.M("ExceptionTypes", s.Substring(5).Replace(",", " and "));
         }
 
         // Check if any other user has updated the record since we read it

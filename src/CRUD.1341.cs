@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repo;
 using System;
 using System.Collections.Generic;
 using System.Data;

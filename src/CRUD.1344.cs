@@ -9,7 +9,6 @@ using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Ajax;
 
 using r = ErpWeb.Services.Models.Record;
 using query = ErpWeb.Services.Models.Query;
@@ -224,7 +223,7 @@ namespace ErpWeb.Services.Models
             return DTO.JobProfessionalFees(reader);
         }
 
-        public static async Task<List<JobProfessionalFees>> All(string q = "", int pageSize = 25, int page = 1)
+        public static async Task<List<JobProfessionalFees>> JobProfessionalFees(string q = "", int pageSize = 25, int page = 1)
         {
             var reader = await Utils.V(Models.JobProfessionalFees.ALL(q, pageSize, page));
             return DTO.JobProfessionalFees(reader);

@@ -1,8 +1,3 @@
-using ErpWeb.Services.Models.Administration;
-using ErpWeb.Services.Models.AuditTrail;
-using ErpWeb.Services.Models.InventoryControl;
-using ErpWeb.Services.Models.InventoryTransction;
-using ErpWeb.Services.Models.MarketingPayroll;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

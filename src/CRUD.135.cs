@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public async Task<List<ExceptionType>> Select()
+		public async Task<List<ExceptionType>> ExceptionType()
 		{
 			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(String.Empty, 1, 25));
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		public async Task<List<ExceptionType>> Search(string SearchString)
+		public async Task<List<ExceptionType>> ExceptionType(string SearchString)
 		{
 			if (SearchString.ToLower() != "null" && SearchString.Length > 250)
 			{ throw new Exception("SearchString should be less than 250 chars."); }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		public async Task<List<ExceptionType>> Page(string SearchString, int CurrentPage, int PageSize)
+		public async Task<List<ExceptionType>> ExceptionType(string SearchString, int CurrentPage, int PageSize)
 		{
 			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(SearchString, CurrentPage, PageSize));
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			return DTO.ExceptionType(dr);
 		}
 
-		public async Task<List<ExceptionType>> Filter(string SearchString, int CurrentPage, int PageSize, string OrderBy)
+		public async Task<List<ExceptionType>> ExceptionType(string SearchString, int CurrentPage, int PageSize, string OrderBy)
 		{
 			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(SearchString, CurrentPage, PageSize) + OrderBy);
 

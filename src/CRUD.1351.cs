@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             return DTO.MergeRequestEmployee(dr);
         }
 
-        public static async Task<List<MergeRequestEmployee>> Get()
+        public static async Task<List<MergeRequestEmployee>> MergeRequestEmployee()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MergeRequestEmployee.ALL("", 1, 25));
             return DTO.MergeRequestEmployee(dr);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Resources1;
 using ErpWeb.Services.MyCode;
 using A;
 using ErpWeb.Services;

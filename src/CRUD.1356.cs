@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 crudFKSQLM.Substring(5).Replace("=null", " IS NULL")));
         }
 
-        public async static Task<WhtDeduction> WhtDeductionDelete(WhtDeduction wh)
+        public async static Task<WhtDeduction> WhtDeductionCheck(WhtDeduction wh)
         {
             WhtDeduction o = null;
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<WhtDeductionAttachmentType>>
         WhtDeductionAttachmentType(string Keyword, int startIndex, int maxRows) {
             string selectCommand = ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL(Keyword, startIndex, maxRows);
-            SqlDataReader myReader = await Utils.RS(selectCommand);
+            SqlDataReader myReader = await Utils.V(selectCommand);
             return DTO.WhtDeductionAttachmentType(myReader);
         }
         #endif
@@ -27,13 +27,13 @@ namespace ErpWeb.Services.Models {
         WhtDeductionAttachmentType(string Keyword, string extraCondition, int filterGreaterThanEntryID, int startIndex, int maxRows) {
             string selectCommand = ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL(Keyword, startIndex, maxRows) + " " +
             extraCondition + " AND ST_WhtDeductionAttachmentType.EntryID > " + filterGreaterThanEntryID.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader myReader = await Utils.RS(selectCommand);
+            SqlDataReader myReader = await Utils.V(selectCommand);
             return DTO.WhtDeductionAttachmentType(myReader);
         }
         public static async Task<List<WhtDeductionAttachmentType>>
         WhtDeductionAttachmentType(string Keyword, int startIndex, int maxRows, string sortOrder) {
             string selectCommand = ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL(Keyword, startIndex, maxRows) + sortOrder;
-            SqlDataReader myReader = await Utils.RS(selectCommand);
+            SqlDataReader myReader = await Utils.V(selectCommand);
             return DTO.WhtDeductionAttachmentType(myReader);
         }
         public static async Task<List<WhtRate>> InsertWhtRate(WhtRate WhtRate) {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models {
                 insertCommand2 += "," + v_IsCorporate;
                 insertCommand += ", IsCorporate";
                 insertCommand3 += ",   IsCorporate = " + v_IsCorporate;
-                SqlDataReader myReader = await Utils.Insert(
+                SqlDataReader myReader = await Utils.I(
                 "ST_WhtRate",
                 insertCommand.Substring(2), insertCommand2.Substring(2), insertCommand3.Substring(2), insertCommand1.Substring(5).Replace("''", "null"));
                 return DTO.WhtRate(myReader);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
                 if (v_IsCorporate != nOldValue_IsCorporate) updatedFieldsCommand += ",   IsCorporate = " +
                 v_IsCorporate;
                 if (updatedFieldsCommand == "") return null;
-                SqlDataReader myReader = await Utils.Update(
+                SqlDataReader myReader = await Utils.K(
                 "ST_WhtRate",
                 updatedFieldsCommand.Substring(2), updatedFieldsCommand2.Substring(5).Replace("''", "null"));
                 return DTO.WhtRate(myReader);

@@ -3,34 +3,30 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Models.MyClasses;
-using ErpWeb.Services.Models.SalesModels;
-using ErpWeb.Services.Models.SalesViewModel;
-using ErpWeb.Services.Models.CommonViewModel;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WhtRate>> GetAll()
+        public static async Task<List<WhtRate>> WhtRate()
         {
             var rdr = await Utils.V(WhtRate.ALL("", 1, 25));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
-        public static async Task<List<WhtRate>> Search(string search, int page, int rows)
+        public static async Task<List<WhtRate>> WhtRate(string search, int page, int rows)
         {
             var rdr = await Utils.V(WhtRate.ALL(search, page, rows));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
-        public static async Task<List<WhtRate>> Search(int id)
+        public static async Task<List<WhtRate>> WhtRate(int id)
         {
             var rdr = await Utils.V(WhtRate.ALL() + " AND ID = " + id.ToString(CultureInfo.InvariantCulture));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
-        public static async Task<List<WhtRate>> Search(string whtrateid, string whtratedate, string whtratevalue)
+        public static async Task<List<WhtRate>> WhtRate(string whtrateid, string whtratedate, string whtratevalue)
         {
             Int32 filternowhtrateid = 0;
             DateTime filterwhtratedate;
@@ -47,7 +43,7 @@ namespace ErpWeb.Services.Models
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
-        public static async Task<List<WhtRate>> Search(string search, string whtratedate, int whtratevalue, int page, int rows)
+        public static async Task<List<WhtRate>> WhtRate(string search, string whtratedate, int whtratevalue, int page, int rows)
         {
             var rdr = await Utils.V(WhtRate.ALL(search, page, rows) +
                 " AND [WhtRateDate] LIKE '" + (whtratedate ?? "").Replace("'", "''") +
@@ -55,7 +51,7 @@ namespace ErpWeb.Services.Models
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
-        public static async Task<List<WhtRate>> Search(string search, int page, int rows, string filter)
+        public static async Task<List<WhtRate>> WhtRate(string search, int page, int rows, string filter)
         {
             var rdr = await Utils.V(WhtRate.ALL(search, page, rows) + filter);
             var vm = DTO.WhtRate(rdr);

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using static ErpWeb.Services.MyCode.Utils;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
-using ErpWeb.Services.Properties;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
@@ -154,7 +153,7 @@ namespace ErpWeb.Services.Models
             if (sEntryID.ToLower() != "null" && !int.TryParse(sEntryID, out iValid))
                 throw new Exception("Entry ID must be a number or null.");
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync("sp_GRID_Noncorporate" + "_DUPLICATE " + strIDFullName
+                await Utils.V("sp_GRID_Noncorporate" + "_DUPLICATE " + strIDFullName
                                            + ", " + strFirstLastName
                                            + ", " + sEntryID));
         }
@@ -163,14 +162,14 @@ namespace ErpWeb.Services.Models
                                   (string SortColumn, int CurrentPage, int RecordPerPage)
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL(SortColumn, CurrentPage, RecordPerPage)));
+                await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL(SortColumn, CurrentPage, RecordPerPage)));
         }
 
         public static async Task<List<NoncorporateDuplicateAllowed>> GetList_NoncorpData
                                   (string SearchList, string SortColumn, int SortOrder, int CurrentPage, int RecordPerPage)
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL(SearchList, CurrentPage, RecordPerPage)
+                await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL(SearchList, CurrentPage, RecordPerPage)
                                            + ", '" + SortColumn?.Replace("'", "''")
                                            + "', " + SortOrder.ToString(CultureInfo.InvariantCulture)));
         }
@@ -178,14 +177,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed()
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL("", 1, 25)));
         }
 
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed
                                                      (int PageNumber)
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync("sp_QUERY_Noncorporate" + "_RECORD_PN" + PageNumber.ToString(CultureInfo.InvariantCulture)));
+                await Utils.V("sp_QUERY_Noncorporate" + "_RECORD_PN" + PageNumber.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using SC = System.StringComparison;
-using static ErpWeb.Services.MyCode.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

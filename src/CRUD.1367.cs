@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             return
                 DTO.VehicleRegistrationRate(
-                    await Utils.U(
+                    await Utils.K(
                         nameof(VehicleRegistrationRate),
                         SET,
                         Element.EntryID)

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using A;
-using GALBERO.WebUtilities;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }
-        public static async Task<List<VehicleRegistration>> Details(int id)
+        public static async Task<List<VehicleRegistration>> VehicleRegistration(int id)
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CaseParty WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             strColumns += ", IsDeleted";
             strUpdates = strUpdates + ", IsDeleted = " + strValue;
 
-            return DTO.InvoiceRequestProcessingException(await Utils.InsertAsync("InvoiceRequestProcessingException", strColumns.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strWhere.Substring(5).Replace("NULL", "0")));
+            return DTO.InvoiceRequestProcessingException(await Utils.I("InvoiceRequestProcessingException", strColumns.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strWhere.Substring(5).Replace("NULL", "0")));
         }
 
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (strValue != Utils.valNull(oInvoiceRequestProcessingExceptionOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) strValues = strValues + ", IsDeleted = " + strValue;
 
             if (strValues != "")
-                return DTO.InvoiceRequestProcessingException(await Utils.UpdateAsync("InvoiceRequestProcessingException", strValues.Substring(2), strWhere.Substring(5).Replace("NULL","0")));
+                return DTO.InvoiceRequestProcessingException(await Utils.K("InvoiceRequestProcessingException", strValues.Substring(2), strWhere.Substring(5).Replace("NULL","0")));
             else
                 return null;
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             await GetCurrentForUpdate(oInvoiceRequestProcessingException);
             var intEntryID = (oInvoiceRequestProcessingException.EntryID).ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(intEntryID)) { intEntryID = "NULL"; }
             strWhere = strWhere + " AND EntryID = " + intEntryID;
-            return await Utils.DeleteAsync("InvoiceRequestProcessingException", strWhere.Substring(5).Replace("NULL", "0"));
+            return await Utils.M("InvoiceRequestProcessingException", strWhere.Substring(5).Replace("NULL", "0"));
         }
 
     }

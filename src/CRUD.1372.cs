@@ -6,9 +6,6 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using System.Data.SqlClient;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Models.Entities;
-    using ErpWeb.Services.MyCode.Entities;
-    using ErpWeb.Models.ApplicationModels;
     using static ErpWeb.Services.MyCode.Utils;
 
 

@@ -186,7 +186,7 @@ a.*, 'UN' [Action] from UserData a where a.EntryID=" + lRecord.CreatedBy.Value.T
             SqlDataReader dr = await Utils.V(@" select * from XSysCategoryMenu where EntryID=" + pID.ToString(CultureInfo.InvariantCulture));
             return DTO.XSysCategoryMenu(dr);
         }
-        async static public Task<List<XSysCategoryMenu>> ALL()
+        async static public Task<List<XSysCategoryMenu>> XSysCategoryMenu()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysCategoryMenu.ALL("", 1, 25));
             return DTO.XSysCategoryMenu(dr);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
             string sql = global::A.OTWB.B(1597565) + invoiceRequestProcessingExceptionId.ToString(CultureInfo.InvariantCulture);
             
-            SqlDataReader sqlDataReader = await Utils.Select(sql);
+            SqlDataReader sqlDataReader = await Utils.V(sql);
             
             result = DTO.InvoiceRequestProcessingException(sqlDataReader);
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
             string sql = global::A.OTWB.B(1597719) + invoiceRequestFK + global::A.OTWB.B(1590279) + exceptionTypeFK + global::A.OTWB.B(1590402) + dateRaised;
             
-            SqlDataReader sqlDataReader = await Utils.Select(sql);
+            SqlDataReader sqlDataReader = await Utils.V(sql);
 
             result = DTO.InvoiceRequestProcessingException(sqlDataReader);
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             List<InvoiceRequestProcessingException> result;
             string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize);
             
-            SqlDataReader sqlDataReader = await Utils.Select(sql);
+            SqlDataReader sqlDataReader = await Utils.V(sql);
 
             result = DTO.InvoiceRequestProcessingException(sqlDataReader);
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
             
-            SqlDataReader sqlDataReader = await Utils.Select(sql);
+            SqlDataReader sqlDataReader = await Utils.V(sql);
 
             result = DTO.InvoiceRequestProcessingException(sqlDataReader);
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + strWhere;
 
-            SqlDataReader sqlDataReader = await Utils.Select(sql);
+            SqlDataReader sqlDataReader = await Utils.V(sql);
 
             result = DTO.InvoiceRequestProcessingException(sqlDataReader);
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             strValue = strValue + global::A.OTWB.B(1492516) + _isDeleted;
 
 
-            SqlDataReader sqlDataReader = await Utils.Insert(global::A.OTWB.B(1598014), strIns.Substring(2), strVar.Substring(2), strValue.Substring(2), strVal.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader sqlDataReader = await Utils.I(global::A.OTWB.B(1598014), strIns.Substring(2), strVar.Substring(2), strValue.Substring(2), strVal.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             result = DTO.LeaveScheduleProcessingException(sqlDataReader);
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader sqlDataReader = await Utils.Update(global::A.OTWB.B(1598014), strVar.Substring(2), strVal.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader sqlDataReader = await Utils.K(global::A.OTWB.B(1598014), strVar.Substring(2), strVal.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             result = DTO.LeaveScheduleProcessingException(sqlDataReader);
 
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
 
             strIns = strIns + global::A.OTWB.B(1492638) + _entryID;
 
-            int i = await Utils.Delete(global::A.OTWB.B(1598014), strIns.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int i = await Utils.M(global::A.OTWB.B(1598014), strIns.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             result = i;
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         // <summary>
         // ALL
         // </summary>
-        public static async Task<List<StaffLoanRequestGuarantor>> All()
+        public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor()
         {
             // Always the first page of 25 rows with no search text.
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL("", 1, 25));
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         // <summary>
         // ALL PAGED
         // </summary>
-        public static async Task<List<StaffLoanRequestGuarantor>> All(string SearchString, int PageNumber, int TotalRecords)
+        public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string SearchString, int PageNumber, int TotalRecords)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL(SearchString, PageNumber, TotalRecords));
             return DTO.StaffLoanRequestGuarantor(dr);
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         // <summary>
         // ALL PAGED
         // </summary>
-        public static async Task<List<StaffLoanRequestGuarantor>> All(string SearchString, string Filter_CreatedBy, int Filter_UpdatedBy, int PageNumber, int TotalRecords)
+        public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string SearchString, string Filter_CreatedBy, int Filter_UpdatedBy, int PageNumber, int TotalRecords)
         {
             int number;
             // Null or empty CreatedBy is allowed, and only non-numeric text is rejected. UpdatedBy

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRepayment>> DirectLoanRepayment()
         {
-                SqlDataReader R = await Utils.READER(ErpWeb.Services.Models.DirectLoanRepayment.ALL("", 1, 25));
+                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DirectLoanRepayment.ALL("", 1, 25));
             return DTO.DirectLoanRepayment(R);
         }
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRepayment>> DirectLoanRepayment(int entryID)
         {
-                SqlDataReader R = await Utils.READER(ErpWeb.Services.Models.DirectLoanRepayment.ALL("CAST(EntryID AS NVARCHAR(100)) LIKE N'" + entryID.ToString().Replace("'", "''") + "'", 1, 25));
+                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DirectLoanRepayment.ALL("CAST(EntryID AS NVARCHAR(100)) LIKE N'" + entryID.ToString().Replace("'", "''") + "'", 1, 25));
             return DTO.DirectLoanRepayment(R);
         }
         #endregion DirectLoanRepayment
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string where, int pageNumber, int pageSize, string orderBy)
         {
-                SqlDataReader R = await Utils.READER(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL(where, pageNumber, pageSize) + orderBy);
+                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL(where, pageNumber, pageSize) + orderBy);
             return DTO.StaffLoanRequestGuarantor(R);
         }
         #endregion StaffLoanRequestGuarantor
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             B_F += ", IsDeleted";
             B_U += ", IsDeleted = " + B_T;
         SqlDataReader R;
-        R = await Utils.INSERT(
+        R = await Utils.I(
                 "DirectLoanRepayment",
                 B_F.Substring(2),
                 B_C.Substring(2),
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (B_T != B_T1) B_SC = B_SC + ", IsDeleted = " + B_T;
             if (B_SC == "") return null;
         SqlDataReader R;
-        R = await Utils.UPDATE(
+        R = await Utils.K(
                 "DirectLoanRepayment",
                 B_SC.Substring(2),
                 "" + B_W.Substring(5).Replace("(EntryID =", "(EntryID =") + ""
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(B_T)) B_T = "NULL";
             B_W = B_W + "AND (EntryID = " + B_T;
         int B_R;
-        B_R = await Utils.DELETE(
+        B_R = await Utils.M(
             "DirectLoanRepayment",
             "" + B_W.Substring(5).Replace("(EntryID =", "(EntryID =") + ""
         );

@@ -26,14 +26,14 @@ namespace ErpWeb.Services.Models
             return DTO.DirectLoanRequest(RDR);
         }
 
-        public static async Task<List<DirectLoanRequest>> ALL(string WebUserID, int Page, int entriesPerPage)
+        public static async Task<List<DirectLoanRequest>> DirectLoanRequest(string WebUserID, int Page, int entriesPerPage)
         {
             SqlDataReader RDR;
             RDR = await Utils.V(DirectLoanRequest.ALL(WebUserID, Page, entriesPerPage));
             return DTO.DirectLoanRequest(RDR);
         }
 
-        public static async Task<List<DirectLoanRequest>> LIST(string WebUserID, string orderBy, int filtro, int Page, int entriesPerPage)
+        public static async Task<List<DirectLoanRequest>> DirectLoanRequest(string WebUserID, string orderBy, int filtro, int Page, int entriesPerPage)
         {
             SqlDataReader RDR;
             orderBy = orderBy == null ? null : Regex.Replace(orderBy, @"[^\w\s,\.\[\]]", "");

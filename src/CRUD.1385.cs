@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(int EntryID)
         {
-            SqlDataReader reader = await Utils.Run("SELECT * FROM CustomerIndustryClassification WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM CustomerIndustryClassification WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerIndustryClassification(reader);
         }
 
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification()
         {
-            SqlDataReader reader = await Utils.Run(ErpWeb.Services.Models.CustomerIndustryClassification.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CustomerIndustryClassification.ALL("", 1, 25));
             return DTO.CustomerIndustryClassification(reader);
         }
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string CustomerIndustryClassificationFKs, string IndustryClassificationFKs, string CustomerFKs)
@@ -28,21 +28,21 @@ namespace ErpWeb.Services.Models
 
             if (CustomerFKs.ToLower() != "null" && !DateTime.TryParse(CustomerFKs, out DateTime Date)) throw new Exception("Parameter CustomerFKs is not valid: invalid date.");
 
-            SqlDataReader reader = await Utils.Run("SELECT * FROM CustomerIndustryClassification WHERE (CustomerIndustryClassification = " + CustomerIndustryClassificationFKs + " OR IndustryClassification = " + IndustryClassificationFKs + " OR DateStarted >= dbo.ConvertTimeFromUtcToUserTimeZone(" + CustomerFKs);
+            SqlDataReader reader = await Utils.V("SELECT * FROM CustomerIndustryClassification WHERE (CustomerIndustryClassification = " + CustomerIndustryClassificationFKs + " OR IndustryClassification = " + IndustryClassificationFKs + " OR DateStarted >= dbo.ConvertTimeFromUtcToUserTimeZone(" + CustomerFKs);
 
             return DTO.CustomerIndustryClassification(reader);
         }
 
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string SearchString, int EntryID, int PageSize)
         {
-            SqlDataReader reader = await Utils.Run(ErpWeb.Services.Models.CustomerIndustryClassification.ALL(SearchString, EntryID, PageSize));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CustomerIndustryClassification.ALL(SearchString, EntryID, PageSize));
             return DTO.CustomerIndustryClassification(reader);
         }
 
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string SearchString, string Condition, int ConditionID, int EntryID, int PageSize)
         {
             string ConditionColumn = new SqlCommandBuilder().QuoteIdentifier(Condition);
-            SqlDataReader reader = await Utils.Run(ErpWeb.Services.Models.CustomerIndustryClassification.ALL(SearchString, EntryID, PageSize) + " AND " + ConditionColumn + " = " + ConditionID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CustomerIndustryClassification.ALL(SearchString, EntryID, PageSize) + " AND " + ConditionColumn + " = " + ConditionID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerIndustryClassification(reader);
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
             if (FieldNames == "") return null;
 
-            var reader = await Utils.Update("CustomerIndustryClassification", FieldNames.Substring(2), NewValue.Substring(5).Replace("''", "null"));
+            var reader = await Utils.K("CustomerIndustryClassification", FieldNames.Substring(2), NewValue.Substring(5).Replace("''", "null"));
 
             return DTO.CustomerIndustryClassification(reader);
         }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(OldValue)) { OldValue = "0"; }
             FieldNames = FieldNames + ", " + OldValue;
 
-            return await Utils.Delete("CustomerIndustryClassification", FieldNames.Substring(5).Replace("''", "null"));
+            return await Utils.M("CustomerIndustryClassification", FieldNames.Substring(5).Replace("''", "null"));
 
         }
 

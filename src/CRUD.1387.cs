@@ -19,13 +19,15 @@ namespace ErpWeb.Services.Models
         /// <param name="pPage">First page is 1</param>
         /// <param name="pLimit">Number of items per page</param>
         /// <returns></returns>
-        public static async Task<List<AssessmentBasis>> GetAll(string pSorting, int pPage, int pLimit)
+        #if REPEAT // built in CRUD.1386.cs
+        public static async Task<List<AssessmentBasis>> AssessmentBasis(string pSorting, int pPage, int pLimit)
         {
             // Send data to SQL Server
             //============================================
             var r = await MyCode.Utils.SqlServer(AssessmentBasis.ALL(pSorting, pPage, pLimit));
             return DTO.AssessmentBasis(r);
         }
+        #endif
 
 
         /// <summary>
@@ -37,7 +39,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pPage">First page is 1</param>
         /// <param name="pLimit">Number of items per page</param>
         /// <returns></returns>
-        public static async Task<List<AssessmentBasis>> GetAll(string pSorting, string pColumnName, int pValue, int pPage, int pLimit)
+        public static async Task<List<AssessmentBasis>> AssessmentBasis(string pSorting, string pColumnName, int pValue, int pPage, int pLimit)
         {
             // Send data to SQL Server
             //============================================
@@ -54,7 +56,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pLimit">Number of items per page</param>
         /// <param name="pFilter">Query fragment appended to the conditions</param>
         /// <returns></returns>
-        public static async Task<List<AssessmentBasis>> GetAll(string pSorting, int pPage, int pLimit, string pFilter)
+        public static async Task<List<AssessmentBasis>> AssessmentBasis(string pSorting, int pPage, int pLimit, string pFilter)
         {
             // Send data to SQL Server
             //============================================
@@ -124,7 +126,7 @@ namespace ErpWeb.Services.Models
             vColumnValues += ", " + vValue;
             vSetColumns += ", IsDeleted = " + vValue;
 
-            var r = await MyCode.Utils.Insert(pItem.TableName, vColumnNames.Substring(2), vColumnValues.Substring(2), vSetColumns.Substring(2), vConditions.Substring(5).Replace(",(null)", ",null"));
+            var r = await MyCode.Utils.I(pItem.TableName, vColumnNames.Substring(2), vColumnValues.Substring(2), vSetColumns.Substring(2), vConditions.Substring(5).Replace(",(null)", ",null"));
             return DTO.ExpertiseAssessment(r);
         }
 
@@ -186,7 +188,7 @@ namespace ErpWeb.Services.Models
             if (vColumns == "")
                 return null;
 
-            var r = await MyCode.Utils.Update(pItem.TableName, vColumns.Substring(2), vConditions.Substring(5).Replace(",(null)", ",null"));
+            var r = await MyCode.Utils.K(pItem.TableName, vColumns.Substring(2), vConditions.Substring(5).Replace(",(null)", ",null"));
             return DTO.ExpertiseAssessment(r);
         }
 
@@ -211,7 +213,7 @@ namespace ErpWeb.Services.Models
                 vValue = "null";
             vConditions += " AND EntryID = " + vValue;
 
-            return await MyCode.Utils.Delete(pItem.TableName, vConditions.Substring(5).Replace(",(null)", ",null"));
+            return await MyCode.Utils.M(pItem.TableName, vConditions.Substring(5).Replace(",(null)", ",null"));
         }
     }
 }

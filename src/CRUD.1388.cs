@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 			return ExpertiseAssessment;
 		}
 
-		static public async Task<List<Models.ExpertiseAssessment>> ALL()
+		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment()
 		{
 			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL("", 1, 25));
 			return DTO.ExpertiseAssessment(logs);
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 			" WHERE U.EntryID =" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.ExpertiseAssessment(logs);
 		}
-		static public async Task<List<Models.ExpertiseAssessment>> ALL(string EntryID,
+		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string EntryID,
 									string UserEntryID, string CompanyID )
 		{
 			int parsed;
@@ -61,19 +61,19 @@ namespace ErpWeb.Services.Models
 			return DTO.ExpertiseAssessment(logs);
 		}
 
-		static public async Task<List<Models.ExpertiseAssessment>> ALL(string txtSearch, int pageNumber, int rowsOfPage)
+		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string txtSearch, int pageNumber, int rowsOfPage)
 		{
 			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL(txtSearch, pageNumber, rowsOfPage));
 			return DTO.ExpertiseAssessment(logs);
 		}
 
-		static public async Task<List<Models.ExpertiseAssessment>> ALL(string txtSearch, string filterColumn, int filterValue, int pageNumber, int rowsOfPage)
+		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string txtSearch, string filterColumn, int filterValue, int pageNumber, int rowsOfPage)
 		{
 			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL(txtSearch, pageNumber, rowsOfPage) + "" + filterColumn + "" + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.ExpertiseAssessment(logs);
 		}
 
-		static public async Task<List<Models.ExpertiseAssessment>> ALL(string txtSearch, int pageNumber, int rowsOfPage, string extraCondition)
+		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string txtSearch, int pageNumber, int rowsOfPage, string extraCondition)
 		{
 			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL(txtSearch, pageNumber, rowsOfPage) + extraCondition);
 			return DTO.ExpertiseAssessment(logs);

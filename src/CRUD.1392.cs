@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             catch (Exception ex) { throw ex; }
         }
 
-        public static async Task<List<Vacancylocation>> ALL()
+        public static async Task<List<Vacancylocation>> Vacancylocation()
         {
             try
             {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             catch (Exception ex) { throw ex; }
         }
 
-        public static async Task<List<Vacancylocation>> ALL(string columns, int offset, int pagesize)
+        public static async Task<List<Vacancylocation>> Vacancylocation(string columns, int offset, int pagesize)
         {
             try
             {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<Vacancylocation>> ALL(string columns, int offset, int pagesize, string filters)
+        public static async Task<List<Vacancylocation>> Vacancylocation(string columns, int offset, int pagesize, string filters)
         {
             try
             {
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             catch (Exception ex) { throw ex; }
         }
 
-        public static async Task<List<Vacancylocation>> ALL(string columns, string filters, int UserEntryPK, int offset, int pagesize)
+        public static async Task<List<Vacancylocation>> Vacancylocation(string columns, string filters, int UserEntryPK, int offset, int pagesize)
         {
             try
             {

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             FieldNames += ", [IsDeleted]";
             newValues += ", " + values;
 
-            reader = await Utils.InsertAsync(TopupGloClient.TableName, FieldNames.Substring(2), newValues.Substring(2), newValues2.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
+            reader = await Utils.I(TopupGloClient.TableName, FieldNames.Substring(2), newValues.Substring(2), newValues2.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
 
             retval = DTO.TopupGloClient(reader);
             return retval;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             if (values != newValues) FieldNames += ", [IsDeleted]=" + values;
 
             if (FieldNames == "") return null;
-            reader = await Utils.UpdateAsync(TopupGloClient.TableName, FieldNames.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
+            reader = await Utils.K(TopupGloClient.TableName, FieldNames.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
 
             retval = DTO.TopupGloClient(reader);
             return retval;

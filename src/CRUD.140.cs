@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<LicenseApplicationProcessingException>> All()
+        public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException()
         {
             return DTO.LicenseApplicationProcessingException(await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL("", 1, 25)));
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return DTO.LicenseApplicationProcessingException(await Utils.V(@"select * from dbo.LicenseApplicationProcessingException where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<LicenseApplicationProcessingException>> Filter(string licenseApplicationFK, string exceptionTypeFK, string dateRaised)
+        public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException(string licenseApplicationFK, string exceptionTypeFK, string dateRaised)
         {
             int number;
             DateTime date;
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             return DTO.LicenseApplicationProcessingException(await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL(lic, pageNumber, pageSize)));
         }
 
-        public static async Task<List<LicenseApplicationProcessingException>> Search(string keyword, string fieldName, int fieldValue, int pageNumber, int pageSize)
+        public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException(string keyword, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
             string column = Regex.Replace(fieldName ?? "", @"[^\w\.]", "");
             return DTO.LicenseApplicationProcessingException(await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL(keyword, pageNumber, pageSize) +

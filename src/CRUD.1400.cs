@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public static async Task<List<CustomerMandateApproval>> ALL()
+		public static async Task<List<CustomerMandateApproval>> CustomerMandateApproval()
 		{
 			return DTO.CustomerMandateApproval(
 				await Utils.V(
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 				)
 			);
 		}
-		public static async Task<List<CustomerMandateApproval>> ID(int EntryID)
+		public static async Task<List<CustomerMandateApproval>> CustomerMandateApproval(int EntryID)
 		{
 			return DTO.CustomerMandateApproval(
 				await Utils.V(
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 				)
 			);
 		}
-		public static async Task<List<CustomerMandateApproval>> ALL(string Search, int Page, int Size)
+		public static async Task<List<CustomerMandateApproval>> CustomerMandateApproval(string Search, int Page, int Size)
 		{
 			return DTO.CustomerMandateApproval(
 			  await Utils.V(
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 				)
 			);
 		}
-		public static async Task<List<CustomerMandateApproval>> L(string Search, int Page, int Size, string WHERE)
+		public static async Task<List<CustomerMandateApproval>> CustomerMandateApproval(string Search, int Page, int Size, string WHERE)
 		{
 			return DTO.CustomerMandateApproval(
 				await Utils.V(

@@ -1,14 +1,6 @@
 using A;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Interfaces;
-using ErpWeb.Services.MyCode.Types;
-using ErpWeb.Services.MyCode.Utilities;
-using ErpWeb.Services.MyCode.Utilities.Admin;
-using ErpWeb.Services.MyCode.Utilities.Attendance.AttendanceLog;
-using ErpWeb.Services.MyCode.Utilities.ExceptionHandling;
-using ErpWeb.Services.MyCode.Utilities.ReportingEngine;
-using ErpWeb.Services.MyCode.Utilities.ReportingEngine.Enum;
 using ErpWeb.Services.ViewModels;
 using Newtonsoft.Json;
 using System;

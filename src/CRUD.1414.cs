@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             OrigValue = Utils.valNull(sysObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ChangedCols != OrigValue) HowToUpdate += ", IsDeleted=" + ChangedCols; // never null here      
             if (HowToUpdate == "") return null;
-            SqlDataReader rdr = await Utils.UpdateDataRdr("EmailReportHistory", HowToUpdate.Substring(2), Cols.Substring(5).Replace("'NULL'", "NULL"));
+            SqlDataReader rdr = await Utils.K("EmailReportHistory", HowToUpdate.Substring(2), Cols.Substring(5).Replace("'NULL'", "NULL"));
             return DTO.EmailReportHistory(rdr);
 
         }     
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ChangedCols)) ChangedCols = "NULL";
             Cols += ", EntryID=" + ChangedCols;
 
-            int changes = await Utils.DeleteData("EmailReportHistory", Cols.Substring(5).Replace("'NULL'", "NULL"));
+            int changes = await Utils.M("EmailReportHistory", Cols.Substring(5).Replace("'NULL'", "NULL"));
             return changes;
         }
         private static async Task<EmailReportHistory> CheckSysRowVersion(EmailReportHistory Entity)
@@ -93,12 +93,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistory()
         {
-            SqlDataReader rdr = await Utils.GetRdrAsync(ErpWeb.Services.Models.EmailReportHistory.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL("", 1, 25));
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistory(int EntryID)
         {
-            SqlDataReader rdr = await Utils.GetRdrAsync("select * from EmailReportHistory where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V("select * from EmailReportHistory where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistory(string colFKs, string startDate)
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid startDate");
             }
-            SqlDataReader rdr = await Utils.GetRdrAsync("" +
+            SqlDataReader rdr = await Utils.V("" +
                 "select * from EmailReportHistory " +
                 "WHERE EmailReportScheduleFK = " + colFKs + " " +
                 "AND datetimeStart >= '" + startDate);
@@ -121,18 +121,18 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, string CL, int filterValue, int filterType, int filterFK)
         {
-            SqlDataReader rdr = await Utils.GetRdrAsync(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + " and " + CL + " and datetimeStart >= '" + filterValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + " and " + CL + " and datetimeStart >= '" + filterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, int filterType, int filterFK, string CL)
         {
-            SqlDataReader rdr = await Utils.GetRdrAsync(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + CL);
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + CL);
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, int filterType, int filterFK)
         {
             
-            SqlDataReader rdr = await Utils.GetRdrAsync(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK));
             return DTO.EmailReportHistory(rdr);
         }
     

@@ -2,12 +2,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(int EntryID)
+        #if REPEAT // built in CRUD.2.5.cs
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(int EntryID)
         {
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("EXEC OTPE.Processing_Get " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.OverTimeProcessingException(dr);
         }
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(string CategoryId, string ItemId, string StatusDate)
+        #endif
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string CategoryId, string ItemId, string StatusDate)
         {
             int n;
             System.DateTime statusDate;
@@ -18,19 +20,19 @@ namespace ErpWeb.Services.Models
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("EXEC OTPE.Processing_GetAll " + CategoryId + ", " + ItemId + ", " + StatusDate);
             return DTO.OverTimeProcessingException(dr);
         }
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(string LoginID, int CategoryId, int ItemId)
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId)
         {
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId));
             return DTO.OverTimeProcessingException(dr);
         }
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(string LoginID, string UtilizeDate, int AdjustedNoPayHours, int CategoryId, int ItemId)
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, string UtilizeDate, int AdjustedNoPayHours, int CategoryId, int ItemId)
         {
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) +
                 ", @UtilizeDate='" + (UtilizeDate ?? "").Replace("'", "''") + "'," +
                 "@AdjustedNoPayHours=" + AdjustedNoPayHours.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.OverTimeProcessingException(dr);
         }
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> ALL(string LoginID, int CategoryId, int ItemId, string ExtraParameters)
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId, string ExtraParameters)
         {
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) + ExtraParameters);
             return DTO.OverTimeProcessingException(dr);

@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<FrequencyPerWeek>> ALL()
+        public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.FrequencyPerWeek.ALL("", 1, 25));
             return DTO.FrequencyPerWeek(dr);
         }
-        public static async Task<List<FrequencyPerWeek>> ALL(String Top, Int32 start, Int32 limit)
+        public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek(String Top, Int32 start, Int32 limit)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.FrequencyPerWeek.ALL(Top, start, limit));
             return DTO.FrequencyPerWeek(dr);

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             strVals = strVals + ", " + strTemp;
             strCols = strCols + ", IsDeleted";
             strFieldNValue = strFieldNValue + ", IsDeleted = " + strTemp;
-            System.Data.SqlClient.SqlDataReader reader = await Utils.InsertRecord("HealthInsuranceHospital", strCols.Substring(2), strVals.Substring(2), strFieldNValue.Substring(2), strWhere.Substring(5).Replace(" And ", " AND "));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.I("HealthInsuranceHospital", strCols.Substring(2), strVals.Substring(2), strFieldNValue.Substring(2), strWhere.Substring(5).Replace(" And ", " AND "));
             return DTO.HealthInsuranceHospital(reader);
         }
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospitalCRUDUpdate(string CrudAction, HealthInsuranceHospital plan)
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            System.Data.SqlClient.SqlDataReader reader = await Utils.UpdateRecord("HealthInsuranceHospital", strFieldNValue.Substring(2), strWhere.Substring(5).Replace(" And ", " AND "));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.K("HealthInsuranceHospital", strFieldNValue.Substring(2), strWhere.Substring(5).Replace(" And ", " AND "));
             return DTO.HealthInsuranceHospital(reader);
         }
         public static async Task<int> HealthInsuranceHospitalCRUDDelete(string CrudAction, HealthInsuranceHospital plan)
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             strWhere = strWhere + " And EntryID = " + strOldVal;
 
 
-            var retval = await Utils.DeleteRecord("HealthInsuranceHospital", strWhere.Substring(5).Replace(" And ", " AND "));
+            var retval = await Utils.M("HealthInsuranceHospital", strWhere.Substring(5).Replace(" And ", " AND "));
             return retval;
         }
     }

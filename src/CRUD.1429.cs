@@ -90,13 +90,13 @@ namespace ErpWeb.Services.Models
 
 		#region READ/LIST
 
-		public static async Task<List<InsuranceCompanyAttachment>> Get()
+		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment()
 		{
 			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL("", 1, 25));
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
-		public static async Task<List<InsuranceCompanyAttachment>> Get(int ID)
+		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(int ID)
 		{
 			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.GET_BY_ID + ID.ToString());
 			return DTO.InsuranceCompanyAttachment(dr);
@@ -114,19 +114,19 @@ namespace ErpWeb.Services.Models
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
-		public static async Task<List<InsuranceCompanyAttachment>> Get(string Search, int PageNumber, int PageSize)
+		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, int PageNumber, int PageSize)
 		{
 			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize));
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
-		public static async Task<List<InsuranceCompanyAttachment>> GetAll(string Search, string Filter, int Sort, int PageNumber, int PageSize)
+		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, string Filter, int Sort, int PageNumber, int PageSize)
 		{
 			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + " WHERE " + Filter + " ORDER BY " + Sort.ToString());
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
-		public static async Task<List<InsuranceCompanyAttachment>> GetAll(string Search, int PageNumber, int PageSize, string Condition)
+		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, int PageNumber, int PageSize, string Condition)
 		{
 			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + Condition);
 			return DTO.InsuranceCompanyAttachment(dr);

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region "All"
-		public static async Task<List<InsurancePlan>> ALL(string companyId, string searchText)
+		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, string searchText)
 		{
 			if (companyId.ToLower() != "null" && !int.TryParse(companyId, out int parsedId))
 				throw new Exception("CID NOT Valid, Find it before use this Method");
@@ -158,18 +158,20 @@ namespace ErpWeb.Services.Models
 
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(@" where InsuranceCompanyFK = " + companyId + @" and EntryID like " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(searchText)));
 		}
-		public static async Task<List<InsurancePlan>> ALL(string companyId, int page, int pageSize)
+		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, int page, int pageSize)
 		{
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(companyId, page, pageSize)));
 		}
-		public static async Task<List<InsurancePlan>> ALL(string companyId, string field, int id, int page, int pageSize)
+		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, string field, int id, int page, int pageSize)
 		{
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(companyId, page, pageSize) + " and " + field + " = " + id.ToString(CultureInfo.InvariantCulture)));
 		}
-		public static async Task<List<InsurancePlan>> ALL(string companyId, int page, int pageSize, string filter)
+		#if REPEAT // built in Crud.1433.cs
+		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, int page, int pageSize, string filter)
 		{
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(companyId, page, pageSize) + filter));
 		}
+		#endif
 		#endregion
 	}
 }

@@ -13,24 +13,24 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium()
         {
-            var data = await Utils.GetReaderAsync(ErpWeb.Services.Models.InsurancePlanPremium.ALL("", 1, 25));
+            var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL("", 1, 25));
             return DTO.InsurancePlanPremium(data);
         }
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(int p_EntryId)
         {
-            var data = await Utils.GetReaderAsync("sp_InsurancePlanPremiumSelect @EntryId = " + p_EntryId.ToString(CultureInfo.InvariantCulture));
+            var data = await Utils.V("sp_InsurancePlanPremiumSelect @EntryId = " + p_EntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.InsurancePlanPremium(data);
         }
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(string p_Filter, int BeginPage, int EndPage)
         {
-            var data = await Utils.GetReaderAsync(ErpWeb.Services.Models.InsurancePlanPremium.ALL(p_Filter, BeginPage, EndPage));
+            var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL(p_Filter, BeginPage, EndPage));
             return DTO.InsurancePlanPremium(data);
         }
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremiumByField(string p_Filter, string p_Field, int p_Value, int BeginPage, int EndPage)
         {
-            var data = await Utils.GetReaderAsync(ErpWeb.Services.Models.InsurancePlanPremium.ALL(p_Filter, BeginPage, EndPage) + " AND " + p_Field + " = " + p_Value.ToString(CultureInfo.InvariantCulture));
+            var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL(p_Filter, BeginPage, EndPage) + " AND " + p_Field + " = " + p_Value.ToString(CultureInfo.InvariantCulture));
             return DTO.InsurancePlanPremium(data);
         }
 
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (UserEntryID.ToLower() != "null" && !int.TryParse(UserEntryID, out _))
                 throw new Exception("Invalid numeric value: UserEntryID");
 
-            var data = await Utils.GetReaderAsync("EXEC dbo.sp_InsurancePlanPremiumForGrid EntityID=" + EntityID + ", BeginPage=" + BeginPage + ", EndPage=" + EndPage + ", UserEntryID=" + UserEntryID);
+            var data = await Utils.V("EXEC dbo.sp_InsurancePlanPremiumForGrid EntityID=" + EntityID + ", BeginPage=" + BeginPage + ", EndPage=" + EndPage + ", UserEntryID=" + UserEntryID);
             return DTO.InsurancePlanPremium(data);
         }
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremiumSave(InsurancePlanPremium c)

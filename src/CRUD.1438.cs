@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             return Existing;
         }
 
-        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> List()
+        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription()
         {
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL("", 1, 25)));
         }
@@ -49,17 +49,17 @@ namespace ErpWeb.Services.Models
             return DTO.InsuranceSubscription(await MyCode.Utils.V("SELECT * FROM InsuranceSubscription WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
-        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> List(string OtherCondithions ,int Offset, int NumberOfRowsPerPage)
+        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(string OtherCondithions ,int Offset, int NumberOfRowsPerPage)
         {
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL(OtherCondithions, Offset, NumberOfRowsPerPage)));
         }
 
-        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> List(string OtherCondithions, string FieldName, int FieldValue, int Offset, int NumberOfRowsPerPage)
+        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(string OtherCondithions, string FieldName, int FieldValue, int Offset, int NumberOfRowsPerPage)
         {
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL(OtherCondithions, Offset, NumberOfRowsPerPage) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
-        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> List(string OtherCondithions, int Offset, int NumberOfRowsPerPage, string AdditionalSql)
+        async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(string OtherCondithions, int Offset, int NumberOfRowsPerPage, string AdditionalSql)
         {
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL(OtherCondithions, Offset, NumberOfRowsPerPage) + AdditionalSql));
         }

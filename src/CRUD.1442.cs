@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
         //InsuranceBrokerage
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList()
         {
-            SqlDataReader dr = await MyCode.Utils.RunQuery(InsuranceBrokerage.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL("", 1, 25));
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerage(int ID)
         {
-            SqlDataReader dr = await MyCode.Utils.RunQuery("SELECT * FROM InsuranceBrokerage WHERE ID = " + ID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM InsuranceBrokerage WHERE ID = " + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceBrokerage(dr);
         }
 
@@ -28,25 +28,25 @@ namespace ErpWeb.Services.Models
         {
             if (_Code.ToLower() != "null" && !int.TryParse(_Code, out int tmp)) throw new System.Exception("Invalid FK value Code.");
             if (_Description.ToLower() != "null" && !int.TryParse(_Description, out int tmp2)) throw new System.Exception("Invalid FK value Description.");
-            SqlDataReader dr = await MyCode.Utils.RunQuery("SELECT InsuranceBrokerage.ID FROM InsuranceBrokerage INNER JOIN Branch AS Branch ON InsuranceBrokerage.BranchID = Branch.ID LEFT JOIN Account AS Account ON InsuranceBrokerage.BranchID = Account.CompanyID LEFT JOIN Employee AS Employee ON InsuranceBrokerage.BranchID = Employee.CompanyID LEFT JOIN Contact AS Contact ON InsuranceBrokerage.BranchID = Contact.CompanyID LEFT JOIN Customer AS Customer ON Contact.ID = Customer.ContactID WHERE Code = '" + _Code + "' AND Description = '" + _Description);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT InsuranceBrokerage.ID FROM InsuranceBrokerage INNER JOIN Branch AS Branch ON InsuranceBrokerage.BranchID = Branch.ID LEFT JOIN Account AS Account ON InsuranceBrokerage.BranchID = Account.CompanyID LEFT JOIN Employee AS Employee ON InsuranceBrokerage.BranchID = Employee.CompanyID LEFT JOIN Contact AS Contact ON InsuranceBrokerage.BranchID = Contact.CompanyID LEFT JOIN Customer AS Customer ON Contact.ID = Customer.ContactID WHERE Code = '" + _Code + "' AND Description = '" + _Description);
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, int StartPage, int PageSize)
         {
-            SqlDataReader dr = await MyCode.Utils.RunQuery(InsuranceBrokerage.ALL(Filter, StartPage, PageSize));
+            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, StartPage, PageSize));
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, string Sort, int Direction, int StartPage, int PageSize)
         {
-            SqlDataReader dr = await MyCode.Utils.RunQuery(InsuranceBrokerage.ALL(Filter, StartPage, PageSize) + " ORDER BY " + SafeSqlClause(Sort) + " " + Direction.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, StartPage, PageSize) + " ORDER BY " + SafeSqlClause(Sort) + " " + Direction.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, int PageSize, int PageCount, string Sort)
         {
-            SqlDataReader dr = await MyCode.Utils.RunQuery(InsuranceBrokerage.ALL(Filter, PageSize, PageCount) + SafeSqlClause(Sort));
+            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, PageSize, PageCount) + SafeSqlClause(Sort));
             return DTO.InsuranceBrokerage(dr);
         }
 

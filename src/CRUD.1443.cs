@@ -6,9 +6,6 @@ using System.Globalization;
 using System.Data;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using lib_ttchtt;
-using ErpWeb.Services.MyModel;
-using static ErpWeb.Services.MyCode.classes;
 using static ErpWeb.Services.MyCode.Utils;
 using Theme = ErpWeb.Services.MyCode.Theme;
 
@@ -19,14 +16,14 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(int EntryID)
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(global::A.OTWB.B(2468934) + EntryID.ToString(CultureInfo.InvariantCulture));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2468934) + EntryID.ToString(CultureInfo.InvariantCulture));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager()
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(ErpWeb.Services.Models.InsuranceBrokerManager.ALL("", 1, 25));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL("", 1, 25));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }
@@ -42,33 +39,33 @@ namespace ErpWeb.Services.Models
                 if (!int.TryParse(To, out k))
                     throw new Exception(global::A.OTWB.B(1617408));
 
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(string.Concat(global::A.OTWB.B(2469066), From, global::A.OTWB.B(1538540), To));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(string.Concat(global::A.OTWB.B(2469066), From, global::A.OTWB.B(1538540), To));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(string Where, int currentPage , int pageSize)
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize));
             await Reader;
             return DTO.InsuranceBrokerManager (Reader.Result);
         }
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(string Where, string OrderBy, int Number, int currentPage, int pageSize)
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Number.ToString(CultureInfo.InvariantCulture));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Number.ToString(CultureInfo.InvariantCulture));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(string Where, int currentPage, int pageSize,string OrderBy)
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.Read(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + OrderBy);
+            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + OrderBy);
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }
 
-        private async static Task<InsuranceBrokerManager> Delete(InsuranceBrokerManager Item)
+        private async static Task<InsuranceBrokerManager> InsuranceBrokerManagerCheck(InsuranceBrokerManager Item)
         {
             var Found = InsuranceBrokerManager(Item.EntryID);
             await Found;
@@ -192,7 +189,7 @@ namespace ErpWeb.Services.Models
             Columns += global::A.OTWB.B(1492493);
             Assignments = Assignments + global::A.OTWB.B(1492516) + Value;
 
-            var Reader = ErpWeb.Services.MyCode.Utils.Insert(global::A.OTWB.B(2469362), Columns.Substring(2), Values.Substring(2), Assignments.Substring(2), Conditions.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var Reader = ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(2469362), Columns.Substring(2), Values.Substring(2), Assignments.Substring(2), Conditions.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             await Reader;
             return DTO.Expertise(Reader.Result);
         }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Web;
 using Newtonsoft.Json;
-using ErpWeb.Models.DBContext;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

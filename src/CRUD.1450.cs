@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return currentRow;
         }
 
-        public async static Task<List<Models.LicensedActivityAttachment>> ALL()
+        public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment()
         {
             var dr = await Utils.V(Models.LicensedActivityAttachment.ALL("", 1, 25));
             return DTO.LicensedActivityAttachment(dr);
@@ -149,13 +149,13 @@ namespace ErpWeb.Services.Models
             return DTO.LicensedActivityAttachment(dr);
         }
 
-        public async static Task<List<Models.LicensedActivityAttachment>> ALL(string search, int pageNumber, int pageSize)
+        public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment(string search, int pageNumber, int pageSize)
         {
             var dr = await Utils.V(Models.LicensedActivityAttachment.ALL(search, pageNumber, pageSize));
             return DTO.LicensedActivityAttachment(dr);
         }
 
-        public async static Task<List<Models.LicensedActivityAttachment>> ALL(string search, string fieldName, int value, int pageNumber, int pageSize)
+        public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment(string search, string fieldName, int value, int pageNumber, int pageSize)
         {
             if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, @"^[A-Za-z_][A-Za-z0-9_\.]*$"))
                 throw new Exception("Invalid field name.");
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return DTO.LicensedActivityAttachment(dr);
         }
 
-        public async static Task<List<Models.LicensedActivityAttachment>> ALL(string search, int pageNumber, int pageSize, string filter)
+        public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment(string search, int pageNumber, int pageSize, string filter)
         {
             var dr = await Utils.V(Models.LicensedActivityAttachment.ALL(search, pageNumber, pageSize) + filter);
             return DTO.LicensedActivityAttachment(dr);

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<List<LicensedActivityAttachmentType>> ALL()
+        public static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType()
         {
             return DTO.LicensedActivityAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivityAttachmentType.ALL(global::A.OTWB.B(1525), 1, 25)));
         }
@@ -167,10 +167,12 @@ namespace ErpWeb.Services.Models
             return DTO.LicensedActivityAttachmentType(await MyCode.Utils.V(global::A.OTWB.B(2472670) + MyCode.Utils.SingleQuotesExceptNull(aAttachmentTypeName)));
         }
 
-        public static async Task<List<LicensedActivityAttachmentType>> Search(string aSearchBy, int aPageNo, int aPageSize)
+        #if REPEAT // built in CRUD.1452.cs
+        public static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType(string aSearchBy, int aPageNo, int aPageSize)
         {
             return DTO.LicensedActivityAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivityAttachmentType.ALL(aSearchBy, aPageNo, aPageSize)));
         }
+        #endif
 
 
     }

@@ -11,35 +11,37 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<LicensedCustomerActivity>> ALL()
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity()
         {
-            SqlDataReader sdr = await Utils.SELECT(LicensedCustomerActivity.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL("", 1, 25));
             return DTO.LicensedCustomerActivity(sdr);
         }
 
-        public static async Task<List<LicensedCustomerActivity>> ALL(string searchKey, int fromYear, int toYear)
+        #if REPEAT // built in CRUD.1452.cs
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string searchKey, int fromYear, int toYear)
         {
-            SqlDataReader sdr = await Utils.SELECT(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear));
+            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear));
             return DTO.LicensedCustomerActivity(sdr);
         }
+        #endif
 
-        public static async Task<List<LicensedCustomerActivity>> ALL(string searchKey, int fromYear, int toYear, string sortExp)
-        {
-            if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
-                { throw new Exception("Invalid SortExpression"); };
-            SqlDataReader sdr = await Utils.SELECT(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + sortExp);
-            return DTO.LicensedCustomerActivity(sdr);
-        }
-
-        public static async Task<List<LicensedCustomerActivity>> ALL(string searchKey, string sortExp, int startRowIndex, int fromYear, int toYear)
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string searchKey, int fromYear, int toYear, string sortExp)
         {
             if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
                 { throw new Exception("Invalid SortExpression"); };
-            SqlDataReader sdr = await Utils.SELECT(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + sortExp);
             return DTO.LicensedCustomerActivity(sdr);
         }
 
-        public static async Task<List<LicensedCustomerActivity>> FILTER(string filterEntryCode, string filterCustomerCode, string filterActivityTypeCode, string filterGlDesignationCode)
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string searchKey, string sortExp, int startRowIndex, int fromYear, int toYear)
+        {
+            if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
+                { throw new Exception("Invalid SortExpression"); };
+            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return DTO.LicensedCustomerActivity(sdr);
+        }
+
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string filterEntryCode, string filterCustomerCode, string filterActivityTypeCode, string filterGlDesignationCode)
         {
             if(filterEntryCode.ToLower() != "null" && !int.TryParse(filterEntryCode, out int result))
                 { throw new Exception("Invalid SearchKey"); };
@@ -49,13 +51,13 @@ namespace ErpWeb.Services.Models
                 { throw new Exception("Invalid SearchKey"); };
             if (filterGlDesignationCode.ToLower() != "null" && !int.TryParse(filterGlDesignationCode, out result))
                 { throw new Exception("Invalid SearchKey"); };
-            SqlDataReader sdr = await Utils.SELECT("SELECT * FROM LicensedCustomerActivity WHERE IsDeleted = 0 and EntryCode = ISNULL(" + filterEntryCode + ", EntryCode) and CustomerCode = ISNULL(" + filterCustomerCode + ", CustomerCode) and ActivityTypeCode = ISNULL(" + filterActivityTypeCode + ", ActivityTypeCode) and GlDesignationCode = ISNULL(" + filterGlDesignationCode + ", GlDesignationCode)");
+            SqlDataReader sdr = await Utils.V("SELECT * FROM LicensedCustomerActivity WHERE IsDeleted = 0 and EntryCode = ISNULL(" + filterEntryCode + ", EntryCode) and CustomerCode = ISNULL(" + filterCustomerCode + ", CustomerCode) and ActivityTypeCode = ISNULL(" + filterActivityTypeCode + ", ActivityTypeCode) and GlDesignationCode = ISNULL(" + filterGlDesignationCode + ", GlDesignationCode)");
             return DTO.LicensedCustomerActivity(sdr);
         }
 
-        public static async Task<List<LicensedCustomerActivity>> SELECT(int EntryID)
+        public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(int EntryID)
         {
-            SqlDataReader sdr = await Utils.SELECT("SELECT * FROM LicensedCustomerActivity WHERE IsDeleted = 0 and EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V("SELECT * FROM LicensedCustomerActivity WHERE IsDeleted = 0 and EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LicensedCustomerActivity(sdr);
         }
 
@@ -87,7 +89,7 @@ namespace ErpWeb.Services.Models
             col = "IsDeleted"; cols += ", " + col;
             val = "0"; vals += ", " + val; value += ", " + col + " = " + val;
 
-            SqlDataReader sdr = await Utils.INSERT("LicensedCustomerRating", cols.Substring(2), vals.Substring(2), value.Substring(2), keys.Substring(5).Replace("'null'", "null" ));
+            SqlDataReader sdr = await Utils.I("LicensedCustomerRating", cols.Substring(2), vals.Substring(2), value.Substring(2), keys.Substring(5).Replace("'null'", "null" ));
             return DTO.LicensedCustomerRating(sdr);
         }
 
@@ -125,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (val != dpVal) { dpVals += ", " + col + " = " + val; };
 
             if (dpVals == "") {return null;};
-            SqlDataReader sdr = await Utils.UPDATE("LicensedCustomerRating", dpVals.Substring(2), vals.Substring(5).Replace("'null'", "null" ));
+            SqlDataReader sdr = await Utils.K("LicensedCustomerRating", dpVals.Substring(2), vals.Substring(5).Replace("'null'", "null" ));
             return DTO.LicensedCustomerRating(sdr);
         }
 

@@ -5,8 +5,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
-using AngularJsCrud.Models;
-using ErpWeb.Services.Models.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
@@ -17,14 +15,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LoanProvider>> LoanProvider()
         {
             //Read all ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(ErpWeb.Services.Models.LoanProvider.ALL("", 1, 25)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL("", 1, 25)));
             return _obj;
         }
 
         public static async Task<List<LoanProvider>> LoanProvider(int EntryID)
         {
             //Read where ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(Message.B(2474413) + EntryID.ToString(CultureInfo.InvariantCulture)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(Message.B(2474413) + EntryID.ToString(CultureInfo.InvariantCulture)));
             return _obj;
         }
 
@@ -40,28 +38,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Message.B(2427601));
             }
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(Message.B(2474478) + FirstEntryID + Message.B(2426219) + SecondEntryID));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(Message.B(2474478) + FirstEntryID + Message.B(2426219) + SecondEntryID));
             return _obj;
         }
 
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, int PageIndex = 1, int PageSize = 25)
         {
             //Read ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize)));
             return _obj;
         }
 
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, string OrderBy, int SortDirection, int PageIndex, int PageSize)
         {
             //Read ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + Message.B(1493668) + OrderBy + Message.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + Message.B(1493668) + OrderBy + Message.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
             return _obj;
         }
 
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, int PageIndex, int PageSize, string OrderBy)
         {
             //Read ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ReadJsonA(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + OrderBy));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + OrderBy));
             return _obj;
         }
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MissingItemReportAttachment>> MissingItemReportAttachment()
         {
-            SqlDataReader rows = await Utils.GetRows(Models.MissingItemReportAttachment.ALL("", 1, 25));
+            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL("", 1, 25));
             return DTO.MissingItemReportAttachment(rows);
         }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// <param name="EntryID">EntryID of the row</param>
         public static async Task<List<MissingItemReportAttachment>> MissingItemReportAttachment(int EntryID)
         {
-            SqlDataReader rows = await Utils.GetRows("SELECT * FROM  erp.MissingItemReportAttachment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rows = await Utils.V("SELECT * FROM  erp.MissingItemReportAttachment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MissingItemReportAttachment(rows);
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (FileName.ToLower() != "null" && FileName.Length > 250)
                 throw new Exception("FileName is too long!");
 
-            SqlDataReader rows = await Utils.GetRows("EXEC erp.MissingItemReportAttachmentFind @EntryID = " + EntryID + ", @FileName = " + Utils.SingleQuotesExceptNull(FileName));
+            SqlDataReader rows = await Utils.V("EXEC erp.MissingItemReportAttachmentFind @EntryID = " + EntryID + ", @FileName = " + Utils.SingleQuotesExceptNull(FileName));
             return DTO.MissingItemReportAttachment(rows);
         }
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             int PageNo, int PageSize
         )
         {
-            SqlDataReader rows = await Utils.GetRows(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize));
+            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize));
             return DTO.MissingItemReportAttachment(rows);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             int PageNo, int PageSize
         )
         {
-            SqlDataReader rows = await Utils.GetRows(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize)
+            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize)
                  + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.MissingItemReportAttachment(rows);
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             int PageNo, int PageSize, string SearchPhrase
         )
         {
-            SqlDataReader rows = await Utils.GetRows(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize) + SearchPhrase);
+            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize) + SearchPhrase);
             return DTO.MissingItemReportAttachment(rows);
         }
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            SqlDataReader rows = await Utils.InsertRow("erp.MissingItemReportAttachmentType",
+            SqlDataReader rows = await Utils.I("erp.MissingItemReportAttachmentType",
                 Fields.Substring(2), Values.Substring(2), Sets.Substring(2), Keys.Substring(5).Replace("= null", "IS NULL"));
             return DTO.MissingItemReportAttachmentType(rows);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             if (Sets == "") return null;
 
 
-            SqlDataReader rows = await Utils.UpdateRow("erp.MissingItemReportAttachmentType",
+            SqlDataReader rows = await Utils.K("erp.MissingItemReportAttachmentType",
                 Sets.Substring(2), WHERE.Substring(5).Replace("= null", "IS NULL"));
             return DTO.MissingItemReportAttachmentType(rows);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             return DTO.ReversalRequestProcessingException(drw);
         }
 
-        public async static Task<List<ReversalRequestProcessingException>> All(string UserName, int PageNo, int PageSize)
+        public async static Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException(string UserName, int PageNo, int PageSize)
         {
             SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize));
 

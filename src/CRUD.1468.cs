@@ -12,14 +12,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryRemittance()
         {
-            var rs = await Utils.getDataReader(ErpWeb.Services.Models.PayHistoryRemittance.ALL("", 1, 25));
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL("", 1, 25));
             return DTO.PayHistoryRemittance(rs);
         }
 
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryRemittance(int Id)
         {
-            var rs = await Utils.getDataReader(@"SELECT * FROM [dbo].[PayHistoryRemittance] WHERE Id=" + Id.ToString(CultureInfo.InvariantCulture));
+            var rs = await Utils.V(@"SELECT * FROM [dbo].[PayHistoryRemittance] WHERE Id=" + Id.ToString(CultureInfo.InvariantCulture));
             return DTO.PayHistoryRemittance(rs);
         }
 
@@ -52,14 +52,14 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Increment value must be INT (a whole number data type)");
             }
 
-            var rs = await Utils.getDataReader(@"SELECT * FROM [dbo].[PayHistoryRemittance] pyr WHERE pyr.[EmployeeFK] = " + Search + @" AND pyr.[PayYear] >= " + YearFrom + @" AND pyr.[PayMonth] >= " + MonthFrom + @" AND pyr.[PayYear] <= " + YearTo + @" AND pyr.[PayMonth] <= " + MonthTo + @" ORDER BY pyr.[PayYear] DESC OFFSET 0 ROWS FETCH NEXT " + Increment + @" ROWS ONLY");
+            var rs = await Utils.V(@"SELECT * FROM [dbo].[PayHistoryRemittance] pyr WHERE pyr.[EmployeeFK] = " + Search + @" AND pyr.[PayYear] >= " + YearFrom + @" AND pyr.[PayMonth] >= " + MonthFrom + @" AND pyr.[PayYear] <= " + YearTo + @" AND pyr.[PayMonth] <= " + MonthTo + @" ORDER BY pyr.[PayYear] DESC OFFSET 0 ROWS FETCH NEXT " + Increment + @" ROWS ONLY");
             return DTO.PayHistoryRemittance(rs);
         }
 
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryEmployeeOnlyRemittance(string Search, int LoadPayYear, int LoadPayMonth)
         {
-            var rs = await Utils.getDataReader(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth));
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth));
             return DTO.PayHistoryRemittance(rs);
         }
 
@@ -71,14 +71,14 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Cont value must be INT (a whole number data type)");
             }
-            var rs = await Utils.getDataReader(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + @" ORDER BY eData.ADNO DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + Increment.ToString(CultureInfo.InvariantCulture));
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + @" ORDER BY eData.ADNO DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + Increment.ToString(CultureInfo.InvariantCulture));
             return DTO.PayHistoryRemittance(rs);
         }
 
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryEmployeeOnlyRemittance(string Search, int LoadPayYear, int LoadPayMonth, string OrderBy)
         {
-            var rs = await Utils.getDataReader(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + OrderBy);
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + OrderBy);
             return DTO.PayHistoryRemittance(rs);
         }
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Models.Authorize;
 
 namespace ErpWeb.Services.Models
 {

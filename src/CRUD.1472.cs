@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             strFields += ", BillItemFK";
             strQueryString += ", BillItemFK=" + strCheckInt;
 
-            SqlDataReader odr = await Utils.InsertIntoDB("issuecategory", strFields.Substring(2), strValues.Substring(2), strQueryString.Substring(2), strConditions.Substring(5).Replace("&", "&amp;"));
+            SqlDataReader odr = await Utils.I("issuecategory", strFields.Substring(2), strValues.Substring(2), strQueryString.Substring(2), strConditions.Substring(5).Replace("&", "&amp;"));
             var obj202 = DTO.IssueCategory(odr);
             return obj202;
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (strCheckInt != strCheckIntOld)
             { StrElements += ", BillItemFK=" + strCheckInt; }
             if (StrElements == "") return null;
-            SqlDataReader odr = await Utils.UpdateIntoDB("issuecategory", StrElements.Substring(2), strConditions.Substring(5).Replace("&", "&amp;"));
+            SqlDataReader odr = await Utils.K("issuecategory", StrElements.Substring(2), strConditions.Substring(5).Replace("&", "&amp;"));
             var obj203 = DTO.IssueCategory(odr);
             return obj203;
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strCheckInt)) strCheckInt = "NULL";
             strWhere += "&AND EntryID=" + strCheckInt;
 
-            int intRowsEff = await Utils.DeleteDB("issuecategory", strWhere.Substring(5).Replace("&", "&amp;"));
+            int intRowsEff = await Utils.M("issuecategory", strWhere.Substring(5).Replace("&", "&amp;"));
             return intRowsEff;
         }
         public static async Task<IssueCategory> VerifyIssueCategory(IssueCategory obj)

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Models.MyApp;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<SupportKb>> ALL()
+        public static async Task<List<SupportKb>> SupportKb()
         {
             return DTO.SupportKb(await Utils.V(ErpWeb.Services.Models.SupportKb.ALL("", 1, 25)));
         }

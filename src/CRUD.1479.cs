@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment(int _EntryID)
         {
-            SqlDataReader dr = await Utils.GetDRAsync("Exec SupportKbAttachmentSelect @EntryID=" + _EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("Exec SupportKbAttachmentSelect @EntryID=" + _EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SupportKbAttachment(dr);
         }
 
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid SupportKbFK.");
             if (!string.Equals(_Filename, "NULL", StringComparison.OrdinalIgnoreCase) && _Filename.Length > 250)
                 throw new Exception("Filename must not exceed 250 characters.");
-            SqlDataReader dr = await Utils.GetDRAsync("Exec SupportKbAttachmentSelect @SupportKbFK=" + _SupportKbFK
+            SqlDataReader dr = await Utils.V("Exec SupportKbAttachmentSelect @SupportKbFK=" + _SupportKbFK
                 + ", @Filename=" + Utils.SingleQuotesExceptNull(_Filename));
             return DTO.SupportKbAttachment(dr);
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(dbRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (testValue != oldValue) sqlFieldList += ", IsDeleted:" + testValue;
             if (sqlFieldList == "") return null;
-            SqlDataReader dr = await Utils.GenericUpdate("SupportKbAttachment"
+            SqlDataReader dr = await Utils.K("SupportKbAttachment"
                 , sqlFieldList.Substring(2), sqlScript.Substring(5).Replace(" And", "Where"));
             return DTO.SupportKbAttachment(dr);
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment()
         {
-            SqlDataReader dr = await Utils.GetDRAsync(Models.SupportKbAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL("", 1, 25));
             return DTO.SupportKbAttachment(dr);
         }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static  async Task<List<SupportKbAttachment>> SupportKbAttachment(string _search, int _pageNo, int _pageSize)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize));
+            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize));
             return DTO.SupportKbAttachment(dr);
         }
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment(string _search, string _sortColumn, int _sortDirection, int _pageNo, int _pageSize)
         {
             string sortColumn = Regex.Replace(_sortColumn ?? "", @"[^\w\.\[\] ]", "");
-            SqlDataReader dr = await Utils.GetDRAsync(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize)
+            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize)
                 + ", @SortColumn=" + sortColumn + ", @SortOrder=" + _sortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.SupportKbAttachment(dr);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment(string _search, int _pageNo, int _pageSize, string _filter)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize) + _filter);
+            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize) + _filter);
             return DTO.SupportKbAttachment(dr);
         }
     }

@@ -126,12 +126,12 @@ namespace ErpWeb.Services.Models
             return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL("", 1, 25)));
         }
 
-        public static async Task<List<TaxableItemRate>> Page(string s, int p, int r)
+        public static async Task<List<TaxableItemRate>> TaxableItemRate(string s, int p, int r)
         {
             return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL(s, p, r)));
         }
 
-        public static async Task<List<TaxableItemRate>> Page(string s, string f, int v, int p, int r)
+        public static async Task<List<TaxableItemRate>> TaxableItemRate(string s, string f, int v, int p, int r)
         {
             return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL(s, p, r) + "" + f + "" + v.ToString(CultureInfo.InvariantCulture)));
         }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.DivData;
 
 namespace ErpWeb.Services.Models
 {

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
                 outputFieldValue = Strings.vNull;
             }
             insertValues = insertValues + " AND EntryID = " + outputFieldValue;
-            return await ErpWeb.Services.MyCode.Utils.Execute(ErpWeb.Services.Models.AffidavitPayment.SP._delete, insertValues.Substring(5).Replace("'NULL'", Strings.vNull));
+            return await ErpWeb.Services.MyCode.Utils.GetExecAsync(ErpWeb.Services.Models.AffidavitPayment.SP._delete, insertValues.Substring(5).Replace("'NULL'", Strings.vNull));
         }
 
         private static async Task<AffidavitPayment> ExistingData(AffidavitPayment data) {
@@ -118,30 +118,30 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment() {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.ALL("", 1, 25)));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL("", 1, 25)));
         }
 
         #if REPEAT // built in CRUD.1492.cs
         public static async Task<List<AffidavitPayment>> AffidavitPayment(int entryId) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.Fetch("SELECT * FROM AffidavitPayment WHERE EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AffidavitPayment WHERE EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.AffidavitPayment(rdr);
         }
         #endif
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string fieldName, string fieldValue) {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch("SELECT * FROM AffidavitPayment WHERE " + fieldName + " = " + fieldValue));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AffidavitPayment WHERE " + fieldName + " = " + fieldValue));
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string where, int pageIndex, int pageSize) {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize)));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize)));
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string where, string fieldName, int fieldValue, int pageIndex, int pageSize) {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string where, int pageIndex, int pageSize, string orderByField) {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + orderByField));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + orderByField));
         }
         #endregion
 

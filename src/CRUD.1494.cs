@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             val = "NULL"; col = col + ", UpdatedOn"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", UpdatedOn=" + val;
             val = "False"; col = col + ", IsDeleted"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", IsDeleted=" + val;
 
-            SqlDataReader dr = await Utils.Upsert(VV.APP, col.Substring(2), sbWhereCol.Substring(2), set.Substring(2), where.Substring(5).Replace("?", "''"));
+            SqlDataReader dr = await Utils.I(VV.APP, col.Substring(2), sbWhereCol.Substring(2), set.Substring(2), where.Substring(5).Replace("?", "''"));
 
             return DTO.BirthRegistrationFee(dr);
         }
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(ToChange.IsDeleted.ToString(CultureInfo.InvariantCulture), true); valCurrent = Utils.valNull(Current.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if(val != valCurrent) set = set + ", IsDeleted="+val;
             if (set == "") return null;
 
-            SqlDataReader dr = await Utils.Update(VV.APP, set.Substring(2), where.Substring(5).Replace("?", "''"));
+            SqlDataReader dr = await Utils.K(VV.APP, set.Substring(2), where.Substring(5).Replace("?", "''"));
 
             return DTO.BirthRegistrationFee(dr);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             //system work for delete where
             where = where + " AND EntryID=" + EntryID;
 
-            int Result = await Utils.Delete(VV.APP, where.Substring(5).Replace("?", "''"));
+            int Result = await Utils.M(VV.APP, where.Substring(5).Replace("?", "''"));
             return Result;
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         //Select All
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee()
         {
-            SqlDataReader dr = await Utils.GetDR(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL("", 1, 25));
             return DTO.BirthRegistrationFee(dr);
         }
 
@@ -108,14 +108,14 @@ namespace ErpWeb.Services.Models
         //Select By EntryID
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee(int EntryID)
         {
-            SqlDataReader dr = await Utils.GetDR("SELECT * FROM [dbo].[BirthRegistrationFee] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[BirthRegistrationFee] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BirthRegistrationFee(dr);
         }
 
         //Select By Other Column
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee(string Value)
         {
-            SqlDataReader dr = await Utils.GetDR("SELECT * FROM [dbo].[BirthRegistrationFee] WHERE Other=" + Value);
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[BirthRegistrationFee] WHERE Other=" + Value);
             return DTO.BirthRegistrationFee(dr);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee(string whereClause,
             int pageNo = 1, int pageLimit = VV.pageLimitListing)
         {
-            SqlDataReader dr = await Utils.GetDR(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL(whereClause, pageNo, pageLimit));
+            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL(whereClause, pageNo, pageLimit));
 
             return DTO.BirthRegistrationFee(dr);
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee(string whereClause, string columnName, int value,
             int pageNo = 1, int pageLimit = VV.pageLimitListing)
         {
-            SqlDataReader dr = await Utils.GetDR(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL(whereClause, pageNo, pageLimit) + " AND " + columnName + "=" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL(whereClause, pageNo, pageLimit) + " AND " + columnName + "=" + value.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BirthRegistrationFee(dr);
         }

@@ -110,32 +110,32 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL("", 1, 25));
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(int iEntryID)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync("SELECT * FROM DivorceRegistrationPayment WHERE EntryID=" + iEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DivorceRegistrationPayment WHERE EntryID=" + iEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sField, string sValue)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync("SELECT * FROM DivorceRegistrationPayment WHERE " + sField + "=" + sValue);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DivorceRegistrationPayment WHERE " + sField + "=" + sValue);
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sSearch, int iPage, int iPageSize)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize));
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sSearch, string sField, int iValue, int iPage, int iPageSize)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + " AND " + sField + "=" + iValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + " AND " + sField + "=" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sSearch, int iPage, int iPageSize, string sFilter)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ExecReaderAsync(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + sFilter);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + sFilter);
             return DTO.DivorceRegistrationPayment(dr);
         }
 

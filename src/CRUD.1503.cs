@@ -87,10 +87,10 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
         }
 
 
-        public static async Task<List<RegistrationType>> ALL()
+        public static async Task<List<RegistrationType>> RegistrationType()
         {
             var SqlReader =
-                await Utils.SQLQuerySet(ErpWeb.Services.Models.RegistrationType.ALL("", 1, 25));
+                await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL("", 1, 25));
 
             return DTO.RegistrationType(SqlReader);
         }
@@ -98,30 +98,30 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
 
         public static async Task<List<RegistrationType>> RegistrationType(int EntryID)
         {
-            var SqlReader = await Utils.SQLQuerySet(
+            var SqlReader = await Utils.V(
                 "Select * From RegistrationType WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.RegistrationType(SqlReader);
         }
         public static async Task<List<RegistrationType>> RegistrationType(string Parameter)
         {
-            var SqlReader = await Utils.SQLQuerySet(
+            var SqlReader = await Utils.V(
                 "Select * From RegistrationType WHERE "+ Parameter);
             return DTO.RegistrationType(SqlReader);
         }
 
 
-        public static async Task<List<RegistrationType>> ALL(string SearchText, int Page, int ItemsPerPage)
+        public static async Task<List<RegistrationType>> RegistrationType(string SearchText, int Page, int ItemsPerPage)
         {
             var SqlReader =
-                await Utils.SQLQuerySet(ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage));
+                await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage));
 
             return DTO.RegistrationType(SqlReader);
         }
 
 
-        public static async Task<List<RegistrationType>> ALL(string SearchText, string ColumnName, int ColumnValue, int Page, int ItemsPerPage)
+        public static async Task<List<RegistrationType>> RegistrationType(string SearchText, string ColumnName, int ColumnValue, int Page, int ItemsPerPage)
         {
-            var SqlReader = await Utils.SQLQuerySet(
+            var SqlReader = await Utils.V(
                 ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage) + " AND " + ColumnName + " = " +
                 ColumnValue.ToString(CultureInfo.InvariantCulture));
 
@@ -129,10 +129,10 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
         }
 
 
-        public static async Task<List<RegistrationType>> ALL(string SearchText, int Page, int ItemsPerPage, string Condition)
+        public static async Task<List<RegistrationType>> RegistrationType(string SearchText, int Page, int ItemsPerPage, string Condition)
         {
             var SqlReader =
-                await Utils.SQLQuerySet(ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage) + Condition);
+                await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage) + Condition);
 
             return DTO.RegistrationType(SqlReader);
         }
@@ -203,7 +203,7 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
             Fields += ", IsActive";
             Updates = Updates + ", IsActive = " + Value;
 
-            var SqlReader = await Utils.InsertOrUpdate("RegistryFees", Fields.Substring(2), Values.Substring(2),
+            var SqlReader = await Utils.I("RegistryFees", Fields.Substring(2), Values.Substring(2),
                 Updates.Substring(2), Where.Substring(5).Replace("EXEC ", "EXEC "));
 
             return DTO.RegistryFees(SqlReader);

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
             if (DC == null) throw new Exception(ErpWeb.Services.MyCode.Utils.LangValue("invalid"));
 
-            SqlDataReader R = await MyCode.Utils.U("AccountTax", V.Substring(2), Filter.ByEntryID(H.EntryID) + " AND SysRowVersion =  '" + DC.SysRowVersion + "'");
+            SqlDataReader R = await MyCode.Utils.K("AccountTax", V.Substring(2), Filter.ByEntryID(H.EntryID) + " AND SysRowVersion =  '" + DC.SysRowVersion + "'");
             return DTO.AccountTax(R);
 
         }

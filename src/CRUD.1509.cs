@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<AddressBookCustomer>> ALL()
+        public static async Task<List<AddressBookCustomer>> AddressBookCustomer()
         {
             var p = await Utils.V(ErpWeb.Services.Models.AddressBookCustomer.ALL("", 1, 25));
             return DTO.AddressBookCustomer(p);

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             var FldVal0 = $@"";
             var FldVal1 = $@"";
 
-            TaxRegistrationProcessingAction N = await CRUD.TaxRegistrationProcessingAction(C); // get the original record from SQL Db
+            TaxRegistrationProcessingAction N = await CRUD.TaxRegistrationProcessingActionCheck(C); // get the original record from SQL Db
 
             FldVal0 = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
             rs1 += ",EntryID=" + FldVal0;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             var FldVal0 = $@"";
 
-            TaxRegistrationProcessingAction N = await CRUD.TaxRegistrationProcessingAction(C); // get the original record from SQL Db
+            TaxRegistrationProcessingAction N = await CRUD.TaxRegistrationProcessingActionCheck(C); // get the original record from SQL Db
 
             FldVal0 = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(FldVal0))
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 rs1.Substring(5).Replace("'", "''"));
         }
 
-        public static async Task<TaxRegistrationProcessingAction> TaxRegistrationProcessingAction(TaxRegistrationProcessingAction C)
+        public static async Task<TaxRegistrationProcessingAction> TaxRegistrationProcessingActionCheck(TaxRegistrationProcessingAction C)
         {
             var recs = await CRUD.TaxRegistrationProcessingAction(C.EntryID);
             if (recs == null || recs.Count != 1)

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Net.Http;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using Creative.Leads;
 using System.Net.Mail;
 using System.Globalization;
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             if (fldnames == "")
                 return null;
 
-            System.Data.SqlClient.SqlDataReader dr = await Utils.U("AddressCountry"
+            System.Data.SqlClient.SqlDataReader dr = await Utils.K("AddressCountry"
                 , fldnames.Substring(2)
                 , condition.Substring(5).Replace("= NULL", "IS NULL")
                 );
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 EntryID = "NULL";
             fldnames = fldnames + " AND [EntryID] = " + EntryID;
 
-            int x = await Utils.D("AddressCountry",
+            int x = await Utils.M("AddressCountry",
                 fldnames.Substring(5).Replace("= NULL", "IS NULL")
                 );
             return x;

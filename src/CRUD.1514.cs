@@ -78,14 +78,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocation(int AddressLocationID)
         {
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync("SELECT *  FROM AddressLocation  Where AddressLocation.EntryID = " +
+            SqlDataReader DR = await MyCode.Utils.V("SELECT *  FROM AddressLocation  Where AddressLocation.EntryID = " +
                 AddressLocationID.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressLocation(DR);
         }
 
         public static async Task<List<AddressLocation>> AddressLocations()
         {
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync(Models.AddressLocation.ALL("", 1, 25));
+            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL("", 1, 25));
             return DTO.AddressLocation(DR);
         }
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (RecordsPerPage.ToLower() != "null" && !int.TryParse(RecordsPerPage, out Number))
                 throw new Exception("RecordsPerPage must be a whole number.");
 
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync("EXEC dbo.AddressLocationSearch @EntryID = " + EntryID +
+            SqlDataReader DR = await MyCode.Utils.V("EXEC dbo.AddressLocationSearch @EntryID = " + EntryID +
                 ", @FreeText = " + MyCode.Utils.SingleQuotesExceptNull(FreeText) +
                 ", @PageNumber = " + PageNumber +
                 ", @RecordsPerPage = " + RecordsPerPage + ";");
@@ -112,14 +112,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocations(string FreeText, int PageNumber, int RecordsPerPage)
         {
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage));
+            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage));
             return DTO.AddressLocation(DR);
         }
 
 
         public static async Task<List<AddressLocation>> AddressLocations(string FreeText, string FilterColumn, int FilterValue, int PageNumber, int RecordsPerPage)
         {
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) +
+            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) +
                 " AND " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressLocation(DR);
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocations(string FreeText, int PageNumber, int RecordsPerPage, string ExtraSQL)
         {
-            SqlDataReader DR = await MyCode.Utils.GetReaderAsync(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) + ExtraSQL);
+            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) + ExtraSQL);
             return DTO.AddressLocation(DR);
         }
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             ColumnValues = ColumnValues + ", " + strVal;
             #endregion SPECIAL_AUDIT_FIELDS
 
-            SqlDataReader DR = await MyCode.Utils.IAsync("AddressLocationAttachment", ColumnNames.Substring(2), ColumnValues.Substring(2),
+            SqlDataReader DR = await MyCode.Utils.I("AddressLocationAttachment", ColumnNames.Substring(2), ColumnValues.Substring(2),
                 ColumnNamesAndValues.Substring(2), KeyClause.Substring(5).Replace("DELETE FROM", "DELETE FROM [dbo]."));
             return DTO.AddressLocationAttachment(DR);
         }

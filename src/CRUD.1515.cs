@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 			return DTO.AddressLocationAttachment(dr);
 		}
 
-		static public async Task<List<AddressLocationAttachment>> R(string AddressLocationFK, string Filename)
+		static public async Task<List<AddressLocationAttachment>> AddressLocationAttachment(string AddressLocationFK, string Filename)
 		{
 			if (AddressLocationFK.ToLower() != "null" && !int.TryParse(AddressLocationFK, out int parsedAddressLocationFK))
 			{
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			return DTO.AddressLocationAttachment(dr);
 		}
 
-		static public async Task<List<AddressLocationAttachment>> R(
+		static public async Task<List<AddressLocationAttachment>> AddressLocationAttachment(
 			string StandardFilter = "",
 			int PageNumber = 1,
 			int RowsPerPage = 25)
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 			return DTO.AddressLocationAttachment(dr);
 		}
 
-		static public async Task<List<AddressLocationAttachment>> R(
+		static public async Task<List<AddressLocationAttachment>> AddressLocationAttachment(
 			string StandardFilter,
 			string FieldName,
 			int FieldValue,
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 			return DTO.AddressLocationAttachment(dr);
 		}
 
-		static public async Task<List<AddressLocationAttachment>> R(
+		static public async Task<List<AddressLocationAttachment>> AddressLocationAttachment(
 			string StandardFilter,
 			int PageNumber,
 			int RowsPerPage,

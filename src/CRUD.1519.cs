@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<AddressLocationValuation>> AddressLocationValuation(int EntryID)
         {
 
-            SqlDataReader reader = await Utils.Q("SELECT * FROM dbo.[AddressLocationValuation] where EntryID=@EntryID;" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.[AddressLocationValuation] where EntryID=@EntryID;" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressLocationValuation(reader);
 
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = null;
 
 
-            reader = await Utils.Q(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
                 + " AND " + IDColName + "=" + IDColValue.ToString(CultureInfo.InvariantCulture));
 
             
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = null;
 
 
-            reader = await Utils.Q(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
                 + AppendClause);
 
             
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 
             SSQL = "SELECT top(15000) * FROM dbo.[AddressLocationValuation]  WHERE "+ KeyCol + " for JSON " + ForJSONAuto;
 
-            SqlDataReader reader = await Utils.Q(SSQL);
+            SqlDataReader reader = await Utils.V(SSQL);
             return DTO.AddressLocationValuation(reader);
 
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = null;
 
-            reader = await Utils.Q(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber));
 
             return DTO.AddressLocationValuation(reader);
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = null;
 
-            reader = await Utils.Q(ErpWeb.Services.Models.AddressLocationValuation.ALL("", 1, 25));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL("", 1, 25));
 
             return DTO.AddressLocationValuation(reader);
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<AddressStreet>> All()
+        public static async Task<List<AddressStreet>> AddressStreet()
         {
             SqlDataReader reader = await Utils.V(AddressStreet.ALL("", 1, 25));
 
@@ -37,19 +37,19 @@ namespace ErpWeb.Services.Models
 
             return DTO.AddressStreet(reader);
         }
-        public static async Task<List<AddressStreet>> Get(string WhrCls, int Page, int Number_of_rows)
+        public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, int Page, int Number_of_rows)
         {
             SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows));
 
             return DTO.AddressStreet(reader);
         }
-        public static async Task<List<AddressStreet>> Get(string WhrCls, string ParameterName, int ParameterValue, int Page, int Number_of_rows)
+        public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, string ParameterName, int ParameterValue, int Page, int Number_of_rows)
         {
             SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows) + ", @" + ParameterName + " = " + ParameterValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.AddressStreet(reader);
         }
-        public static async Task<List<AddressStreet>> Get(string WhrCls, int Page, int Number_of_rows, string Filter)
+        public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, int Page, int Number_of_rows, string Filter)
         {
             SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows) + Filter);
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using static ErpWeb.Services.Models.DataRows;
-using static ErpWeb.Services.MyCode.Sql;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Microsoft.SqlServer.Server;
 using static ErpWeb.Services.Models.Sessions;
 using System.Dynamic;
-using static ErpWeb.Services.Controllers.HomeController;
 using System.Web.Mvc;
 using ErpWeb.Services.Controllers;
 

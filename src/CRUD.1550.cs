@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils1;
 
 
 namespace ErpWeb.Services.Models

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         }
             return oDbAssetType;
         }
-        async public static Task<List<AssetType>> ALL(string sFilterExpression, int nPageNo, int nPageSize)
+        async public static Task<List<AssetType>> AssetType(string sFilterExpression, int nPageNo, int nPageSize)
         {
             var oSqlReader = await MyCode.Utils.V(ErpWeb.Services.Models.AssetType.ALL(sFilterExpression, nPageNo, nPageSize));
             return DTO.AssetType(oSqlReader);

@@ -15,28 +15,28 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditType>> AuditType()      //Master
         {
-            SqlDataReader sdr = await Utils.GetSqlDataReaderWithExceptionAsync(ErpWeb.Services.Models.AuditType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AuditType.ALL("", 1, 25));
             return DTO.AuditType(sdr);
         }
         public static async Task<List<AuditType>> AuditType(int EntryID)       //GetByID
         {
-            SqlDataReader sdr = await Utils.GetSqlDataReaderWithExceptionAsync(@"SELECT TOP 1 * FROM dbo.[AuditType] WITH(NOLOCK)  WHERE Isnull([IsDeleted],0)<>1 And [EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(@"SELECT TOP 1 * FROM dbo.[AuditType] WITH(NOLOCK)  WHERE Isnull([IsDeleted],0)<>1 And [EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AuditType(sdr);
         }
         public static async Task<List<AuditType>> AuditType(string EntryID)      //GetByID
         {
             if (EntryID.ToLower() != "NULL" && EntryID.Length > 150) { throw new Exception(""); }
-            SqlDataReader sdr = await Utils.GetSqlDataReaderWithExceptionAsync(@"SELECT TOP 1 * FROM dbo.[AuditType] WITH(NOLOCK)  WHERE Isnull([IsDeleted],0)<>1 And [EntryID]=" + Utils.SingleQuotesExceptNull(EntryID));
+            SqlDataReader sdr = await Utils.V(@"SELECT TOP 1 * FROM dbo.[AuditType] WITH(NOLOCK)  WHERE Isnull([IsDeleted],0)<>1 And [EntryID]=" + Utils.SingleQuotesExceptNull(EntryID));
             return DTO.AuditType(sdr);
         }
         public static async Task<List<AssetType>> AssetType(string SearchString, int PageNo, int PageSize, string WhereClause)
         {
-            SqlDataReader sdr = await Utils.GetSqlDataReaderWithExceptionAsync(ErpWeb.Services.Models.AssetType.ALL(SearchString, PageNo, PageSize) + WhereClause);
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AssetType.ALL(SearchString, PageNo, PageSize) + WhereClause);
             return DTO.AssetType(sdr);
         }
         public static async Task<List<AssetType>> AssetType(string SearchString, string AuditTypeID, int PreAudit, int PageNo, int PageSize)
         {
-            SqlDataReader sdr = await Utils.GetSqlDataReaderWithExceptionAsync(ErpWeb.Services.Models.AssetType.ALL(SearchString, PageNo, PageSize) + "" + AuditTypeID + "" + PreAudit.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AssetType.ALL(SearchString, PageNo, PageSize) + "" + AuditTypeID + "" + PreAudit.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AssetType(sdr);
         }
         private static async Task<AuditType> GetOriginal(AuditType AuditType)
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             AuditType OrignalBeforeDelete = await CRUD.GetOriginal(AuditType);
             LogParameterValues = AuditType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(LogParameterValues)) { LogParameterValues = "NULL"; }; LogParameters = LogParameters + ", [Audit.EntryID]=" + LogParameterValues;
-            return await Utils.DeleteAsyncSp(@"dbo.[AuditType]", LogParameters.Substring(5).Replace(@", ", @"|"));
+            return await Utils.M(@"dbo.[AuditType]", LogParameters.Substring(5).Replace(@", ", @"|"));
         }
         public static async Task<List<AuditType>> AuditTypeUpdate(AuditType AuditType)      //Update
         {

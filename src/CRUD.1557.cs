@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return await x;
         }
 
-        public static async Task<List<BankAccountMandate>> GetAll()
+        public static async Task<List<BankAccountMandate>> BankAccountMandate()
         {
             var x = Utils.V(BankAccountMandate.ALL("", 1, 25));
             return DTO.BankAccountMandate(await x);

@@ -1,6 +1,5 @@
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.ValidationRules;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

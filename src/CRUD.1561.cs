@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpDTO;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,21 +15,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankPayment>> BankPayment()
         {
             List<BankPayment> _oJC;
-            SqlDataReader _oR1 = await Utils.GetReaderAsync(Models.BankPayment.ALL("", 1, 25));
+            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL("", 1, 25));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }
         public static async Task<List<BankPayment>> BankPayment(Int32 PK)
         {
             List<BankPayment> _oJC;
-            SqlDataReader _oR1 = await Utils.GetReaderAsync(global::A.OTWB.B(2544887) + PK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader _oR1 = await Utils.V(global::A.OTWB.B(2544887) + PK.ToString(CultureInfo.InvariantCulture));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }
         public static async Task<List<BankPayment>> BankPayment(String Sort, Int32 PageSize, Int32 PageNumber)
         {
             List<BankPayment> _oJC;
-            SqlDataReader _oR1 = await Utils.GetReaderAsync(Models.BankPayment.ALL(Sort, PageSize, PageNumber));
+            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL(Sort, PageSize, PageNumber));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }
@@ -43,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (C3.ToLower() != global::A.OTWB.B(1525)) { int _i4 = 0; if (!Int32.TryParse(C3, out _i4)) { throw new Exception(global::A.OTWB.B(2545188)); } }
             if (C4.ToLower() != global::A.OTWB.B(1525)) { int _i5 = 0; if (!Int32.TryParse(C4, out _i5)) { throw new Exception(global::A.OTWB.B(1548043)); } }
             if (C5.ToLower() != global::A.OTWB.B(1525)) { int _i6 = 0; if (!Int32.TryParse(C5, out _i6)) { throw new Exception(global::A.OTWB.B(2545291)); } }
-            SqlDataReader _oR2 = await Utils.GetReaderAsync(global::A.OTWB.B(2545410) + C1 + global::A.OTWB.B(2545574) + C2 + global::A.OTWB.B(2545653) + C3 + global::A.OTWB.B(2483231) + C4 + global::A.OTWB.B(2545746) + C5 + global::A.OTWB.B(1508159));
+            SqlDataReader _oR2 = await Utils.V(global::A.OTWB.B(2545410) + C1 + global::A.OTWB.B(2545574) + C2 + global::A.OTWB.B(2545653) + C3 + global::A.OTWB.B(2483231) + C4 + global::A.OTWB.B(2545746) + C5 + global::A.OTWB.B(1508159));
             _oJC = DTO.BankPayment(_oR2);
             return _oJC;
         }

@@ -1,4 +1,3 @@
-using Models.MyClass;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -16,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankPayment>> BankPayment(string date1, string date2, int SetNo, int AccNo, int BankCode)
         {
-            SqlDataReader Dr = await Utils.GetDataReader(ErpWeb.Services.Models.BankPayment.ALL(date1, AccNo, BankCode) + " and (ChequeDate <= '" + (date2 ?? "").Replace("'", "''") + "') " +
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BankPayment.ALL(date1, AccNo, BankCode) + " and (ChequeDate <= '" + (date2 ?? "").Replace("'", "''") + "') " +
                                  " and SetNo = " + SetNo.ToString(CultureInfo.InvariantCulture));
             return DTO.BankPayment(Dr);
         }
@@ -24,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankPayment>> BankPayment(string date1, int AccNo, int BankCode, string Filter)
         {
             string q = ErpWeb.Services.Models.BankPayment.ALL(date1, AccNo, BankCode) + Filter;
-            SqlDataReader Dr = await Utils.GetDataReader(q);
+            SqlDataReader Dr = await Utils.V(q);
 
 
             return DTO.BankPayment(Dr);
@@ -38,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankTransApproval>> BankTransApproval()
         {
-            SqlDataReader Dr = await Utils.GetDataReader(ErpWeb.Services.Models.BankTransApproval.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BankTransApproval.ALL("", 1, 25));
             return DTO.BankTransApproval(Dr);
         }
 
@@ -98,7 +97,7 @@ namespace ErpWeb.Services.Models
             vls = vls + ", " + vl;
             fld_upd = fld_upd + ", [IsDeleted] = " + vl;
 
-            SqlDataReader Dr = await Utils.InsertRecord("BankTransApproval",
+            SqlDataReader Dr = await Utils.I("BankTransApproval",
                 fld_ins.Substring(2), vls.Substring(2), fld_upd.Substring(2),
                 strOld.Substring(5).Replace(",", " and "));
             return DTO.BankTransApproval(Dr);
@@ -148,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             if (fld_ins == "") return null;
 
-            SqlDataReader Dr = await Utils.UpdateRecord("BankTransApproval", fld_ins.Substring(2), strOld.Substring(5).Replace(",", " and "));
+            SqlDataReader Dr = await Utils.K("BankTransApproval", fld_ins.Substring(2), strOld.Substring(5).Replace(",", " and "));
             return DTO.BankTransApproval(Dr);
         }
 
@@ -164,7 +163,7 @@ namespace ErpWeb.Services.Models
             vl = v.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(vl)) vl = "null";
             strOld = strOld + " and EntryID = " + vl;
-            int rows = await Utils.DeleteRecord("BankTransApproval", strOld.Substring(5).Replace(",", " and "));
+            int rows = await Utils.M("BankTransApproval", strOld.Substring(5).Replace(",", " and "));
             return rows;
         }
 

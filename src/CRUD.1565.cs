@@ -111,17 +111,17 @@ namespace ErpWeb.Services.Models
             int _myresult = await M("BillBoardBooking", criteria.Substring(5).Replace("=,", "=null,"));
             return _myresult;
         }
-        public static async Task<List<BillBoardBooking>> ALL(int x)
+        public static async Task<List<BillBoardBooking>> BillBoardBooking(int x)
         {
             SqlDataReader r = await V("SELECT * FROM BillBoardBooking where EntryID=" + x.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BillBoardBooking(r);
         }
-        public static async Task<List<BillBoardBooking>> ALL()
+        public static async Task<List<BillBoardBooking>> BillBoardBooking()
         {
             SqlDataReader r = await V(ErpWeb.Services.Models.BillBoardBooking.ALL("", 1, 25));
             return DTO.BillBoardBooking(r);
         }
-        public static async Task<List<BillBoardBooking>> ALL(string x, int pageNumber, int pageSize)
+        public static async Task<List<BillBoardBooking>> BillBoardBooking(string x, int pageNumber, int pageSize)
         {
             SqlDataReader r = await V(ErpWeb.Services.Models.BillBoardBooking.ALL(x, pageNumber, pageSize));
             return DTO.BillBoardBooking(r);

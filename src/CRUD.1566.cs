@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillBoardBooking>> BillBoardBooking(
             string criteria, string fromDt, int status, int rangeStart, int rangeEnd)
         {
-            var rdr = await ErpWeb.Services.MyCode.Utils.GetDataReader(
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.BillBoardBooking
                     .ALL(criteria, rangeStart, rangeEnd)
                     + " AND lab036 >= '" + fromDt?.Replace("'", "''")
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillBoardBooking>> BillBoardBookingAdmin(
             string criteria, int rangeStart, int rangeEnd, string filter)
         {
-            var rdr = await ErpWeb.Services.MyCode.Utils.GetDataReader(
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.BillBoardBooking
                     .ALL(criteria, rangeStart, rangeEnd)
                     + filter
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             colNames = colNames + ", IsDeleted";
             setValues = setValues + ", IsDeleted = " + vString;
 
-            var rdr = await ErpWeb.Services.MyCode.Utils.GetInsertReader(
+            var rdr = await ErpWeb.Services.MyCode.Utils.I(
                 "BillBoardBookingAttachment",
                 colNames.Substring(2),
                 colValues.Substring(2),
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var rdr = await ErpWeb.Services.MyCode.Utils.GetUpdateReader(
+            var rdr = await ErpWeb.Services.MyCode.Utils.K(
                 "BillBoardBookingAttachment",
                 colNames.Substring(2),
                 SQL.Substring(5).Replace(", NULL", ", System.DBNull.Value")
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             }
 
             SQL = SQL + ", EntryID = " + recFK;
-            int aNum = await ErpWeb.Services.MyCode.Utils.GetDeleteCount(
+            int aNum = await ErpWeb.Services.MyCode.Utils.M(
                 "BillBoardBookingAttachment",
                 SQL.Substring(5).Replace(", NULL", ", System.DBNull.Value")
             );
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillBoardBookingAttachment>> BillBoardBookingAttachment()
         {
             var rdr = await
-                ErpWeb.Services.MyCode.Utils.GetDataReader(ErpWeb.Services.Models.BillBoardBookingAttachment.ALL("", 1, 25));
+                ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillBoardBookingAttachment.ALL("", 1, 25));
 
             return DTO.BillBoardBookingAttachment(rdr);
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
             /////////////////////////////////////////////////////////////////////////////////////
 
-            SqlDataReader dr = await Utils.InsertWithIdentityAsync("InvoiceItemAttachmentType", s_Columns_Query.Substring(2), s_Rows_Query.Substring(2), s_IDRows_Query.Substring(2), s_IDColumns_Query.Substring(5).Replace(" AND ", " "));
+            SqlDataReader dr = await Utils.I("InvoiceItemAttachmentType", s_Columns_Query.Substring(2), s_Rows_Query.Substring(2), s_IDRows_Query.Substring(2), s_IDColumns_Query.Substring(5).Replace(" AND ", " "));
 
             return DTO.InvoiceItemAttachmentType(dr);
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             /////////////////////////////////////////////////////////////////////////////////////
 
             if (s_Columns_Query == "") return null;
-            SqlDataReader dr = await Utils.UpdateWithIdentityAsync("InvoiceItemAttachmentType", s_Columns_Query.Substring(2), s_Rows_Query.Substring(5).Replace(" AND ", " "));
+            SqlDataReader dr = await Utils.K("InvoiceItemAttachmentType", s_Columns_Query.Substring(2), s_Rows_Query.Substring(5).Replace(" AND ", " "));
             return DTO.InvoiceItemAttachmentType(dr);
         }
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
 
             /////////////////////////////////////////////////////////////////////////////////////
-            return await Utils.DeleteWithIdentityAsync("InvoiceItemAttachmentType", s_Rows_Query.Substring(5).Replace(" AND ", " "));
+            return await Utils.M("InvoiceItemAttachmentType", s_Rows_Query.Substring(5).Replace(" AND ", " "));
         }
 
 
@@ -216,13 +216,15 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<InvoiceItemAttachmentType>> A(string searchQuery, int offset, int innerLoop)
+        #if REPEAT // built in CRUD.158.cs
+        public static async Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType(string searchQuery, int offset, int innerLoop)
         {
             SqlDataReader dr = await Utils.GetDataReaderAsync(Models.InvoiceItemAttachmentType.ALL(offset, innerLoop) +
                 " WHERE " + searchQuery +
                 " ORDER BY EntryID DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + innerLoop + " ROWS ONLY");
             return DTO.InvoiceItemAttachmentType(dr);
         }
+        #endif
 
 
 

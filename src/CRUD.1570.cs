@@ -10,17 +10,17 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<BillBoardSize>> R(int eid)
+        public static async Task<List<BillBoardSize>> BillBoardSize(int eid)
         {
             var reader = await Utils.V(ErpWeb.Services.Models.BillBoardSize.ALL("", 1, 25));
             return DTO.BillBoardSize(reader);
         }
-        public static async Task<List<BillBoardSize>> R(int eid, int sqlMXLrowCount)
+        public static async Task<List<BillBoardSize>> BillBoardSize(int eid, int sqlMXLrowCount)
         {
             var reader = await Utils.V("select top " + sqlMXLrowCount.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardSize(reader);
         }
-        public static async Task<List<BillBoardSize>> R(string filter, string order)
+        public static async Task<List<BillBoardSize>> BillBoardSize(string filter, string order)
         {
             int x;
             if (filter.ToLower() != "null" && !int.TryParse(filter, out x))
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.V("select 1 as TotalRowsCount, * from BillBoardSizesWithStringsView " + filter + " " + order);
             return DTO.BillBoardSize(reader);
         }
-        public static async Task<List<BillBoardSize>> R(string filter, string order, int EntryID, int offset, int fetch)
+        public static async Task<List<BillBoardSize>> BillBoardSize(string filter, string order, int EntryID, int offset, int fetch)
         {
             var reader = await Utils.V(ErpWeb.Services.Models.BillBoardSize.ALL(filter, offset, fetch) + " " + order + " and EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardSize(reader);

@@ -7,13 +7,10 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Interfaces;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Extensions;
 using System.Data.SqlTypes;
-using ErpWeb.Services.Helpers;
 
 
 namespace ErpWeb.Services.Models

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public async static Task<List<BillDetails>> All()
+        public async static Task<List<BillDetails>> BillDetails()
         {
             try
             {
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public async static Task<List<BillDetails>> Search(int id)
+        public async static Task<List<BillDetails>> BillDetails(int id)
         {
             try
             {

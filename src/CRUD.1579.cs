@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.MyEnums;
 
 namespace ErpWeb.Services.Models
 {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<BillHeader>> GetBillHeader(int id)
         {
             string paraStr = "ID=" + id.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetData("BillHeader__READ " + paraStr);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("BillHeader__READ " + paraStr);
             return DTO.BillHeader(dr);
         }
         public async Task<List<BillHeader>> GetBillHeader(string skip, string take, string billId, string createdByFK, string branchFK, string state, string customerFK, string financialYearFK, string outsideReferenceNumber, string createdOn, string billNumber, string isDeleted, string departmentFK, string dateFrom, string dateTo)
@@ -83,22 +83,22 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("invalid dateTo value or parameter missing"));
             }
             #endregion
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetData("Sj.rptFnBillHeader(" + skip + ", " + take + ", " + billId + ", " + createdByFK + ", " + branchFK + ", " + state + ", " + customerFK + ", " + financialYearFK + ", " + outsideReferenceNumber + ", " + createdOn + ", " + billNumber + ", " + isDeleted + ", " + departmentFK + ", " + dateFrom + ", "+ dateTo +")");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("Sj.rptFnBillHeader(" + skip + ", " + take + ", " + billId + ", " + createdByFK + ", " + branchFK + ", " + state + ", " + customerFK + ", " + financialYearFK + ", " + outsideReferenceNumber + ", " + createdOn + ", " + billNumber + ", " + isDeleted + ", " + departmentFK + ", " + dateFrom + ", "+ dateTo +")");
             return DTO.BillHeader(dr);
         }
         public async Task<List<BillHeader>> GetBillHeader(string pageId, int skip, int take)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetData(BillHeader.ALL(pageId, skip, take));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(BillHeader.ALL(pageId, skip, take));
             return DTO.BillHeader(dr);
         }
         public async Task<List<BillHeader>> GetBillHeader(string pageId, string fieldName, int fieldValue, int skip, int take)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetData(BillHeader.ALL(pageId, skip, take) + " And (1=1 " + fieldName + ")" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(BillHeader.ALL(pageId, skip, take) + " And (1=1 " + fieldName + ")" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BillHeader(dr);
         }
         public async Task<List<BillHeader>> GetBillHeader(string pageId, int skip, int take, string whereStr)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.GetData(BillHeader.ALL(pageId, skip, take) + whereStr);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(BillHeader.ALL(pageId, skip, take) + whereStr);
             return DTO.BillHeader(dr);
         }
         #endregion

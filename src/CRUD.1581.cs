@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Repository;
 using System.Data.SqlClient;
 using System.Globalization;
 namespace ErpWeb.Services.Models

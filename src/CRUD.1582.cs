@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             return R;
         }
 
-        public async static Task<List<BillMeter>> ALL()
+        public async static Task<List<BillMeter>> BillMeter()
         {
 
             var DataReader = await Utils.V(Models.BillMeter.ALL("", 1, 25));
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             Old.UpdatedBy = Utils.toInt(Utils.valNull(Model.CreatedBy.ToString()));
             Old.UpdatedOn = Utils.toDate(Utils.valNull(Utils.ToDateString(Model.DbServerTime)));
 
-            var DataReader = await Utils.U("BillMeterReadings", Model, Old);
+            var DataReader = await Utils.K("BillMeterReadings", Model, Old);
             return DTO.BillMeterReadings(DataReader);
         }
     }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public async static Task<List<BillProcess>> Filter(string PeriodFK, string CompanyFK, string PartyFK)
+        public async static Task<List<BillProcess>> BillProcess(string PeriodFK, string CompanyFK, string PartyFK)
         {
             int num;
             if (PeriodFK.ToLower() != "null" && !int.TryParse(PeriodFK, out num))
@@ -29,19 +29,19 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public async static Task<List<BillProcess>> All(string PeriodFK, int CompanyFK, int PartyFK)
+        public async static Task<List<BillProcess>> BillProcess(string PeriodFK, int CompanyFK, int PartyFK)
         {
             SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK));
             return DTO.BillProcess(result);
         }
 
-        public async static Task<List<BillProcess>> All(string PeriodFK, int CompanyFK, int PartyFK, string where)
+        public async static Task<List<BillProcess>> BillProcess(string PeriodFK, int CompanyFK, int PartyFK, string where)
         {
             SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + where);
             return DTO.BillProcess(result);
         }
 
-        public async static Task<List<BillProcess>> All(string PeriodFK, string field, int value, int CompanyFK, int PartyFK)
+        public async static Task<List<BillProcess>> BillProcess(string PeriodFK, string field, int value, int CompanyFK, int PartyFK)
         {
             SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + " And " + field + "=" + value.ToString());
             return DTO.BillProcess(result);

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlTypes;
-using ErpWeb.Core.Services;
 using System.Globalization;
 using ErpWeb.Services.Models;
 

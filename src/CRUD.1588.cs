@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public async Task<List<BilledCustomerItem>> ALL()
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem()
         {
 
             var reader = await Utils.V(ErpWeb.Services.Models.BilledCustomerItem.ALL("", 1, 25));
@@ -92,13 +92,13 @@ namespace ErpWeb.Services.Models
             return DTO.BilledCustomerItem(reader);
         }
 
-        public async Task<List<BilledCustomerItem>> Search(int EntryID)
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem(int EntryID)
         {
             var reader = await Utils.V($"EXEC MelmetiaSPs.BilledCustomerItem_Read_ByEntryID " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledCustomerItem(reader);
         }
 
-        public async Task<List<BilledCustomerItem>> Search(string criteria
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem(string criteria
             , int start, int limit, string where = null)
         {
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return DTO.BilledCustomerItem(reader);
         }
 
-        public async Task<List<BilledCustomerItem>> Search(string criteria
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem(string criteria
             , string fieldName, int fieldValue, int start, int limit)
         {
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return DTO.BilledCustomerItem(reader);
         }
 
-        public async Task<List<BilledCustomerItem>> Search(string criteria
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem(string criteria
             , string istemplate, string useFilter, string filterValue, string startDate)
         {
             if (criteria.ToLower() != "null")
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return DTO.BilledCustomerItem(reader);
         }
 
-        public async Task<List<BilledCustomerItem>> Search(string criteria, int start, int limit)
+        public async Task<List<BilledCustomerItem>> BilledCustomerItem(string criteria, int start, int limit)
         {
 
             var reader = await Utils.V(ErpWeb.Services.Models.BilledCustomerItem.ALL(criteria, start, limit));

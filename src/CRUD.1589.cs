@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Common;
+using static ErpWeb.Services.Models.Common;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {

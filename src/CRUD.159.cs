@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             }
             aExceptionList = aExceptionList + " or  " + aEntryID;
 
-            return await Utils.Execute("begin", aExceptionList.Substring(5).Replace(Environment.NewLine, " "));
+            return await Utils.GetExecAsync("begin", aExceptionList.Substring(5).Replace(Environment.NewLine, " "));
         }
 
         private static async Task<InvoiceItemCategory> CheckInvoiceItemCategoryOwner(InvoiceItemCategory pInvoiceItemCategory)
@@ -79,13 +79,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory()
         {
-            SqlDataReader aReader = await Utils.GetReaderAsync(Models.InvoiceItemCategory.ALL("", 1, 25));
+            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL("", 1, 25));
             return DTO.InvoiceItemCategory(aReader);
         }
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory(int pEntryID)
         {
-            SqlDataReader aReader = await Utils.GetReaderAsync("select * from InvoiceItemCategory where InvoiceItemCategory.EntryID = " + pEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader aReader = await Utils.V("select * from InvoiceItemCategory where InvoiceItemCategory.EntryID = " + pEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.InvoiceItemCategory(aReader);
         }
 
@@ -102,13 +102,13 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("El valor indicado no es un número entero válido.");
             }
 
-            SqlDataReader aReader = await Utils.GetReaderAsync("select * from InvoiceItemCategory where InvoiceItemCategory.Code = " + Utils.SingleQuotesExceptNull(pCode) + " and InvoiceItemCategory.CompanyID = " + pCompanyID + " order by InvoiceItemCategory.EntryID");
+            SqlDataReader aReader = await Utils.V("select * from InvoiceItemCategory where InvoiceItemCategory.Code = " + Utils.SingleQuotesExceptNull(pCode) + " and InvoiceItemCategory.CompanyID = " + pCompanyID + " order by InvoiceItemCategory.EntryID");
             return DTO.InvoiceItemCategory(aReader);
         }
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory(string pFilter, int pPage, int pPageSize)
         {
-            SqlDataReader aReader = await Utils.GetReaderAsync(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize));
+            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize));
             return DTO.InvoiceItemCategory(aReader);
         }
 
@@ -119,13 +119,13 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Campo no válido: " + pField);
             }
 
-            SqlDataReader aReader = await Utils.GetReaderAsync(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize) + " and " + pField + " = " + pValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize) + " and " + pField + " = " + pValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.InvoiceItemCategory(aReader);
         }
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory(string pFilter, int pPage, int pPageSize, string pWhere)
         {
-            SqlDataReader aReader = await Utils.GetReaderAsync(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize) + pWhere);
+            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize) + pWhere);
             return DTO.InvoiceItemCategory(aReader);
         }
     }

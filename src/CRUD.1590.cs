@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BusinessObjects;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Globalization;
@@ -27,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BilledProperty>> ALL(string financialYear, int clientID, int accountID)
+        public static async Task<List<BilledProperty>> BilledProperty(string financialYear, int clientID, int accountID)
         {
             SqlDataReader reader = await Utils.V(BilledProperty.ALL(financialYear, clientID, accountID));
             return DTO.BilledProperty(reader);

@@ -1,9 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Accessories;
-using ErpWeb.Services.Models.DrawDown;
-using ErpWeb.Services.Models.InvoiceRun;
-using ErpWeb.Services.Models.Unit;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

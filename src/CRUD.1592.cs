@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BilledPropertyCustomer>> S999Customer()
         {
-            SqlDataReader Dr = await Utils.GetList(ErpWeb.Services.Models.BilledPropertyCustomer.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL("", 1, 25));
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(int EntryID)
         {
-            SqlDataReader Dr = await Utils.GetList(@"SELECT " +
+            SqlDataReader Dr = await Utils.V(@"SELECT " +
                 "EntryID " +
                 ",BillPropertyFK " +
                 ",CustomerFK " +
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (!BilledPropertyFK.ToLower().Equals(Constants.NULL) && int.TryParse(BilledPropertyFK, out _) == false) throw new Exception("CRUD: BilledPropertyFK passed is not valid");
             if (!CustomerFK.ToLower().Equals(Constants.NULL) && int.TryParse(CustomerFK, out _) == false) throw new Exception("CRUD: BilledPropertyCustomer() -> Customer key is not valid");
             if (!DateStarted.ToLower().Equals(Constants.NULL) && DateTime.TryParse(DateStarted, out DateTime dateResult) == false) throw new Exception("CRUD: BilledPropertyCustomer() -> Start date is Invalid");
-            SqlDataReader Dr = await Utils.GetList(@"SELECT " +
+            SqlDataReader Dr = await Utils.V(@"SELECT " +
                 " A.EntryID " +
                 ",A.BillPropertyFK " +
                 ",A.CustomerFK " +
@@ -54,17 +54,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string Condition, int PageNumber, int PageSize)
         {
-            SqlDataReader Dr = await Utils.GetList(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize));
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string Condition, string Field, int Value, int PageNumber, int PageSize)
         {
-            SqlDataReader Dr = await Utils.GetList(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize) + StringTable.Get(1493668) + Field + StringTable.Get(1493675) + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize) + StringTable.Get(1493668) + Field + StringTable.Get(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string Condition, int PageNumber, int PageSize, string Suffix)
         {
-            SqlDataReader Dr = await Utils.GetList(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize) + Suffix);
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize) + Suffix);
             return DTO.BilledPropertyCustomer(Dr);
         }
         private static async Task<BilledPropertyCustomer> BilledPropertyCustomerOriginal(BilledPropertyCustomer BilledPropertyCustomer)
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             modified = BilledPropertyCustomer.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(modified)) modified = Constants.NULL;
             strWhr = strWhr + Constants.ResponseAppendText + "EntryID=" + modified;
-            return await Utils.PostDelete(Tables.V_S999Customer, strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
+            return await Utils.M(Tables.V_S999Customer, strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
         }
     }
 }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<BilledPropertyItemSchedule>> All()
+        public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule()
         {
             return DTO.BilledPropertyItemSchedule(await Utils.V(ErpWeb.Services.Models.BilledPropertyItemSchedule.ALL("", 1, 25)));
         }

@@ -14,9 +14,9 @@ namespace ErpWeb.Services.Models
     {
         // ---------------------------------------------------------------------
 
-        public static async Task<List<Births>> ALL()
+        public static async Task<List<Births>> Births()
         {
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(ErpWeb.Services.Models.Births.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL("", 1, 25));
             return DTO.Births(dr);
         }
 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Births>> Births(int entryid)
         {
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(
+            SqlDataReader dr = await Utils.V(
                 "select " + ErpWeb.Services.Models.Births.SelectAll + " from Births where entryid = " + 
                 entryid.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Births(dr);
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("invalid parententryid");
             }
 
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(
+            SqlDataReader dr = await Utils.V(
                 "select " + ErpWeb.Services.Models.Births.SelectAll + " from Births where EntryID = " + entryid +
                     " and OrgParent_EntryID = " + orgparententryid);
 
@@ -52,13 +52,13 @@ namespace ErpWeb.Services.Models
         // ---------------------------------------------------------------------
         public static async Task<List<Births>> Ex2(string Filter, int page, int pagesize)
         {
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize));
             return DTO.Births(dr);
         }
 
         public static async Task<List<Births>> Ex5(string Filter, string FieldName, int FieldValue, int page, int pagesize)
         {
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(
+            SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize) +
                     " and " + FieldName + " = " + 
                     FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Births>> Ex3(string Filter, int page, int pagesize, string MyParms)
         {
-            SqlDataReader dr = await Utils.ExecuteQueryAsync(ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize) + MyParms);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize) + MyParms);
             return DTO.Births(dr);
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             InsertLog = InsertLog + ", SysRowState : " + strval;
             InsertFields += ", SysRowState ";
 
-            SqlDataReader dr = await Utils.ExecuteInsertAsync("select EntryID from FinalBirths; exec InsertBirthsAttachment ",
+            SqlDataReader dr = await Utils.I("select EntryID from FinalBirths; exec InsertBirthsAttachment ",
                     InsertFields.Substring(2),
                     InsertValues.Substring(2),
                     InsertLog.Substring(2),
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
             value = value + " and EntryID = " + strval;
 
-            int result = await Utils.ExecuteDeleteAsync("Births", value.Substring(5).Replace("'", "''"));
+            int result = await Utils.M("Births", value.Substring(5).Replace("'", "''"));
 
             return result;
         }

@@ -15,17 +15,17 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<BirthsAttachment>> ALL()
+        public static async Task<List<BirthsAttachment>> BirthsAttachment()
         {
             return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL("", 1, 25)));
         }
 
-        public static async Task<List<BirthsAttachment>> ALL(string WHERE, int pageNo, int rowsPerPage)
+        public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, int pageNo, int rowsPerPage)
         {
             return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage)));
         }
 
-        public static async Task<List<BirthsAttachment>> ALL(string WHERE, string SortColumn, int SortAscending, int pageNo, int rowsPerPage)
+        public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, string SortColumn, int SortAscending, int pageNo, int rowsPerPage)
         {
             if (!string.IsNullOrEmpty(SortColumn) && !Regex.IsMatch(SortColumn, @"^[A-Za-z0-9_\.\[\]`]+$"))
             {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage) + " ORDER BY " + SortColumn + " " + SortAscending.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<BirthsAttachment>> ALL(string WHERE, int pageNo, int rowsPerPage, string sortQuery)
+        public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, int pageNo, int rowsPerPage, string sortQuery)
         {
             return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage) + sortQuery));
         }

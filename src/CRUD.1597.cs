@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             sqlFieldId = sqlFieldId + ", IsDeleted";
             sqlUpdateValue = sqlUpdateValue + @", IsDeleted=" + vSqlValue;
             //Sproc ------------------------
-            SqlDataReader r = await Utils.INSERT("BirthsAttachmentType", sqlFieldId.Substring(2), sqlValues.Substring(2),
+            SqlDataReader r = await Utils.I("BirthsAttachmentType", sqlFieldId.Substring(2), sqlValues.Substring(2),
                 sqlUpdateValue.Substring(2), sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.BirthsAttachmentType(r);
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlUpdateValue == "") return null;
             //Sproc ------------------------
-            SqlDataReader r = await Utils.UPDATE("BirthsAttachmentType", sqlUpdateValue.Substring(2),
+            SqlDataReader r = await Utils.K("BirthsAttachmentType", sqlUpdateValue.Substring(2),
                 sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.BirthsAttachmentType(r);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(vSqlValue)) vSqlValue = @"NULL";
             sqlWhere = sqlWhere + "WHERE EntryID=" + vSqlValue;
 
-            return await Utils.DELETE("BirthsAttachmentType", sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
+            return await Utils.M("BirthsAttachmentType", sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
         }
 
         private static async Task<BirthsAttachmentType> GetOldData(BirthsAttachmentType f_Data)
@@ -161,15 +161,15 @@ namespace ErpWeb.Services.Models
             return f_OldData;
         }
 
-        public static async Task<List<BirthsAttachmentType>> ALL()
+        public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType()
         {
-            SqlDataReader r = await Utils.READ(Models.BirthsAttachmentType.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.BirthsAttachmentType.ALL("", 1, 25));
             return DTO.BirthsAttachmentType(r);
         }
 
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType(int entryId)
         {
-            SqlDataReader r = await Utils.READ("SELECT * FROM vBirthsAttachmentType WHERE EntryID=" +
+            SqlDataReader r = await Utils.V("SELECT * FROM vBirthsAttachmentType WHERE EntryID=" +
                                                entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.BirthsAttachmentType(r);
         }
@@ -181,16 +181,16 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ValueTooLong BirthsAttachmentType.BirthsAttachmentTypeName-> MaxLength:150");
             }
 
-            SqlDataReader r = await Utils.READ("SELECT * FROM vBirthsAttachmentType " +
+            SqlDataReader r = await Utils.V("SELECT * FROM vBirthsAttachmentType " +
                                                "WHERE BirthsAttachmentTypeName=" +
                                                Utils.SingleQuotesExceptNull(birthsAttachmentTypeName));
             return DTO.BirthsAttachmentType(r);
         }
 
-        public static async Task<List<BirthsAttachmentType>> ALL(string f_WhereConditioin, int f_PageNumber,
+        public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType(string f_WhereConditioin, int f_PageNumber,
             int f_PageSize)
         {
-            SqlDataReader r = await Utils.READ(Models.BirthsAttachmentType.ALL(f_WhereConditioin, f_PageNumber, f_PageSize));
+            SqlDataReader r = await Utils.V(Models.BirthsAttachmentType.ALL(f_WhereConditioin, f_PageNumber, f_PageSize));
             return DTO.BirthsAttachmentType(r);
         }
     }

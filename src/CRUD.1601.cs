@@ -1,6 +1,4 @@
-using ErpWeb.Services.DataAccess;
 using ErpWeb.Services.MyCode;
-using MvcBootstrap1.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,13 +14,13 @@ namespace ErpWeb.Services.Models
         #region BuildingAttachment
         public static async Task<List<BuildingAttachment>> BuildingAttachment()
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.BuildingAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.BuildingAttachment.ALL("", 1, 25));
             return DTO.BuildingAttachment(rdr);
         }
 
         public static async Task<List<BuildingAttachment>> BuildingAttachment(string SearchString, int PageNum, int PageSize)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.BuildingAttachment.ALL(SearchString, PageNum, PageSize));
+            SqlDataReader rdr = await Utils.V(Models.BuildingAttachment.ALL(SearchString, PageNum, PageSize));
             return DTO.BuildingAttachment(rdr);
         }
 
@@ -64,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BuildingAttachment>> BuildingAttachment(int EntryID)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.BuildingAttachment.ALL(EntryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader rdr = await Utils.V(Models.BuildingAttachment.ALL(EntryID.ToString(CultureInfo.InvariantCulture)));
             return DTO.BuildingAttachment(rdr);
         }
 
@@ -135,7 +133,7 @@ namespace ErpWeb.Services.Models
             ColValues = ColValues + ", " + Val;
             ColVal = ColVal + ", IsDeleted = " + Val;
 
-            SqlDataReader rdr = await Utils.IUS_DataReader(
+            SqlDataReader rdr = await Utils.I(
                 "BuildingAttachment",
                 ColNames.Substring(2),
                 ColValues.Substring(2),
@@ -232,23 +230,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.1600.cs
         public static async Task<List<Building>> Building(int PageNum)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(Constants.VariableNull, PageNum, Constants.PageSize));
+            SqlDataReader rdr = await Utils.V(Models.Building.ALL(Constants.VariableNull, PageNum, Constants.PageSize));
             return DTO.Building(rdr);
         }
         public static async Task<List<Building>> Building(string SearchString, int PageNum, int PageSize)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(SearchString, PageNum, PageSize));
+            SqlDataReader rdr = await Utils.V(Models.Building.ALL(SearchString, PageNum, PageSize));
             return DTO.Building(rdr);
         }
         #endif
         public static async Task<List<Building>> Building(string SearchString, string ParamName, int ParamValue, int PageNum, int PageSize)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(SearchString, PageNum, PageSize) + ", @" + ParamName + " = " + ParamValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(Models.Building.ALL(SearchString, PageNum, PageSize) + ", @" + ParamName + " = " + ParamValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Building(rdr);
         }
         public static async Task<List<Building>> Building(string SearchString, int PageNum, int PageSize, string ExtraParams)
         {
-            SqlDataReader rdr = await Utils.GetDataReader(Models.Building.ALL(SearchString, PageNum, PageSize) + ExtraParams);
+            SqlDataReader rdr = await Utils.V(Models.Building.ALL(SearchString, PageNum, PageSize) + ExtraParams);
             return DTO.Building(rdr);
         }
         #endregion Building

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             strInsertField += ", [IsDeleted]";
             strUpdateFieldValue = strUpdateFieldValue + ", [IsDeleted] = " + strField;
 
-            var rdo = await Utils.InsertQry("BuildingAttachmentType", strInsertField.Substring(2), strInsertFieldValue.Substring(2), strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            var rdo = await Utils.I("BuildingAttachmentType", strInsertField.Substring(2), strInsertFieldValue.Substring(2), strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
             return DTO.BuildingAttachmentType(rdo);
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (strUpdateFieldValue == "") return null;
 
             // there is a change has been made
-            var rdo = await Utils.UpdateQry("BuildingAttachmentType", strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            var rdo = await Utils.K("BuildingAttachmentType", strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
             return DTO.BuildingAttachmentType(rdo);
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 strValue = Config.Empty1;
             strConditions = strConditions + " AND [EntryID] = " + strValue;
 
-            return await Utils.DeleteQry("BuildingAttachmentType", strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            return await Utils.M("BuildingAttachmentType", strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
         }
     }
 }

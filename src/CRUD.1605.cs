@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<CarriageMode>> GetAll()
+        public static async Task<List<CarriageMode>> CarriageMode()
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CarriageMode.ALL("", 1, 25));
             return DTO.CarriageMode(reader);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ClassAwarded>> ALL()
+        public static async Task<List<ClassAwarded>> ClassAwarded()
         {
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL("", 1, 25)));
         }
@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
             return DTO.ClassAwarded(await V(" and ClassAwardedName = " + SingleQuotesExceptNull(ClassAwardedName)));
         }
 
-        public static async Task<List<ClassAwarded>> ALL(string WhereCondition, int StartAt, int GridSize)
+        public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, int StartAt, int GridSize)
         {
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL(WhereCondition, StartAt, GridSize)));
         }
 
-        public static async Task<List<ClassAwarded>> ALL(string WhereCondition, string ColumnName, int ColumnValue, int StartAt, int GridSize)
+        public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, string ColumnName, int ColumnValue, int StartAt, int GridSize)
         {
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL(WhereCondition, StartAt, GridSize) + " and " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<ClassAwarded>> ALL(string WhereCondition, int StartAt, int GridSize, string OrderBy)
+        public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, int StartAt, int GridSize, string OrderBy)
         {
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL(WhereCondition, StartAt, GridSize) + OrderBy));
         }

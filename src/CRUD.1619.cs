@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region All 
-        public static async Task<List<CommunicationType>> ALL()
+        public static async Task<List<CommunicationType>> CommunicationType()
         {
             return DTO.CommunicationType(await View(Models.CommunicationType.ALL("", 1, 25)));
         }

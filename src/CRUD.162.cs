@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Linq.Expressions; //Esta para las consultas Lambda y procesos avanzados de Linq.
-using UISecurity_Class;
-using ErpWeb.Services.Implementations;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
@@ -152,8 +150,10 @@ namespace ErpWeb.Services.Models
             return await Utils.M(global::A.OTWB.B(1610803), original.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
-        public static async Task<List<BankAccountBalanceAttachmentType>> ALL(string filter, int user, int parentEntryID)
+        #if REPEAT // built in CRUD.161.cs
+        public static async Task<List<BankAccountBalanceAttachmentType>> BankAccountBalanceAttachmentType(string filter, int user, int parentEntryID)
         { return DTO.BankAccountBalanceAttachmentType(await Utils.V(BankAccountBalanceAttachmentType.ALL(filter, user, parentEntryID))); }
+        #endif
 
         public static async Task<List<BankAccountBalanceAttachmentType>> PaginatedBankAccountBalanceAttachmentTypeList(int CurrentPage, string Filter, string Sort, int RowsPerPage, int user, int EntryID)
         { return DTO.BankAccountBalanceAttachmentType(await Utils.V(BankAccountBalanceAttachmentType.ALL(Filter, user, EntryID) + global::A.OTWB.B(1493668) + Sort + global::A.OTWB.B(1493675) + RowsPerPage.ToString(System.Globalization.CultureInfo.InvariantCulture))); }

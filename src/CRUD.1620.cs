@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CommunicationType>> CommunicationType(string StringOfID, int BeginRow = 0, int RowsCount = 0, string ExtCondition = "")
         {
-            SqlDataReader oRd = await Utils.GetRDAsync(Models.CommunicationType.ALL(StringOfID, BeginRow, RowsCount) + ExtCondition);
+            SqlDataReader oRd = await Utils.V(Models.CommunicationType.ALL(StringOfID, BeginRow, RowsCount) + ExtCondition);
             return DTO.CommunicationType(oRd);
         }
 		
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             Fld += ", [IsDeleted]";
             ParamsStr = ParamsStr + ", [IsDeleted]=" + v;
 
-            SqlDataReader oRd = await Utils.InsertAsync("[dbo].[ConfidentialReport]", Fld.Substring(2), ValueStr.Substring(2), ParamsStr.Substring(2), Val.Substring(5).Replace(" and ", " And "));
+            SqlDataReader oRd = await Utils.I("[dbo].[ConfidentialReport]", Fld.Substring(2), ValueStr.Substring(2), ParamsStr.Substring(2), Val.Substring(5).Replace(" and ", " And "));
             return DTO.ConfidentialReport(oRd);
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             if (StrUpd == "") return null;
 
-            SqlDataReader oRd = await Utils.UpdateAsync("[dbo].[ConfidentialReport]", StrUpd.Substring(2), ValueStr.Substring(5).Replace(" and ", " And "));
+            SqlDataReader oRd = await Utils.K("[dbo].[ConfidentialReport]", StrUpd.Substring(2), ValueStr.Substring(5).Replace(" and ", " And "));
             return DTO.ConfidentialReport(oRd);
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(StrNew)) StrNew = "null";
             ValueStr = ValueStr + " and [EntryID]=" + StrNew;
 
-            int returnValue = await Utils.DeleteAsync("[dbo].[ConfidentialReport]", ValueStr.Substring(5).Replace(" and ", " And "));
+            int returnValue = await Utils.M("[dbo].[ConfidentialReport]", ValueStr.Substring(5).Replace(" and ", " And "));
 
             return returnValue;
         }
@@ -190,12 +190,12 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ConfidentialReport>> ConfidentialReport()
         {
-            SqlDataReader Reader = await Utils.GetRDAsync(Models.ConfidentialReport.ALL("", 1, 25));
+            SqlDataReader Reader = await Utils.V(Models.ConfidentialReport.ALL("", 1, 25));
             return DTO.ConfidentialReport(Reader);
         }
         
         public async static Task<List<ConfidentialReport>> ConfidentialReport(int EntryID) {
-            SqlDataReader Reader = await Utils.GetRDAsync("SELECT * FROM [dbo].[ConfidentialReport] WHERE [EntryID] = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader Reader = await Utils.V("SELECT * FROM [dbo].[ConfidentialReport] WHERE [EntryID] = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ConfidentialReport(Reader);
         }
     }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("Invalid CreatedOn date! Please pass the correct date!");
                 }
-                var sqlReader = await Utils.GetReaderAsync("SELECT * FROM ConfidentialReport WHERE AccountRefID = '" + accountRefID + "' AND CreatedOn >= '" + date);
+                var sqlReader = await Utils.V("SELECT * FROM ConfidentialReport WHERE AccountRefID = '" + accountRefID + "' AND CreatedOn >= '" + date);
 
                 return DTO.ConfidentialReport(sqlReader);
             }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.GetReaderAsync(ConfidentialReport.ALL(filter, pageSize, pageNumber));
+                var sqlReader = await Utils.V(ConfidentialReport.ALL(filter, pageSize, pageNumber));
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.GetReaderAsync(ConfidentialReport.ALL(filter, pageSize, pageNumber) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+                var sqlReader = await Utils.V(ConfidentialReport.ALL(filter, pageSize, pageNumber) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.GetReaderAsync(ConfidentialReport.ALL(filter, pageSize, pageNumber) + order);
+                var sqlReader = await Utils.V(ConfidentialReport.ALL(filter, pageSize, pageNumber) + order);
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 strColumns = strColumns + ", IsDeleted";
                 strPVs = strPVs + ", IsDeleted = " + _value;
 
-                var sqlReader = await Utils.InsertAsync("ConfidentialReportAttachment", strColumns.Substring(2), strDisplayValues.Substring(2), strPVs.Substring(2), strNVs.Substring(5).Replace(", ", " AND "));
+                var sqlReader = await Utils.I("ConfidentialReportAttachment", strColumns.Substring(2), strDisplayValues.Substring(2), strPVs.Substring(2), strNVs.Substring(5).Replace(", ", " AND "));
                 return DTO.ConfidentialReportAttachment(sqlReader);
             }
             catch (Exception)
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 if (_FChead == "") return null;
 
 
-                var sqlReader = await Utils.UpdateAsync("ConfidentialReportAttachment", _FChead.Substring(2), FCstringv.Substring(5).Replace(", ", " AND "));
+                var sqlReader = await Utils.K("ConfidentialReportAttachment", _FChead.Substring(2), FCstringv.Substring(5).Replace(", ", " AND "));
 
                 return DTO.ConfidentialReportAttachment(sqlReader);
             }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(fValue)) fValue = "null";
                 strCHANGES = strCHANGES + ", EntryID = " + fValue;
 
-                var result = await Utils.DeleteAsync("ConfidentialReportAttachment", strCHANGES.Substring(5).Replace(", ", " AND "));
+                var result = await Utils.M("ConfidentialReportAttachment", strCHANGES.Substring(5).Replace(", ", " AND "));
 
                 return result;
             }

@@ -87,12 +87,14 @@ namespace ErpWeb.Services.Models
                                                     ", @ParentFK=" + ContextParentFK + ""))
                 return DTO.Config(MyRecordset);
         }
-        public static async Task<List<Config>> ALL(string WhereCondition,int PageNumber, int PageSize)
+        #if REPEAT // built in CRUD.498.cs
+        public static async Task<List<Config>> Config(string WhereCondition,int PageNumber, int PageSize)
         {
             using (var MyRecordset = await Utils.V(Models.Config.ALL(WhereCondition,PageNumber,PageSize)))
                 return DTO.Config(MyRecordset);
         }
-        static async Task<List<Config>> ALL()
+        #endif
+        static async Task<List<Config>> Config()
         {
             using (var MyRecordset = await Utils.V(Models.Config.ALL("", 1, 25)))
                 return DTO.Config(MyRecordset);

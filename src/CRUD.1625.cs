@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             columns += ", [IsDeleted]";
             table += ", [IsDeleted]=" + newData;
 
-            var rs = await Utils.InsertAsync("ContactUs", columns.Substring(2), values.Substring(2), table.Substring(2), fields.Substring(5).Replace(",", " AND"));
+            var rs = await Utils.I("ContactUs", columns.Substring(2), values.Substring(2), table.Substring(2), fields.Substring(5).Replace(",", " AND"));
             return DTO.ContactUs(rs);
         }
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (newData != currentData){table  += ", [IsDeleted]=" + newData;}
 
             if(table == ""){return null;}
-            var rs = await Utils.UpdateAsync("ContactUs", table.Substring(2), fields.Substring(5).Replace(",", " AND"));
+            var rs = await Utils.K("ContactUs", table.Substring(2), fields.Substring(5).Replace(",", " AND"));
             return DTO.ContactUs(rs);
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             }
             table += ", [EntryID]=" + fields;
 
-            var rowsAffected = await Utils.DeleteAsync("ContactUs", table.Substring(5).Replace(",", " AND"));
+            var rowsAffected = await Utils.M("ContactUs", table.Substring(5).Replace(",", " AND"));
             return rowsAffected;
         }
 
@@ -191,13 +191,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContactUs>> ContactUs()
         {
-            var rs = await Utils.QueryAsync(ErpWeb.Services.Models.ContactUs.ALL("", 1, 25));
+            var rs = await Utils.V(ErpWeb.Services.Models.ContactUs.ALL("", 1, 25));
             return DTO.ContactUs(rs);
         }
 
         public async static Task<List<ContactUs>> ContactUs(int entryid)
         {
-            var rs = await Utils.QueryAsync("SELECT * FROM [ContactUs] WHERE EntryID = " + entryid.ToString(CultureInfo.InvariantCulture));
+            var rs = await Utils.V("SELECT * FROM [ContactUs] WHERE EntryID = " + entryid.ToString(CultureInfo.InvariantCulture));
             return DTO.ContactUs(rs);
         }
 
@@ -213,13 +213,13 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Subject length should be less than 400");
             }
 
-            var rs = await Utils.QueryAsync("SELECT * FROM [ContactUs] WHERE Email =" + Utils.SingleQuotesExceptNull(email) + " AND Subject = " + Utils.SingleQuotesExceptNull(subject));
+            var rs = await Utils.V("SELECT * FROM [ContactUs] WHERE Email =" + Utils.SingleQuotesExceptNull(email) + " AND Subject = " + Utils.SingleQuotesExceptNull(subject));
             return DTO.ContactUs(rs);
         }
 
         public async static Task<List<ContactUs>> ContactUs(string email, int entryId, int testId)
         {
-            var rs = await Utils.QueryAsync("SELECT * FROM [ContactUs] WHERE Email =" + Utils.SingleQuotesExceptNull(email) + " AND EntryID != " + entryId.ToString(CultureInfo.InvariantCulture) + " AND TestID != " + testId.ToString(CultureInfo.InvariantCulture));
+            var rs = await Utils.V("SELECT * FROM [ContactUs] WHERE Email =" + Utils.SingleQuotesExceptNull(email) + " AND EntryID != " + entryId.ToString(CultureInfo.InvariantCulture) + " AND TestID != " + testId.ToString(CultureInfo.InvariantCulture));
             return DTO.ContactUs(rs);
         }
     }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + value;
             value2 = value2 + ", IsDeleted=" + value;
 
-            SqlDataReader objReader = await Utils.InsertAsync("AttachmentsType", keys.Substring(2), values.Substring(2), value2.Substring(2), value3.Substring(5).Replace(",", " AND "));
+            SqlDataReader objReader = await Utils.I("AttachmentsType", keys.Substring(2), values.Substring(2), value2.Substring(2), value3.Substring(5).Replace(",", " AND "));
             return DTO.ContainerTypeAttachment(objReader);
         }
         public static async Task<List<ContainerTypeAttachment>> Edit(ContainerTypeAttachment item)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            SqlDataReader objReader = await Utils.UpdateAsync("AttachmentsType", value2.Substring(2), keys.Substring(5).Replace(",", " AND "));
+            SqlDataReader objReader = await Utils.K("AttachmentsType", value2.Substring(2), keys.Substring(5).Replace(",", " AND "));
             return DTO.ContainerTypeAttachment(objReader);
 
 
@@ -163,34 +163,34 @@ namespace ErpWeb.Services.Models
                 value = "NULL";
             }
             value2 = value2 + " AND EntryID=" + value;
-            int objReader = await Utils.Exec("AttachmentsType", value2.Substring(5).Replace(",", " AND "));
+            int objReader = await Utils.GetExecAsync("AttachmentsType", value2.Substring(5).Replace(",", " AND "));
             return objReader;
         }
 
         public async Task<List<ContainerType>> GetCountryList()
         {
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL("", 1, 25));
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL("", 1, 25));
             return DTO.ContainerType(objReader);
         }
-        public async Task<List<ContainerType>> GetPage(string filter, int page, int pageSize)
+        public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize)
         {
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL(filter, page, pageSize));
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> GetPageByValue(string filter, string column, int value, int page, int pageSize)
         {
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL(filter, page, pageSize) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ContainerType(objReader);
         }
-        public async Task<List<ContainerType>> GetPage(string filter, int page, int pageSize, string suffix)
+        public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize, string suffix)
         {
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL(filter, page, pageSize) + suffix);
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize) + suffix);
             return DTO.ContainerType(objReader);
         }
 
-        public async Task<List<ContainerType>> GetById(int Entryid)
+        public async Task<List<ContainerType>> ContainerType(int Entryid)
         {
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL() + "EntryID = " + Entryid.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL() + "EntryID = " + Entryid.ToString(CultureInfo.InvariantCulture));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> GetByAny(string FirstName, string LastName, string Email)
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value suplied for Email valid Values is String or NULL");
             }
 
-            SqlDataReader objReader = await Utils.ExReaderAsync(ContainerType.ALL() + " wHERE FirstName = " + FirstName + " And LastName = " + LastName + " And Email = " + Email);
+            SqlDataReader objReader = await Utils.V(ContainerType.ALL() + " wHERE FirstName = " + FirstName + " And LastName = " + LastName + " And Email = " + Email);
             return DTO.ContainerType(objReader);
         }
     }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ContractAttachment>> ContractAttachment(int Id)
         {
-            return DTO.ContractAttachment(await Utils.GetDRAsync("Select * from ContractAttachment where ContractAttachment.entryid = " +
+            return DTO.ContractAttachment(await Utils.V("Select * from ContractAttachment where ContractAttachment.entryid = " +
                 Id.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment(string pEntryID, string pSearch)
@@ -64,24 +64,24 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Search text is too long");
             }
-            return DTO.ContractAttachment(await Utils.GetDRAsync("Exec ContractAttachmentSearch " + pEntryID + ", " + Utils.SingleQuotesExceptNull(pSearch)));
+            return DTO.ContractAttachment(await Utils.V("Exec ContractAttachmentSearch " + pEntryID + ", " + Utils.SingleQuotesExceptNull(pSearch)));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment(string StrCondition, int pPageNo, int pPageSize)
         {
-            return DTO.ContractAttachment(await Utils.GetDRAsync(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize)));
+            return DTO.ContractAttachment(await Utils.V(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize)));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment(string StrCondition, string pFilter, int pFilterID, int pPageNo, int pPageSize)
         {
-            return DTO.ContractAttachment(await Utils.GetDRAsync(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize) +
+            return DTO.ContractAttachment(await Utils.V(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize) +
                 ", '" + (pFilter ?? "").Replace("'", "''") + "', " + pFilterID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment(string StrCondition, int pPageNo, int pPageSize, string pSuffix)
         {
-            return DTO.ContractAttachment(await Utils.GetDRAsync(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize) + pSuffix));
+            return DTO.ContractAttachment(await Utils.V(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize) + pSuffix));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment()
         {
-            return DTO.ContractAttachment(await Utils.GetDRAsync(ErpWeb.Services.Models.ContractAttachment.ALL("", 1, 25)));
+            return DTO.ContractAttachment(await Utils.V(ErpWeb.Services.Models.ContractAttachment.ALL("", 1, 25)));
         }
 
         async public static Task<List<ContractAttachmentType>> PUTContractAttachmentType(ContractAttachmentType C)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             #endregion
             #endregion
 
-            SqlDataReader R = await Utils.InsertAsync(ErpWeb.Services.Models.ContractAttachmentType.TableName,
+            SqlDataReader R = await Utils.I(ErpWeb.Services.Models.ContractAttachmentType.TableName,
                 StrCols.Substring(2), StrVals.Substring(2), StrColVals.Substring(2),
                 strQ.Substring(5).Replace(" = null", " is null"));
             return DTO.ContractAttachmentType(R);

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (sqlset == "") return null;
             #endregion SQL
 
-            var rows = await Utils.UpdateAsync("public.\"ContractAttachmentType\"", sqlset.Substring(2), sqlwhere.Substring(5).Replace("null", "NULL"));
+            var rows = await Utils.K("public.\"ContractAttachmentType\"", sqlset.Substring(2), sqlwhere.Substring(5).Replace("null", "NULL"));
             return DTO.ContractAttachmentType(rows);
         }
         private async static Task<ContractAttachmentType> GetEntryForUpdate(ContractAttachmentType obj)
@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType()
         {
-            var rows = await Utils.GetReaderAsync(ErpWeb.Services.Models.ContractAttachmentType.ALL("", 1, 25));
+            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL("", 1, 25));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(int entryID)
         {
-            var rows = await Utils.GetReaderAsync("SELECT * FROM project_contract_attachment_types where deleted=0 and \"EntryID\"=" + entryID.ToString(CultureInfo.InvariantCulture));
+            var rows = await Utils.V("SELECT * FROM project_contract_attachment_types where deleted=0 and \"EntryID\"=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string contractAttachmentTypeName)
@@ -135,22 +135,22 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Length should not be greater than 150");
             }
-            var rows = await Utils.GetReaderAsync("SELECT * FROM project_contract_attachment_types where deleted=0 and \"ContractAttachmentTypeName\"=" + Utils.SingleQuotesExceptNull(contractAttachmentTypeName));
+            var rows = await Utils.V("SELECT * FROM project_contract_attachment_types where deleted=0 and \"ContractAttachmentTypeName\"=" + Utils.SingleQuotesExceptNull(contractAttachmentTypeName));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string search, int page, int pageSize)
         {
-            var rows = await Utils.GetReaderAsync(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize));
+            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string search, string fieldName, int fieldValue, int page, int pageSize)
         {
-            var rows = await Utils.GetReaderAsync(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string search, int page, int pageSize, string filter)
         {
-            var rows = await Utils.GetReaderAsync(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + filter);
+            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + filter);
             return DTO.ContractAttachmentType(rows);
         }
     }

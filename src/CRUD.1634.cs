@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             _orgValue = ErpWeb.Services.MyCode.Utils.valNull(_original.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (_paraValue != _orgValue) _columns = _columns + ", IsDeleted = " + _paraValue;
             if (_columns == "") return null;
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.UpdateAsync("ContractParty", _columns.Substring(2), _condition.Substring(5).Replace("AND", "AND")));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.K("ContractParty", _columns.Substring(2), _condition.Substring(5).Replace("AND", "AND")));
         }
 
         public static async Task<List<ContractParty>> Post(ContractParty parameters)
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             _columns = _columns + ", UpdatedOn"; _values = _values + ", " + _paraValue; _assignments = _assignments + ", UpdatedOn = " + _paraValue;
             _paraValue = "NULL";
             _columns = _columns + ", IsDeleted"; _values = _values + ", " + _paraValue; _assignments = _assignments + ", IsDeleted = " + _paraValue;
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.InsertAsync("ContractParty", _columns.Substring(2), _values.Substring(2), _assignments.Substring(2), _condition.Substring(5).Replace("AND", "AND")));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.I("ContractParty", _columns.Substring(2), _values.Substring(2), _assignments.Substring(2), _condition.Substring(5).Replace("AND", "AND")));
         }
 
         public static async Task<int> Delete(ContractParty parameters)
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_EntryID)) _EntryID = "NULL";
             _condition = _condition + Environment.NewLine + "AND EntryID = " + _EntryID;
 
-            return await ErpWeb.Services.MyCode.Utils.DeleteAsync("ContractParty", _condition.Substring(5).Replace("AND", "AND"));
+            return await ErpWeb.Services.MyCode.Utils.M("ContractParty", _condition.Substring(5).Replace("AND", "AND"));
         }
 
         private static async Task<ContractParty> GetByID(ContractParty parameters)
@@ -129,25 +129,27 @@ namespace ErpWeb.Services.Models
             return _original;
         }
 
-        public static async Task<List<ContractParty>> All(string _nomrec, int _limit, int _offset)
+        #if REPEAT // built in CRUD.1635.cs
+        public static async Task<List<ContractParty>> ContractParty(string _nomrec, int _limit, int _offset)
         {
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.ContractParty.ALL(_nomrec, _limit, _offset)));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ContractParty.ALL(_nomrec, _limit, _offset)));
         }
+        #endif
 
-        public static async Task<List<ContractParty>> Get(string id)
+        public static async Task<List<ContractParty>> ContractParty(string id)
         {
             if (id.ToLower() != "null" && int.TryParse(id, out var _value) == false) throw new Exception(Utils.ErrNotFound);
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.GetReaderAsync("EXEC [ContractParty_Select] @EntryID = " + id));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V("EXEC [ContractParty_Select] @EntryID = " + id));
         }
 
         public static async Task<List<ContractParty>> ContractParty()
         {
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.ContractParty.ALL("", 1, 25)));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ContractParty.ALL("", 1, 25)));
         }
 
         public static async Task<List<ContractParty>> ContractParty(int _ContractFK)
         {
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.GetReaderAsync("EXEC [ContractParty_Select] @ContractFK = " + _ContractFK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V("EXEC [ContractParty_Select] @ContractFK = " + _ContractFK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 		
 	}

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<CorporateFinancialDetails> UpdateCorporateFinancialDetails(CorporateFinancialDetails PT)
+        public static async Task<CorporateFinancialDetails> CorporateFinancialDetailsCheck(CorporateFinancialDetails PT)
         {
             // get old data
             var oldCorporateFinancialDetails = await CRUD.CorporateFinancialDetails(PT.EntryID);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public static async Task<List<CorporateIdentification>> View()
+		public static async Task<List<CorporateIdentification>> CorporateIdentification()
 		{
 			try
 			{
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-        public static async Task<List<CorporateIdentification>> Get(string key, string cc, string ie, string id)
+        public static async Task<List<CorporateIdentification>> CorporateIdentification(string key, string cc, string ie, string id)
         {
             try
             {
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-		public static async Task<List<CorporateIdentification>> View(string sortExpression, int startRowIndex, int pageSize)
+		public static async Task<List<CorporateIdentification>> CorporateIdentification(string sortExpression, int startRowIndex, int pageSize)
 		{
 			try
 			{
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		public static async Task<List<CorporateIdentification>> View(string sortExpression, string fieldName, int fieldValue, int startRowIndex, int pageSize)
+		public static async Task<List<CorporateIdentification>> CorporateIdentification(string sortExpression, string fieldName, int fieldValue, int startRowIndex, int pageSize)
 		{
 			try
 			{

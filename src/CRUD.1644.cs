@@ -1,4 +1,3 @@
-using static A.Default;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

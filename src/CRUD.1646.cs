@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        static async Task<int> ValidateBeforePost(ErpWeb.Services.Models.CorporateIndustryClassification item)
+        static async Task<int> Delete(ErpWeb.Services.Models.CorporateIndustryClassification item)
         {
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Services;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
@@ -23,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// Retrieves all corporate officers.
         /// </summary>
         /// <returns></returns>
-        public static async Task<List<CorporateOfficers>>AllAsync()
+        public static async Task<List<CorporateOfficers>>CorporateOfficers()
         {
             var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL("", 1, 25));
             return DTO.CorporateOfficers(dr);
@@ -36,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNumber">Page to return. Set to zero of -1 to return all records.</param>
         /// <param name="itemsPerPage">Number of records to return per page.</param>
         /// <returns></returns>
-        public static async Task<List<CorporateOfficers>> ALL(string qs, int pageNumber, int itemsPerPage)
+        public static async Task<List<CorporateOfficers>> CorporateOfficers(string qs, int pageNumber, int itemsPerPage)
         {
             var dr = await V(ErpWeb.Services.Models.CorporateOfficers.ALL(qs, pageNumber, itemsPerPage));
             return DTO.CorporateOfficers(dr);
@@ -51,7 +50,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNumber">Page to return.</param>
         /// <param name="itemsPerPage">Number of records to return per page.</param>
         /// <returns></returns>
-        public static async Task<List<CorporateOfficers>> ALL(string qs, string field, int value, int pageNumber, int itemsPerPage)
+        public static async Task<List<CorporateOfficers>> CorporateOfficers(string qs, string field, int value, int pageNumber, int itemsPerPage)
         {
             string column;
             using (var builder = new SqlCommandBuilder())
@@ -67,7 +66,7 @@ namespace ErpWeb.Services.Models
         /// <param name="d">Local ID.</param>
         /// <param name="dt">Date that the record was created. Applies only to profiles that contain date field.</param>
         /// <returns></returns>
-        public static async Task<List<CorporateOfficers>> ALL(string s, string d, string dt)
+        public static async Task<List<CorporateOfficers>> CorporateOfficers(string s, string d, string dt)
         {
             if (s.ToLower() != "" && !int.TryParse(s, out int n))
                 throw new Exception("Invalid integer provided officer info for [s] parameter.");
@@ -86,7 +85,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNumber">Page to return. Set to zero to return all records.</param>
         /// <param name="itemsPerPage">Number of records to return per page.</param>
         /// <param name="orderBy">Field name followed by sorting direction (asc, desc).</param>
-        public static async Task<List<CorporateOfficers>> ALL(string qs, int pageNumber, int itemsPerPage, string orderBy)
+        public static async Task<List<CorporateOfficers>> CorporateOfficers(string qs, int pageNumber, int itemsPerPage, string orderBy)
         {
             var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL(qs, pageNumber, itemsPerPage, orderBy));
             return DTO.CorporateOfficers(dr);

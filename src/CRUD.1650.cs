@@ -3,7 +3,6 @@ namespace ErpWeb.Services.Models
     #region Custom Using
     using System;
     using System.Collections.Generic;
-    using AttributeUtilities.ExtendedValidators;
     using System.ComponentModel.DataAnnotations;
     using System.Data;
     using System.Data.SqlClient;
@@ -11,7 +10,6 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using System.Globalization;
     using System.Web;
-    using Services.Models.Custom;
     using IsNotBlank = AttributeUtilities.ExtendedValidators.IsNotBlankAttribute;
     #endregion
     
@@ -189,7 +187,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         
-        public static async Task<List<CorporateTaxClassification>> ALL() {
+        public static async Task<List<CorporateTaxClassification>> CorporateTaxClassification() {
             return DTO.CorporateTaxClassification(
                 await Utils.V(ErpWeb.Services.Models.CorporateTaxClassification.ALL("", 1, 25)));
         }

@@ -16,19 +16,19 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Models.CorporateTaxClassification>> CorporateTaxClassification(string TaxClassificationName, int From, int Limit)
         {
             SqlDataReader DR = null;
-            DR = await Utils.GetReaderAsync(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit));
+            DR = await Utils.V(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit));
             return DTO.CorporateTaxClassification(DR);
         }
         public static async Task<List<Models.CorporateTaxClassification>> CorporateTaxClassification(string TaxClassificationName, string Condition, int CorporateTypeFK, int From, int Limit)
         {
             SqlDataReader DR = null;
-            DR = await Utils.GetReaderAsync(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit) + " " + Condition + " AND CorporateTypeFK=" + CorporateTypeFK.ToString(CultureInfo.InvariantCulture));
+            DR = await Utils.V(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit) + " " + Condition + " AND CorporateTypeFK=" + CorporateTypeFK.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateTaxClassification(DR);
         }
         public static async Task<List<Models.CorporateTaxClassification>> CorporateTaxClassification(string TaxClassificationName, int From, int Limit, string Condition)
         {
             SqlDataReader DR = null;
-            DR = await Utils.GetReaderAsync(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit) + Condition);
+            DR = await Utils.V(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit) + Condition);
             return DTO.CorporateTaxClassification(DR);
         }
         #endregion
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 Fields += ", IsDeleted";
                 Items += ", IsDeleted=" + FieldValues;
 
-                DR = await Utils.GetInsertReaderAsync("CorporateTypes", Fields.Substring(2), ItemValues.Substring(2), Items.Substring(2), FieldItemValues.Substring(5).Replace("@", "'"));
+                DR = await Utils.I("CorporateTypes", Fields.Substring(2), ItemValues.Substring(2), Items.Substring(2), FieldItemValues.Substring(5).Replace("@", "'"));
             }
             catch (Exception) { throw; }
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (Items == "") return null;
 
-                DR = await Utils.GetUpdateReaderAsync("CorporateTypes", Items.Substring(2), Fields.Substring(5).Replace("@", "'")); 
+                DR = await Utils.K("CorporateTypes", Items.Substring(2), Fields.Substring(5).Replace("@", "'")); 
             }
             catch (Exception) { throw; }
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CorporateType>> CorporateType()
         {
             SqlDataReader DR = null;
-            DR = await Utils.GetReaderAsync(Models.CorporateType.ALL("", 1, 25)); 
+            DR = await Utils.V(Models.CorporateType.ALL("", 1, 25)); 
             return DTO.CorporateType(DR);
         }
         /// <summary>
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CorporateType>> CorporateType(int EntryID)
         {
             SqlDataReader DR = null;
-            DR = await Utils.GetReaderAsync(Models.CorporateType.ALL(1, EntryID, 0)); 
+            DR = await Utils.V(Models.CorporateType.ALL(1, EntryID, 0)); 
             return DTO.CorporateType(DR);
         }
         #endregion

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourseAttachment(dr);
         }
 
-        public static async Task<List<CourseAttachment>> SelectAll()
+        public static async Task<List<CourseAttachment>> CourseAttachment()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourseAttachment.ALL("", 1, 25));
             return DTO.CourseAttachment(dr);

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             catch (Exception ex) { throw; }
         }
 
-        public async static Task<List<CourseAttachmentType>> ALL(string filter, int courseId, int orgID)
+        public async static Task<List<CourseAttachmentType>> CourseAttachmentType(string filter, int courseId, int orgID)
         {
             try
             {

@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
     {
         #region READ
 
-        public async static Task<List<BankReconcilingItemsAttachment>> ALL()
+        public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment()
         {
             SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union: "", pageIndex: 1, pageSize: 25));
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
-        public async static Task<List<BankReconcilingItemsAttachment>> F(int EntryID)
+        public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(int EntryID)
         {
             SqlDataReader reader = await Utils.V("SELECT * FROM fnBankReconcilingItemsAttachment(" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BankReconcilingItemsAttachment(reader);
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
-        public async static Task<List<BankReconcilingItemsAttachment>> ALL(string union, int pageIndex, int pageSize)
+        public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string union, int pageIndex, int pageSize)
         {
             SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize));
             return DTO.BankReconcilingItemsAttachment(reader);
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
-        public async static Task<List<BankReconcilingItemsAttachment>> WHERE(string union, string filter, int EntryID, int pageIndex, int pageSize)
+        public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string union, string filter, int EntryID, int pageIndex, int pageSize)
         {
             SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + " WHERE " + filter + " EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BankReconcilingItemsAttachment(reader);

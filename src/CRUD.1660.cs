@@ -13,8 +13,6 @@ using System.Web.UI.WebControls;
 using System.Security.Policy;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.ValidationUtils;
-using ErpWeb.Services.Services;
 
 namespace ErpWeb.Services.Models
 {

@@ -32,33 +32,33 @@ namespace ErpWeb.Services.Models
             }
             return U2;
         }
-        public static async Task<List<CourtFilingFeePayments>> ALL()
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments()
         {
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL("", 1, 25));
             return DTO.CourtFilingFeePayments(r);
         }
-        public static async Task<List<CourtFilingFeePayments>> ALL(int EID)
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(int EID)
         {
             var r = await Utils.V(Utils.A_CourtFilingFeePayments + EID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CourtFilingFeePayments(r);
         }
-        public static async Task<List<CourtFilingFeePayments>> ALL(string UserEntryID, string OfficeEntryID)
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, string OfficeEntryID)
         {
             var r = await Utils.V(Utils.A_CourtFilingFeePayments + UserEntryID + " AND A1.OfficeEntryID" + OfficeEntryID);
             return DTO.CourtFilingFeePayments(r);
         }
-        public static async Task<List<CourtFilingFeePayments>> ALL(string UserEntryID, int FromTableRow, int PageSize)
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, int FromTableRow, int PageSize)
         {
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL(UserEntryID, FromTableRow, PageSize));
             return DTO.CourtFilingFeePayments(r);
         }
 
-        public static async Task<List<CourtFilingFeePayments>> ALL(string UserEntryID, string FieldName, int FieldValue, int FromTableRow, int PageSize)
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, string FieldName, int FieldValue, int FromTableRow, int PageSize)
         {
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL(UserEntryID, FromTableRow, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFilingFeePayments(r);
         }
-        public static async Task<List<CourtFilingFeePayments>> ALL(string UserEntryID, int FromTableRow, int PageSize, string Search)
+        public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, int FromTableRow, int PageSize, string Search)
         {
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL(UserEntryID, FromTableRow, PageSize) + Search);
             return DTO.CourtFilingFeePayments(r);

@@ -10,16 +10,16 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // site/api/CourtFilingType
-        public static async Task<List<CourtFilingType>> AllAsync()
+        public static async Task<List<CourtFilingType>> CourtFilingType()
         {
-            SqlDataReader DR = await Utils.ExecSQLForReaderAsync(ErpWeb.Services.Models.CourtFilingType.ALL(condition: "", length: 1, start: 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: "", length: 1, start: 25));
             return DTO.CourtFilingType(DR);
         }
 
         // site/api/CourtFilingType/{entryID}
         public static async Task<List<CourtFilingType>> CourtFilingType(int entryID)
         {
-            SqlDataReader DR = await Utils.ExecSQLForReaderAsync((global::A.OTWB.B(2619461) + entryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader DR = await Utils.V((global::A.OTWB.B(2619461) + entryID.ToString(CultureInfo.InvariantCulture)));
             return DTO.CourtFilingType(DR);
         }
 
@@ -44,20 +44,20 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            SqlDataReader DR = await Utils.ExecSQLForReaderAsync((global::A.OTWB.B(2619578) + fieldIndex + global::A.OTWB.B(1512789) + fieldValue));
+            SqlDataReader DR = await Utils.V((global::A.OTWB.B(2619578) + fieldIndex + global::A.OTWB.B(1512789) + fieldValue));
             return DTO.CourtFilingType(DR);
         }
 
         // Search with length and start for pagnation
         public static async Task<List<CourtFilingType>> CourtFilingType(string condition, string sortField, int sortOrder, int length, int start)
         {
-            SqlDataReader DR = await Utils.ExecSQLForReaderAsync(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start) + global::A.OTWB.B(1493668) + sortField + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start) + global::A.OTWB.B(1493668) + sortField + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFilingType(DR);
         }
 
         public static async Task<List<CourtFilingType>> CourtFilingType(string condition, int length = 0, int start = 0)
         {
-            SqlDataReader DR = await Utils.ExecSQLForReaderAsync(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start));
             return DTO.CourtFilingType(DR);
         }
 

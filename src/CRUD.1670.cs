@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CreditNotesTransaction>> CreateCreditNotes(CreditNotesTransaction obj)
         {
-            SqlDataReader sdr = await Utils.QueryAsync(CreditNotesTransaction.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(CreditNotesTransaction.ALL("", 1, 25));
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }
 
         public async static Task<List<CreditNotesTransaction>> EditCreditNotes(int id)
         {
-            SqlDataReader sdr = await Utils.QueryAsync(OTWB.B(2619762) + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(OTWB.B(2619762) + id.ToString(CultureInfo.InvariantCulture));
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (year.ToLower() != OTWB.B(1525) && !int.TryParse(year, out int _year)) { throw new Exception(OTWB.B(2543271)); }
 
             string sqlstmt = OTWB.B(2619894) + reportedOnDate + OTWB.B(1979569) + SingleQuotesExceptNull(note_no) + OTWB.B(2543607) + year + OTWB.B(1508159);
-            SqlDataReader sdr = await Utils.QueryAsync(sqlstmt);
+            SqlDataReader sdr = await Utils.V(sqlstmt);
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CreditNotesTransaction>> GetAccusedByNumberOfPages(string _position, string _criminal_case_no, int skip, int take)
         {
-            SqlDataReader sdr = await Utils.QueryAsync(CreditNotesTransaction.ALL(_position, skip, take));
+            SqlDataReader sdr = await Utils.V(CreditNotesTransaction.ALL(_position, skip, take));
 
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CreditNotesTransaction>> GetAccusedByCaseId(string _position, string _criminal_case_no, int caseId, int skip, int take)
         {
             string sqlstmt = CreditNotesTransaction.ALL(_position, skip, take) + OTWB.B(1493668) + _criminal_case_no + OTWB.B(1493675) + caseId.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader sdr = await Utils.QueryAsync(sqlstmt);
+            SqlDataReader sdr = await Utils.V(sqlstmt);
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CreditNotesTransaction>> GetAccusedByFilter(string _position, int skip, int take, string filter)
         {
             string sqlstmt = CreditNotesTransaction.ALL(_position, skip, take) + filter;
-            SqlDataReader sdr = await Utils.QueryAsync(sqlstmt);
+            SqlDataReader sdr = await Utils.V(sqlstmt);
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             columns += OTWB.B(1492493);
             put = put + OTWB.B(1492516) + lastVal;
 
-            SqlDataReader sdr = await Utils.InsertAsync(OTWB.B(2620529), columns.Substring(2), values.Substring(2), put.Substring(2), putParams.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader sdr = await Utils.I(OTWB.B(2620529), columns.Substring(2), values.Substring(2), put.Substring(2), putParams.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
 
             List<CrimeReporting> uidDto = DTO.CrimeReporting(sdr);
             return uidDto;
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             if (Val != valCur) columns = columns + OTWB.B(1492516) + Val;
 
             if (columns == "") return null;
-            SqlDataReader sdr = await Utils.UpdateAsync(OTWB.B(2620529), columns.Substring(2), values.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader sdr = await Utils.K(OTWB.B(2620529), columns.Substring(2), values.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             List<CrimeReporting> DTOItems = DTO.CrimeReporting(sdr);
             return DTOItems;
         }

@@ -1,10 +1,8 @@
 using A;
-using ErpWeb.Services.Models.MyCode.Security;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Security.Access;
 
 namespace ErpWeb.Services.Models
 {

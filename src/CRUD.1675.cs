@@ -9,41 +9,43 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<CrimeVictims>> GetById(int id)
+        #if REPEAT // built in CRUD.1674.cs
+        public async static Task<List<CrimeVictims>> CrimeVictims(int id)
         {
             string sql = "SELECT * FROM CrimeVictims WHERE IsDeleted = 0 AND EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader rows = await Utils.GetDataReader(sql);
+            SqlDataReader rows = await Utils.V(sql);
             List<CrimeVictims> oData = DTO.CrimeVictims(rows);
             return oData;
         }
+        #endif
         public async static Task<List<CrimeVictims>> GetByValues(string firstValue, string secondValue)
         {
             int intValue;
             if (firstValue.ToLower() != "null" && !int.TryParse(firstValue, out intValue)) { throw new Exception(""); }
             if (secondValue.ToLower() != "null" && !int.TryParse(secondValue, out intValue)) { throw new Exception(""); }
             string sql = "" + firstValue + "" + secondValue;
-            SqlDataReader rows = await Utils.GetDataReader(sql);
+            SqlDataReader rows = await Utils.V(sql);
             List<CrimeVictims> oData = DTO.CrimeVictims(rows);
             return oData;
         }
         public async static Task<List<CrimeVictims>> GetPagedByUserAndFilter(string username, string filterText, int filterId, int skip, int take)
         {
             string sql = Models.CrimeVictims.ALL(username, skip, take) + "" + filterText + "" + filterId.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader rows = await Utils.GetDataReader(sql);
+            SqlDataReader rows = await Utils.V(sql);
             List<CrimeVictims> oData = DTO.CrimeVictims(rows);
             return oData;
         }
         public async static Task<List<CrimeVictims>> GetPagedByUserAndSearchText(string username, int skip, int take, string searchText)
         {
             string sql = Models.CrimeVictims.ALL(username, skip, take) + searchText;
-            SqlDataReader rows = await Utils.GetDataReader(sql);
+            SqlDataReader rows = await Utils.V(sql);
             List<CrimeVictims> oData = DTO.CrimeVictims(rows);
             return oData;
         }
         public async static Task<List<CrimeVictims>> GetPaged(string username, int skip, int take)
         {
             string sql = Models.CrimeVictims.ALL(username, skip, take);
-            SqlDataReader rows = await Utils.GetDataReader(sql);
+            SqlDataReader rows = await Utils.V(sql);
             List<CrimeVictims> oData = DTO.CrimeVictims(rows);
             return oData;
         }
@@ -66,7 +68,7 @@ namespace ErpWeb.Services.Models
             val = "null"; sqlF = sqlF + ", [UpdatedBy]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [UpdatedBy] = " + val;
             val = "null"; sqlF = sqlF + ", [UpdatedOn]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [UpdatedOn] = " + val;
             val = "0"; sqlF = sqlF + ", [IsDeleted]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [IsDeleted] = " + val;
-            SqlDataReader r = await Utils.InsertDataReader("CrimeVictimsAttachments", sqlF.Substring(2), sqlP.Substring(2), sqlV.Substring(2), sqlK.Substring(5).Replace("0, 0, ", "0, 1, ")    );
+            SqlDataReader r = await Utils.I("CrimeVictimsAttachments", sqlF.Substring(2), sqlP.Substring(2), sqlV.Substring(2), sqlK.Substring(5).Replace("0, 0, ", "0, 1, ")    );
             List<CrimeVictimsAttachment> items = DTO.CrimeVictimsAttachment(r);
             return items;
         }
@@ -88,7 +90,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(Utils.ToDateString(oNewItem.UpdatedOn)); if (val != Utils.valNull(Utils.ToDateString(oReadItem.UpdatedOn))) sql = sql + ", [UpdatedOn] = " + val;
             val = Utils.valNull(oNewItem.IsDeleted.ToString(), true); if (val != Utils.valNull(oReadItem.IsDeleted.ToString(), true)) sql = sql + ", [IsDeleted] = " + val;
             if (sql == "") return null;
-            SqlDataReader r = await Utils.UpdateDataReader("CrimeVictimsAttachments", sql.Substring(2), sqlK.Substring(5).Replace("0, 0, ", "0, 1, ")    );
+            SqlDataReader r = await Utils.K("CrimeVictimsAttachments", sql.Substring(2), sqlK.Substring(5).Replace("0, 0, ", "0, 1, ")    );
             List<CrimeVictimsAttachment> oData = DTO.CrimeVictimsAttachment(r);
             return oData;
         }
@@ -100,7 +102,7 @@ namespace ErpWeb.Services.Models
             CrimeVictimsAttachment oReadItem = await GetAttachmentsFile(oNewItem);
             val = oNewItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = "null";
             sql = sql + ", [EntryID] = " + val;
-            return await Utils.DeleteData("CrimeVictimsAttachments", sql.Substring(5).Replace("0, 0, ", "0, 1, ")); 
+            return await Utils.M("CrimeVictimsAttachments", sql.Substring(5).Replace("0, 0, ", "0, 1, ")); 
         }
     }
 }

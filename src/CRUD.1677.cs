@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             return Ret;
         }
 
-        public static async Task<CrimeVictimsAttachmentType> UpdateCrimeVictimsAttachmentType(CrimeVictimsAttachmentType pObjCrimeVictimsAttachmentType)
+        public static async Task<CrimeVictimsAttachmentType> CrimeVictimsAttachmentTypeCheck(CrimeVictimsAttachmentType pObjCrimeVictimsAttachmentType)
         {
             List<CrimeVictimsAttachmentType> lstCrimeVictimsAttachmentType = await CrimeVictimsAttachmentType(pObjCrimeVictimsAttachmentType.EntryID);
             if (lstCrimeVictimsAttachmentType == null || lstCrimeVictimsAttachmentType.Count != 1)

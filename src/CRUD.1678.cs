@@ -118,32 +118,32 @@ namespace ErpWeb.Services.Models
         /* Read */
         public static async Task<System.Collections.Generic.List<Currency>> Currency(int entryID)
         {
-            return DTO.Currency(await Utils.GetReaderAsync("EXEC CurrencyGet " + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Currency(await Utils.V("EXEC CurrencyGet " + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         /* Read */
         public static async Task<System.Collections.Generic.List<Currency>> Currency()
         { //Get the first page of records
-            return DTO.Currency(await Utils.GetReaderAsync(ErpWeb.Services.Models.Currency.ALL("", 1, 25)));
+            return DTO.Currency(await Utils.V(ErpWeb.Services.Models.Currency.ALL("", 1, 25)));
         }
 
         /* Search */
         public static async Task<System.Collections.Generic.List<Currency>> Currency(string searchString)
         {
             if (searchString.ToLower() != "0" && searchString.Length > 150) throw new Exception("The search text is too long.");
-            return DTO.Currency(await Utils.GetReaderAsync("EXEC CurrencySearch " + Utils.SingleQuotesExceptNull(searchString)));
+            return DTO.Currency(await Utils.V("EXEC CurrencySearch " + Utils.SingleQuotesExceptNull(searchString)));
         }
 
         public static async Task<System.Collections.Generic.List<Currency>> Currency(string searchString, int pageNumber, int pageLength)
         { //Search with paging
-            return DTO.Currency(await Utils.GetReaderAsync(ErpWeb.Services.Models.Currency.ALL(searchString, pageNumber, pageLength)));
+            return DTO.Currency(await Utils.V(ErpWeb.Services.Models.Currency.ALL(searchString, pageNumber, pageLength)));
         }
 
         public static async Task<System.Collections.Generic.List<Currency>> Currency(string searchString, string columnName, int columnValue, int pageNumber, int pageLength)
         {
             PropertyInfo _column = string.IsNullOrEmpty(columnName) ? null : typeof(Currency).GetProperty(columnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (_column == null) throw new Exception("The column name is not valid.");
-            return DTO.Currency(await Utils.GetReaderAsync(ErpWeb.Services.Models.Currency.ALL(searchString, pageNumber, pageLength) + " AND " + _column.Name + " = " + columnValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Currency(await Utils.V(ErpWeb.Services.Models.Currency.ALL(searchString, pageNumber, pageLength) + " AND " + _column.Name + " = " + columnValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         /// <summary>

@@ -15,14 +15,14 @@ namespace ErpWeb.Services.Models
         #region CRUD<Customer>
         public async Task<List<Customer>> CRUD_Customer_SelectAll_old()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(Customer.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Customer.ALL("", 1, 25));
             return DTO.Customer(dr);
         }
 
         public async Task<List<Customer>> CRUD_Customer_OLD(int id)
         {
             string sql = OTWB.B(2625245) + id.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(sql);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);
         }
 
@@ -36,28 +36,28 @@ namespace ErpWeb.Services.Models
                 throw new Exception(OTWB.B(1539176));
             }
             string sql = OTWB.B(2625395) + lbound + OTWB.B(2177193) + ubound + OTWB.B(1508159);
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(sql);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);
         }
 
         public async Task<List<Customer>> CRUD_Customer_SelectAll_OLD(string orderby, int startPageNum, int pagesize, string cols)
         {
             string sql = Customer.ALL(orderby, startPageNum, pagesize) + cols;
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(sql);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);
         }
 
         public async Task<List<Customer>> CRUD_Customer_SelectAll(string orderby, int startPageNum, int pagesize)
         {
             string sql = Customer.ALL(orderby, startPageNum, pagesize);
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(sql);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);
         }
 
         public async Task<List<Customer>> CRUD_Customer_SelectByValue(string orderby, string where, int invoiceNo, int startPageNum, int pagesize)
         {
             string sql = Customer.ALL(orderby, startPageNum, pagesize) + OTWB.B(1493668) + where + OTWB.B(1493675) + invoiceNo.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_SP_READER(sql);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);
         }
         #endregion // CRUD<Customer>

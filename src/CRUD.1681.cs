@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
             if (RevisionDetail == "") return null;
 
-            var dr = await Utils.UpdateAsync(global::A.OTWB.B(2626034), RevisionDetail.Substring(2), TableEntryDetail.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var dr = await Utils.K(global::A.OTWB.B(2626034), RevisionDetail.Substring(2), TableEntryDetail.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.CustomerAttachmentType(dr);
         }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
             TableEntryDetail = TableEntryDetail + global::A.OTWB.B(1492638) + sEntryID;
 
-            return await Utils.ExecAsync(global::A.OTWB.B(2626034), TableEntryDetail.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.GetExecAsync(global::A.OTWB.B(2626034), TableEntryDetail.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async System.Threading.Tasks.Task<CustomerAttachmentType> GetOriginal(CustomerAttachmentType Modified)
@@ -100,14 +100,14 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType()
         {
-            var dr = await Utils.GetReaderAsync(ErpWeb.Services.Models.CustomerAttachmentType.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL("", 1, 25));
 
             return DTO.CustomerAttachmentType(dr);
         }
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(int ID)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(global::A.OTWB.B(2626091) + ID.ToString(CultureInfo.InvariantCulture));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2626091) + ID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CustomerAttachmentType(dr);
         }
@@ -118,28 +118,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new System.Exception(global::A.OTWB.B(2626176));
             }
-            var dr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(global::A.OTWB.B(2626324) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ChrName));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2626324) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ChrName));
 
             return DTO.CustomerAttachmentType(dr);
         }
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(string C, int RSD, int RED)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED));
 
             return DTO.CustomerAttachmentType(dr);
         }
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(string C, string FieldName, int FieldValue, int RSD, int RED)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CustomerAttachmentType(dr);
         }
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(string C, int RSD, int RED, string Condition)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + Condition);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + Condition);
 
             return DTO.CustomerAttachmentType(dr);
         }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Controllers.CommonServicesMethods;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -43,7 +42,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="SearchCriteria">The filter to apply</param>
         /// <returns>A list of bank account balances</returns>
-        public static async Task<List<CustomerBankAccountBalance>> List(string SearchCriteria = "", int PageNo = 1, int PageSize = 99999999)
+        public static async Task<List<CustomerBankAccountBalance>> CustomerBankAccountBalance(string SearchCriteria = "", int PageNo = 1, int PageSize = 99999999)
         {
             System.Data.SqlClient.SqlDataReader dr = await V(ErpWeb.Services.Models.CustomerBankAccountBalance.ALL(SearchCriteria, PageNo, PageSize));
 
@@ -53,7 +52,7 @@ namespace ErpWeb.Services.Models
             return m;
         }
 
-        public static async Task<List<CustomerBankAccountBalance>> Get(string CustomerBankAccountFK, string pMonth, string pYear)
+        public static async Task<List<CustomerBankAccountBalance>> CustomerBankAccountBalance(string CustomerBankAccountFK, string pMonth, string pYear)
         {
             int check = 0;
             if (CustomerBankAccountFK.ToLower() != "" && !(int.TryParse(CustomerBankAccountFK, out check)))
@@ -84,7 +83,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="EntryIDCritera">The filter to apply</param>
         /// <returns>A list of bank account balances</returns>
-        public static async Task<List<CustomerBankAccountBalance>> Get(string EntryIDCritera, string FieldName, int FieldValue, int PageNo = 1, int PageSize = 99999999)
+        public static async Task<List<CustomerBankAccountBalance>> CustomerBankAccountBalance(string EntryIDCritera, string FieldName, int FieldValue, int PageNo = 1, int PageSize = 99999999)
         {
             System.Data.SqlClient.SqlDataReader dr = await V(ErpWeb.Services.Models.CustomerBankAccountBalance.ALL(EntryIDCritera, PageNo, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 

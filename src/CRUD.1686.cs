@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
-using dbErp;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;

@@ -85,13 +85,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType()
         {
-            SqlDataReader sqlDataReader = await Utils.GetReaderAsync(Models.DeathsAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL("", 1, 25));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
 
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType(int entryId)
         {
-            SqlDataReader sqlDataReader = await Utils.GetReaderAsync(StringTable.Get(2629979) +
+            SqlDataReader sqlDataReader = await Utils.V(StringTable.Get(2629979) +
                                                         entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
@@ -103,13 +103,13 @@ namespace ErpWeb.Services.Models
                 throw new Exception(StringTable.Get(2576179));
             }
 
-            SqlDataReader sqlDataReader = await Utils.GetReaderAsync(StringTable.Get(2630060) + Utils.SingleQuotesExceptNull(strWhere));
+            SqlDataReader sqlDataReader = await Utils.V(StringTable.Get(2630060) + Utils.SingleQuotesExceptNull(strWhere));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
 
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType(string strWhere, int top, int pageNumber)
         {
-            SqlDataReader sqlDataReader = await Utils.GetReaderAsync(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             int planEntryId, int top, int pageNumber)
         {
             SqlDataReader sqlDataReader =
-                await Utils.GetReaderAsync(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) +
+                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) +
                               StringTable.Get(1493668) + strOrderBy +
                               StringTable.Get(1493675) + planEntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.DeathsAttachmentType(sqlDataReader);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string strOrderBy)
         {
             SqlDataReader sqlDataReader =
-                await Utils.GetReaderAsync(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) + strOrderBy);
+                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) + strOrderBy);
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
     }

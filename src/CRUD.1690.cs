@@ -6,11 +6,9 @@ using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Web.Mvc;
 using System.Data;
-using ErpWeb.Services.Filters;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using ErpWeb.Services.Modules;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {

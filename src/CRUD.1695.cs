@@ -15,21 +15,21 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<DownloadFolderAttachment>> ALL()
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment()
         {
-            var data = await Utils.GetSP(DownloadFolderAttachment.ALL("", 1, 25));
+            var data = await Utils.V(DownloadFolderAttachment.ALL("", 1, 25));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
-        public static async Task<List<DownloadFolderAttachment>> ALL(int menuCategoryID)
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(int menuCategoryID)
         {
-            var data = await Utils.GetSP(global::A.OTWB.B(2636480) + menuCategoryID.ToString(CultureInfo.InvariantCulture));
+            var data = await Utils.V(global::A.OTWB.B(2636480) + menuCategoryID.ToString(CultureInfo.InvariantCulture));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
-        public static async Task<List<DownloadFolderAttachment>> ALL(string whereClause, string searchText)
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string whereClause, string searchText)
         {
             if (whereClause.ToLower() != global::A.OTWB.B(1525) && int.TryParse(whereClause, out _) == false)
             {
@@ -39,28 +39,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(1510688));
             }
-            var data = await Utils.GetSP(global::A.OTWB.B(2636709) + whereClause + global::A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(searchText));
+            var data = await Utils.V(global::A.OTWB.B(2636709) + whereClause + global::A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(searchText));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
-        public static async Task<List<DownloadFolderAttachment>> ALL(string DocumentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount)
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string DocumentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount)
         {
-            var data = await Utils.GetSP(DownloadFolderAttachment.ALL(DocumentUploadAttachmentMasterID, rowpagenumber, rowpagecount));
+            var data = await Utils.V(DownloadFolderAttachment.ALL(DocumentUploadAttachmentMasterID, rowpagenumber, rowpagecount));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
-        public static async Task<List<DownloadFolderAttachment>> ALL(string documentUploadAttachmentMasterID, string searchtext, int filterID, int rowpagenumber, int rowpagecount)
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string documentUploadAttachmentMasterID, string searchtext, int filterID, int rowpagenumber, int rowpagecount)
         {
-            var data = await Utils.GetSP(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + global::A.OTWB.B(1493668) + searchtext?.Replace("'", "''") + global::A.OTWB.B(1493675) + filterID.ToString(CultureInfo.InvariantCulture));
+            var data = await Utils.V(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + global::A.OTWB.B(1493668) + searchtext?.Replace("'", "''") + global::A.OTWB.B(1493675) + filterID.ToString(CultureInfo.InvariantCulture));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
-        public static async Task<List<DownloadFolderAttachment>> ALL(string documentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount, string whereClause)
+        public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string documentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount, string whereClause)
         {
-            var data = await Utils.GetSP(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + whereClause);
+            var data = await Utils.V(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + whereClause);
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                       columns += global::A.OTWB.B(1492493);
                       whereclause += global::A.OTWB.B(1492516) + val;
 
-            var data = await Utils.Insert(
+            var data = await Utils.I(
                               global::A.OTWB.B(2637100),
                               columns.Substring(2),
                               sets.Substring(2),
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
             if (columns == "") return null;
 
-            var data = await Utils.Update(
+            var data = await Utils.K(
                                   global::A.OTWB.B(2637100),
                                   columns.Substring(2),
                                   sets.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                       if (string.IsNullOrEmpty(columns)) columns = global::A.OTWB.B(1525);
                       sets += global::A.OTWB.B(1492638) + columns;
 
-            var rowsAffected = await Utils.Delete(
+            var rowsAffected = await Utils.M(
                                     global::A.OTWB.B(2637100),
                                     sets.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DrivingLicense>> DrivingLicense()
         {
-            SqlDataReader Reader = await Utils.ASYNC(Models.DrivingLicense.ALL("", 1, 25));
+            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL("", 1, 25));
             return DTO.DrivingLicense(Reader);
         }
 
         public static async Task<List<DrivingLicense>> DrivingLicense(int EntryID)
         {
-            return DTO.DrivingLicense(await Utils.ASYNC(Common.A + "[REC_RES_DrivingLicenses] " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.DrivingLicense(await Utils.V(Common.A + "[REC_RES_DrivingLicenses] " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<DrivingLicense>> DrivingLicense(string DrivingLicenseClassFKs, string DrivingLicenseAppnFKs, string DrivingSchoolFKs)
@@ -30,20 +30,20 @@ namespace ErpWeb.Services.Models
             if (DrivingLicenseClassFKs.ToLower() != Common.B && !int.TryParse(DrivingLicenseClassFKs, out DrivingLicenseClassFK)) throw new Exception(Common.C);
             if (DrivingLicenseAppnFKs.ToLower() != Common.B && !DateTime.TryParse(DrivingLicenseAppnFKs, out DrivingLicenseAppnFK)) throw new Exception(Common.D);
             if (DrivingSchoolFKs.ToLower() != Common.B && !int.TryParse(DrivingSchoolFKs, out pInt)) throw new Exception(Common.E);
-            SqlDataReader Reader = await Utils.ASYNC(Common.F + DrivingLicenseClassFKs + Common.G + DrivingLicenseAppnFKs + Common.H + DrivingSchoolFKs + Common.I);
+            SqlDataReader Reader = await Utils.V(Common.F + DrivingLicenseClassFKs + Common.G + DrivingLicenseAppnFKs + Common.H + DrivingSchoolFKs + Common.I);
             return DTO.DrivingLicense(Reader);
         }
 
         public static async Task<List<DrivingLicense>> DrivingLicense(string searchField, int pgIndx, int pgSize)
         {
-            SqlDataReader Reader = await Utils.ASYNC(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize));
+            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize));
             return DTO.DrivingLicense(Reader);
         }
 
         public static async Task<List<DrivingLicense>> DrivingLicense(string searchField, string filterField, int filterID, int pgIndx, int pgSize)
         {
             if (!IsColumnName(filterField)) throw new ArgumentException(nameof(filterField));
-            SqlDataReader Reader = await Utils.ASYNC(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize) + Common.CO + filterField + Common.CP + filterID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize) + Common.CO + filterField + Common.CP + filterID.ToString(CultureInfo.InvariantCulture));
             return DTO.DrivingLicense(Reader);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 default: DRO_Sort = Common.R; DRO_Col = Common.S; break;
             }
             
-            SqlDataReader Reader = await Utils.ASYNC(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize, DRO_Col, DRO_Sort));
+            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL(searchField, pgIndx, pgSize, DRO_Col, DRO_Sort));
             return DTO.DrivingLicense(Reader);
         }
         public static async Task<DrivingLicense> DrivingLicense(DrivingLicense DrivingLicense)

@@ -10,6 +10,6 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<BM>> DrivingLicense(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
+        public static async Task<List<BM>> BM(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
     }
 }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="EntryID">Email received ID on Email Received table</param>      
         /// <returns>A list of coincidences, type EmailReceived.</returns>
-        public static async Task<List<EmailReceived>> R(int EntryID)
+        public static async Task<List<EmailReceived>> EmailReceived(int EntryID)
         {
             using (var dr = await Utils.V(@"
                 SELECT
@@ -38,7 +38,7 @@ CreatedOn, -- datetime
         /// <param name="entryID">Email received ID, or null.</param>
         /// <param name="createdBy">Creator of the record, or null.</param>
         /// <returns>A list of coincidences, type EmailReceived.</returns>
-        public static async Task<List<EmailReceived>> R(string entryID, string createdBy)
+        public static async Task<List<EmailReceived>> EmailReceived(string entryID, string createdBy)
         {
             int id;
 
@@ -71,7 +71,7 @@ CreatedOn, -- datetime
         ///     Method for getting back a page of EmailReceived records from the database.
         /// </summary>      
         /// <returns>A list of coincidences, type EmailReceived.</returns>
-        public static async Task<List<EmailReceived>> ALL(string orderBy = Utils.ASC, int startIndex = 1, int maxRows = 15)
+        public static async Task<List<EmailReceived>> EmailReceived(string orderBy = Utils.ASC, int startIndex = 1, int maxRows = 15)
         {
             using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows))) { return DTO.EmailReceived(dr); }
         }
@@ -80,7 +80,7 @@ CreatedOn, -- datetime
         ///     Method for getting back a page of EmailReceived records whose given field equals the given value.
         /// </summary>      
         /// <returns>A list of coincidences, type EmailReceived.</returns>
-        public static async Task<List<EmailReceived>> ALL(string orderBy, string fieldName, int fieldValue, int startIndex, int maxRows)
+        public static async Task<List<EmailReceived>> EmailReceived(string orderBy, string fieldName, int fieldValue, int startIndex, int maxRows)
         {
             using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))) { return DTO.EmailReceived(dr); }
         }
@@ -89,7 +89,7 @@ CreatedOn, -- datetime
         ///     Method for getting back a page of EmailReceived records with the given clause appended to the query.
         /// </summary>      
         /// <returns>A list of coincidences, type EmailReceived.</returns>
-        public static async Task<List<EmailReceived>> ALL(string orderBy, int startIndex, int maxRows, string where)
+        public static async Task<List<EmailReceived>> EmailReceived(string orderBy, int startIndex, int maxRows, string where)
         {
             using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows) + where)) { return DTO.EmailReceived(dr); }
         }

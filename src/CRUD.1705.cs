@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Username too long");
 
 
-            SqlDataReader res = await Utils.LoadDataAsync(
+            SqlDataReader res = await Utils.V(
                                 EmailSent.Select +
                                 " WHERE EntryID=" + entryid + " AND CreatedBy=" + Utils.SingleQuotesExceptNull(username));
 
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
 
-            SqlDataReader res = await Utils.LoadDataAsync(EmailSent.ALL(entryid, PageSize, CurPage));
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage));
             return DTO.EmailSent(res);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
-            SqlDataReader res = await Utils.LoadDataAsync(EmailSent.ALL(entryid, PageSize, CurPage) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSent(res);
         }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
 
-            SqlDataReader res = await Utils.LoadDataAsync(EmailSent.ALL(entryid, PageSize, CurPage) + where);
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage) + where);
             return DTO.EmailSent(res);
         }
 
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             if (Before == "")
                 return null;
 
-            SqlDataReader res = await Utils.U("EmailSentAttachment", Before.Substring(2), BeforeWhere.Substring(5).Replace("AND IsDeleted=0", "AND IsDeleted=1"));
+            SqlDataReader res = await Utils.K("EmailSentAttachment", Before.Substring(2), BeforeWhere.Substring(5).Replace("AND IsDeleted=0", "AND IsDeleted=1"));
             return DTO.EmailSentAttachment(res);
         }
 

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Enums;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 

@@ -17,12 +17,12 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType()
         {
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(Models.EmailSentAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL("", 1, 25));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(int EntryID)
         {
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(OTWB.B(2642828) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(OTWB.B(2642828) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(string EntityName)
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(OTWB.B(2642915));
             }
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(OTWB.B(2643065) + Utils.SingleQuotesExceptNull(EntityName));
+            SqlDataReader reader = await Utils.V(OTWB.B(2643065) + Utils.SingleQuotesExceptNull(EntityName));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             int PageSize)
         {
 
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(Models.EmailSentAttachmentType.ALL(EntryIDs, PageNo, PageSize));
+            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL(EntryIDs, PageNo, PageSize));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(
@@ -48,14 +48,14 @@ namespace ErpWeb.Services.Models
                 string OrderByColumn, int OrderByValue,
                 int PageNo, int PageSize)
         {
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OTWB.B(1493668) + OrderByColumn + OTWB.B(1493675) + OrderByValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OTWB.B(1493668) + OrderByColumn + OTWB.B(1493675) + OrderByValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(
                 string WhereClause,
                 int PageNo, int PageSize, string OrderBy)
         {
-            SqlDataReader reader = await Utils.RunSQLReturnReaderAsync(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OrderBy);
+            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OrderBy);
             return DTO.EmailSentAttachmentType(reader);
         }
 

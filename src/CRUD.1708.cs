@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            SqlDataReader RD = await ErpWeb.Services.MyCode.Utils.R("spEMTemplateCRUD " + Keys + ","
+            SqlDataReader RD = await ErpWeb.Services.MyCode.Utils.V("spEMTemplateCRUD " + Keys + ","
                          + MyCode.Utils.SingleQuotesExceptNull(TemplateCode) + ","
                          + MyCode.Utils.SingleQuotesExceptNull(Descript) + ","
                          + MyCode.Utils.SingleQuotesExceptNull(Subject));
@@ -51,19 +51,19 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmailTemplate>> EmailTemplateGet(string Keys, int FilterCode, int PageIndex)
         {
-            SqlDataReader RD = await MyCode.Utils.R(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex));
+            SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex));
 
             return DTO.EmailTemplate(RD);
         }
         public async static Task<List<EmailTemplate>> EmailTemplateGet(string Keys, int FilterCode, int PageIndex, string sqlAftr)
         {
-            SqlDataReader RD = await MyCode.Utils.R(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + sqlAftr);
+            SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + sqlAftr);
 
             return DTO.EmailTemplate(RD);
         }
         public async static Task<List<EmailTemplate>> EmailTemplateGet(string Keys, string sqlAftr, Int32 perPage, int FilterCode, int PageIndex)
         {
-            SqlDataReader RD = await MyCode.Utils.R(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + " " + sqlAftr
+            SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + " " + sqlAftr
                 + " FETCH NEXT " + perPage.ToString(CultureInfo.InvariantCulture)
                 );
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             if (Upd == "")
                 return null;
 
-            SqlDataReader RD = await MyCode.Utils.U("spEntERPEmergencyReport",
+            SqlDataReader RD = await MyCode.Utils.K("spEntERPEmergencyReport",
                 Upd.Substring(2), Vx.Substring(5).Replace(",", "^^"));
 
 
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             Vs = Vs + " AND EntryID=" + Vx;
 
 
-            int RD = await MyCode.Utils.D("spEntERPEmergencyReport",
+            int RD = await MyCode.Utils.M("spEntERPEmergencyReport",
                 Vs.Substring(5).Replace(",", "^^"));
 
 

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// Returns all Staff Loan Request Attachment Type
         /// </summary>
         /// <returns></returns>
-        public static async Task<List<StaffLoanRequestAttachmentType>> ALL()
+        public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType()
         {
             return
                 DTO.StaffLoanRequestAttachmentType(await Utils.V(
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="displayName"></param>
         /// <returns>Returns the records</returns>
-        public static async Task<List<StaffLoanRequestAttachmentType>> ALL(string displayName)
+        public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName)
         {
             if (displayName.ToLower() != "empty" && displayName.Length > 150)
             {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageIndex">Current Page</param>
         /// <param name="pageSize">Page size / no of Rows</param>
         /// <returns>Returns the records</returns>
-        public static async Task<List<StaffLoanRequestAttachmentType>> ALL(string displayName, int pageIndex,
+        public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName, int pageIndex,
             int pageSize)
         {
             return
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageIndex">Current Page</param>
         /// <param name="pageSize">Page size / no of Rows</param>
         /// <returns>Returns the records</returns>
-        public static async Task<List<StaffLoanRequestAttachmentType>> ALL(string displayName, int pageIndex,
+        public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName, int pageIndex,
             int pageSize, string criteria)
         {
             return
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                     await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachmentType.ALL(displayName, pageIndex, pageSize) +
                                   criteria));
         }
-        public static async Task<List<StaffLoanRequestAttachmentType>> ALL(string displayName, string fieldName,
+        public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName, string fieldName,
             int fieldValue, int pageIndex, int pageSize)
         {
             return

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Enums;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -107,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(c)) c = "NULL";
             lastSqlDuplication += " and EntryID = " + c;
 
-            return await Utils.Delete("[dbo].[EmergencyReportAttachmentType]", lastSqlDuplication.Substring(5).Replace("<br />", Environment.NewLine));
+            return await Utils.M("[dbo].[EmergencyReportAttachmentType]", lastSqlDuplication.Substring(5).Replace("<br />", Environment.NewLine));
         }
 
         public async static Task<EmergencyReportAttachmentType> Details(EmergencyReportAttachmentType model)

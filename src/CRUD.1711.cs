@@ -12,13 +12,13 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Employee>> Employee()
         {
-            SqlDataReader dr = await Utils.GetResultAsync(Models.Employee.ALL("", 1, 25)); //1. GET RECORD
+            SqlDataReader dr = await Utils.V(Models.Employee.ALL("", 1, 25)); //1. GET RECORD
             return DTO.Employee(dr);
         }
 
         public static async System.Threading.Tasks.Task<List<Employee>> Employee(int entryID)
         {
-            SqlDataReader dr = await Utils.GetResultAsync("EXEC pyEmployeeGet " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));   //1. GET RECORD
+            SqlDataReader dr = await Utils.V("EXEC pyEmployeeGet " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));   //1. GET RECORD
             return DTO.Employee(dr);
         }
 
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 if (!int.TryParse(TitleFK, out tempTitleFK))
                     throw new Exception("Title Key should be numeric!");
             }
-            SqlDataReader dr = await Utils.GetResultAsync("EXEC pyEmployeeSave @StaffID=" + Utils.SingleQuotesExceptNull(StaffID) +
+            SqlDataReader dr = await Utils.V("EXEC pyEmployeeSave @StaffID=" + Utils.SingleQuotesExceptNull(StaffID) +
                                                           ", @FirstName=" + Utils.SingleQuotesExceptNull(FirstName) +
                                                           ", @LastName=" + Utils.SingleQuotesExceptNull(LastName) +
                                                           ", @DateEmployed='" + DateEmployed.Replace("'", "''") +
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(itemDesc)) { itemDesc = "null"; }
             WhereClause = WhereClause + " And EntryID=" + itemDesc;
 
-            int sResult = await Utils.DeleteRecordAsync("tbEmployees", WhereClause.Substring(5).Replace("Getdate()", "Getdate()"));
+            int sResult = await Utils.M("tbEmployees", WhereClause.Substring(5).Replace("Getdate()", "Getdate()"));
             return sResult;
         }
 
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
             if (strTemp1 != strTemp2) sUpd = sUpd + ", ParentFK=" + strTemp1;
 
             if (sUpd == "") { return null; }
-            SqlDataReader dr = await Utils.UpdateRecordAsync("tbEmployees", sUpd.Substring(2), sVal.Substring(5).Replace("Getdate()", "Getdate()")); //1. GET RECORD
+            SqlDataReader dr = await Utils.K("tbEmployees", sUpd.Substring(2), sVal.Substring(5).Replace("Getdate()", "Getdate()")); //1. GET RECORD
             return DTO.Employee(dr);
         }
         #endregion "Employee"

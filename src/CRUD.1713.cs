@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Utils.Validator;
 using static A.OTWB;
 
 namespace ErpWeb.Services.Models
@@ -15,13 +14,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeAttachment>> ReadAllAsync()
         {
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(EmployeeAttachment.ALL("", 1, 25)));
+            return DTO.EmployeeAttachment(await Utils.V(EmployeeAttachment.ALL("", 1, 25)));
         }
 
 
         public static async Task<List<EmployeeAttachment>> ReadAsync(int entryId)
         {
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(B(2647953) + entryId.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeAttachment(await Utils.V(B(2647953) + entryId.ToString(CultureInfo.InvariantCulture)));
         }
 
 
@@ -37,28 +36,34 @@ namespace ErpWeb.Services.Models
                 throw new Exception(B(1510688));
             }
 
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(B(2648076) + filterId + B(1510186) + Utils.SingleQuotesExceptNull(filterSecond)));
+            return DTO.EmployeeAttachment(await Utils.V(B(2648076) + filterId + B(1510186) + Utils.SingleQuotesExceptNull(filterSecond)));
         }
 
 
-        public static async Task<List<EmployeeAttachment>> ReadAsync(string criteria, int take, int skip)
+        #if REPEAT // built in CRUD.1712.cs
+        public static async Task<List<EmployeeAttachment>> EmployeeAttachment(string criteria, int take, int skip)
         {
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(EmployeeAttachment.ALL(criteria, take, skip)));
+            return DTO.EmployeeAttachment(await Utils.V(EmployeeAttachment.ALL(criteria, take, skip)));
         }
+        #endif
 
 
-        public static async Task<List<EmployeeAttachment>> ReadAsync(string criteria, string sortField, int sortDir, int take, int skip)
+        #if REPEAT // built in CRUD.1712.cs
+        public static async Task<List<EmployeeAttachment>> EmployeeAttachment(string criteria, string sortField, int sortDir, int take, int skip)
         {
             sortField = Regex.Replace(sortField ?? string.Empty, @"[^\w\.\[\]]", string.Empty);
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(EmployeeAttachment.ALL(criteria, take, skip) + B(1493668) + sortField + B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeAttachment(await Utils.V(EmployeeAttachment.ALL(criteria, take, skip) + B(1493668) + sortField + B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
         }
+        #endif
 
 
-        public static async Task<List<EmployeeAttachment>> ReadAsync(string criteria, int take, int skip, string sortField)
+        #if REPEAT // built in CRUD.1712.cs
+        public static async Task<List<EmployeeAttachment>> EmployeeAttachment(string criteria, int take, int skip, string sortField)
         {
             sortField = Regex.Replace(sortField ?? string.Empty, @"[^\w\.\[\]\s,]", string.Empty);
-            return DTO.EmployeeAttachment(await Utils.ExecuteReaderAsync(EmployeeAttachment.ALL(criteria, take, skip) + sortField));
+            return DTO.EmployeeAttachment(await Utils.V(EmployeeAttachment.ALL(criteria, take, skip) + sortField));
         }
+        #endif
 
 
         public static async Task<List<EmployeeAttachmentType>> CreateAsync(EmployeeAttachmentType parameter)

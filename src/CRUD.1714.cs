@@ -1,4 +1,3 @@
-using ErpWeb.Services.AppCode;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Concurrent;
@@ -61,13 +60,13 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType()
         {
-            SqlDataReader hdr = await MyCode.Utils.GetListById(ErpWeb.Services.Models.EmployeeAttachmentType.ALL("", 1, 25));
+            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL("", 1, 25));
             return DTO.EmployeeAttachmentType(hdr);
         }
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(int Param01)
         {
-            SqlDataReader hdr = await MyCode.Utils.GetListById(global::A.OTWB.B(2648452) + Param01.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader hdr = await MyCode.Utils.V(global::A.OTWB.B(2648452) + Param01.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeAttachmentType(hdr);
         }
         
@@ -77,25 +76,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("param 01 is invalid and might be tempared by hacker. It should be maximum 150 characters.");
             }
-            SqlDataReader hdr = await MyCode.Utils.GetListById(global::A.OTWB.B(2648732) + MyCode.Utils.SingleQuotesExceptNull(Mobile));
+            SqlDataReader hdr = await MyCode.Utils.V(global::A.OTWB.B(2648732) + MyCode.Utils.SingleQuotesExceptNull(Mobile));
             return DTO.EmployeeAttachmentType(hdr);
         }
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string Name, int Param02, int Param03)
         {
-            SqlDataReader hdr = await MyCode.Utils.GetListById(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param02, Param03));
+            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param02, Param03));
             return DTO.EmployeeAttachmentType(hdr);
         }
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string Name, int Param02, int Param03, string filter)
         {
-            SqlDataReader hdr = await MyCode.Utils.GetListById(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param02, Param03) + filter);
+            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param02, Param03) + filter);
             return DTO.EmployeeAttachmentType(hdr);
         }
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string Name, string Param02, int Param03, int Param04, int Param05)
         {
-            SqlDataReader hdr = await MyCode.Utils.GetListById(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param04, Param05) + global::A.OTWB.B(1493668) + Param02 + global::A.OTWB.B(1493675) + Param03.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param04, Param05) + global::A.OTWB.B(1493668) + Param02 + global::A.OTWB.B(1493675) + Param03.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeAttachmentType(hdr);
         }
         
@@ -172,7 +171,7 @@ namespace ErpWeb.Services.Models
             value4 = value4 + global::A.OTWB.B(2226) + value6;
             value += global::A.OTWB.B(1492493);
             value5 = value5 + global::A.OTWB.B(1492516) + value6;
-            SqlDataReader hdr = await MyCode.Utils.Insert(global::A.OTWB.B(2648902), value.Substring(2), value4.Substring(2), value5.Substring(2), value2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader hdr = await MyCode.Utils.I(global::A.OTWB.B(2648902), value.Substring(2), value4.Substring(2), value5.Substring(2), value2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.EmployeeBankAccount(hdr);
         }
     }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount()
         {
-            SqlDataReader sqlDataReader = await Utils.SQLReader(ErpWeb.Services.Models.EmployeeBankAccount.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL("", 1, 25));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(int pkID)
         {
-            SqlDataReader sqlDataReader = await Utils.SQLReader(StringResources.Get(2648953) + pkID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(StringResources.Get(2648953) + pkID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(StringResources.Get(2295686));
             }
 
-            SqlDataReader sqlDataReader = await Utils.SQLReader(StringResources.Get(2649078) + colType + StringResources.Get(1858465) + Utils.SingleQuotesExceptNull(filterText));
+            SqlDataReader sqlDataReader = await Utils.V(StringResources.Get(2649078) + colType + StringResources.Get(1858465) + Utils.SingleQuotesExceptNull(filterText));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(string search, int currentPage, int pageSize)
         {
-            SqlDataReader sqlDataReader = await Utils.SQLReader(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (colType != null && !Regex.IsMatch(colType, @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new Exception("InvalidColumnName");
 
-            SqlDataReader sqlDataReader = await Utils.SQLReader(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize) + StringResources.Get(1493668) + colType + StringResources.Get(1493675) + filterInt.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize) + StringResources.Get(1493668) + colType + StringResources.Get(1493675) + filterInt.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }

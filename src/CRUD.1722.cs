@@ -1,12 +1,4 @@
-using ErpWeb.Services.DbMan.EmployeeGuarantorAttachmentMan;
-using ErpWeb.Services.DbMan.EmployeeGuarantorAttachmentTypeMan;
-using ErpWeb.Services.DbMan.MasterTaskDetailsMan;
-using ErpWeb.Services.DbMan.MasterTaskMan;
-using ErpWeb.Services.DbMan.UserMan;
-using ErpWeb.Services.DbMan.UserPermissionForDataMan;
-using ErpWeb.Services.DbMan.UserPermissionForSubRoutineMan;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services.Repositories.Interfaces;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -37,7 +29,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader dataReader = await MyCode.Utils.ExecuteReader(" EXEC employeeGuarantorAttachmentEntryPoint "
+            SqlDataReader dataReader = await MyCode.Utils.V(" EXEC employeeGuarantorAttachmentEntryPoint "
                 + " @taskID=" + pTaskID + ", @remarks=" + MyCode.Utils.SingleQuotesExceptNull(Remarks));
             V = DTO.EmployeeGuarantorAttachment(dataReader);
 
@@ -47,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachment(string L, int M, int N)
         {
             List<EmployeeGuarantorAttachment> V = null;
-            SqlDataReader dataReader = await MyCode.Utils.ExecuteReader(Models.EmployeeGuarantorAttachment.ALL(L, M, N));
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.EmployeeGuarantorAttachment.ALL(L, M, N));
             V = DTO.EmployeeGuarantorAttachment(dataReader);
 
             return V;
@@ -63,7 +55,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Task ID must be numeric value");
             }
 
-            SqlDataReader dataReader = await MyCode.Utils.ExecuteReader(Models.EmployeeGuarantorAttachment.ALL(L, M, N) + " WHERE taskID = " + taskID + ";" +
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.EmployeeGuarantorAttachment.ALL(L, M, N) + " WHERE taskID = " + taskID + ";" +
                 id);
             V = DTO.EmployeeGuarantorAttachment(dataReader);
 
@@ -73,7 +65,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachment(string taskID, int pageNumber, int rowspPage, string VNumber)
         {
             List<EmployeeGuarantorAttachment> V = null;
-            SqlDataReader dataReader = await MyCode.Utils.ExecuteReader(Models.EmployeeGuarantorAttachment.ALL(taskID, pageNumber, rowspPage) +
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.EmployeeGuarantorAttachment.ALL(taskID, pageNumber, rowspPage) +
                 VNumber);
             V = DTO.EmployeeGuarantorAttachment(dataReader);
 
@@ -197,7 +189,7 @@ namespace ErpWeb.Services.Models
 
             L = L + ", entryID = " + id;
 
-            V = await MyCode.Utils.ExecuteEntryPointDelete("employeeGuarantorAttachmentTypeEntryPoint",
+            V = await MyCode.Utils.M("employeeGuarantorAttachmentTypeEntryPoint",
                 L.Substring(5).Replace(", 0, null)", ", -1, GETDATE())"));
 
             return V;

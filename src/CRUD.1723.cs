@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using MyClasses.CustomAttributes;
-using MyClasses.MetaData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetById(int ID)
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.GetFromSql("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EntryID = " + ID.ToString(CultureInfo.InvariantCulture));
+            dr = await Utils.V("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EntryID = " + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 
@@ -26,28 +26,28 @@ namespace ErpWeb.Services.Models
             if (startDate.ToLower() != "null" && !DateTime.TryParse(startDate, out date))
                 throw new Exception("startDate required DateTime");
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.GetFromSql("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EmployeePreviousWorkHistoryFK = " + EmployeePreviousWorkHistoryFK + " AND subCondition = " + subCondition + " AND CreatedOn >= '" + startDate);
+            dr = await Utils.V("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EmployeePreviousWorkHistoryFK = " + EmployeePreviousWorkHistoryFK + " AND subCondition = " + subCondition + " AND CreatedOn >= '" + startDate);
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetDynamicQuery(string subCondition, int ChildID, int CreatedBy)
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.GetFromSql(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy));
+            dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy));
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetDynamicQuery(string subCondition, int ChildID, int CreatedBy, string moreQuery)
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.GetFromSql(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + moreQuery);
+            dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + moreQuery);
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetDynamicQuery(string subCondition, string moreQuery, int offset, int ChildID, int CreatedBy)
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.GetFromSql(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + " " + moreQuery + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + " " + moreQuery + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             ques = ques + ", " + val; col = col + ", UpdatedOn"; update = update + ", UpdatedOn=" + val;
             val = "0";
             ques = ques + ", " + val; col = col + ", IsDeleted"; update = update + ", IsDeleted=" + val;
-            var dr = await Utils.GetInserted("[EmployeePreviousWorkHistoryAttachment]", col.Substring(2), ques.Substring(2), update.Substring(2), ent.Substring(5).Replace("'NULL'", "NULL"));
+            var dr = await Utils.I("[EmployeePreviousWorkHistoryAttachment]", col.Substring(2), ques.Substring(2), update.Substring(2), ent.Substring(5).Replace("'NULL'", "NULL"));
             return DTO.EmployeePreviousWorkHistoryAttachment(dr);
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             valOld = Utils.valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (val != valOld) update = update + ", IsDeleted=" + val;
             if (update == "") return null;
-            var dr = await Utils.GetUpdated("[EmployeePreviousWorkHistoryAttachment]", update.Substring(2), ent.Substring(5).Replace("'NULL'", "NULL"));
+            var dr = await Utils.K("[EmployeePreviousWorkHistoryAttachment]", update.Substring(2), ent.Substring(5).Replace("'NULL'", "NULL"));
             return DTO.EmployeePreviousWorkHistoryAttachment(dr);
         }
 

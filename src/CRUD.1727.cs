@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Services;
 
 namespace ErpWeb.Services.Models
 {

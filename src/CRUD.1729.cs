@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.ESS;
 using System.Data;
 using System.Globalization;
 
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         #region GetRecords
 
-        public static async Task<List<EmployeeQueries>> ALL()
+        public static async Task<List<EmployeeQueries>> EmployeeQueries()
         {
             SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeQueries.ALL("", 1, 25));
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             return DTO.EmployeeTaxAuthority(await Utils.V("Select * from EmployeeTaxAuthority WHERE (" + Q + ") and EmployeeFK in (" + P + ") and IsDeleted IN (" + S + ") and SysRowVersion in (" + R + ") Order By DeletedOn Desc" ) );
         }
 
-        public static async Task<List<EmployeeTaxAuthority>>ALL (string Q = "",int StartRowIndex = 1, int MaximumRows = 25) 
+        public static async Task<List<EmployeeTaxAuthority>>EmployeeTaxAuthority (string Q = "",int StartRowIndex = 1, int MaximumRows = 25) 
         { return DTO.EmployeeTaxAuthority(await Utils.V(Models.EmployeeTaxAuthority.ALL(Q, StartRowIndex, MaximumRows))); }
 
         public static async Task<List<EmployeeTaxAuthority>> EmployeeTaxAuthority(string Q, string P, int S, int StartRowIndex, int MaximumRows)

@@ -47,38 +47,38 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelect()
         {
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL("", 1, 25));
+            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL("", 1, 25));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentType(int EntryID)
         {
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectWhere(string AttachType)
         {
             if (AttachType.ToLower() != "default" && AttachType.Length > 150) throw new Exception("Parameter AttachType exceeds the max length allowed");
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE AttachType = " + Utils.SingleQuotesExceptNull(AttachType));
+            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE AttachType = " + Utils.SingleQuotesExceptNull(AttachType));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectTop25(string orderByFieldAscCommaSeparated, int pageNo, int rowsPerPage)
         {
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage));
+            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectPager(string orderByFieldAscCommaSeparated, string fieldName, int fieldValue, int pageNo, int rowsPerPage)
         {
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectPagerWhere(string orderByFieldAscCommaSeparated, int pageNo, int rowsPerPage, string WhereClause)
         {
-            SqlDataReader execRes = await Utils.ExecuteSQLDataReaderAsync(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + WhereClause);
+            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + WhereClause);
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             tmp = "NULL"; fieldValues += ", " + tmp; newFields += ", CommiteeMember1"; fieldValuesUpdate += ", CommiteeMember1" + " = " + tmp;
             tmp = "0"; fieldValues += ", " + tmp; newFields += ", CommiteeMember2"; fieldValuesUpdate += ", CommiteeMember2" + " = " + tmp;
             tmp = Utils.valNull(entity.Notes); fieldValues += ", " + tmp; newFields += ", Notes"; fieldValuesUpdate += ", Notes" + " = " + tmp;
-            var chngData = await ErpWeb.Services.MyCode.Utils.InsertAsync(Config.TBenv + "EmploymentApplication", newFields.Substring(2), fieldValues.Substring(2), fieldValuesUpdate.Substring(2), cmdText.Substring(5).Replace(",SELECT", " SELECT"));
+            var chngData = await ErpWeb.Services.MyCode.Utils.I(Config.TBenv + "EmploymentApplication", newFields.Substring(2), fieldValues.Substring(2), fieldValuesUpdate.Substring(2), cmdText.Substring(5).Replace(",SELECT", " SELECT"));
             return DTO.EmploymentApplication(chngData);
         }
 

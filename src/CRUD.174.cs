@@ -23,14 +23,14 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        public static async Task<List<BiometricFace>> All(string qry, int page, int pageSize)
+        public static async Task<List<BiometricFace>> BiometricFace(string qry, int page, int pageSize)
         {
             var reader = await V(BiometricFace.ALL(qry, page, pageSize));
             var result = DTO.BiometricFace(reader);
             return result;
         }
 
-        public static async Task<List<BiometricFace>> All(string qry, string ownerField, int ownerId, int page, int pageSize)
+        public static async Task<List<BiometricFace>> BiometricFace(string qry, string ownerField, int ownerId, int page, int pageSize)
         {
             var column = "[" + (ownerField ?? "").Replace("]", "]]") + "]";
             var reader = await V(BiometricFace.ALL(qry, page, pageSize) + " where a." + column + " = " + ownerId.ToString(CultureInfo.InvariantCulture));
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        public static async Task<List<BiometricFace>> All(string qry, int page, int pageSize, string filter)
+        public static async Task<List<BiometricFace>> BiometricFace(string qry, int page, int pageSize, string filter)
         {
             var reader = await V(BiometricFace.ALL(qry, page, pageSize) + filter);
             var result = DTO.BiometricFace(reader);

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             return DTO.Events(DR);
         }
 
-        public async Task<List<Events>> ALL(string orderBy)
+        public async Task<List<Events>> Events(string orderBy)
         {
             if (orderBy.ToLower() != "NULL" && orderBy.Length > 150)
             {
@@ -31,19 +31,19 @@ namespace ErpWeb.Services.Models
             return DTO.Events(DR);
         }
 
-        public async Task<List<Events>> ALL(string orderBy, int skip, int take)
+        public async Task<List<Events>> Events(string orderBy, int skip, int take)
         {
             SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take));
             return DTO.Events(DR);
         }
 
-        public async Task<List<Events>> ALL(string orderBy, string wherePredicat, int offset, int skip, int take)
+        public async Task<List<Events>> Events(string orderBy, string wherePredicat, int offset, int skip, int take)
         {
             SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.Events(DR);
         }
 
-        public async Task<List<Events>> ALL(string orderBy, int skip, int take, string wherePredicat)
+        public async Task<List<Events>> Events(string orderBy, int skip, int take, string wherePredicat)
         {
             SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take) + wherePredicat);
             return DTO.Events(DR);

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
             if (auditData == "") return null;
 
-            var tmpRet = await ErpWeb.Services.MyCode.Utils.UpdateRecordAsync("EventsFare", auditData.Substring(2), txt.Substring(5).Replace("and", "and "));
+            var tmpRet = await ErpWeb.Services.MyCode.Utils.K("EventsFare", auditData.Substring(2), txt.Substring(5).Replace("and", "and "));
             return DTO.EventsFare(tmpRet);
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     txt = "1 = 0"; // Never delete without condition
                 auditData += "" + "and" + "[EntryID]" + " = " + txt;
 
-                int recordChanged = await ErpWeb.Services.MyCode.Utils.DeleteRecordAsync("EventsFare", auditData.Substring(5).Replace("and", "and "));
+                int recordChanged = await ErpWeb.Services.MyCode.Utils.M("EventsFare", auditData.Substring(5).Replace("and", "and "));
                 return recordChanged;
             }
         }
@@ -120,13 +120,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EventsFare>> EventsFare()
         {
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EventsFare.ALL("", 1, 25));
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL("", 1, 25));
            return DTO.EventsFare(SqlDataReaderMaster);
         }
 
         public static async Task<List<EventsFare>> EventsFare(int EntryID)
         {
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync("select * from [EventsFare] where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V("select * from [EventsFare] where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
            return DTO.EventsFare(SqlDataReaderMaster);           
 
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync("spr_EventsFare_OrderBy @ColName = " + ColName + ", @Order = " + Order + ", @PageNo = " + PageNo);
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V("spr_EventsFare_OrderBy @ColName = " + ColName + ", @Order = " + Order + ", @PageNo = " + PageNo);
             return DTO.EventsFare(SqlDataReaderMaster);
 
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrEmpty(ColName) && !ColName.All(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '[' || ch == ']' || ch == '.'))
                 throw new Exception("Invalid column name.");
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize) + " and " + ColName + " = " + ColValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize) + " and " + ColName + " = " + ColValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EventsFare(SqlDataReaderMaster);
 
         }
@@ -158,14 +158,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EventsFare>> EventsFare(string SearchAll, int PageNo, int PageSize)
         {
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize));            
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize));            
             return DTO.EventsFare(SqlDataReaderMaster);
         }
 
 
         public static async Task<List<EventsFare>> EventsFare(string SearchAll, int PageNo, int PageSize, string Filter)
         {
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize) + Filter);
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize) + Filter);
             return DTO.EventsFare(SqlDataReaderMaster);
         }
 

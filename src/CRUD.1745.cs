@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<EventsTicket>> ALL()
+        public static async Task<List<EventsTicket>> EventsTicket()
         {
             SqlDataReader R;
             R = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL("", 1, 25));

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <returns></returns>
 		
-		public static async Task<List<ExchangeRate>> ALL()
+		public static async Task<List<ExchangeRate>> ExchangeRate()
 		{
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL("", 1, 25)));
 			return G;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <returns></returns>
 		
-		public static async Task<List<ExchangeRate>> ALL(string search, int PageNo, int RecordCount)
+		public static async Task<List<ExchangeRate>> ExchangeRate(string search, int PageNo, int RecordCount)
 		{
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL(search, PageNo, RecordCount)));
 			return G;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <returns></returns>
 		
-		public static async Task<List<ExchangeRate>> ALL(string search, string sortBy, int sortOrder, int PageNo, int RecordCount)
+		public static async Task<List<ExchangeRate>> ExchangeRate(string search, string sortBy, int sortOrder, int PageNo, int RecordCount)
 		{
 			if (sortBy != null && !Regex.IsMatch(sortBy, @"^[\w\[\]\., ]*$")) { throw new Exception("Invalid Sort By"); }
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL(search, PageNo, RecordCount) + " ORDER BY " + sortBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <returns></returns>
 		
-		public static async Task<List<ExchangeRate>> ALL(string search, int PageNo, int RecordCount, string filter)
+		public static async Task<List<ExchangeRate>> ExchangeRate(string search, int PageNo, int RecordCount, string filter)
 		{
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL(search, PageNo, RecordCount) + filter));
 			return G;

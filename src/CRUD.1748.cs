@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyClasses;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -174,13 +174,13 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<FADisposals>> Filter(int id)
+        public static async Task<List<FADisposals>> FADisposals(int id)
         {
             SqlDataReader r = await Utils.V(OTWB.B(2669193) + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.FADisposals(r);
 
         }
-        public static async Task<List<FADisposals>> Search(string Q)
+        public static async Task<List<FADisposals>> FADisposals(string Q)
         {
 
             if (Q.ToLower() != OTWB.B(1525) && !int.TryParse(Q, out int equal))

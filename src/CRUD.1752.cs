@@ -12,21 +12,21 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<List<FareType>> ALL(string _String,int PageNo, int RowsPerPage)
+        public static async System.Threading.Tasks.Task<List<FareType>> FareType(string _String,int PageNo, int RowsPerPage)
         {
             SqlDataReader dd = await Utils.V(Models.FareType.ALL(_String,PageNo,RowsPerPage));
 
             return DTO.FareType(dd);
         }
 
-        public static async System.Threading.Tasks.Task<List<FareType>> ALL(string _String, string _Column, int _Value, int PageNo, int RowsPerPage)
+        public static async System.Threading.Tasks.Task<List<FareType>> FareType(string _String, string _Column, int _Value, int PageNo, int RowsPerPage)
         {
             SqlDataReader dd = await Utils.V(Models.FareType.ALL(_String, PageNo, RowsPerPage) + ", @_Column='" + (_Column ?? "").Replace("'", "''") + "', @_Value=" + _Value.ToString(CultureInfo.InvariantCulture));
 
             return DTO.FareType(dd);
         }
 		
-		public static async System.Threading.Tasks.Task<List<FareType>> GET(int _ID)
+		public static async System.Threading.Tasks.Task<List<FareType>> FareType(int _ID)
         {
             SqlDataReader dd = await Utils.V("Exec FareType__GET " + _ID.ToString(CultureInfo.InvariantCulture));
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return DTO.FareType(dd);
         }
 
-        public static async System.Threading.Tasks.Task<List<FareType>> Search(string _String)
+        public static async System.Threading.Tasks.Task<List<FareType>> FareType(string _String)
         {
             if ((_String.ToLower() != "") && _String.Length > 150)
                 throw new Exception("Search string should not exceed 150 characters");

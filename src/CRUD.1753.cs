@@ -1,4 +1,3 @@
-using ErpWeb.Services.DtoModels;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -6,9 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using static ErpWeb.Services.DtoModels.BusinessLogic;
-using static ErpWeb.Services.DtoModels.DTO;
-using static ErpWeb.Services.DtoModels.Errors;
+using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {

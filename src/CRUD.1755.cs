@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<FilingType> Update(FilingType FilingType)
+        public static async Task<FilingType> FilingTypeCheck(FilingType FilingType)
         {
             List<FilingType> APPdata = await CRUD.FilingType(FilingType.EntryID);
 
@@ -48,15 +48,15 @@ namespace ErpWeb.Services.Models
             return AppFilingType;
         }
 
-        public static async Task<List<FilingType>> Index()
+        public static async Task<List<FilingType>> FilingType()
         {
-            SqlDataReader SqlDataReader = await Utils.Read(ErpWeb.Services.Models.FilingType.ALL("",1, 25));
+            SqlDataReader SqlDataReader = await Utils.V(ErpWeb.Services.Models.FilingType.ALL("",1, 25));
             return DTO.FilingType(SqlDataReader);
         }
 
-        public static async Task<List<FilingType>> Index(int id)
+        public static async Task<List<FilingType>> FilingType(int id)
         {
-            SqlDataReader SqlDataReader = await Utils.Read("SELECT * FROM _FilingType WHERE IsDeleted = 0 AND ISNULL(PossibleCredit,0) != 0 AND ISNULL(PossibleDebit,0) != 0 AND EntryID = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlDataReader = await Utils.V("SELECT * FROM _FilingType WHERE IsDeleted = 0 AND ISNULL(PossibleCredit,0) != 0 AND ISNULL(PossibleDebit,0) != 0 AND EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.FilingType(SqlDataReader);
         }
 
@@ -64,27 +64,27 @@ namespace ErpWeb.Services.Models
         {
             if (name.ToLower() != "null" && name.Length > 150) { throw new Exception("Invalid Values"); }
 
-            SqlDataReader SqlDataReader = await Utils.Read("SELECT * FROM _FilingType WHERE IsDeleted = 0 AND ISNULL(PossibleCredit,0) != 0 AND ISNULL(PossibleDebit,0) != 0 AND DatasheetName Like " + Utils.SingleQuotesExceptNull(name));
+            SqlDataReader SqlDataReader = await Utils.V("SELECT * FROM _FilingType WHERE IsDeleted = 0 AND ISNULL(PossibleCredit,0) != 0 AND ISNULL(PossibleDebit,0) != 0 AND DatasheetName Like " + Utils.SingleQuotesExceptNull(name));
             return DTO.FilingType(SqlDataReader);
         }
 
-        public static async Task<List<FilingType>> Index(string filter, int page, int take)
+        public static async Task<List<FilingType>> FilingType(string filter, int page, int take)
         {
-            SqlDataReader SqlDataReader = await Utils.Read(ErpWeb.Services.Models.FilingType.ALL(filter, page, take));
-
-            return DTO.FilingType(SqlDataReader);
-        }
-
-        public static async Task<List<FilingType>> Index(string filter, int page, int take, string name)
-        {
-            SqlDataReader SqlDataReader = await Utils.Read(ErpWeb.Services.Models.FilingType.ALL(filter, page, take) + name);
+            SqlDataReader SqlDataReader = await Utils.V(ErpWeb.Services.Models.FilingType.ALL(filter, page, take));
 
             return DTO.FilingType(SqlDataReader);
         }
 
-        public static async Task<List<FilingType>> Index(string filter, string IDsToExclude, int entryIdSmallerThan, int page, int take)
+        public static async Task<List<FilingType>> FilingType(string filter, int page, int take, string name)
         {
-            SqlDataReader SqlDataReader = await Utils.Read(ErpWeb.Services.Models.FilingType.ALL(filter, page, take) + " AND f.EntryID NOT IN (" + ToIdList(IDsToExclude) + ") AND f.EntryID < " + entryIdSmallerThan.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlDataReader = await Utils.V(ErpWeb.Services.Models.FilingType.ALL(filter, page, take) + name);
+
+            return DTO.FilingType(SqlDataReader);
+        }
+
+        public static async Task<List<FilingType>> FilingType(string filter, string IDsToExclude, int entryIdSmallerThan, int page, int take)
+        {
+            SqlDataReader SqlDataReader = await Utils.V(ErpWeb.Services.Models.FilingType.ALL(filter, page, take) + " AND f.EntryID NOT IN (" + ToIdList(IDsToExclude) + ") AND f.EntryID < " + entryIdSmallerThan.ToString(CultureInfo.InvariantCulture));
 
             return DTO.FilingType(SqlDataReader);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             update = update + ",[IsDeleted]=" + col;
             cols += ",[IsDeleted]";
 
-            SqlDataReader SqlDataReader = await Utils.Upsert("FinancialItem", cols.Substring(2), colsvalues.Substring(2), update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
+            SqlDataReader SqlDataReader = await Utils.I("FinancialItem", cols.Substring(2), colsvalues.Substring(2), update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
             return DTO.FinancialItem(SqlDataReader);
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
             if (update == "") return null;
 
-            SqlDataReader SqlDataReader = await Utils.Update("FinancialItem", update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
+            SqlDataReader SqlDataReader = await Utils.K("FinancialItem", update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
             return DTO.FinancialItem(SqlDataReader);
         }
 

@@ -17,10 +17,10 @@ namespace ErpWeb.Services.Models
 
         //========= LIST =========
 
-        public static async Task<List<GLTrans>> List ()
+        public static async Task<List<GLTrans>> GLTrans ()
         {
 
-            SqlDataReader dr = await Utils.Q(Models.GLTrans.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.GLTrans.ALL("", 1, 25));
             {
                 return DTO.GLTrans(dr);
             }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             // Text arguments are wrapped in single quotes with embedded quotes doubled, so it's
             // becomes 'it''s'. A null description is sent as an empty string.
-            SqlDataReader dr = await Utils.Q("SELECT * FROM dbo.GLTRANS_SEARCH('" + SearchValue.Replace("'", "''") + "', '" + (SearchDescription ?? "").Replace("'", "''") + "', " + SearchEntryID + ", " + SearchTransTypeFK + ", " +
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.GLTRANS_SEARCH('" + SearchValue.Replace("'", "''") + "', '" + (SearchDescription ?? "").Replace("'", "''") + "', " + SearchEntryID + ", " + SearchTransTypeFK + ", " +
 
                                                          SearchAccountCreditFK + ", " + SearchAccountDebitFK + ", " + SearchJobFK + ")");
 
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
 
             // The id is formatted with invariant culture so the filter text does not depend on the
             // server locale.
-            SqlDataReader dr = await Utils.Q(" WHERE [ENTRYID] = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(" WHERE [ENTRYID] = " + id.ToString(CultureInfo.InvariantCulture));
 
             {
                 return DTO.GLTrans(dr);

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetAll()
         {
-            SqlDataReader sr = await Utils.R(GLTransRecurring.ALL("", 1, 25));
+            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL("", 1, 25));
             return DTO.GLTransRecurring(sr);
         }
 
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetByEntryId(int EntryId)
         {
-            SqlDataReader sr = await Utils.R("SELECT * FROM GLTransRecurring WHERE Id = " + EntryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE Id = " + EntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.GLTransRecurring(sr);
         }
 
@@ -33,13 +33,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Resources.MsgInvalidGLTransRecurringName);
             }
-            SqlDataReader sr = await Utils.R("SELECT * FROM GLTransRecurring WHERE Id = " + SearchKey + " And EntryId = " + FromDate);
+            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE Id = " + SearchKey + " And EntryId = " + FromDate);
             return DTO.GLTransRecurring(sr);
         }
 
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetAll(string SearchKey, int PgNo, int RecordsPerPage)
         {
-            SqlDataReader sr = await Utils.R(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage));
+            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage));
             return DTO.GLTransRecurring(sr);
         }
 
@@ -49,13 +49,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new ArgumentException("Invalid filter field.", nameof(FilterField));
             }
-            SqlDataReader sr = await Utils.R(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage) + " And " + FilterField + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage) + " And " + FilterField + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.GLTransRecurring(sr);
         }
 
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetAll(string SearchKey, int PgNo, int RecordsPerPage, string Filter)
         {
-            SqlDataReader sr = await Utils.R(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage) + Filter);
+            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage) + Filter);
             return DTO.GLTransRecurring(sr);
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sr = await Utils.U("GatePass", Flds.Substring(2), L.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
+            SqlDataReader sr = await Utils.K("GatePass", Flds.Substring(2), L.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
             return DTO.GatePass(sr);
         }
         public async static Task<int> GatePassDelete(GatePass co)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 Id = "null";
             }
             Val = Val + ", OldId = " + Id;
-            return await Utils.D("GatePass", Val.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
+            return await Utils.M("GatePass", Val.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
         }
     }
 }

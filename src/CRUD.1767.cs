@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<GoodsClassification>> ALL(string pFilter, int pPageNumber, int pPageSize)
+        public async static Task<List<GoodsClassification>> GoodsClassification(string pFilter, int pPageNumber, int pPageSize)
         {
             SqlDataReader oSqlDataReader = await Utils.V(ErpWeb.Services.Models.GoodsClassification.ALL(pFilter, pPageNumber, pPageSize));
             return DTO.GoodsClassification(oSqlDataReader);

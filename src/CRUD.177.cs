@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<BiometricFaceProcessingAction>> Read()
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction()
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 BiometricFaceProcessingAction.ALL(
@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
                     )));
         }
 
-        public static async Task<List<BiometricFaceProcessingAction>> Read(int D)
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(int D)
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Strings.B(1619666) +
                 D.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<BiometricFaceProcessingAction>> Read(string C, string D, string E)
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(string C, string D, string E)
         {
             if (C.ToLower() != Strings.B(1525) && !int.TryParse(C, out var Success))
             {
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 ));
         }
 
-        public static async Task<List<BiometricFaceProcessingAction>> Read(
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(
             string EntryID
             , int intGridSortColumn
             , int intGridPageSize
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<BiometricFaceProcessingAction>> Read(
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(
             string EntryID
             , string strFilterColumn
             , int intFilterValue
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     + Strings.B(1493675) + intFilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<BiometricFaceProcessingAction>> Read(
+        public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(
              string EntryID
             , int intGridSortColumn
             , int intGridPageSize

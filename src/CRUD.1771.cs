@@ -59,14 +59,14 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public async static Task<List<Holidays>> ALL()
+        public async static Task<List<Holidays>> Holidays()
         {
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL("", 1, 25));
 
 
             return DTO.Holidays(RD);
         }
-        public async static Task<List<Holidays>> ALL(String Search, int Off,int Lim)
+        public async static Task<List<Holidays>> Holidays(String Search, int Off,int Lim)
         {
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL(Search,Off,Lim));
 

@@ -8,12 +8,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
-        public static async Task<List<Hospital>> All() {
+        public static async Task<List<Hospital>> Hospital() {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Hospital.ALL("", 1, 25));
             return DTO.Hospital(dr);
         }
 
-        public static async Task<List<Hospital>> Filter(int id) {
+        public static async Task<List<Hospital>> Hospital(int id) {
             SqlDataReader dr = await Utils.V("SELECT * FROM dbo.Hospital WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.Hospital(dr);
         }

@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 			return DTO.HotelStaysAttachment(SQLDATAREADER);
 		}
 
-		public async Task<List<HotelStaysAttachment>> READ(string HotelStaysAttachmentTypeID, int PageNumber, int NumberOfRows)
+		public async Task<List<HotelStaysAttachment>> HotelStaysAttachment(string HotelStaysAttachmentTypeID, int PageNumber, int NumberOfRows)
 		{
 			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, PageNumber, NumberOfRows));
 			return DTO.HotelStaysAttachment(SQLDATAREADER);
 		}
 
-		public async Task<List<HotelStaysAttachment>> READ(string HotelStaysAttachmentTypeID, string GeneralQueryFilter, int SortExpression, int CurrentPage, int PageSize)
+		public async Task<List<HotelStaysAttachment>> HotelStaysAttachment(string HotelStaysAttachmentTypeID, string GeneralQueryFilter, int SortExpression, int CurrentPage, int PageSize)
 		{
 			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, CurrentPage, PageSize) + " " + GeneralQueryFilter + " ORDER BY " + SortExpression.ToString(CultureInfo.InvariantCulture));
 			return DTO.HotelStaysAttachment(SQLDATAREADER);
 		}
 
-		public async Task<List<HotelStaysAttachment>> READ(string HotelStaysAttachmentTypeID, int CurrentPage, int PageSize, string UserSecurity)
+		public async Task<List<HotelStaysAttachment>> HotelStaysAttachment(string HotelStaysAttachmentTypeID, int CurrentPage, int PageSize, string UserSecurity)
 		{
 			string SQLSELECT;
 			SqlDataReader SQLDATAREADER;

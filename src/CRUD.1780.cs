@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Globalization;
     using System.Threading.Tasks;
-    using ErpWeb.Models;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
@@ -57,7 +56,7 @@ namespace ErpWeb.Services.Models
 
             return UpdatedIdentificationType;
         }
-        public static async Task<List<IdentificationType>> All()
+        public static async Task<List<IdentificationType>> IdentificationType()
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IdentificationType.ALL("", 1, 25));
             return DTO.IdentificationType(reader);

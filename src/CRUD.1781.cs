@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> Select()
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> IncorporationType()
 		{
 			return DTO.IncorporationType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IncorporationType.ALL("", 1, 25)));
 		}
@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		{
 			return DTO.IncorporationType(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2689364) + ID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> Select(string searchString, int page, int pageSize)
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> IncorporationType(string searchString, int page, int pageSize)
 		{
 			return DTO.IncorporationType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IncorporationType.ALL(searchString, page, pageSize)));
 		}

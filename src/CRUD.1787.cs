@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(InspectionTeamStaff, MyCode.Utils.CrudAction.Delete);
             InspectionTeamStaff check = await InspectionTeamStaffGET(InspectionTeamStaff);
             if (check == null) return -1;
-            return await Utils.D("InspectionTeamStaff", "EntryID = " + InspectionTeamStaff.EntryID.ToString()) ? 1 : 0;
+            return await Utils.M("InspectionTeamStaff", "EntryID = " + InspectionTeamStaff.EntryID.ToString()) ? 1 : 0;
         }
     }
 }

@@ -8,7 +8,6 @@ using System.Web;
 using System.Web.UI;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Mails;
 
 namespace ErpWeb.Services.Models
 {

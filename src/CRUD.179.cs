@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Asynchronously Retrieve the first page of BiometricFinger records as List</summary>
 		/// <returns>List of BiometricFinger Object</returns>
-		public static async System.Threading.Tasks.Task<List<BiometricFinger>> AllAsync()
+		public static async System.Threading.Tasks.Task<List<BiometricFinger>> BiometricFinger()
 		{
 			{
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.ER(BiometricFinger.ALL("", 1, 25));
+					data = await Utils.V(BiometricFinger.ALL("", 1, 25));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.ER("SELECT MAX(ref) as [ref], EntryID, BiometricFingerFK, ISNULL([Filename], '') AS [Filename], ISNULL(FileSize, 0) AS FileSize, ISNULL(MimeType,'') AS MimeType, ISNULL(Notes, '') AS [Notes], ISNULL(AttachmentType, 0) AS AttachmentType, ISNULL(CreatedBy, 0) AS CreatedBy, ISNULL(CreatedOn, 1) AS [CreatedOn], ISNULL(UpdatedBy, 0) AS UpdatedBy, ISNULL(UpdatedOn, 1) AS [UpdatedOn], IsDeleted FROM ERP.BiometricFingerAttachment WHERE [EntryID] =" + ID.ToString(CultureInfo.InvariantCulture));
+					data = await Utils.V("SELECT MAX(ref) as [ref], EntryID, BiometricFingerFK, ISNULL([Filename], '') AS [Filename], ISNULL(FileSize, 0) AS FileSize, ISNULL(MimeType,'') AS MimeType, ISNULL(Notes, '') AS [Notes], ISNULL(AttachmentType, 0) AS AttachmentType, ISNULL(CreatedBy, 0) AS CreatedBy, ISNULL(CreatedOn, 1) AS [CreatedOn], ISNULL(UpdatedBy, 0) AS UpdatedBy, ISNULL(UpdatedOn, 1) AS [UpdatedOn], IsDeleted FROM ERP.BiometricFingerAttachment WHERE [EntryID] =" + ID.ToString(CultureInfo.InvariantCulture));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 					{
 						throw new Exception("Invalid key value");
 					}
-					data = await Utils.ER("SELECT * FROM ERP.BiometricFinger WHERE [EntryID] = " + key);
+					data = await Utils.V("SELECT * FROM ERP.BiometricFinger WHERE [EntryID] = " + key);
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.ER(BiometricFinger.ALL(where, pageNo, pageSize));
+					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.ER(BiometricFinger.ALL(where, pageNo, pageSize) + " AND [" + fieldName.Replace("]", "]]") + "] = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize) + " AND [" + fieldName.Replace("]", "]]") + "] = " + fieldValue.ToString(CultureInfo.InvariantCulture));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.ER(BiometricFinger.ALL(where, pageNo, pageSize) + suffix);
+					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize) + suffix);
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 					{
 						return null;
 					}
-					data = await Utils.U("BiometricFingerAttachment", d0.Substring(2), d1.Substring(5).Replace("[]", ""));
+					data = await Utils.K("BiometricFingerAttachment", d0.Substring(2), d1.Substring(5).Replace("[]", ""));
 					return DTO.BiometricFingerAttachment(data);
 				}
 				catch (Exception e)
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
 				if (string.IsNullOrEmpty(ds2)) ds2 = "null";
 				d0 = d0 + ", " + ds2;
 
-				returnReturn = await Utils.D("BiometricFingerAttachment", d0.Substring(5).Replace("[]", ""));
+				returnReturn = await Utils.M("BiometricFingerAttachment", d0.Substring(5).Replace("[]", ""));
 				return returnReturn;
 			}
 			catch (Exception e)

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.CustomMappings;
 
 namespace ErpWeb.Services.Models
 {

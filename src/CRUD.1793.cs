@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
 
         #region List
-        public async static Task<List<InvestmentReturns>> List()
+        public async static Task<List<InvestmentReturns>> InvestmentReturns()
         {
 
             var reader = await V(Models.InvestmentReturns.ALL("", 1, 25));
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #endregion HistoryList
      
         #region List
-        public async static Task<List<InvestmentReturns>> List(string SpText, string SpVal)
+        public async static Task<List<InvestmentReturns>> InvestmentReturns(string SpText, string SpVal)
         {
 
             if (SpText.ToLower() != "null" && !Int32.TryParse(SpText, out int tmp)) { throw new Exception($@"Invalid parameter SpText Value"); }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         #endregion List
        
         #region List
-        public async static Task<List<InvestmentReturns>> List(string SearchType, string ColName, Int32 ColVal, Int32 PageNum, Int32 PageSize)
+        public async static Task<List<InvestmentReturns>> InvestmentReturns(string SearchType, string ColName, Int32 ColVal, Int32 PageNum, Int32 PageSize)
         {
             var reader = await (V($@"{Models.InvestmentReturns.ALL(SearchType, PageNum, PageSize)} WHERE {ColName}={ColVal}"));
             return DTO.InvestmentReturns(reader);
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
      
         #region List
-        public async static Task<List<InvestmentReturns>> List(string SearchType, Int32 PageNum, Int32 PageSize, string WhereStr)
+        public async static Task<List<InvestmentReturns>> InvestmentReturns(string SearchType, Int32 PageNum, Int32 PageSize, string WhereStr)
         {
             var reader = await (V($@"{Models.InvestmentReturns.ALL(SearchType, PageNum, PageSize)}{WhereStr}"));
             return DTO.InvestmentReturns(reader);
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         #endregion List
       
         #region List
-        public async static Task<List<InvestmentReturns>> List(string SearchType, Int32 PageNum, Int32 PageSize)
+        public async static Task<List<InvestmentReturns>> InvestmentReturns(string SearchType, Int32 PageNum, Int32 PageSize)
         {
             var reader = await V(Models.InvestmentReturns.ALL(SearchType, PageNum, PageSize));
             return DTO.InvestmentReturns(reader);

@@ -12,15 +12,15 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // QUERIES
-        public static async Task<List<InvoiceAdvancePayment>> All()
+        public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePayment()
         {
-            SqlDataReader DataReader = await Utils.GetDataReader(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL("", 1, 25));
+            SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL("", 1, 25));
             return DTO.InvoiceAdvancePayment(DataReader);
         }
 
-        public static async Task<List<InvoiceAdvancePayment>> ByEntryID(int EntryID)
+        public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePayment(int EntryID)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader("" 
+            SqlDataReader DataReader = await Utils.V("" 
                 + " SELECT * "
                 + " FROM invoiceadvancepayment "
                 + " LEFT JOIN invoicerequest ON invoicerequest.EntryID = invoiceadvancepayment.InvoiceRequestFK "
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAdvancePayment>> BySearchFilter(string searchtext, int PageNumber, int PageSize)
         {
-            SqlDataReader DataReader = await Utils.GetDataReader(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL(searchtext, PageNumber, PageSize));
+            SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL(searchtext, PageNumber, PageSize));
             return DTO.InvoiceAdvancePayment(DataReader);
         }
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (Param5.ToLower() != "null" && !int.TryParse(Param5, out Result)) { throw new Exception("Invalid value for Param5."); }
             if (SearchText.ToLower() != "null" && SearchText.Length > 100) { throw new Exception("The search text is too long."); }
 
-            SqlDataReader DataReader = await Utils.GetDataReader(""
+            SqlDataReader DataReader = await Utils.V(""
                 + " EXEC sp_invoiceadvancepaymentbyfilter @Param1 = " + Param1
                 + ", @Param2 = " + Param2
                 + ", @Param3 = " + Param3
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
             if (ChangedValues == "") { return null; }
 
-            SqlDataReader DataReader = await Utils.UpdateRecord("invoiceadvancepayment", ChangedValues.Substring(2), Where.Substring(5).Replace(@"''", @"'"));
+            SqlDataReader DataReader = await Utils.K("invoiceadvancepayment", ChangedValues.Substring(2), Where.Substring(5).Replace(@"''", @"'"));
 
             return DTO.InvoiceAdvancePayment(DataReader);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
             Values += " AND [EntryID] = " + EntryID;
 
-            return await Utils.DeleteRecord("invoiceadvancepayment", Values.Substring(5).Replace(@"''", @"'"));
+            return await Utils.M("invoiceadvancepayment", Values.Substring(5).Replace(@"''", @"'"));
         }
 
         private static async Task<InvoiceAdvancePayment> CheckBeforeChange(InvoiceAdvancePayment ClientData)

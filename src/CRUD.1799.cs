@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

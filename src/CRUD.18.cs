@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             TopupGloTrans OldValue = await UpdateTopupGloTrans(P);
             EntryIDS = P.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryIDS)) { EntryIDS = 0.ToString(); }
             DataColumns += " AND EntryID=" + EntryIDS;
-            return await Utils.DeleteAsync("topupgloTrans", DataColumns.Substring(5).Replace("IsActive=1,", ""));
+            return await Utils.M("topupgloTrans", DataColumns.Substring(5).Replace("IsActive=1,", ""));
         }
 
         public static async Task<TopupGloTrans> UpdateTopupGloTrans(TopupGloTrans P)
@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
             return Ret;
         }
 
-        public static async Task<List<TopupGloTrans>> TopupGloTrans() { return DTO.TopupGloTrans(await Utils.GetReaderAsync(ErpWeb.Services.Models.TopupGloTrans.ALL("", 1, 25))); }
-        public static async Task<List<TopupGloTrans>> TopupGloTrans(int EntryID) { return DTO.TopupGloTrans(await Utils.GetReaderAsync("SELECT * FROM topupgloTrans WHERE topupgloTrans.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans() { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL("", 1, 25))); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans(int EntryID) { return DTO.TopupGloTrans(await Utils.V("SELECT * FROM topupgloTrans WHERE topupgloTrans.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
 
         public static async Task<List<TopupGloTrans>> TopupGloTransSearch(string Value1, string Value2, string Value3, string Value4)
         {
@@ -82,12 +82,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value for the third parameter !");
             if (Value4.ToLower() != "0" && !int.TryParse(Value4, out Parsed))
                 throw new Exception("Invalid value for the fourth parameter !");
-            return DTO.TopupGloTrans(await Utils.GetReaderAsync("EXEC topupgloTrans_Search " + Value1 + ", " + Value2 + ", " + Value3 + ", " + Value4 + ""));
+            return DTO.TopupGloTrans(await Utils.V("EXEC topupgloTrans_Search " + Value1 + ", " + Value2 + ", " + Value3 + ", " + Value4 + ""));
         }
 
-        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.GetReaderAsync(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage))); }
-        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, string IsManagerVar, int PositionFKVar, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.GetReaderAsync(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + " AND EntryID in (Select EntryID FROM dbo.fnGetisManagerPositionFK(" + IsManagerVar + "," + PositionFKVar.ToString(CultureInfo.InvariantCulture))); }
-        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage, string ExtraSQL) { return DTO.TopupGloTrans(await Utils.GetReaderAsync(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + ExtraSQL)); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage))); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, string IsManagerVar, int PositionFKVar, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + " AND EntryID in (Select EntryID FROM dbo.fnGetisManagerPositionFK(" + IsManagerVar + "," + PositionFKVar.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage, string ExtraSQL) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + ExtraSQL)); }
 
         public static async Task<List<Tag>> InsertTag(Tag P)
         {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsActive";
             updates += ", IsActive=" + Value1;
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.InsertReaderAsync("Tag", columns.Substring(2), values.Substring(2), updates.Substring(2), conditions.Substring(5).Replace("IsActive=1,", ""));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("Tag", columns.Substring(2), values.Substring(2), updates.Substring(2), conditions.Substring(5).Replace("IsActive=1,", ""));
             return DTO.Tag(reader);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
             string EntryID = P.EntryID.ToString();
             string strSQL = "UPDATE " + "Tag" + " SET " + updatess.Substring(1) + " WHERE EntryID = " + EntryID + "";
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(strSQL);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(strSQL);
             return DTO.Tag(reader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<BiometricFingerAttachment> Delete(BiometricFingerAttachment C)
+        public static async Task<BiometricFingerAttachment> BiometricFingerAttachmentCheck(BiometricFingerAttachment C)
         {
             try
             {

@@ -53,36 +53,36 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAttachmentType>> SP_InvoiceAttachmentType()
         {
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.InvoiceAttachmentType.ALL("", 1, 25)));
+            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL("", 1, 25)));
         }
 
         public static async Task<List<InvoiceAttachmentType>> InvoiceAttachmentType(int EntryID)
         {
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync("SELECT * FROM InvoiceAttachmentType AS t WHERE t.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.InvoiceAttachmentType(await Utils.V("SELECT * FROM InvoiceAttachmentType AS t WHERE t.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<InvoiceAttachmentType>> SP_InvoiceAttachmentTypeSearch(string key)
         {
             if (key.ToLower() != "null" && key.Length > 150) throw new Exception("You cannot search for such a long text");
 
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync("SELECT *" +
+            return DTO.InvoiceAttachmentType(await Utils.V("SELECT *" +
                     " FROM InvoiceAttachmentType AS t" +
                     " WHERE t.Name = " + Utils.SingleQuotesExceptNull(key)));
         }
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, int PageRecNo, int PageSize)
         {
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize)));
+            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize)));
         }
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, int PageRecNo, int PageSize, string Where)
         {
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + Where));
+            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + Where));
         }
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, string Where, int OrderBy, int PageRecNo, int PageSize)
         {
-            return DTO.InvoiceAttachmentType(await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + " AND " + Where + " ORDER BY " + OrderBy.ToString(CultureInfo.InvariantCulture)));
+            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + " AND " + Where + " ORDER BY " + OrderBy.ToString(CultureInfo.InvariantCulture)));
         }
     }
 }

@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetails()
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(InvoiceDetails.ALL("", 1, 25)).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL("", 1, 25)).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsById(int idIIH_InvoiceHeader_PK)
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader("SELECT idIIH_InvoiceHeader_PK, hInvoiceNumber, hInvoiceRevision, hInvoiceCaption, hInvoiceNo, hInvoiceDate, hIsCashSalesBill, fEmployee_Seller_FK, fEmployee_Buyer_FK, hTotalDiscount, hAdditionalDiscount, hAdditionalTax, dtlTotalSpecificationJson, hInvoiceCreatedBy, hInvoiceCreatedOn FROM IIH_InvoiceHeader WHERE idIIH_InvoiceHeader_PK = " + idIIH_InvoiceHeader_PK.ToString(CultureInfo.InvariantCulture)).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT idIIH_InvoiceHeader_PK, hInvoiceNumber, hInvoiceRevision, hInvoiceCaption, hInvoiceNo, hInvoiceDate, hIsCashSalesBill, fEmployee_Seller_FK, fEmployee_Buyer_FK, hTotalDiscount, hAdditionalDiscount, hAdditionalTax, dtlTotalSpecificationJson, hInvoiceCreatedBy, hInvoiceCreatedOn FROM IIH_InvoiceHeader WHERE idIIH_InvoiceHeader_PK = " + idIIH_InvoiceHeader_PK.ToString(CultureInfo.InvariantCulture)).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsByValues(string hIsCashSalesBill, string fEmployee_Seller_FK, string fEmployee_Buyer_FK, string hTotalDiscount, string hAdditionalDiscount)
@@ -42,22 +42,22 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Invalid input for hAdditionalDiscount");
 			}
 
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader("SELECT idIIH_InvoiceHeader_PK, hInvoiceNumber, hInvoiceRevision, hInvoiceCaption, hInvoiceNo, hInvoiceDate, hIsCashSalesBill, fEmployee_Seller_FK, fEmployee_Buyer_FK, hTotalDiscount, hAdditionalDiscount, hAdditionalTax, dtlTotalSpecificationJson, hInvoiceCreatedBy, hInvoiceCreatedOn FROM IIH_InvoiceHeader WHERE hIsCashSalesBill = " + hIsCashSalesBill + " AND fEmployee_Seller_FK = " + fEmployee_Seller_FK + " AND fEmployee_Buyer_FK = " + fEmployee_Buyer_FK + " AND hTotalDiscount = " + hTotalDiscount + " AND hAdditionalDiscount = " + hAdditionalDiscount + "").ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT idIIH_InvoiceHeader_PK, hInvoiceNumber, hInvoiceRevision, hInvoiceCaption, hInvoiceNo, hInvoiceDate, hIsCashSalesBill, fEmployee_Seller_FK, fEmployee_Buyer_FK, hTotalDiscount, hAdditionalDiscount, hAdditionalTax, dtlTotalSpecificationJson, hInvoiceCreatedBy, hInvoiceCreatedOn FROM IIH_InvoiceHeader WHERE hIsCashSalesBill = " + hIsCashSalesBill + " AND fEmployee_Seller_FK = " + fEmployee_Seller_FK + " AND fEmployee_Buyer_FK = " + fEmployee_Buyer_FK + " AND hTotalDiscount = " + hTotalDiscount + " AND hAdditionalDiscount = " + hAdditionalDiscount + "").ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsBySection(string hInvoiceDate, int unitID, int sectionID)
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(InvoiceDetails.ALL(hInvoiceDate, unitID, sectionID)).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL(hInvoiceDate, unitID, sectionID)).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsByDate(string hIsCashSalesBill, string hInvoiceDate, int hInvoiceDateValue, int unitID, int sectionID)
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(InvoiceDetails.ALL(hIsCashSalesBill, unitID, sectionID) + " and /* Codes for dynamic where conditions should be inserted after this */ hInvoiceDate >= " + hInvoiceDate + " and hInvoiceDate = " + hInvoiceDateValue.ToString(CultureInfo.InvariantCulture)).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL(hIsCashSalesBill, unitID, sectionID) + " and /* Codes for dynamic where conditions should be inserted after this */ hInvoiceDate >= " + hInvoiceDate + " and hInvoiceDate = " + hInvoiceDateValue.ToString(CultureInfo.InvariantCulture)).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsWithCondition(string hInvoiceDate, int unitID, int sectionID, string condition)
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(InvoiceDetails.ALL(hInvoiceDate, unitID, sectionID) + condition).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL(hInvoiceDate, unitID, sectionID) + condition).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceItem>> CreateInvoiceItem(InvoiceItem invoiceItem)
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 			columns += ", MinDiscountQuantity";
 			updates = updates + ", MinDiscountQuantity = " + value;
 
-			return DTO.InvoiceItem(await ErpWeb.Services.MyCode.Utils.InsertIfNotExists("InvoiceItem", columns.Substring(2), values.Substring(2), updates.Substring(2), duplicateCheck.Substring(5).Replace("= null", "is null")).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceItem(await ErpWeb.Services.MyCode.Utils.I("InvoiceItem", columns.Substring(2), values.Substring(2), updates.Substring(2), duplicateCheck.Substring(5).Replace("= null", "is null")).ConfigureAwait(continueOnCapturedContext: false));
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         //----------------------------------------------> GetAll
-        public static async Task<List<InvoiceProcessingAction>> GetAll()
+        public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction()
         {
             var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL("", 1, 25));
             return DTO.InvoiceProcessingAction(reader);
@@ -27,13 +27,13 @@ namespace ErpWeb.Services.Models
             return DTO.InvoiceProcessingAction(reader);
         }
 
-        public static async Task<List<InvoiceProcessingAction>> GetFiltered(string wsw, string fieldName, int fieldValue, int pageSize, int pageNum)
+        public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, string fieldName, int fieldValue, int pageSize, int pageNum)
         {
             var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageSize, pageNum) + " " + fieldName + " " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceProcessingAction(reader);
         }
 
-        public static async Task<List<InvoiceProcessingAction>> GetFiltered(string wsw, int pageSize, int pageNum, string suffix)
+        public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, int pageSize, int pageNum, string suffix)
         {
             var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageSize, pageNum) + suffix);
             return DTO.InvoiceProcessingAction(reader);

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DAO;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
@@ -25,7 +24,7 @@ public partial class CRUD
 			return DTO.InvoiceRequest(rdr);
 		}
 
-		public static async Task<List<InvoiceRequest>> Read(string entityType, string entityId)
+		public static async Task<List<InvoiceRequest>> InvoiceRequest(string entityType, string entityId)
 		{
 			if (!("all" == entityType.ToLower() || 50 >= entityType.Length))
 				throw new Exception("The parameter: 'entityType' must be 'ALL' or 50 characters or less in length.");

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         //Read
         public static async Task<List<InvoiceRequestDetails>> InvoiceRequestDetails(string Search, int PageIndex, int PageSize, string Filter)
         {
-            var reader = await Utils.QueryAsync(Models.InvoiceRequestDetails.ALL(Search, PageIndex, PageSize) + Filter);
+            var reader = await Utils.V(Models.InvoiceRequestDetails.ALL(Search, PageIndex, PageSize) + Filter);
             List<InvoiceRequestDetails> list = DTO.InvoiceRequestDetails(reader);
             return list;
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestProcessing>> InvoiceRequestProcessing()
         {
-            var reader = await Utils.QueryAsync(Models.InvoiceRequestProcessing.ALL("", 1, 25));
+            var reader = await Utils.V(Models.InvoiceRequestProcessing.ALL("", 1, 25));
             List<InvoiceRequestProcessing> list = DTO.InvoiceRequestProcessing(reader);
             return list;
         }

@@ -9,22 +9,22 @@ namespace ErpWeb.Services.Models {
             var r = await ErpWeb.Services.MyCode.Utils.V("exec InvoiceRequestQuotesAttachmentM6 " + id);
             return DTO.InvoiceRequestQuotes(r);
         }
-        public static async Task<List<InvoiceRequestQuotes>> R(string id, string org) {
+        public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string id, string org) {
             int n;
             if (id.ToLower() != "null" && !int.TryParse(id, out n)) throw new Exception("Invalid ID");
             if (org.ToLower() != "null" && !int.TryParse(org, out n)) throw new Exception("Invalid Org ID");
             var r = await ErpWeb.Services.MyCode.Utils.V("exec InvoiceRequestQuotesS1 " + id + "," + org);
             return DTO.InvoiceRequestQuotes(r);
         }
-        public static async Task<List<InvoiceRequestQuotes>> ALL(string req, int org, int emp) {
+        public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, int org, int emp) {
             var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp));
             return DTO.InvoiceRequestQuotes(r);
         }
-        public static async Task<List<InvoiceRequestQuotes>> R(string req, string searchStr, int indexStart, int org, int emp) {
+        public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, string searchStr, int indexStart, int org, int emp) {
             var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp) + " select * from (" + searchStr + ") A where rowId between " + indexStart);
             return DTO.InvoiceRequestQuotes(r);
         }
-        public static async Task<List<InvoiceRequestQuotes>> ALL(string req, int org, int emp, string where) {
+        public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, int org, int emp, string where) {
             var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp) + where);
             return DTO.InvoiceRequestQuotes(r);
         }

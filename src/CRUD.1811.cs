@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.AuthorizationFilterAttribute;
 
 namespace ErpWeb.Services.Models
 {

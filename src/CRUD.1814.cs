@@ -13,43 +13,43 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InvoiceSettlement>> GetInvoiceSettlements()
         {
-            SqlDataReader dr = await Utils.ExecuteQuery(Models.InvoiceSettlement.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL("", 1, 25));
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> GetInvoiceSettlementsById(int Id)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery("--you;Id:" + Id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("--you;Id:" + Id.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlements(string txt, int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize));
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> GetInvoiceSettlementsPage(int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery(Models.InvoiceSettlement.ALL("", pageIndex, pageSize));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL("", pageIndex, pageSize));
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsOrdered(string txt, string OrderBy)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery("--Id" + ";" + txt + ";" + OrderBy);
+            SqlDataReader dr = await Utils.V("--Id" + ";" + txt + ";" + OrderBy);
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsPageOrdered(string txt, int pageIndex, int pageSize, string OrderBy)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + OrderBy);
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + OrderBy);
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsByCompany(string txt, string OrderBy, int CompanyId, int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await Utils.ExecuteQuery(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + " --" + OrderBy + ";Id:" + CompanyId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + " --" + OrderBy + ";Id:" + CompanyId.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceSettlement(dr);
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             colValues = colValues + "'" + tempVal;
             CsvProps = CsvProps + ",IsPrivacyAccepted";
             colEdit = colEdit + ",\"IsPrivacyAccepted\":'" + tempVal;
-            SqlDataReader dr = await Utils.InsertRecord("--you", CsvProps.Substring(2), colValues.Substring(2), colEdit.Substring(2), CsvVals.Substring(5).Replace("&quot;", "\""));
+            SqlDataReader dr = await Utils.I("--you", CsvProps.Substring(2), colValues.Substring(2), colEdit.Substring(2), CsvVals.Substring(5).Replace("&quot;", "\""));
             return DTO.IpList(dr);
         }
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.UpdateRecord("--you", CsvValues.Substring(2), colEdit.Substring(5).Replace("&quot;", "\""));
+                SqlDataReader dr = await Utils.K("--you", CsvValues.Substring(2), colEdit.Substring(5).Replace("&quot;", "\""));
                 return DTO.IpList(dr);
             }
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             colEdit = data.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(colEdit)) colEdit = "''";
             ColNames = ColNames + ",\"EntryID\":" + colEdit;
-            int res = await Utils.DeleteRecord("--you", ColNames.Substring(5).Replace("&quot;", "\""));
+            int res = await Utils.M("--you", ColNames.Substring(5).Replace("&quot;", "\""));
             return res;
         }
     }

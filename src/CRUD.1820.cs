@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             return stored;
         }
 
-        public static async Task<List<JobApplicantAttachment>> GetAll()
+        public static async Task<List<JobApplicantAttachment>> JobApplicantAttachment()
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachment.ALL("", 1, 25));
             return DTO.JobApplicantAttachment(reader);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return DTO.JobApplicantAttachment(reader);
         }
 
-        public static async Task<List<JobApplicantAttachment>> GetItems(string filter, int page, int pageSize)
+        public static async Task<List<JobApplicantAttachment>> JobApplicantAttachment(string filter, int page, int pageSize)
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachment.ALL(filter, page, pageSize));
             return DTO.JobApplicantAttachment(reader);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Web;
-using static ErpWeb.Services.MyCode.DB;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -14,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpeningById(int entryId)
         {
-            SqlDataReader reader = await Utils.Query(StringTable.Get(2716777) + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(StringTable.Get(2716777) + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.JobOpening(reader);
         }
 
@@ -22,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             if (text.ToLower() != StringTable.Get(1525) && text.Length > 100)
                 throw new Exception(StringTable.Get(2716884));
-            SqlDataReader reader = await Utils.Query(StringTable.Get(2716993) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(text));
+            SqlDataReader reader = await Utils.V(StringTable.Get(2716993) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(text));
             return DTO.JobOpening(reader);
         }
 
@@ -37,7 +36,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(value))
                     value = StringTable.Get(1525);
                 where += StringTable.Get(1492638) + value;
-                int affected = (await ErpWeb.Services.MyCode.Utils.Delete(StringTable.Get(2717211), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
+                int affected = (await ErpWeb.Services.MyCode.Utils.M(StringTable.Get(2717211), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
                 return affected;
             }
 
@@ -45,19 +44,19 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpenings(string scope, int start, int count)
         {
-            SqlDataReader reader = await Utils.Query(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count));
             return DTO.JobOpening(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpeningsWhere(string scope, string column, int value, int start, int count)
         {
-            SqlDataReader reader = await Utils.Query(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count) + StringTable.Get(1493668) + column + StringTable.Get(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count) + StringTable.Get(1493668) + column + StringTable.Get(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.JobOpening(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpeningsFiltered(string scope, int start, int count, string filter)
         {
-            SqlDataReader reader = await Utils.Query(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count) + filter);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count) + filter);
             return DTO.JobOpening(reader);
         }
 
@@ -95,7 +94,7 @@ namespace ErpWeb.Services.Models
                 values = values + StringTable.Get(2226) + value;
                 columns += StringTable.Get(1492493);
                 sets = sets + StringTable.Get(1492516) + value;
-                SqlDataReader reader = (await ErpWeb.Services.MyCode.Utils.Insert(StringTable.Get(2717211), columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
+                SqlDataReader reader = (await ErpWeb.Services.MyCode.Utils.I(StringTable.Get(2717211), columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
                 return DTO.KeyPerformanceIndicator(reader);
             }
 
@@ -130,7 +129,7 @@ namespace ErpWeb.Services.Models
                     sets = sets + StringTable.Get(1492516) + value;
                 if (sets == "")
                     return null;
-                SqlDataReader reader = (await ErpWeb.Services.MyCode.Utils.Update(StringTable.Get(2717211), sets.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
+                SqlDataReader reader = (await ErpWeb.Services.MyCode.Utils.K(StringTable.Get(2717211), sets.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621))));
                 return DTO.KeyPerformanceIndicator(reader);
             }
 

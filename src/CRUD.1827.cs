@@ -1,5 +1,5 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using System;
 using System.Collections.Generic;
 using System.Web;

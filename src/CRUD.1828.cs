@@ -27,28 +27,28 @@ namespace ErpWeb.Services.Models {
             return current;
         }
         public async static Task<List<LandLayout>> LandLayout_All() {
-            SqlDataReader reader = await ET.GetDataAsync(ErpWeb.Services.Models.LandLayout.ALL("", 1, 25));
+            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL("", 1, 25));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout(int entryId) {
-            SqlDataReader reader = await ET.GetDataAsync(ET.B(2719023) + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ET.V(ET.B(2719023) + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_ByName(string name) {
             if (name.ToLower() != ET.B(1525) && name.Length > 50) { throw new Exception(ET.B(2719130)); }
-            SqlDataReader reader = await ET.GetDataAsync(ET.B(2719241) + ET.SingleQuotesExceptNull(name));
+            SqlDataReader reader = await ET.V(ET.B(2719241) + ET.SingleQuotesExceptNull(name));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_Paged(string filter, int pageNo, int pageSize) {
-            SqlDataReader reader = await ET.GetDataAsync(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize));
+            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_Filter(string filter, string column, int value, int pageNo, int pageSize) {
-            SqlDataReader reader = await ET.GetDataAsync(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + ET.B(1493668) + column + ET.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + ET.B(1493668) + column + ET.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_Where(string filter, int pageNo, int pageSize, string condition) {
-            SqlDataReader reader = await ET.GetDataAsync(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + condition);
+            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + condition);
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandSizeUnit>> LandSizeUnit_Insert(LandSizeUnit item) {
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models {
             value = ET.B(1534); values += ET.B(2226) + value;
             columns += ET.B(1492493);
             assignments += ET.B(1492516) + value;
-            SqlDataReader reader = await ET.InsertAsync(ET.B(2719483), columns.Substring(2), values.Substring(2), assignments.Substring(2), where.Substring(5).Replace(ET.B(1492606), ET.B(1492621)));
+            SqlDataReader reader = await ET.I(ET.B(2719483), columns.Substring(2), values.Substring(2), assignments.Substring(2), where.Substring(5).Replace(ET.B(1492606), ET.B(1492621)));
             return DTO.LandSizeUnit(reader);
         }
         public async static Task<List<LandSizeUnit>> LandSizeUnit_Update(LandSizeUnit item) {
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
             oldValue = valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if(value != oldValue) assignments += ET.B(1492516) + value;
             if (assignments == "") return null;
-            SqlDataReader reader = await ET.UpdateAsync(ET.B(2719483), assignments.Substring(2), where.Substring(5).Replace(ET.B(1492606), ET.B(1492621)));
+            SqlDataReader reader = await ET.K(ET.B(2719483), assignments.Substring(2), where.Substring(5).Replace(ET.B(1492606), ET.B(1492621)));
             return DTO.LandSizeUnit(reader);
         }
     }

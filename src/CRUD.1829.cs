@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             proc = proc + " and EntryID=" + O_.EntryID.ToString(Utils.inv);
 
-            return await Utils.Delete("LandSizeUnit",proc.Substring(5).Replace(",)",")"));
+            return await Utils.M("LandSizeUnit",proc.Substring(5).Replace(",)",")"));
 
         }
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             proc = proc + ", CreatedOnDate";
             proc_ = proc_ + ", [CreatedOnDate]=" + val;
 
-            var reader = await Utils.Insert("LandSurveyors", proc.Substring(2), values.Substring(2), proc_.Substring(2), where.Substring(5).Replace(",)",")"));
+            var reader = await Utils.I("LandSurveyors", proc.Substring(2), values.Substring(2), proc_.Substring(2), where.Substring(5).Replace(",)",")"));
             return DTO.LandSurveyors(reader);
 
         }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
             if (setWhere == "") return null;
 
-            Task<SqlDataReader> task2 = Utils.ExecuteUpdateSQLReturnSqlReader("UPDATE LandSurveyors SET RowVersion = @newRowVersion", setWhere.Substring(2), where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
+            Task<SqlDataReader> task2 = Utils.K("UPDATE LandSurveyors SET RowVersion = @newRowVersion", setWhere.Substring(2), where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
             await task2;
             SqlDataReader SqlReader = task2.Result;
             return DTO.LandSurveyors(SqlReader);
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(oldValue)) oldValue = "null";
             where += $" AND EntryID = " + oldValue;
 
-            Task<int> task2 = Utils.ExecuteDeleteSQL("UPDATE LandSurveyors SET RowVersion = @newRowVersion", where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
+            Task<int> task2 = Utils.M("UPDATE LandSurveyors SET RowVersion = @newRowVersion", where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
             await task2;
             int res = task2.Result;
             return res;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> LandSurveyors(int EntryID)
         {
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader("SELECT * FROM View_go2_7914712_LandSurveyors tbl WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            Task<SqlDataReader> task = Utils.V("SELECT * FROM View_go2_7914712_LandSurveyors tbl WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyors(int LoggedInUserID)
         {
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader(ErpWeb.Services.Models.LandSurveyors.ALL("", 1, 25));
+            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL("", 1, 25));
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (PlotSurveyFK.ToLower() != "null" && !Int32.TryParse(PlotSurveyFK, out progressEntryId)) throw new Exception("FMEFBHGCGHIF26237096AB");
             if (SurveyDate.ToLower() != "null" && !DateTime.TryParse(SurveyDate, out DateTime ExtDate)) throw new Exception("FMEFBHGCGHIF26237969AB");
 
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader(@"SELECT TOP (100) * FROM View_go2_7914712_LandSurveyors tbl WHERE (1=1) AND SurveyorFK = " + SurveyorFK + " AND PlotSurveyFK = " + PlotSurveyFK + " AND SurveyDate = " + SurveyDate + " ORDER BY ISNULL(EditorDate,EntryDate) DESC");
+            Task<SqlDataReader> task = Utils.V(@"SELECT TOP (100) * FROM View_go2_7914712_LandSurveyors tbl WHERE (1=1) AND SurveyorFK = " + SurveyorFK + " AND PlotSurveyFK = " + PlotSurveyFK + " AND SurveyDate = " + SurveyDate + " ORDER BY ISNULL(EditorDate,EntryDate) DESC");
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyors(string Filter, int UILanguage, int SFamID)
         {
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID));
+            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID));
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyorsByField(string Filter, string FieldName, int FieldValue, int UILanguage, int SFamID)
         {
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyorsWithCondition(string Filter, int UILanguage, int SFamID, string Condition)
         {
-            Task<SqlDataReader> task = Utils.ExecuteSQLReturnSqlReader(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + Condition);
+            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + Condition);
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 			return czz;
 		}
 		
-		public static async Task<List<LeaveEntitlement>> ALL()
+		public static async Task<List<LeaveEntitlement>> LeaveEntitlement()
 		{
 			using (var reader = await Utils.V(Models.LeaveEntitlement.ALL("", 1, 25)))
 			{

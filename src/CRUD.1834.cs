@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryIDString)) EntryIDString = global::A.OTWB.B(1525);
             SQLFilter += $" AND EntryID = {EntryIDString}";
 
-            return await MyCode.Utils.PostDataSafeAsync_Delete("LeaveScheduleProcessing", SQLFilter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await MyCode.Utils.M("LeaveScheduleProcessing", SQLFilter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             SQLValues += $", {xString}";
             postData += $", IsDeleted = {xString}";
 
-            SqlDataReader dataReader = await MyCode.Utils.PostDataSafeAsync_Insert("LeaveScheduleProcessing",
+            SqlDataReader dataReader = await MyCode.Utils.I("LeaveScheduleProcessing",
                 SQLFields.Substring(2),
                 SQLValues.Substring(2),
                 postData.Substring(2),

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 
 namespace ErpWeb.Services.Models
 {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             columns += ndX(1492493);
             updates = updates + ndX(1492516) + value;
 
-            SqlDataReader sda = await Utils.InsertOrUpdateAsync(ndX(2723656), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(ndX(1492606), ndX(1492621)));
+            SqlDataReader sda = await Utils.I(ndX(2723656), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(ndX(1492606), ndX(1492621)));
             return DTO.LeaveScheduleProcessingAction(sda);
         }
         #endregion

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricIris(await Utils.V(A.OTWB.B(1624275) + status.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<BiometricIris>> Get(string id)
+        public static async Task<List<BiometricIris>> BiometricIris(string id)
         {
             if (id.ToLower() != A.OTWB.B(1525) && !int.TryParse(id, out _))
             {
@@ -27,15 +27,15 @@ namespace ErpWeb.Services.Models
             }
             return DTO.BiometricIris(await Utils.V(A.OTWB.B(1624342) + id));
         }
-        public static async Task<List<BiometricIris>> Get(string select, int pageNumber, int pageSize)
+        public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize)
         {
             return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize)));
         }
-        public static async Task<List<BiometricIris>> Get(string select, string where, int status, int pageNumber, int pageSize)
+        public static async Task<List<BiometricIris>> BiometricIris(string select, string where, int status, int pageNumber, int pageSize)
         {
             return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize) + A.OTWB.B(1493668) + where + A.OTWB.B(1493675) + status.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<BiometricIris>> Get(string select, int pageNumber, int pageSize, string where)
+        public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize, string where)
         {
             return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize) + where));
         }

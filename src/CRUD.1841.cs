@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<LegalProceedingAttachment>> List(string CaseID, string orderBy)
+        public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, string orderBy)
         {
             if (CaseID.ToLower() != "null" && !int.TryParse(CaseID, out int nCaseID))
             {
@@ -28,21 +28,21 @@ namespace ErpWeb.Services.Models
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;
         }
-        public static async Task<List<LegalProceedingAttachment>> List(string CaseID, int from, int size)
+        public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, int from, int size)
         {
             SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size));
 
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;
         }
-        public static async Task<List<LegalProceedingAttachment>> List(string CaseID, int from, int size, string strWhere)
+        public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, int from, int size, string strWhere)
         {
             SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size) + strWhere);
 
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;
         }
-        public static async Task<List<LegalProceedingAttachment>> List(string CaseID, string strWhere, int orderBy, int from, int size)
+        public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, string strWhere, int orderBy, int from, int size)
         {
             SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size) + @" where " + strWhere + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture));
 

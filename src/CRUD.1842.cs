@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentType()
         {
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL("", 1, 25));
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentType(int EntryID)
         {
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryID = {EntryID.ToString(CultureInfo.InvariantCulture)}");
+            SqlDataReader dr = await Utils.V($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryID = {EntryID.ToString(CultureInfo.InvariantCulture)}");
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
@@ -32,28 +32,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid input.");
             }
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryName = {Utils.SingleQuotesExceptNull(EntNo)}");
+            SqlDataReader dr = await Utils.V($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryName = {Utils.SingleQuotesExceptNull(EntNo)}");
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentTypeV(string searchStringParameters, int PageNoParameter, int RowsPerPageParameter)
         {
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(searchStringParameters, PageNoParameter, RowsPerPageParameter));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(searchStringParameters, PageNoParameter, RowsPerPageParameter));
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentTypeW(string Search, string SortString, int LanguageFK, int PageNoParameter, int RowsPerPageParameter)
         {
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(Search, PageNoParameter, RowsPerPageParameter) + " ORDER BY " + SafeSortString(SortString) + ", " + LanguageFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(Search, PageNoParameter, RowsPerPageParameter) + " ORDER BY " + SafeSortString(SortString) + ", " + LanguageFK.ToString(CultureInfo.InvariantCulture));
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentTypeX(string search, int PageNoParameter, int RowsPerPageParameter, string SortString)
         {
-            SqlDataReader dr = await Utils.Execute_SP_DrAsync(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(search, PageNoParameter, RowsPerPageParameter) + SafeSortString(SortString));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL(search, PageNoParameter, RowsPerPageParameter) + SafeSortString(SortString));
             return DTO.LegalProceedingAttachmentType(dr);
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             Values = Values + ", " + Value;
             Columns += ", IsDeleted";
             SetValues = SetValues + ", IsDeleted = " + Value;
-            SqlDataReader dr = await Utils.InsertDrAsync("LegalProceedingDetails", Columns.Substring(2), Values.Substring(2), SetValues.Substring(2), Conditions.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader dr = await Utils.I("LegalProceedingDetails", Columns.Substring(2), Values.Substring(2), SetValues.Substring(2), Conditions.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.LegalProceedingDetails(dr);
         }
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         #region ListAll
 
-        public static async Task<List<LegalProceedingDetails>> ListAll()
+        public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails()
         {
             var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL("", 1, 25));
             return DTO.LegalProceedingDetails(dr);
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
-        public static async Task<List<LegalProceedingDetails>> Search(string IsConcluded1, string HearingDate1)
+        public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string IsConcluded1, string HearingDate1)
         {
             if (IsConcluded1.ToLower() != "null" && !int.TryParse(IsConcluded1, out int b)) throw new Exception("Invalid value for bool IsConcluded");
             if (HearingDate1.ToLower() != "null" && !DateTime.TryParse(HearingDate1, out DateTime Date1)) throw new Exception("Date1 in between filter invalid");
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
           #region Search By Keyword
 
-        public static async Task<List<LegalProceedingDetails>> Search(string key, int sortType, int sortCol)
+        public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string key, int sortType, int sortCol)
         {
             var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL(key, sortType, sortCol));
             return DTO.LegalProceedingDetails(dr);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
           #region Search By Keyword With Filter
 
-        public static async Task<List<LegalProceedingDetails>> Search(string key, int sortType, int sortCol, string filter)
+        public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string key, int sortType, int sortCol, string filter)
         {
             var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL(key, sortType, sortCol) + filter);
             return DTO.LegalProceedingDetails(dr);

@@ -27,14 +27,14 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(2728363));
             }
-            SqlDataReader dr = await Utils.GetDRAsync(global::A.OTWB.B(2728434) + PartyID + global::A.OTWB.B(2727976) + entryID);
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2728434) + PartyID + global::A.OTWB.B(2727976) + entryID);
             List<LegalProceedingParty> list = DTO.LegalProceedingParty(dr);
             return list;
         }
         public async Task<List<LegalProceedingParty>> LegalProceedingParty(String PartyID, int reportID, int isExternal)
         {
             var sqlString = ErpWeb.Services.Models.LegalProceedingParty.ALL(PartyID, reportID, isExternal);
-            SqlDataReader dr = await Utils.GetDRAsync(sqlString);
+            SqlDataReader dr = await Utils.V(sqlString);
             List<LegalProceedingParty> list = DTO.LegalProceedingParty(dr);
             return list;
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<LegalProceedingParty>> LegalProceedingParty(String PartyID, String fieldName, int fieldValue, int reportID, int isExternal)
         {
             var sqlString = ErpWeb.Services.Models.LegalProceedingParty.ALL(PartyID, reportID, isExternal) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await Utils.GetDRAsync(sqlString);
+            SqlDataReader dr = await Utils.V(sqlString);
             List<LegalProceedingParty> list = DTO.LegalProceedingParty(dr);
             return list;
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<LegalProceedingParty>> LegalProceedingParty(String PartyID, int reportID, int isExternal, String wildCard)
         {
             var sqlString = ErpWeb.Services.Models.LegalProceedingParty.ALL(PartyID, reportID, isExternal) + wildCard;
-            SqlDataReader dr = await Utils.GetDRAsync(sqlString);
+            SqlDataReader dr = await Utils.V(sqlString);
             List<LegalProceedingParty> list = DTO.LegalProceedingParty(dr);
             return list;
 
@@ -209,7 +209,7 @@ var list = DTO.LegalProceedingRole(dr);
                 CriteriaLine = global::A.OTWB.B(1525);
             Query = Query + global::A.OTWB.B(1492638) + CriteriaLine;
 
-            var ret = await Utils.DeleteAsync(global::A.OTWB.B(2728753), Query.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var ret = await Utils.M(global::A.OTWB.B(2728753), Query.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return ret;
 
         }

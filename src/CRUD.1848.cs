@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Config;
+using static ErpWeb.Services.Models.Config;
 
 namespace ErpWeb.Services.Models
 {

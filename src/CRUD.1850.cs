@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Security;
-using ErpWeb.Services.Security.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,10 +3,8 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
-using ErpWeb.Services.Prefilter;
 using ErpWeb.Services.MyCode;
 using static A.OTWB;
-using ErpWeb.Services.Models.Base;
 
 
 

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This function retrieves all activity types.
     /// </summary>
-    async public static Task<List<LicensedActivityType>> ALL()
+    async public static Task<List<LicensedActivityType>> LicensedActivityType()
     {           
       SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.LicensedActivityType.ALL("", 1, 25));
       return DTO.LicensedActivityType(Rs);

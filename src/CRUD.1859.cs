@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 			return DTO.LicensedCustomer(i);
 		}
 
-		public static async Task<List<LicensedCustomer>> Read(int i)
+		public static async Task<List<LicensedCustomer>> LicensedCustomer(int i)
 		{
 			var x = await Utils.V("select top 1 * from LicensedCustomer where id = " + i.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicensedCustomer(x);
@@ -39,20 +39,20 @@ namespace ErpWeb.Services.Models
 			return DTO.LicensedCustomer(ins);
 		}
 
-		public static async Task<List<LicensedCustomer>> All(string search_text, int page, int page_size)
+		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, int page, int page_size)
 		{
 			var i = await Utils.V(LicensedCustomer.ALL(search_text, page, page_size));
 			return DTO.LicensedCustomer(i);
 		}
 
-		public static async Task<List<LicensedCustomer>> All(string search_text, string column, int value, int page, int page_size)
+		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, string column, int value, int page, int page_size)
 		{
 			if (!string.IsNullOrEmpty(column) && !Regex.IsMatch(column, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$")) { throw new Exception($@"invallid value for column"); }
 			var i = await Utils.V(LicensedCustomer.ALL(search_text, page, page_size) + $@" and " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicensedCustomer(i);
 		}
 
-		public static async Task<List<LicensedCustomer>> All(string search_text, int page, int page_size, string sort)
+		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, int page, int page_size, string sort)
 		{
 			if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^[\w\s\.,\[\]]*$")) { throw new Exception($@"invallid value for sort"); }
 			var i = await Utils.V((LicensedCustomer.ALL(search_text, page, page_size) + sort));

@@ -6,7 +6,6 @@ using ErpWeb.Services.MyCode;
 using System.Web;
 using ErpWeb.Services.Models;
 using System.Globalization;
-using Permissions;
 
 
 namespace ErpWeb.Services.Models

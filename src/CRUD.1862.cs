@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
              return DTO.LinkBook(s);
         }
 
-        public static async Task<List<LinkBook>> ALL(string filter = "", int Page = 1, int PageSize = 25)
+        public static async Task<List<LinkBook>> LinkBook(string filter = "", int Page = 1, int PageSize = 25)
         {
              System.Data.SqlClient.SqlDataReader s = await V(ErpWeb.Services.Models.LinkBook.ALL(filter, Page, PageSize));
              return DTO.LinkBook(s);
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
              return DTO.LinkBook(s);
         }
 
-         public static async Task<List<LinkBook>> SEARCH(string linkBookFilter = "", string filter = "")
+         public static async Task<List<LinkBook>> LinkBook(string linkBookFilter = "", string filter = "")
         {
              if (linkBookFilter.ToLower()!="null" && !int.TryParse(linkBookFilter, out int _))
                  throw new Exception(MyErrors.ERR0282);

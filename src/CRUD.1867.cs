@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Abstractions;
 using System.Threading.Tasks;
 using System.Data;
 
@@ -143,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             if (sFilter == "") return null;
 
-            oReader = await Utils.U("LocationType", (sFilter.Substring(2)), (sqlSearch.Substring(5)).Replace("AND", "And"));
+            oReader = await Utils.K("LocationType", (sFilter.Substring(2)), (sqlSearch.Substring(5)).Replace("AND", "And"));
 
             return DTO.LocationType(oReader);
             /***************************************************/
@@ -173,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sFilter))
                 sFilter = 1.ToString();
             sqlSearch = sqlSearch + " AND EntryID=" + sFilter;
-            oReader = await Utils.D("LocationType", (sqlSearch.Substring(5)).Replace("AND", "And"));
+            oReader = await Utils.M("LocationType", (sqlSearch.Substring(5)).Replace("AND", "And"));
 
             return oReader;
             /***************************************************/

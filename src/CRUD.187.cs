@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> ALL()
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing()
 		{
 			var DR = await Utils.V(ErpWeb.Services.Models.BiometricIrisProcessing.ALL("", 1, 25));
 			return DTO.BiometricIrisProcessing(DR);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> Search(string BiometricIrisFK, string BiometricIrisProcessingActionFK, string ActionBy, string DateStarted)
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing(string BiometricIrisFK, string BiometricIrisProcessingActionFK, string ActionBy, string DateStarted)
 		{
 			int IntValue;
 			DateTime DateValue;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> ALL(string WhereClause, int pageIndex, int pageSize)
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing(string WhereClause, int pageIndex, int pageSize)
 		{
 			string WC1 = ErpWeb.Services.Models.BiometricIrisProcessing.ALL(WhereClause, pageIndex, pageSize);
 			var DR = await Utils.V(WC1);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> ALL(string WhereClause, string ParamName, int ParamValue, int pageIndex, int pageSize)
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing(string WhereClause, string ParamName, int ParamValue, int pageIndex, int pageSize)
 		{
 			string WC1 = ErpWeb.Services.Models.BiometricIrisProcessing.ALL(WhereClause, pageIndex, pageSize) + "|" + ParamName + "=" + ParamValue.ToString(CultureInfo.InvariantCulture);
 			var DR = await Utils.V(WC1);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> ALL(string WhereClause, int pageIndex, int pageSize, string orderby)
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing(string WhereClause, int pageIndex, int pageSize, string orderby)
 		{
 			string orderbyClause = "";
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.DTO;
+using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {

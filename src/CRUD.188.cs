@@ -18,21 +18,21 @@ namespace ErpWeb.Services.Models
 
         #region Select All
 
-        public static async Task<List<BiometricIrisProcessingAction>> Select()
+        public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction()
         {
             SqlDataReader sR;
 
 
-            sR = await Utils.ExecuteQueryAsync(BiometricIrisProcessingAction.ALL("", 1, 25));
+            sR = await Utils.V(BiometricIrisProcessingAction.ALL("", 1, 25));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
-        public static async Task<List<BiometricIrisProcessingAction>> Select(string search, int skip, int take)
+        public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string search, int skip, int take)
         {
             SqlDataReader sR;
 
 
-            sR = await Utils.ExecuteQueryAsync(BiometricIrisProcessingAction.ALL(search, skip, take));
+            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
 
         #region Select with Filter
 
-        public static async Task<List<BiometricIrisProcessingAction>> Select(int BiometricIrisProcessingActionID)
+        public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(int BiometricIrisProcessingActionID)
         {
             SqlDataReader sR;
 
 
-            sR = await Utils.ExecuteQueryAsync("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID = " + BiometricIrisProcessingActionID.ToString(CultureInfo.InvariantCulture));
+            sR = await Utils.V("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID = " + BiometricIrisProcessingActionID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (CreatedBy.ToLower() != "null" && !int.TryParse(CreatedBy, out a))
                 throw new Exception("Invalid CreatedBy");
 
-            sR = await Utils.ExecuteQueryAsync("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID = " + BiometricIrisProcessingActionID + " AND BiometircIrisProcessingExceptionFK = " + BiometircIrisProcessingExceptionFK + " AND CreatedBy = " + CreatedBy);
+            sR = await Utils.V("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID = " + BiometricIrisProcessingActionID + " AND BiometircIrisProcessingExceptionFK = " + BiometircIrisProcessingExceptionFK + " AND CreatedBy = " + CreatedBy);
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         #region Advanced Search
 
-        public static async Task<List<BiometricIrisProcessingAction>> Select(string search, string sortColumn, int sortDirection, int skip, int take)
+        public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string search, string sortColumn, int sortDirection, int skip, int take)
         {
             SqlDataReader sR;
 
@@ -83,16 +83,16 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sortColumn) && !Regex.IsMatch(sortColumn, @"^[\w\[\]\.]+$"))
                 throw new Exception("Invalid Sort Column");
 
-            sR = await Utils.ExecuteQueryAsync(BiometricIrisProcessingAction.ALL(search, skip, take) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
+            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
-        public static async Task<List<BiometricIrisProcessingAction>> Select(string search, int skip, int take, string condition)
+        public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string search, int skip, int take, string condition)
         {
             SqlDataReader sR;
 
 
-            sR = await Utils.ExecuteQueryAsync(BiometricIrisProcessingAction.ALL(search, skip, take) + condition);
+            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take) + condition);
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 			values = values + ", " + val;
 			editQuery = editQuery + ", [IsDeleted]=" + val;
 
-            sR = await Utils.InsertAsync("BiometricIrisProcessingException", columns.Substring(2), values.Substring(2), editQuery.Substring(2), condition.Substring(5).Replace("'null'", "null"));
+            sR = await Utils.I("BiometricIrisProcessingException", columns.Substring(2), values.Substring(2), editQuery.Substring(2), condition.Substring(5).Replace("'null'", "null"));
 
             return DTO.BiometricIrisProcessingException(sR);
         }
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            sR = await Utils.UpdateAsync("BiometricIrisProcessingException", editQuery.Substring(2), condition.Substring(5).Replace("'null'", "null"));
+            sR = await Utils.K("BiometricIrisProcessingException", editQuery.Substring(2), condition.Substring(5).Replace("'null'", "null"));
 
             return DTO.BiometricIrisProcessingException(sR);
         }

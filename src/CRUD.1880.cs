@@ -1,5 +1,3 @@
-using Domain.CorporateModule;
-using Domain.EnrollmentModule;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;

@@ -12,7 +12,7 @@ using System.Globalization;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Shared.Config;
+using static ErpWeb.Services.Models.Config;
 
 namespace ErpWeb.Services.Models
 {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<MembershipNoncorporate>> All()
+        public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate()
         {
             //Create a query    
             var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL("" , 1, 25));
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<MembershipNoncorporate>> All(string where, int pageNumber, int RecordsPerPage)
+        public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string where, int pageNumber, int RecordsPerPage)
         {
 
             var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL(where, pageNumber, RecordsPerPage));
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<MembershipNoncorporate>> Page(string Query, string sortBy, int rows, int pageNumber, int RecordsPerPage)
+        public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string Query, string sortBy, int rows, int pageNumber, int RecordsPerPage)
         {
             var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL(Query, pageNumber, RecordsPerPage) + Lang.r(31605) + sortBy + Lang.r(31606) + rows.ToString(CultureInfo.InvariantCulture));
             return DTO.MembershipNoncorporate(reader);

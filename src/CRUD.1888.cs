@@ -118,25 +118,25 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<MenuRole>> MenuRole()
 		{
-			var reader = await Utils.MSSQLSelect(ErpWeb.Services.Models.MenuRole.ALL("", 1, 25));
+			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL("", 1, 25));
 			return DTO.MenuRole(reader);
 		}
 
 		public static async Task<List<MenuRole>> MenuRole(int entryID)
 		{
-			var reader = await Utils.MSSQLSelect(ObfuscatedStrings.Get(2753378) + entryID.ToString(CultureInfo.InvariantCulture));
+			var reader = await Utils.V(ObfuscatedStrings.Get(2753378) + entryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.MenuRole(reader);
 		}
 
 		public static async Task<List<MenuRole>> MenuRole(string condition)
 		{
-			var reader = await Utils.MSSQLSelect(ObfuscatedStrings.Get(2753481) + condition);
+			var reader = await Utils.V(ObfuscatedStrings.Get(2753481) + condition);
 			return DTO.MenuRole(reader);
 		}
 
 		public static async Task<List<MenuRole>> MenuRole(string search, int page, int pageSize)
 		{
-			var reader = await Utils.MSSQLSelect(ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize));
+			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize));
 			return DTO.MenuRole(reader);
 		}
 
@@ -145,13 +145,13 @@ namespace ErpWeb.Services.Models
 			var sql = ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize)
 				+ ObfuscatedStrings.Get(1493668) + column
 				+ ObfuscatedStrings.Get(1493675) + value.ToString(CultureInfo.InvariantCulture);
-			var reader = await Utils.MSSQLSelect(sql);
+			var reader = await Utils.V(sql);
 			return DTO.MenuRole(reader);
 		}
 
 		public static async Task<List<MenuRole>> MenuRole(string search, int page, int pageSize, string suffix)
 		{
-			var reader = await Utils.MSSQLSelect(ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize) + suffix);
+			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize) + suffix);
 			return DTO.MenuRole(reader);
 		}
 

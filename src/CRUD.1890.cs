@@ -78,7 +78,7 @@ SqlDataReader reader;
             columns += StringTable.Get(1492493);
             assignments += StringTable.Get(1492516) + value;
 
-            reader = await Utils.InsertAsync(StringTable.Get(2754186), columns.Substring(2), values.Substring(2),
+            reader = await Utils.I(StringTable.Get(2754186), columns.Substring(2), values.Substring(2),
                                                                                 assignments.Substring(2), filter.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             return DTO.MissingPersonReport(reader);
         }
@@ -140,7 +140,7 @@ SqlDataReader reader;
             }
             else
             {
-                reader = await Utils.UpdateAsync(StringTable.Get(2754186), assignments.Substring(2), filter.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+                reader = await Utils.K(StringTable.Get(2754186), assignments.Substring(2), filter.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
                 return DTO.MissingPersonReport(reader);
             }
         }
@@ -159,7 +159,7 @@ string filter, idValue;
             if (string.IsNullOrEmpty(idValue)) idValue = StringTable.Get(1525);
             filter += StringTable.Get(1492638) + idValue;
 
-            return await Utils.DeleteAsync(StringTable.Get(2754186), filter.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            return await Utils.M(StringTable.Get(2754186), filter.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
         }
 
         private static async Task<MissingPersonReport> ValidateCurrent(MissingPersonReport item)
@@ -205,13 +205,13 @@ DataTable admins;
 
         public static async Task<List<MissingPersonReport>> MissingPersonReport()
         {
-            SqlDataReader reader = await Utils.SelectAsync(ErpWeb.Services.Models.MissingPersonReport.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MissingPersonReport.ALL("", 1, 25));
             return DTO.MissingPersonReport(reader);
         }
 
         public static async Task<List<MissingPersonReport>> MissingPersonReport(int EntryID)
         {
-            SqlDataReader reader = await Utils.SelectAsync(StringTable.Get(2754237) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(StringTable.Get(2754237) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MissingPersonReport(reader);
         }
     }

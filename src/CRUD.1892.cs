@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Static;
 using System;
 using System.Collections.Generic;
 using System.Data;

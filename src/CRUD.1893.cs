@@ -6,8 +6,6 @@ using System.Data.SqlTypes;
 using System.Threading.Tasks;
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyModels;
-using static ErpWeb.Services.MyCode.Enums;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -170,14 +170,14 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        public static async Task<List<MissingVehicleReport>> ALL()
+        public static async Task<List<MissingVehicleReport>> MissingVehicleReport()
         {
             var dr = await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL("", 1, 25));
             var result = DTO.MissingVehicleReport(dr);
             return result;
         }
 
-        public static async Task<List<MissingVehicleReport>> ALL(String search, int startRow = 1, int endRow = 25)
+        public static async Task<List<MissingVehicleReport>> MissingVehicleReport(String search, int startRow = 1, int endRow = 25)
         {
             var dr = await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL(search, startRow, endRow));
             var result = DTO.MissingVehicleReport(dr);

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         #region MissingVehicleReport
 
-        public static async Task<List<MissingVehicleReport>> List(string searchExpression, int PageNumber, int PageSize, string sqlSuffix)
+        public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string searchExpression, int PageNumber, int PageSize, string sqlSuffix)
         {
             return DTO.MissingVehicleReport(await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL(searchExpression, PageNumber, PageSize) + sqlSuffix));
         }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         #region MissingVehicleReportAttachment
 
-        public static async Task<List<MissingVehicleReportAttachment>> ListAll()
+        public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment()
         {
             return DTO.MissingVehicleReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachment.ALL("", 1, 25)));
         }

@@ -50,20 +50,20 @@ namespace ErpWeb.Services.Models
 
             return _dbData;
         }
-        public async static Task<List<MissingVehicleReportAttachmentType>> ALL()
+        public async static Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType()
         {
             SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL("", 1, 25));
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);
             return _data;
         }
-        public async static Task<List<MissingVehicleReportAttachmentType>> ALL(int ID)
+        public async static Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(int ID)
         {
             SqlDataReader _sdr = await MyCode.Utils.V(@"SELECT top 1 * from Reports_MissingVehicleAttachmentTypes Where Rep_MissingVehicleAtcTypeEntryID =" + ID.ToString(CultureInfo.InvariantCulture));
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);
             return _data;
 
         }
-        public async static Task<List<MissingVehicleReportAttachmentType>> ALL(string Name)
+        public async static Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(string Name)
         {
             if (Name.ToLower() != "null" && Name.Length > 150) throw new Exception("Invalid  search string");
             SqlDataReader _sdr = await MyCode.Utils.V("SELECT top(50) *,(ENTRYID*3)  as _ENTRYID from Reports_MissingVehicleAttachmentTypes WHERE 1=1 AND Rep_MissingVehicleAtcTypeName like " + Utils.SingleQuotesExceptNull(Name));
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             return _data;
 
         }
-        public async static Task<List<MissingVehicleReportAttachmentType>> ALL(string text, int offset, int fetch)
+        public async static Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(string text, int offset, int fetch)
         {
 
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             return _data;
         }
 
-        public static async Task<List<MissingVehicleReportAttachmentType>> ALL(string text, string field, int userId, int offset, int fetch)
+        public static async Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(string text, string field, int userId, int offset, int fetch)
         {
 
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<MissingVehicleReportAttachmentType>> ALL(string text, int offset, int fetch, string Searchtxt)
+        public static async Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(string text, int offset, int fetch, string Searchtxt)
         {
             SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL(text, offset, fetch) + Searchtxt);
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateLocationAttachment>> CORPORATE_LOCATION_ATTACHMENTS()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(ErpWeb.Services.Models.CorporateLocationAttachment.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorporateLocationAttachment.ALL("", 1, 25));
 
             return DTO.CorporateLocationAttachment(dr);
         }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "SELECT * FROM ERP.CorporateLocationAttachment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
 
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(sql);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 
             return DTO.CorporateLocationAttachment(dr);
         }
@@ -40,34 +40,34 @@ namespace ErpWeb.Services.Models
 
             var sql = "SELECT * FROM ERP.CorporateLocationAttachment WHERE CorporateLocationFK = " + CorporateLocationFK + " AND Filename = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filename);
 
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(sql);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 
             return DTO.CorporateLocationAttachment(dr);
         }
 
-        public static async Task<List<CorporateLocationAttachment>> ALL(string KeywordForSearch, int pi, int ps)
+        public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string KeywordForSearch, int pi, int ps)
         {
             var sql = ErpWeb.Services.Models.CorporateLocationAttachment.ALL(KeywordForSearch, pi, ps);
 
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(sql);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 
             return DTO.CorporateLocationAttachment(dr);
         }
 
-        public static async Task<List<CorporateLocationAttachment>> ALL(string KeywordForSearch, string FieldName, int FieldValue, int pi, int ps)
+        public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string KeywordForSearch, string FieldName, int FieldValue, int pi, int ps)
         {
             var sql = ErpWeb.Services.Models.CorporateLocationAttachment.ALL(KeywordForSearch, pi, ps) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture);
 
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(sql);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 
             return DTO.CorporateLocationAttachment(dr);
         }
 
-        public static async Task<List<CorporateLocationAttachment>> ALL(string KeywordForSearch, int pi, int ps, string Sorting)
+        public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string KeywordForSearch, int pi, int ps, string Sorting)
         {
             var sql = ErpWeb.Services.Models.CorporateLocationAttachment.ALL(KeywordForSearch, pi, ps) + Sorting;
 
-            var dr = await ErpWeb.Services.MyCode.Utils.GetDR(sql);
+            var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 
             return DTO.CorporateLocationAttachment(dr);
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (Fields == "")
                 return null;
 
-            var dr = await ErpWeb.Services.MyCode.Utils.ExecUpdateAsync("CorporateLocationAttachment", Fields.Substring(2), Values.Substring(5).Replace("'", ""));
+            var dr = await ErpWeb.Services.MyCode.Utils.K("CorporateLocationAttachment", Fields.Substring(2), Values.Substring(5).Replace("'", ""));
 
             return DTO.CorporateLocationAttachment(dr);
         }

@@ -11,13 +11,15 @@ namespace ErpWeb.Services.Models
     {
         #region NewsAttachment LinkTable
 
-        public async Task<List<Models.NewsAttachment>> Get(int Id)
+        #if REPEAT // built in CRUD.1899.cs
+        public async Task<List<Models.NewsAttachment>> NewsAttachment(int Id)
         {
             SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[Tbl_NewsAttachment] WHERE Id = " + Id.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsAttachment(dr);
         }
+        #endif
 
-        public async Task<List<Models.NewsAttachment>> Get(string NewsCode, string NewsAttachmentID)
+        public async Task<List<Models.NewsAttachment>> NewsAttachment(string NewsCode, string NewsAttachmentID)
         {
             if (NewsCode.ToLower() != "null" && !Int32.TryParse(NewsCode, out _))
             {
@@ -34,20 +36,20 @@ namespace ErpWeb.Services.Models
             return DTO.NewsAttachment(dr);
         }
 
-        public async Task<List<Models.NewsAttachment>> All(string base64EncodedWhereCondition, int pageNo, int pageSize)
+        public async Task<List<Models.NewsAttachment>> NewsAttachment(string base64EncodedWhereCondition, int pageNo, int pageSize)
         {
             SqlDataReader dr = await Utils.V(Models.NewsAttachment.ALL(base64EncodedWhereCondition, pageNo, pageSize));
             return DTO.NewsAttachment(dr);
         }
 
-        public async Task<List<Models.NewsAttachment>> All(string base64EncodedWhereCondition, string sortColumn, int sortOrder, int pageNo, int pageSize)
+        public async Task<List<Models.NewsAttachment>> NewsAttachment(string base64EncodedWhereCondition, string sortColumn, int sortOrder, int pageNo, int pageSize)
         {
             SqlDataReader dr = await Utils.V(Models.NewsAttachment.ALL(base64EncodedWhereCondition, pageNo, pageSize) + " ORDER BY "
                 + sortColumn + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsAttachment(dr);
         }
 
-        public async Task<List<Models.NewsAttachment>> All(string base64EncodedWhereCondition, int pageNo, int pageSize, string orderBy)
+        public async Task<List<Models.NewsAttachment>> NewsAttachment(string base64EncodedWhereCondition, int pageNo, int pageSize, string orderBy)
         {
             SqlDataReader dr =
                 await Utils.V(Models.NewsAttachment.ALL(base64EncodedWhereCondition, pageNo, pageSize) + orderBy);

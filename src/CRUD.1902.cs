@@ -10,8 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Caching;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Models.DataSource;
-using static ErpWeb.Services.MyCode.BusinessLogic;
 using System.Net.Http;
 using System.Web;
 

@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using JCP;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,17 +15,17 @@ namespace ErpWeb.Services.Models
         /// method to get all newsletter subscription record(s)
         /// </summary>
         /// <returns>newsletter subscription record(s)</returns>
-       public async static Task<List<NewsLetterSubscription>>Get()
+       public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription()
         {
 
             return DTO.NewsLetterSubscription(await Utils.V(NewsLetterSubscription.ALL("", 1, 25)));
         }
-        public async static Task<List<NewsLetterSubscription>>Get(int id)
+        public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription(int id)
         {
             return DTO.NewsLetterSubscription(await Utils.V(OTWB.B(2760936) + id.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<NewsLetterSubscription>> Get(string q, string pageNumber)
+        public async static Task<List<NewsLetterSubscription>> NewsLetterSubscription(string q, string pageNumber)
         {
             
                 ////validation 
@@ -47,7 +46,7 @@ namespace ErpWeb.Services.Models
             
         }
 
-        public async static Task<List<NewsLetterSubscription>> Get(string q, int pageNumber, int pageSize)
+        public async static Task<List<NewsLetterSubscription>> NewsLetterSubscription(string q, int pageNumber, int pageSize)
         {
             ///execution
             return DTO.NewsLetterSubscription(await Utils.V(
@@ -55,7 +54,7 @@ namespace ErpWeb.Services.Models
                NewsLetterSubscription.ALL(q, pageNumber, pageSize)));
         }
 
-        public async static Task<List<NewsLetterSubscription>> Get(string q, string order, int offset, int pageNumber, int pageSize)
+        public async static Task<List<NewsLetterSubscription>> NewsLetterSubscription(string q, string order, int offset, int pageNumber, int pageSize)
         {
             EnsureSafeOrder(order);
 
@@ -68,7 +67,7 @@ namespace ErpWeb.Services.Models
                + OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<NewsLetterSubscription>> Get(string q, int pageNumber, int pageSize, string order)
+        public async static Task<List<NewsLetterSubscription>> NewsLetterSubscription(string q, int pageNumber, int pageSize, string order)
         {
             EnsureSafeOrder(order);
 

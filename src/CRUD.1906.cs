@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			return DTO.NfcCardAttachment(dr);
 		}
 
-		public static async Task<List<NfcCardAttachment>> Search(string query, int offset, int pageSize)
+		public static async Task<List<NfcCardAttachment>> NfcCardAttachment(string query, int offset, int pageSize)
 		{
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NfcCardAttachment.ALL(query, offset, pageSize));
 			return DTO.NfcCardAttachment(dr);
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 			return DTO.NfcCardAttachment(dr);
 		}
 
-		public static async Task<List<NfcCardAttachment>> WHERE(
+		public static async Task<List<NfcCardAttachment>> NfcCardAttachment(
 			string query,
 			string prop,
 			int val,

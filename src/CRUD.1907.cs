@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Pagination;
-using ErpWeb.Services.Pagination.App;
-using Pagination;
 using System;
 using System.Collections.Generic;
 using System.Data;

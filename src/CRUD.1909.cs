@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
 using System;

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<NoncorporateAttachment>> All()
+        public static async Task<List<NoncorporateAttachment>> NoncorporateAttachment()
         {
             var DR = await ERP.V(Models.NoncorporateAttachment.ALL("", 1, 25));
             return DTO.NoncorporateAttachment(DR);
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             return DTO.NoncorporateAttachment(DR);
         }
 
-        public static async Task<List<NoncorporateAttachment>> Where(string fields, int take, int skip,string join)
+        public static async Task<List<NoncorporateAttachment>> NoncorporateAttachment(string fields, int take, int skip,string join)
         {
             var dr = await ERP.V(Models.NoncorporateAttachment.ALL(fields, take, skip)+join);
             return DTO.NoncorporateAttachment(dr);

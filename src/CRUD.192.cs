@@ -35,17 +35,17 @@ namespace ErpWeb.Services.Models {
 			return record; //no exception, you may update this record.
 		}
 
-		public static async Task<List<CustomerEmail>> ALL() {
+		public static async Task<List<CustomerEmail>> CustomerEmail() {
 			var reader = await Utils.V(Models.CustomerEmail.ALL(AOTWB.B(14533), 1, 25));
 			return DTO.CustomerEmail(reader);
 		}
 
-		public static async Task<List<CustomerEmail>> ALL(int customerFk) {
+		public static async Task<List<CustomerEmail>> CustomerEmail(int customerFk) {
 			var reader = await Utils.V(AOTWB.B(1629500) + customerFk.ToString(CultureInfo.InvariantCulture));
 			return DTO.CustomerEmail(reader);
 		}
 
-		public static async Task<List<CustomerEmail>> ALL(string emailAddress, string verificationCode) {
+		public static async Task<List<CustomerEmail>> CustomerEmail(string emailAddress, string verificationCode) {
 			if (emailAddress.ToLower() != AOTWB.B(1525) && emailAddress.Length > 250)
 				throw new Exception(AOTWB.B(1526702));
 			if (verificationCode.ToLower() != AOTWB.B(1525) && !DateTime.TryParse(verificationCode, out var parsedDate))
@@ -54,13 +54,13 @@ namespace ErpWeb.Services.Models {
 			return DTO.CustomerEmail(reader);
 		}
 
-		public static async Task<List<CustomerEmail>> ALL(string filter, int pageno, int rows) {
+		public static async Task<List<CustomerEmail>> CustomerEmail(string filter, int pageno, int rows) {
 			var reader = await Utils.V(Models.CustomerEmail.ALL(filter, pageno, rows));
 			return DTO.CustomerEmail(reader);
 		}
 
 		// Paginated
-		public static async Task<List<CustomerEmail>> ALL(string filter, string sortBy, int isDescending, int pageno, int rows) {
+		public static async Task<List<CustomerEmail>> CustomerEmail(string filter, string sortBy, int isDescending, int pageno, int rows) {
 			if (!string.IsNullOrEmpty(sortBy) && !System.Text.RegularExpressions.Regex.IsMatch(sortBy, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$"))
 				throw new ArgumentException("Invalid sort column.", nameof(sortBy));
 			var reader = await Utils.V(Models.CustomerEmail.ALL(filter, pageno, rows) + AOTWB.B(1493668) + sortBy + AOTWB.B(1493675) + isDescending.ToString(CultureInfo.InvariantCulture));
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		// Paginated
-		public static async Task<List<CustomerEmail>> ALL(string filter, int pageno, int rows, string sortBy) {
+		public static async Task<List<CustomerEmail>> CustomerEmail(string filter, int pageno, int rows, string sortBy) {
 
 			var reader = await Utils.V(Models.CustomerEmail.ALL(filter, pageno, rows) + sortBy);
 			return DTO.CustomerEmail(reader);

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Entities.BillingMode;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -56,13 +55,13 @@ namespace ErpWeb.Services.Models
             return DTO.NoncorporateTag(reader);
         }
 
-        public static async Task<List<NoncorporateTag>> List(string filter, int first = 0, int second = 0)
+        public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter, int first = 0, int second = 0)
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(NoncorporateTag.ALL(filter, first, second));
             return DTO.NoncorporateTag(reader);
         }
 
-        public static async Task<List<NoncorporateTag>> List(string filter, string field, int value, int first,
+        public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter, string field, int value, int first,
             int second)
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(NoncorporateTag.ALL(filter, first, second) + " and " + field +
@@ -70,7 +69,7 @@ namespace ErpWeb.Services.Models
             return DTO.NoncorporateTag(reader);
         }
 
-        public static async Task<List<NoncorporateTag>> List(string filter,
+        public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter,
             int first,
             int second,
             string condition)

@@ -13,24 +13,24 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<Notification>> ALL()
+        public static async Task<List<Notification>> Notification()
         {
-            SqlDataReader sqlReader = await Utils.SelectAsync(ErpWeb.Services.Models.Notification.ALL("", 1, 25));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.Notification.ALL("", 1, 25));
             return DTO.Notification(sqlReader);
         }
         public static async Task<List<Notification>> Notification(int ID)
         {
             SqlDataReader sqlReader;
-            sqlReader = await Utils.SelectAsync("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where EntryID=" + ID.ToString(CultureInfo.InvariantCulture));
+            sqlReader = await Utils.V("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where EntryID=" + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.Notification(sqlReader);
         }
-        public static async Task<List<Notification>> FIND(string UserDataFK, string Notice)
+        public static async Task<List<Notification>> Notification(string UserDataFK, string Notice)
         {
             int ParsedUserDataFK;
             if (UserDataFK.ToLower() != "null" && !int.TryParse(UserDataFK, out ParsedUserDataFK)) throw new Exception("UserDataFK must be a number.");
             if (Notice.ToLower() != "null" && Notice.Length > 200) throw new Exception("Notice can not be longer than 200 characters.");
             SqlDataReader sqlReader;
-            sqlReader = await Utils.SelectAsync("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where UserDataFK=" + UserDataFK + " and Notice=" + Utils.SingleQuotesExceptNull(Notice));
+            sqlReader = await Utils.V("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where UserDataFK=" + UserDataFK + " and Notice=" + Utils.SingleQuotesExceptNull(Notice));
             return DTO.Notification(sqlReader);
         }
         public static async Task<List<Notification>> SEARCH(string Notice, int PageNumber, int PageSize)
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             Fields1 = "null"; Fields2 = Fields2 + ", " + Fields1; Columns += ", UpdatedOn"; Keywords += ", UpdatedOn = " + Fields1;
             Fields1 = "0"; Fields2 = Fields2 + ", " + Fields1; Columns += ", IsDeleted"; Keywords += ", IsDeleted = " + Fields1;
 
-            SqlDataReader sqlReader = await Utils.InsertAsync("Notification", Columns.Substring(2), Fields2.Substring(2), Keywords.Substring(2), Values.Substring(5).Replace("''", "null"));
+            SqlDataReader sqlReader = await Utils.I("Notification", Columns.Substring(2), Fields2.Substring(2), Keywords.Substring(2), Values.Substring(5).Replace("''", "null"));
             return DTO.Notification(sqlReader);
         }
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             if (Keywords == "") return null;
 
-            SqlDataReader sqlReader = await Utils.UpdateAsync("Notification", Keywords.Substring(2), Values.Substring(5).Replace("''", "null"));
+            SqlDataReader sqlReader = await Utils.K("Notification", Keywords.Substring(2), Values.Substring(5).Replace("''", "null"));
             return DTO.Notification(sqlReader);
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string EntryID;
             EntryID = Notification.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             Values = Values + " and EntryID=" + EntryID;
-            return await Utils.DeleteAsync("Notification", Values.Substring(5).Replace("''", "null"));
+            return await Utils.M("Notification", Values.Substring(5).Replace("''", "null"));
         }
 
         private static async Task<Notification> GetOriginal(Notification Notification)

@@ -54,13 +54,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Objects>> Objects()
         {
-            SqlDataReader dr = await Utils.Select(ErpWeb.Services.Models.Objects.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL("", 1, 25));
             return DTO.Objects(dr);
         }
 
         public static async Task<List<Objects>> Objects(int EntryID)
         {
-            SqlDataReader dr = await Utils.Select(
+            SqlDataReader dr = await Utils.V(
                 "SELECT * FROM [Objects] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.Objects(dr);
         }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("partID invalid");
             }
 
-            SqlDataReader dr = await Utils.Select(
+            SqlDataReader dr = await Utils.V(
                 "SELECT * FROM [Objects] WHERE [ObjectsName] LIKE '%' + " + Utils.SingleQuotesExceptNull(search) + " + '%' COLLATE Latin1_General_CI_AI" +
                 " AND [PartID] = " + partID +
                 " ORDER BY [ObjectsName]");
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Objects>> Objects(string search, int index, int pageSize)
         {
-            SqlDataReader dr = await Utils.Select(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize));
             return DTO.Objects(dr);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("field invalid");
             }
 
-            SqlDataReader dr = await Utils.Select(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.Objects(dr);
         }
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("order invalid");
             }
 
-            SqlDataReader dr = await Utils.Select(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize) + order);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL(search, index, pageSize) + order);
             return DTO.Objects(dr);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             w = w + ", IsDeleted";
             b = b + ", [IsDeleted] = " + s;
 
-            SqlDataReader dr = await Utils.Insert("[OfficerDesignation]", w.Substring(2), k.Substring(2), b.Substring(2), c.Substring(5).Replace("AND", "WHERE"));
+            SqlDataReader dr = await Utils.I("[OfficerDesignation]", w.Substring(2), k.Substring(2), b.Substring(2), c.Substring(5).Replace("AND", "WHERE"));
             return DTO.OfficerDesignation(dr);
         }
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 
             if (w == "") return null;
 
-            SqlDataReader dr = await Utils.Update("[OfficerDesignation]", w.Substring(2), c.Substring(5).Replace("AND", "WHERE"));
+            SqlDataReader dr = await Utils.K("[OfficerDesignation]", w.Substring(2), c.Substring(5).Replace("AND", "WHERE"));
             return DTO.OfficerDesignation(dr);
         }
     }

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.Interfaces;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
@@ -90,7 +89,7 @@ namespace ErpWeb.Services.Models
             return prev;
         }
 
-        public static async Task<List<OfficerDesignation>> ALL()
+        public static async Task<List<OfficerDesignation>> OfficerDesignation()
         {
             var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL("", 1, 25));
             return DTO.OfficerDesignation(rdr);
@@ -109,7 +108,7 @@ namespace ErpWeb.Services.Models
 
 
         
-        public static async Task<List<OfficerDesignation>> ALL(string take, int pageNumber, int pageSize)
+        public static async Task<List<OfficerDesignation>> OfficerDesignation(string take, int pageNumber, int pageSize)
         {
             var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL(take, pageNumber, pageSize));
             return DTO.OfficerDesignation(rdr);
@@ -117,13 +116,13 @@ namespace ErpWeb.Services.Models
 
 
         
-        public static async Task<List<OfficerDesignation>> ALL(string take, int pageNumber, int pageSize, string filters)
+        public static async Task<List<OfficerDesignation>> OfficerDesignation(string take, int pageNumber, int pageSize, string filters)
         {
             var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL(take, pageNumber, pageSize) + filters);
             return DTO.OfficerDesignation(rdr);
         }
 
-        public static async Task<List<OfficerDesignation>> ALL(string take, string field, int value, int pageNumber, int pageSize)
+        public static async Task<List<OfficerDesignation>> OfficerDesignation(string take, string field, int value, int pageNumber, int pageSize)
         {
             var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL(take, pageNumber, pageSize) + Resource.QLC51 + field + Resource.QLC53 + value.ToString(CultureInfo.InvariantCulture));
             return DTO.OfficerDesignation(rdr);

@@ -17,37 +17,37 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<OtherExpense>> OtherExpense()
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(Models.OtherExpense.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL("", 1, 25));
             return DTO.OtherExpense(dataReader);
         }
 
         public static async Task<List<OtherExpense>> OtherExpense(int EntryID)
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(global::A.OTWB.B(2777625) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dataReader = await Utils.V(global::A.OTWB.B(2777625) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.OtherExpense(dataReader);
         }
 
         public static async Task<List<OtherExpense>> OtherExpense(string field, string value, string suffix)
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(global::A.OTWB.B(2777736) + field + global::A.OTWB.B(1521580) + value + global::A.OTWB.B(2127287) + suffix);
+            SqlDataReader dataReader = await Utils.V(global::A.OTWB.B(2777736) + field + global::A.OTWB.B(1521580) + value + global::A.OTWB.B(2127287) + suffix);
             return DTO.OtherExpense(dataReader);
         }
 
         public static async Task<List<OtherExpense>> OtherExpense(string code, int pageIndex, int pageSize)
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(Models.OtherExpense.ALL(code, pageIndex, pageSize));
+            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL(code, pageIndex, pageSize));
             return DTO.OtherExpense(dataReader);
         }
 
         public static async Task<List<OtherExpense>> OtherExpense(string search, string orderBy, int offset, int pageIndex, int pageSize)
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(Models.OtherExpense.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.OtherExpense(dataReader);
         }
 
         public static async Task<List<OtherExpense>> OtherExpense(string search, int pageIndex, int pageSize, string filter)
         {
-            SqlDataReader dataReader = await Utils.ReadAsync(Models.OtherExpense.ALL(search, pageIndex, pageSize) + filter);
+            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL(search, pageIndex, pageSize) + filter);
             return DTO.OtherExpense(dataReader);
         }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(rf)) { rf = global::A.OTWB.B(1525); }
             SQL += global::A.OTWB.B(1492638) + rf;
             string InsertQ = SQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621));
-            int recordsaffected = await Utils.DeleteAsync(global::A.OTWB.B(2777588), InsertQ);
+            int recordsaffected = await Utils.M(global::A.OTWB.B(2777588), InsertQ);
             return recordsaffected;
         }
 

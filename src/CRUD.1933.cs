@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocation>> GetParkingLocations()
         {
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader(ParkingLocation.ALL("", 1, 25)));
+            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL("", 1, 25)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocation(int EntryID)
         {
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ParkingLocation(await MyCode.Utils.V("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocation(string EntryID)
@@ -30,22 +30,22 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EntryID!");
             }
 
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID = " + EntryID));
+            return DTO.ParkingLocation(await MyCode.Utils.V("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID = " + EntryID));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, int Page, int PageSize)
         {
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader(ParkingLocation.ALL(Search, Page, PageSize)));
+            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL(Search, Page, PageSize)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, string ColumnName, int Value, int Page, int PageSize)
         {
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader(ParkingLocation.ALL(Search, Page, PageSize) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL(Search, Page, PageSize) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, int Page, int PageSize, string Filter)
         {
-            return DTO.ParkingLocation(await MyCode.Utils.GetDataReader(ParkingLocation.ALL(Search, Page, PageSize) + Filter));
+            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL(Search, Page, PageSize) + Filter));
         }
 
         #endregion
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var reader = await MyCode.Utils.GetDataReader(ParkingLocationOwner.ForA(ParkingLocationOwner));
+                var reader = await MyCode.Utils.V(ParkingLocationOwner.ForA(ParkingLocationOwner));
 
                 var TableName = "";
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
                 #endregion
 
-                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.Create(
+                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.I(
                     "[dbo].[ParkingLocationOwner]",
                     ColumnNames.Substring(2),
                     ColumnValues.Substring(2),
@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
 
                 if (Update == "") { return null; }
 
-                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.Edit("[dbo].[ParkingLocationOwner]", Update.Substring(2), Manager.Substring(5).Replace("WHERE", "")));
+                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.K("[dbo].[ParkingLocationOwner]", Update.Substring(2), Manager.Substring(5).Replace("WHERE", "")));
 
                 return ParkingLocationOwners;
             }
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
 
                 Delete += ",EntryID = " + Manager;
 
-                var Result = await MyCode.Utils.Delete(TableName, Delete.Substring(5).Replace("WHERE", ""));
+                var Result = await MyCode.Utils.M(TableName, Delete.Substring(5).Replace("WHERE", ""));
 
                 return Result;
             }

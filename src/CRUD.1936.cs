@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             return dbPayGrade;
         }
 
-        public static async Task<List<PayGrade>> ALL()
+        public static async Task<List<PayGrade>> PayGrade()
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PayGrade.ALL("",1,25));
             return DTO.PayGrade(reader);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return DTO.PayGrade(reader);
         }
 
-        public static async Task<List<PayGrade>> Search(string filter, int pageNum, int pageSize)
+        public static async Task<List<PayGrade>> PayGrade(string filter, int pageNum, int pageSize)
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PayGrade.ALL(filter, pageNum, pageSize));
             return DTO.PayGrade(reader);

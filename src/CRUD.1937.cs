@@ -3,7 +3,6 @@
 namespace ErpWeb.Services.Models
 {
 	using  ErpWeb.Services.MyCode;
-	using  ErpWeb.Services.MyHttpHandlers;
 	using System;
 	using System.Collections.Generic;
 	using System.Data;
@@ -13,7 +12,6 @@ namespace ErpWeb.Services.Models
 	using System.Security.Cryptography;
 	using System.Threading.Tasks;
 	using System.Xml.Serialization;
-	using Configuration;
 	using Microsoft.CSharp;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using ErpWeb.Services.Models;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
-using ErpWeb.Services.MyCode.Business;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

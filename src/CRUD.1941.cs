@@ -48,14 +48,14 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayGroup>> PayGroup()
         {
-            var rdr = await Utils.GetReaderAsync(ErpWeb.Services.Models.PayGroup.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL("", 1, 25));
             return DTO.PayGroup(rdr);
         }
 
 
         public async static Task<List<PayGroup>> PayGroup(int id)
         {
-            var rdr = await Utils.GetReaderAsync(global::A.OTWB.B(2785533) + id.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(global::A.OTWB.B(2785533) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.PayGroup(rdr);
         }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (firstKey.ToLower() != "null" && !int.TryParse(firstKey, out number)) throw new System.Exception(global::A.OTWB.B(1712443));
             if (secondKey.ToLower() != "null" && !int.TryParse(secondKey, out number)) throw new System.Exception(global::A.OTWB.B(1832391));
 
-            var rdr = await Utils.GetReaderAsync(global::A.OTWB.B(2785755) + id + global::A.OTWB.B(2785897) + Utils.SingleQuotesExceptNull(name)
+            var rdr = await Utils.V(global::A.OTWB.B(2785755) + id + global::A.OTWB.B(2785897) + Utils.SingleQuotesExceptNull(name)
                 + global::A.OTWB.B(1712639) + firstKey + global::A.OTWB.B(1832693) + secondKey + global::A.OTWB.B(1508159));
             return DTO.PayGroup(rdr);
         }
@@ -76,14 +76,14 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayGroup>> PayGroup(string where, int page, int size)
         {
-            var rdr = await Utils.GetReaderAsync(ErpWeb.Services.Models.PayGroup.ALL(where, page, size));
+            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL(where, page, size));
             return DTO.PayGroup(rdr);
         }
 
 
         public async static Task<List<PayGroup>> PayGroup(string where, string column, int value, int page, int size)
         {
-            var rdr = await Utils.GetReaderAsync(ErpWeb.Services.Models.PayGroup.ALL(where, page, size) + global::A.OTWB.B(1493668) + column
+            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL(where, page, size) + global::A.OTWB.B(1493668) + column
                 + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.PayGroup(rdr);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayGroup>> PayGroup(string where, int page, int size, string suffix)
         {
-            var rdr = await Utils.GetReaderAsync(ErpWeb.Services.Models.PayGroup.ALL(where, page, size) + suffix);
+            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL(where, page, size) + suffix);
             return DTO.PayGroup(rdr);
         }
 
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             fields = fields + ", [PayGradeEmployeeFK]";
             parameters = parameters + ", @PayGradeEmployeeFK" + value;
             
-            var rdr = await Utils.Insert("PayHistory", fields.Substring(2), values.Substring(2), parameters.Substring(2), condition.Substring(5).Replace("Null", "NULL"));
+            var rdr = await Utils.I("PayHistory", fields.Substring(2), values.Substring(2), parameters.Substring(2), condition.Substring(5).Replace("Null", "NULL"));
             return DTO.PayHistory(rdr);
         }
     }

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
         #region "Payroll FilingPayment"
         public static async Task<List<PayrollFilingPayment>> PayrollFilingPayment()
         {
-            SqlDataReader SR = await Utils.Select(ErpWeb.Services.Models.PayrollFilingPayment.ALL("", 1, 25));
+            SqlDataReader SR = await Utils.V(ErpWeb.Services.Models.PayrollFilingPayment.ALL("", 1, 25));
             return DTO.PayrollFilingPayment(SR);
         }
 
         public static async Task<List<PayrollFilingPayment>> PayrollFilingPayment(int M)
         {
-            SqlDataReader SR = await Utils.Select("Select * From Cyrodor..CyrodorPayrollFilingPayment Where EntryID = " + M.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SR = await Utils.V("Select * From Cyrodor..CyrodorPayrollFilingPayment Where EntryID = " + M.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollFilingPayment(SR);
         }
 
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if (!IsSqlLiteral(F)) throw new ArgumentException("Invalid value", nameof(F));
             if (!IsSqlLiteral(R)) throw new ArgumentException("Invalid value", nameof(R));
-            SqlDataReader SR = await Utils.Select("Select * From Cyrodor..CyrodorPayrollFilingPayment Where PayrollFilingFK = " + F.Trim() + " AND PaymentRef = " + R.Trim());
+            SqlDataReader SR = await Utils.V("Select * From Cyrodor..CyrodorPayrollFilingPayment Where PayrollFilingFK = " + F.Trim() + " AND PaymentRef = " + R.Trim());
             return DTO.PayrollFilingPayment(SR);
         }
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingPayment>> PayrollFilingPayment(string S, int X1 = 1, int X2 = 25)
         {
-            SqlDataReader SR = await Utils.Select(ErpWeb.Services.Models.PayrollFilingPayment.ALL(S, X1, X2));
+            SqlDataReader SR = await Utils.V(ErpWeb.Services.Models.PayrollFilingPayment.ALL(S, X1, X2));
             return DTO.PayrollFilingPayment(SR);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             SM += ", " + V; Collist += ", UpdatedOn"; Command += ", UpdatedOn = " + V;
             V = "0";
             SM += ", " + V; Collist += ", IsDeleted"; Command += ", IsDeleted = " + V;
-            SqlDataReader SR = await Utils.Insert("Cyrodor..CyrodorPayrollFilingPayment", Collist.Substring(2), SM.Substring(2), Command.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader SR = await Utils.I("Cyrodor..CyrodorPayrollFilingPayment", Collist.Substring(2), SM.Substring(2), Command.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.PayrollFilingPayment(SR);
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             OV = Utils.valNull(dbPayrollFilingPayment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (V != OV) Command += ", IsDeleted = " + V;
             if (Command == "") return null;
-            SqlDataReader SR = await Utils.Update("Cyrodor..CyrodorPayrollFilingPayment", Command.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader SR = await Utils.K("Cyrodor..CyrodorPayrollFilingPayment", Command.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.PayrollFilingPayment(SR);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             V = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(V)) V = "NULL";
             Where += " AND EntryID = " + V;
-            return await Utils.Delete("Cyrodor..CyrodorPayrollFilingPayment", Where.Substring(5).Replace("= NULL", "IS NULL"));
+            return await Utils.M("Cyrodor..CyrodorPayrollFilingPayment", Where.Substring(5).Replace("= NULL", "IS NULL"));
         }
 
         private static async Task<PayrollFilingPayment> GetPayrollFilingPaymentForChange(PayrollFilingPayment model)

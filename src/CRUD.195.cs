@@ -7,7 +7,7 @@ using System.Data;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
-using static ErpWeb.Services.MyCode.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 using static System.Convert;
 using System.Globalization;
 using T = System.Threading.Tasks;

@@ -11,9 +11,9 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.DTO;
-using Config = ErpWeb.Services.MyCode.Utils.DTO.Config;
-using UserData = ErpWeb.Services.MyCode.Utils.DTO.UserData;
+using static ErpWeb.Services.Models.DTO;
+using Config = ErpWeb.Services.Models.Config;
+using UserData = ErpWeb.Services.Models.UserData;
 
 namespace ErpWeb.Services.Models
 {
@@ -24,27 +24,27 @@ namespace ErpWeb.Services.Models
         {
             if (uid.ToLower() != "undefined" && uid.Length > 150)
                 throw new Exception("Uid too long");
-            SqlDataReader d = await Utils.Query("select * from payrollItem where uid='" + SingleQuotesExceptNull(uid));
+            SqlDataReader d = await Utils.V("select * from payrollItem where uid='" + SingleQuotesExceptNull(uid));
             return DTO.PayrollItem(d);
         }
 
         public static async Task<List<PayrollItem>> GetPayrollItems(string uid, int start = 0, int limit = 1)
         {
-            SqlDataReader d = await Utils.Query(PayrollItem.ALL(uid, start, limit));
+            SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit));
             return DTO.PayrollItem(d);
         }
 
 
         public static async Task<List<PayrollItem>> SearchPayrollItems(string uid, string search, int memberPK, int start, int limit)
         {
-            SqlDataReader d = await Utils.Query(PayrollItem.ALL(uid, start, limit) + " and (" + search + " and PensionGroupFK=" + memberPK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit) + " and (" + search + " and PensionGroupFK=" + memberPK.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollItem(d);
 
         }
 
         public static async Task<List<PayrollItem>> GetPayrollItemsWhere(string uid, int start, int limit, string additionalWhere)
         {
-            SqlDataReader d = await Utils.Query(PayrollItem.ALL(uid, start, limit) + additionalWhere);
+            SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit) + additionalWhere);
             return DTO.PayrollItem(d);
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             parmsData = parmsData + ", IsDeleted:" + parmsValue;
 
 
-            SqlDataReader dr = await Utils.InsertRecord(sql, parms.Substring(2), parmsValues.Substring(2), parmsData.Substring(2), parmsSaved.Substring(5).Replace(",", "' and "));
+            SqlDataReader dr = await Utils.I(sql, parms.Substring(2), parmsValues.Substring(2), parmsData.Substring(2), parmsSaved.Substring(5).Replace(",", "' and "));
             List<PensionEntitlement> List = DTO.PensionEntitlement(dr);
             return List;
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader dr = await Utils.UpdateRecord(sql, parmsData.Substring(2), parmsSaved.Substring(5).Replace(",", "' and "));
+            SqlDataReader dr = await Utils.K(sql, parmsData.Substring(2), parmsSaved.Substring(5).Replace(",", "' and "));
 
             List<PensionEntitlement> List = DTO.PensionEntitlement(dr);
             return List;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             key = ent.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = "undefined";
             temp += " and EntryID=" + key;
-            return await Utils.DeleteRecord(sql, temp.Substring(5).Replace(",", "' and "));
+            return await Utils.M(sql, temp.Substring(5).Replace(",", "' and "));
 
         }
 

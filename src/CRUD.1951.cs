@@ -1,4 +1,3 @@
-using ErpWeb.Common.Interface;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

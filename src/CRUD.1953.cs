@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DatabaseInfo;
-using ErpWeb.Services.MyCode.Priderex;
-using ErpWeb.Services.MyCode.Priderex.Database.ERP;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

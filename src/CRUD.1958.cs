@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models {
 
             if (s_sCrudMode == "") return null;
 
-            var s_oSqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteUpdate(Sys.PensionerVerificationAttachment.SysRowVersion,
+            var s_oSqlDataReader = await ErpWeb.Services.MyCode.Utils.K(Sys.PensionerVerificationAttachment.SysRowVersion,
                 s_sCrudMode.Substring(2), s_sCommandText.Substring(5).Replace(Sys.EntryId, ""));
             return DTO.PensionerVerificationAttachment(s_oSqlDataReader);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models {
 
             s_sCommandText = s_sCommandText + App_Data.SQL.SQLScript.PensionerVerificationAttachmentUpdate + s_sEntryId;
 
-            return await ErpWeb.Services.MyCode.Utils.ExecuteDelete(Sys.PensionerVerificationAttachment.SysRowVersion,
+            return await ErpWeb.Services.MyCode.Utils.M(Sys.PensionerVerificationAttachment.SysRowVersion,
                 s_sCommandText.Substring(5).Replace(Sys.EntryId, ""));
         }
 
@@ -152,7 +152,7 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
         /// </summary>
         /// <returns>It Return PensionerVerificationAttachment Collections.</returns>
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachment() {
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteReader(
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.PensionerVerificationAttachment.ALL("", 1, 25));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }
@@ -164,7 +164,7 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
         /// <returns>It Returns PensionerVerificationAttachment Collections.</returns>
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachment(int p_sEntryId) {
             var sqlDataReader =
-                await ErpWeb.Services.MyCode.Utils.ExecuteReader(App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet(" WHERE " + Sys.PensionerVerificationAttachment.EntryId +
+                await ErpWeb.Services.MyCode.Utils.V(App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet(" WHERE " + Sys.PensionerVerificationAttachment.EntryId +
                                                                                 "=" + p_sEntryId.ToString(CultureInfo.InvariantCulture)));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }
@@ -185,13 +185,13 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
                     throw new Exception(Sys.PleaseEnterUpTo250CharactersInTheSearchText);
             var sWhere = " WHERE " + Sys.EntryId + "=" + p_sEntryId + " or  " +
                          SingleQuotesExceptNull(p_sSearchText);
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteReader(App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet(sWhere));
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet(sWhere));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }
 
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachment(string sSearchText, int p_iStart,
             int p_iEnd) {
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteReader(
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.PensionerVerificationAttachment.ALL(sSearchText, p_iStart, p_iEnd));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }
@@ -201,7 +201,7 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
             if (p_sColumnName == null || !Regex.IsMatch(p_sColumnName, @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new Exception(Sys.InvalidSearchText);
 
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteReader(
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.PensionerVerificationAttachment.ALL(p_sSearchText, p_iStart, p_iEnd) + Sys.AndClause +
                 p_sColumnName + Sys.EqualsOperator + p_iColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
@@ -215,7 +215,7 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
                     RegexOptions.IgnoreCase))
                 throw new Exception(Sys.InvalidSearchText);
 
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.ExecuteReader(
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.PensionerVerificationAttachment.ALL(p_sSearchText, start, end) + definition);
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }

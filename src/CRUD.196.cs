@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             global::System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachmentType.ALL(filter, pageNumber, pageSize));
             List<NoncorporateLocationAttachmentType> NoncorporateLocationAttachmentType = DTO.NoncorporateLocationAttachmentType(reader); return NoncorporateLocationAttachmentType;
         }
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<NoncorporateLocationAttachmentType>> View()
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType()
         {
             global::System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachmentType.ALL("", 1, 25));
             List<NoncorporateLocationAttachmentType> NoncorporateLocationAttachmentType = DTO.NoncorporateLocationAttachmentType(reader); return NoncorporateLocationAttachmentType;

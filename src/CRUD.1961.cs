@@ -121,7 +121,7 @@ t+=" AND [EntryID]="+v;
             return original;
         }
 
-        async static public Task<List<PlotAttachmentType>> ALL(string search, int page, int pageSize)
+        async static public Task<List<PlotAttachmentType>> PlotAttachmentType(string search, int page, int pageSize)
         {
             SqlDataReader x1 = await MyCode.Utils.V(ErpWeb.Services.Models.PlotAttachmentType.ALL(search,  page,  pageSize));
             return DTO.PlotAttachmentType(x1);

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotCoordinates>> PlotCoordinates(int EntryIDX)
         {
-            var sqlReader = await MyCode.Utils.GetSqlDataReaderAsync("SELECT PlotCoordinates.EntryID, PlotCoordinates.PlotSurveyFK, PlotCoordinates.CoordNumber, PlotCoordinates.GoogleStreetName, PlotCoordinates.Lat, PlotCoordinates.Lng, PlotCoordinates.CreatedBy, PlotCoordinates.CreatedOn, PlotCoordinates.UpdatedBy, PlotCoordinates.UpdatedOn, PlotCoordinates.IsDeleted, PlotCoordinates.SysRowVersion" + " FROM PlotCoordinates" + " WHERE ENTRYID = " + EntryIDX.ToString());
+            var sqlReader = await MyCode.Utils.V("SELECT PlotCoordinates.EntryID, PlotCoordinates.PlotSurveyFK, PlotCoordinates.CoordNumber, PlotCoordinates.GoogleStreetName, PlotCoordinates.Lat, PlotCoordinates.Lng, PlotCoordinates.CreatedBy, PlotCoordinates.CreatedOn, PlotCoordinates.UpdatedBy, PlotCoordinates.UpdatedOn, PlotCoordinates.IsDeleted, PlotCoordinates.SysRowVersion" + " FROM PlotCoordinates" + " WHERE ENTRYID = " + EntryIDX.ToString());
             return DTO.PlotCoordinates(sqlReader);
         }
     }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.MyCode;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -30,7 +29,7 @@ namespace ErpWeb.Services.Models
             }
             strWhere += " AND EntryID=" + strValue;
 
-            var affectedRows = await Utils.DeleteRecordsAsync("PlotEncumberance", strWhere.Substring(5).Replace("=null", " IS NULL"));
+            var affectedRows = await Utils.M("PlotEncumberance", strWhere.Substring(5).Replace("=null", " IS NULL"));
             return affectedRows;
         }
 
@@ -82,7 +81,7 @@ namespace ErpWeb.Services.Models
         /*
          * Searching
          */
-        public static async Task<List<PlotEncumberance>> Search(string strPlotFK, string strTypeFK, string strDateFrom, string strDateTo, string strUserID)
+        public static async Task<List<PlotEncumberance>> PlotEncumberance(string strPlotFK, string strTypeFK, string strDateFrom, string strDateTo, string strUserID)
         {
             int intValue;
             DateTime dtValue;
@@ -205,7 +204,7 @@ namespace ErpWeb.Services.Models
             strColumns += ", [IsDeleted]";
             strSQL += ", \"IsDeleted\"=" + strValue;
 
-            SqlDataReader oReader = await Utils.InsertAndSelectAsync("PlotEncumberanceAttachment", strColumns.Substring(2), strValues.Substring(2), strSQL.Substring(2), strWhere.Substring(5).Replace("=null", " IS NULL"));
+            SqlDataReader oReader = await Utils.I("PlotEncumberanceAttachment", strColumns.Substring(2), strValues.Substring(2), strSQL.Substring(2), strWhere.Substring(5).Replace("=null", " IS NULL"));
             return DTO.PlotEncumberanceAttachment(oReader);
         }
     }

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             Assignment += ", [IsDeleted] = " + fieldVal;
             FieldName += ", [IsDeleted]";
 
-            var dr = await Utils.CreateUsingReaderAsync("PlotEncumberanceProcessing", FieldName.Substring(2), FieldValue.Substring(2),
+            var dr = await Utils.I("PlotEncumberanceProcessing", FieldName.Substring(2), FieldValue.Substring(2),
                 Assignment.Substring(2), VM.Substring(5).Replace(", ", ", \r\n"));
 
             return DTO.PlotEncumberanceProcessing(dr);
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var dr = await Utils.UpdateUsingReaderAsync("PlotEncumberanceProcessing", Assignment.Substring(2),
+                var dr = await Utils.K("PlotEncumberanceProcessing", Assignment.Substring(2),
                     VM.Substring(5).Replace(", ", ", \r\n"));
 
                 return DTO.PlotEncumberanceProcessing(dr);

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
   public partial class CRUD
   {
-    public static async Task<List<PlotEncumberanceProcessing>> GetAll()
+    public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing()
     {
       SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL("", 1, 25));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Web;
 using System.Globalization;
 using System.Threading.Tasks;
-using Db;
 
 namespace ErpWeb.Services.Models
 {

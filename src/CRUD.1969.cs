@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<PlotOwnerShip>> ListFirstPage()
+        public static async Task<List<PlotOwnerShip>> PlotOwnerShip()
         {
             SqlDataReader rdr = await V( PlotOwnerShip.ALL( "", 1 ,25 ) );
             return DTO.PlotOwnerShip(rdr);
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             return DTO.PlotOwnerShip(rdr);
         }
 
-        public static async Task<List<PlotOwnerShip>> Search(string s, string s1, string s2)
+        public static async Task<List<PlotOwnerShip>> PlotOwnerShip(string s, string s1, string s2)
         {
             if( s.ToLower() != "null" && !int.TryParse(s, out int i) )
                 throw new Exception("s 必須是 int"   );

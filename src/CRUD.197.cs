@@ -15,14 +15,14 @@ namespace ErpWeb.Services.Models
         //item contains all parameters
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string keyword, string whereStr, int loginEntryID, int pageNum, int maxItems)
         {
-            var sqlDataReader = await MyCode.Utils.GetSqlDataReaderAsync(Models.NoncorporateLocationAttachmentType.ALL(keyword, pageNum, maxItems) + " " + whereStr + " AND er.UserEntryID = " + loginEntryID.ToString(CultureInfo.InvariantCulture));
+            var sqlDataReader = await MyCode.Utils.V(Models.NoncorporateLocationAttachmentType.ALL(keyword, pageNum, maxItems) + " " + whereStr + " AND er.UserEntryID = " + loginEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateLocationAttachmentType(sqlDataReader);
         }
 
         //item contains only sysrowid and pagenum
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string keyword, int pageNum, int maxItems, string whereStr)
         {
-            var sqlDataReader = await MyCode.Utils.GetSqlDataReaderAsync(Models.NoncorporateLocationAttachmentType.ALL(keyword, pageNum, maxItems) + whereStr);
+            var sqlDataReader = await MyCode.Utils.V(Models.NoncorporateLocationAttachmentType.ALL(keyword, pageNum, maxItems) + whereStr);
             return DTO.NoncorporateLocationAttachmentType(sqlDataReader);
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             colNames += ", IsDeleted";
             changeTracker = changeTracker + ", IsDeleted = " + first;
 
-            var sqlDataReader = await MyCode.Utils.InsertAsync("ServiceProviderBilling", colNames.Substring(2), second.Substring(2), changeTracker.Substring(2), colValues.Substring(5).Replace("Null", " is Null"));
+            var sqlDataReader = await MyCode.Utils.I("ServiceProviderBilling", colNames.Substring(2), second.Substring(2), changeTracker.Substring(2), colValues.Substring(5).Replace("Null", " is Null"));
             return DTO.ServiceProviderBilling(sqlDataReader);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             if (changeTracker != "")
             {
-                var sqlDataReader = await MyCode.Utils.UpdateAsync("ServiceProviderBilling", changeTracker.Substring(2), colValues.Substring(5).Replace("Null", " is Null"));
+                var sqlDataReader = await MyCode.Utils.K("ServiceProviderBilling", changeTracker.Substring(2), colValues.Substring(5).Replace("Null", " is Null"));
                 return DTO.ServiceProviderBilling(sqlDataReader);
             }
             return null;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(second)) second = "Null";
             colValues = colValues + " AND EntryID = " + second;
 
-            int affectedrows = await MyCode.Utils.DeleteAsync("ServiceProviderBilling", colValues.Substring(5).Replace("Null", " is Null"));
+            int affectedrows = await MyCode.Utils.M("ServiceProviderBilling", colValues.Substring(5).Replace("Null", " is Null"));
             return affectedrows;
         }
 

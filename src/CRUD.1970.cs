@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             }
         }//PlotOwnerShipAttachment
 
-        public static async System.Threading.Tasks.Task<List<PlotOwnerShipAttachment>> Search(string EID, int pageIndex, int pageSize, string MetaSearch)
+        public static async System.Threading.Tasks.Task<List<PlotOwnerShipAttachment>> PlotOwnerShipAttachment(string EID, int pageIndex, int pageSize, string MetaSearch)
         {
             using(var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipAttachment.ALL(EID, pageIndex, pageSize) + MetaSearch))
             {

@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.ClassData;
 
 namespace ErpWeb.Services.Models
 {
@@ -95,7 +94,7 @@ namespace ErpWeb.Services.Models
 
             if (sql == "") return null;
 
-            SqlDataReader dr = await Utils.UpdateRecordAsync(EncodedStrings.Get(2804020), sql.Substring(2), sCriteria.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
+            SqlDataReader dr = await Utils.K(EncodedStrings.Get(2804020), sql.Substring(2), sCriteria.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
             return DTO.PlotOwnerShipAttachmentType(dr);
         }
 
@@ -151,7 +150,7 @@ namespace ErpWeb.Services.Models
                 sCriteria = EncodedStrings.Get(1525);
             }
             sql = sql + EncodedStrings.Get(1492638) + sCriteria;
-            return await Utils.DeleteRecordAsync(EncodedStrings.Get(2804020), sql.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
+            return await Utils.M(EncodedStrings.Get(2804020), sql.Substring(5).Replace(EncodedStrings.Get(1492606), EncodedStrings.Get(1492621)));
         }
     }
 

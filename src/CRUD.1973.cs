@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Data;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using ErpWeb.Services.Models.Generic;
 
 namespace ErpWeb.Services.Models
 {

@@ -11,14 +11,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ServiceProviderBilling>> ALL()
+        public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling()
         {
-            var reader = await Utils.Query(ServiceProviderBilling.ALL("",1,25));
+            var reader = await Utils.V(ServiceProviderBilling.ALL("",1,25));
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<ServiceProviderBilling>> GetSingleServiceBilling(int UnikID)
         {
-            var reader = await Utils.Query("SELECT        ServiceProviderID, UnikID, PayToName, ShippingAddress, Employees, CustomerAccountNo, VendorAccountNo, TaxID, IrsProduceSheetAvailable, MertNotes, SchoolName, BookKeepingSoftware, ReportingPeriod, FlatFee, InBetweenBilling, InBetweenBillingPercent, MinimumAmount, BillingBasedOn, BillingBasedOnOther, CouponCode, PercentageAmount, CouponActiveDate, CouponEndDate, CouponActiveFlag, AffiliateName, AffiliatePercentage, MTID, ReferedBy, FM, EntryFeeFrequency, BonusFee, PayrollReportingFee, net30Remittance, PayoutSchedule, IOR, ECR, MerchantCategoryCode, TradeName, OtherGrossFee, OtherGrossFeeAmt, IOR_CRCode_WSTax, ECR_CRCode_WSTax, WithholdingRate, TaxHoldFlag, TaxHoldFlatFee, TaxHoldPercentage, OB_ServiceProviderID, VirtualBankName, VirtualBankAccountNo, TaxPlannerEIN, NewServiceProviderID, PartyDealId, PaymentRuleId, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, ClientType,IsCoupon,ApiID,Is97Rule FROM            ServiceProviderBilling WHERE UnikID = " + UnikID.ToString(CultureInfo.InvariantCulture) + "");
+            var reader = await Utils.V("SELECT        ServiceProviderID, UnikID, PayToName, ShippingAddress, Employees, CustomerAccountNo, VendorAccountNo, TaxID, IrsProduceSheetAvailable, MertNotes, SchoolName, BookKeepingSoftware, ReportingPeriod, FlatFee, InBetweenBilling, InBetweenBillingPercent, MinimumAmount, BillingBasedOn, BillingBasedOnOther, CouponCode, PercentageAmount, CouponActiveDate, CouponEndDate, CouponActiveFlag, AffiliateName, AffiliatePercentage, MTID, ReferedBy, FM, EntryFeeFrequency, BonusFee, PayrollReportingFee, net30Remittance, PayoutSchedule, IOR, ECR, MerchantCategoryCode, TradeName, OtherGrossFee, OtherGrossFeeAmt, IOR_CRCode_WSTax, ECR_CRCode_WSTax, WithholdingRate, TaxHoldFlag, TaxHoldFlatFee, TaxHoldPercentage, OB_ServiceProviderID, VirtualBankName, VirtualBankAccountNo, TaxPlannerEIN, NewServiceProviderID, PartyDealId, PaymentRuleId, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, ClientType,IsCoupon,ApiID,Is97Rule FROM            ServiceProviderBilling WHERE UnikID = " + UnikID.ToString(CultureInfo.InvariantCulture) + "");
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<ServiceProviderBilling>> GetServiceBillingByProvider(string serviceProviderID, string asOfDate, string orderBy)
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (serviceProviderID.ToLower() != "null" && !int.TryParse(serviceProviderID, out providerID)) { throw new Exception("Invalid Service Provider ID"); }
             if (asOfDate.ToLower() != "null" && !DateTime.TryParse(asOfDate, out date)) { throw new Exception("Invalid Date"); }
 
-            var reader = await Utils.Query("SELECT * FROM ServiceProviderBilling WHERE ServiceProviderID = ISNULL(" + serviceProviderID + ", ServiceProviderID) AND CreatedOn >= ISNULL(NULLIF('" + asOfDate + "', 'null'), CreatedOn) AND IsDeleted = 0 ORDER BY " + OrderByClause(orderBy));
+            var reader = await Utils.V("SELECT * FROM ServiceProviderBilling WHERE ServiceProviderID = ISNULL(" + serviceProviderID + ", ServiceProviderID) AND CreatedOn >= ISNULL(NULLIF('" + asOfDate + "', 'null'), CreatedOn) AND IsDeleted = 0 ORDER BY " + OrderByClause(orderBy));
             return DTO.ServiceProviderBilling(reader);
         }
         private static string OrderByClause(string orderBy)
@@ -58,19 +58,19 @@ namespace ErpWeb.Services.Models
             }
             return string.Join(", ", terms);
         }
-        public static async Task<List<ServiceProviderBilling>> ALL(string filter,int page,int size)
+        public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter,int page,int size)
         {
-            var reader = await Utils.Query(ServiceProviderBilling.ALL(filter, page, size));
+            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size));
             return DTO.ServiceProviderBilling(reader);
         }
-        public static async Task<List<ServiceProviderBilling>> ALL(string filter, string fieldName, int fieldValue, int page, int size)
+        public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, string fieldName, int fieldValue, int page, int size)
         {
-            var reader = await Utils.Query(ServiceProviderBilling.ALL(filter, page, size) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceProviderBilling(reader);
         }
-        public static async Task<List<ServiceProviderBilling>> ALL(string filter, int page, int size,string condition)
+        public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, int page, int size,string condition)
         {
-            var reader = await Utils.Query(ServiceProviderBilling.ALL(filter, page, size) + condition);
+            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size) + condition);
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<TaxPaymentExpected>> CreateTaxesExpected(TaxPaymentExpected DTObject)
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             Values += @"," + valField;
             lstProps += @",IsDeleted=" + valField;
 
-            var reader = await Utils.Insert("TaxPaymentExpected", Fields.Substring(2), Values.Substring(2), lstProps.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
+            var reader = await Utils.I("TaxPaymentExpected", Fields.Substring(2), Values.Substring(2), lstProps.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
             return DTO.TaxPaymentExpected(reader);
         }
         public static async Task<List<TaxPaymentExpected>> UpdateTaxesExpected(TaxPaymentExpected DTObject)
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             if (Values == "") { return null; }
 
-            var reader = await Utils.Update("TaxPaymentExpected", Values.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
+            var reader = await Utils.K("TaxPaymentExpected", Values.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
             return DTO.TaxPaymentExpected(reader);
         }
         public static async Task<int> DeleteTaxesExpected(TaxPaymentExpected DTObject)
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             valField = Utils.valNull(DTObject.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Conditions += @" AND EntryID=" + valField;
 
-            var result = await Utils.Delete("TaxPaymentExpected", Conditions.Substring(5).Replace(" AND ", " OR "));
+            var result = await Utils.M("TaxPaymentExpected", Conditions.Substring(5).Replace(" AND ", " OR "));
             return result;
         }
     }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             V = V + SQLHelper.GetString(1492493);
             W = W + SQLHelper.GetString(1492516) + F;
 
-            SqlDataReader dr = await Utils.InsertAsync(SQLHelper.GetString(2812141), V.Substring(2), U.Substring(2), W.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+            SqlDataReader dr = await Utils.I(SQLHelper.GetString(2812141), V.Substring(2), U.Substring(2), W.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
 
             return DTO.ProbateApplicant(dr);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             if ("" == V) return null;
 
-            SqlDataReader dr = await Utils.UpdateAsync(SQLHelper.GetString(2812141), V.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+            SqlDataReader dr = await Utils.K(SQLHelper.GetString(2812141), V.Substring(2), S.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
 
             return DTO.ProbateApplicant(dr);
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(F)) F = SQLHelper.GetString(1525);
             V = V + SQLHelper.GetString(1492638) + F;
 
-            int rtn = await Utils.DeleteAsync(SQLHelper.GetString(2812141), V.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
+            int rtn = await Utils.M(SQLHelper.GetString(2812141), V.Substring(5).Replace(SQLHelper.GetString(1492606), SQLHelper.GetString(1492621)));
             return rtn;
         }
 

@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Owin.MyCode;
-using ErpWeb.Services.Owin.MyCode.CrystalReports;
-using FlatFileDataBase;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using regexps = ErpWeb.Services.MyCode.Regexps;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Models.User;
 using System.Web;
 using System.Web.Mvc;
 using System.Threading.Tasks;
@@ -11,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Globalization;
-using Erp.Structs;
 using System.Net.Http;
 
 namespace ErpWeb.Services.Models

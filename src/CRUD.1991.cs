@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using A;
 using System;
@@ -42,7 +41,7 @@ namespace ErpWeb.Services.Models
             return DTO.ProjectReporting(dr);
         }
 
-        public static async Task<List<ProjectReporting>> Filtered(string sQL, int department_no, int section_no)
+        public static async Task<List<ProjectReporting>> ProjectReporting(string sQL, int department_no, int section_no)
         {
         
             SqlDataReader dr = await V(ErpWeb.Services.Models.ProjectReporting.ALL(sQL, department_no, section_no));

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<List<ProjectReportingAttachmentType>> ALL()
+        public static async Task<List<ProjectReportingAttachmentType>> ProjectReportingAttachmentType()
         {
             using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL("", 1, 25)))
             {
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             };
         }
 
-        public static async Task<List<ProjectReportingAttachmentType>> ALL(int MaxRows)
+        public static async Task<List<ProjectReportingAttachmentType>> ProjectReportingAttachmentType(int MaxRows)
         {
             using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V("Exec [dbo].[spProjectReportingAttachmentTypeTop] " + MaxRows.ToString(CultureInfo.InvariantCulture)))
             {

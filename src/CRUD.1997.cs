@@ -54,38 +54,38 @@ namespace ErpWeb.Services.Models
         }
 
         // get all PropertyInsurancePayments
-        static public async Task<List<PropertyInsurancePayments>> ALL()
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments()
         {
             SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL("", 1, 25));
             return DTO.PropertyInsurancePayments(DR);
         }
 
-        static public async Task<List<PropertyInsurancePayments>> ALL(int _EntryID)
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(int _EntryID)
         {
             SqlDataReader DR = await Utils.V(BLL.T(15575) + _EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyInsurancePayments(DR);
         }
 
-        static public async Task<List<PropertyInsurancePayments>> ALL(string _Filter, string _SortExpression)
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(string _Filter, string _SortExpression)
         {
             SqlDataReader DR = await Utils.V(BLL.T(15578) + _Filter + BLL.T(15587) + _SortExpression);
             return DTO.PropertyInsurancePayments(DR);
         }
 
-        static public async Task<List<PropertyInsurancePayments>> ALL(string _Filter, int _SkipCount, int _PageSize)
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(string _Filter, int _SkipCount, int _PageSize)
         {
             SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL(_Filter, _SkipCount, _PageSize));
             return DTO.PropertyInsurancePayments(DR);
         }
 
-        static public async Task<List<PropertyInsurancePayments>> ALL(string _Filter, string _SortExpression, int _SortOrder, int _SkipCount, int _PageSize)
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(string _Filter, string _SortExpression, int _SortOrder, int _SkipCount, int _PageSize)
         {
             SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL(_Filter, _SkipCount, _PageSize) + BLL.T(15589) + _SortExpression
                 + BLL.T(15591) + _SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyInsurancePayments(DR);
         }
 
-        static public async Task<List<PropertyInsurancePayments>> ALL(string _Filter, int _SkipCount, int _PageSize, string _SortExpression)
+        static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(string _Filter, int _SkipCount, int _PageSize, string _SortExpression)
         {
             SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL(_Filter, _SkipCount, _PageSize) + _SortExpression);
             return DTO.PropertyInsurancePayments(DR);

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         #region Auxiliary
 
-        public static async Task<List<PropertyUsage>> ALL(string PropertyUsageName, int PageNumber, int PageSize) 
+        public static async Task<List<PropertyUsage>> PropertyUsage(string PropertyUsageName, int PageNumber, int PageSize) 
         {
             var PropertyUsage = await V(Services.Models.PropertyUsage.ALL(PropertyUsageName, PageNumber, PageSize));
             return DTO.PropertyUsage(PropertyUsage);

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AdmissionApplicationProcessingAction>> GetAdmissionApplicationProcessingAction()
         {
             string ssql = AdmissionApplicationProcessingAction.ALL("", 1, 25);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 adm_vw_AdmissionApplicationProcessingAction.*
                 FROM adm_vw_AdmissionApplicationProcessingAction
                 WHERE adm_vw_AdmissionApplicationProcessingAction.AdmissionApplicationFK = " + pAdmissionApplicationFK.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value for the third parameter.");
 
             string ssql = "EXEC adm_sp_AdmissionApplicationProcessingAction " + pParam1 + ", " + pParam2 + ", " + pParam3;
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AdmissionApplicationProcessingAction>> GetFilteredAdmissionApplicationProcessingAction(string pSearch, int pPage, int pRows)
         {
             string ssql = AdmissionApplicationProcessingAction.ALL(pSearch, pPage, pRows);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid field name.", nameof(pField));
 
             string ssql = AdmissionApplicationProcessingAction.ALL(pSearch, pPage, pRows) + "\nAND " + pField + " = " + pValue.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AdmissionApplicationProcessingAction>> GetFilteredAdmissionApplicationProcessingAction(string pSearch, int pPage, int pRows, string pCondition)
         {
             string ssql = AdmissionApplicationProcessingAction.ALL(pSearch, pPage, pRows) + pCondition;
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 
             return res;

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             Where = Where + " AND EntryID = " + Wh;
 
-            return await Utils._DeleteAsync(
+            return await Utils.M(
                     "dbo.CorporateGroupMembersManagement",
                     Where.Substring(5).Replace("DateLastPurchased = null,", "DateLastPurchased = Null,"));
         }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             sqlSet += ", IsDeleted = " + val;
 
             var r = DTO.ServiceMenu
-                (await MyCode.Utils.insertDT("ServiceMenu",
+                (await MyCode.Utils.I("ServiceMenu",
                                       sqlFld.Substring(2),
                                       sqlVal.Substring(2),
                                       sqlSet.Substring(2),
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (sqlSet == "") { return null; }
 
             var r = DTO.ServiceMenu
-                (await MyCode.Utils.updateDT("ServiceMenu",
+                (await MyCode.Utils.K("ServiceMenu",
                                              sqlSet.Substring(2),
                                              sqlWhere.Substring(5).Replace(", ", ",")));
             return r;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(SystemParameter_ServiceMenuEntryID)) { SystemParameter_ServiceMenuEntryID = "null"; }
             sqlWhere += " and EntryID = " + SystemParameter_ServiceMenuEntryID;
 
-            var r = await MyCode.Utils.deleteDT("ServiceMenu",
+            var r = await MyCode.Utils.M("ServiceMenu",
                                                 sqlWhere.Substring(5).Replace(", ", ","));
             return r;
         }

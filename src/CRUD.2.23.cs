@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using System.IO;
 using System.Resources;
-using ServiceLibrary.Models;
-using ErpWeb.Models;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using A;

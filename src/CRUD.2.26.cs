@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             fm += ", IsDeleted";
             fs += ", IsDeleted=" + fd;
 
-            SqlDataReader dr = await Utils.IReadAsync("PhaseType", fm.Substring(2), fi.Substring(2), fs.Substring(2), fv.Substring(5).Replace(",EntryID", " And EntryID"));
+            SqlDataReader dr = await Utils.I("PhaseType", fm.Substring(2), fi.Substring(2), fs.Substring(2), fv.Substring(5).Replace(",EntryID", " And EntryID"));
             return DTO.PhaseType(dr);
         }
         public static async Task<List<PhaseType>> Edit(PhaseType PhaseType)

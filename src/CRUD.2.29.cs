@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             return DTO.SparePartCategoryList(reader);
         }
 
-        public static async Task<List<SparePartCategoryList>> All()
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList()
         {
             SqlDataReader reader = await V(ErpWeb.Services.Models.SparePartCategoryList.ALL("", 1, 25));
             return DTO.SparePartCategoryList(reader);

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             cols += ", AdjoinCount";
             sets += ", AdjoinCount = " + strVal;
 
-            var drd = await Utils.ExecuteInsertAsync("AddressStreetAdjoin", cols.Substring(2), vlus.Substring(2),
+            var drd = await Utils.I("AddressStreetAdjoin", cols.Substring(2), vlus.Substring(2),
                 sets.Substring(2), wheres.Substring(5).Replace("NULL, ", "NULL,"));
             return DTO.AddressStreetAdjoin(drd);
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 vlus += $", AdjoinCount = {strVal}";
             if (vlus == "")
                 return null;
-            var drd = await Utils.ExecuteUpdateAsync("AddressStreetAdjoin", vlus.Substring(2),
+            var drd = await Utils.K("AddressStreetAdjoin", vlus.Substring(2),
                 wheres.Substring(5).Replace("NULL, ", "NULL,"));
             return DTO.AddressStreetAdjoin(drd);
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strVal))
                 strVal = "NULL";
             wheres += " AND EntryID = " + strVal;
-            return await Utils.ExecuteDeleteAsync("AddressStreetAdjoin",
+            return await Utils.M("AddressStreetAdjoin",
                 wheres.Substring(5).Replace("NULL, ", "NULL,"));
         }
         #endregion Delete

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using ErpWeb.Services.MyCode.Utilities;
 using ErpWeb.Services.Models;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using Utility;
 using System.Threading.Tasks;
 using System.Globalization;
 using System.Data.Sql;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ErpWeb.Services.MyExtensions;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;

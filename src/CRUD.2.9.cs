@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(Value)) Value = "null";
             whereClause = whereClause + " AND EntryID=" + Value;
 
-            return await Utils.DeleteRecordAsync("tblGuestBookings", whereClause.Substring(5).Replace("'", "''"));
+            return await Utils.M("tblGuestBookings", whereClause.Substring(5).Replace("'", "''"));
         }
     }
 }

@@ -12,13 +12,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<QualificationVerification>> Read(int pId)
+        public async static Task<List<QualificationVerification>> QualificationVerification(int pId)
         {
             using (SqlDataReader vR = await Utils.V(Strings.B(2822312) + pId.ToString(CultureInfo.InvariantCulture)))
                 return DTO.QualificationVerification(vR);
         }
 
-        public async static Task<List<QualificationVerification>> Read(string pFilter, string pSort, string pDate)
+        public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, string pSort, string pDate)
         {
             if (pFilter.ToLower() != Strings.B(1525))
                 if (!int.TryParse(pFilter, out int vN))
@@ -36,19 +36,19 @@ namespace ErpWeb.Services.Models
                 return DTO.QualificationVerification(vR);
         }
 
-        public async static Task<List<QualificationVerification>> Read(string pFilter, int pOffSet, int pFetchNext)
+        public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, int pOffSet, int pFetchNext)
         {
             using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext)))
                 return DTO.QualificationVerification(vR);
         }
 
-        public async static Task<List<QualificationVerification>> Read(string pFilter, int pOffSet, int pFetchNext, string pWhere)
+        public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, int pOffSet, int pFetchNext, string pWhere)
         {
             using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + pWhere))
                 return DTO.QualificationVerification(vR);
         }
 
-        public async static Task<List<QualificationVerification>> Read(string pFilter, string pWhere, int pId, int pOffSet, int pFetchNext)
+        public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, string pWhere, int pId, int pOffSet, int pFetchNext)
         {
             using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + Strings.B(1493668) + pWhere + Strings.B(1493675) + pId.ToString(CultureInfo.InvariantCulture)))
                 return DTO.QualificationVerification(vR);

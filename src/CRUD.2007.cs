@@ -1,4 +1,3 @@
-using ErpWeb.Services.DAL.SQL;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SalesTaxPayment&gt;.</returns>
         public async static Task<List<SalesTaxPayment>> SalesTaxPayment(string p_Search, string p_ColumnName, int p_ID, int p_PageNo, int p_PageSize)
         {
-            var m_Cursor = await Utils.GetReaderAsync(Models.SalesTaxPayment.ALL(p_Search, p_PageNo, p_PageSize)
+            var m_Cursor = await Utils.V(Models.SalesTaxPayment.ALL(p_Search, p_PageNo, p_PageSize)
                 + "" + p_ColumnName + "" + p_ID.ToString(CultureInfo.InvariantCulture));
             return (DTO.SalesTaxPayment(m_Cursor));
         }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SalesTaxPayment&gt;.</returns>
         public async static Task<List<SalesTaxPayment>> SalesTaxPayment(string p_Search, int p_PageNo, int p_PageSize, string p_Filter)
         {
-            var m_Cursor = await Utils.GetReaderAsync(Models.SalesTaxPayment.ALL(p_Search, p_PageNo, p_PageSize) + p_Filter);
+            var m_Cursor = await Utils.V(Models.SalesTaxPayment.ALL(p_Search, p_PageNo, p_PageSize) + p_Filter);
             return (DTO.SalesTaxPayment(m_Cursor));
         }
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             m_ColumnString += ", IsDeleted"; m_ValueString += ", " + m_Temp;
             m_Set += ", IsDeleted=" + m_Temp;
 
-            var m_Cursor = await Utils.InsertAsync("SavedSearch"
+            var m_Cursor = await Utils.I("SavedSearch"
                 , m_ColumnString.Substring(2)
                 , m_ValueString.Substring(2)
                 , m_Set.Substring(2)
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 return (null);
             }
-            var m_Cursor = await Utils.UpdateAsync("SavedSearch"
+            var m_Cursor = await Utils.K("SavedSearch"
                 , m_Set.Substring(2)
                 , m_ColumnValue.Substring(5).Replace(",", " And "));
             #endregion
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SavedSearch&gt;.</returns>
         public async static Task<List<SavedSearch>> SavedSearch()
         {
-            var m_Cursor = await Utils.GetReaderAsync(Models.SavedSearch.ALL("", 1, 25));
+            var m_Cursor = await Utils.V(Models.SavedSearch.ALL("", 1, 25));
             return (DTO.SavedSearch(m_Cursor));
         }
 

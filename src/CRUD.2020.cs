@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 if (!int.TryParse(ClassID, out intClassID))
                     throw new Exception("Invalid ClassID.");
 
-            var rdr = await Utils.ExecuteReader("SELECT * FROM SelectedSchools WHERE UserID = " + UserID + " AND ClassID = " + ClassID);
+            var rdr = await Utils.V("SELECT * FROM SelectedSchools WHERE UserID = " + UserID + " AND ClassID = " + ClassID);
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Method SchoolAdmissionsList returns a List containing the SchoolAdmissions entities.</returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissionsList(string ID, int UserID, int ClassID)
         {
-            var rdr = await Utils.ExecuteReader(SchoolAdmissions.ALL(ID, UserID, ClassID));
+            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, UserID, ClassID));
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             int intSchoolID;
             string strSchoolID = int.TryParse(SchoolID, out intSchoolID) ? intSchoolID.ToString(CultureInfo.InvariantCulture) : "null";
 
-            var rdr = await Utils.ExecuteReader(SchoolAdmissions.ALL(ID, CurrentUserID, ClassID) + " AND SchoolID = " + strSchoolID + " AND UserID = " + UserID.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, CurrentUserID, ClassID) + " AND SchoolID = " + strSchoolID + " AND UserID = " + UserID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Method SchoolAdmissionsFilteredList returns a List containing the SchoolAdmissions entities.</returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissionsFilteredList(string ID, int UserID, int ClassID, string strFilter)
         {
-            var rdr = await Utils.ExecuteReader(SchoolAdmissions.ALL(ID, UserID, ClassID) + strFilter);
+            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, UserID, ClassID) + strFilter);
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             strSet += ", IsDeleted = " + strref;
 
             // Build the SQL string
-            var rdr = await Utils.PostReturningDataReader("SchoolAdmissionsAttachment", strColumns.Substring(2), strValues.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("''", "'"));
+            var rdr = await Utils.I("SchoolAdmissionsAttachment", strColumns.Substring(2), strValues.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("''", "'"));
 
             return DTO.SchoolAdmissionsAttachment(rdr);
         }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             // build the string to actually put the new record
-            var rdr = await Utils.PutReturningDataReader("SchoolAdmissionsAttachment", strSet.Substring(2), strWhere.Substring(5).Replace("''", "'"));
+            var rdr = await Utils.K("SchoolAdmissionsAttachment", strSet.Substring(2), strWhere.Substring(5).Replace("''", "'"));
 
             return DTO.SchoolAdmissionsAttachment(rdr);
         }
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
                 strEntryID = "null";
             strWHERE += " AND EntryID = " + strEntryID;
 
-            return await Utils.DeleteRow("SchoolAdmissionsAttachment", strWHERE.Substring(5).Replace("''", "'"));
+            return await Utils.M("SchoolAdmissionsAttachment", strWHERE.Substring(5).Replace("''", "'"));
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             List<SchoolAdmissionsAttachment> lstSchoolAdmissionsAttachment;
             SchoolAdmissionsAttachment retSchoolAdmissionsAttachment;
 
-            var rdr = await Utils.ExecuteReader(SchoolAdmissionsAttachment.ById(SchoolAdmissionsAttachment.EntryID.ToString(CultureInfo.InvariantCulture)));
+            var rdr = await Utils.V(SchoolAdmissionsAttachment.ById(SchoolAdmissionsAttachment.EntryID.ToString(CultureInfo.InvariantCulture)));
 
             lstSchoolAdmissionsAttachment = DTO.SchoolAdmissionsAttachment(rdr);
 

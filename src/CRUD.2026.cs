@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         async public static Task<List<SecurityTpe>> GetSecurityTpeList()
         {
             SqlDataReader oSqlDataReader = await
-                Utils.ExecuteReaderAsync(ErpWeb.Services.Models.SecurityTpe.ALL("", 1, 25));
+                Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL("", 1, 25));
             return DTO.SecurityTpe(oSqlDataReader);
         }
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
 
             SqlDataReader oSqlDataReader = await
-                Utils.ExecuteReaderAsync("Exec SecurityTpe_OneGet " + temp.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                Utils.V("Exec SecurityTpe_OneGet " + temp.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.SecurityTpe(oSqlDataReader);
 
         }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("SecurityTpeName should be less than 150 character");
             }
             SqlDataReader oSqlDataReader = await
-                Utils.ExecuteReaderAsync("Exec SecurityTpe_Exists " + "N" + SingleQuotesExceptNull(temp));
+                Utils.V("Exec SecurityTpe_Exists " + "N" + SingleQuotesExceptNull(temp));
             return DTO.SecurityTpe(oSqlDataReader);
 
         }
@@ -102,21 +102,21 @@ namespace ErpWeb.Services.Models
         async public static Task<List<SecurityTpe>> GetSecurityTpePage(string temp, int page, int size)
         {
             SqlDataReader oSqlDataReader = await
-                Utils.ExecuteReaderAsync(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size));
+                Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size));
             return DTO.SecurityTpe(oSqlDataReader);
         }
 
         async public static Task<List<SecurityTpe>> GetSecurityTpeByCompany(string temp, string QryWhere, int SecurityCompanyID, int page, int size)
         {
             SqlDataReader oSqlDataReader = await
-               Utils.ExecuteReaderAsync(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size) + QryWhere + " AND SecurityTpe.SecurityCompanyID=" + SecurityCompanyID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+               Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size) + QryWhere + " AND SecurityTpe.SecurityCompanyID=" + SecurityCompanyID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.SecurityTpe(oSqlDataReader);
         }
 
         async public static Task<List<SecurityTpe>> GetSecurityTpeWhere(string temp, int page, int size, string QryWhere)
         {
             SqlDataReader oSqlDataReader = await
-                Utils.ExecuteReaderAsync(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size) + QryWhere);
+                Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size) + QryWhere);
             return DTO.SecurityTpe(oSqlDataReader);
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 QryWhere += " AND UpdatedBy=" + StrTemp;
 
                 SqlDataReader oSqlDataReader = await
-                    Utils.ExecuteInsertAsync("SecurityTpe_Add", QryColumn.Substring(2), QryValues.Substring(2), QryWhere.Substring(2), QryValues1.Substring(5).Replace(",,", ",NULL,"));
+                    Utils.I("SecurityTpe_Add", QryColumn.Substring(2), QryValues.Substring(2), QryWhere.Substring(2), QryValues1.Substring(5).Replace(",,", ",NULL,"));
                 return DTO.SettlementType(oSqlDataReader);
             }
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 QryValues = QryValues + "," + temp;
 
                 SqlDataReader oSqlDataReader = await
-                    Utils.ExecuteReaderAsync("Exec SecurityTpe_Delete " + QryValues.Substring(5).Replace(",,", ",NULL,"));
+                    Utils.V("Exec SecurityTpe_Delete " + QryValues.Substring(5).Replace(",,", ",NULL,"));
                 return DTO.SettlementType(oSqlDataReader);
             }
         }

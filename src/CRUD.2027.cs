@@ -14,7 +14,6 @@ using ErpWeb.Services.MyCode;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ErpWeb.Services.HttpPost;
 using System.Data.Common;
 using System.Runtime.Remoting.Contexts;
 using System.Runtime.CompilerServices;
@@ -66,7 +65,7 @@ namespace ErpWeb.Services.Models
             _EntryID = SettlementType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_EntryID)) { _EntryID = "1"; }
             _WhereClause = _WhereClause + (" AND [EntryID]" + " = " + _EntryID);
-            _ReturnValue = await MyCode.Utils.DeleteAsync("SettlementType", _WhereClause.Substring(5).Replace(" AND ", " WHERE "));
+            _ReturnValue = await MyCode.Utils.M("SettlementType", _WhereClause.Substring(5).Replace(" AND ", " WHERE "));
             return _ReturnValue;
         }
         public async static Task<List<SettlementType>> Update(SettlementType SettlementType)
@@ -114,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader _rd = await MyCode.Utils.UpdateAsync("SettlementType", _SetClause.Substring(2), _WhereClause.Substring(5).Replace(" AND ", " WHERE "));
+            SqlDataReader _rd = await MyCode.Utils.K("SettlementType", _SetClause.Substring(2), _WhereClause.Substring(5).Replace(" AND ", " WHERE "));
             _ReturnValue = ErpWeb.Services.Models.DTO.SettlementType(_rd);
             return _ReturnValue;
         }

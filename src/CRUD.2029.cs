@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return h;
 
         }
-        public static async Task<List<Shipment>> ALL()
+        public static async Task<List<Shipment>> Shipment()
         {
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL("", 1, 25));
             return Models.DTO.Shipment(dr);
@@ -82,19 +82,19 @@ namespace ErpWeb.Services.Models
             return Models.DTO.Shipment(dr);
 
         }
-        public static async Task<List<Shipment>> ALL(string filter, int pageNumber, int pageSize)
+        public static async Task<List<Shipment>> Shipment(string filter, int pageNumber, int pageSize)
         {
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL(filter, pageNumber, pageSize));
             return Models.DTO.Shipment(dr);
 
         }
-        public static async Task<List<Shipment>> ALL(string filter, string fieldName, int fieldValue, int pageNumber, int pageSize)
+        public static async Task<List<Shipment>> Shipment(string filter, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL(filter, pageNumber, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return Models.DTO.Shipment(dr);
 
         }
-        public static async Task<List<Shipment>> ALL(string filter, int pageNumber, int pageSize, string suffix)
+        public static async Task<List<Shipment>> Shipment(string filter, int pageNumber, int pageSize, string suffix)
         {
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL(filter, pageNumber, pageSize) + suffix);
             return Models.DTO.Shipment(dr);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // Get a list of ShipmentAttachment
-        public static async Task<List<ShipmentAttachment>> ALL()
+        public static async Task<List<ShipmentAttachment>> ShipmentAttachment()
         {
             SqlDataReader RDR = await Utils.V(ErpWeb.Services.Models.ShipmentAttachment.ALL("", 1, 25));
             return DTO.ShipmentAttachment(RDR);

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             SearchColumn = ValidateColumnName(SearchColumn);
 
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync(
+            SqlDataReader rdr = await MyCode.Utils.V(
                 ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize)
                + " AND " + SearchColumn
                + " = " + SearchValue.ToString(CultureInfo.InvariantCulture)
@@ -41,28 +41,28 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking(int EntryID)
         {
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync("SELECT *\n FROM [ShipmentTracking]\n WHERE [ShipmentTracking].[EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await MyCode.Utils.V("SELECT *\n FROM [ShipmentTracking]\n WHERE [ShipmentTracking].[EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ShipmentTracking(rdr);
         }
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking(string Columns, int StartIndex, int PageSize)
         {
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync(ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize));
+            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize));
 
             return DTO.ShipmentTracking(rdr);
         }
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking(string Columns, int StartIndex, int PageSize, string Condition)
         {
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync(ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize) + Condition);
+            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize) + Condition);
 
             return DTO.ShipmentTracking(rdr);
         }
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking()
         {
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync(ErpWeb.Services.Models.ShipmentTracking.ALL("", 1, 25));
+            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL("", 1, 25));
 
             return DTO.ShipmentTracking(rdr);
         }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid SearchTo for Range");
             }
 
-            SqlDataReader rdr = await MyCode.Utils.GetRDRAsync(
+            SqlDataReader rdr = await MyCode.Utils.V(
                 "SELECT *"
                 + "\n FROM [ShipmentTracking]"
                 + "\n WHERE [ShipmentTracking].[EntryID] between " + SearchFrom + " and " + SearchTo
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             }
             PostData += "\n&EntryID=" + Cols;
 
-            return await MyCode.Utils.ExecAsync("ShipmentTracking", PostData.Substring(5).Replace("\n&", "&"));
+            return await MyCode.Utils.GetExecAsync("ShipmentTracking", PostData.Substring(5).Replace("\n&", "&"));
         }
 
         private static async Task<ShipmentTracking> GetStoredShipmentTracking(ShipmentTracking ShipmentTracking)

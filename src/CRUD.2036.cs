@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Registered By is not a valid ID");
             }
 
-            using (SqlDataReader rdr = await Utils.Read(SkypeMessage.ALL(CLIENT, COMPANY, REGISTERED_BY)))
+            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, COMPANY, REGISTERED_BY)))
             {
                 return DTO.SkypeMessage(rdr);
             }
         }
-        public static async Task<List<SkypeMessage>> GetAll(string CLIENT, int PAGECURRENT, int PAGINATE)
+        public static async Task<List<SkypeMessage>> SkypeMessage(string CLIENT, int PAGECURRENT, int PAGINATE)
         {
             int tempint;
             if (CLIENT.ToLower() != "null" && !int.TryParse(CLIENT, out tempint))
@@ -41,31 +41,31 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Client is not a valid ID");
             }
 
-            using (SqlDataReader rdr = await Utils.Read(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE)))
+            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE)))
             {
                 return DTO.SkypeMessage(rdr);
             }
         }
-        public static async Task<List<SkypeMessage>> GetAll(string CLIENT, string sortOrder, int OFFSET, int PAGECURRENT, int PAGINATE)
+        public static async Task<List<SkypeMessage>> SkypeMessage(string CLIENT, string sortOrder, int OFFSET, int PAGECURRENT, int PAGINATE)
         {
             int tempint;
             if (CLIENT.ToLower() != "null" && !int.TryParse(CLIENT, out tempint))
             {
                 throw new Exception("Client is not a valid ID");
             }
-            using (SqlDataReader rdr = await Utils.Read(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture)))
             {
                 return DTO.SkypeMessage(rdr);
             }
         }
-        public static async Task<List<SkypeMessage>> GetAll(string CLIENT, int PAGECURRENT, int PAGINATE, string sortOrder)
+        public static async Task<List<SkypeMessage>> SkypeMessage(string CLIENT, int PAGECURRENT, int PAGINATE, string sortOrder)
         {
             int tempint;
             if (CLIENT.ToLower() != "null" && !int.TryParse(CLIENT, out tempint))
             {
                 throw new Exception("Client is not a valid ID");
             }
-            using (SqlDataReader rdr = await Utils.Read(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + SafeSortOrder(sortOrder)))
+            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + SafeSortOrder(sortOrder)))
             {
                 return DTO.SkypeMessage(rdr);
             }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             colNamesInsert += ", IsDeleted";
             setStr += ", IsDeleted=" + val;
 
-            using (SqlDataReader rdr = await Utils.Insert("In_SkypeParticipants", colNamesInsert.Substring(2), strValsInsert.Substring(2), setStr.Substring(2), whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL")))
+            using (SqlDataReader rdr = await Utils.I("In_SkypeParticipants", colNamesInsert.Substring(2), strValsInsert.Substring(2), setStr.Substring(2), whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL")))
             {
                 return DTO.SkypeParticipants(rdr);
             }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             if (setStr == "") return null;
 
-            using (SqlDataReader rdr = await Utils.Update("In_SkypeParticipants", setStr.Substring(2), whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL")))
+            using (SqlDataReader rdr = await Utils.K("In_SkypeParticipants", setStr.Substring(2), whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL")))
             {
                 return DTO.SkypeParticipants(rdr);
             }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(whereVal)) whereVal = "null";
             whereStr = whereStr + " AND EntryID = " + whereVal;
 
-            return await Utils.Delete("In_SkypeParticipants", whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL"));
+            return await Utils.M("In_SkypeParticipants", whereStr.Substring(5).Replace("EntryID = NULL", "UpdatedBy IS NULL"));
         }
         private static string SafeSortOrder(string sortOrder)
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<SkypeTopic>> ALL()
+        public static async Task<List<SkypeTopic>> SkypeTopic()
         {
             #region "SQL Query"
             string SQLQry = ErpWeb.Services.Models.SkypeTopic.ALL("", 1, 25);//no filter, first page, 25 rows

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequested(int entryID)
     
     {
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(global::A.OTWB.B(1639792)
+      SqlDataReader dr = await MyCode.Utils.V(global::A.OTWB.B(1639792)
       + entryID.ToString(CultureInfo.InvariantCulture));
       return DTO.ComplianceDocumentsRequested(dr);
     }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequestedFK(string strFilter, string strFKName, int fkValue, int pageIndex, int pageLength)
     
     {
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength)
+      SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength)
       + global::A.OTWB.B(1493668) + strFKName + global::A.OTWB.B(1493675) + fkValue.ToString(CultureInfo.InvariantCulture));
       return DTO.ComplianceDocumentsRequested(dr);
     }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
       throw new Exception(global::A.OTWB.B(1639936));
       if (strFilterContains.ToLower() != global::A.OTWB.B(1525) && strFilterContains.Length > 250)
       throw new Exception(global::A.OTWB.B(1640031));
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(global::A.OTWB.B(1640150)
+      SqlDataReader dr = await MyCode.Utils.V(global::A.OTWB.B(1640150)
       + strFilterBegining + global::A.OTWB.B(1639362) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strFilterContains));
       return DTO.ComplianceDocumentsRequested(dr);
     }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
     //B: SelectAllDAO
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequestedAll()
     {
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(""
+      SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(""
       ,1, 25));
       return DTO.ComplianceDocumentsRequested(dr);
     }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequested(string strFilter, int pageIndex, int pageLength)
     
     { 
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength));
+      SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength));
       return DTO.ComplianceDocumentsRequested(dr);
     }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequested(string strFilter, int pageIndex, int pageLength, string strSortExpression)
     
     { 
-      SqlDataReader dr = await MyCode.Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength)
+      SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength)
       + strSortExpression);
       return DTO.ComplianceDocumentsRequested(dr);
     }

@@ -107,23 +107,23 @@ namespace ErpWeb.Services.Models
         #region get StaffActivityReportAttachment
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment()
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL("", 1, 25)));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL("", 1, 25)));
         }
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment(int EntryID)
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync("[StaffActivityReportAttachment_One] " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V("[StaffActivityReportAttachment_One] " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }//get One record
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment(string WhereClause, int PageNumber, int PageSize)
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize)));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize)));
         }//get Some records
 
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment(string WhereClause, int PageNumber, int PageSize, string OrderBy)
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize) + OrderBy));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize) + OrderBy));
         }//get Some records
 
 
@@ -133,12 +133,12 @@ namespace ErpWeb.Services.Models
             if (StaffActivityReportFK.ToLower() != "null" && !int.TryParse(StaffActivityReportFK, out iStaffActivityReportFK)) throw new Exception("");
             if (FilenameSearchValue.ToLower() != "null" && FilenameSearchValue.Length > 250) throw new Exception("Parameter FilenameSearchValue exceeded its maximum length of 250.");
 
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync("[StaffActivityReportAttachment_ByJ4K] " + StaffActivityReportFK + ", " + MyCode.Utils.SingleQuotesExceptNull(FilenameSearchValue)));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V("[StaffActivityReportAttachment_ByJ4K] " + StaffActivityReportFK + ", " + MyCode.Utils.SingleQuotesExceptNull(FilenameSearchValue)));
         }//Get A File of same StaffActivityReportFK with same Filename
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachmentByStaffActivityReportFK(string WhereClause, string ColumnCondition, int StaffActivityReportFK, int PageNumber, int PageSize)
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.ExecSqlAsync(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize)
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize)
                 + "" + ColumnCondition + "" + StaffActivityReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }//Get Files for a Staff activity report
 

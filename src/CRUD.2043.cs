@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Archive);
             var cols = OTWB.B(1535518) + Utils.ToDateString(DateTime.UtcNow) + OTWB.B(1535246) + Utils.valNull(obj.UpdatedBy.ToString(), true) + OTWB.B(1535551) + OTWB.B(1535594) + obj.SysRowVersion.ToString() + OTWB.B(1535610);
-            var reader = await Utils.U(OTWB.B(2848895), cols, OTWB.B(1535624) + obj.SysRowVersion.ToString() + OTWB.B(1535412));
+            var reader = await Utils.K(OTWB.B(2848895), cols, OTWB.B(1535624) + obj.SysRowVersion.ToString() + OTWB.B(1535412));
             return DTO.StaffAttendanceAttachment(reader);
         }
     }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (strValue != strValue1) Fields = Fields + ",IsDeleted = " + strValue;
 
             if (Fields == "") return null;
-            return DTO.StaffAttendanceAttachment(await Utils.UAsync(@"StaffAttendanceAttachment", Fields.Substring(2), Values.Substring(5).Replace("'NULL'", "NULL")));
+            return DTO.StaffAttendanceAttachment(await Utils.K(@"StaffAttendanceAttachment", Fields.Substring(2), Values.Substring(5).Replace("'NULL'", "NULL")));
         }
 
         public static async Task<StaffAttendanceAttachment> Details(StaffAttendanceAttachment model)
@@ -88,24 +88,24 @@ namespace ErpWeb.Services.Models
             return existing;
         }
 
-        public static async Task<List<StaffAttendanceAttachment>> All()
+        public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment()
         {
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL("", 1, 25)));
+            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL("", 1, 25)));
         }
 
-        public static async Task<List<StaffAttendanceAttachment>> All(string Filter, int PageNumber, int PageSize)
+        public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string Filter, int PageNumber, int PageSize)
         {
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize)));
+            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize)));
         }
 
-        public static async Task<List<StaffAttendanceAttachment>> All(string Filter, string MoreFilter, int UserEntryID, int PageNumber, int PageSize)
+        public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string Filter, string MoreFilter, int UserEntryID, int PageNumber, int PageSize)
         {
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize) + MoreFilter + ",UserEntryID=" + UserEntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize) + MoreFilter + ",UserEntryID=" + UserEntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<StaffAttendanceAttachment>> All(string Filter, int PageNumber, int PageSize, string MoreFilter)
+        public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string Filter, int PageNumber, int PageSize, string MoreFilter)
         {
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize) + MoreFilter));
+            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize) + MoreFilter));
         }
 
         public static async Task<List<StaffAttendanceAttachment>> Valid(string EntryID, string Notes)
@@ -120,12 +120,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("One or many values exceeds the length limit !!");
             }
 
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync("exec spu_m_StaffAttendanceAttachmentforValidation @EntryID = " + EntryID + @", @Notes = " + Utils.SingleQuotesExceptNull(Notes)));
+            return DTO.StaffAttendanceAttachment(await Utils.V("exec spu_m_StaffAttendanceAttachmentforValidation @EntryID = " + EntryID + @", @Notes = " + Utils.SingleQuotesExceptNull(Notes)));
         }
 
         public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(int EntryID)
         {
-            return DTO.StaffAttendanceAttachment(await Utils.VAsync(@"spu_StaffAttendanceAttachment @EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.StaffAttendanceAttachment(await Utils.V(@"spu_StaffAttendanceAttachment @EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<int> Delete(StaffAttendanceAttachment model)

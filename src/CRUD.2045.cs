@@ -80,11 +80,13 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachmentType.ALL("", 1, 25));
             return DTO.StaffAttendanceAttachmentType(dr);
         }
-        public static async Task<List<StaffAttendanceAttachmentType>> ALL(string i, int p, int s)
+        #if REPEAT // built in CRUD.2046.cs
+        public static async Task<List<StaffAttendanceAttachmentType>> StaffAttendanceAttachmentType(string i, int p, int s)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachmentType.ALL(i, p, s));
             return DTO.StaffAttendanceAttachmentType(dr);
         }
+        #endif
         public static async Task<List<StaffAttendanceAttachmentType>> GD(int i)
         {
             SqlDataReader dr = await Utils.V("spStaffAttendanceAttachmentTypeGD " + i.ToString(CultureInfo.InvariantCulture));

@@ -61,37 +61,37 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAll()
         {
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync(ErpWeb.Services.Models.StaffLoanDetail.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL("", 1, 25));
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetail(int GetDataByld)
         {
             string _Q =
                     $@"select * from vStaffLoanDetail where EntryID = "+ GetDataByld.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync(_Q);
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(_Q);
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailWhere(string wCond)
         {
             
             if(wCond.ToLower() != "" && !int.TryParse(wCond, out int isnum)) { throw new Exception("numeric only"); }
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync("select * from vStaffLoanDetail where EmpLoanID = " + wCond);
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V("select * from vStaffLoanDetail where EmpLoanID = " + wCond);
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAdvanced(string wCond, int PageNo, int PageSize)
         {
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize));
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize));
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAdvanced(string wCond, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize)
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize)
                 + " and " + FieldName + " = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAdvanced(string wCond, int PageNo, int PageSize, string whereCond)
         {
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.ExecReaderAsync(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize) + whereCond);
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize) + whereCond);
             return DTO.StaffLoanDetail(_DR);
         }
     }

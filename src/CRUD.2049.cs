@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string param2 = "";
             System.Data.SqlClient.SqlDataReader cr;
 
-            StaffLoanRequestProcessingAction bo = await StaffLoanRequestProcessingAction(_Item);
+            StaffLoanRequestProcessingAction bo = await StaffLoanRequestProcessingActionCheck(_Item);
 
             param1 = Utils.valNull(_Item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlC = sqlC + " And EntryID=" + param1;
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (sqlU == "") return null;
 
             // Edit Record
-            cr = await Utils.UpdateReaderAsync("StaffLoanRequestProcessingAction", sqlU.Substring(2), sqlC.Substring(5).Replace("''", "Null"));
+            cr = await Utils.K("StaffLoanRequestProcessingAction", sqlU.Substring(2), sqlC.Substring(5).Replace("''", "Null"));
             return DTO.StaffLoanRequestProcessingAction(cr);
         }
         public static async Task<int> Delete(StaffLoanRequestProcessingAction _Item)
@@ -83,17 +83,17 @@ namespace ErpWeb.Services.Models
             string param2 = "";
             int result;
 
-            StaffLoanRequestProcessingAction bo = await StaffLoanRequestProcessingAction(_Item);
+            StaffLoanRequestProcessingAction bo = await StaffLoanRequestProcessingActionCheck(_Item);
             param2 = _Item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(param2)) param2 = "Null";
             sqlU = sqlU + " And EntryID=" + param2;
 
-            result = await Utils.DeleteAsync("StaffLoanRequestProcessingAction", sqlU.Substring(5).Replace("''", "Null"));
+            result = await Utils.M("StaffLoanRequestProcessingAction", sqlU.Substring(5).Replace("''", "Null"));
 
             return result;
         }
 
-        private static async Task<StaffLoanRequestProcessingAction> StaffLoanRequestProcessingAction(StaffLoanRequestProcessingAction _Item)
+        private static async Task<StaffLoanRequestProcessingAction> StaffLoanRequestProcessingActionCheck(StaffLoanRequestProcessingAction _Item)
         {
             var o = await StaffLoanRequestProcessingAction(_Item.EntryID);
             if (o == null || o.Count != 1) throw new Exception("Record not found.");
@@ -124,17 +124,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.GetReaderAsync(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL("", 1, 25));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.GetReaderAsync("SELECT * FROM StaffLoanRequestProcessingAction WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT * FROM StaffLoanRequestProcessingAction WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(string SortOrder, int Skip, int Take)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.GetReaderAsync(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL(SortOrder, Skip, Take));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL(SortOrder, Skip, Take));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(string ProcessingActionFK, string ActionBy, string StartDate)
@@ -143,14 +143,14 @@ namespace ErpWeb.Services.Models
             if (ActionBy.ToLower() != "null" && !int.TryParse(ActionBy, out i)) throw new Exception("Invalid ActionBy");
             if (StartDate.ToLower() != "null" && !int.TryParse(StartDate, out i)) throw new Exception("Invalid StartDate");
 
-            System.Data.SqlClient.SqlDataReader dr = await Utils.GetReaderAsync(
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(
                 "SELECT * FROM StaffLoanRequestProcessingAction WHERE ProcessingActionFK = "
                 + ProcessingActionFK + " And ActionBy = " + ActionBy + " And StartDate = " + StartDate);
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(string SortOrder, string FieldName, int FieldValue, int Skip, int Take)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.GetReaderAsync(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL(SortOrder, Skip, Take) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL(SortOrder, Skip, Take) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
     }

@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             strColumns += ", SysRowVersion";
             strUpdate = strUpdate + ", SysRowVersion = " + strValue;
 
-            SqlDataReader reader = await MyCode.Utils.InsertOrUpdateAsync("Stock.StockSharesPricingHistory",
+            SqlDataReader reader = await MyCode.Utils.I("Stock.StockSharesPricingHistory",
                 strColumns.Substring(2), strValues.Substring(2), strUpdate.Substring(2),
                 strWhere.Substring(5).Replace(MyCode.UI.SingleEnter, MyCode.UI.CloseUI_Elements));
 

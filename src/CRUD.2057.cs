@@ -6,10 +6,7 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Web;
 using System.Xml.Serialization;
-using ErpWeb.Services.CashFlow;
-using ErpWeb.Services.Management;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Store;
 
 namespace ErpWeb.Services.Models
 {

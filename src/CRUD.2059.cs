@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
         {
             string ssSQL = ErpWeb.Services.Models.Support.ALL("", 1, 25);
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
 
         async public static Task<List<Support>> Support(int EntryID)
         {
             string ssSQL = "Select * from Support where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture);
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
 
         async public static Task<List<Support>> Support(string CallCenterCall_EntryID, string SalesOrder_EntryID, string CreatedBy, string Brand, string SysRowVersion)
@@ -106,14 +106,14 @@ namespace ErpWeb.Services.Models
                             + ", @SysRowVersion=" + SysRowVersion
                             + ";";
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
 
         async public static Task<List<Support>> Support(string Where, int PageNo, int PageSize)
         {
             string ssSQL = ErpWeb.Services.Models.Support.ALL(Where, PageNo, PageSize);
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
 
         async public static Task<List<Support>> Support(string Where, string ColumnName, int Value, int PageNo, int PageSize)
@@ -121,14 +121,14 @@ namespace ErpWeb.Services.Models
             string ssSQL = ErpWeb.Services.Models.Support.ALL(Where, PageNo, PageSize)
                             + " and Support." + ColumnName + "=" + Value.ToString(CultureInfo.InvariantCulture);
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
 
         async public static Task<List<Support>> Support(string Where, int PageNo, int PageSize, string ExtraWhere)
         {
             string ssSQL = ErpWeb.Services.Models.Support.ALL(Where, PageNo, PageSize) + ExtraWhere;
 
-            return DTO.Support(await ErpWeb.Services.MyCode.Utils.GetSqlDataReader(ssSQL));
+            return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }
         #endregion Support
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             ColumnsSQL += ", SysLog";
             SetSQL += ", SysLog=" + tempValue;
 
-            return DTO.SupportAttachment(await MyCode.Utils.InsertOrUpdate("SupportAttachment",
+            return DTO.SupportAttachment(await MyCode.Utils.I("SupportAttachment",
                                                                 ColumnsSQL.Substring(2),
                                                                 ValuesSQL.Substring(2),
                                                                 SetSQL.Substring(2),
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
                     + " and " + MyCode.Utils.SingleQuotesExceptNull(tSQL)
                     + " Select * from Supportattachment Where EntryID = @@Identity";
 
-            return DTO.SupportAttachment(await MyCode.Utils.GetSqlDataReader(tSQL));
+            return DTO.SupportAttachment(await MyCode.Utils.V(tSQL));
         }
         #endregion SupportAttachment
     }

@@ -42,19 +42,19 @@ namespace ErpWeb.Services.Models {
             return current;
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL() {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation() {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL("", 1, 25));
 
             return DTO.ComplianceRecommendation(reader);
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL(Int32 EntryID) {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(Int32 EntryID) {
             SqlDataReader reader = await Utils.V(Literal("d9c92c1cfcf64a9619a2ad2696c23dc333da295a9ad6cafa") + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ComplianceRecommendation(reader);
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL(String Code, String Description) {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, String Description) {
             if (Code.ToLower() != Literal("919961512a35910e324b7a96ac159f99") && !Int32.TryParse(Code, out _)) {
                 throw new Exception(Literal("b5a098f265bf2ec60b7ae3e0a872e817e5eb2b184ffdaa427a480cfcf96c54ed"));
             }
@@ -66,13 +66,13 @@ namespace ErpWeb.Services.Models {
             return DTO.ComplianceRecommendation(reader);
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL(String Code, Int32 Size, Int32 Page) {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, Int32 Size, Int32 Page) {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page));
 
             return DTO.ComplianceRecommendation(reader);
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL(String Code, String Key, Int32 Limit, Int32 Size, Int32 Page) {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, String Key, Int32 Limit, Int32 Size, Int32 Page) {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page) +
                 Literal("62043dcf57245c35158f6b32807c068585e7a7ce1482b86b0e6e0131419a245a") + Key?.Replace("'", "''") +
                 Literal("383b8abf49e13d25e3af5aa78098f1d6e8caec58b8279ac1f97383c6975a7f3c") + Limit.ToString(CultureInfo.InvariantCulture));
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models {
             return DTO.ComplianceRecommendation(reader);
         }
 
-        public static async Task<List<ComplianceRecommendation>> ALL(String Code, Int32 Size, Int32 Page, String Filter) {
+        public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, Int32 Size, Int32 Page, String Filter) {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page) + Filter);
 
             return DTO.ComplianceRecommendation(reader);

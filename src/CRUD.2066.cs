@@ -48,13 +48,13 @@ namespace ErpWeb.Services.Models
             return m;
         }
 
-        public static async Task<List<TaxAuditAttachment>> ALL()
+        public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment()
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL("", 1, 25));
             return DTO.TaxAuditAttachment(r);
         }
 
-        public static async Task<List<TaxAuditAttachment>> ALL(String where, Int32 pageNumber, Int32 recordCount)
+        public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String where, Int32 pageNumber, Int32 recordCount)
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL(where, pageNumber, recordCount));
             return DTO.TaxAuditAttachment(r);
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             return DTO.TaxAuditAttachment(r);
         }
 
-        public static async Task<List<TaxAuditAttachment>> ALL(String taxAuditFK, String filename)
+        public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String taxAuditFK, String filename)
         {
             if (taxAuditFK.ToLower() != "null" && !int.TryParse(taxAuditFK, out _)) /* TaxAuditFK veriyorsak türü int mi değilmi */
             {
@@ -82,13 +82,13 @@ namespace ErpWeb.Services.Models
             return DTO.TaxAuditAttachment(r);
         }
 
-        public static async Task<List<TaxAuditAttachment>> ALL(String where, String column, Int32 value, Int32 pageNumber, Int32 recordCount)
+        public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String where, String column, Int32 value, Int32 pageNumber, Int32 recordCount)
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL(where, pageNumber, recordCount) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditAttachment(r);
         }
 
-        public static async Task<List<TaxAuditAttachment>> ALL(String where, Int32 pageNumber, Int32 recordCount, String suffix)
+        public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String where, Int32 pageNumber, Int32 recordCount, String suffix)
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL(where, pageNumber, recordCount) + suffix);
             return DTO.TaxAuditAttachment(r);

@@ -18,13 +18,13 @@ namespace ErpWeb.Services.Models
             return DTO.TaxAuditComplaintNotes(r);
         }
 
-        public async static Task<List<TaxAuditComplaintNotes>> ALL(int pageSize = 25)
+        public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(int pageSize = 25)
         {
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2868426) + pageSize.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotes(r);
         }
 
-        public async static Task<List<TaxAuditComplaintNotes>> ALL(string taxAuditComplaintsMasterFK, string nameFilter)
+        public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string taxAuditComplaintsMasterFK, string nameFilter)
         {
             if (taxAuditComplaintsMasterFK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(taxAuditComplaintsMasterFK, out var _))
             {
@@ -38,19 +38,19 @@ namespace ErpWeb.Services.Models
             return DTO.TaxAuditComplaintNotes(r);
         }
 
-        public async static Task<List<TaxAuditComplaintNotes>> ALL(string taxAuditComplaintsMasterFK, int pageNo, int pageSize)
+        public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string taxAuditComplaintsMasterFK, int pageNo, int pageSize)
         {
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL(taxAuditComplaintsMasterFK, pageNo, pageSize));
             return DTO.TaxAuditComplaintNotes(r);
         }
 
-        public async static Task<List<TaxAuditComplaintNotes>> ALL(string taxAuditComplaintsMasterFK, string nameFilter, int topCount, int pageNo, int pageSize)
+        public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string taxAuditComplaintsMasterFK, string nameFilter, int topCount, int pageNo, int pageSize)
         {
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL(taxAuditComplaintsMasterFK, pageNo, pageSize) + global::A.OTWB.B(1493668) + nameFilter?.Replace("'", "''") + global::A.OTWB.B(1493675) + topCount.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotes(r);
         }
 
-        public async static Task<List<TaxAuditComplaintNotes>> ALL(string taxAuditComplaintsMasterFK, int pageNo, int pageSize, string nameFilter)
+        public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string taxAuditComplaintsMasterFK, int pageNo, int pageSize, string nameFilter)
         {
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL(taxAuditComplaintsMasterFK, pageNo, pageSize) + nameFilter);
             return DTO.TaxAuditComplaintNotes(r);

@@ -106,14 +106,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType()
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.ReaderPreAsync(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL("", 1, 25));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(int C)
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.ReaderPreAsync("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeID=" +
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeID=" +
             C.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
@@ -122,28 +122,28 @@ namespace ErpWeb.Services.Models
         
         { 
         if (C.ToLower() != "null" && C.Length > 150) { throw new Exception("TaxAuditComplaintNotesAttachmentType is accepted only upto 150"); }
-        SqlDataReader DR = await Utils.ReaderPreAsync("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeName=" + Utils.SingleQuotesExceptNull(C));
+        SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeName=" + Utils.SingleQuotesExceptNull(C));
         return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(string F, int I, int R)
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.ReaderPreAsync(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R));
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR); 
         }
 
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(string F, int I, int R, string W)
         
         { 
-            System.Data.SqlClient.SqlDataReader DR = await Utils.ReaderPreAsync(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + W); 
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + W); 
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(string F, string W, int U, int I, int R)
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.ReaderPreAsync(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + " where " + W + " and TaxAuditComplaintNotesAttachmentTypeID=" + U.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + " where " + W + " and TaxAuditComplaintNotesAttachmentTypeID=" + U.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 

@@ -15,9 +15,9 @@ namespace ErpWeb.Services.Models
     {
        #region TaxAudit
 
-        public async static Task<List<TaxAuditDetails>> ALL() {
+        public async static Task<List<TaxAuditDetails>> TaxAuditDetails() {
 
-            SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader(ErpWeb.Services.Models.TaxAuditDetails.ALL("", 1, 25));
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL("", 1, 25));
             return DTO.TaxAuditDetails(myReader);
         }
 
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(int id)
         {
-            SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader("SELECT * FROM TaxAudit WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader myReader = await Utils.V("SELECT * FROM TaxAudit WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditDetails(myReader);
         }
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
             string query = "EXEC [dbo].[TaxAudit_Get] @SysOrgCompanyFK=" + SysOrgCompanyFK + ", @SysOrgOperatingUnitFK=" + SysOrgOperatingUnitFK + ", @SysOrgBranchFK=" + SysOrgBranchFK + ", @SysOrgEntityFK=" + SysOrgEntityFK + ", @SchemeTypeFK=" + SchemeTypeFK + ";";
           
-                SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader(query);
+                SqlDataReader myReader = await Utils.V(query);
                 return DTO.TaxAuditDetails(myReader);
             
         }
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(string search, int page, int pageSize)
         {
-            SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize));
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize));
             return DTO.TaxAuditDetails(myReader);
         }
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(string search, string field, int value, int page, int pageSize)
         {
-            SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditDetails(myReader);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(string search, int page, int pageSize, string filter)
         {
-            SqlDataReader myReader = await Utils.ExecuteSQLReturnSqlDataReader(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + filter);
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + filter);
             return DTO.TaxAuditDetails(myReader);
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             EntryID = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "-1";
             query += " AND EntryID=" + EntryID;
-            return await Utils.DeleteWhere(TableName, query.Substring(5).Replace("=NULL", " IS NULL"));
+            return await Utils.M(TableName, query.Substring(5).Replace("=NULL", " IS NULL"));
 
         }
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             FieldValue = "0"; InsertFields += ", [DeletedBy]"; InsertValues += ", " + FieldValue; UpdateFields += ", [DeletedBy]=" + FieldValue;
 
 
-            SqlDataReader myReader = await Utils.UpsertReturnSqlDataReader("TaxAuditPayments", InsertFields.Substring(2), InsertValues.Substring(2), UpdateFields.Substring(2), WhereFields.Substring(5).Replace("=NULL", " IS NULL"));
+            SqlDataReader myReader = await Utils.I("TaxAuditPayments", InsertFields.Substring(2), InsertValues.Substring(2), UpdateFields.Substring(2), WhereFields.Substring(5).Replace("=NULL", " IS NULL"));
 
             return DTO.TaxAuditPayments(myReader);
         }

@@ -61,12 +61,12 @@ namespace ErpWeb.Services.Models
             strFieldName += ", IsDeleted";
             strUpdate += ", IsDeleted = " + strValue;
 
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.InsertOrUpdateAsync("TaxAuditPaymentsBeneficiaries", strFieldName.Substring(2), strData.Substring(2), strUpdate.Substring(2), strWhere.Substring(5).Replace("= null", "is null")));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.I("TaxAuditPaymentsBeneficiaries", strFieldName.Substring(2), strData.Substring(2), strUpdate.Substring(2), strWhere.Substring(5).Replace("= null", "is null")));
         }
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(int EntryID)
         {
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.GetDataReaderAsyncCount("SELECT * FROM TaxAuditPaymentsBeneficiaries WHERE isnull(IsDeleted, 0) = 0 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V("SELECT * FROM TaxAuditPaymentsBeneficiaries WHERE isnull(IsDeleted, 0) = 0 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         #endregion "Add"
@@ -75,17 +75,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string str, int iPageClick, int iTotalRows)
         {
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.GetDataReaderAsyncCount(Models.TaxAuditPaymentsBeneficiaries.ALL(str, iPageClick, iTotalRows)));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V(Models.TaxAuditPaymentsBeneficiaries.ALL(str, iPageClick, iTotalRows)));
         }
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries()
         {
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.GetDataReaderAsyncCount(Models.TaxAuditPaymentsBeneficiaries.ALL("", 1, 25)));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V(Models.TaxAuditPaymentsBeneficiaries.ALL("", 1, 25)));
         }
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string str, string strPay)
         {
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.GetDataReaderAsyncCount("SELECT * FROM TaxAuditPaymentsBeneficiaries WHERE isnull(IsDeleted, 0) = 0 and isnull(IsActive, 1) = 1 and " + str + " and TaxAuditPaymentsFK=" + strPay));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V("SELECT * FROM TaxAuditPaymentsBeneficiaries WHERE isnull(IsDeleted, 0) = 0 and isnull(IsActive, 1) = 1 and " + str + " and TaxAuditPaymentsFK=" + strPay));
         }
 
         private static async Task<TaxAuditPaymentsBeneficiaries> TaxAuditPaymentsBeneficiariesCheck(TaxAuditPaymentsBeneficiaries oT)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             if (strData == "") return null;
 
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.UpdateAsync("TaxAuditPaymentsBeneficiaries", strData.Substring(2), strWhere.Substring(5).Replace("= null", "is null")));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.K("TaxAuditPaymentsBeneficiaries", strData.Substring(2), strWhere.Substring(5).Replace("= null", "is null")));
         }
 
         public static async Task<int> Delete(TaxAuditPaymentsBeneficiaries oT)
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             strWhere += " and EntryID = " + strNewValue;
 
-            return await Utils.DeleteAsync("TaxAuditPaymentsBeneficiaries", strWhere.Substring(5).Replace("= null", "is null"));
+            return await Utils.M("TaxAuditPaymentsBeneficiaries", strWhere.Substring(5).Replace("= null", "is null"));
         }
 
         #endregion "Edit"

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// Gets a list of all TaxAuditProcessingAction in the database.
         /// </summary>
         /// <returns>List of TaxAuditProcessingAction</returns>
-        private static async Task<List<TaxAuditProcessingAction>> ALL()
+        private static async Task<List<TaxAuditProcessingAction>> TaxAuditProcessingAction()
         {
             var cmd = ErpWeb.Services.Models.TaxAuditProcessingAction.ALL("", 1, 25);
             var dr = await ErpWeb.Services.MyCode.Utils.V(cmd);

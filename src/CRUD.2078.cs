@@ -1,4 +1,3 @@
-using ClsLibrary;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return NonAuthorizedDataItem;
         }
 
-        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> READ()
+        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL("", 1, 25));
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);            
@@ -77,18 +77,18 @@ namespace ErpWeb.Services.Models
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);
         }
 
-        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> READ(string argFilter, int pk=0, int fk=0)
+        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string argFilter, int pk=0, int fk=0)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL(argFilter, pk, fk));
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);
         }
 
-        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> READ(string argFilter, string addlFilter, int pk, int ArgStartRowNum, int ArgEndRowNum)
+        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string argFilter, string addlFilter, int pk, int ArgStartRowNum, int ArgEndRowNum)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL(argFilter, ArgStartRowNum, ArgEndRowNum) + Constants.SqlAnd + addlFilter + Constants.SqlAndEntryID + pk.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);
         }
-        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> Search(string argFilter, int pk, int fk, string argSearchString)
+        private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string argFilter, int pk, int fk, string argSearchString)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL(argFilter, pk, fk) + argSearchString);
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);

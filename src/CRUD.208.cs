@@ -9,14 +9,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ComplianceVisit>> ALL(int page)
+        public static async Task<List<ComplianceVisit>> ComplianceVisit(int page)
         {
-            SqlDataReader Table = await MyCode.Utils.CC("[ALL_ComplianceVisit]" + " @pageindex=" + page.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Table = await MyCode.Utils.V("[ALL_ComplianceVisit]" + " @pageindex=" + page.ToString(CultureInfo.InvariantCulture));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }
 
-        public static async Task<List<ComplianceVisit>> ALL(string CompanyFK, string PType, string page, string FromDate)
+        public static async Task<List<ComplianceVisit>> ComplianceVisit(string CompanyFK, string PType, string page, string FromDate)
         {
             if (CompanyFK.ToLower() != "null" && !int.TryParse(CompanyFK, out int x))
             {
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("FromDate must be a date");
             }
-            SqlDataReader Table = await MyCode.Utils.CC("[ALL_ComplianceVisit]"
+            SqlDataReader Table = await MyCode.Utils.V("[ALL_ComplianceVisit]"
                 + " @CompanyFK='" + CompanyFK
                 + "', @PType='" + PType
                 + "', @pageindex='" + page
@@ -43,23 +43,23 @@ namespace ErpWeb.Services.Models
             return List;
         }
 
-        public static async Task<List<ComplianceVisit>> ALL(string UserToken, string FromDate, int PType, int page, int maxRow)
+        public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, string FromDate, int PType, int page, int maxRow)
         {
-            SqlDataReader Table = await MyCode.Utils.CC(ComplianceVisit.ALL(UserToken, page, maxRow) + "&FromDate=" + FromDate + "&PType=" + PType.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow) + "&FromDate=" + FromDate + "&PType=" + PType.ToString(CultureInfo.InvariantCulture));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }
 
-        public static async Task<List<ComplianceVisit>> ALL(string UserToken, int page, int maxRow)
+        public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, int page, int maxRow)
         {
-            SqlDataReader Table = await MyCode.Utils.CC(ComplianceVisit.ALL(UserToken, page, maxRow));
+            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }
 
-        public static async Task<List<ComplianceVisit>> ALL(string UserToken, int page, int maxRow, string filter)
+        public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, int page, int maxRow, string filter)
         {
-            SqlDataReader Table = await MyCode.Utils.CC(ComplianceVisit.ALL(UserToken, page, maxRow) + filter);
+            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow) + filter);
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
       {
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
-         SqlDataReader dr = await Utils.ExecuteQuery(@"EXEC flp_TaxAuditTeamStaff " + EntryID.ToString(CultureInfo.InvariantCulture)); 
+         SqlDataReader dr = await Utils.V(@"EXEC flp_TaxAuditTeamStaff " + EntryID.ToString(CultureInfo.InvariantCulture)); 
          
          lstTaxAuditTeamStaff = DTO.TaxAuditTeamStaff(dr);          
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             throw new Exception("EntryDate is requested and it was not provided");
          }                 
                     
-         SqlDataReader dr = await Utils.ExecuteQuery(@"EXEC flp_TaxAuditTeamStaff " + EntryID + @", " + EntryRef + @", " + EntryDate + @""); 
+         SqlDataReader dr = await Utils.V(@"EXEC flp_TaxAuditTeamStaff " + EntryID + @", " + EntryRef + @", " + EntryDate + @""); 
             
          lstTaxAuditTeamStaff = DTO.TaxAuditTeamStaff(dr);          
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
       {
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
-         SqlDataReader dr = await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) ); 
+         SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) ); 
          
          lstTaxAuditTeamStaff = DTO.TaxAuditTeamStaff(dr);          
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
       {
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
-         SqlDataReader dr = await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + @" AND " + xOp + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture)); 
+         SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + @" AND " + xOp + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture)); 
             
          lstTaxAuditTeamStaff = DTO.TaxAuditTeamStaff(dr);          
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
       {
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
-         SqlDataReader dr = await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + xOp ); 
+         SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + xOp ); 
          
          lstTaxAuditTeamStaff = DTO.TaxAuditTeamStaff(dr);          
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
          cF += " , " + cFV1 ; 
          cFV2 += " , CorporateFK = " + cFV1 ;
 
-         SqlDataReader dr = await Utils.InsertRecord( 
+         SqlDataReader dr = await Utils.I( 
                   @"TaxAuthority", cFW.Substring(2), cF.Substring(2), cFV2.Substring(2), cFV.Substring(5).Replace(" AND ", " OR "));
         
          List<TaxAuthority> lstTaxAuthority = DTO.TaxAuthority(dr);          
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
             return null;
          }
 
-         SqlDataReader dr = await Utils.UpdateRecord(
+         SqlDataReader dr = await Utils.K(
                @"TaxAuthority", cFV.Substring(2), cF.Substring(5).Replace(" AND ", " OR "));
 
          List<TaxAuthority> lstTaxAuthority = DTO.TaxAuthority(dr);          
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
          { cEntryIDV1 = @"0" ; }
          cF += " AND EntryID = " + cEntryIDV1 ;
 
-         int dr = await Utils.DeleteRecord(
+         int dr = await Utils.M(
             @"TaxAuthority", cF.Substring(5).Replace(" AND ", " OR "));
 
          return dr;

@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Services.DataContracts;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

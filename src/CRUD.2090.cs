@@ -78,9 +78,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region All
-        public static async Task<List<TaxFilingProcessingPayments>> All()
+        public static async Task<List<TaxFilingProcessingPayments>> TaxFilingProcessingPayments()
         {
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL("", 1, 25));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         #region GetById
         public static async Task<List<TaxFilingProcessingPayments>> TaxFilingProcessingPayments(int pkValue)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync("SELECT * FROM TaxFilingProcessingPayments WHERE EntryID = " + pkValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM TaxFilingProcessingPayments WHERE EntryID = " + pkValue.ToString(CultureInfo.InvariantCulture));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (accommodationEntryId.ToLower() != "null" && !int.TryParse(accommodationEntryId, out parsedValue))
                 throw new Exception("Invalid value for accommodationEntryId");
 
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync("exec TaxFilingProcessingPayments_GetByMasterId @EntryID = " + entryId + ", @MasterEntryID = " + masterEntryId + ", @CurrentEntryID = " + currentEntryId + ", @AccommodationEntryID = " + accommodationEntryId + ";");
+            SqlDataReader dr = await Utils.V("exec TaxFilingProcessingPayments_GetByMasterId @EntryID = " + entryId + ", @MasterEntryID = " + masterEntryId + ", @CurrentEntryID = " + currentEntryId + ", @AccommodationEntryID = " + accommodationEntryId + ";");
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         #region AllPage
         public static async Task<List<TaxFilingProcessingPayments>> AllPage(string whereCondition, int pageNumber, int pageSize)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #region GetByPaging
         public static async Task<List<TaxFilingProcessingPayments>> GetByPaging(string whereCondition, string fieldName, int entryId, int pageNumber, int pageSize)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + " AND " + fieldName + " = " + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + " AND " + fieldName + " = " + entryId.ToString(CultureInfo.InvariantCulture));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         #region AllPaging
         public static async Task<List<TaxFilingProcessingPayments>> AllPaging(string whereCondition, int pageNumber, int pageSize, string orderByExpression)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReaderAsync(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + orderByExpression);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + orderByExpression);
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             updateSet += ", IsDeleted = " + value;
 
-            SqlDataReader dr = await Utils.InsertOrUpdateAsync("Insert_TaxFilingsPaymentsBeneficiaries", columns.Substring(2), values.Substring(2), updateSet.Substring(2), whereClause.Substring(5).Replace("[", ""));
+            SqlDataReader dr = await Utils.I("Insert_TaxFilingsPaymentsBeneficiaries", columns.Substring(2), values.Substring(2), updateSet.Substring(2), whereClause.Substring(5).Replace("[", ""));
             List<TaxFilingsPaymentsBeneficiaries> list_TaxFilingsPaymentsBeneficiaries = DTO.TaxFilingsPaymentsBeneficiaries(dr);
             return list_TaxFilingsPaymentsBeneficiaries;
         }

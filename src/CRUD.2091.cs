@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (val != valNew) sTmp = sTmp + ", [IsDeleted] = " + val;
             if (sTmp != "")
             {
-                return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteUpdate("TaxFilingsPaymentsBeneficiaries", sTmp.Substring(2), sValue.Substring(5).Replace(" , ", " and ")));
+                return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.K("TaxFilingsPaymentsBeneficiaries", sTmp.Substring(2), sValue.Substring(5).Replace(" , ", " and ")));
             }
             else
             {
@@ -89,29 +89,29 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries()
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL("", 1, 25)));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL("", 1, 25)));
         }
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries(int EntryID)
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(" SELECT * FROM [TaxFilingsPaymentsBeneficiaries] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture) + ""));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(" SELECT * FROM [TaxFilingsPaymentsBeneficiaries] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture) + ""));
         }
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, string _o)
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(" SELECT * FROM [TaxFilingsPaymentsBeneficiaries] WHERE " + _w + " order by " + _o));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(" SELECT * FROM [TaxFilingsPaymentsBeneficiaries] WHERE " + _w + " order by " + _o));
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, int _p, int _tr)
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr)));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr)));
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, string _aw, int _eid, int _p, int _tr)
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + " and " + _aw + " and EntryID <> " + _eid.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + " and " + _aw + " and EntryID <> " + _eid.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, int _p, int _tr, string _aw)
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.ExecuteQuery(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + _aw));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + _aw));
         }
         public async static Task<List<TaxFilingsProcessingPaymentsBeneficiaries>> TaxFilingsProcessingPaymentsBeneficiaries(TaxFilingsProcessingPaymentsBeneficiaries TaxFilingsProcessingPaymentsBeneficiaries)
         {

@@ -5,20 +5,19 @@ using System.Data;
 using System.Dynamic;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyCode.PrivateCode;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType()
         {
-            SqlDataReader rs = await Utils.Message(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL("", 1, 25));
+            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL("", 1, 25));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(int entryID)
         {
-            SqlDataReader rs = await Utils.Message("SELECT * FROM usr_Core_TaxNoticeAttachmentType WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rs = await Utils.V("SELECT * FROM usr_Core_TaxNoticeAttachmentType WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
@@ -26,25 +25,25 @@ namespace ErpWeb.Services.Models
         {
             if (keyValue.ToLower() != "NULL" && keyValue.Length > 150)
                 throw new Exception("Key value is too long.");
-            SqlDataReader rs = await Utils.Message("SELECT * FROM usr_Core_TaxNoticeAttachmentType WHERE EntryID LIKE " + Utils.SingleQuotesExceptNull(keyValue));
+            SqlDataReader rs = await Utils.V("SELECT * FROM usr_Core_TaxNoticeAttachmentType WHERE EntryID LIKE " + Utils.SingleQuotesExceptNull(keyValue));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string filter, int page, int rowsPerPage)
         {
-            SqlDataReader rs = await Utils.Message(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filter, page, rowsPerPage));
+            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filter, page, rowsPerPage));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string filterWhere, string orderBy, int orderColumn, int page, int rowsPerPage)
         {
-            SqlDataReader rs = await Utils.Message(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + " ORDER BY " + orderBy + ", " + orderColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + " ORDER BY " + orderBy + ", " + orderColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string filterWhere, int page, int rowsPerPage, string quickFilter)
         {
-            SqlDataReader rs = await Utils.Message(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + quickFilter);
+            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + quickFilter);
             return DTO.TaxNoticeAttachmentType(rs);
         }
 
@@ -85,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(keyValue))
                 keyValue = "NULL";
             sqlWhere += " AND EntryID = " + keyValue;
-            return await Utils.Delete("usr_Core_TaxNoticeAttachmentType", sqlWhere.Substring(5).Replace(" = NULL", " IS NULL"));
+            return await Utils.M("usr_Core_TaxNoticeAttachmentType", sqlWhere.Substring(5).Replace(" = NULL", " IS NULL"));
         }
 
         public async static Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(TaxNoticeDelivery taxnoticedelivery)

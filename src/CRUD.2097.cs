@@ -120,19 +120,19 @@ public static async Task<List<TaxNoticeDelivery>> GetByWhere(string in_WhereExpr
       return DTO.TaxNoticeDelivery(dtEntryList);
    }
 
-public static async Task<List<TaxNoticeDelivery>> ALL(string in_WhereExpression, int in_PageNo, int in_PageSize)
+public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_WhereExpression, int in_PageNo, int in_PageSize)
 {
       var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL(in_WhereExpression, in_PageNo, in_PageSize));
       return DTO.TaxNoticeDelivery(dtEntryList);
    }
 
-public static async Task<List<TaxNoticeDelivery>> ALL(string in_WhereExpression, string in_SortBy, int in_UserEntryID, int in_PageNo, int in_PageSize)
+public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_WhereExpression, string in_SortBy, int in_UserEntryID, int in_PageNo, int in_PageSize)
 {
       var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL(in_WhereExpression, in_PageNo, in_PageSize) + global::A.OTWB.B(1493668) + in_SortBy + global::A.OTWB.B(1493675) + in_UserEntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
       return DTO.TaxNoticeDelivery(dtEntryList);
    }
 
-public static async Task<List<TaxNoticeDelivery>> ALL(string in_WhereExpression, int in_PageNo, int in_PageSize, string in_filter)
+public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_WhereExpression, int in_PageNo, int in_PageSize, string in_filter)
 {
       var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL(in_WhereExpression, in_PageNo, in_PageSize, in_filter));
       return DTO.TaxNoticeDelivery(dtEntryList);

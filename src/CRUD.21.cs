@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
         //TodoChat CRUD
         public async Task<List<TodoChat>> GetTodoChats()
         {
-            SqlDataReader r = await Utils.SqlRead(TodoChat.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(TodoChat.ALL("", 1, 25));
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(int TodoChatFK)
         {
-            SqlDataReader r = await Utils.SqlRead("Select * From [TodoChat] Where TodoChatFK=" + TodoChatFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader r = await Utils.V("Select * From [TodoChat] Where TodoChatFK=" + TodoChatFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TodoChat(r);
         }
 
@@ -50,25 +50,25 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            SqlDataReader r = await Utils.SqlRead("Select * From [TodoChat] Where EntryID=" + EntryID + " and TodoChatFK=" + TodoChatFK + " and CreatedOn=" + CreatedOn);
+            SqlDataReader r = await Utils.V("Select * From [TodoChat] Where EntryID=" + EntryID + " and TodoChatFK=" + TodoChatFK + " and CreatedOn=" + CreatedOn);
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(string p, int pt, int ps)
         {
-            SqlDataReader r = await Utils.SqlRead(TodoChat.ALL(p, pt, ps));
+            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pt, ps));
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(string p, string field, int value, int pageIndex, int pageSize)
         {
-            SqlDataReader r = await Utils.SqlRead(TodoChat.ALL(p, pageIndex, pageSize) + " Where " + field + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pageIndex, pageSize) + " Where " + field + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(string p, int pt, int ps, string orderBy)
         {
-            SqlDataReader r = await Utils.SqlRead(TodoChat.ALL(p, pt, ps) + orderBy);
+            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pt, ps) + orderBy);
             return DTO.TodoChat(r);
         }
         //End(TodoChat CRUD)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             ts = ts + ", " + tf;
             dml += ", [" + "IsDeleted" + "]";
             vs = vs + ", [" + "IsDeleted" + "]  = " + tf;
-            return DTO.TodoChatAttachment(await Utils.Insert("[TodoChatAttachment]", dml.Substring(2), ts.Substring(2), vs.Substring(2), cs.Substring(5).Replace("',@'", "',@")));
+            return DTO.TodoChatAttachment(await Utils.I("[TodoChatAttachment]", dml.Substring(2), ts.Substring(2), vs.Substring(2), cs.Substring(5).Replace("',@'", "',@")));
         }
         public async Task<List<TodoChatAttachment>> EditTodoChatAttachment(TodoChatAttachment o)
         {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (tf != tt) dml = dml + ", [" + "IsDeleted" + "]  = " + tf;
             if (dml == "") return null;
 
-            return DTO.TodoChatAttachment(await Utils.Update("[TodoChatAttachment]", dml.Substring(2), cs.Substring(5).Replace("',@'", "',@")));
+            return DTO.TodoChatAttachment(await Utils.K("[TodoChatAttachment]", dml.Substring(2), cs.Substring(5).Replace("',@'", "',@")));
         }
         public async Task<int> DeleteTodoChatAttachment(TodoChatAttachment o)
         {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ec)) ec = "null";
             dml += " and EntryID = " + ec;
             string FinalDml = dml.Substring(5).Replace("',@'", "',@");
-            return await Utils.ExecuteNonQuery("[TodoChatAttachment]", FinalDml);
+            return await Utils.GetExecAsync("[TodoChatAttachment]", FinalDml);
         }
         //End(TodoChatAttachment CRUD)
     }

@@ -1,7 +1,5 @@
-using ErpWeb.DbModels;
-using ErpWeb.DbModels.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

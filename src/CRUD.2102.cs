@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region Get
-        public static async Task<List<TaxRemittanceAccount>> Get(string vendor, string sales, string empNo)
+        public static async Task<List<TaxRemittanceAccount>> TaxRemittanceAccount(string vendor, string sales, string empNo)
         {
             if (vendor.ToLower() != "null" && !int.TryParse(vendor, out int number))
             {
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                SqlDataReader DR = await Utils.Edit("TaxTable", c.Substring(2), e.Substring(5).Replace(", @", ", "));
+                SqlDataReader DR = await Utils.K("TaxTable", c.Substring(2), e.Substring(5).Replace(", @", ", "));
                 return DTO.TaxTable(DR);
             }
             finally
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                     Where = "null";
                 }
                 LegalFilter = LegalFilter + ", @EntryID = " + Where;
-                int Id = await Utils.Delete("TaxTable", LegalFilter.Substring(5).Replace(", @", ", "));
+                int Id = await Utils.M("TaxTable", LegalFilter.Substring(5).Replace(", @", ", "));
                 return Id;
             }
             finally

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repository;
 using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;

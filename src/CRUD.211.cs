@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.ComplianceVisitingTeam>> ALL()
+        public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.ComplianceVisitingTeam>> ComplianceVisitingTeam()
         {
             SqlDataReader dr = await ErpWeb.Services.Models.ComplianceVisitingTeam.ALL("", 1, 25).ExecuteSqlReaderAsync();
             return DTO.ComplianceVisitingTeam(dr);

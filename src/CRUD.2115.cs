@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<TransType>> ALL()
+        public static async Task<List<TransType>> TransType()
         {
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL("", 1, 25));
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-            public static async Task<List<TransType>> Page(string Search, int Page, int Count)
+            public static async Task<List<TransType>> TransType(string Search, int Page, int Count)
         {
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL(Search, Page, Count));
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
-        public static async Task<List<TransType>> PageWhere(string Search, int Page, int Count, string Where)
+        public static async Task<List<TransType>> TransType(string Search, int Page, int Count, string Where)
         {
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL(Search, Page, Count) + Where);
 

@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataGeneric;
-using ErpWeb.Services.MyCode.ExceptionGeneric;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -16,13 +16,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeDebit>> TransTypeDebit()
         {
-            SqlDataReader dr = await Utils.GetRdrAsync(Models.TransTypeDebit.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL("", 1, 25));
             return DTO.TransTypeDebit(dr);
         }
 
         public static async Task<List<TransTypeDebit>> TransTypeDebit( int id)
         {
-            SqlDataReader dr = await Utils.GetRdrAsync("select * from Trans where TransTypeFK=41 AND EntryID=" + id.ToString(CultureInfo.InvariantCulture) );
+            SqlDataReader dr = await Utils.V("select * from Trans where TransTypeFK=41 AND EntryID=" + id.ToString(CultureInfo.InvariantCulture) );
             return DTO.TransTypeDebit(dr);
         }
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(global::A.OTWB.B(1690994));
             }
 
-            SqlDataReader dr = await Utils.GetRdrAsync(global::A.OTWB.B(2896073) + ColName + global::A.OTWB.B(1690684) +(ColVal));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2896073) + ColName + global::A.OTWB.B(1690684) +(ColVal));
             return DTO.TransTypeDebit(dr);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             ColNames += global::A.OTWB.B(1492638) + ValToPost;
 
 
-            return await Utils.DeleteAsync(global::A.OTWB.B(2895917), ColNames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(2895917), ColNames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async Task<TransTypeDebit> TransTypeDebitRecordBeingEdited(TransTypeDebit TransTypeDebitToPost)
@@ -129,19 +129,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeDebit>> TransTypeDebitALL(    string ColumnsToReturn, int PageNo, int RecsPerPage)
         {
-            SqlDataReader dr = await Utils.GetRdrAsync(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage));
+            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage));
             return DTO.TransTypeDebit(dr);
         }
 
         public static async Task<List<TransTypeDebit>> TransTypeDebitALL(string ColumnsToReturn, string ColName, int ColVal, int PageNo, int RecsPerPage)
         {
-            SqlDataReader dr = await Utils.GetRdrAsync(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + global::A.OTWB.B(1493668) + ColName + global::A.OTWB.B(1493675) + ColVal.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + global::A.OTWB.B(1493668) + ColName + global::A.OTWB.B(1493675) + ColVal.ToString(CultureInfo.InvariantCulture));
             return DTO.TransTypeDebit(dr);
         }
 
         public static async Task<List<TransTypeDebit>> TransTypeDebitALL(string ColumnsToReturn, int PageNo, int RecsPerPage, string WhereClause)
         {
-            SqlDataReader dr = await Utils.GetRdrAsync(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + WhereClause);
+            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + WhereClause);
             return DTO.TransTypeDebit(dr);
         }
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Security;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -11,12 +10,12 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public static async Task<List<ComplianceReport>> ALL(int p)
+		public static async Task<List<ComplianceReport>> ComplianceReport(int p)
 		{
 			SqlDataReader oR = await Utils.V(global::A.OTWB.B(1646471) + p.ToString(CultureInfo.InvariantCulture));
 			return DTO.ComplianceReport(oR);
 		}
-		public static async Task<List<ComplianceReport>> ALL(string p, string X)
+		public static async Task<List<ComplianceReport>> ComplianceReport(string p, string X)
 		{
 			if (p.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(p, out int p_int))
 			{
@@ -29,19 +28,19 @@ namespace ErpWeb.Services.Models
 			SqlDataReader oR = await Utils.V(global::A.OTWB.B(1646825) + p + global::A.OTWB.B(1645713) + SingleQuotesExceptNull(X));
 			return DTO.ComplianceReport(oR);
 		}
-		public static async Task<List<ComplianceReport>> ALL(string p, int cp, int ci)
+		public static async Task<List<ComplianceReport>> ComplianceReport(string p, int cp, int ci)
 		{
 			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci));
 			return DTO.ComplianceReport(oR);
 		}
-		public static async Task<List<ComplianceReport>> ALL(string p, string X, int id, int cp, int ci)
+		public static async Task<List<ComplianceReport>> ComplianceReport(string p, string X, int id, int cp, int ci)
 		{
 			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci) +
 				global::A.OTWB.B(1493668) + X +
 				global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
 			return DTO.ComplianceReport(oR);
 		}
-		public static async Task<List<ComplianceReport>> ALL(string p, int cp, int ci, string X)
+		public static async Task<List<ComplianceReport>> ComplianceReport(string p, int cp, int ci, string X)
 		{
 			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci) + X);
 			return DTO.ComplianceReport(oR);

@@ -31,23 +31,23 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("RoutingTypeID Not Valid"));
             };
 
-            var x = await Utils.GetDT("sp_TruckRouting_Save_S4 "
+            var x = await Utils.GetDTAsync("sp_TruckRouting_Save_S4 "
                 + EntryID_str + ","
                 + LocationID_str + ",'"
                 + RouteDateTime_str + "',"
                 + RoutingTypeID_str + ",1");
             return DTO.TruckRouting(x);
         }
-        public static async Task<List<TruckRouting>> ALL(string UserID_str_ = "null", int FK_LocationID = 0, int FK_TruckID = 0)
+        public static async Task<List<TruckRouting>> TruckRouting(string UserID_str_ = "null", int FK_LocationID = 0, int FK_TruckID = 0)
         {
-            var x = await Utils.GetDT(TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
+            var x = await Utils.GetDTAsync(TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> DashboardTruckTripsByDestination_S4(string UserID_str_, string FieldName, int ccppDepartmentsEntryId, int FK_LocationID, int FK_TruckID)
         {
             var n = TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + " AND " + FieldName + " = " + ccppDepartmentsEntryId.ToString(CultureInfo.InvariantCulture);
-            var x = await Utils.GetDT(n);
+            var x = await Utils.GetDTAsync(n);
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> OplTruckStatus_S4(string UserID_str_, int FK_LocationID, int FK_TruckID, string WhereClause)
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             var n = TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + WhereClause;
 
-            var x = await Utils.GetDT(n);
+            var x = await Utils.GetDTAsync(n);
             return DTO.TruckRouting(x);
         }
 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             FieldNamesVal2 = FieldNamesVal2 + ", " + FieldValue;
             TableName += ", [IsDeleted]";
             FieldNamesNameVal = FieldNamesNameVal + ", [IsDeleted]=" + FieldValue;
-            var x = await Utils.Insert(
+            var x = await Utils.I(
                          "TypeOfConfidentialReport",
                         TableName.Substring(2),
                         FieldNamesVal2.Substring(2),
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             p = MyCode.Utils.valNull(OldTypeofconfidentialreport.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (v != p) FieldsStr = FieldsStr + ", [IsDeleted]=" + v;
             if (FieldsStr == "") return null;
-            var x = await Utils.Update(
+            var x = await Utils.K(
 
                            "TypeOfConfidentialReport",
                            FieldsStr.Substring(2),
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 v = "null";
             }
             WhereClause = " AND EntryID=" + v;
-            int x = await Utils.Delete(
+            int x = await Utils.M(
                 "TypeOfConfidentialReport",
                   WhereClause.Substring(5).Replace("N'", "'"));
             return x;

@@ -52,34 +52,34 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure()
         {
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(Models.UnitsOfMeasure.ALL("", 1, 25)));
+            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL("", 1, 25)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(int pEntryID)
         {
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(" and A.EntryID = " + pEntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.UnitsOfMeasure(await Utils.V(" and A.EntryID = " + pEntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, string filter2)
         {
             if (filter1.ToLower() != "null" && !int.TryParse(filter1, out var _)) throw new Exception("Invalid filter1 passed !");
             if (filter2.ToLower() != "null" && filter2.Length > 150) throw new Exception("Invalid filter2 passed !");
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(" and A.EntryID in (" + filter1 + ") and A.UnitOfMeasureCode like " + Utils.SingleQuotesExceptNull(filter2)));
+            return DTO.UnitsOfMeasure(await Utils.V(" and A.EntryID in (" + filter1 + ") and A.UnitOfMeasureCode like " + Utils.SingleQuotesExceptNull(filter2)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, int filter2, int filter3)
         {
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(Models.UnitsOfMeasure.ALL(filter1, filter2, filter3)));
+            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL(filter1, filter2, filter3)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, string filter2, int filter3, int filter4, int filter5)
         {
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(Models.UnitsOfMeasure.ALL(filter1, filter4, filter5) + " and A.LinkCode = " + Utils.SingleQuotesExceptNull(filter2) + " and A.LinkEntryID = " + filter3.ToString(CultureInfo.InvariantCulture)));
+            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL(filter1, filter4, filter5) + " and A.LinkCode = " + Utils.SingleQuotesExceptNull(filter2) + " and A.LinkEntryID = " + filter3.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, int filter2, int filter3, string filter4)
         {
-            return DTO.UnitsOfMeasure(await Utils.ExecuteReaderAsync(Models.UnitsOfMeasure.ALL(filter1, filter2, filter3) + filter4));
+            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL(filter1, filter2, filter3) + filter4));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Globals;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -14,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         // Read
         // Vacancy last X
-        public async Task<List<Vacancy>> Get(string filter, string where, string orderby, string limit) {
+        public async Task<List<Vacancy>> Vacancy(string filter, string where, string orderby, string limit) {
             if (filter.ToLower() != "null") {
                 if (!int.TryParse(filter, out _))
                     throw new Exception("Invalid argument filter");
@@ -35,7 +34,7 @@ namespace ErpWeb.Services.Models
             return (DTO.Vacancy(sqlDataReader));
         }
 
-        public async Task<List<Vacancy>> GetAll(string filter, int is_deleted, int limit) {
+        public async Task<List<Vacancy>> Vacancy(string filter, int is_deleted, int limit) {
             var sqlDataReader = await V($@"{Vacancy.ALL(filter, is_deleted, limit)}");
             return (DTO.Vacancy(sqlDataReader));
         }

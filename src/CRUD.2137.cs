@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
             return Vehicle_Before;
         }
-        public async static Task<List<Vehicle>> ALL()
+        public async static Task<List<Vehicle>> Vehicle()
         {
             return DTO.Vehicle(await Utils.V(ErpWeb.Services.Models.Vehicle.ALL("", 1, 25)));
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.Vehicle(await Utils.V(Utils.B + " AND a.EntryID=" + ID.ToString(CultureInfo.InvariantCulture)));
         }
-        public async static Task<List<Vehicle>> GET(string Criteria, string Page)
+        public async static Task<List<Vehicle>> Vehicle(string Criteria, string Page)
         {
             if (Criteria.ToLower() != "null" && Criteria.Length > 150)
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.Vehicle(await Utils.V("select TOP 100 * from (select *,Row_NUMBER() OVER(Order BY Description) as " + "Row_Number" + " from (" + Utils.B + " and upper(a.T_Code+' - '+a.Person_Name) like " + Utils.SingleQuotesExceptNull(Criteria) + ") x)x " + "where " + "Row_Number" + " > ((" + Page + "-1) * 100)"));
         }
-        public async static Task<List<Vehicle>> GET(string Criteria, int PageNumber, int PageItems)
+        public async static Task<List<Vehicle>> Vehicle(string Criteria, int PageNumber, int PageItems)
         {
             return DTO.Vehicle(await Utils.V(ErpWeb.Services.Models.Vehicle.ALL(Criteria, PageNumber, PageItems)));
         }

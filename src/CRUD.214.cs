@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         
         #region lists
         // Список записей в типах вложений отчетов о комплаенсе.
-        public static async Task<List<ComplianceReportedAttachmentType>> ALL()
+        public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType()
         {
             return DTO.ComplianceReportedAttachmentType(await
                 Utils.V(Models.ComplianceReportedAttachmentType.ALL("", 1, 25)));

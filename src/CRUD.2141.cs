@@ -8,8 +8,8 @@ namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 		#region VehicleAccidentReportInvolving
 		#region Getters
-		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving() => DTO.VehicleAccidentReportInvolving(await Utils.QueryAsync(Models.VehicleAccidentReportInvolving.ALL("", 1, 25)));
-		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(Int32 EntryID) => DTO.VehicleAccidentReportInvolving(await Utils.QueryAsync("SELECT * FROM VehicleAccidentReportInvolving WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving() => DTO.VehicleAccidentReportInvolving(await Utils.V(Models.VehicleAccidentReportInvolving.ALL("", 1, 25)));
+		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(Int32 EntryID) => DTO.VehicleAccidentReportInvolving(await Utils.V("SELECT * FROM VehicleAccidentReportInvolving WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string VehicleAccidentReportFK, string VehicleFK, string DriverFK) {
 			int Parsed;
 			// The text "null" (any case) passes through unparsed; any other value must parse as an
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models {
 			if (VehicleAccidentReportFK.ToLower() != "null" && !int.TryParse(VehicleAccidentReportFK, out Parsed)) throw new Exception("Invalid VehicleAccidentReportFK.");
 			if (VehicleFK.ToLower() != "null" && !int.TryParse(VehicleFK, out Parsed)) throw new Exception("Invalid VehicleFK.");
 			if (DriverFK.ToLower() != "null" && !int.TryParse(DriverFK, out Parsed)) throw new Exception("Invalid DriverFK.");
-			return DTO.VehicleAccidentReportInvolving(await Utils.QueryAsync("SELECT * FROM VehicleAccidentReportInvolving WHERE VehicleAccidentReportFK = " + VehicleAccidentReportFK + " AND VehicleFK = " + VehicleFK + " AND DriverFK = " + DriverFK));
+			return DTO.VehicleAccidentReportInvolving(await Utils.V("SELECT * FROM VehicleAccidentReportInvolving WHERE VehicleAccidentReportFK = " + VehicleAccidentReportFK + " AND VehicleFK = " + VehicleFK + " AND DriverFK = " + DriverFK));
 		}
 		/// <summary>
 		/// Loads the stored row for R.EntryID and applies the concurrency and ownership rules
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
 			valNEW = valNEW + ", " + WH;
 			SqlC = SqlC + ", IsDeleted";
 			valUPD = valUPD + ", IsDeleted = " + WH;
-			var LRKEY = await Utils.InsertAsync("VehicleAccidentReportInvolving", SqlC.Substring(2), valNEW.Substring(2), valUPD.Substring(2), KEY.Substring(5).Replace("NULL'", "NULL"));
+			var LRKEY = await Utils.I("VehicleAccidentReportInvolving", SqlC.Substring(2), valNEW.Substring(2), valUPD.Substring(2), KEY.Substring(5).Replace("NULL'", "NULL"));
 			return DTO.VehicleAccidentReportInvolving(LRKEY);
 		}
 		public static async Task<List<VehicleAccidentReportInvolving>> Edit(VehicleAccidentReportInvolving R) {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models {
 			if (WH != WHOLD) valNEW = valNEW + ", IsDeleted = " + WH;
 			// When nothing differs, no update is sent and null is returned.
 			if (valNEW == "") return null;
-			var LRKEY = await Utils.UpdateAsync("VehicleAccidentReportInvolving", valNEW.Substring(2), KEY.Substring(5).Replace("NULL'", "NULL"));
+			var LRKEY = await Utils.K("VehicleAccidentReportInvolving", valNEW.Substring(2), KEY.Substring(5).Replace("NULL'", "NULL"));
 			return DTO.VehicleAccidentReportInvolving(LRKEY);
 		}
 		public static async Task<int> Delete(VehicleAccidentReportInvolving R) {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models {
 			KEY = R.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(KEY)) KEY = "NULL";
 			SqlC = SqlC + " AND EntryID = " + KEY;
-			return await Utils.DeleteAsync("VehicleAccidentReportInvolving", SqlC.Substring(5).Replace("NULL'", "NULL"));
+			return await Utils.M("VehicleAccidentReportInvolving", SqlC.Substring(5).Replace("NULL'", "NULL"));
 		}
 		#endregion
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using ErpWeb.Services.MyExtensions;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 
 namespace ErpWeb.Services.Models
 {
@@ -29,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(val)) { val = "NULL"; }
             SQL += " AND EntryID = " + val;
 
-            return await Utils.ExecuteDeleteAsync("vehicleallocation", SQL.Substring(5).Replace("= NULL", "IS NULL"));
+            return await Utils.M("vehicleallocation", SQL.Substring(5).Replace("= NULL", "IS NULL"));
 
         }//end of method DeleteVehicleAllocation
 
@@ -68,7 +67,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation()
         {
 
-            SqlDataReader reader = await Utils.GetDRasync(ErpWeb.Services.Models.VehicleAllocation.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL("", 1, 25));
 
             return DTO.VehicleAllocation(reader);
 
@@ -78,7 +77,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation(int EntryID)
         {
 
-            SqlDataReader reader = await Utils.GetDRasync("EXEC spvehicleallocation " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("EXEC spvehicleallocation " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.VehicleAllocation(reader);
 
@@ -99,7 +98,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Unable to parse SessionDate");
             }
 
-            SqlDataReader reader = await Utils.GetDRasync("spvehicleallocationbysessionid " + MenuID + ", '" + SessionDate);
+            SqlDataReader reader = await Utils.V("spvehicleallocationbysessionid " + MenuID + ", '" + SessionDate);
 
             return DTO.VehicleAllocation(reader);
 
@@ -110,7 +109,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation(string WhereCondition, int SortBy, int SortDirection)
         {
 
-            SqlDataReader reader = await Utils.GetDRasync(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection));
 
             return DTO.VehicleAllocation(reader);
 
@@ -126,7 +125,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Unable to parse StartRowIndex...");
             }
 
-            SqlDataReader reader = await Utils.GetDRasync(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + " OFFSET " + startRow.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + " OFFSET " + startRow.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture));
 
 
             return DTO.VehicleAllocation(reader);
@@ -137,7 +136,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation(string WhereCondition, int SortBy, int SortDirection, string AdditionalSQL)
         {
 
-            SqlDataReader reader = await Utils.GetDRasync(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + AdditionalSQL);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + AdditionalSQL);
 
             return DTO.VehicleAllocation(reader);
 
@@ -212,7 +211,7 @@ namespace ErpWeb.Services.Models
             SQL += ", IsActive = " + val;
 
 
-            SqlDataReader dr = await Utils.InsertOrUpdateAsync("OGGSD", Names.Substring(2), Values.Substring(2), SQL.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader dr = await Utils.I("OGGSD", Names.Substring(2), Values.Substring(2), SQL.Substring(2), Where.Substring(5).Replace("= NULL", "IS NULL"));
 
             return DTO.VehicleAttachment(dr);
 

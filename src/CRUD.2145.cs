@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleAttachment>> VehicleAttachment(int EntryID)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync("SELECT * FROM VehicleAttachment WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleAttachment WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleAttachment(reader);
 
         }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (ValueBefore != ValueAfter) strChanges += " / " + "IsDeleted: " + ValueBefore;
 
             if (strChanges == "") return null;
-            SqlDataReader reader = await Utils.UpdateReaderAsync("VehicleAttachment", strChanges.Substring(2), strValuesBefore.Substring(5).Replace("'", "') + '"));
+            SqlDataReader reader = await Utils.K("VehicleAttachment", strChanges.Substring(2), strValuesBefore.Substring(5).Replace("'", "') + '"));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<int> VehicleAttachmentDelete(VehicleAttachment vehicleattachment)
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strValue)) strValue = @" ";
             strChanges += "EntryID:" + strValue;
 
-            return await Utils.DeleteRowAsync("VehicleAttachment", strChanges.Substring(5).Replace("'", "') + '"));
+            return await Utils.M("VehicleAttachment", strChanges.Substring(5).Replace("'", "') + '"));
 
         }
         private static async Task<VehicleAttachment> VehicleAttachmentCheckExisting(VehicleAttachment vehicleattachment0)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment()
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.VehicleAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL("", 1, 25));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string ID, string Text)
@@ -120,12 +120,12 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The text is too long.");
             }
-            SqlDataReader reader = await Utils.ExecuteReaderAsync("SELECT * FROM VehicleAttachment WHERE VehicleFK=" + ID + " AND Name=" + Utils.SingleQuotesExceptNull(Text));
+            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleAttachment WHERE VehicleFK=" + ID + " AND Name=" + Utils.SingleQuotesExceptNull(Text));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string Filter, int Page, int PageSize)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string Filter, string Field, int Value, int Page, int PageSize)
@@ -134,12 +134,12 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid field name.");
             }
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize) + " AND " + Field + "=" + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize) + " AND " + Field + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string Filter, int Page, int PageSize, string Extra)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize) + Extra);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize) + Extra);
             return DTO.VehicleAttachment(reader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachment(int entryID)
         {
             var reader = await
-                Utils.ExecuteReaderAsync("Select * From VehicleInspectionAttachment Where EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
+                Utils.V("Select * From VehicleInspectionAttachment Where EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInspectionAttachment(reader);
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachmentALL()
         {
             var reader =
-                await Utils.ExecuteReaderAsync(Models.VehicleInspectionAttachment.ALL("", 1, 25));
+                await Utils.V(Models.VehicleInspectionAttachment.ALL("", 1, 25));
             return DTO.VehicleInspectionAttachment(reader);
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if (filename.ToLower() != "0" && filename.Length > 250)
                 throw new Exception("The file name is too long.");
 
-            var reader = await Utils.ExecuteReaderAsync("exec VehicleInspectionAttachment_Find @VehicleInspectionFK=" +
+            var reader = await Utils.V("exec VehicleInspectionAttachment_Find @VehicleInspectionFK=" +
                                                         vehicleInspectionFK + ", @Filename=" +
                                                         Utils.SingleQuotesExceptNull(filename));
             return DTO.VehicleInspectionAttachment(reader);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachmentALL(string search, int pageNumber,
             int pageSize)
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize));
+            var reader = await Utils.V(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize));
             return DTO.VehicleInspectionAttachment(reader);
         }
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachmentsByParentID(string search, string parentField,
             int parentID, int pageNumber, int pageSize)
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
+            var reader = await Utils.V(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
                                                         " and " + parentField + "=" +
                                                         parentID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInspectionAttachment(reader);
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> SearchVehicleInspectionAttachment(string search, int pageNumber, int pageSize,
             string orderBy)
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
+            var reader = await Utils.V(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
                                                         orderBy);
             return DTO.VehicleInspectionAttachment(reader);
         }

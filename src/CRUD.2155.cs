@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             }
             return D;
         }
-        public static async Task<List<VehicleInsurancePayments>> ALL()
+        public static async Task<List<VehicleInsurancePayments>> VehicleInsurancePayments()
         {
             SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL("", 1, 25));
             return DTO.VehicleInsurancePayments(D);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL(T, P, A) + StringTable.Get(1493668) + F + StringTable.Get(1493675) + V.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInsurancePayments(D);
         }
-        public static async Task<List<VehicleInsurancePayments>> ALL(string T, int P, int A)
+        public static async Task<List<VehicleInsurancePayments>> VehicleInsurancePayments(string T, int P, int A)
         {
             SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL(T, P, A));
             return DTO.VehicleInsurancePayments(D);

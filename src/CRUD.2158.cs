@@ -116,32 +116,32 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachments()
         {
-            var drSP = await Utils.GetSqlDataReader(Models.VehicleLicenseFeeAttachment.ALL("", 1, 25));
+            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL("", 1, 25));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachment(int rEntryID)
         {
-            var drSP = await Utils.GetSqlDataReader("Select * From [VehicleLicenseFeeAttachment] Where EntryID = " + rEntryID.ToString(CultureInfo.InvariantCulture));
+            var drSP = await Utils.V("Select * From [VehicleLicenseFeeAttachment] Where EntryID = " + rEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentByField(string _FieldName, string _Value)
         {
-            var drSP = await Utils.GetSqlDataReader("Select * From [VehicleLicenseFeeAttachment] Where " + _FieldName + " = " + _Value);
+            var drSP = await Utils.V("Select * From [VehicleLicenseFeeAttachment] Where " + _FieldName + " = " + _Value);
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentListFilter(string _Filter, int PagingPageNumber, int ItemsForThisPage)
         {
-            var drSP = await Utils.GetSqlDataReader(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage));
+            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentListByField(string _Filter, string _FieldName, int _Value, int PagingPageNumber, int ItemsForThisPage)
         {
-            var drSP = await Utils.GetSqlDataReader(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + " And " + _FieldName + " = " + _Value.ToString(CultureInfo.InvariantCulture));
+            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + " And " + _FieldName + " = " + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentListFilter(string _Filter, int PagingPageNumber, int ItemsForThisPage, string _OrderBy)
         {
-            var drSP = await Utils.GetSqlDataReader(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + _OrderBy);
+            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + _OrderBy);
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
     }

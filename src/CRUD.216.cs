@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<ComplianceReporting>> SELECT()
         {
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL());
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL());
             return DTO.ComplianceReporting(reader);
         }
-        public async static Task<List<ComplianceReporting>> SELECT(int id)
+        public async static Task<List<ComplianceReporting>> ComplianceReporting(int id)
         {
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL() + " and i.compliancereportpk = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL() + " and i.compliancereportpk = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string from_date, string to_date)
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Must provide 'null' or a valid integer for 'to_date' (yyyyMMdd)");
             }
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL() + " and i.entrydate > " + from_date + " and i.entrydate < " + to_date);
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL() + " and i.entrydate > " + from_date + " and i.entrydate < " + to_date);
             return DTO.ComplianceReporting(reader);
         }
 
         public async static Task<List<ComplianceReporting>> SELECT(string search, int int_from, int int_to)
         {
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL(search, int_from, int_to));
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string search, string from_date, int int_start, int int_from, int int_to)
@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Must provide 'null' or a valid integer for 'from_date' (yyyyMMdd)");
             }
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL(search, int_from, int_to) + " and i.entrydate > " + from_date + " and i.pk >= " + int_start.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to) + " and i.entrydate > " + from_date + " and i.pk >= " + int_start.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string search, int int_from, int int_to, string filter)
         {
-            SqlDataReader reader = await Utils.ExecSqlSelect(ComplianceReporting.ALL(search, int_from, int_to) + filter);
+            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to) + filter);
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReportAttachment>> INSERT(ComplianceReportAttachment new_rec)
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            SqlDataReader reader = await Utils.ExecSqlInsert("ComplianceReportAttachment",
+            SqlDataReader reader = await Utils.I("ComplianceReportAttachment",
                 fields.Substring(2),            // Remove first comma and space.
                 values.Substring(2),            // Remove first comma and space.
                 updates.Substring(2),           // Remove first comma and space.
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader reader = await Utils.ExecSQLUpdate(
+            SqlDataReader reader = await Utils.K(
                 "ComplianceReportAttachment",
                 updates.Substring(2),               // Remove first comma and space.
                 where.Substring(5).Replace(@",", @":"));
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(new_val)) new_val = @"null";
             updates += $" and `EntryID` = {new_val}";           // First create the WHERE clause (with parameters).
 
-            return await Utils.ExecSQLDelete("ComplianceReportAttachment",
+            return await Utils.M("ComplianceReportAttachment",
                 updates.Substring(5).Replace(@",", @":"));
         }
     }

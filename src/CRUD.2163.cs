@@ -14,24 +14,24 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<VehicleOvernightParking>> All()
+        public async static Task<List<VehicleOvernightParking>> VehicleOvernightParking()
         {
-            return DTO.VehicleOvernightParking(await MyCode.Utils.ReadSP_SD_GetDataRowAsyc(ErpWeb.Services.Models.VehicleOvernightParking.ALL("", 1, 25)));
+            return DTO.VehicleOvernightParking(await MyCode.Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL("", 1, 25)));
         }
 
         public async static Task<List<VehicleOvernightParking>> VehicleOvernightParking(int EntryID)
         {
-            return DTO.VehicleOvernightParking(await MyCode.Utils.ReadSP_SD_GetDataRowAsyc("SELECT * FROM [dbo].[VehicleOvernightParking] WHERE [EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.VehicleOvernightParking(await MyCode.Utils.V("SELECT * FROM [dbo].[VehicleOvernightParking] WHERE [EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<VehicleOvernightParking>> VehicleOvernightParking(string vehicleClassFK, string addressLocationFK, string effectiveDate)
         {
-            return DTO.VehicleOvernightParking(await MyCode.Utils.ReadSP_SD_GetDataRowAsyc("SELECT * FROM [dbo].[VehicleOvernightParking] WHERE [VehicleClassFK]='" + (vehicleClassFK ?? "").Replace("'", "''") + "' AND [AddressLocationFK]='" + (addressLocationFK ?? "").Replace("'", "''") + "' AND [EffectiveDate]='" + (effectiveDate ?? "").Replace("'", "''") + "'"));
+            return DTO.VehicleOvernightParking(await MyCode.Utils.V("SELECT * FROM [dbo].[VehicleOvernightParking] WHERE [VehicleClassFK]='" + (vehicleClassFK ?? "").Replace("'", "''") + "' AND [AddressLocationFK]='" + (addressLocationFK ?? "").Replace("'", "''") + "' AND [EffectiveDate]='" + (effectiveDate ?? "").Replace("'", "''") + "'"));
         }
 
         public async static Task<List<VehicleModel>> VehicleModel(string criteria, int pageNumber, int pageSize, string sqlSuffix)
         {
-            SqlDataReader reader = await MyCode.Utils.ReadSP_SD_GetDataRowAsyc(ErpWeb.Services.Models.VehicleModel.ALL(criteria, pageNumber, pageSize) + sqlSuffix);
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleModel.ALL(criteria, pageNumber, pageSize) + sqlSuffix);
             return DTO.VehicleModel(reader);
         }
         #region " Insert, Update, Delete "
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             InsertValues += ", " + ValueStr;
             UpdateValues = UpdateValues + ", [SysRowIsDeleted]=" + ValueStr;
 
-            SqlDataReader reader = await MyCode.Utils.InsertRowAsync("[dbo].[VehicleOvernightParking]", InsertFields.Substring(2), InsertValues.Substring(2), UpdateValues.Substring(2), UniqueWhere.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
+            SqlDataReader reader = await MyCode.Utils.I("[dbo].[VehicleOvernightParking]", InsertFields.Substring(2), InsertValues.Substring(2), UpdateValues.Substring(2), UniqueWhere.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
             return DTO.VehicleOvernightParking(reader);
         }
         public async static Task<List<VehicleOvernightParking>> Update_Row(VehicleOvernightParking vehicleovernightparking)
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             if (ValueStr != OldValueStr) UpdateValues = UpdateValues + ", [SysRowIsDeleted]=" + ValueStr;
 
             if (UpdateValues == "") return null;
-            SqlDataReader reader = await MyCode.Utils.UpdateRowAsync("[dbo].[VehicleOvernightParking]", UpdateValues.Substring(2), WhereValues.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
+            SqlDataReader reader = await MyCode.Utils.K("[dbo].[VehicleOvernightParking]", UpdateValues.Substring(2), WhereValues.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
             return DTO.VehicleOvernightParking(reader);
         }
         public async static Task<int> Delete_Row(VehicleOvernightParking vehicleovernightparking)
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ValueStr)) ValueStr = "NULL";
             WhereValues = WhereValues + " AND [EntryID]=" + ValueStr;
 
-            int rows = await MyCode.Utils.DeleteRowAsync("[dbo].[VehicleOvernightParking]", WhereValues.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
+            int rows = await MyCode.Utils.M("[dbo].[VehicleOvernightParking]", WhereValues.Substring(5).Replace(", [SysRowVersion]=CURRENT_TIMESTAMP", ""));
             return rows;
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReader(VehicleOvernightParkingFee.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL("", 1, 25));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReader(OTWB.B(2924335) + id.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V(OTWB.B(2924335) + id.ToString(CultureInfo.InvariantCulture));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReader(OTWB.B(2924475) + first + OTWB.B(1540242) + second + OTWB.B(2549533) + third);
+                SqlDataReader dr = await Utils.V(OTWB.B(2924475) + first + OTWB.B(1540242) + second + OTWB.B(2549533) + third);
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.ExecuteReader(VehicleOvernightParkingFee.ALL(typeId, pag, rpag));
+                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL(typeId, pag, rpag));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)

@@ -17,12 +17,12 @@ namespace ErpWeb.Services.Models
 
         #region "Insert"
 
-        public static async Task<int> Insert(VehicleOvernightParkingFeeAttachment VehicleOvernightParkingFeeAttachment)
+        public static async Task<int> Delete(VehicleOvernightParkingFeeAttachment VehicleOvernightParkingFeeAttachment)
         {
             string vs = "";
             string vsValues = "";
 
-            VehicleOvernightParkingFeeAttachment Parent = await CRUD.Update(VehicleOvernightParkingFeeAttachment);
+            VehicleOvernightParkingFeeAttachment Parent = await CRUD.VehicleOvernightParkingFeeAttachmentCheck(VehicleOvernightParkingFeeAttachment);
 
             string IdentityValue = VehicleOvernightParkingFeeAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(IdentityValue))
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         #region "Update"
 
-        public static async Task<VehicleOvernightParkingFeeAttachment> Update(VehicleOvernightParkingFeeAttachment VehicleOvernightParkingFeeAttachment)
+        public static async Task<VehicleOvernightParkingFeeAttachment> VehicleOvernightParkingFeeAttachmentCheck(VehicleOvernightParkingFeeAttachment VehicleOvernightParkingFeeAttachment)
         {
             //Get Databse Data
             List<VehicleOvernightParkingFeeAttachment> ParentQuery = await SelectByPK(VehicleOvernightParkingFeeAttachment.EntryID);
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
         #region "SelectAll" 
 
-        public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectAll()
+        public static async Task<List<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachment()
         {
             SqlDataReader SqlR = await Utils.V(
                 VehicleOvernightParkingFeeAttachment.ALL("", 1, 25)

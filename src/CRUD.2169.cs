@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         //Delete
 
-        public static async System.Threading.Tasks.Task<VehicleOwnershipChangeAttachment> DeleteVehicleOwnershipChangeAttachment(VehicleOwnershipChangeAttachment pVehicleOwnershipChangeAttachment)
+        public static async System.Threading.Tasks.Task<VehicleOwnershipChangeAttachment> VehicleOwnershipChangeAttachmentCheck(VehicleOwnershipChangeAttachment pVehicleOwnershipChangeAttachment)
         {
             var VehicleOwnershipChangeAttachmentList = await CRUD.VehicleOwnershipChangeAttachment(pVehicleOwnershipChangeAttachment.EntryID);
             

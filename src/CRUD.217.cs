@@ -44,30 +44,30 @@ namespace ErpWeb.Services.Models
             return existing;
         }
 
-        public async static Task<List<ComplianceReportAttachment>> All()
+        public async static Task<List<ComplianceReportAttachment>> ComplianceReportAttachment()
         {
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                             "", 1, 25)));
             return returnObject;
         }
 
-        public async static Task<List<ComplianceReportAttachment>> ALL(string strWhere = "", int fromRowNumber = 0, int toRowNumber = int.MaxValue)
+        public async static Task<List<ComplianceReportAttachment>> ComplianceReportAttachment(string strWhere = "", int fromRowNumber = 0, int toRowNumber = int.MaxValue)
         {
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                           strWhere, fromRowNumber, toRowNumber)));
             return returnObject;
         }
 
-        public async static Task<List<ComplianceReportAttachment>> ALL(string strWhere, int fromRowNumber, int toRowNumber, string strSuffix)
+        public async static Task<List<ComplianceReportAttachment>> ComplianceReportAttachment(string strWhere, int fromRowNumber, int toRowNumber, string strSuffix)
         {
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                           strWhere, fromRowNumber, toRowNumber) + strSuffix));
             return returnObject;
         }
 
         public async static Task<List<ComplianceReportAttachment>> ByFieldValue(string strWhere, string fieldName, int fieldValue, int fromRowNumber, int toRowNumber)
         {
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                           strWhere, fromRowNumber, toRowNumber) +
                                                                                           " AND " + fieldName + " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             return returnObject;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ComplianceReportAttachment>> ComplianceReportAttachment(int EntryID)
         {
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync("select * from ComplianceReportAttachment where EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V("select * from ComplianceReportAttachment where EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
             return returnObject;
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("تعداد حروف قابل قبول 250 می باشد");
             }
 
-            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.ExecuteReadAsync(
+            var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(
                 "select * from ComplianceReportAttachment where ComplianceReportEntryID = " + ComplianceReportEntryID +
                  " and ComplianceReportAttachmentTypeEntryID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ComplianceReportAttachmentTypeEntryID)));
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             xFields += ", IsDeleted";
             xFieldsValues += ", IsDeleted = " + xV;
 
-            var returnObject = DTO.ComplianceReportAttachmentType(await ErpWeb.Services.MyCode.Utils.ExecuteInsertAsync(
+            var returnObject = DTO.ComplianceReportAttachmentType(await ErpWeb.Services.MyCode.Utils.I(
                                     "ComplianceReportAttachmentType", xFields.Substring(2), xValues.Substring(2), xFieldsValues.Substring(2),
                                     xWhere.Substring(5).Replace("= NULL", "IS NULL")));
             return returnObject;

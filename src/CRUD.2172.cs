@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing()
         {
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.Read(Models.VehicleOwnershipChangeProcessing.ALL(string.Empty, 1, 25)));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V(Models.VehicleOwnershipChangeProcessing.ALL(string.Empty, 1, 25)));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(int pEntryID)
         {
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.Read("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [EntryID]=" + pEntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [EntryID]=" + pEntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string pVehicleOwnershipChangeProcessingFKs, string pVehicleOwnershipChangeProcessingActionFKs, string pActionBys, string pDateStarteds)
@@ -30,18 +30,18 @@ namespace ErpWeb.Services.Models
             bool dateStartedIsNull = pDateStarteds.ToLower() == "null";
             if (!dateStartedIsNull && !DateTime.TryParse(pDateStarteds, out dateStarted)) { throw new Exception("Invalid DateStarted value."); }
             string dateStartedValue = dateStartedIsNull ? pDateStarteds : "'" + dateStarted.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.Read("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [VehicleOwnershipChangeProcessingFK]=" + pVehicleOwnershipChangeProcessingFKs + " AND [VehicleOwnershipChangeProcessingActionFK]=" + pVehicleOwnershipChangeProcessingActionFKs + " AND [ActionBy]=" + pActionBys + " AND [DateStarted]=" + dateStartedValue));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [VehicleOwnershipChangeProcessingFK]=" + pVehicleOwnershipChangeProcessingFKs + " AND [VehicleOwnershipChangeProcessingActionFK]=" + pVehicleOwnershipChangeProcessingActionFKs + " AND [ActionBy]=" + pActionBys + " AND [DateStarted]=" + dateStartedValue));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string pFilter, int pPageIndex, int pPageSize)
         {
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.Read(Models.VehicleOwnershipChangeProcessing.ALL(pFilter, pPageIndex, pPageSize)));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V(Models.VehicleOwnershipChangeProcessing.ALL(pFilter, pPageIndex, pPageSize)));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string pFilter, string pSortByColumnName, int pSortByDirection, int pPageIndex, int pPageSize)
         {
             if (!string.IsNullOrEmpty(pSortByColumnName) && !Regex.IsMatch(pSortByColumnName, @"^[A-Za-z0-9_\[\]\.]+$")) { throw new Exception("Invalid sort column."); }
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.Read(Models.VehicleOwnershipChangeProcessing.ALL(pFilter, pPageIndex, pPageSize) + " ORDER BY " + pSortByColumnName + " " + pSortByDirection.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V(Models.VehicleOwnershipChangeProcessing.ALL(pFilter, pPageIndex, pPageSize) + " ORDER BY " + pSortByColumnName + " " + pSortByDirection.ToString(CultureInfo.InvariantCulture)));
         }
 
         private static async Task<VehicleOwnershipChangeProcessing> GetCurrentVehicleOwnershipChangeProcessing(VehicleOwnershipChangeProcessing pVehicleOwnershipChangeProcessing)

@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

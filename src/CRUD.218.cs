@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 updateVals += ",IsDeleted =" + f_Value_for_new_server_values;
 
             if (updateVals == "") return null;
-            var reader = await Utils.UpdateRecordsAsync("Configuration.ComplianceReportAttachmentType", updateVals.Substring(2), condition.Substring(5).Replace("[", ""));
+            var reader = await Utils.K("Configuration.ComplianceReportAttachmentType", updateVals.Substring(2), condition.Substring(5).Replace("[", ""));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<int> ComplianceReportAttachmentTypeDelete(ComplianceReportAttachmentType f)
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             entryId = f.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = "null";
             condition += " and EntryID=" + entryId;
-            return await Utils.DeleteRecordsAsync("Configuration.ComplianceReportAttachmentType", condition.Substring(5).Replace("[", ""));
+            return await Utils.M("Configuration.ComplianceReportAttachmentType", condition.Substring(5).Replace("[", ""));
         }
         public async static Task<ComplianceReportAttachmentType> ComplianceReportAttachmentTypeCheck(ComplianceReportAttachmentType f)
         {
@@ -83,34 +83,34 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(int ComplianceReportAttachmentTypeEntryID)
         {
-            var reader = await Utils.ExecuteReaderAsync("select * from [Configuration.ComplianceReportAttachmentType] where EntryID=" + ComplianceReportAttachmentTypeEntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V("select * from [Configuration.ComplianceReportAttachmentType] where EntryID=" + ComplianceReportAttachmentTypeEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType()
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.ComplianceReportAttachmentType.ALL("", 1, 25));
+            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL("", 1, 25));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentTypeSearchName(string X)
         {
             if (X.ToLower() != "null" && X.Length > 150) throw new Exception("Search string too long");
-            var reader = await Utils.ExecuteReaderAsync("select * from [Configuration.ComplianceReportAttachmentType] where ComplianceReportAttachmentTypeName=" + Utils.SingleQuotesExceptNull(X));
+            var reader = await Utils.V("select * from [Configuration.ComplianceReportAttachmentType] where ComplianceReportAttachmentTypeName=" + Utils.SingleQuotesExceptNull(X));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string X, int Page, int Records)
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.ComplianceReportAttachmentType.ALL(X, Page, Records));
+            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL(X, Page, Records));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string X, string sortCol, int sortOrder, int Page, int Records)
         {
             if (!string.IsNullOrEmpty(sortCol) && !Regex.IsMatch(sortCol, @"^[\w\[\]\.]+$")) throw new Exception("Invalid sort column");
-            var reader = await Utils.ExecuteReaderAsync(Models.ComplianceReportAttachmentType.ALL(X, Page, Records) + " order by " + sortCol + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL(X, Page, Records) + " order by " + sortCol + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string X, int Page, int Records, string extraClause)
         {
-            var reader = await Utils.ExecuteReaderAsync(Models.ComplianceReportAttachmentType.ALL(X, Page, Records) + extraClause);
+            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL(X, Page, Records) + extraClause);
             return DTO.ComplianceReportAttachmentType(reader);
         }
         #endregion

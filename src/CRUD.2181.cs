@@ -15,13 +15,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachment()
         {
-            var dr = await Utils.GetData(Models.VehiclesInvolvedAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL("", 1, 25));
             return DTO.VehiclesInvolvedAttachment(dr);
         }
 
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachmentByID(int ID)
         {
-            var dr = await Utils.GetData(" SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, " +
+            var dr = await Utils.V(" SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, " +
                     " VIAT.VehiclesInvolvedAttachmentTypeName FROM VehiclesInvolvedAttachment VIA " +
                     " LEFT JOIN VehiclesInvolvedAttachmentType VIAT ON VIAT.EntryID = VIA.VehiclesInvolvedAttachmentTypeID  WHERE VIA.EntryID = " + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclesInvolvedAttachment(dr);
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Title too long 250 chars max");
             }
 
-            var dr = await Utils.GetData(@"SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, 
+            var dr = await Utils.V(@"SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, 
                                            VIAT.VehiclesInvolvedAttachmentTypeName, VIA.UploadedFrom, VIA.AttachmentDate, VIA.EntryDocumentID FROM VehiclesInvolvedAttachment VIA
                                            LEFT JOIN VehiclesInvolvedAttachmentType VIAT ON VIAT.EntryID = VIA.VehiclesInvolvedAttachmentTypeID
                                            WHERE FileName = " + FileName + @" AND VehiclesInvolvedAttachmentTypeID = " + Utils.SingleQuotesExceptNull(VehiclesInvolvedAttachmentTypeID));
@@ -47,19 +47,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachmentPaginated(string Filter, int Skip, int Take)
         {
-            var dr = await Utils.GetData(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take));
+            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take));
             return DTO.VehiclesInvolvedAttachment(dr);
         }
         public static async Task<List<VehiclesInvolvedAttachment>> SearchVehiclesInvolvedAttachmentPaginated(string Filter, string SearchField, int SearchValue, int Skip, int Take)
         {
 
-            var dr = await Utils.GetData(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + " AND " + SearchField + " = " + SearchValue.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + " AND " + SearchField + " = " + SearchValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.VehiclesInvolvedAttachment(dr);
         }
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachmentPaginatedOrdered(string Filter, int Skip, int Take, string OrderBy)
         {
-            var dr = await Utils.GetData(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + OrderBy);
+            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + OrderBy);
             return DTO.VehiclesInvolvedAttachment(dr);
         }
         public static async Task<List<VehiclesInvolvedAttachmentType>> InsertVehiclesInvolvedAttachmentType(VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentType)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             ValuesToInsert += "," + VarVal;
             FieldsToInsert += ",IsDeleted";
             FieldsToUpdate += ",IsDeleted = " + VarVal;
-            var dr = await Utils.Insert("VehiclesInvolvedAttachmentType", FieldsToInsert.Substring(2), ValuesToInsert.Substring(2), FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
+            var dr = await Utils.I("VehiclesInvolvedAttachmentType", FieldsToInsert.Substring(2), ValuesToInsert.Substring(2), FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
             return DTO.VehiclesInvolvedAttachmentType(dr);
         }
         public static async Task<List<VehiclesInvolvedAttachmentType>> UpdateVehiclesInvolvedAttachmentType(VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentType)
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var dr = await Utils.Update("VehiclesInvolvedAttachmentType", FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
+            var dr = await Utils.K("VehiclesInvolvedAttachmentType", FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
             return  DTO.VehiclesInvolvedAttachmentType(dr);
         }
         public static async Task<int> DeleteVehiclesInvolvedAttachmentType(VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentType)
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             }
             FormattedString += "WHERE EntryID = " + EntryID;
 
-            var r = await Utils.Delete("VehiclesInvolvedAttachmentType", FormattedString.Substring(5).Replace("WHERE", " "));
+            var r = await Utils.M("VehiclesInvolvedAttachmentType", FormattedString.Substring(5).Replace("WHERE", " "));
 
             return r;
         }

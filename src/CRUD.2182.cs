@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region Read
-        public static async Task<List<VehiclesInvolvedAttachmentType>> ALL()
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType()
         {
             SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL("", 1, 25));
             return DTO.VehiclesInvolvedAttachmentType(result);
@@ -61,21 +61,21 @@ namespace ErpWeb.Services.Models
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 
-        public static async Task<List<VehiclesInvolvedAttachmentType>> All(string CustomFiltering = "", int LimitRowFrom = 1, int LimitRowTo = 25)
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string CustomFiltering = "", int LimitRowFrom = 1, int LimitRowTo = 25)
         {
             SqlDataReader result =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL(CustomFiltering, LimitRowFrom, LimitRowTo));
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 
-        public static async Task<List<VehiclesInvolvedAttachmentType>> All(string CustomFiltering, string strWhere, int intValue, int LimitRowFrom = 1, int LimitRowTo = 25)
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string CustomFiltering, string strWhere, int intValue, int LimitRowFrom = 1, int LimitRowTo = 25)
         {
             SqlDataReader result =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL(CustomFiltering, LimitRowFrom, LimitRowTo) + " WHERE " + strWhere + " " + intValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 
-        public static async Task<List<VehiclesInvolvedAttachmentType>> All(string CustomFiltering, int LimitRowFrom, int LimitRowTo, string strAppend)
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string CustomFiltering, int LimitRowFrom, int LimitRowTo, string strAppend)
         {
             SqlDataReader result =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL(CustomFiltering, LimitRowFrom, LimitRowTo) + strAppend);

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return myOldRec;
         }
 
-        public static async Task<List<Vendor>> All()
+        public static async Task<List<Vendor>> Vendor()
         {
             return DTO.Vendor(await V(Models.Vendor.ALL()));
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return DTO.Vendor(await V(global::A.OTWB.B(2936096) + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<Vendor>> Search(string entryID, string campus)
+        public static async Task<List<Vendor>> Vendor(string entryID, string campus)
         {
             // **********************************
             // *********
@@ -157,17 +157,17 @@ namespace ErpWeb.Services.Models
             return DTO.Vendor(await V(global::A.OTWB.B(2936284) + entryID + global::A.OTWB.B(2936030) + campus));
         }
 
-        public static async Task<List<Vendor>> All(string sqlFilter, int pageNo = 1, int nRecPerPage = 25)
+        public static async Task<List<Vendor>> Vendor(string sqlFilter, int pageNo = 1, int nRecPerPage = 25)
         {
             return DTO.Vendor(await V(Models.Vendor.ALL(sqlFilter, pageNo, nRecPerPage)));
         }
 
-        public static async Task<List<Vendor>> All(string sqlFilter, string field, int value, int pageNo, int nRecPerPage)
+        public static async Task<List<Vendor>> Vendor(string sqlFilter, string field, int value, int pageNo, int nRecPerPage)
         {
             return DTO.Vendor(await V(Models.Vendor.ALL(sqlFilter, pageNo, nRecPerPage) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<Vendor>> All(string sqlFilter, int pageNo, int nRecPerPage, string sqlSuffix)
+        public static async Task<List<Vendor>> Vendor(string sqlFilter, int pageNo, int nRecPerPage, string sqlSuffix)
         {
             return DTO.Vendor(await V(Models.Vendor.ALL(sqlFilter, pageNo, nRecPerPage) + sqlSuffix));
         }

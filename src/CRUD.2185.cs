@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNumber">شماره صفحه</param>
 		/// <param name="pageSize">تعداد ردیف قابل نمایش در هر صفحه</param>
 		/// <returns>لیست اسناد</returns>
-		public static async Task<List<VendorCard>> AllAsync(string searchText, int pageNumber, int pageSize)
+		public static async Task<List<VendorCard>> VendorCard(string searchText, int pageNumber, int pageSize)
 		{
 			return DTO.VendorCard(await Utils.V(Models.VendorCard.ALL(searchText, pageNumber, pageSize)));
 		}
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageSize">تعداد ردیف قابل نمایش در هر صفحه</param>
 		/// <param name="sortColumn">ستون مرتب سازی</param>
 		/// <returns>لیست اسناد</returns>
-		public static async Task<List<VendorCard>> AllAsync(string searchText, int pageNumber, int pageSize, string sortColumn)
+		public static async Task<List<VendorCard>> VendorCard(string searchText, int pageNumber, int pageSize, string sortColumn)
 		{
 			return DTO.VendorCard(await Utils.V(Models.VendorCard.ALL(searchText, pageNumber, pageSize) + SafeSqlName(sortColumn)));
 		}
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNumber">شماره صفحه</param>
 		/// <param name="pageSize">تعداد ردیف قابل نمایش در هر صفحه</param>
 		/// <returns>لیست اسناد</returns>
-		public static async Task<List<VendorCard>> AllAsync(string searchText, string sortColumn, int sortOrder, int pageNumber, int pageSize)
+		public static async Task<List<VendorCard>> VendorCard(string searchText, string sortColumn, int sortOrder, int pageNumber, int pageSize)
 		{
 			return DTO.VendorCard(await Utils.V(Models.VendorCard.ALL(searchText, pageNumber, pageSize) + " ORDER BY " + SafeSqlName(sortColumn) + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
 		}

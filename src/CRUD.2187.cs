@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             result = await M("[dbo].[VisitorAttachmentType]", Entry.Substring(5).Replace(", ", ""));
             return result;
         }
-        public static async Task<List<VisitorAttachmentType>> Get(string FW)
+        public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string FW)
         {
             if (FW.ToLower() != "null" && FW.Length > 150) throw new Exception("Invalid filter");
             SqlDataReader DR = await V("Select * From [dbo].[VisitorAttachmentType] Where " + Utils.SingleQuotesExceptNull(FW));
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             }
             return Record;
         }
-        public static async Task<List<VisitorAttachmentType>> Get()
+        public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType()
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.VisitorAttachmentType.ALL("", 1, 25));
             return DTO.VisitorAttachmentType(DR);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader DR = await V("Select * From [dbo].[VisitorAttachmentType] Where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VisitorAttachmentType(DR);
         }
-        public static async Task<List<VisitorAttachmentType>> Get(string FW, int PageNumber, int PageSize)
+        public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string FW, int PageNumber, int PageSize)
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.VisitorAttachmentType.ALL(FW, PageNumber, PageSize));
             return DTO.VisitorAttachmentType(DR);

@@ -17,25 +17,25 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string EntryIDs, string WebGUID, int AttachmentTypeID, int filterBy, int ActiveStatus)
         {
-            return DTO.VisitorAttachmentType(await Utils.Get_DataReaderAsync(Models.VisitorAttachmentType.ALL(EntryIDs, filterBy, ActiveStatus) + " AND WebGUID='" + (WebGUID ?? "").Replace("'", "''") + "' AND AttachmentTypeID=" + AttachmentTypeID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VisitorAttachmentType(await Utils.V(Models.VisitorAttachmentType.ALL(EntryIDs, filterBy, ActiveStatus) + " AND WebGUID='" + (WebGUID ?? "").Replace("'", "''") + "' AND AttachmentTypeID=" + AttachmentTypeID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string EntryIDs, int filterBy, int ActiveStatus, string Filter)
         {
-            return DTO.VisitorAttachmentType(await Utils.Get_DataReaderAsync(Models.VisitorAttachmentType.ALL(EntryIDs, filterBy, ActiveStatus) + Filter));
+            return DTO.VisitorAttachmentType(await Utils.V(Models.VisitorAttachmentType.ALL(EntryIDs, filterBy, ActiveStatus) + Filter));
         }
 
         public static async Task<List<WasteBilling>> WasteBilling()
         {
-            return DTO.WasteBilling(await Utils.Get_DataReaderAsync(Models.WasteBilling.ALL("", 1, 25)));
+            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", 1, 25)));
         }
         public static async Task<List<WasteBilling>> WasteBilling(int EntryID)
         {
-            return DTO.WasteBilling(await Utils.Get_DataReaderAsync("SELECT * FROM [Finance].[vwWasteBilling] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WasteBilling(await Utils.V("SELECT * FROM [Finance].[vwWasteBilling] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<WasteBilling>> WasteBilling(string KeyField, string Keyword)
         {
-            return DTO.WasteBilling(await Utils.Get_DataReaderAsync(Models.WasteBilling.ALL("", 1, 25) + " AND " + Utils.SetQry("WasteBilling", "WasteBilling", KeyField, Keyword)));
+            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", 1, 25) + " AND " + Utils.SetQry("WasteBilling", "WasteBilling", KeyField, Keyword)));
         }
 
         async public static Task<List<WasteBilling>> UPDATE(WasteBilling U)
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (v != o) q += ", IsDeleted=" + v;
 
             if (q == "") return null;
-            return DTO.WasteBilling(await Utils.Update_SQLValuesAsync("[Finance].[WasteBilling]", q.Substring(2), w.Substring(5).Replace("=NULL", " IS NULL")));
+            return DTO.WasteBilling(await Utils.K("[Finance].[WasteBilling]", q.Substring(2), w.Substring(5).Replace("=NULL", " IS NULL")));
         }
 
         async public static Task<List<WasteBilling>> ADD(WasteBilling U)
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             vals += ", " + v;
             fld += ", IsDeleted";
             q += ", IsDeleted=" + v;
-            return DTO.WasteBilling(await Utils.Insert_SQLValuesAsync("[Finance].[WasteBilling]", fld.Substring(2), vals.Substring(2), q.Substring(2), w.Substring(5).Replace("=NULL", " IS NULL")));
+            return DTO.WasteBilling(await Utils.I("[Finance].[WasteBilling]", fld.Substring(2), vals.Substring(2), q.Substring(2), w.Substring(5).Replace("=NULL", " IS NULL")));
         }
 
         async public static Task<int> DELETE(WasteBilling U)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             v = U.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(v)) v = "NULL";
             q += " AND EntryID=" + v;
-            return await Utils.Delete_SQLValuesAsync("[Finance].[WasteBilling]", q.Substring(5).Replace("=NULL", " IS NULL"));
+            return await Utils.M("[Finance].[WasteBilling]", q.Substring(5).Replace("=NULL", " IS NULL"));
         }
 
         private static async Task<WasteBilling> VerifyWasteBilling(WasteBilling U)

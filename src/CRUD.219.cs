@@ -10,7 +10,8 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<AddressLocationGroup>> ALL(String Search, Int32 CurrentPage, Int32 ItemsPerPage)
+        #if REPEAT // built in CRUD.220.cs
+        public static async Task<List<AddressLocationGroup>> AddressLocationGroup(String Search, Int32 CurrentPage, Int32 ItemsPerPage)
         {
             try
             {
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
+        #endif
         public static async Task<List<AddressLocationGroup>> AddressLocationGroup(Int32 EntryID)
         {
             try

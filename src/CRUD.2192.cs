@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Logics;
-using ErpWeb.Services.Dto;
 
 namespace ErpWeb.Services.Models
 {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Wedding>> WeddingList(string QuickFilter, int startRow, int maxRows, string ExtraSql)
         {
             #region Retrieve datatable
-            SqlDataReader data = await Utils.ExecDataReader(Wedding.ALL(QuickFilter, startRow, maxRows) + ExtraSql);
+            SqlDataReader data = await Utils.V(Wedding.ALL(QuickFilter, startRow, maxRows) + ExtraSql);
             #endregion
 
             return DTO.Wedding(data);
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WeddingAttachment>> WeddingAttachmentList()
         {
             #region Retrieve datatable
-            SqlDataReader data = await Utils.ExecDataReader(Models.WeddingAttachment.ALL("", 1, 25));
+            SqlDataReader data = await Utils.V(Models.WeddingAttachment.ALL("", 1, 25));
             #endregion
 
             return DTO.WeddingAttachment(data);
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingAttachment>> WeddingAttachment(int WeddingAttachmentID)
         {
-            SqlDataReader data = await Utils.ExecDataReader("SELECT * FROM [dbo].[WeddingAttachment] WHERE [WeddingAttachment].[EntryID] = " + WeddingAttachmentID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader data = await Utils.V("SELECT * FROM [dbo].[WeddingAttachment] WHERE [WeddingAttachment].[EntryID] = " + WeddingAttachmentID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WeddingAttachment(data);
         }
 

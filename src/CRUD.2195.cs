@@ -17,25 +17,25 @@ namespace ErpWeb.Services.Models
             if (HLNumber.ToLower() != "null" && !int.TryParse(HLNumber, out int hLNumber)) throw new Exception("ERR_WEDDINGID");
             if (Role.ToLower() != "null" && Role.Length > 250) throw new Exception("ERR_ROLE");
 
-            SqlDataReader dr = await Utils.GetSP("dbo.sp_WeddingAttachment_List " + HLNumber + "," + Utils.SingleQuotesExceptNull(Role));
+            SqlDataReader dr = await Utils.V("dbo.sp_WeddingAttachment_List " + HLNumber + "," + Utils.SingleQuotesExceptNull(Role));
             return DTO.WeddingAttachment(dr);
         }
 
         public static async Task<List<WeddingAttachment>> WeddingAttachment(string Role, int Status, int EntryID)
         {
-            SqlDataReader dr = await Utils.GetSP(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID));
             return DTO.WeddingAttachment(dr);
         }
 
         public static async Task<List<WeddingAttachment>> WeddingAttachment(string Role, int Status, int EntryID, string SubCode)
         {
-            SqlDataReader dr = await Utils.GetSP(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID) + SubCode);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID) + SubCode);
             return DTO.WeddingAttachment(dr);
         }
 
         public static async Task<List<WeddingAttachment>> WeddingAttachment(string Role, string ORDER, int PageSize, int Status, int EntryID)
         {
-            SqlDataReader dr = await Utils.GetSP(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID) + " " + ORDER + " " + PageSize.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID) + " " + ORDER + " " + PageSize.ToString(CultureInfo.InvariantCulture));
             return DTO.WeddingAttachment(dr);
         }
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             cols = cols + ", [IsDeleted]";
             set = set + ", [IsDeleted]=" + val;
 
-            SqlDataReader dr = await Utils.INSERT_IF_NOT_EXIST("dbo.WeddingAttachmentType", cols.Substring(2), vals.Substring(2), set.Substring(2),
+            SqlDataReader dr = await Utils.I("dbo.WeddingAttachmentType", cols.Substring(2), vals.Substring(2), set.Substring(2),
                 where.Substring(5).Replace("=NULL", " IS NULL"));
 
             return DTO.WeddingAttachmentType(dr);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
             if (set == "") return null;
 
-            SqlDataReader dr = await Utils.UPDATE_SINGLE_ROW("dbo.WeddingAttachmentType", set.Substring(2), par.Substring(5).Replace("=NULL", " IS NULL"));
+            SqlDataReader dr = await Utils.K("dbo.WeddingAttachmentType", set.Substring(2), par.Substring(5).Replace("=NULL", " IS NULL"));
 
             return DTO.WeddingAttachmentType(dr);
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 val = "null";
 
             par = par + " AND [EntryID]=" + val;
-            int dr = await Utils.DELETE_SINGLE_ROW("dbo.WeddingAttachmentType", par.Substring(5).Replace("=NULL", " IS NULL"));
+            int dr = await Utils.M("dbo.WeddingAttachmentType", par.Substring(5).Replace("=NULL", " IS NULL"));
 
             return dr;
         }

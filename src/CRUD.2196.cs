@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList()
         {
             string SQL = WeddingAttachmentType.ALL("", 1, 25);
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(int ID)
         {
             string SQL = WeddingAttachmentType.ALL() + " WHERE [ID]=" + ID.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
@@ -31,28 +31,28 @@ namespace ErpWeb.Services.Models
                 throw new Exception("value exceeds field length");
 
             string SQL = WeddingAttachmentType.ALL() + " WHERE [Name]=" + Utils.SingleQuotesExceptNull(p_Name);
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, int PageID, int PageSize)
         {
             string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize);
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, string FieldName, int FieldValue, int PageID, int PageSize)
         {
             string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, int PageID, int PageSize, string Ordering)
         {
             string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + Ordering;
-            SqlDataReader dr = await Utils.GetValuesAsync(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             SQL += ", " + Column;
             SQLValues += ", IsDeleted=" + Column;
 
-            SqlDataReader dr = await Utils.InsertAsync(TABLE_NAME,
+            SqlDataReader dr = await Utils.I(TABLE_NAME,
                     ColumnNames.Substring(2),
                     SQL.Substring(2),
                     SQLValues.Substring(2),
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             if (ColumnNames == "")
                 return null;
 
-            SqlDataReader dr = await Utils.UpdateAsync(TABLE_NAME,
+            SqlDataReader dr = await Utils.K(TABLE_NAME,
                     ColumnNames.Substring(2),
                     SQL.Substring(5).Replace("WeddingFK=", "WeddingFK="));
             return DTO.WeddingWitness(dr);
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             string SQLCommand, SQL;
 
             SQLCommand = Queries.D(TABLE_NAME, objDel.EntryID);
-            int i = await Utils.ExecAsync(SQLCommand);
+            int i = await Utils.GetExecAsync(SQLCommand);
             return i;
         }
     }

@@ -158,20 +158,20 @@ namespace ErpWeb.Services.Models
         }
  
 
-        public static async Task<List<WeddingWitness>> Page(string xmlFilter, int currentPageNo, int gridPageSize)
+        public static async Task<List<WeddingWitness>> WeddingWitness(string xmlFilter, int currentPageNo, int gridPageSize)
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL(xmlFilter, currentPageNo, gridPageSize));
             return DTO.WeddingWitness(rdr);
         }
 
-        public static async Task<List<WeddingWitness>> Page(string xmlFilter, string parentColumn, int parentEntryID, int currentPageNo, int gridPageSize)
+        public static async Task<List<WeddingWitness>> WeddingWitness(string xmlFilter, string parentColumn, int parentEntryID, int currentPageNo, int gridPageSize)
         {
             string parentColumnLiteral = (parentColumn ?? "").Replace("'", "''");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL(xmlFilter, currentPageNo, gridPageSize) + ", '" + parentColumnLiteral + "', " + parentEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WeddingWitness(rdr);
         }
 
-        public static async Task<List<WeddingWitness>> Page(string xmlFilter, int currentPageNo, int gridPageSize, string querySuffix)
+        public static async Task<List<WeddingWitness>> WeddingWitness(string xmlFilter, int currentPageNo, int gridPageSize, string querySuffix)
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL(xmlFilter, currentPageNo, gridPageSize) + querySuffix);
             return DTO.WeddingWitness(rdr);

@@ -107,19 +107,19 @@ namespace ErpWeb.Services.Models
 			
 		}
 
-        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> ALL( string Filter, int RecordIndex, int PageSize) 
+        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( string Filter, int RecordIndex, int PageSize) 
         {
             return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL(Filter, RecordIndex, PageSize)));
         
         }
 
-        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> ALL( string Filter, string FieldName, int FieldValue, int RecordIndex, int PageSize) 
+        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( string Filter, string FieldName, int FieldValue, int RecordIndex, int PageSize) 
         {
             return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL(Filter, RecordIndex, PageSize) + @" AND " + FieldName + @" = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         
         }
 
-        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> ALL( string Filter, int RecordIndex, int PageSize, string Condition) 
+        public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( string Filter, int RecordIndex, int PageSize, string Condition) 
         {
             return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL(Filter, RecordIndex, PageSize) + Condition));
         

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WhtOnRentRemittance>> Read()
+        public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance()
         {
             SqlDataReader dr = await ErpWeb.Services.Models.WhtOnRentRemittance.ALL("", 1, 25).MustReadAsync();
             return DTO.WhtOnRentRemittance(dr);
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             return DTO.WhtOnRentRemittance(dr);
         }
 
-        public static async Task<List<WhtOnRentRemittance>> Search(string pFilterExpression, string pAmountPaid, string pTransDate)
+        public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(string pFilterExpression, string pAmountPaid, string pTransDate)
         {            
             if (pFilterExpression.ToLower() != "null" && !int.TryParse(pFilterExpression, out int intRes))
             {
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return DTO.WhtOnRentRemittance(dr);
         }
 
-        public static async Task<List<WhtOnRentRemittance>> Paginate(string pFilterExpression, int pPageNumber, int pPageSize)
+        public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(string pFilterExpression, int pPageNumber, int pPageSize)
         {
             SqlDataReader dr = await ErpWeb.Services.Models.WhtOnRentRemittance.ALL(pFilterExpression, pPageNumber, pPageSize).MustReadAsync();
             return DTO.WhtOnRentRemittance(dr);
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryId))
                 entryId = "NULL";
             oldWhtOnRentRemittance += " AND EntryID = " + entryId;
-            return await Utils.DeleteAsync("WhtOnRentRemittance", oldWhtOnRentRemittance.Substring(5).Replace(" AND ", " "));
+            return await Utils.M("WhtOnRentRemittance", oldWhtOnRentRemittance.Substring(5).Replace(" AND ", " "));
 
         }        
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
             if (oldWhtOnRentRemittance == "")
                 return null;
-            SqlDataReader dr = await Utils.UpdateAsync("WhtOnRentRemittance", oldWhtOnRentRemittance.Substring(2), 
+            SqlDataReader dr = await Utils.K("WhtOnRentRemittance", oldWhtOnRentRemittance.Substring(2), 
                 set_statement.Substring(5).Replace(" AND ", " "));
             return DTO.WhtOnRentRemittance(dr);
 

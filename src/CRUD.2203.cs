@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             return _get_XValidation;
         }
 
-        public async Task<List<XValidation>> Read(string Action, int UserId, int TenantKey, string Parameter)
+        public async Task<List<XValidation>> XValidation(string Action, int UserId, int TenantKey, string Parameter)
         {
 
             List<XValidation> _get_XValidation;

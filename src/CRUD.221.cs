@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<AddressLocationGroupMembers>> R()
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers()
         {
             try
             {
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<AddressLocationGroupMembers>> R(int filterEntryId)
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(int filterEntryId)
         {
             try
             {
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<AddressLocationGroupMembers>> R(string where, string filterEntryId)
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string where, string filterEntryId)
         {
             try
             {
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<AddressLocationGroupMembers>> R(string filter, int pageNumber, int pageSize)
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string filter, int pageNumber, int pageSize)
         {
             try
             {
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<AddressLocationGroupMembers>> R(string filter, string filterField, int filterValue, int pageNumber, int pageSize)
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string filter, string filterField, int filterValue, int pageNumber, int pageSize)
         {
             try
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<AddressLocationGroupMembers>> R(string filter, int pageNumber, int pageSize, string orderBy)
+        public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string filter, int pageNumber, int pageSize, string orderBy)
         {
             try
             {

@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BusinessLogic;
-using ErpWeb.Services.MyCode.Shared;
-using ErpWeb.Services.MyCode.Track;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -119,25 +116,25 @@ namespace ErpWeb.Services.Models
 			return s;
 		}
 
-		public static async System.Threading.Tasks.Task<List<CaseFiling>> ALLAsync(string filter, int skip, int take)
+		public static async System.Threading.Tasks.Task<List<CaseFiling>> CaseFiling(string filter, int skip, int take)
         {
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.QueryAsync(ErpWeb.Services.Models.CaseFiling.ALL(filter, skip, take)); 
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseFiling.ALL(filter, skip, take)); 
 			return DTO.CaseFiling(dr);			
         }
 
 
 
-		public static async System.Threading.Tasks.Task<List<CaseFiling>> ALLAsync(string filter, string cmp, int userEntryID, int skip, int take)
+		public static async System.Threading.Tasks.Task<List<CaseFiling>> CaseFiling(string filter, string cmp, int userEntryID, int skip, int take)
         {
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.QueryAsync(ErpWeb.Services.Models.CaseFiling.ALL(filter, skip, take) + "," + cmp + "," + userEntryID.ToString(CultureInfo.InvariantCulture)); 
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseFiling.ALL(filter, skip, take) + "," + cmp + "," + userEntryID.ToString(CultureInfo.InvariantCulture)); 
 			return DTO.CaseFiling(dr);			
         }
 
 
 
-		public static async System.Threading.Tasks.Task<List<CaseFiling>> ALLAsync()
+		public static async System.Threading.Tasks.Task<List<CaseFiling>> CaseFiling()
         {
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.QueryAsync(ErpWeb.Services.Models.CaseFiling.ALL("", 1, 25)); 
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseFiling.ALL("", 1, 25)); 
 			return DTO.CaseFiling(dr);			
         }
 
@@ -146,7 +143,7 @@ namespace ErpWeb.Services.Models
 		///<param name="EntryID">32 bit integer</param>
 		public static async System.Threading.Tasks.Task<List<CaseFiling>> CaseFiling(int EntryID)
         {
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.QueryAsync("Select * FROM [CaseFiling] " +
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("Select * FROM [CaseFiling] " +
 					"Where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)); 
 			return DTO.CaseFiling(dr);			
         }
@@ -161,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 		int k; DateTime dt;
 		if (FilingTypeFK.ToLower() != "null") if (!int.TryParse(FilingTypeFK, out k)) throw new Exception("FilingTypeFK should be of type 'Int' but the given value does not conform.");if (ApplicationName.ToLower() != "null")if (ApplicationName.Length > 400) throw new Exception("ApplicationName length should be less than or eqaul to '400'."); if (FiledByApplicantFK.ToLower() != "null") if (!int.TryParse(FiledByApplicantFK, out k)) throw new Exception("FiledByApplicantFK should be of type 'Int' but the given value does not conform.");if (FiledByDefendantFK.ToLower() != "null") if (!int.TryParse(FiledByDefendantFK, out k)) throw new Exception("FiledByDefendantFK should be of type 'Int' but the given value does not conform.");if (DateFiled.ToLower() != "null") if (!DateTime.TryParse(DateFiled, out dt)) throw new Exception("DateFiled is not valid date/time.");
-		SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.QueryAsync("exec CaseFiling_Search " + FilingTypeFK + ",'" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ApplicationName) + "'," + FiledByApplicantFK + "," + FiledByDefendantFK + "," + DateFiled);
+		SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("exec CaseFiling_Search " + FilingTypeFK + ",'" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ApplicationName) + "'," + FiledByApplicantFK + "," + FiledByDefendantFK + "," + DateFiled);
 		return DTO.CaseFiling(dr);
         }
 

@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Globalization;
     using System.Threading.Tasks;
-    using static ErpWeb.Services.Models.CommonModel;
     using static ErpWeb.Services.MyCode.Utils;
 
     public partial class CRUD

@@ -24,27 +24,27 @@ namespace ErpWeb.Services.Models
                 throw (new Exception(AlertMessages.Case_EntryId_have_a_default_size_of_250_characters_in_this_database));
             }
 
-            SqlDataReader drTemp = (await Utils.E_ReadOnlyAsync(@"CALL p_casefilingattachment " + CaseFilingAttachmentEntryID + @", " + Utils.SingleQuotesExceptNull(CaseFilingAttachmentCaseEntryID)));
+            SqlDataReader drTemp = (await Utils.V(@"CALL p_casefilingattachment " + CaseFilingAttachmentEntryID + @", " + Utils.SingleQuotesExceptNull(CaseFilingAttachmentCaseEntryID)));
             return(DTO.CaseFilingAttachment(drTemp));
         }
 
-        public static async Task<List<CaseFilingAttachment>> ALLAsync(string CaseFilingAttachmentCaseEntryID, int EntryID, int CaseTypeEntryID)
+        public static async Task<List<CaseFilingAttachment>> CaseFilingAttachment(string CaseFilingAttachmentCaseEntryID, int EntryID, int CaseTypeEntryID)
         {
-            SqlDataReader dtTrailingZeroTemp = (await Utils.E_ReadOnlyAsync(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID)));
+            SqlDataReader dtTrailingZeroTemp = (await Utils.V(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID)));
             
             return (DTO.CaseFilingAttachment(dtTrailingZeroTemp));
         }
 
-        public static async Task<List<CaseFilingAttachment>> ALLAsync(string CaseFilingAttachmentCaseEntryID, string CaseEntryID, int FilingCaseTypeEntryID, int EntryID, int CaseTypeEntryID)
+        public static async Task<List<CaseFilingAttachment>> CaseFilingAttachment(string CaseFilingAttachmentCaseEntryID, string CaseEntryID, int FilingCaseTypeEntryID, int EntryID, int CaseTypeEntryID)
         {
-            SqlDataReader dtTrailingZeroTemp = (await Utils.E_ReadOnlyAsync(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID) + " and FilingAttachment.CaseEntryID = " + CaseEntryID + " and ctft.casetypeentryid = " + FilingCaseTypeEntryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader dtTrailingZeroTemp = (await Utils.V(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID) + " and FilingAttachment.CaseEntryID = " + CaseEntryID + " and ctft.casetypeentryid = " + FilingCaseTypeEntryID.ToString(CultureInfo.InvariantCulture)));
 
             return(DTO.CaseFilingAttachment(dtTrailingZeroTemp));
         }
 
         public static async Task<List<CaseFilingAttachment>> ALLAsync(string CaseFilingAttachmentCaseEntryID, int EntryID, int CaseTypeEntryID, string CaseFilingWhere)
         {
-            SqlDataReader dtTrailingZeroTemp = (await Utils.E_ReadOnlyAsync(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID) + CaseFilingWhere));
+            SqlDataReader dtTrailingZeroTemp = (await Utils.V(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID) + CaseFilingWhere));
 
             return (DTO.CaseFilingAttachment(dtTrailingZeroTemp));
         }

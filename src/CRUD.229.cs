@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<CaseFilingAttachmentType>> GetAll()
+        public async static Task<List<CaseFilingAttachmentType>> CaseFilingAttachmentType()
         {
             try
             {
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public async static Task<List<CaseFilingAttachmentType>> GetById(int EntryID)
+        public async static Task<List<CaseFilingAttachmentType>> CaseFilingAttachmentType(int EntryID)
         {
             try
             {
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public async static Task<List<CaseFilingAttachmentType>> GetPage(string Description, int recordPage, int LimitPerPage)
+        public async static Task<List<CaseFilingAttachmentType>> CaseFilingAttachmentType(string Description, int recordPage, int LimitPerPage)
         {
             try
             {

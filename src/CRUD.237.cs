@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRuling>> CaseRuling(string AppName = "", int FilterOrganizationFK = -1, int FilterCaseFK = -1 )
         {
             List<CaseRuling> o;
-            SqlDataReader dr = await Utils.GetDRAsync(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK));
+            SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK));
 
             o = DTO.CaseRuling(dr);
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRuling>> CaseRuling(string AppName, string OrderBy, int Offset, int FilterOrganizationFK, int FilterCaseFK)
         {
             List<CaseRuling> o;
-            SqlDataReader dr = await Utils.GetDRAsync(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + "ORDER BY " + OrderBy + " DESC OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + "ORDER BY " + OrderBy + " DESC OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             o = DTO.CaseRuling(dr);
 
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRuling>> CaseRuling(string AppName, int FilterOrganizationFK, int FilterCaseFK, string AdditionalSql)
         {
             List<CaseRuling> o;
-            SqlDataReader dr = await Utils.GetDRAsync(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + AdditionalSql);
+            SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + AdditionalSql);
 
             o = DTO.CaseRuling(dr);
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             Values += ", " + value;
             AuditJson += ", IsDeleted=" + value;
 
-            SqlDataReader dr = await Utils.CreateAsync("CaseRulingAttachment",
+            SqlDataReader dr = await Utils.I("CaseRulingAttachment",
                     Fields.Substring(2), 
                     Values.Substring(2),
                     AuditJson.Substring(2),
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if(OldValue != NewValue) Changes = Changes + ", IsDeleted="+OldValue;
             if(Changes== "")
                 return null;
-            SqlDataReader a = await Utils.UpdateAsync("CaseRulingAttachment", Changes.Substring(2), Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
+            SqlDataReader a = await Utils.K("CaseRulingAttachment", Changes.Substring(2), Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
 
             List<CaseRulingAttachment> l1 = DTO.CaseRulingAttachment(a);
             return l1;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 value = "null";
             Where = Where + " AND EntryID=" + value;
 
-            int i = await Utils.ExecAsync("CaseRulingAttachment", Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
+            int i = await Utils.GetExecAsync("CaseRulingAttachment", Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
             return i; 
         }
 

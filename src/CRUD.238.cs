@@ -11,21 +11,21 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CaseRulingAttachment>> All()
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment()
         {
 
             SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL("", 1, 25));
             return DTO.CaseRulingAttachment(dr);
 
         }
-        public static async Task<List<CaseRulingAttachment>> All(int id)
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(int id)
         {
 
             SqlDataReader dr = await Utils.V("" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseRulingAttachment(dr);
 
         }
-        public static async Task<List<CaseRulingAttachment>> All(string id, string judgementType)
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string id, string judgementType)
         {
             int parsedId;
             if (id.ToLower() != "NULL" && !int.TryParse(id, out parsedId))
@@ -39,19 +39,19 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V("" + id + "\r\nAND JudgementType=" + Utils.SingleQuotesExceptNull(judgementType));
             return DTO.CaseRulingAttachment(dr);
         }
-        public static async Task<List<CaseRulingAttachment>> All(string sign, int offset, int size)
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size)
         {
 
             SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size));
             return DTO.CaseRulingAttachment(dr);
 
         }
-        public static async Task<List<CaseRulingAttachment>> All(string sign, string field, int value, int offset, int size)
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, string field, int value, int offset, int size)
         {
             SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + "" + (field ?? "").Replace("'", "''") + "" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseRulingAttachment(dr);
         }
-        public static async Task<List<CaseRulingAttachment>> All(string sign, int offset, int size, string condition)
+        public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size, string condition)
         {
 
             SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + condition);

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return OLD;
         }
 
-        public static async Task<List<CaseRulingDetails>> All()
+        public static async Task<List<CaseRulingDetails>> CaseRulingDetails()
         {
             SqlDataReader r = await V(Models.CaseRulingDetails.ALL("", 1, 25));
             return DTO.CaseRulingDetails(r);

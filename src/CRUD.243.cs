@@ -14,21 +14,21 @@ namespace ErpWeb.Services.Models
         #region ComplaintType
 
         // select all complaints (Paged)
-        public static async Task<List<ComplaintType>> Select(string CaseNumber, int skip, int take)
+        public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, int skip, int take)
         {
             SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take));
             return DTO.ComplaintType(dr);
         }
 
         // select complaints that follow the last sort value of one column
-        public static async Task<List<ComplaintType>> Select(string CaseNumber, string sortname, int lastSortNum, int skip, int take)
+        public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, string sortname, int lastSortNum, int skip, int take)
         {
             SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take) + " and " + sortname + " > " + lastSortNum.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplaintType(dr);
         }
 
         // select a limited number of complaints, sorted on one column
-        public static async Task<List<ComplaintType>> Select(string CaseNumber, int skip, int take, string sortname)
+        public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, int skip, int take, string sortname)
         {
             SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take) + sortname);
             return DTO.ComplaintType(dr);

@@ -41,19 +41,19 @@ namespace ErpWeb.Services.Models
             return P;
         }
 
-        public static async Task<List<DefendantCounsel>> ALL()
+        public static async Task<List<DefendantCounsel>> DefendantCounsel()
         {
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL("", 1, 25));
             return DTO.DefendantCounsel(dr);
         }
 
-        public static async Task<List<DefendantCounsel>> ALL(int TopRows)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(int TopRows)
         {
             System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT TOP " + TopRows.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DefendantCounsel(dr);
         }
 
-        public static async Task<List<DefendantCounsel>> ALL(string fkTopRows, string FileFK, string RegDateFrom)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(string fkTopRows, string FileFK, string RegDateFrom)
         {
             int TopRows;
             if(fkTopRows.ToLower()!="0" && !int.TryParse(fkTopRows,out TopRows))
@@ -76,19 +76,19 @@ namespace ErpWeb.Services.Models
             return DTO.DefendantCounsel(DR);
         }
 
-        public static async Task<List<DefendantCounsel>> ALL(string Where, int PageNo, int PageSize)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(string Where, int PageNo, int PageSize)
         {
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize));
             return DTO.DefendantCounsel(dr);
         }
 
-        public static async Task<List<DefendantCounsel>> ALL(string Where, int PageNo, int PageSize, string Condition)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(string Where, int PageNo, int PageSize, string Condition)
         {
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize) + Condition);
             return DTO.DefendantCounsel(dr);
         }
 
-        public static async Task<List<DefendantCounsel>> ALL(string Where, string FileFK, int Value, int PageNo, int PageSize)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(string Where, string FileFK, int Value, int PageNo, int PageSize)
         {
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize) + " AND ISNULL(IsDeleted,0) <> 1 AND FileFK=" + FileFK + " AND RegDate >= '" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DefendantCounsel(dr);

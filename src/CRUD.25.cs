@@ -17,14 +17,14 @@ namespace ErpWeb.Services.Models
                 @"
                     OFFSET " + offset.ToString(CultureInfo.InvariantCulture);
 
-            SqlDataReader dr = await Utils.GenericSqlExecuteWithDR(SQL);
+            SqlDataReader dr = await Utils.V(SQL);
 
             return DTO.TodoGroup(dr);
         }
 
         public static async Task<List<TodoGroup>> GetAsync(string Filter, int page, int RecordsPerPage, string clause)
         {
-            SqlDataReader dr = await Utils.GenericSqlExecuteWithDR(TodoGroup.ALL(Filter, page, RecordsPerPage) + clause);
+            SqlDataReader dr = await Utils.V(TodoGroup.ALL(Filter, page, RecordsPerPage) + clause);
 
             return DTO.TodoGroup(dr);
         }
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             wField = wField + @", [IsDeleted]";
             RequestValues = RequestValues + @" , IsDeleted = " + vField;
 
-            SqlDataReader dr = await Utils.InsertSqlExecuteBaseWithDR(@"TodoGroupMember", wField.Substring(2), VALUES.Substring(2), RequestValues.Substring(2), CampoOriginal.Substring(5).Replace(@"&", @"AND"));
+            SqlDataReader dr = await Utils.I(@"TodoGroupMember", wField.Substring(2), VALUES.Substring(2), RequestValues.Substring(2), CampoOriginal.Substring(5).Replace(@"&", @"AND"));
             return DTO.TodoGroupMember(dr);
         }
         public static async Task<List<TodoGroupMember>> SAVE(TodoGroupMember r)
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
             if (RequestValues == "") return null;
 
-            SqlDataReader dr = await Utils.UpdateSqlExecuteBaseWithDR(@"TodoGroupMember", RequestValues.Substring(2), WHERE.Substring(5).Replace(@"&", @"AND"));
+            SqlDataReader dr = await Utils.K(@"TodoGroupMember", RequestValues.Substring(2), WHERE.Substring(5).Replace(@"&", @"AND"));
             return DTO.TodoGroupMember(dr);
         }
         public static async Task<int> Eliminar(TodoGroupMember r)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ir)) ir = "NULL";
             WHERE = WHERE + @" AND EntryID = " + ir;
 
-            int scopedRow = await Utils.DeleteSqlExecuteBase(@"TodoGroupMember", WHERE.Substring(5).Replace(@"&", @"AND"));
+            int scopedRow = await Utils.M(@"TodoGroupMember", WHERE.Substring(5).Replace(@"&", @"AND"));
             return scopedRow;
         }
 
@@ -166,14 +166,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoGroupMember>> TodoGroupMember()
         {
-            SqlDataReader dr = (await Utils.GenericSqlExecuteWithDR(ErpWeb.Services.Models.TodoGroupMember.ALL("", 1, 25)));
+            SqlDataReader dr = (await Utils.V(ErpWeb.Services.Models.TodoGroupMember.ALL("", 1, 25)));
 
             return DTO.TodoGroupMember(dr);
         }
 
         public static async Task<List<TodoGroupMember>> TodoGroupMember(int EntryID)
         {
-            SqlDataReader dr = await Utils.GenericSqlExecuteWithDR(" where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(" where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TodoGroupMember(dr);
         }
     }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Globalization;
 
-using static ErpWeb.Services.MyCode.HR;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

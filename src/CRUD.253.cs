@@ -16,29 +16,29 @@ namespace ErpWeb.Services.Models
 	{
 		//all rows from database
 
-		public static async Task<List<HealthProfileItemRange>> R()
+		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange()
 		{
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL("", 1, 25));
 			return DTO.HealthProfileItemRange(rdr);
 		}
-		public static async Task<List<HealthProfileItemRange>> R(string strFK)
+		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFK)
 		{
 			int intFK;
 			if (strFK.ToLower() != "null" && !int.TryParse(strFK, out intFK)) throw new Exception("Invalid key value.");
 			SqlDataReader rdr = await Utils.V("select * from [vw_HealthProfileItemRange] where [HealthProfileItemFK]=" + strFK);
 			return DTO.HealthProfileItemRange(rdr);
 		}
-		public static async Task<List<HealthProfileItemRange>> R(string strFilter, int pageNo, int pageSize)
+		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFilter, int pageNo, int pageSize)
 		{
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL(strFilter, pageNo, pageSize));
 			return DTO.HealthProfileItemRange(rdr);
 		}
-		public static async Task<List<HealthProfileItemRange>> R(string strFilter, string strField, int intValue, int pageNo, int pageSize)
+		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFilter, string strField, int intValue, int pageNo, int pageSize)
 		{
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL(strFilter, pageNo, pageSize) + " and [" + strField + "]=" + intValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.HealthProfileItemRange(rdr);
 		}
-		public static async Task<List<HealthProfileItemRange>> R(string strFilter, int pageNo, int pageSize, string strOrderBy)
+		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFilter, int pageNo, int pageSize, string strOrderBy)
 		{
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL(strFilter, pageNo, pageSize) + strOrderBy);
 			return DTO.HealthProfileItemRange(rdr);

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             return OldRecord;
         }
 
-        public static async Task<List<HospitalWards>> All()
+        public static async Task<List<HospitalWards>> HospitalWards()
         {
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", 1, 25));
             return DTO.HospitalWards(R);
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             return DTO.HospitalWards(R);
         }
 
-        public static async Task<List<HospitalWards>> GetPage(string FilterPara, int CurrentPage, int PageRecords)
+        public static async Task<List<HospitalWards>> HospitalWards(string FilterPara, int CurrentPage, int PageRecords)
         {
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL(FilterPara, CurrentPage, PageRecords));
             return DTO.HospitalWards(R);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<NoncorporateGroup>> Get(string id, string name, string rutcompany)
+        public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string id, string name, string rutcompany)
         {
             if (id.ToLower() != "null")
             {
@@ -38,28 +38,28 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            var data = await MyCode.Utils.Select("WHERE NoncorporateGroupId = " + id + " AND Name = " + MyCode.Utils.SingleQuotesExceptNull(name) + " AND RUTCompany = " + rutcompany + " ORDER BY NoncorporateGroupId DESC");
+            var data = await MyCode.Utils.V("WHERE NoncorporateGroupId = " + id + " AND Name = " + MyCode.Utils.SingleQuotesExceptNull(name) + " AND RUTCompany = " + rutcompany + " ORDER BY NoncorporateGroupId DESC");
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;
         }
 
-        public static async Task<List<NoncorporateGroup>> Get(string fields, int rutcompany, int userid)
+        public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string fields, int rutcompany, int userid)
         {
-            var data = await MyCode.Utils.Select(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid));
+            var data = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid));
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;
         }
 
-        public static async Task<List<NoncorporateGroup>> Get(string fields, string field, int value, int rutcompany, int userid)
+        public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string fields, string field, int value, int rutcompany, int userid)
         {
-            var data = await MyCode.Utils.Select(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            var data = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;
         }
 
-        public static async Task<List<NoncorporateGroup>> Get(string fields, int rutcompany, int userid, string filter)
+        public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string fields, int rutcompany, int userid, string filter)
         {
-            var data = await MyCode.Utils.Select(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + filter);
+            var data = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + filter);
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             strFields = strFields + ",[IsDeleted] ";
             strUpdate = strUpdate + ",[IsDeleted] = " + valorNuevo;
 
-            var dSet = await MyCode.Utils.Merge("NoncorporateGroupMemberss", strFields.Substring(2), strValues.Substring(2), strUpdate.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
+            var dSet = await MyCode.Utils.I("NoncorporateGroupMemberss", strFields.Substring(2), strValues.Substring(2), strUpdate.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
 
             var entityNew = ErpWeb.Services.Models.DTO.NoncorporateGroupMembers(dSet);
             return entityNew;
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (strFields == "")
                 return null;
 
-            var dSet = await MyCode.Utils.Update("NoncorporateGroupMemberss", strFields.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
+            var dSet = await MyCode.Utils.K("NoncorporateGroupMemberss", strFields.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
 
             var entityNew = ErpWeb.Services.Models.DTO.NoncorporateGroupMembers(dSet);
             return entityNew;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             strFields = strFields + " AND [EntryID] = " + valorViejo;
 
 
-            var intRows = await MyCode.Utils.Delete("NoncorporateGroupMemberss", strFields.Substring(5).Replace("[", "").Replace("]", ""));
+            var intRows = await MyCode.Utils.M("NoncorporateGroupMemberss", strFields.Substring(5).Replace("[", "").Replace("]", ""));
 
             return intRows;
         }

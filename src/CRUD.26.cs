@@ -8,7 +8,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models {
   public partial class CRUD {
-    public async static Task<List<TodoGroupMember>> Get(string TableFilter, string ColumnFilter) {
+    public async static Task<List<TodoGroupMember>> TodoGroupMember(string TableFilter, string ColumnFilter) {
       if (TableFilter.ToLower() != "all" && !Int32.TryParse(TableFilter, out _))
         throw new Exception("Invalid TableFilter");
       if (ColumnFilter.ToLower() != "all" && !Int32.TryParse(ColumnFilter, out _))
@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models {
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);
     }
-    public async static Task<List<TodoGroupMember>> Get(
+    public async static Task<List<TodoGroupMember>> TodoGroupMember(
       string TableFilter, int ColumnFilter, int CurrentUserId) {
       SqlDataReader SdrTodoGroupMembers = await V(
           TodoGroupMember.ALL(TableFilter, ColumnFilter, CurrentUserId)
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);
     }
-    public async static Task<List<TodoGroupMember>> Get(string TableFilter,
+    public async static Task<List<TodoGroupMember>> TodoGroupMember(string TableFilter,
       string TodoGroupId, int AssignedTo, int ColumnFilter, int CurrentUserId) {
       int GroupId;
       var SafeTodoGroupId = Int32.TryParse(TodoGroupId, out GroupId)
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);
     }
-    public async static Task<List<TodoGroupMember>> Get(
+    public async static Task<List<TodoGroupMember>> TodoGroupMember(
       string TableFilter, int ColumnFilter, int TodoGroupId, string AssignedToList) {
       SqlDataReader SdrTodoGroupMembers = await V(
           TodoGroupMember.ALL(TableFilter, ColumnFilter, TodoGroupId) +

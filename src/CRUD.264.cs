@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.DbContext;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -127,7 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(int value)
         {
-            SqlDataReader dr = await Utils.GetMyDataReaderAsync("[PatientCareAttachmentType] WHERE [EntryID] = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("[PatientCareAttachmentType] WHERE [EntryID] = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string value)
@@ -136,17 +135,17 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(@"Patient Care Attachment Type Name can not be more than 150 characters.");
             }
-            SqlDataReader dr = await Utils.GetMyDataReaderAsync("[PatientCareAttachmentType] WHERE [PatientCareAttachmentTypeName] = " + Utils.SingleQuotesExceptNull(value));
+            SqlDataReader dr = await Utils.V("[PatientCareAttachmentType] WHERE [PatientCareAttachmentTypeName] = " + Utils.SingleQuotesExceptNull(value));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string search, int page, int pageSize)
         {
-            SqlDataReader dr = await Utils.GetMyDataReaderAsync(ErpWeb.Services.Models.PatientCareAttachmentType.ALL(search, page, pageSize));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PatientCareAttachmentType.ALL(search, page, pageSize));
             return DTO.PatientCareAttachmentType(dr);
         }
-        public async static Task<List<PatientCareAttachmentType>> ALL()
+        public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType()
         {
-            SqlDataReader dr = await Utils.GetMyDataReaderAsync(ErpWeb.Services.Models.PatientCareAttachmentType.ALL("",1,25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PatientCareAttachmentType.ALL("",1,25));
             return DTO.PatientCareAttachmentType(dr);
         }
     }

@@ -46,38 +46,38 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCareType>> PatientCareType()
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.PatientCareType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL("", 1, 25));
             return DTO.PatientCareType(dr);
         }
 
         public static async Task<List<PatientCareType>> PatientCareType(int patientFK)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(F(1682571) + patientFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(F(1682571) + patientFK.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientCareType(dr);
         }
 
         public static async Task<List<PatientCareType>> PatientCareType(string patientNameAndType)
         {
             if (patientNameAndType.ToLower() != F(1525) && patientNameAndType.Length > 150) { throw new Exception(F(1682688)); }
-            SqlDataReader dr = await Utils.GetReaderAsync(F(1682807) + Utils.SingleQuotesExceptNull(patientNameAndType));
+            SqlDataReader dr = await Utils.V(F(1682807) + Utils.SingleQuotesExceptNull(patientNameAndType));
             return DTO.PatientCareType(dr);
         }
 
         public static async Task<List<PatientCareType>> PatientCareType(string v, int skip, int take)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.PatientCareType.ALL(v, skip, take));
+            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL(v, skip, take));
             return DTO.PatientCareType(dr);
         }
 
         public static async Task<List<PatientCareType>> PatientCareType(int page, int pageSize, string orders, string v, int patientFK, int complaintTypeFK)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.PatientCareType.ALL(v, patientFK, complaintTypeFK) + F(1493668) + orders + F(1493675) + page.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL(v, patientFK, complaintTypeFK) + F(1493668) + orders + F(1493675) + page.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientCareType(dr);
         }
 
         public static async Task<List<PatientCareType>> TempPatientCareType(int page, int pageSize, string orders, string v, int patientFK, int complaintTypeFK, string userAllowedPatients)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.PatientCareType.ALL(v, patientFK, complaintTypeFK) + userAllowedPatients);
+            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL(v, patientFK, complaintTypeFK) + userAllowedPatients);
             return DTO.PatientCareType(dr);
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             PatientFK = PatientFK + F(1492175);
 
             string query = F(1683142) + PatientFK.Substring(2) + F(1493696) + old.EntryID;
-            SqlDataReader dr = await Utils.GetReaderAsync(query);
+            SqlDataReader dr = await Utils.V(query);
             return DTO.PatientComplaint(dr);
         }
     }

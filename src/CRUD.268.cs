@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Models.API;
 
 namespace ErpWeb.Services.Models
 {

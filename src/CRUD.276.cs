@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<RulingType>> ALL()
+        public static async Task<List<RulingType>> RulingType()
         {
             SqlDataReader _SqlReader = await Utils.V(Models.RulingType.ALL("", 1, 25));
             return DTO.RulingType(_SqlReader);

@@ -19,20 +19,20 @@ namespace ErpWeb.Services.Models
 
             return DTO.RulingType(dr);
         }
-        public async static Task<List<StaffActivityType>> All()
+        public async static Task<List<StaffActivityType>> StaffActivityType()
         {
             var dr = await Utils.V($"{ErpWeb.Services.Models.StaffActivityType.ALL("", 1, 25)}");
 
             return DTO.StaffActivityType(dr);
         }
-        public async static Task<List<StaffActivityType>> ID(int ID)
+        public async static Task<List<StaffActivityType>> StaffActivityType(int ID)
         {
             var dr = await Utils.V($"{ErpWeb.Services.Models.StaffActivityType.ID()} {ID.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
 
             return DTO.StaffActivityType(dr);
 
         }
-        public async static Task<List<StaffActivityType>> ALL(string whereClause, int pageNo, int pageSize)
+        public async static Task<List<StaffActivityType>> StaffActivityType(string whereClause, int pageNo, int pageSize)
         {
             var dr = await Utils.V($"{ErpWeb.Services.Models.StaffActivityType.ALL(whereClause, pageNo, pageSize)}");
 

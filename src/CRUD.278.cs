@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyDevelopment;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 using System.Web;
@@ -23,12 +22,12 @@ namespace ErpWeb.Services.Models
             //按EntryID抓取
             var Rows=await CRUD.StaffReportByCustomer(MVM.EntryID);
             if (Rows==null || Rows.Count!=1)
-                throw new Exception(Utils.R(RID.MustQueryByPK));
+                throw new Exception(Utils.V(RID.MustQueryByPK));
             var Row = Rows[0];
 
             //验证SysRowVersion
             if (Row.SysRowVersion!=MVM.SysRowVersion)
-                throw new Exception(Utils.R(RID.ExpiredFromLost));
+                throw new Exception(Utils.V(RID.ExpiredFromLost));
 
             //验证：更新者与创建者不同时，检查更新者的权限
             if (MVM.UpdatedBy.HasValue && Row.CreatedBy.HasValue && Row.CreatedBy.Value!=MVM.UpdatedBy.Value)
@@ -46,7 +45,7 @@ SELECT * FROM ViewUser WHERE EntryID={Utils.GetSessionValue(Sessions.UserEntryID
 SELECT dbo.GetTheCreatedByUpdatedBy({MVM.UpdatedBy.Value}, {Row.CreatedBy.Value})
 ");
                         if (MyDataTable==null || MyDataTable.Rows.Count==0 || MyDataTable.Rows[0][0].ToString()==Sessions._FALSE_)
-                            throw new Exception(Utils.R(RID.EnsureUsersRights));
+                            throw new Exception(Utils.V(RID.EnsureUsersRights));
                     }
                 }
             }

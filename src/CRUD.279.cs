@@ -9,15 +9,12 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Controllers;
 using System.Net.Mail;
 using System.Net.Http;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
-using ErpWeb.Services.Models.Attributes;
-using ErpWeb.Services.Security;
 
 namespace ErpWeb.Services.Models
 {

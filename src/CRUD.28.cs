@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public partial class CRUD : Object
+    public partial class CRUD
     {
         public static async Task<List<TodoRescheduled>> TodoRescheduled_Updated(TodoRescheduled Item)
         {

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 return null; //No Update
             }
 
-            return DTO.AccountChartBankAccount(await Utils.U("AccountChartBankAccount", QueryFields.Substring(2), QueryIndex.Substring(5).Replace("'']", "')]")));
+            return DTO.AccountChartBankAccount(await Utils.K("AccountChartBankAccount", QueryFields.Substring(2), QueryIndex.Substring(5).Replace("'']", "')]")));
         }
 
         public static async Task<int> Delete(AccountChartBankAccount accountchartbankaccount)
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Id)) Id = A.OTWB.B(1525);
             QueryIndex += A.OTWB.B(1492638) + Id;
 
-            return await Utils.D("AccountChartBankAccount", QueryIndex.Substring(5).Replace("'']", "')]"));
+            return await Utils.M("AccountChartBankAccount", QueryIndex.Substring(5).Replace("'']", "')]"));
         }
 
         private static async Task<AccountChartBankAccount> GetCurrentForUpdate(AccountChartBankAccount accountchartbankaccount)

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<InvoiceBatch>> Read(int eid)
+        public static async Task<List<InvoiceBatch>> InvoiceBatch(int eid)
         {
             var dr = await Utils.V(Models.InvoiceBatch.ALL("", 1, 25));
             return DTO.InvoiceBatch(dr);
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.V("top " + NoOfLastAdded.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceBatch(dr);
         }
-        public static async Task<List<InvoiceBatch>> Read(string param)
+        public static async Task<List<InvoiceBatch>> InvoiceBatch(string param)
         {
             if (param.ToLower() != "all" && param.Length > 150)
             {
@@ -27,19 +27,19 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.V("where CreatedBy=" + Utils.SingleQuotesExceptNull(param));
             return DTO.InvoiceBatch(dr);
         }
-        public static async Task<List<InvoiceBatch>> Read(string SearchText, int PageNo, int RecordNoFrom)
+        public static async Task<List<InvoiceBatch>> InvoiceBatch(string SearchText, int PageNo, int RecordNoFrom)
         {
             var dr = await Utils.V(Models.InvoiceBatch.ALL(SearchText, PageNo, RecordNoFrom));
             return DTO.InvoiceBatch(dr);
         }
-        public static async Task<List<InvoiceBatch>> Read(
+        public static async Task<List<InvoiceBatch>> InvoiceBatch(
             string SearchText,
             int PageNo, int RecordNoFrom, string sortColName)
         {
             var dr = await Utils.V(Models.InvoiceBatch.ALL(SearchText, PageNo, RecordNoFrom) + sortColName);
             return DTO.InvoiceBatch(dr);
         }
-        public static async Task<List<InvoiceBatch>> Read(
+        public static async Task<List<InvoiceBatch>> InvoiceBatch(
             string SearchText,
             string sortColName, int UserRoleFK,
             int PageNo, int RecordNoFrom)

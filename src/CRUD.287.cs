@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
             sqlCols += Utils.DE01;
             sqlValues = sqlValues + Utils.NQ + info;
 
-            SqlDataReader dr = await Utils.U(Utils.UPA, sqlValues.Substring(5).Replace(Utils.UPD, Utils.DE), sqlParams.Substring(6));
+            SqlDataReader dr = await Utils.K(Utils.UPA, sqlValues.Substring(5).Replace(Utils.UPD, Utils.DE), sqlParams.Substring(6));
             return DTO.ParkingAttendant(dr);
         }
     }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 			return DTO.ParkingLocationAttachment(dR);
 		}
 
-        public static async Task<List<ParkingLocationAttachment>> ALL()
+        public static async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment()
         {
 			SqlDataReader dR = null;
 			dR = await Utils.V(ErpWeb.Services.Models.ParkingLocationAttachment.ALL("", 1, 25));

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<ParkingLocationAttachment>> Get(string EntryID, string UnitEntryID)
+        public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, string UnitEntryID)
         {
             int intEntryID;
             if (EntryID.ToLower() != "undefined")
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 if (UnitEntryID.Length > 250)
                     throw new Exception("Unit Entry ID is not valid (should be a comma separated int values");
             }
-            var reader = await Utils.SqlDataReaderAsync(
+            var reader = await Utils.V(
                 "SELECT EntryID, ParkingLocationEntryID, ParkingLocationAttachmentTypeName, AttachmentFileName, ContentDisposition, " 
                 + "AttachmentType, Attachment, AttachedBy, AttachedOn, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted "
                 + "FROM ParkingLocationAttachments Where ParkingLocationEntryID = " 
@@ -36,23 +36,23 @@ namespace ErpWeb.Services.Models
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }
-        public async Task<List<ParkingLocationAttachment>> All(string EntryID,int start,int length)
+        public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID,int start,int length)
         {
-            var reader = await Utils.SqlDataReaderAsync(
+            var reader = await Utils.V(
                 ParkingLocationAttachment.ALL(EntryID, start, length));
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }
-        public async Task<List<ParkingLocationAttachment>> All(string EntryID, String whereClause, int iSortCol, int start, int length)
+        public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, String whereClause, int iSortCol, int start, int length)
         {
-            var reader = await Utils.SqlDataReaderAsync(
+            var reader = await Utils.V(
                 ParkingLocationAttachment.ALL(EntryID, start, length) + " AND " + whereClause + " ORDER BY " + iSortCol.ToString(CultureInfo.InvariantCulture));
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }
-        public async Task<List<ParkingLocationAttachment>> All(string EntryID, int start, int length, String whereClause)
+        public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, int start, int length, String whereClause)
         {
-            var reader = await Utils.SqlDataReaderAsync(
+            var reader = await Utils.V(
                 ParkingLocationAttachment.ALL(EntryID, start, length) + whereClause);
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             sValues = sValues + ", " + sTemp;
             sColumns += ", IsDeleted";
             sLogColumns = sLogColumns + ", IsDeleted=" + sTemp;
-            var reader = await Utils.InsertData("ParkingLocationAttachmentTypes",
+            var reader = await Utils.I("ParkingLocationAttachmentTypes",
                 sColumns.Substring(2), sValues.Substring(2), sLogColumns.Substring(2), sLogValues.Substring(5).Replace("'NULL'", "NULL"));
             var dataTransferObjects = DTO.ParkingLocationAttachmentType(reader);
             return dataTransferObjects;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (sColumns == "")
                 return null;
 
-            var reader = await Utils.UpdateData("ParkingLocationAttachmentTypes",
+            var reader = await Utils.K("ParkingLocationAttachmentTypes",
                 sColumns.Substring(2), sValues.Substring(5).Replace("'NULL'", "NULL"));
             var dataTransferObjects = DTO.ParkingLocationAttachmentType(reader);
             return dataTransferObjects;
@@ -154,13 +154,13 @@ namespace ErpWeb.Services.Models
                 sId = "NULL";
             sColumns = sColumns + ", EntryID=" + sId;
            
-            var result = await Utils.DeleteData("ParkingLocationAttachmentTypes",sColumns.Substring(5).Replace("'NULL'", "NULL"));
+            var result = await Utils.M("ParkingLocationAttachmentTypes",sColumns.Substring(5).Replace("'NULL'", "NULL"));
             return result;
         }
         private static async Task<ParkingLocationAttachmentType> Get(ParkingLocationAttachmentType ParkingLocationAttachmentType)
         {
             var sWhere = "WHERE EntryID = " + ParkingLocationAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
-            var reader = await Utils.SqlDataReaderAsync("SELECT * " +
+            var reader = await Utils.V("SELECT * " +
                                                         "FROM ParkingLocationAttachmentTypes " + sWhere);
             var item = DTO.ParkingLocationAttachmentType(reader);
             return (item.Count > 0) ? item[0] : null;

@@ -1,5 +1,3 @@
-using AngularObjectResult;
-using ErpWeb.Services.MyCode.ClassGlob;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -158,15 +158,15 @@ namespace ErpWeb.Services.Models
 			return existing;
 		}
 		
-		public static async Task<List<ClassTeacher>> READ()
+		public static async Task<List<ClassTeacher>> ClassTeacher()
 		{
-			SqlDataReader reader = await Utils.ExecuteReaderAsync(Models.ClassTeacher.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL("", 1, 25));
 			return DTO.ClassTeacher(reader);
 		}
 		
 		public static async Task<List<ClassTeacher>> READ(int createdBy)
 		{
-			SqlDataReader reader = await Utils.ExecuteReaderAsync("select * from [ClassTeacher] where [CreatedBy]=" + createdBy.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader reader = await Utils.V("select * from [ClassTeacher] where [CreatedBy]=" + createdBy.ToString(CultureInfo.InvariantCulture));
 			return DTO.ClassTeacher(reader);
 		}
 		
@@ -186,25 +186,25 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Wrong value is set for the parameter dtmUpdatedOn");
 			}
-			SqlDataReader reader = await Utils.ExecuteReaderAsync("ClassTeacher_Sel_EntryID " + id + ", " + updatedBy + ", '" + updatedOn);
+			SqlDataReader reader = await Utils.V("ClassTeacher_Sel_EntryID " + id + ", " + updatedBy + ", '" + updatedOn);
 			return DTO.ClassTeacher(reader);
 		}
 		
-		public static async Task<List<ClassTeacher>> READ(string filter, int page, int pageSize)
+		public static async Task<List<ClassTeacher>> ClassTeacher(string filter, int page, int pageSize)
 		{
-			SqlDataReader reader = await Utils.ExecuteReaderAsync(Models.ClassTeacher.ALL(filter, page, pageSize));
+			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize));
 			return DTO.ClassTeacher(reader);
 		}
 		
-		public static async Task<List<ClassTeacher>> READ(string filter, string orderBy, int sortOrder, int page, int pageSize)
+		public static async Task<List<ClassTeacher>> ClassTeacher(string filter, string orderBy, int sortOrder, int page, int pageSize)
 		{
-			SqlDataReader reader = await Utils.ExecuteReaderAsync(Models.ClassTeacher.ALL(filter, page, pageSize) + " order by " + orderBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize) + " order by " + orderBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
 			return DTO.ClassTeacher(reader);
 		}
 		
-		public static async Task<List<ClassTeacher>> READ(string filter, int page, int pageSize, string suffix)
+		public static async Task<List<ClassTeacher>> ClassTeacher(string filter, int page, int pageSize, string suffix)
 		{
-			SqlDataReader reader = await Utils.ExecuteReaderAsync(Models.ClassTeacher.ALL(filter, page, pageSize) + suffix);
+			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize) + suffix);
 			return DTO.ClassTeacher(reader);
 		}
 	}

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             strValue += ", " + "0"; strField += "," + "[IsDeleted]"; strSet += "," + "[IsDeleted]=" + "0"; //-- just leave a tempolary value
 
             SqlDataReader dt;
-            dt = await Utils.InsertRecord("CourseResults", strField.Substring(2), strValue.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
+            dt = await Utils.I("CourseResults", strField.Substring(2), strValue.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
             return DTO.CourseResults(dt);
         }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             if (strSet == "") return null;
 
-            var dt = await Utils.UpdateRecord("CourseResults", strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
+            var dt = await Utils.K("CourseResults", strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
             return DTO.CourseResults(dt);
         }
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(stEntryID)) stEntryID = "NULL";
             strWhere += " AND [EntryID] = " + stEntryID;
 
-            var dt = await Utils.DeleteRecord("CourseResults", strWhere.Substring(5).Replace("],", "]="));
+            var dt = await Utils.M("CourseResults", strWhere.Substring(5).Replace("],", "]="));
 
             return dt;
         }
@@ -124,20 +124,20 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.297.cs
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize, int iqueryPageNumber)
         {
-            var dt = await Utils.ReadRecords(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber));
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber));
             return DTO.CoursePrerequisite(dt);
         }
         #endif
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, string strField, int iValue, int iqueryPageSize, int iqueryPageNumber)
         {
-            var dt = await Utils.ReadRecords(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + "" + strField + "" + iValue.ToString(CultureInfo.InvariantCulture));
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + "" + strField + "" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CoursePrerequisite(dt);
         }
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize = 200, int iqueryPageNumber = 1, string strAppend = "")
         {
-            var dt = await Utils.ReadRecords(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + strAppend);
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + strAppend);
             return DTO.CoursePrerequisite(dt);
         }
     }

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models {
 
 
 
-	public static async Task<List<Teller>> GetAll() =>
+	public static async Task<List<Teller>> Teller() =>
 	    DTO.Teller(
 		await Utils.V(ErpWeb.Services.Models.Teller.ALL("", 1, 25))
 	    );
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models {
 		)
 	    );
 
-	public static async Task<List<Teller>> Find(
+	public static async Task<List<Teller>> Teller(
 	    string SenderUser,
 	    string SenderPass,
 	    string SenderSSOKey
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models {
 	    );
 	}
 
-	public static async Task<List<Teller>> Search(
+	public static async Task<List<Teller>> Teller(
 	    string SenderText,
 	    int SenderPage,
 	    int SenderMaxRows

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GuestBooking>> GuestBooking(string filterWhere, int StartRow, int RowsPerPage)
         {
             // get all db records where clause
-            SqlDataReader dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.GuestBooking.ALL(filterWhere, StartRow, RowsPerPage));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GuestBooking.ALL(filterWhere, StartRow, RowsPerPage));
             return DTO.GuestBooking(dr);
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<GuestBooking>> GuestBooking()
         {
-            SqlDataReader dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.GuestBooking.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GuestBooking.ALL("", 1, 25));
             return DTO.GuestBooking(dr);
         }
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<GuestBooking>> GuestBooking(int EntryID)
         {
-            SqlDataReader dr = await Utils.ExecuteReaderAsync("SELECT * FROM tblGuestBookings WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM tblGuestBookings WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.GuestBooking(dr);
         }
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (HotelRoomFK.ToLower() != "null" && !int.TryParse(HotelRoomFK, out intValue))
                 throw new Exception("Invalid HotelRoomFK value");
 
-            SqlDataReader dr = await Utils.ExecuteReaderAsync("EXEC [dbo].[procGuestBookingSearch] @pintBookedBy=" + BookedBy + ", @pdteExpectedCheckin='" + ExpectedCheckin + "', @pintHotelRoomFK=" + HotelRoomFK);
+            SqlDataReader dr = await Utils.V("EXEC [dbo].[procGuestBookingSearch] @pintBookedBy=" + BookedBy + ", @pdteExpectedCheckin='" + ExpectedCheckin + "', @pintHotelRoomFK=" + HotelRoomFK);
             return DTO.GuestBooking(dr);
         }
     }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             else
                 return 
                     DTO.CorporateGroupMembersManagement(
-                        await Utils._UpdateAsync(
+                        await Utils.K(
                             "dbo.CorporateGroupMembersManagement",
                             Values.Substring(2),
                             Where.Substring(5).Replace("DateLastPurchased = null,", "DateLastPurchased = Null,")));

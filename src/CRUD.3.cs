@@ -65,7 +65,7 @@ namespace ErpWeb. Services. Models
             if (sCONTR == "")
                 return null;
             List<EmployeeAttendanceDetails> functionReturnValue = default;
-            var ODR = await Utils.Execute("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(2), sATTR.Substring(5).Replace("\'", "''"));
+            var ODR = await Utils.GetExecAsync("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(2), sATTR.Substring(5).Replace("\'", "''"));
             functionReturnValue = DTO.EmployeeAttendanceDetails(ODR);
             return functionReturnValue;
         }
@@ -81,7 +81,7 @@ namespace ErpWeb. Services. Models
                 sATTR = "undefined";
             sCONTR = sCONTR + "," + "EntryID=" + sATTR;
             int functionReturnValue = default;
-            functionReturnValue = await Utils.ExecuteNonQuery("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(5).Replace("\'", "''"));
+            functionReturnValue = await Utils.GetExecAsync("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(5).Replace("\'", "''"));
             return functionReturnValue;
         }
 
@@ -119,37 +119,37 @@ namespace ErpWeb. Services. Models
                 throw new Exception("Filter value error.");
             if (FilterColumn.ToLower() != "undefined" && !int.TryParse(FilterColumn, out iFC))
                 throw new Exception("Filter column error.");
-            var ODR = await Utils.Read("GetEmployeeAttendanceDetailsColumn" + "," + FilterValue + "," + FilterColumn);
+            var ODR = await Utils.V("GetEmployeeAttendanceDetailsColumn" + "," + FilterValue + "," + FilterColumn);
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, int iPageSize, int iPageNo)
         {
-            var ODR = await Utils.Read(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails_ALL()
         {
-            var ODR = await Utils.Read(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL("", 1, 25));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL("", 1, 25));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(int EmployeeAttendanceFK)
         {
-            var ODR = await Utils.Read("GetEmployeeAttendanceDetailsEmployeeAttendanceFK" + EmployeeAttendanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var ODR = await Utils.V("GetEmployeeAttendanceDetailsEmployeeAttendanceFK" + EmployeeAttendanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, string ColumnName, int ColumnValue, int iPageSize, int iPageNo)
         {
-            var ODR = await Utils.Read(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + "," + ColumnName + "," + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + "," + ColumnName + "," + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, int iPageSize, int iPageNo, string sOrderBy)
         {
-            var ODR = await Utils.Read(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + sOrderBy);
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + sOrderBy);
             return DTO.EmployeeAttendanceDetails(ODR);
         }
     }

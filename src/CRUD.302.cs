@@ -6,16 +6,15 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Common;
+using static ErpWeb.Services.Models.Common;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Linq;
-using static ErpWeb.Services.MyCode.Universal;
 using static ErpWeb.Services.Models.DegreeClass;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public partial class CRUD:DTO
+    public partial class CRUD
 	{
 		#region SELECT
 

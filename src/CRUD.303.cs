@@ -4,7 +4,6 @@ using System.Data;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
 using System.Linq;
-using NWSpreadsheet.Models;
 using System.Web.Mvc;
 using System.Threading.Tasks;
 using System.Globalization;

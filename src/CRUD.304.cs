@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
             if (textChanges == "") return null;
 
-            SqlDataReader dr = await Utils.UpdateRecordAsync("tblGuestBookings", textChanges.Substring(2), valuesOnly.Substring(5).Replace("'", "''"));
+            SqlDataReader dr = await Utils.K("tblGuestBookings", textChanges.Substring(2), valuesOnly.Substring(5).Replace("'", "''"));
             return DTO.GuestBooking(dr);
         }
     }

@@ -20,10 +20,10 @@ namespace ErpWeb.Services.Models
 
 
         public async Task<List<GuestBookingAmenity>> GuestBookingAmenityAll()
-            => DTO.GuestBookingAmenity(await Utils.SqlReader(GuestBookingAmenity.ALL("", 1, 25)));
+            => DTO.GuestBookingAmenity(await Utils.V(GuestBookingAmenity.ALL("", 1, 25)));
 
         public async Task<List<GuestBookingAmenity>> GetAmenity(int GroupFK)
-            => DTO.GuestBookingAmenity(await Utils.SqlReader(
+            => DTO.GuestBookingAmenity(await Utils.V(
                 "SELECT A.EntryID, A.AmenityId, A.Name, "
                 + "A.Groups as GroupFK, "
                 + "isnull(R.GroupDescription, 'None') as Groups, "
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (BookingDate.ToLower() != "null" && !DateTime.TryParse(BookingDate, out dTemp))
                 throw new Exception("Invalid date");
 
-            return DTO.GuestBookingAmenity(await Utils.SqlReader(
+            return DTO.GuestBookingAmenity(await Utils.V(
                 " exec crdGetAmenityBooking " + GuestBookingFK
                 + ", " + AmenityFK
                 + ", " + BookingDate));
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         // ADD NEW AMENITY APPLICATION
         public async Task<List<GuestBookingAmenity>> AddAmenityBooking(string AddAction, string GuestBookingFK, int RequestedBy, int AddItem, int AddQuantity)
-            => DTO.GuestBookingAmenity(await Utils.SqlReader(
+            => DTO.GuestBookingAmenity(await Utils.V(
                 GuestBookingAmenity.ALL(AddAction, AddItem, AddQuantity)
                 + " exec crdPostAmenity " + GuestBookingFK
                 + ", " + RequestedBy.ToString(CultureInfo.InvariantCulture)
@@ -70,13 +70,13 @@ namespace ErpWeb.Services.Models
 
         // UPDATE EXISTING ADD AMENITY APPLICATION
         public async Task<List<GuestBookingAmenity>> UpdateAmenityBooking(string UpdateItem, int UpdateQuantity, int UpdateSelectItem)
-            => DTO.GuestBookingAmenity(await Utils.SqlReader(
+            => DTO.GuestBookingAmenity(await Utils.V(
                 GuestBookingAmenity.ALL(UpdateItem, UpdateQuantity, UpdateSelectItem)));
 
 
         // UPDATE EXISTING POST / ADD TO BILLING
         public async Task<List<GuestBookingAmenity>> PostAmenityBooking(string UpdateItem, int UpdateQuantity, int UpdateSelectItem, string PostStatement)
-            => DTO.GuestBookingAmenity(await Utils.SqlReader(
+            => DTO.GuestBookingAmenity(await Utils.V(
                 GuestBookingAmenity.ALL(UpdateItem, UpdateQuantity, UpdateSelectItem)
                 + PostStatement));
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             wSet = wSet + @", IsDeleted = " + sTemp;
 
             return DTO.GuestRegistration(
-                        await Utils.SqlInsertOrUpdate("GuestRegistration",
+                        await Utils.I("GuestRegistration",
                         wCol.Substring(2),
                         wVal.Substring(2),
                         wSet.Substring(2),
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             if (wSet == "") return null;
 
             return DTO.GuestRegistration(
-                        await Utils.SqlUpdate("GuestRegistration", wSet.Substring(2),
+                        await Utils.K("GuestRegistration", wSet.Substring(2),
                         wSql.Substring(5).Replace(@"and", @" where "))
                         );
         }
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(wWh)) wWh = "null";
             wSql = wSql + @" and EntryID = " + wWh;
 
-            return await Utils.SqlDelete("GuestRegistration",
+            return await Utils.M("GuestRegistration",
                     wSql.Substring(5).Replace(@"and", @" where "));
         }
     }

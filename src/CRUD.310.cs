@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             LogicalField1 = Utils.valNull(HotelRatingExisit.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (LogicalField2 != LogicalField1) strEntryID = strEntryID + " , [IsDeleted] = " + LogicalField2;
             if (strEntryID == "") { return null; }
-            var dt = await Utils.Update("HotelRating", strEntryID.Substring(2), strWhere.Substring(5).Replace("WHERE AND", "WHERE"));
+            var dt = await Utils.K("HotelRating", strEntryID.Substring(2), strWhere.Substring(5).Replace("WHERE AND", "WHERE"));
             return DTO.HotelRating(dt);
         }
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(string4)) string4 = "null";
             string1 = string1 + " AND EntryID = " + string4;
 
-            int rowsAffected = await Utils.Delete("HotelRating", string1.Substring(5).Replace("WHERE AND", "WHERE"));
+            int rowsAffected = await Utils.M("HotelRating", string1.Substring(5).Replace("WHERE AND", "WHERE"));
 
             return rowsAffected;
         }
@@ -121,27 +121,27 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRating>> HotelRating()
         {
-            return DTO.HotelRating(await Utils.GetReaderAsync(Models.HotelRating.ALL("", 1, 25)));
+            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL("", 1, 25)));
         }
 
         public static async Task<List<HotelRating>> HotelRating(int EntryID)
         {
-            return DTO.HotelRating(await Utils.GetReaderAsync(@"SELECT * FROM dbo.HotelRating WHERE IsDeleted = 0 AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.HotelRating(await Utils.V(@"SELECT * FROM dbo.HotelRating WHERE IsDeleted = 0 AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<HotelRating>> HotelRating(string filter = "", int orderBy = 1, int pagingSize = 10)
         {
-            return DTO.HotelRating(await Utils.GetReaderAsync(Models.HotelRating.ALL(filter, orderBy, pagingSize)));
+            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL(filter, orderBy, pagingSize)));
         }
 
         public static async Task<List<HotelRating>> HotelRating(string filter, string fieldName, int fieldValue, int orderBy, int pagingSize)
         {
-            return DTO.HotelRating(await Utils.GetReaderAsync(Models.HotelRating.ALL(filter, orderBy, pagingSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL(filter, orderBy, pagingSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<HotelRating>> HotelRating(string filter, int orderBy, int pagingSize, string strFilter)
         {
-            return DTO.HotelRating(await Utils.GetReaderAsync(Models.HotelRating.ALL(filter, orderBy, pagingSize) + strFilter));
+            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL(filter, orderBy, pagingSize) + strFilter));
         }
 
         public static async Task<List<HotelRating>> HotelRating(string HotelRatingUnique, string AssignedRating, string DateRatingStarted)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid parameter [DateRatingStarted], only allowed nUll or DateTIme");
             }
 
-            return DTO.HotelRating(await Utils.GetReaderAsync(@"SELECT * FROM dbo.HotelRating WHERE IsDeleted = 0
+            return DTO.HotelRating(await Utils.V(@"SELECT * FROM dbo.HotelRating WHERE IsDeleted = 0
                 AND HotelRatingUnique = " + HotelRatingUnique + @"
                 AND AssignedRating = " + Utils.SingleQuotesExceptNull(AssignedRating) + @"
                 AND DateRatingStarted = " + DateRatingStarted));

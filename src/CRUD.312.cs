@@ -32,25 +32,25 @@ namespace ErpWeb.Services.Models
 		                        WHERE 
 			                        CD.CountryCode = '" + CountryCode + "'  AND CK.CountryName LIKE " + Utils.SingleQuotesExceptNull(CountryName) + "";
 
-            var result = await Utils.GetData(sqlQuery);
+            var result = await Utils.V(sqlQuery);
             return DTO.HotelRoom(result);
         }
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, int skip, int top)
         {
-            var result = await Utils.GetData(HotelRoom.ALL(id, skip, top));
+            var result = await Utils.V(HotelRoom.ALL(id, skip, top));
             return DTO.HotelRoom(result);
         }
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, int skip, int top, string filter)
         {
-            var result = await Utils.GetData(HotelRoom.ALL(id, skip, top) + filter);
+            var result = await Utils.V(HotelRoom.ALL(id, skip, top) + filter);
             return DTO.HotelRoom(result);
         }
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, string orderBy, int orderDirection, int skip, int top)
         {
-            var result = await Utils.GetData(HotelRoom.ALL(id, skip, top) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture));
+            var result = await Utils.V(HotelRoom.ALL(id, skip, top) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelRoom(result);
         }
         #endregion Hotel Room Type

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region MyRegion
-        public async static Task<HotelRoomAmenity> UpdateHotelRoomAmenity(HotelRoomAmenity hotelRoomAmenity)
+        public async static Task<HotelRoomAmenity> HotelRoomAmenityCheck(HotelRoomAmenity hotelRoomAmenity)
         {
             List<HotelRoomAmenity> stored = await CRUD.HotelRoomAmenity(hotelRoomAmenity.EntryID);
             if (stored == null || stored.Count != 1) throw new Exception(global::A.OTWB.B(1492669));

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader objdr = null;
 			try
 			{
-				objdr = await Utils.GetDataReader(HotelRoomCategory.ALL(SearchText, pageNumber12345, pageSize12345) + SqlFilter);
+				objdr = await Utils.V(HotelRoomCategory.ALL(SearchText, pageNumber12345, pageSize12345) + SqlFilter);
 				return DTO.HotelRoomCategory(objdr);
 			}
 			catch (Exception ex)
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader objdr = null;
 			try
 			{
-				objdr = await Utils.GetDataReader(Models.JudicialCourt.ALL("", 1, 25));
+				objdr = await Utils.V(Models.JudicialCourt.ALL("", 1, 25));
 				return DTO.JudicialCourt(objdr);
 			}
 			catch (Exception ex)
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader objdr = null;
 			try
 			{
-				objdr = await Utils.GetDataReader(@" SELECT * FROM [tr_Sys_JudicialCourt] WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+				objdr = await Utils.V(@" SELECT * FROM [tr_Sys_JudicialCourt] WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 				return DTO.JudicialCourt(objdr);
 			}
 			catch (Exception ex)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SchoolCourse.ALL()
-        public async static System.Threading.Tasks.Task<List<SchoolCourse>> ALL()
+        public async static System.Threading.Tasks.Task<List<SchoolCourse>> SchoolCourse()
         {
             return DTO.SchoolCourse(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourse.ALL(Descr: "", PageNo: 1, RowsPerPage:25)));
         }

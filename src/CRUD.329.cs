@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repository;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

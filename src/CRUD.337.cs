@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
             string objectName = "ObjectsLinks";
 
-            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.Insert2Async(objectName, COLUMNS.Substring(2), VALUES.Substring(2), SetValue.Substring(2), EntryID.Substring(5).Replace("'", "''")));
+            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.I(objectName, COLUMNS.Substring(2), VALUES.Substring(2), SetValue.Substring(2), EntryID.Substring(5).Replace("'", "''")));
 
             return ret;
         }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             SetValue = SetValue.Substring(2);
 
 
-            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.UpdateSQL(objectName, SetValue, EntryID.Substring(5).Replace("'", "''")));
+            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.K(objectName, SetValue, EntryID.Substring(5).Replace("'", "''")));
 
             return ret;
         }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
             string objectName = "ObjectsLinks";
 
-            int ret = await ErpWeb.Services.MyCode.Utils.DeleteWhere(objectName, SetValue.Substring(5).Replace("'", "''"));
+            int ret = await ErpWeb.Services.MyCode.Utils.M(objectName, SetValue.Substring(5).Replace("'", "''"));
             return ret;
         }
         public static async Task<ObjectsLinks> ByPassVersion_Check(ObjectsLinks objectsLinks)

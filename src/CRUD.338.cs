@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             columnsUpdate += ", IsDeleted = " + value;
 
-            SqlDataReader dr = await Utils.InsertOrUpdateAsync("[dbo].[DepartmentKpiActual]", columns.Substring(2), values.Substring(2), columnsUpdate.Substring(2), where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
+            SqlDataReader dr = await Utils.I("[dbo].[DepartmentKpiActual]", columns.Substring(2), values.Substring(2), columnsUpdate.Substring(2), where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
 
             return DTO.DepartmentKpiActual(dr);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (columns == "")     //No Changes
                 return null;
 
-            SqlDataReader dr = await Utils.UpdateAsync("[dbo].[DepartmentKpiActual]", columns.Substring(2), where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
+            SqlDataReader dr = await Utils.K("[dbo].[DepartmentKpiActual]", columns.Substring(2), where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
 
             return DTO.DepartmentKpiActual(dr);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 value = "null";
             where += " and EntryID = " + value;
 
-            return await Utils.DeleteAsync("[dbo].[DepartmentKpiActual]", where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
+            return await Utils.M("[dbo].[DepartmentKpiActual]", where.Substring(5).Replace("EntryID =", "[dbo].[DepartmentKpiActual].[EntryID] ="));
         }
         #endregion
 

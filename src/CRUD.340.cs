@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EmployeeKpiActuals returned using raw ADO.
         /// </summary>
-        public static async Task<List<EmployeeKpiActual>> ALL()
+        public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual()
         {
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL("", 1, 25)));
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EmployeeKpiActuals returned using raw ADO.
         /// </summary>
-        public static async Task<List<EmployeeKpiActual>> ALL(string Where, int Page, int PageSize)
+        public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string Where, int Page, int PageSize)
         {
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL(Where, Page, PageSize)));
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EmployeeKpiActuals returned using raw ADO.
         /// </summary>
-        public static async Task<List<EmployeeKpiActual>> ALL(string Where, string ColumnName, int ColumnValue, int Page, int PageSize)
+        public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string Where, string ColumnName, int ColumnValue, int Page, int PageSize)
         {
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL(Where, Page, PageSize) + " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EmployeeKpiActuals returned using raw ADO.
         /// </summary>
-        public static async Task<List<EmployeeKpiActual>> ALL(string Where, int Page, int PageSize, string Append)
+        public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string Where, int Page, int PageSize, string Append)
         {
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL(Where, Page, PageSize) + Append));
         }

@@ -16,19 +16,19 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<AdmissionApplication>> SearchAdmissionApplication(string searchCriteria, int MaximumRows, int StartRowIndex)
 		{
-			return  DTO.AdmissionApplication(await Utils.GetReaderAsync(AdmissionApplication.ALL(searchCriteria, MaximumRows, StartRowIndex)));
+			return  DTO.AdmissionApplication(await Utils.V(AdmissionApplication.ALL(searchCriteria, MaximumRows, StartRowIndex)));
 		}
 		
 		public static async Task<List<AdmissionApplication>> GetAdmissionApplication(string criteria, string fieldName, int id, int MaximumRows, int StartRowIndex)
 		{
-			return DTO.AdmissionApplication(await Utils.GetReaderAsync(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + 
+			return DTO.AdmissionApplication(await Utils.V(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + 
 					" AND AdmissionApplication." + fieldName + " =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 		
         public static async Task<List<AdmissionApplication>> SearchAdmissionApplication(string criteria, int MaximumRows, int StartRowIndex, string orderBy)
         {
 			return DTO.AdmissionApplication(
-						await Utils.GetReaderAsync(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + orderBy));
+						await Utils.V(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + orderBy));
         }
         
         public static async Task<List<AdmissionApplicationAttachment>> CreateAdmissionApplicationAttachment(AdmissionApplicationAttachment thisRecord)
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				colValueList += ", [IsDeleted]=@" + paramName;
 			
 
-			return DTO.AdmissionApplicationAttachment(await Utils.InsertAsync("AdmissionApplicationAttachment", columns.Substring(2), values.Substring(2), colValueList.Substring(2), paramValueList.Substring(5).Replace("@EntryID=", "")));
+			return DTO.AdmissionApplicationAttachment(await Utils.I("AdmissionApplicationAttachment", columns.Substring(2), values.Substring(2), colValueList.Substring(2), paramValueList.Substring(5).Replace("@EntryID=", "")));
 
 		}
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 				if (paramValue != currentValue) setClause += ", [IsDeleted]=@" + paramValue;
 			if (setClause == "") return null;
 			
-			return DTO.AdmissionApplicationAttachment(await Utils.UpdateAsync("AdmissionApplicationAttachment", setClause.Substring(2), values.Substring(5).Replace("@EntryID=", "")));
+			return DTO.AdmissionApplicationAttachment(await Utils.K("AdmissionApplicationAttachment", setClause.Substring(2), values.Substring(5).Replace("@EntryID=", "")));
 		}
 
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 			paramValue = thisRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (String.IsNullOrEmpty(paramValue)) paramValue = "1";
 			values += ", @EntryID=" + paramValue;
-			return await Utils.DeleteAsync("AdmissionApplicationAttachment", values.Substring(5).Replace("@EntryID=", "")); 
+			return await Utils.M("AdmissionApplicationAttachment", values.Substring(5).Replace("@EntryID=", "")); 
 		}
 		
         private static async Task<AdmissionApplicationAttachment> ValidateExistingData(AdmissionApplicationAttachment record)

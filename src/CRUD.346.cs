@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AdmissionApplicationProcessingException>> GetAdmissionApplicationProcessingException()
         {
             string ssql = AdmissionApplicationProcessingException.ALL("", 1, 25);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
             return res;
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 FROM adm_vw_AdmissionApplicationProcessingException
                 WHERE adm_vw_AdmissionApplicationProcessingException.AdmissionApplicationFK = {pAdmissionApplicationFK.ToString(CultureInfo.InvariantCulture)}
             ";
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
             return res;
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AdmissionApplicationProcessingException>> GetFilteredAdmissionApplicationProcessingException(string pSearch, int pPage, int pRows)
         {
             string ssql = AdmissionApplicationProcessingException.ALL(pSearch, pPage, pRows);
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
             return res;
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             string ssql = "SELECT * FROM adm_vw_AdmissionApplicationProcessingException WHERE '1' = '1'" +
                  "\nAND adm_vw_AdmissionApplicationProcessingException.EntryID = " + pEntryID;
 
-            SqlDataReader dr = await Utils.ODR(ssql);
+            SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
             return res;
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 
             string updateKeys = UPDATE.Substring(2);
             string updateWhere = WHERE.Substring(5).Replace("<br>", "<br>&nbsp;&nbsp;&nbsp;&nbsp;");
-            SqlDataReader dr = await Utils.U("adm_AdmissionApplicationProcessingException", updateKeys, updateWhere);
+            SqlDataReader dr = await Utils.K("adm_AdmissionApplicationProcessingException", updateKeys, updateWhere);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
             return res;

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BailConditions>> ALL()
+        public static async Task<List<BailConditions>> BailConditions()
         {
             var res = default(SqlDataReader);
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BailConditions>> ALL(string Condition, int PageNo, int PageSize)
+        public static async Task<List<BailConditions>> BailConditions(string Condition, int PageNo, int PageSize)
         {
             var res = default(SqlDataReader);
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<BailConditions>> BailConditionsAsync(string control, string bailRequestFK, int caseSuspectFK, int currentRow, int rowsPerPage)
         {
-            var trxReader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BailConditions.ALL(control, currentRow, rowsPerPage)
+            var trxReader = await Utils.V(ErpWeb.Services.Models.BailConditions.ALL(control, currentRow, rowsPerPage)
                 + " WHERE BailRequestFK = " + long.Parse(bailRequestFK, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + " AND CaseSuspectFK = " + caseSuspectFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BailConditions(trxReader);
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<BailConditions>> BailConditionsAsync(string control, int currentRow, int rowsPerPage, string condition)
         {
-            var trxReader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BailConditions.ALL(control, currentRow, rowsPerPage) + condition);
+            var trxReader = await Utils.V(ErpWeb.Services.Models.BailConditions.ALL(control, currentRow, rowsPerPage) + condition);
             return DTO.BailConditions(trxReader);
         }
 
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<BailRequest>> BailRequest()
         {
-            var trxReader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.BailRequest.ALL("", 1, 25));
+            var trxReader = await Utils.V(ErpWeb.Services.Models.BailRequest.ALL("", 1, 25));
             return DTO.BailRequest(trxReader);
         }
         #endregion Read

@@ -9,19 +9,19 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> ALL()
+        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment()
         {
             SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL("", 1, 25));
             return DTO.BailRequestAttachment(rdr);
         }
 
-        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> ALL(string BailRequestAttachmentTypeID, int pageNumber, int pageSize)
+        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment(string BailRequestAttachmentTypeID, int pageNumber, int pageSize)
         {
             SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL(BailRequestAttachmentTypeID, pageNumber, pageSize));
             return DTO.BailRequestAttachment(rdr);
         }
 
-        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> ALL(string BailRequestAttachmentTypeID, int pageNumber, int pageSize, string filter)
+        public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment(string BailRequestAttachmentTypeID, int pageNumber, int pageSize, string filter)
         {
             SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL(BailRequestAttachmentTypeID, pageNumber, pageSize) + filter);
             return DTO.BailRequestAttachment(rdr);

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
-using static ErpWeb.Services.MyCode.BaseDTO;
 
 namespace ErpWeb.Services.Models
 {    

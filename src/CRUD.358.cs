@@ -9,19 +9,19 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<CaseHearingAttachment>> ALL(string HearingCaseEntityID, int PageIndex, int PageSize) 
+        public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string HearingCaseEntityID, int PageIndex, int PageSize) 
         {
 SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize));
 return DTO.CaseHearingAttachment(rdr);
         }
 
-        public static async Task<List<CaseHearingAttachment>> ALL(string HearingCaseEntityID, string PageID, int UserEntryID, int PageIndex, int PageSize) 
+        public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string HearingCaseEntityID, string PageID, int UserEntryID, int PageIndex, int PageSize) 
         {
 SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize) + " AND AT.CaseHearingAttachmentTypeID IN (SELECT RecordEntryID FROM  dbo.ufn_AdvanceSearchData(" + PageID + ", " + UserEntryID.ToString(CultureInfo.InvariantCulture));
 return DTO.CaseHearingAttachment(rdr);
         }
 
-        public static async Task<List<CaseHearingAttachment>> ALL(string HearingCaseEntityID, int PageIndex, int PageSize, string AdditionalWhereClause) 
+        public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string HearingCaseEntityID, int PageIndex, int PageSize, string AdditionalWhereClause) 
         {
 SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize) + AdditionalWhereClause);
 return DTO.CaseHearingAttachment(rdr);

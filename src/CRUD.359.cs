@@ -3,45 +3,42 @@ using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
-using ES.CollectionExtension;
 using System.Collections.Generic;
 using ErpWeb.Services.Models;
-using ES.ConvertExtension;
 using System.Web;
-using ErpWeb.Services.App_Code;
 
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-		public async static Task<List<CaseHearingAttachmentType>> ALL(int entry_id)
+		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(int entry_id)
 		{
-			SqlDataReader dr = await Utils.GetResultSetAsync("SELECT * FROM [CaseHearingAttachmentType] WHERE EntryID=" + entry_id.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dr = await Utils.V("SELECT * FROM [CaseHearingAttachmentType] WHERE EntryID=" + entry_id.ToString(CultureInfo.InvariantCulture));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
-		public async static Task<List<CaseHearingAttachmentType>> ALL(string where_clause = "")
+		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause = "")
 		{
 			if (where_clause.ToLower() != "null" && where_clause.Length > 150)
 			{
 				throw new Exception("Call the record count method that doesn't have a where clause, OGEGF");
 			}
 
-			SqlDataReader dr = await Utils.GetResultSetAsync("SELECT * FROM [CaseHearingAttachmentType] WHERE " + Utils.SingleQuotesExceptNull(where_clause));
+			SqlDataReader dr = await Utils.V("SELECT * FROM [CaseHearingAttachmentType] WHERE " + Utils.SingleQuotesExceptNull(where_clause));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
-		public async static Task<List<CaseHearingAttachmentType>> ALL(string where_clause = "", int page_number = 0, int pageSize = 0)
+		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause = "", int page_number = 0, int pageSize = 0)
 		{
-			SqlDataReader dr = await Utils.GetResultSetAsync(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize));
+			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
-		public async static Task<List<CaseHearingAttachmentType>> ALL(string where_clause, string pEntityFkColumn, int pEntityFkId, int page_number = 0, int pageSize = 0)
+		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause, string pEntityFkColumn, int pEntityFkId, int page_number = 0, int pageSize = 0)
 		{
-			SqlDataReader dr = await Utils.GetResultSetAsync(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + " AND [" + pEntityFkColumn + "]=" + pEntityFkId.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + " AND [" + pEntityFkColumn + "]=" + pEntityFkId.ToString(CultureInfo.InvariantCulture));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
-		public async static Task<List<CaseHearingAttachmentType>> ALL(string where_clause, int page_number, int pageSize, string order_by)
+		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause, int page_number, int pageSize, string order_by)
 		{
-			SqlDataReader dr = await Utils.GetResultSetAsync(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + order_by);
+			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + order_by);
 			return DTO.CaseHearingAttachmentType(dr);
 		}
 		public async static Task<List<CaseHearingType>> Create(CaseHearingType pEntity)
@@ -84,7 +81,7 @@ namespace ErpWeb.Services.Models
 			columns += ", IsDeleted";
 			setClause = setClause + ", IsDeleted=" + value;
 
-			SqlDataReader dr = await Utils.InsertAsync("CaseHearingType", columns.Substring(2), values.Substring(2), setClause.Substring(2), whereClause.Substring(5).Replace("=NULL", " IS NULL"));
+			SqlDataReader dr = await Utils.I("CaseHearingType", columns.Substring(2), values.Substring(2), setClause.Substring(2), whereClause.Substring(5).Replace("=NULL", " IS NULL"));
 			return DTO.CaseHearingType(dr);
 		}
 		public async static Task<List<CaseHearingType>> Update(CaseHearingType pEntity)
@@ -120,7 +117,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 
-			SqlDataReader dr = await Utils.UpdateAsync("CaseHearingType", setClause.Substring(2), whereClause.Substring(5).Replace("=NULL", " IS NULL"));
+			SqlDataReader dr = await Utils.K("CaseHearingType", setClause.Substring(2), whereClause.Substring(5).Replace("=NULL", " IS NULL"));
 			return DTO.CaseHearingType(dr);
 		}
 		public async static Task<int> Delete(CaseHearingType pEntity)
@@ -137,7 +134,7 @@ namespace ErpWeb.Services.Models
 			}
 			whereClause = whereClause + " AND EntryID=" + entryId;
 
-			return await Utils.DeleteAsync("CaseHearingType", whereClause.Substring(5).Replace("=NULL", " IS NULL"));
+			return await Utils.M("CaseHearingType", whereClause.Substring(5).Replace("=NULL", " IS NULL"));
 		}
 	}
 }

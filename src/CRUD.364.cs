@@ -50,12 +50,12 @@ namespace ErpWeb.Services.Models
 
         #region CRUD Stuff
 
-        public static async Task<List<CaseInvitationAttachmentType>> ALL()
+        public static async Task<List<CaseInvitationAttachmentType>> CaseInvitationAttachmentType()
         {
             return DTO.CaseInvitationAttachmentType(await Utils.V(Models.CaseInvitationAttachmentType.ALL("", 1, 25)));
 
         }
-        public static async Task<List<CaseInvitationAttachmentType>> ByEntryID(int EntryID)
+        public static async Task<List<CaseInvitationAttachmentType>> CaseInvitationAttachmentType(int EntryID)
         {
             return DTO.CaseInvitationAttachmentType(await Utils.V("SELECT * FROM T_App_CaseInvitationAttachmentType WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }

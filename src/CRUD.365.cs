@@ -106,11 +106,11 @@ namespace ErpWeb.Services.Models
             return DTO.CaseSuspect(await Utils.V(ErpWeb.Services.Models.CaseSuspect.ALL(FilteringWhereClause, DefaultRecordsCountPerPage, DesiredCountPerPage)
                 + LK.OrderBy + OrderByClause + LK.PageNumber + PageNumber.ToString(CultureInfo.InvariantCulture)));
         }
-        public async Task<List<CaseSuspect>> Filter(string FilteringWhereClause, int DefaultRecordsCountPerPage, int DesiredCountPerPage, string OrderByClause)
+        public async Task<List<CaseSuspect>> CaseSuspect(string FilteringWhereClause, int DefaultRecordsCountPerPage, int DesiredCountPerPage, string OrderByClause)
         {
             return DTO.CaseSuspect(await Utils.V(ErpWeb.Services.Models.CaseSuspect.ALL(FilteringWhereClause, DefaultRecordsCountPerPage, DesiredCountPerPage) + OrderByClause));
         }
-        public async Task<List<CaseSuspect>> Search(string pCaseSuspect, string pJudicialCaseFK, string pDateStarted)
+        public async Task<List<CaseSuspect>> CaseSuspect(string pCaseSuspect, string pJudicialCaseFK, string pDateStarted)
         {
             if (pCaseSuspect.ToLower() != "null" && !int.TryParse(pCaseSuspect, out var intOut))
                 throw new Exception(LK.Err_InvalidCaseSuspect);

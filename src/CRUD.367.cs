@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<CaseWitness>> ALL(string id, string CaseSuspectFK, string EntryDate)
+        public static async Task<List<CaseWitness>> CaseWitness(string id, string CaseSuspectFK, string EntryDate)
         {
             SqlDataReader rdr = null;
 
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             return DTO.CaseWitness(rdr);
         }
 
-        public static async Task<List<CaseWitness>> ALL(string CaseFormID, int startRowIndex, int maximumRows)
+        public static async Task<List<CaseWitness>> CaseWitness(string CaseFormID, int startRowIndex, int maximumRows)
         {
             SqlDataReader rdr = null;
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             return DTO.CaseWitness(rdr);
         }
 
-        public static async Task<List<CaseWitness>> ALL(string CaseFormID, int startRowIndex, int maximumRows, string filter)
+        public static async Task<List<CaseWitness>> CaseWitness(string CaseFormID, int startRowIndex, int maximumRows, string filter)
         {
             SqlDataReader rdr = null;
 
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             return DTO.CaseWitness(rdr);
         }
 
-        public static async Task<List<CaseWitness>> ALL(string CaseFormID, string status, int basicInfoFK, int startRowIndex, int maximumRows)
+        public static async Task<List<CaseWitness>> CaseWitness(string CaseFormID, string status, int basicInfoFK, int startRowIndex, int maximumRows)
         {
             SqlDataReader rdr = null;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.Nested;
 
 namespace ErpWeb.Services.Models
 {
@@ -60,7 +59,7 @@ namespace ErpWeb.Services.Models
             RegAdd = "";
             strEntryID = "";
 
-            DetainedSuspectAttachment orgVals = await DetainedSuspectAttachment(rec);
+            DetainedSuspectAttachment orgVals = await DetainedSuspectAttachmentCheck(rec);
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.EntryID.ToString(CultureInfo.InvariantCulture), SQLString: true);
             strEntryID = strEntryID + __EntryID + fld1;
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), SQLString: true);
@@ -105,7 +104,7 @@ namespace ErpWeb.Services.Models
             RegAdd = "";
             strEntryID = "";
 
-            DetainedSuspectAttachment orgVals = await DetainedSuspectAttachment(rec);
+            DetainedSuspectAttachment orgVals = await DetainedSuspectAttachmentCheck(rec);
 
             strEntryID = rec.EntryID.ToString(CultureInfo.InvariantCulture);
             
@@ -116,7 +115,7 @@ namespace ErpWeb.Services.Models
             return RetVal;
         }
 
-        private static async Task<DetainedSuspectAttachment> DetainedSuspectAttachment(DetainedSuspectAttachment rec)
+        private static async Task<DetainedSuspectAttachment> DetainedSuspectAttachmentCheck(DetainedSuspectAttachment rec)
         {
             List<DetainedSuspectAttachment> recs = await DetainedSuspectAttachment(rec.EntryID);
             if (recs == null || recs.Count != 1) throw new Exception(_RecordNotFound);

@@ -8,13 +8,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<Paypoint>> Read(int userId)
+        #if REPEAT // built in CRUD.36.cs
+        public static async Task<List<Paypoint>> Paypoint(int userId)
         {
             // Invariant culture keeps the id as plain digits in the query text, whatever the
             // server's culture.
-            System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.getReaderAsync("select * from CourierAddresses where isActive=1 and createdby =" + userId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V("select * from CourierAddresses where isActive=1 and createdby =" + userId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Paypoint(rdr);
 
         }
+        #endif
     }
 }

@@ -167,17 +167,19 @@ namespace ErpWeb.Services.Models
             return DTO.DetainedSuspectAttachmentType(await Utils.V("SELECT * FROM DetainedSuspectAttachmentType WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture)));
         }
        
-        public async static Task<List<DetainedSuspectAttachmentType>> ALL(String filter)
+        public async static Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(String filter)
         {
             if(filter.ToLower() != "null" && filter.Length > 150) throw new Exception("Search data is only 150 char");
 
             return DTO.DetainedSuspectAttachmentType( await Utils.V("SELECT TOP 1000 * FROM DetainedSuspectAttachmentType WHERE DetainedSuspectAttachmentTypeName= " + Utils.SingleQuotesExceptNull(filter)));
         }
            
-        public async static Task<List<DetainedSuspectAttachmentType>> ALL(String filter, int pageNum, int pageSize)
+        #if REPEAT // built in CrudClasses.cs
+        public async static Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(String filter, int pageNum, int pageSize)
         {
             return DTO.DetainedSuspectAttachmentType(await Utils.V(Models.DetainedSuspectAttachmentType.ALL(filter, pageNum, pageSize)));
         }
+        #endif
         #endregion Generic Methods
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using ReportsDataSourceTableAdapters;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
@@ -40,7 +39,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader DAR = await Utils.V(OTWB.B(1754489) + DetentionRequestFK + OTWB.B(1516751) + CreatedBy + OTWB.B(1590073) + ActionTypeFK);
             return DTO.DetentionRequestProcessingAction(DAR);
         }
-        public static async Task<List<DetentionRequestProcessingAction>> ALL(string DetentionRequestFK, int CreatedBy, int ActionTypeFK)
+        public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string DetentionRequestFK, int CreatedBy, int ActionTypeFK)
         {
             SqlDataReader DAR = await Utils.V(DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK));
             return DTO.DetentionRequestProcessingAction(DAR);
@@ -52,7 +51,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.DetentionRequestProcessingAction(DAR);
         }
-        public static async Task<List<DetentionRequestProcessingAction>> ALL(string DetentionRequestFK, int CreatedBy, int ActionTypeFK, string EntrySQL)
+        public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string DetentionRequestFK, int CreatedBy, int ActionTypeFK, string EntrySQL)
         {
             SqlDataReader DAR = await Utils.V(DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + EntrySQL);
 

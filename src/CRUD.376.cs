@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         #region [All]
 
-        public static async Task<List<NoncorporateWorkHistory>> ALL()
+        public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory()
         {
             return DTO.NoncorporateWorkHistory(await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistory.ALL("", 1, 25)));
         }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(R, CrudAction.Edit);
 
             string SetBefore = "", SetAfter = "", SetInner = "", SetOuter = "";
-            var BeforeRow = await NoncorporateWorkHistoryAttachment(R);
+            var BeforeRow = await NoncorporateWorkHistoryAttachmentCheck(R);
 
             SetInner = R.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true); ;
             SetOuter = SetOuter + " AND [EntryID] = " + SetInner;
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             string SetOuter = "", SetInner = "";
 
-            NoncorporateWorkHistoryAttachment Q = await NoncorporateWorkHistoryAttachment(R);
+            NoncorporateWorkHistoryAttachment Q = await NoncorporateWorkHistoryAttachmentCheck(R);
 
             SetInner = R.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(SetInner)) SetInner = "0";
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<NoncorporateWorkHistoryAttachment>
-            NoncorporateWorkHistoryAttachment(NoncorporateWorkHistoryAttachment R)
+            NoncorporateWorkHistoryAttachmentCheck(NoncorporateWorkHistoryAttachment R)
         {
             var W = await NoncorporateWorkHistoryAttachment(R.EntryID);
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourierAddress(await Utils.V("select * from View_CourierAddress where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<CourierAddress>> GET(string EntryIDs, string Todaysdate)
+        public async static Task<List<CourierAddress>> CourierAddress(string EntryIDs, string Todaysdate)
         {
             int intEntryID;
             if (EntryIDs.ToLower() != "null" && !int.TryParse(EntryIDs, out intEntryID))

@@ -1,4 +1,3 @@
-using ErpWeb.Services.ENUMS;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

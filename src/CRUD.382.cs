@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utilities;
 using System.Web;
 using System.Web.Security;
 using System.Web.Mvc;
@@ -11,7 +10,6 @@ using System.Globalization;
 using System.Data.Sql;
 using System.Threading.Tasks;
 using System.Security.Cryptography;
-using ErpWeb.Utilities;
 
 namespace ErpWeb.Services.Models
 {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             return DTO.SearchWarrantProcessingException(drEntity);
         }
 
-        public static async Task<List<SearchWarrantProcessingAction>> GET(string queryString, int pageNum, int perPage, string orderBy)
+        public static async Task<List<SearchWarrantProcessingAction>> SearchWarrantProcessingAction(string queryString, int pageNum, int perPage, string orderBy)
         {
             SqlDataReader drEntity = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingAction.ALL(queryString, pageNum, perPage) + orderBy);
             return DTO.SearchWarrantProcessingAction(drEntity);

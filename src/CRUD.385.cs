@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.FullJSONDataSource;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Globalization;
 using System.Data.SqlClient;
 using System.IO;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyCode.CustomModels;
 
 namespace ErpWeb.Services.Models
 {

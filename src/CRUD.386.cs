@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Services.DataModels;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -9,7 +8,6 @@ using System.Globalization;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.Enumerators;
 
 namespace ErpWeb.Services.Models {
     public partial class CRUD {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DBEntity;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using System.Data;
@@ -82,7 +81,7 @@ namespace ErpWeb.Services.Models
 
             if (Parameters != "")
             {
-                return DTO.CourierCustomer(await Utils.KAsync(global::A.OTWB.B(1523817), Parameters.Substring(2), ParametersHistory.Substring(5).Replace("'GETDATE()'", "GETDATE()")));
+                return DTO.CourierCustomer(await Utils.K(global::A.OTWB.B(1523817), Parameters.Substring(2), ParametersHistory.Substring(5).Replace("'GETDATE()'", "GETDATE()")));
             }
             return null;
         }
@@ -141,7 +140,7 @@ namespace ErpWeb.Services.Models
         #region Main Queries
         public static async Task<List<CourierCustomer>> CourierCustomer(int Param0)
         {
-            return DTO.CourierCustomer(await Utils.VAsync(global::A.OTWB.B(1523860) + Param0.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CourierCustomer(await Utils.V(global::A.OTWB.B(1523860) + Param0.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CourierCustomer>> UDC_FullName(String FieldName, String KeyNumberic)
@@ -150,23 +149,23 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Key characters search too long.");
             }
-            return DTO.CourierCustomer(await Utils.VAsync(global::A.OTWB.B(1524107) + FieldName + global::A.OTWB.B(1524257) + Utils.SingleQuotesExceptNull(KeyNumberic) + global::A.OTWB.B(1504343)));
+            return DTO.CourierCustomer(await Utils.V(global::A.OTWB.B(1524107) + FieldName + global::A.OTWB.B(1524257) + Utils.SingleQuotesExceptNull(KeyNumberic) + global::A.OTWB.B(1504343)));
         }
 
         //1 to 25
         public static async Task<List<CourierCustomer>> Top100()
         {
-            return DTO.CourierCustomer(await Utils.VAsync(global::ErpWeb.Services.Models.CourierCustomer.ALL("", 1, 25)));
+            return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL("", 1, 25)));
         }
 
-        public static async Task<List<CourierCustomer>> All(String QueryWhere, int limite_inicial, int limite_final)
+        public static async Task<List<CourierCustomer>> CourierCustomer(String QueryWhere, int limite_inicial, int limite_final)
         {
-            return DTO.CourierCustomer(await Utils.VAsync(global::ErpWeb.Services.Models.CourierCustomer.ALL(QueryWhere, limite_inicial, limite_final)));
+            return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL(QueryWhere, limite_inicial, limite_final)));
         }
 
-        public static async Task<List<CourierCustomer>> All(String QueryWhere, String FieldName, int FieldValue, int limite_inicial, int limite_final)
+        public static async Task<List<CourierCustomer>> CourierCustomer(String QueryWhere, String FieldName, int FieldValue, int limite_inicial, int limite_final)
         {
-            return DTO.CourierCustomer(await Utils.VAsync(global::ErpWeb.Services.Models.CourierCustomer.ALL(QueryWhere, limite_inicial, limite_final) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL(QueryWhere, limite_inicial, limite_final) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         #endregion
         #endregion

@@ -13,25 +13,25 @@ namespace ErpWeb.Services.Models
         {
             if (IP.ToLower() != "null" && IP.Length > 150) { throw new Exception("invalid request"); };
 
-            SqlDataReader dr = await Utils.GetDataReader("select * from VehicleCondition where Is_Deleted_VC = 0 and tenantip = " + Utils.SingleQuotesExceptNull(IP));
+            SqlDataReader dr = await Utils.V("select * from VehicleCondition where Is_Deleted_VC = 0 and tenantip = " + Utils.SingleQuotesExceptNull(IP));
             return Models.DTO.VehicleCondition(dr);
         }
 
         public async static Task<List<Models.VehicleCondition>> GetVehicleConditions(string IP, int scp, int vmfk)
         {
-            SqlDataReader dr = await Utils.GetDataReader(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk));
             return Models.DTO.VehicleCondition(dr);
         }
 
         public async static Task<List<Models.VehicleCondition>> GetVehicleConditions(string IP, string filter, int eid, int scp, int vmfk)
         {
-            SqlDataReader dr = await Utils.GetDataReader(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk) + " " + filter + " and INDEV_VC = " + eid.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk) + " " + filter + " and INDEV_VC = " + eid.ToString(CultureInfo.InvariantCulture));
             return Models.DTO.VehicleCondition(dr);
         }
 
         public async static Task<List<Models.VehicleCondition>> GetVehicleConditions(string IP, int scp, int vmfk, string filter)
         {
-            SqlDataReader dr = await Utils.GetDataReader(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk) + filter);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk) + filter);
             return Models.DTO.VehicleCondition(dr);
         }
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             s += ", IS_Deleted";
             fd = fd + ", IS_Deleted = " + val;
 
-            SqlDataReader dr = await Utils.InsertRecord("VehicleLicenseAttachment", s.Substring(2), ss.Substring(2), fd.Substring(2), fs.Substring(5).Replace("''", "null"));
+            SqlDataReader dr = await Utils.I("VehicleLicenseAttachment", s.Substring(2), ss.Substring(2), fd.Substring(2), fs.Substring(5).Replace("''", "null"));
             return Models.DTO.VehicleLicenseAttachment(dr);
         }
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 return null; // to identify whether no changes made or not
             }
 
-            SqlDataReader dr = await Utils.UpdateRecord("VehicleLicenseAttachment", fd.Substring(2), ss.Substring(5).Replace("''", "null"));
+            SqlDataReader dr = await Utils.K("VehicleLicenseAttachment", fd.Substring(2), ss.Substring(5).Replace("''", "null"));
             return Models.DTO.VehicleLicenseAttachment(dr);
         }
 
@@ -179,12 +179,12 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(val))
                 val = "null";
             fd = fd + " and EntryId = " + val;
-            return await Utils.DeleteRecord("VehicleLicenseAttachment", fd.Substring(5).Replace("''", "null"));
+            return await Utils.M("VehicleLicenseAttachment", fd.Substring(5).Replace("''", "null"));
         }
 
         public async static Task<Models.VehicleLicenseAttachment> GetVehicleLicenseAttachment(Models.VehicleLicenseAttachment MBT)
         {
-            SqlDataReader dataReader = await Utils.GetDataReader("select * from VehicleLicenseAttachment where EntryId = " + MBT.EntryID.ToString(CultureInfo.InvariantCulture) + " and TenantIP = N'" + (MBT.TenantIP ?? "").Replace("'", "''") + "'");
+            SqlDataReader dataReader = await Utils.V("select * from VehicleLicenseAttachment where EntryId = " + MBT.EntryID.ToString(CultureInfo.InvariantCulture) + " and TenantIP = N'" + (MBT.TenantIP ?? "").Replace("'", "''") + "'");
             return Models.DTO.VehicleLicenseAttachment(dataReader)[0];
         }
     }

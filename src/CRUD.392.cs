@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         } //VehicleLicenseAttachmentType
 
 
-        public static async Task<List<VehicleLicenseAttachmentType>> Search(string strSearch)
+        public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType(string strSearch)
         {
 			 if (strSearch.ToLower() != global::A.OTWB.B(1525) && strSearch.Length > 150)
             {
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-         public static async Task<List<VehicleLicenseAttachmentType>> ALL(string SortBy, int PageIndex, int PageSize)
+         public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType(string SortBy, int PageIndex, int PageSize)
          {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL(SortBy, PageIndex, PageSize));
             return DTO.VehicleLicenseAttachmentType(rdr);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return  DTO.VehicleLicenseAttachmentType(rdr);
 		} //Forced
 
-		public static async Task<List<VehicleLicenseAttachmentType>> Filter(string SortBy, int PageIndex, int PageSize, string parameters)
+		public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType(string SortBy, int PageIndex, int PageSize, string parameters)
 		{
 			
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL(SortBy, PageIndex, PageSize) + parameters);

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             par = par + ", " + value;
             updateColumns = updateColumns + ", [IsDeleted] = " + value;
 
-            var reader = await Utils.Insert("VehicleRoadWorthinessAttachment", columns.Substring(2), par.Substring(2), updateColumns.Substring(2), whereClause.Substring(5).Replace("AND", "WHERE"));
+            var reader = await Utils.I("VehicleRoadWorthinessAttachment", columns.Substring(2), par.Substring(2), updateColumns.Substring(2), whereClause.Substring(5).Replace("AND", "WHERE"));
             return DTO.VehicleRoadWorthinessAttachment(reader);
 
         } //End of Post
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
             if (columns == "") return null;
 
-            var reader = await Utils.Update("VehicleRoadWorthinessAttachment", columns.Substring(2), whereClause.Substring(5).Replace("AND", "WHERE"));
+            var reader = await Utils.K("VehicleRoadWorthinessAttachment", columns.Substring(2), whereClause.Substring(5).Replace("AND", "WHERE"));
             return DTO.VehicleRoadWorthinessAttachment(reader);
         } //End of Put
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             whereClause += " AND [EntryID] = " + value;
 
 
-            return await Utils.Delete("VehicleRoadWorthinessAttachment", whereClause.Substring(5).Replace("AND", "WHERE"));
+            return await Utils.M("VehicleRoadWorthinessAttachment", whereClause.Substring(5).Replace("AND", "WHERE"));
         } //End of Delete
     } //End of class
 } //End of namespace

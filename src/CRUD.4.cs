@@ -23,25 +23,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Input date is not in date format.");
             }
-            SqlDataReader SDR = await Utils.GetDRAsync("Select dbo.ufnGetYappTransactions('" + CardNumber + "', '" + InputDate);
+            SqlDataReader SDR = await Utils.V("Select dbo.ufnGetYappTransactions('" + CardNumber + "', '" + InputDate);
             return DTO.TellerValidation(SDR);
         }
 
         public static async Task<List<TellerValidation>> TellerValidation(string CardNumber, int EntryID, int SatelliteID)
         {
-            SqlDataReader SDR = await Utils.GetDRAsync(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID));
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID));
             return DTO.TellerValidation(SDR);
         }
 
         public static async Task<List<TellerValidation>> TellerValidation(string CardNumber, string InputDate, int ID, int EntryID, int SatelliteID)
         {
-            SqlDataReader SDR = await Utils.GetDRAsync(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID) + " and InputDate = '" + (InputDate ?? "").Replace("'", "''") + "' and entryid=" + ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID) + " and InputDate = '" + (InputDate ?? "").Replace("'", "''") + "' and entryid=" + ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TellerValidation(SDR);
         }
 
         public static async Task<List<TellerValidation>> TellerValidation(string CardNumber, int EntryID, int SatelliteID, string orderBy)
         {
-            SqlDataReader SDR = await Utils.GetDRAsync(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID) + orderBy);
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID) + orderBy);
             return DTO.TellerValidation(SDR);
         }
 

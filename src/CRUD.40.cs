@@ -21,22 +21,22 @@ namespace ErpWeb.Services.Models
             if (pick_max_height.ToLower() != "null" && !int.TryParse(pick_max_height, out _))
                 throw new Exception("Invalid parameter pick_max_height");
 
-            var rdr = await Utils.GetDataReader("spCourierCustomerAddress_SEL @pick_max_weight=" + pick_max_weight + ", @pick_max_length=" + pick_max_length + ", @pick_max_height=" + pick_max_height);
+            var rdr = await Utils.V("spCourierCustomerAddress_SEL @pick_max_weight=" + pick_max_weight + ", @pick_max_length=" + pick_max_length + ", @pick_max_height=" + pick_max_height);
             return DTO.CourierCustomerAddress(rdr);
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, int PageSize, int PageNum)
         {
-            var rdr = await Utils.GetDataReader(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum));
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum));
             return DTO.CourierCustomerAddress(rdr);
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, string filterField, int filterValue, int PageSize, int PageNum)
         {
-            var rdr = await Utils.GetDataReader(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + " WHERE " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + " WHERE " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerAddress(rdr);
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, int PageSize, int PageNum, string sfilter)
         {
-            var rdr = await Utils.GetDataReader(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + sfilter);
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + sfilter);
             return DTO.CourierCustomerAddress(rdr);
         }
         #endregion
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             VAL += ", IsDeleted";
             IValues += ", IsDeleted=" + tmp;
 
-            var rdr = await Utils.InsertUpdate("spCourierCustomerFeedback_InUp", VAL.Substring(2), DValues.Substring(2), IValues.Substring(2), QRY.Substring(5).Replace("=NULL", " IS NULL"));
+            var rdr = await Utils.I("spCourierCustomerFeedback_InUp", VAL.Substring(2), DValues.Substring(2), IValues.Substring(2), QRY.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.CourierCustomerFeedback(rdr);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var rdr = await Utils.Update("spCourierCustomerFeedback_InUp", VAL.Substring(2), QRY.Substring(5).Replace("=NULL", " IS NULL"));
+                var rdr = await Utils.K("spCourierCustomerFeedback_InUp", VAL.Substring(2), QRY.Substring(5).Replace("=NULL", " IS NULL"));
                 return DTO.CourierCustomerFeedback(rdr);
             }
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tmp))
                 tmp = "null";
             qry += " AND EntryID=" + tmp;
-            return await Utils.Delete("spCourierCustomerFeedback_InUp", qry.Substring(5).Replace("=NULL", " IS NULL"));
+            return await Utils.M("spCourierCustomerFeedback_InUp", qry.Substring(5).Replace("=NULL", " IS NULL"));
         }
         #endregion
     }

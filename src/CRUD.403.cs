@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
                           System.Globalization.CultureInfo.InvariantCulture), true);
             SortBy = SortBy + A.OTWB.B(1493796) + FieldValue;
 
-            return await MyCode.Utils.ExecAsync(
+            return await MyCode.Utils.GetExecAsync(
                         A.OTWB.B(1493854) + DBTables.BilledVehicleClass +
                         A.OTWB.B(1493890));
         }

@@ -56,15 +56,15 @@ namespace ErpWeb.Services.Models
 			return Original[0];
 		}
 
-		async public static Task<List<BilledVehicleClass>> ALL()
+		async public static Task<List<BilledVehicleClass>> BilledVehicleClass()
 		{
-			var MyReader = await MyCode.Utils.GetReader(ErpWeb.Services.Models.BilledVehicleClass.ALL("", 1, 25));
+			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL("", 1, 25));
 			return DTO.BilledVehicleClass(MyReader);
 		} //ALL with paging
 
 		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(int EntryID)
 		{
-			var MyReader = await MyCode.Utils.GetReader("SELECT *  FROM Cx_WA_BilledVehicle_AV Where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			var MyReader = await MyCode.Utils.V("SELECT *  FROM Cx_WA_BilledVehicle_AV Where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.BilledVehicleClass(MyReader);
 		}
 
@@ -72,25 +72,25 @@ namespace ErpWeb.Services.Models
 		{
 			if (!(SearchWord.ToLower() == "null") && SearchWord.Length > 150)
 				throw new Exception("Search Word exceeds limits!");
-			var MyReader = await MyCode.Utils.GetReader("SELECT *  FROM Cx_WA_BilledVehicle_AV Where SearchField=" + MyCode.Utils.SingleQuotesExceptNull(SearchWord) + "");
+			var MyReader = await MyCode.Utils.V("SELECT *  FROM Cx_WA_BilledVehicle_AV Where SearchField=" + MyCode.Utils.SingleQuotesExceptNull(SearchWord) + "");
 			return DTO.BilledVehicleClass(MyReader);
 		}
 
-		async public static Task<List<BilledVehicleClass>> ALL(string Filter, int PageNumber, int PageSize)
+		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(string Filter, int PageNumber, int PageSize)
 		{
-			var MyReader = await MyCode.Utils.GetReader(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize)); //All with paging
+			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize)); //All with paging
 			return DTO.BilledVehicleClass(MyReader);
 		}
 
-		async public static Task<List<BilledVehicleClass>> ALL(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
+		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
 		{
-			var MyReader = await MyCode.Utils.GetReader(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)); //All with paging and field filter
+			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)); //All with paging and field filter
 			return DTO.BilledVehicleClass(MyReader);
 		}
 
-		async public static Task<List<BilledVehicleClass>> ALL(string Filter, int PageNumber, int PageSize, string OrderBy)
+		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(string Filter, int PageNumber, int PageSize, string OrderBy)
 		{
-			var MyReader = await MyCode.Utils.GetReader(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + OrderBy); //All with paging and OrderBy
+			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + OrderBy); //All with paging and OrderBy
 			return DTO.BilledVehicleClass(MyReader);
 		}
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			Val = "false";
 			SQLCommandValues = SQLCommandValues + ", " + Val;
 			Sn = Sn + ", SysRowVersion=" + Val;
-			var MyReader = await MyCode.Utils.InsertAndRead("Cx_WA_BilledVehicleCustomer_INS", SQLCommandFields.Substring(2), SQLCommandValues.Substring(2), Sn.Substring(2), SQLCommandParameters.Substring(5).Replace("><", "\',\'")); //Execute command return reader
+			var MyReader = await MyCode.Utils.I("Cx_WA_BilledVehicleCustomer_INS", SQLCommandFields.Substring(2), SQLCommandValues.Substring(2), Sn.Substring(2), SQLCommandParameters.Substring(5).Replace("><", "\',\'")); //Execute command return reader
 			return DTO.BilledVehicleCustomer(MyReader);
 		} //Create
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         // Get a list of BillingEntryDetail_tbl
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule()
         {
-            var dr = await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL("", 1, 25));
 
             return DTO.BilledVehicleItemSchedule(dr);
         }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         // Get a list of BillingEntryDetail_tbl With FK
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule(int FK)
         {
-            var dr = await Utils.ExecuteDataReaderAsync("[GET].BilledVehicleItemSchedule where BilledVehicleFK=" + FK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dr = await Utils.V("[GET].BilledVehicleItemSchedule where BilledVehicleFK=" + FK.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.BilledVehicleItemSchedule(dr);
         }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         // Search a list of BillingEntryDetail_tbl
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule(string page, int skip, int take)
         {
-            var dr = await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL(page, skip, take));
+            var dr = await Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL(page, skip, take));
             return DTO.BilledVehicleItemSchedule(dr);
         }
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule(string customerId, string vendorId, string billId, string billDetailId)
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Parameter error");
             }
 
-            var dr = await Utils.ExecuteDataReaderAsync(
+            var dr = await Utils.V(
                 "[GET].BilledVehicleItemSchedule where " +
                 "CompanyFK="+ customerId + "and " +
                 "VendorFK=" + vendorId + "and " +
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             int skip, int take)
         {
 
-            var dr = await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL(page, skip, take) + " " + where +
+            var dr = await Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL(page, skip, take) + " " + where +
                 " and BilledVehicleFK=" + BilledVehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BilledVehicleItemSchedule(dr);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var dr = await Utils.ExecuteUpdateAsync("[USP].BilledVehicleItemSchedule", SQL.Substring(2), where.Substring(5).Replace("=null", " = NULL"));
+            var dr = await Utils.K("[USP].BilledVehicleItemSchedule", SQL.Substring(2), where.Substring(5).Replace("=null", " = NULL"));
             return DTO.BilledVehicleItemSchedule(dr);
         }
 

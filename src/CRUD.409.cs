@@ -6,11 +6,9 @@ using System.Data.SqlClient;
 using Antlr.Runtime.Misc;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Enums;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using Operations;
 using System.CodeDom;
 using System.Runtime.CompilerServices;
 using static System.Net.Mime.MediaTypeNames;
@@ -27,7 +25,6 @@ using Microsoft.Azure.Documents;
 using static System.Net.WebRequestMethods;
 using Hangfire;
 using System.Globalization;
-using Ropufu.Stringology;
 
 namespace ErpWeb.Services.Models
 {

@@ -22,25 +22,25 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ErrorInvalidDateFormat");
             }
 
-            var reader = await Utils.ExecuteReader("call sp_sel_tr_PhysicalVerification(" + entryID + ", " + entryDate);
+            var reader = await Utils.V("call sp_sel_tr_PhysicalVerification(" + entryID + ", " + entryDate);
             return DTO.PhysicalVerification(reader);
         }
 
         public static async Task<List<PhysicalVerification>> PhysicalVerification(string entryDate, int subCompanyID, int locationLookUpID)
         {
-            var reader = await Utils.ExecuteReader(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID));
+            var reader = await Utils.V(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID));
             return DTO.PhysicalVerification(reader);
         }
 
         public static async Task<List<PhysicalVerification>> PhysicalVerification(string entryDate, string filterQuery, int filterSubCompanyID, int subCompanyID, int locationLookUpID)
         {
-            var reader = await Utils.ExecuteReader(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID) + " " + filterQuery + " tr_PhysicalVerification.SubCompanyID=" + filterSubCompanyID.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID) + " " + filterQuery + " tr_PhysicalVerification.SubCompanyID=" + filterSubCompanyID.ToString(CultureInfo.InvariantCulture));
             return DTO.PhysicalVerification(reader);
         }
 
         public static async Task<List<PhysicalVerification>> PhysicalVerification(string entryDate, int subCompanyID, int locationLookUpID, string filterQuery )
         {
-            var reader = await Utils.ExecuteReader(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID) + filterQuery);
+            var reader = await Utils.V(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID) + filterQuery);
             return DTO.PhysicalVerification(reader);
         }
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             COLUMNS += ", IsActive";
             SETS = SETS + ", IsActive=" + VALUE;
 
-            SqlDataReader reader = await Utils.Insert("Software", COLUMNS.Substring(2), VALUES.Substring(2), SETS.Substring(2), WHERE.Substring(5).Replace("''","'"));
+            SqlDataReader reader = await Utils.I("Software", COLUMNS.Substring(2), VALUES.Substring(2), SETS.Substring(2), WHERE.Substring(5).Replace("''","'"));
             return DTO.Software(reader);
         }
         private static async Task<PhysicalVerificationAttachmentType> CheckRecordBeforeChange(PhysicalVerificationAttachmentType @ENTITY)
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 if (String.IsNullOrEmpty(mySession_TEXT)) { mySession_TEXT = @"NULL"; };
                 mySession = mySession + "," + mySession_TEXT;
 
-                int @RETURN_VALUE = await Utils.Delete("VerificationType", mySession.Substring(5).Replace("''","'"));
+                int @RETURN_VALUE = await Utils.M("VerificationType", mySession.Substring(5).Replace("''","'"));
                 return @RETURN_VALUE;
         }
     }

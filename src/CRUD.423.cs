@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased()
         {
-            SqlDataReader R = await Utils.VAsync(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL("", 1, 25));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(int EntryID)
         {
-            SqlDataReader R = await Utils.VAsync("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader R = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string ClientFK, string ClientCode, string CategoryFK)
@@ -54,23 +54,23 @@ namespace ErpWeb.Services.Models
             if (ClientFK.ToLower() != "" && !int.TryParse(ClientFK, out Number)) throw new Exception("<invalid ClientFK>");
             if (ClientCode.ToLower() != "" && ClientCode.Length > 50) throw new Exception("<ClientCode too long>");
             if (CategoryFK.ToLower() != "" && !int.TryParse(CategoryFK, out Number)) throw new Exception("<invalid CategoryFK>");
-            SqlDataReader R = await Utils.VAsync("<query by ClientFK>" + ClientFK + "<ClientCode filter>" + Utils.SingleQuotesExceptNull(ClientCode) + "<CategoryFK filter>" + CategoryFK);
+            SqlDataReader R = await Utils.V("<query by ClientFK>" + ClientFK + "<ClientCode filter>" + Utils.SingleQuotesExceptNull(ClientCode) + "<CategoryFK filter>" + CategoryFK);
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string PageAction, int PageNo, int PageSize)
         {
-            SqlDataReader R = await Utils.VAsync(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction,PageNo,PageSize));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction,PageNo,PageSize));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string PageAction, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
             if (!string.IsNullOrEmpty(FieldName) && !Regex.IsMatch(FieldName, @"^[\w\.\[\]]+$")) throw new Exception("<invalid field name>");
-            SqlDataReader R = await Utils.VAsync(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction, PageNo, PageSize) + "<field filter>" + FieldName + "<field value>" + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction, PageNo, PageSize) + "<field filter>" + FieldName + "<field value>" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string PageAction, int PageNo, int PageSize, string sqlWhere)
         {
-            SqlDataReader R = await Utils.VAsync(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction, PageNo, PageSize)+sqlWhere);
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction, PageNo, PageSize)+sqlWhere);
             return DTO.SoftwareLicensePurchased(R);
         }
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             sqlpair = sqlpair + ",[IsDeleted]=" + IsDeleted;
 
             //Perform INSERT
-            SqlDataReader R = await Utils.IAsync("XSysMenuCategory", fields.Substring(2), values.Substring(2), sqlpair.Substring(2), sqlset.Substring(5).Replace("And ", "And "));
+            SqlDataReader R = await Utils.I("XSysMenuCategory", fields.Substring(2), values.Substring(2), sqlpair.Substring(2), sqlset.Substring(5).Replace("And ", "And "));
             
             //Final, get the inserted record and return
             return DTO.XSysMenuCategory(R);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (sqlpair == "") return null;
             
             //Perform UPDATE
-            SqlDataReader R = await Utils.UAsync("XSysMenuCategory", sqlpair.Substring(2), whereclause.Substring(5).Replace("And ", "And "));
+            SqlDataReader R = await Utils.K("XSysMenuCategory", sqlpair.Substring(2), whereclause.Substring(5).Replace("And ", "And "));
             return DTO.XSysMenuCategory(R);
         }
         #endregion

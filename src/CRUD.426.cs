@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             return stored;
         }
 
-        public static async Task<List<PostingChart>> ALL()
+        public static async Task<List<PostingChart>> PostingChart()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PostingChart.ALL("", 1, 25));
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.CourierEmail(dr);
         }
-        public static async System.Threading.Tasks.Task<CourierEmail> Save(CourierEmail cl)
+        public static async System.Threading.Tasks.Task<CourierEmail> CourierEmailCheck(CourierEmail cl)
         {
             var temp = await CourierEmail(cl.EntryID);
             if (temp == null || temp.Count != 1) throw new Exception(Messages.DataHasBeenModifiedOrDeleted);

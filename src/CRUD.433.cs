@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var objDr = await Utils.UpdateAsync(My.Resources.Services.PrepaidParkingAttachment_sp, DiaryData.Substring(2), FieldValue.Substring(5).Replace("!", ":"));
+                var objDr = await Utils.K(My.Resources.Services.PrepaidParkingAttachment_sp, DiaryData.Substring(2), FieldValue.Substring(5).Replace("!", ":"));
                 return DTO.PrepaidParkingAttachment(objDr);
             }
         }

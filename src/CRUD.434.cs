@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using ErpWeb.Models;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Linq.Expressions;

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
 
         #region SQL Methods
-        public static async Task<List<RelatedTransactionType>> ALL()
+        public static async Task<List<RelatedTransactionType>> RelatedTransactionType()
         {
             try
             {
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<RelatedTransactionType>> ALL(string Module, int p, int n)
+        public static async Task<List<RelatedTransactionType>> RelatedTransactionType(string Module, int p, int n)
         {
             try
             {
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public static async Task<List<RelatedTransactionType>> ALL(string Module, string Filter, int Sort, int p, int n)
+        public static async Task<List<RelatedTransactionType>> RelatedTransactionType(string Module, string Filter, int Sort, int p, int n)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public static async Task<List<RelatedTransactionType>> ALL(string Module, int p, int n, string Sort)
+        public static async Task<List<RelatedTransactionType>> RelatedTransactionType(string Module, int p, int n, string Sort)
         {
             try
             {

@@ -1,6 +1,6 @@
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         #region READ
 
-        public static async Task<List<TaxClearance>> All()
+        public static async Task<List<TaxClearance>> TaxClearance()
         {
             return DTO.TaxClearance(await Utils.V(TaxClearance.ALL("", 1, 25)));
         }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             return DTO.TaxClearance(await Utils.V(OTWB.B(1803019) + EntityName + OTWB.B(1802629) + PrimaryKey));
         }
 
-        public static async Task<List<TaxClearance>> All(string SortExpression, int PageNumber, int PageSize)
+        public static async Task<List<TaxClearance>> TaxClearance(string SortExpression, int PageNumber, int PageSize)
         {
             return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize)));
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize) + OTWB.B(1493668) + SearchPhrase + OTWB.B(1493675) + SearchLimit.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<TaxClearance>> Filter(string SortExpression, int PageNumber, int PageSize, string Entitylist)
+        public static async Task<List<TaxClearance>> TaxClearance(string SortExpression, int PageNumber, int PageSize, string Entitylist)
         {
             return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize) + Entitylist));
         }

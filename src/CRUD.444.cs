@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (valChanged != valSource) sourcePk = sourcePk + ", IsDeleted = " + valChanged;
             if (sourcePk == "")
                 return null;
-            SqlDataReader dr = await Utils.KQLUpdate("ErpGlobal..TaxClearanceAttachments",
+            SqlDataReader dr = await Utils.K("ErpGlobal..TaxClearanceAttachments",
                 sourcePk.Substring(2), //Remove ", " in the begining.
                 changedPk.Substring(5).Replace("'", "''"));
             return DTO.TaxClearanceAttachment(dr);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             valChanged = taxclearanceattachment_model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(valChanged)) valChanged = "null";
             changedPk = changedPk + " AND EntryID = " + valChanged;
-            return await Utils.KQLDelete("ErpGlobal..TaxClearanceAttachments",
+            return await Utils.M("ErpGlobal..TaxClearanceAttachments",
                 changedPk.Substring(5).Replace("'", "''"));
         }
 
@@ -122,13 +122,13 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<TaxClearanceAttachment>> TaxClearanceAttachment(int intEntryID)
         {
-            SqlDataReader dr = await Utils.KQLExec("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.EntryID = " + intEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.EntryID = " + intEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceAttachment(dr);
         }
 
         async public static Task<List<TaxClearanceAttachment>> GetTaxClearanceAttachmentAsync()
         {
-            SqlDataReader dr = await Utils.KQLExec(ErpWeb.Services.Models.TaxClearanceAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL("", 1, 25));
             return DTO.TaxClearanceAttachment(dr);
         }
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("TaxClearanceFK must be a number.");
             if (_Filename.ToLower() != "null" && _Filename.Length > 250)
                 throw new Exception("Filename is too long.");
-            SqlDataReader dr = await Utils.KQLExec("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
+            SqlDataReader dr = await Utils.V("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
                 " AND TaxClearanceAttachments.Filename = " + Utils.SingleQuotesExceptNull(_Filename));
             return DTO.TaxClearanceAttachment(dr);
         }
@@ -149,20 +149,20 @@ namespace ErpWeb.Services.Models
             int intTaxClearanceFK;
             if (_TaxClearanceFK == null || (_TaxClearanceFK.ToLower() != "null" && !int.TryParse(_TaxClearanceFK, out intTaxClearanceFK)))
                 throw new Exception("TaxClearanceFK must be a number.");
-            SqlDataReader dr = await Utils.KQLExec(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows) + " AND TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows) + " AND TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
                 " AND TaxClearanceAttachments.AttachmentType = " + _AttachmentType.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceAttachment(dr);
         }
 
         async public static Task<List<TaxClearanceAttachment>> GetTaxClearanceAttachmentAsyncWhere(string strWhere, int intStartRowIndex, int intMaximumRows)
         {
-            SqlDataReader dr = await Utils.KQLExec(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows));
             return DTO.TaxClearanceAttachment(dr);
         }
 
         async public static Task<List<TaxClearanceAttachment>> MyTaxClearanceAttachments(string TaxClearanceAttachment_WHERE, int StartRowIndex, int MaximumRows, string TaxClearanceAttachment_EXTRA)
         {
-            SqlDataReader dr = await Utils.KQLExec(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(TaxClearanceAttachment_WHERE, StartRowIndex, MaximumRows) + TaxClearanceAttachment_EXTRA);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(TaxClearanceAttachment_WHERE, StartRowIndex, MaximumRows) + TaxClearanceAttachment_EXTRA);
             return DTO.TaxClearanceAttachment(dr);
         }
     }

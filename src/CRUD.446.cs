@@ -11,17 +11,19 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<TaxClearanceAttachmentType>> All(string db, int page, int rows)
+        #if REPEAT // built in CRUD.445.cs
+        public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, int page, int rows)
         {
             return DTO.TaxClearanceAttachmentType(await Utils.V(TaxClearanceAttachmentType.ALL(db, page, rows)));
         }
+        #endif
 
-        public async static Task<List<TaxClearanceAttachmentType>> All(string db, int page, int rows, string filters)
+        public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, int page, int rows, string filters)
         {
             return DTO.TaxClearanceAttachmentType(await Utils.V(TaxClearanceAttachmentType.ALL(db, page, rows) + filters));
         }
 
-        public async static Task<List<TaxClearanceAttachmentType>> All(string db, string sidx, int sord, int page, int rows)
+        public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, string sidx, int sord, int page, int rows)
         {
             string column = new string((sidx ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.').ToArray());
             return DTO.TaxClearanceAttachmentType(await Utils.V(TaxClearanceAttachmentType.ALL(db, page, rows) + " ORDER BY " + column + " " + sord.ToString(CultureInfo.InvariantCulture)));
@@ -63,7 +65,7 @@ namespace ErpWeb.Services.Models
         private static async Task<TaxClearanceProcessing> GetOld(TaxClearanceProcessing c1)
         {
             TaxClearanceProcessing t = null;
-            var dt = await Utils.E("select top 1 * from TaxClearanceProcessing where EntryID=" + c1.EntryID + "");
+            var dt = await Utils.GetExecAsync("select top 1 * from TaxClearanceProcessing where EntryID=" + c1.EntryID + "");
             List<TaxClearanceProcessing> p = new List<TaxClearanceProcessing>();
             p = DTO.TaxClearanceProcessing(dt);
             if (p.Count > 0) { t = p[0]; return t; } else { return t; }

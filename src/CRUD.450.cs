@@ -125,27 +125,29 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        public static async Task<List<TaxClearanceProcessingException>> ALL(int id)
+        #if REPEAT // built in CRUD.449.cs
+        public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(int id)
         {
             SqlDataReader dr = await Utils.V("EXEC dbo.usp_Select_TaxClearanceProcessingException" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceProcessingException(dr);
         }
-        public static async Task<List<TaxClearanceProcessingException>> ALL(string CenterCode, int subscriberid, int permissionvaluesString)
+        #endif
+        public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, int subscriberid, int permissionvaluesString)
         {
             SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString));
             return DTO.TaxClearanceProcessingException(dr);
         }
-        public static async Task<List<TaxClearanceProcessingException>> ALL(string CenterCode, string option, int optionValue, int subscriberid, int permissionvaluesString)
+        public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, string option, int optionValue, int subscriberid, int permissionvaluesString)
         {
             SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + " AND " + option + " = " + optionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceProcessingException(dr);
         }
-        public static async Task<List<TaxClearanceProcessingException>> ALL(string CenterCode, int subscriberid, int permissionvaluesString, string optionText)
+        public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, int subscriberid, int permissionvaluesString, string optionText)
         {
             SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + optionText);
             return DTO.TaxClearanceProcessingException(dr);
         }
-        public static async Task<List<TaxClearanceProcessingException>> ALL(string CenterCode, string subscriberid, string permissionvaluesString)
+        public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, string subscriberid, string permissionvaluesString)
         {
             int _subscriberid;
             if (CenterCode.ToLower() != "null" && !int.TryParse(CenterCode, out _subscriberid))

@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.MasterDetails;
 
 namespace ErpWeb.Services.Models
 {

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         /// To get the first page of CustomsDuty records
         /// </summary>
         /// <returns>list of CustomsDuty</returns>
-        public static async Task<List<CustomsDuty>> GetAll()
+        public static async Task<List<CustomsDuty>> CustomsDuty()
         {
             var reader = await Utils.V(ErpWeb.Services.Models.CustomsDuty.ALL("", 1, 25));
             return DTO.CustomsDuty(reader);

@@ -154,19 +154,19 @@ namespace ErpWeb.Services.Models
             return obj;
         }
 
-        public static async Task<List<AuditPlanWorkAttachmentType>> ALL()
+        public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType()
         {
             var dr = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachmentType.ALL("", 1, 25));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
 
-        public static async Task<List<AuditPlanWorkAttachmentType>> Get(int entryID)
+        public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(int entryID)
         {
             var dr = await Utils.V("AND [" + Tables.AuditPlanWorkAttachmentType.EntryID + "] = " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
 
-        public static async Task<List<AuditPlanWorkAttachmentType>> Get(string condition)
+        public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(string condition)
         {
             if (condition.ToLower() != "NULL")
             {

@@ -12,30 +12,30 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CourierStreet>> ALL()
+        public static async Task<List<CourierStreet>> CourierStreet()
         {
             return DTO.CourierStreet(await Utils.V(CourierStreet.ALL("", 1, 25)));
         }
-        public static async Task<List<CourierStreet>> ALL(int StreetID)
+        public static async Task<List<CourierStreet>> CourierStreet(int StreetID)
         {
             return DTO.CourierStreet(await Utils.V(Constants.SELECT_TOP_25 + StreetID.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<CourierStreet>> FIND(string CompanyID, string StreetName)
+        public static async Task<List<CourierStreet>> CourierStreet(string CompanyID, string StreetName)
         {
             if (CompanyID.ToLower() != C.N && !int.TryParse(CompanyID, out var i)) throw new Exception("Invalid Company ID");
             if (StreetName.ToLower() != C.N && StreetName.Length > 850) throw new Exception("Street name too long");
             return DTO.CourierStreet(await Utils.V(Constants.SELECT_TOP_100 + CompanyID + C.C_CA + Utils.SingleQuotesExceptNull(StreetName)));
         }
-        public static async Task<List<CourierStreet>> LIST(string StreetName, int PageIndex, int PageLength)
+        public static async Task<List<CourierStreet>> CourierStreet(string StreetName, int PageIndex, int PageLength)
         {
             return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength)));
         }
-        public static async Task<List<CourierStreet>> LIST(string StreetName, string FieldName, int FieldValue, int PageIndex, int PageLength)
+        public static async Task<List<CourierStreet>> CourierStreet(string StreetName, string FieldName, int FieldValue, int PageIndex, int PageLength)
         {
             if (!string.IsNullOrEmpty(FieldName) && !Regex.IsMatch(FieldName, "^[A-Za-z_][A-Za-z0-9_]*$")) throw new Exception("Invalid field name");
             return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength) + Constants.AND + FieldName + Constants.EQUALS + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<CourierStreet>> LIST(string StreetName, int PageIndex, int PageLength, string Filter)
+        public static async Task<List<CourierStreet>> CourierStreet(string StreetName, int PageIndex, int PageLength, string Filter)
         {
             return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength) + Filter));
         }

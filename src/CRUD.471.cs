@@ -151,7 +151,7 @@ return DTO.TalviniaPurpose(K);
             var B=await Models.CRUD.TalviniaItems_SELECT(@"Purpose="+A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if(B.Count>0)
             throw new Exception(@"این علت درخواست دارای زیر مجموعه است قابل حذف نمی باشد");
-            return await Utils.D(@"TalviniaPurpose",@"EntryID="+A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return await Utils.M(@"TalviniaPurpose",@"EntryID="+A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
     }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public static async Task<List<ItemShipment>> ALL(string search,int page,int pageSize)
+        public static async Task<List<ItemShipment>> ItemShipment(string search,int page,int pageSize)
         {
             try
             {
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public static async Task<List<ItemShipment>> ALL(string search,string filter,int orderColumn,int page,int pageSize)
+        public static async Task<List<ItemShipment>> ItemShipment(string search,string filter,int orderColumn,int page,int pageSize)
         {
             try
             {
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
-        public static async Task<List<ItemShipment>> ALL(string search,int page,int pageSize,string filter)
+        public static async Task<List<ItemShipment>> ItemShipment(string search,int page,int pageSize,string filter)
         {
             try
             {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 strList += $", {strValue}";
                 fields += ", IsDeleted";
                 strListVAlue += $", IsDeleted={strValue}";
-                var read = await MyCode.Utils.InsertDataReaderAsync($"[PortLocation]", fields.Substring(2), strList.Substring(2), strListVAlue.Substring(2), fieldsString.Substring(5).Replace("'null'", "null"));
+                var read = await MyCode.Utils.I($"[PortLocation]", fields.Substring(2), strList.Substring(2), strListVAlue.Substring(2), fieldsString.Substring(5).Replace("'null'", "null"));
                 return DTO.PortLocation(read);
             }
             catch (Exception)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                var read = await MyCode.Utils.UpdateAsync($"[PortLocation]", strList.Substring(2), strListValue.Substring(5).Replace("'null'", "null"));
+                var read = await MyCode.Utils.K($"[PortLocation]", strList.Substring(2), strListValue.Substring(5).Replace("'null'", "null"));
                 return DTO.PortLocation(read);
             }
             catch (Exception)
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                     strValue ="null";
                 }
                 strListValue += $" and EntryID={strValue}";
-                return await MyCode.Utils.DeleteDataReaderAsync($"[PortLocation]", strListValue.Substring(5).Replace("'null'", "null"));
+                return await MyCode.Utils.M($"[PortLocation]", strListValue.Substring(5).Replace("'null'", "null"));
             }
             catch (Exception)
             {

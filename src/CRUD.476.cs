@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.WSService;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.enums;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 

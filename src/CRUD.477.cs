@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<CustomsDutyRate>> ALL()
+        public async Task<List<CustomsDutyRate>> CustomsDutyRate()
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomsDutyRate.ALL("", 1, 25));
             return DTO.CustomsDutyRate(dr);

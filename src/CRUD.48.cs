@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> DeleteDeliveryAction(DeliveryAction a)
         {
             await BusinessLogic.ValidateBeforePost(a, Utils.CrudAction.Delete);
-            return await Utils.D($"dbo.[DeliveryAction]", $"[EntryID] = {a.EntryID}");
+            return await Utils.M($"dbo.[DeliveryAction]", $"[EntryID] = {a.EntryID}");
 
         }
     }

@@ -162,13 +162,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.QueryExecuteSPAsync(ErpWeb.Services.Models.BroadcastMessages.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BroadcastMessages.ALL("", 1, 25));
             return DTO.BroadcastMessages(dr);
         }
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages(int TopNo)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.QueryExecuteSPAsync("[dbo].BroadcastMessages_TopNo=" + TopNo.ToString(CultureInfo.InvariantCulture));
+            var dr = await ErpWeb.Services.MyCode.Utils.V("[dbo].BroadcastMessages_TopNo=" + TopNo.ToString(CultureInfo.InvariantCulture));
             return DTO.BroadcastMessages(dr);
         }
 
@@ -176,13 +176,13 @@ namespace ErpWeb.Services.Models
         {
             if (SortExpression.ToLower() != "EntryID" && SortExpression.Length > 250) { throw new Exception("Invalid SortExpression"); }
 
-            var dr = await ErpWeb.Services.MyCode.Utils.QueryExecuteSPAsync("[dbo].BroadcastMessages_SortExpression='" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SortExpression));
+            var dr = await ErpWeb.Services.MyCode.Utils.V("[dbo].BroadcastMessages_SortExpression='" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SortExpression));
             return DTO.BroadcastMessages(dr);
         }
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages(string SortExpression, int StartRowIndex, int MaximumRows)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.QueryExecuteSPAsync(ErpWeb.Services.Models.BroadcastMessages.ALL(SortExpression, StartRowIndex, MaximumRows));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BroadcastMessages.ALL(SortExpression, StartRowIndex, MaximumRows));
             return DTO.BroadcastMessages(dr);
         }
     }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.GeneralModels;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -13,11 +12,11 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region ___list
-        public static async Task<List<CorporateGroup>> ALL(int is_active)
+        public static async Task<List<CorporateGroup>> CorporateGroup(int is_active)
         {
-            return DTO.CorporateGroup(await Utils.Query(global::A.OTWB.B(1828533) + is_active.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CorporateGroup(await Utils.V(global::A.OTWB.B(1828533) + is_active.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<CorporateGroup>> ALL(string is_active, string title, string fk_StaffMembership, string fk_PlatformProductDel)
+        public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, string title, string fk_StaffMembership, string fk_PlatformProductDel)
         {
             if (is_active.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(is_active, out _))
             {
@@ -39,24 +38,24 @@ namespace ErpWeb.Services.Models
                 throw new Exception(global::A.OTWB.B(1651742));
             }
 
-            return DTO.CorporateGroup(await Utils.Query(global::A.OTWB.B(1828734) + is_active + global::A.OTWB.B(1828888) + Utils.SingleQuotesExceptNull(title) + global::A.OTWB.B(1712639) + fk_StaffMembership + global::A.OTWB.B(1828949) + fk_PlatformProductDel + global::A.OTWB.B(1508159)));
+            return DTO.CorporateGroup(await Utils.V(global::A.OTWB.B(1828734) + is_active + global::A.OTWB.B(1828888) + Utils.SingleQuotesExceptNull(title) + global::A.OTWB.B(1712639) + fk_StaffMembership + global::A.OTWB.B(1828949) + fk_PlatformProductDel + global::A.OTWB.B(1508159)));
         }
-        public static async Task<List<CorporateGroup>> ALL(string is_active, int firstRec, int lastRec)
+        public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, int firstRec, int lastRec)
         {
-            return DTO.CorporateGroup(await Utils.Query(CorporateGroup.ALL(is_active, firstRec, lastRec)));
+            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec)));
         }
-        public static async Task<List<CorporateGroup>> ALL(string is_active, string sortBy, int sortDir, int firstRec, int lastRec)
+        public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, string sortBy, int sortDir, int firstRec, int lastRec)
         {
             if (!string.IsNullOrEmpty(sortBy) && !Regex.IsMatch(sortBy, @"^[A-Za-z0-9_\.\[\]]+$"))
             {
                 throw new ArgumentException("Invalid sort column.", nameof(sortBy));
             }
 
-            return DTO.CorporateGroup(await Utils.Query(CorporateGroup.ALL(is_active, firstRec, lastRec) + global::A.OTWB.B(1493668) + sortBy + global::A.OTWB.B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec) + global::A.OTWB.B(1493668) + sortBy + global::A.OTWB.B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<CorporateGroup>> ALL(string is_active, int firstRec, int lastRec, string orderBy)
+        public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, int firstRec, int lastRec, string orderBy)
         {
-            return DTO.CorporateGroup(await Utils.Query(CorporateGroup.ALL(is_active, firstRec, lastRec) + orderBy));
+            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec) + orderBy));
         }
         #endregion
 
@@ -108,7 +107,7 @@ namespace ErpWeb.Services.Models
             _set1 += global::A.OTWB.B(1492493);
             _V += global::A.OTWB.B(1492516) + _N;
 
-            return DTO.CorporateGroupMembers(await Utils.Insert(global::A.OTWB.B(1829077), _set1.Substring(2), _P.Substring(2), _V.Substring(2), _set5.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
+            return DTO.CorporateGroupMembers(await Utils.I(global::A.OTWB.B(1829077), _set1.Substring(2), _P.Substring(2), _V.Substring(2), _set5.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
         }
         private async Task<List<CorporateGroupMembers>> Edit(CorporateGroupMembers ObjData)
         {
@@ -150,7 +149,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                return DTO.CorporateGroupMembers(await Utils.Edit(global::A.OTWB.B(1829077), _set1.Substring(2), _set5.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
+                return DTO.CorporateGroupMembers(await Utils.K(global::A.OTWB.B(1829077), _set1.Substring(2), _set5.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
             }
         }
         private async Task<int> Delete(CorporateGroupMembers ObjData)

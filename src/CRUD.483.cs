@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         #region Delete
 
-        public async static Task<CorporateGroupMembers> Delete(CorporateGroupMembers corporategroupmembers_dc)
+        public async static Task<CorporateGroupMembers> CorporateGroupMembersCheck(CorporateGroupMembers corporategroupmembers_dc)
             {
             var cs = await CorporateGroupMembers(corporategroupmembers_dc.EntryID);
             if (cs == null || cs.Count != 1) throw new Exception("Exactly 1 Corporate Group Members item was not found in the database");

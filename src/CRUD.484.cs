@@ -13,19 +13,19 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CorporateGroupMembersManagement>> _CorporateGroupMembersManagement(string Where, int PageNumber, int PageSize)
         {
             using (SqlDataReader Reader =
-                await Utils._ExecuteReaderAsync(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize)))
+                await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize)))
                 return DTO.CorporateGroupMembersManagement(Reader);
         }
         public async static Task<List<CorporateGroupMembersManagement>> _CorporateGroupMembersManagement(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
             using (SqlDataReader Reader =
-                await Utils._ExecuteReaderAsync(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)))
+                await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)))
                 return DTO.CorporateGroupMembersManagement(Reader);
         }
         public async static Task<List<CorporateGroupMembersManagement>> _CorporateGroupMembersManagement(string Where, int PageNumber, int PageSize, string Suffix)
         {
             using (SqlDataReader Reader =
-                await Utils._ExecuteReaderAsync(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + Suffix))
+                await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + Suffix))
                 return DTO.CorporateGroupMembersManagement(Reader);
         }
     }

@@ -31,27 +31,27 @@ namespace ErpWeb.Services.Models
             {
                 if (!Int32.TryParse(CustomerFK, out Int)) throw new Exception(OTWB.B(1651742));
             }
-            SqlDataReader Dr = await Utils.ReaderAsync(OTWB.B(1830549) + EntryID + OTWB.B(1830701) + Utils.SingleQuotesExceptNull(GroupName) + OTWB.B(1712639) + Active + OTWB.B(1828949) + CustomerFK + OTWB.B(1508159));
+            SqlDataReader Dr = await Utils.V(OTWB.B(1830549) + EntryID + OTWB.B(1830701) + Utils.SingleQuotesExceptNull(GroupName) + OTWB.B(1712639) + Active + OTWB.B(1828949) + CustomerFK + OTWB.B(1508159));
             return DTO.CustomerGroup(Dr);
         }
 
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, string Value, int Active, int CustomerFK, int CustomerGroupFK)
         {
-            SqlDataReader Dr = await Utils.ReaderAsync(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + OTWB.B(1493668) + Value + OTWB.B(1493675) + Active.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + OTWB.B(1493668) + Value + OTWB.B(1493675) + Active.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerGroup(Dr);
         }
 
         #if REPEAT // built in CRUD.485.cs
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, int CustomerFK, int CustomerGroupFK)
         {
-            SqlDataReader Dr = await Utils.ReaderAsync(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK));
             return DTO.CustomerGroup(Dr);
         }
         #endif
 
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, int CustomerFK, int CustomerGroupFK, string Where)
         {
-            SqlDataReader Dr = await Utils.ReaderAsync(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + Where);
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + Where);
             return DTO.CustomerGroup(Dr);
         }
         public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers_POST(CustomerGroupMembers Model)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             Fields += OTWB.B(1492493);
             CustomParams += OTWB.B(1492516) + ParameterValue;
 
-            SqlDataReader Dr = await Utils.InsertAsync(OTWB.B(1830807), Fields.Substring(2), Values.Substring(2), CustomParams.Substring(2), SqlValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader Dr = await Utils.I(OTWB.B(1830807), Fields.Substring(2), Values.Substring(2), CustomParams.Substring(2), SqlValues.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CustomerGroupMembers(Dr);
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader Dr = await Utils.UpdateAsync(OTWB.B(1830807), SqlValues.Substring(2), Where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader Dr = await Utils.K(OTWB.B(1830807), SqlValues.Substring(2), Where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CustomerGroupMembers(Dr);
         }
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             ObjId = Model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ObjId)) ObjId = OTWB.B(1525);
             Where += OTWB.B(1492638) + ObjId;
-            int rowAffected = await Utils.DeleteAsync(OTWB.B(1830807), Where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            int rowAffected = await Utils.M(OTWB.B(1830807), Where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return rowAffected;
         }
 

@@ -15,17 +15,17 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement()
         {
             string SQL = ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL("", 1, 25);
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.Execute_Reader(SQL));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(SQL));
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(int EntryID)
         {
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.Execute_Reader("select * from Table xmlns:json=\"http://james.newtonking.com/projects/json\"> where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V("select * from Table xmlns:json=\"http://james.newtonking.com/projects/json\"> where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, int Page, int RPP = 25)
         {
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.Execute_Reader(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL(Search, Page, RPP)));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL(Search, Page, RPP)));
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string StaffFK, string DepartmentFK, string DateString)
@@ -37,18 +37,18 @@ namespace ErpWeb.Services.Models
             if (DepartmentFK.ToLower() != "" && !int.TryParse(DepartmentFK, out i)) throw new Exception("Invalid DepartmentFK");
             if (DateString.ToLower() != "" && !DateTime.TryParse(DateString, out xtra)) throw new Exception("Invalid DateString");
 
-            SqlDataReader myreader = await ErpWeb.Services.MyCode.Utils.Execute_Reader("select * from Table xmlns:json=\"http://james.newtonking.com/projects/json\">  where (IsNull(StaffFK,0)=" + StaffFK +
+            SqlDataReader myreader = await ErpWeb.Services.MyCode.Utils.V("select * from Table xmlns:json=\"http://james.newtonking.com/projects/json\">  where (IsNull(StaffFK,0)=" + StaffFK +
                 " or IsNull(DepartmentFK,0)=" + DepartmentFK + " or IsNull(DateStarted,'')='" + DateString); return DTO.CustomerGroupMembersManagement(myreader);
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, int Page, int RPP, string Filter)
         {
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.Execute_Reader(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL(  Search ,   Page,   RPP) + Filter));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL(  Search ,   Page,   RPP) + Filter));
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, string Where, int EntryID, int Page, int RPP)
         {
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.Execute_Reader(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL( Search ,   Page,  RPP) + " and " + Where + @" and EntryID<>" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL( Search ,   Page,  RPP) + " and " + Where + @" and EntryID<>" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<CustomerGroupMembersManagement> CustomerGroupMembersManagementCurrent(CustomerGroupMembersManagement CustomerGroupMembersManagement)
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(pks)) pks = "";
 
             SQL += ("Delete  from Table xmlns:json=\"http://james.newtonking.com/projects/json\">  where EntryID =  "  + pks);
-            return await ErpWeb.Services.MyCode.Utils.Execute_Delete("tblCustomerGroupMembersManagement", SQL.Substring(5).Replace(";",""));
+            return await ErpWeb.Services.MyCode.Utils.M("tblCustomerGroupMembersManagement", SQL.Substring(5).Replace(";",""));
         }
         
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(CustomerGroupMembersManagement CustomerGroupMembersManagement)

@@ -4,7 +4,6 @@ using System.IO;
 using System.Web;
 using System.Web.Mvc;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyClass;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System.Web.UI;
@@ -20,13 +19,13 @@ namespace ErpWeb.Services.Models
         //EmployeeGroup
         public static async Task<List<EmployeeGroup>> EmployeeGroup()
         {
-            var _DR = await ErpWeb.Services.MyCode.Utils.Exec(ErpWeb.Services.Models.EmployeeGroup.ALL(
+            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(ErpWeb.Services.Models.EmployeeGroup.ALL(
             "", 1, 25));
             return DTO.EmployeeGroup(_DR); ;
         }
         public static async Task<List<EmployeeGroup>> EmployeeGroup(int ID)
         {
-            var _DR = await ErpWeb.Services.MyCode.Utils.Exec(
+            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(
                 global::A.OTWB.B(1832148) + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeGroup(_DR); ;
         }
@@ -196,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var _DR = await ErpWeb.Services.MyCode.Utils.Exec(global::A.OTWB.B(1832109),
+            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(global::A.OTWB.B(1832109),
         pstrValues.Substring(2), pstrEntryIDs.Substring(5)
         .Replace(" AND ", ","));
             return DTO.EmployeeGroup(_DR); ;

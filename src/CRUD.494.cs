@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<ChatBotSession> Edit(ChatBotSession P)
+        public static async Task<ChatBotSession> ChatBotSessionCheck(ChatBotSession P)
         {
             List<ChatBotSession> LS = await ChatBotSession(P.EntryID);
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<List<ChatBotSession>> Search(string UpdatedBy, string IsDeleted, string IsActive)
+        public static async Task<List<ChatBotSession>> ChatBotSession(string UpdatedBy, string IsDeleted, string IsActive)
         {
             if (UpdatedBy.ToLower() != "null" && !int.TryParse(UpdatedBy, out int UpdatedByNum))
             {
@@ -85,13 +85,13 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<ChatBotSession>> List(string Searchby, int Pageindex, int PageSize)
+        public static async Task<List<ChatBotSession>> ChatBotSession(string Searchby, int Pageindex, int PageSize)
         {
             return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatBotSession.ALL(Searchby, Pageindex, PageSize)));
         }
 
 
-        public static async Task<List<ChatBotSession>> List(string Searchby, string Column, int Value, int Pageindex, int PageSize)
+        public static async Task<List<ChatBotSession>> ChatBotSession(string Searchby, string Column, int Value, int Pageindex, int PageSize)
         {
             if (!string.IsNullOrEmpty(Column) && !System.Text.RegularExpressions.Regex.IsMatch(Column, @"^[\w\.\[\]]+$"))
             {
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<ChatBotSession>> List(string Searchby, int Pageindex, int PageSize, string Filter)
+        public static async Task<List<ChatBotSession>> ChatBotSession(string Searchby, int Pageindex, int PageSize, string Filter)
         {
             return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatBotSession.ALL(Searchby, Pageindex, PageSize) + Filter));
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<CorporateGroupMembersManagement>> CorporateGroupMembersManagement()
             {
                 using (SqlDataReader Reader = 
-                    await Utils._ExecuteReaderAsync(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL("", 1, 25)))
+                    await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL("", 1, 25)))
                     return DTO.CorporateGroupMembersManagement(Reader);
             }
 
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CorporateGroupMembersManagement>> CorporateGroupMembersManagement(int EntryID)
             {
                 using (SqlDataReader Reader =
-                        await Utils._ExecuteReaderAsync("SELECT * FROM dbo.CorporateGroupMembersManagement WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)))
+                        await Utils.V("SELECT * FROM dbo.CorporateGroupMembersManagement WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)))
                     return DTO.CorporateGroupMembersManagement(Reader);
             }
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid parameter DateStarted.");
             }
             using (SqlDataReader Reader =
-                    await Utils._ExecuteReaderAsync(
+                    await Utils.V(
                         "SELECT * FROM dbo.CorporateGroupMembersManagement WHERE CorporateGroupMembersFK = " + CorporateGroupMembersFK +
                         " AND DepartmentFK = " + DepartmentFK +
                         " AND DateStarted = " + DateStarted))

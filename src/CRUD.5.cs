@@ -1,9 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Model_.CustomModels;
-using Model_.CustomModels.Nexchief;
-using Model_.Models;
-using Model_.Models.Nexchief;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
-using ErpWeb.Services.BusinessObjects;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.StaticClasses;
 using System;
 using System.Collections.Generic;
 using System.Data;

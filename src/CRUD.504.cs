@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<CpTravelToDestination>> ReadAllCpTravelToDestination()
 		{
-			SqlDataReader Z = await Utils.Read(CpTravelToDestination.ALL("", 1, 25));
+			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL("", 1, 25));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationById(int id)
 		{
-			SqlDataReader Z = await Utils.Read("" + id.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader Z = await Utils.V("" + id.ToString(CultureInfo.InvariantCulture));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationByKeys(string firstKey, string secondKey)
@@ -25,22 +25,22 @@ namespace ErpWeb.Services.Models
 			int key;
 			if (firstKey.ToLower() != "null" && !int.TryParse(firstKey, out key)) throw new Exception("");
 			if (secondKey.ToLower() != "null" && !int.TryParse(secondKey, out key)) throw new Exception("");
-			SqlDataReader Z = await Utils.Read("" + firstKey + "" + secondKey);
+			SqlDataReader Z = await Utils.V("" + firstKey + "" + secondKey);
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationPage(string filter, int page, int pageSize)
 		{
-			SqlDataReader Z = await Utils.Read(CpTravelToDestination.ALL(filter, page, pageSize));
+			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationByField(string filter, string field, int value, int page, int pageSize)
 		{
-			SqlDataReader Z = await Utils.Read(CpTravelToDestination.ALL(filter, page, pageSize) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationPage(string filter, int page, int pageSize, string suffix)
 		{
-			SqlDataReader Z = await Utils.Read(CpTravelToDestination.ALL(filter, page, pageSize) + suffix);
+			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize) + suffix);
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<int> Delete(CpVehicle A)
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 				if (string.IsNullOrEmpty(E)) E = "null";
 				B += ",EntryID=" + E;
 				#endregion
-				C = await Utils.Delete("Cp_Vehicle", B.Substring(5).Replace("This", "Create"));
+				C = await Utils.M("Cp_Vehicle", B.Substring(5).Replace("This", "Create"));
 			}
 			catch (Exception ex)
 			{
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 				#endregion
 
                 if (B == "") return null;
-                SqlDataReader Z = await Utils.Update("Cp_Vehicle", B.Substring(2), E.Substring(5).Replace("This", "Create"));
+                SqlDataReader Z = await Utils.K("Cp_Vehicle", B.Substring(2), E.Substring(5).Replace("This", "Create"));
                 D = DTO.CpVehicle(Z);
             }
 			catch (Exception ex)
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 				B += ",[IsDeleted]";
 				H += ",@IsDeleted" + C;
 				#endregion
-				SqlDataReader Z = await Utils.Insert("Cp_Vehicle", B.Substring(2), G.Substring(2), H.Substring(2), E.Substring(5).Replace("This", "Create"));
+				SqlDataReader Z = await Utils.I("Cp_Vehicle", B.Substring(2), G.Substring(2), H.Substring(2), E.Substring(5).Replace("This", "Create"));
 				D = DTO.CpVehicle(Z);
 			}
 			catch (Exception ex)

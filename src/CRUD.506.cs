@@ -57,13 +57,13 @@ namespace ErpWeb.Services.Models
             return vChatBotClient;
         }
 
-        public static async Task<List<ChatBotClient>> ALL()
+        public static async Task<List<ChatBotClient>> ChatBotClient()
         {
             System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.ChatBotClient.ALL("", 1, 25));
             return DTO.ChatBotClient(vSqlDataReader);
         }
 
-        public static async Task<List<ChatBotClient>> ALL(int pCHATBOTCLIENTID)
+        public static async Task<List<ChatBotClient>> ChatBotClient(int pCHATBOTCLIENTID)
         {
             System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(global::A.OTWB.B(1841680) + pCHATBOTCLIENTID.ToString(CultureInfo.InvariantCulture));
             return DTO.ChatBotClient(vSqlDataReader);

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                reader = await Utils.KAsync("Functions_ChatBotNumbers_Edit", AT.Substring(2), fields.Substring(5).Replace("EntryID", "Entry_ID"));
+                reader = await Utils.K("Functions_ChatBotNumbers_Edit", AT.Substring(2), fields.Substring(5).Replace("EntryID", "Entry_ID"));
             }         
 
             return DTO.ChatBotNumbers(reader);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         public async static System.Threading.Tasks.Task<List<ChatBotNumbers>> GetChatBotNumbersCrud()
         {
             SqlDataReader reader;
-            reader = await Utils.VOracle(Models.ChatBotNumbers.ALL("", 1, 25));
+            reader = await Utils.V(Models.ChatBotNumbers.ALL("", 1, 25));
 
             return DTO.ChatBotNumbers(reader);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(int Entry_ID)
         {
-            SqlDataReader reader = await Utils.VOracle("SELECT Entry_ID, Chat_Bot_ClientFK, ReceivingNumber, Updated_On, Updated_By, Is_Deleted, Device_Id from Chat_Bot_Number where Is_Deleted=0 and Entry_ID=" + Entry_ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT Entry_ID, Chat_Bot_ClientFK, ReceivingNumber, Updated_On, Updated_By, Is_Deleted, Device_Id from Chat_Bot_Number where Is_Deleted=0 and Entry_ID=" + Entry_ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.ChatBotNumbers(reader);
         }
@@ -182,28 +182,28 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Value for 'Entry_ID'");
             }
 
-            SqlDataReader reader = await Utils.VOracle("SELECT Entry_ID, Chat_Bot_ClientFK, ReceivingNumber, Updated_On, Updated_By, Is_Deleted, Device_Id from Chat_Bot_Number where Is_Deleted=0 and Entry_ID=" + Entry_ID + Utils.SingleQuotesExceptNull(WhereClause) + "" + " And Is_Deleted=0");
+            SqlDataReader reader = await Utils.V("SELECT Entry_ID, Chat_Bot_ClientFK, ReceivingNumber, Updated_On, Updated_By, Is_Deleted, Device_Id from Chat_Bot_Number where Is_Deleted=0 and Entry_ID=" + Entry_ID + Utils.SingleQuotesExceptNull(WhereClause) + "" + " And Is_Deleted=0");
 
             return DTO.ChatBotNumbers(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(string WhereClause, int Index, int PageSize)
         {
-            SqlDataReader reader = await Utils.VOracle(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize));
+            SqlDataReader reader = await Utils.V(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize));
 
             return DTO.ChatBotNumbers(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(string WhereClause, string FieldName, int FieldValue, int Index, int PageSize)
         {
-            SqlDataReader reader = await Utils.VOracle(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.ChatBotNumbers(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(string WhereClause, int Index, int PageSize, string ExtraClause)
         {
-            SqlDataReader reader = await Utils.VOracle(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + ExtraClause);
+            SqlDataReader reader = await Utils.V(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + ExtraClause);
 
             return DTO.ChatBotNumbers(reader);
         }

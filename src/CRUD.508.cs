@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ChatBotIntro>> ALL()
+        public static async Task<List<ChatBotIntro>> ChatBotIntro()
         {
             SqlDataReader sqlDataReader;
             sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatBotIntro.ALL("", 1, 25));
             return DTO.ChatBotIntro(sqlDataReader);
         }
-        public static async Task<List<ChatBotIntro>> ALL(string whereClause, int startIndex, int maxRow)
+        public static async Task<List<ChatBotIntro>> ChatBotIntro(string whereClause, int startIndex, int maxRow)
         {
             SqlDataReader sqlDataReader;
             sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatBotIntro.ALL(whereClause, startIndex, maxRow));

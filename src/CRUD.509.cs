@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             C += @",IsDeleted";
             s += @",IsDeleted:" + F;
 
-            var x = await ErpWeb.Services.MyCode.Utils.CreateX("ChatAttachment", C.Substring(2), V.Substring(2), s.Substring(2), K.Substring(5).Replace(@",updatedby:", ""));
+            var x = await ErpWeb.Services.MyCode.Utils.I("ChatAttachment", C.Substring(2), V.Substring(2), s.Substring(2), K.Substring(5).Replace(@",updatedby:", ""));
             var p = DTO.ChatAttachment(x);
 
             return p;
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             if (F != L) O += @",IsDeleted:" + F;
             if (O == "") return null;
 
-            var x = await ErpWeb.Services.MyCode.Utils.EditX("ChatAttachment", O.Substring(2), C.Substring(5).Replace(@",updatedby:", ""));
+            var x = await ErpWeb.Services.MyCode.Utils.K("ChatAttachment", O.Substring(2), C.Substring(5).Replace(@",updatedby:", ""));
             var p = DTO.ChatAttachment(x);
 
             return p;
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             O = B.EntryID.ToString(); if (string.IsNullOrEmpty(O)) O = "null";
             C += @",EntryID:" + O + "";
 
-            var x = await ErpWeb.Services.MyCode.Utils.DeleteX("ChatAttachment", C.Substring(5).Replace(@",updatedby:", ""));
+            var x = await ErpWeb.Services.MyCode.Utils.M("ChatAttachment", C.Substring(5).Replace(@",updatedby:", ""));
 
             return x;
         }

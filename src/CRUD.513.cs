@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             return objSaved;
         }
 
-        async public static Task<List<NoncorporateDrivingLicense>> All()
+        async public static Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense()
         {
             SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL("", 1, 25)));
             return DTO.NoncorporateDrivingLicense(dr);
@@ -133,13 +133,13 @@ namespace ErpWeb.Services.Models
             return DTO.NoncorporateDrivingLicense(dr);
         }
 
-        async public static Task<List<NoncorporateDrivingLicense>> All(string strSearch, int NoncorporateFK, int pageLength)
+        async public static Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense(string strSearch, int NoncorporateFK, int pageLength)
         {
             SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL(strSearch, NoncorporateFK, pageLength)));
             return DTO.NoncorporateDrivingLicense(dr);
         }
 
-        async public static Task<List<NoncorporateDrivingLicense>> All(string strSearch, string SchoolName, int EntryID, int NoncorporateFK, int pageLength)
+        async public static Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense(string strSearch, string SchoolName, int EntryID, int NoncorporateFK, int pageLength)
         {
             SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL(strSearch, NoncorporateFK, pageLength) + " AND SchoolName COLLATE SQL_Latin1_General_CP1_CI_AI>" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SchoolName) + " OR EntryID>" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             return DTO.NoncorporateDrivingLicense(dr);

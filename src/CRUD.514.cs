@@ -15,21 +15,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense(string searchWords = "", int pageOffset = 1, int pageLimit = 25, string sqlFilter = "") 
         {
-            using (SqlDataReader reader = await Utils.Read(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL(searchWords, pageOffset, pageLimit) + sqlFilter)) 
+            using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL(searchWords, pageOffset, pageLimit) + sqlFilter)) 
             { 
                 return DTO.NoncorporateDrivingLicense(reader); 
             } 
         }
         public static async Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment (int EntryID = 0) 
         {
-            using (SqlDataReader reader = await Utils.Read(@" WHERE e.EntryID = "+ EntryID.ToString(CultureInfo.InvariantCulture))) 
+            using (SqlDataReader reader = await Utils.V(@" WHERE e.EntryID = "+ EntryID.ToString(CultureInfo.InvariantCulture))) 
             { 
                 return DTO.NoncorporateDrivingLicenseAttachment(reader); 
             } 
         }
         public static async Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment() 
         {
-            using (SqlDataReader reader = await Utils.Read(ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachment.ALL("", 1, 25))) 
+            using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachment.ALL("", 1, 25))) 
             { 
                 return DTO.NoncorporateDrivingLicenseAttachment(reader); 
             } 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             strColumns = strColumns + @", [IsDeleted]";
             strValues = strValues + @", " + strValue;
             strUpdates = strUpdates + @", [IsDeleted] = " + strValue; 
-            using (SqlDataReader reader = await Utils.Insert(@"NoncorporateDrivingLicenseAttachments", strColumns.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strBehind.Substring(5).Replace("<BR><B>", @""))) { return DTO.NoncorporateDrivingLicenseAttachment(reader); } 
+            using (SqlDataReader reader = await Utils.I(@"NoncorporateDrivingLicenseAttachments", strColumns.Substring(2), strValues.Substring(2), strUpdates.Substring(2), strBehind.Substring(5).Replace("<BR><B>", @""))) { return DTO.NoncorporateDrivingLicenseAttachment(reader); } 
         }
 
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (strValues == "") 
 return null; 
  
-using (SqlDataReader reader = await Utils.Update(@"NoncorporateDrivingLicenseAttachments", strValues.Substring(2), strBehind.Substring(5).Replace("<BR><B>", @""))) { return DTO.NoncorporateDrivingLicenseAttachment(reader); }
+using (SqlDataReader reader = await Utils.K(@"NoncorporateDrivingLicenseAttachments", strValues.Substring(2), strBehind.Substring(5).Replace("<BR><B>", @""))) { return DTO.NoncorporateDrivingLicenseAttachment(reader); }
         }
 
 
@@ -170,7 +170,7 @@ using (SqlDataReader reader = await Utils.Update(@"NoncorporateDrivingLicenseAtt
             strValue = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "NULL";            strBehind = strBehind + @" AND   NoncorporateDrivingLicenseAttachments.EntryID = " + strValue;
  
-            return await Utils.Delete(@"NoncorporateDrivingLicenseAttachments", strBehind.Substring(5).Replace("<BR><B>", @"")); 
+            return await Utils.M(@"NoncorporateDrivingLicenseAttachments", strBehind.Substring(5).Replace("<BR><B>", @"")); 
         }
     }
 }

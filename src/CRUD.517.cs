@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion Get
         #region GetAll
-        public static async Task<List<NoncorporatePassport>> GetAll()
+        public static async Task<List<NoncorporatePassport>> NoncorporatePassport()
         {
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL("", 1, 25));
             return DTO.NoncorporatePassport(rdr);
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion GetFiltered
         #region GetFilteredPagedData
-        public static async Task<List<NoncorporatePassport>> GetFiltered(string searchText, string orderBy, int orderDirection, int pageNumber, int recordCountToReturn)
+        public static async Task<List<NoncorporatePassport>> NoncorporatePassport(string searchText, string orderBy, int orderDirection, int pageNumber, int recordCountToReturn)
         {
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL(searchText, pageNumber, recordCountToReturn) + " order by [" + orderBy?.Replace("]", "]]") + "] " + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporatePassport(rdr);

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport(string strWhere, int Skip, int Take, string strSort)
         {
-            SqlDataReader sqlDr = await MyCode.Utils.SqlStrReadAsync(ErpWeb.Services.Models.NoncorporatePassport.ALL(strWhere, Skip, Take) + strSort);
+            SqlDataReader sqlDr = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL(strWhere, Skip, Take) + strSort);
             return DTO.NoncorporatePassport(sqlDr);
         }
 
@@ -170,13 +170,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment()
         {
-            SqlDataReader sqlDr = await MyCode.Utils.SqlStrReadAsync(ErpWeb.Services.Models.NoncorporatePassportAttachment.ALL("", 1, 25));
+            SqlDataReader sqlDr = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassportAttachment.ALL("", 1, 25));
             return DTO.NoncorporatePassportAttachment(sqlDr);
         }
 
         public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(int EntryID)
         {
-            SqlDataReader sqlDr = await MyCode.Utils.SqlStrReadAsync("SELECT * FROM NoncorporatePassportAttachment WHERE EntryID = " + EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sqlDr = await MyCode.Utils.V("SELECT * FROM NoncorporatePassportAttachment WHERE EntryID = " + EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
             return DTO.NoncorporatePassportAttachment(sqlDr);
         }
 

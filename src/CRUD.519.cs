@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// LearingForPassportTypeAtt-DB-Reader-List
         /// </summary>
-        public static async Task<List<NoncorporatePassportAttachment>> A(string pLeqIdInput, int pageNo, int pagePerCount)
+        public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string pLeqIdInput, int pageNo, int pagePerCount)
         {
             var T = DTO.NoncorporatePassportAttachment(
                 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Constants;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using System.IO;
@@ -25,7 +24,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region CRUD
-        public static async Task<List<DeliveryProgressAttachment>> All(string entryID, string orderBy)
+        public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string entryID, string orderBy)
         {
             int __entryID;
             if (entryID.ToLower() != "null") if (!int.TryParse(entryID, out __entryID)) throw new Exception("EntryID is not a number");
@@ -33,17 +32,17 @@ namespace ErpWeb.Services.Models
             var _Dr = await Utils.ToDataReader("Models.CRUD.DeliveryProgressAttachmentType.All(" + entryID + "," + (Utils.SingleQuotesExceptNull(orderBy)));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
-        public static async Task<List<DeliveryProgressAttachment>> All(string companyID, int locationID, int roleID)
+        public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID)
         {
             var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
-        public static async Task<List<DeliveryProgressAttachment>> All(string companyID, int locationID, int roleID, string where)
+        public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID, string where)
         {
             var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
             return DTO.DeliveryProgressAttachment(_Dr);
         }
-        public static async Task<List<DeliveryProgressAttachment>> All(string companyID, string orderBy, int skip, int locationID, int roleID)
+        public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, string orderBy, int skip, int locationID, int roleID)
         {
             var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryProgressAttachment(_Dr);
@@ -86,7 +85,7 @@ namespace ErpWeb.Services.Models
             _ColValues += ", " + _IsDeleted;
             _PostQuery += ", IsDeleted = " + _IsDeleted;
 
-            var _Dr = await Utils.Insert(
+            var _Dr = await Utils.I(
                 "Models.CRUD.DeliveryProgressAttachmentType.Put",
                 _ColNames.Substring(2),
                 _ColValues.Substring(2),
@@ -112,7 +111,7 @@ namespace ErpWeb.Services.Models
 
             if (_SetQuery == "") return null;
 
-            var _Dr = await Utils.Update(
+            var _Dr = await Utils.K(
                 "Models.CRUD.DeliveryProgressAttachmentType.Put",
                 _SetQuery.Substring(2), _WhereQuery.Substring(5).Replace("DeliveryProgressAttachmentType = ,", ""));
 
@@ -129,7 +128,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_EntryID)) _EntryID = "null";
             _WhereQuery += " And EntryID = " + _EntryID;
 
-            var _RowsAffected = await Utils.Delete(
+            var _RowsAffected = await Utils.M(
                 "Models.CRUD.DeliveryProgressAttachmentType.Put", _WhereQuery.Substring(5).Replace("DeliveryProgressAttachmentType = ,", ""));
 
             return _RowsAffected;

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             // nothing has changed
             if (FullString == "") return null;
 
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.UpdateDR(SqlCommandTexts.UI.Update_Record_Footer_UI, FullString.Substring(2), WhereString.Substring(1 + 4).Replace(SqlCommandTexts.Common.Commas_String, SqlCommandTexts.Common.Values_String));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.K(SqlCommandTexts.UI.Update_Record_Footer_UI, FullString.Substring(2), WhereString.Substring(1 + 4).Replace(SqlCommandTexts.Common.Commas_String, SqlCommandTexts.Common.Values_String));
             return DTO.PrepaidParkingRecharge(SQR);
         }
         public static async Task<int> Delete(PrepaidParkingRecharge C)
@@ -98,13 +98,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PrepaidParkingRecharge>> PrepaidParkingRecharge()
         {
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL("", 1, 25));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL("", 1, 25));
 
             return DTO.PrepaidParkingRecharge(SQR);
         }
         public static async Task<List<PrepaidParkingRecharge>> PrepaidParkingRecharge(int EntryID)
         {
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(SqlCommandTexts.Common.WHERE_ENTRYID + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(SqlCommandTexts.Common.WHERE_ENTRYID + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PrepaidParkingRecharge(SQR);
         }
         public static async Task<List<PrepaidParkingRecharge>> PrepaidParkingRechargeBy(string EntryID, string prepaidparking)
@@ -116,13 +116,13 @@ namespace ErpWeb.Services.Models
             if (prepaidparking.ToLower() != "null" && !int.TryParse(prepaidparking, out tempInt)) throw new Exception(SqlCommandTexts.Common.Invalid_PrepaidParking);
 
 
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(SqlCommandTexts.Common.WHERE_PrepaidParking + EntryID + SqlCommandTexts.Common.AND_PrepaidParking_EQUAL + prepaidparking);
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(SqlCommandTexts.Common.WHERE_PrepaidParking + EntryID + SqlCommandTexts.Common.AND_PrepaidParking_EQUAL + prepaidparking);
             return DTO.PrepaidParkingRecharge(SQR);
         }
 
         public static async Task<List<PrepaidParkingRecharge>> ALLPrepaidParkingRecharge(int startRow, int endRow, string strFilterCondition, bool IsAdmin)
         {
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow));
             return DTO.PrepaidParkingRecharge(SQR);
         }
         public static async Task<List<PrepaidParkingRecharge>> ALLPrepaidParkingRecharge(int startRow, int endRow, string projectFK, int SessionID, string strFilterCondition)
@@ -130,12 +130,12 @@ namespace ErpWeb.Services.Models
             int projectFKValue;
             if (projectFK == null || (projectFK.ToLower() != "null" && !int.TryParse(projectFK, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out projectFKValue))) throw new ArgumentOutOfRangeException(nameof(projectFK));
 
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow) + SqlCommandTexts.Common.WHERE_ProjectFK_Equal + projectFK + SqlCommandTexts.Common.WHERE_MyProjectFK + SessionID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow) + SqlCommandTexts.Common.WHERE_ProjectFK_Equal + projectFK + SqlCommandTexts.Common.WHERE_MyProjectFK + SessionID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PrepaidParkingRecharge(SQR);
         }
         public static async Task<List<PrepaidParkingRecharge>> ALLPrepaidParkingRecharge(int startRow, int endRow, string strFilterCondition, string strExtraCondition)
         {
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.GetDR(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow) + strExtraCondition);
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow) + strExtraCondition);
             return DTO.PrepaidParkingRecharge(SQR);
         }
     }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.UI;
-using static ErpWeb.Services.Startup;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -18,7 +17,7 @@ namespace ErpWeb.Services.Models
             string filter = "";
             string param = "", param1 = "", param0 = "";
             #region What changed and how it changed
-            DuplicatedCorporate OldObj = await CRUD.DuplicatedCorporate(Obj);
+            DuplicatedCorporate OldObj = await CRUD.DuplicatedCorporateCheck(Obj);
             param1 = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             param1 = valNull(param1, true);
 
@@ -59,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="Obj">Record holding the PK EntryID</param>
         /// <returns></returns>
-        public async static Task<DuplicatedCorporate> DuplicatedCorporate(DuplicatedCorporate Obj)
+        public async static Task<DuplicatedCorporate> DuplicatedCorporateCheck(DuplicatedCorporate Obj)
         {
             List<DuplicatedCorporate> lObj = await CRUD.DuplicatedCorporate(Obj.EntryID);           
             if (lObj == null || lObj.Count != 1)
@@ -100,7 +99,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Obj, CrudAction.Delete);
             string param = "",
                 param1 = "";
-            DuplicatedCorporate OldObj = await CRUD.DuplicatedCorporate(Obj);
+            DuplicatedCorporate OldObj = await CRUD.DuplicatedCorporateCheck(Obj);
             param1 = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(param1)) { param1 = "0"; }
             param += @"," + param1;

@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
 			return current;
 		}
 
-		public async static Task<List<TaxCodePayer>> ReadAll() =>
+		public async static Task<List<TaxCodePayer>> TaxCodePayer() =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL("", 1, 25)));
 
 		public async static Task<List<TaxCodePayer>> TaxCodePayer(int EntryID) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
-		public async static Task<List<TaxCodePayer>> ReadWhere(string param, string param2) =>
+		public async static Task<List<TaxCodePayer>> TaxCodePayer(string param, string param2) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where (" + param + ") AND (" + param2));
 
-		public async static Task<List<TaxCodePayer>> ReadWhere(string param, int page, int pageSize) =>
+		public async static Task<List<TaxCodePayer>> TaxCodePayer(string param, int page, int pageSize) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize)));
 
-		public async static Task<List<TaxCodePayer>> ReadWhere(string param, string param2, int EntryID, int page, int pageSize) =>
+		public async static Task<List<TaxCodePayer>> TaxCodePayer(string param, string param2, int EntryID, int page, int pageSize) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize) + " " + param2 + " " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
 		public async static Task<List<TaxCodePayer>> ReadWhere(string param, int page, int pageSize, string param2) =>

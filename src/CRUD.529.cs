@@ -59,32 +59,32 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxTransType>> UITaxTransType()
         {
-            SqlDataReader reader = await Utils.QRY(ErpWeb.Services.Models.TaxTransType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL("", 1, 25));
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(int entryID)
         {
-            SqlDataReader reader = await Utils.QRY(DbMetadata.WhereEntryIs + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(DbMetadata.WhereEntryIs + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(string galravik_data_string)
         {
-            SqlDataReader reader = await Utils.QRY(" " + galravik_data_string);
+            SqlDataReader reader = await Utils.V(" " + galravik_data_string);
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(string galravik_data_string, int pagenum, int pagesize)
         {
-            SqlDataReader reader = await Utils.QRY(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize));
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(string galravik_data_string, string fieldName, int fieldValue, int pagenum, int pagesize)
         {
-            SqlDataReader reader = await Utils.QRY(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize) + DbMetadata.AndField + fieldName + DbMetadata.FieldIsEqual + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize) + DbMetadata.AndField + fieldName + DbMetadata.FieldIsEqual + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(string galravik_data_string, int pagenum, int pagesize, string orderString)
         {
-            SqlDataReader reader = await Utils.QRY(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize) + orderString);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize) + orderString);
             return DTO.TaxTransType(reader);
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             fieldString = fieldString + Field.COMMA + Field.ISACTIVE;
             temp3 = temp3 + Field.COMMA_REAL + Field.ISACTIVE + Field.EQUAL + temp;
             #endregion
-            var reader = await Utils.Upsert(Tables.NEWSMENU, fieldString.Substring(2), valueString.Substring(2), temp3.Substring(2), equalString.Substring(5).Replace(Field.COMMA, Field.COMMA_REAL));
+            var reader = await Utils.I(Tables.NEWSMENU, fieldString.Substring(2), valueString.Substring(2), temp3.Substring(2), equalString.Substring(5).Replace(Field.COMMA, Field.COMMA_REAL));
             return DTO.NewsMenu(reader);
         }
         public static async Task<List<NewsMenu>> UpdateNewsMenu(NewsMenu newsMenu)
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             valueString = valueString + Field.COMMA + temp;
             temp3 = temp3 + Field.COMMA_REAL + temp;
             #endregion
-            var reader = await Utils.Upsert(Tables.NEWSMENU, fieldString.Substring(2), valueString.Substring(2), temp3.Substring(2), equalString.Substring(5).Replace(Field.COMMA, Field.COMMA_REAL));
+            var reader = await Utils.I(Tables.NEWSMENU, fieldString.Substring(2), valueString.Substring(2), temp3.Substring(2), equalString.Substring(5).Replace(Field.COMMA, Field.COMMA_REAL));
             return DTO.NewsMenu(reader);
         }
         #endregion

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Schema;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using System;
@@ -176,7 +175,7 @@ namespace ErpWeb.Services.Models
             if (sAction.Equals("delete"))
             {
                 await BusinessLogic.ValidateBeforePost(oldItem, Utils.CrudAction.Delete);
-                DataTable dtbl = await Utils.D("DELETE FROM TaxTransCode WHERE (TaxTransCodePK = " +oldItem.EntryID + " and UpdatedDBDate = '" + oldItem.SysRowVersion + "')", true);
+                DataTable dtbl = await Utils.M("DELETE FROM TaxTransCode WHERE (TaxTransCodePK = " +oldItem.EntryID + " and UpdatedDBDate = '" + oldItem.SysRowVersion + "')", true);
                 return DTO.TaxTransDetails(dtbl);
             }
 
@@ -201,7 +200,8 @@ namespace ErpWeb.Services.Models
             
         }
         
-        public static async Task<List<TaxTransCode>> Query(string sContainingText,int iPageSize,int iPageNo,String sSortCommand)
+        #if REPEAT // built in CRUD.532.cs
+        public static async Task<List<TaxTransCode>> TaxTransCode(string sContainingText,int iPageSize,int iPageNo,String sSortCommand)
         {
             string SQLStr = Models.TaxTransCode.ALL() + " {0} {1} {2}";
             string strSqlCondition = "Where (TaxTransCode.CreatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID);
@@ -216,6 +216,7 @@ namespace ErpWeb.Services.Models
             List<TaxTransCode> result = DTO.TaxTransCode(DTOReader);
             return result;
         }
+        #endif
         
         public static async Task<List<TaxTransCode>> Filter(int iPageSize,int iPageNo,String sSortCommand, string sFilter) 
         {

@@ -1,6 +1,5 @@
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.DataModelLogic;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -12,39 +11,39 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<TaxTransDetails>> ALL()
+        public static async Task<List<TaxTransDetails>> TaxTransDetails()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async(ErpWeb.Services.Models.TaxTransDetails.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL("", 1, 25));
             return DTO.TaxTransDetails(dr);
         }
 
 
-        public static async Task<List<TaxTransDetails>> ALL(string keyword, int page, int pagesize)
+        public static async Task<List<TaxTransDetails>> TaxTransDetails(string keyword, int page, int pagesize)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize));
             return DTO.TaxTransDetails(dr);
         }
 
-        public static async Task<List<TaxTransDetails>> ALL(string keyword, int page, int pagesize, string where2)
+        public static async Task<List<TaxTransDetails>> TaxTransDetails(string keyword, int page, int pagesize, string where2)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize) + where2);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize) + where2);
             return DTO.TaxTransDetails(dr);
         }
 
-        public static async Task<List<TaxTransDetails>> ALL(string keyword, string columnname, int value, int page, int pagesize)
+        public static async Task<List<TaxTransDetails>> TaxTransDetails(string keyword, string columnname, int value, int page, int pagesize)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize) + " And [" + (columnname ?? "").Replace("]", "]]") + "]=" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize) + " And [" + (columnname ?? "").Replace("]", "]]") + "]=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransDetails(dr);
         }
 
         public static async Task<List<TaxTransDetails>> FUNCALL (int CompanyID)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async("SELECT * FROM DBO.FUN_GetTaxTransDetails(" + CompanyID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetails(" + CompanyID.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransDetails(dr);
         }
         public static async Task<List<TaxTransDetails>> FUNALLBYKEYWORD(string ColumnNameArray, string KeyWord)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.Async("SELECT * FROM DBO.FUN_GetTaxTransDetailsFilterByKeyword(" + ColumnNameArray + ",'" + (KeyWord ?? "").Replace("'", "''"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetailsFilterByKeyword(" + ColumnNameArray + ",'" + (KeyWord ?? "").Replace("'", "''"));
             return DTO.TaxTransDetails(dr);
         }
         private static async Task<TaxTransDetails> TaxTransDetails(TaxTransDetails pDetail)

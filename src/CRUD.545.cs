@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         #region AllatiaAccountCorporate
 
-        public static async Task<AllatiaAccountCorporate> CreateAllatiaAccountCorporate(AllatiaAccountCorporate eMod)
+        public static async Task<AllatiaAccountCorporate> AllatiaAccountCorporateCheck(AllatiaAccountCorporate eMod)
         {
             List<AllatiaAccountCorporate> L;
             AllatiaAccountCorporate I;

@@ -129,12 +129,12 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
 
         public static async Task<List<PickupDetails>> PickupDetails()
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTReader(Models.PickupDetails.ALL("", 1, 25)));
+            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL("", 1, 25)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(int EntryID)
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTReader(G.OTW(1533124) + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return Models.DTO.PickupDetails(await Utils.GetDTAsync(G.OTW(1533124) + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string PickupRequestScheduleFK)
@@ -143,12 +143,12 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
             {
                 throw new Exception(G.OTW(1530253));
             }
-            return Models.DTO.PickupDetails(await Utils.GetDTReader(G.OTW(1533237) + PickupRequestScheduleFK));
+            return Models.DTO.PickupDetails(await Utils.GetDTAsync(G.OTW(1533237) + PickupRequestScheduleFK));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string searchtext, int PageNo, int PageSize)
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTReader(Models.PickupDetails.ALL(searchtext, PageNo, PageSize)));
+            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL(searchtext, PageNo, PageSize)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string searchtext, string OrderByColumn, int SortDirection, int PageNo, int PageSize)
@@ -157,7 +157,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
             {
                 throw new Exception("Invalid order by column.");
             }
-            return Models.DTO.PickupDetails(await Utils.GetDTReader(Models.PickupDetails.ALL(searchtext, PageNo, PageSize) + G.OTW(1493668) + OrderByColumn + G.OTW(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
+            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL(searchtext, PageNo, PageSize) + G.OTW(1493668) + OrderByColumn + G.OTW(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
         }
     }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public static async Task<List<AllatiaBankTrans>> Details(int Id)
+		public static async Task<List<AllatiaBankTrans>> AllatiaBankTrans(int Id)
 		{
 			var sqlDataReader = await Utils.V($"{OTWB.B(1880250)}{Id.ToString(CultureInfo.InvariantCulture)}");
 			return DTO.AllatiaBankTrans(sqlDataReader);

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		public static async System.Threading.Tasks.Task<List<AllatiaSignatoryEmail>> GetAllAsync()
+		public static async System.Threading.Tasks.Task<List<AllatiaSignatoryEmail>> AllatiaSignatoryEmail()
 		{
 			SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryEmail.ALL("", 1, 25));
 			return DTO.AllatiaSignatoryEmail(sqlReader);

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<PickupDetails>> PickupDetails(string searchTerm, int pageNumber, int pageSize, string AdditionalFilter)
         {
-            SqlDataReader rs = await Utils.SqlOpenAsync(Models.PickupDetails.ALL(searchTerm, pageNumber, pageSize) + AdditionalFilter);
+            SqlDataReader rs = await Utils.V(Models.PickupDetails.ALL(searchTerm, pageNumber, pageSize) + AdditionalFilter);
             List<PickupDetails> lst = DTO.PickupDetails(rs);
             return lst;
         }
@@ -211,12 +211,12 @@ namespace ErpWeb.Services.Models
         /// <returns>The matching PickupDetailsAttachment entries</returns>
         public static async Task<List<PickupDetailsAttachment>> PickupDetailsAttachment(int entryID)
         {
-            SqlDataReader rs = await Utils.SqlOpenAsync("SELECT * FROM [dbo].[PickupDetailsAttachment] WHERE [EntryID] = " + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rs = await Utils.V("SELECT * FROM [dbo].[PickupDetailsAttachment] WHERE [EntryID] = " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PickupDetailsAttachment(rs);
         }
         public static async Task<List<PickupDetailsAttachment>> PickupDetailsAttachment()
         {
-            SqlDataReader rs = await Utils.SqlOpenAsync(Models.PickupDetailsAttachment.ALL());
+            SqlDataReader rs = await Utils.V(Models.PickupDetailsAttachment.ALL());
 
             return DTO.PickupDetailsAttachment(rs);
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             return OLD;
         }
 
-        public static async Task<List<Vessel>> ALL()
+        public static async Task<List<Vessel>> Vessel()
         {
             return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL("", 1, 25)));
         }
@@ -195,18 +195,18 @@ namespace ErpWeb.Services.Models
             return DTO.Vessel(await Utils.V("exec Vessel_Search @EntryID=" + EntryID + ", @Name=" + Utils.SingleQuotesExceptNull(Name)));
         }
 
-        public static async Task<List<Vessel>> ALL(String OrderBy, int RowStart, int RowUntil)
+        public static async Task<List<Vessel>> Vessel(String OrderBy, int RowStart, int RowUntil)
         {
             return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL(OrderBy, RowStart, RowUntil)));
         }
 
-        public static async Task<List<Vessel>> ALL(String OrderBy, String FilterColumn, int FilterValue, int RowStart, int RowUntil)
+        public static async Task<List<Vessel>> Vessel(String OrderBy, String FilterColumn, int FilterValue, int RowStart, int RowUntil)
         {
             if (!Regex.IsMatch(FilterColumn ?? "", @"^[A-Za-z_][A-Za-z0-9_\.]*$")) throw new Exception("Invalid filter column.");
             return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL(OrderBy, RowStart, RowUntil) + " AND " + FilterColumn + "=" + FilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<Vessel>> ALL(String OrderBy, int RowStart, int RowUntil, String Where)
+        public static async Task<List<Vessel>> Vessel(String OrderBy, int RowStart, int RowUntil, String Where)
         {
             return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL(OrderBy, RowStart, RowUntil) + Where));
         }

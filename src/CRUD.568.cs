@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         #region Read // Select
 
-        public static async Task<List<VesselClass>> Read()
+        public static async Task<List<VesselClass>> VesselClass()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselClass.ALL("", 1, 25));
             return DTO.VesselClass(dr);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         #region PickupDetailsAttachment
 
-        public static async Task<List<PickupDetailsAttachment>> All(string orderNo, string statementNo)
+        public static async Task<List<PickupDetailsAttachment>> PickupDetailsAttachment(string orderNo, string statementNo)
         {
             List<PickupDetailsAttachment> PickupDetailsAttachmentList;
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             return PickupDetailsAttachmentList;
         }
 
-        public static async Task<List<PickupDetailsAttachment>> All(string orderNo, int offset, int recordcount)
+        public static async Task<List<PickupDetailsAttachment>> PickupDetailsAttachment(string orderNo, int offset, int recordcount)
         {
             List<PickupDetailsAttachment> PickupDetailsAttachmentList;
 
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return PickupDetailsAttachmentList;
         }
 
-        public static async Task<List<PickupDetailsAttachment>> All(string orderNo, string statementNo, int statementType, int offset, int recordcount)
+        public static async Task<List<PickupDetailsAttachment>> PickupDetailsAttachment(string orderNo, string statementNo, int statementType, int offset, int recordcount)
         {
             List<PickupDetailsAttachment> PickupDetailsAttachmentList;
 

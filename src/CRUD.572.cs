@@ -10,23 +10,23 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // The Query function receives a crew criteria string and returns a list with results that fit this criteria.
-        public static async Task<List<VesselCrew>> Query(string WhereString, int PageIndex, int PageSize, string OrderByString)
+        public static async Task<List<VesselCrew>> VesselCrew(string WhereString, int PageIndex, int PageSize, string OrderByString)
         {
-            List<VesselCrew> CrewList = DTO.VesselCrew(await Utils.Q(ErpWeb.Services.Models.VesselCrew.ALL(WhereString, PageIndex, PageSize) + OrderByString));
+            List<VesselCrew> CrewList = DTO.VesselCrew(await Utils.V(ErpWeb.Services.Models.VesselCrew.ALL(WhereString, PageIndex, PageSize) + OrderByString));
             return CrewList;
         }
 
         // The VesselCrewCertification function receives a Certification record id and returns the records that match it.
         public static async Task<List<VesselCrewCertification>> VesselCrewCertification(int id)
         {
-            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.Q(ErpWeb.Services.Models.VesselCrewCertification.SelectOne(id)));
+            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.V(ErpWeb.Services.Models.VesselCrewCertification.SelectOne(id)));
             return CertificationList;
         }
 
         // The PopulateCreateFields function populates the CREATE page fields.
         public static async Task<List<VesselCrewCertification>> PopulateCreateFields()
         {
-            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.Q(ErpWeb.Services.Models.VesselCrewCertification.ALL("", 1, 25)));
+            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.V(ErpWeb.Services.Models.VesselCrewCertification.ALL("", 1, 25)));
             return CertificationList;
         }
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (SetString == "") // Equal
                 return null;
             //
-            List<VesselCrewCertification> t2 = DTO.VesselCrewCertification(await Utils.U(ConstantsErpWeb.cTableVesselCrewCertificationView,
+            List<VesselCrewCertification> t2 = DTO.VesselCrewCertification(await Utils.K(ConstantsErpWeb.cTableVesselCrewCertificationView,
                                                    SetString.Substring(2), WhereString.Substring(5).Replace(ConstantsErpWeb.cSearchFieldName, ConstantsErpWeb.cSearchFieldWord)));
             return t2;
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(RecordLocator)) { RecordLocator=global::Resources.Master.EMPTY_RECORD; };
             WhereString += " AND " + ErpWeb.Services.Models.VesselCrewCertification.EntryIDDBName + " = " + RecordLocator;
             //
-            int t2 = (await Utils.D(ConstantsErpWeb.cTableVesselCrewCertificationView, WhereString.Substring(5).Replace(ConstantsErpWeb.cSearchFieldName, ConstantsErpWeb.cSearchFieldWord)));
+            int t2 = (await Utils.M(ConstantsErpWeb.cTableVesselCrewCertificationView, WhereString.Substring(5).Replace(ConstantsErpWeb.cSearchFieldName, ConstantsErpWeb.cSearchFieldWord)));
             return t2;
         }
     }

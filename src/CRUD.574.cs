@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.InjectModel;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Util.Helper.DataAnnotation;
 using System.Threading.Tasks;
-using ErpWeb.Enums.Id;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Data.SqlClient;
-using ErpWeb.Enums.CustomData.Domain.Alternative;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 

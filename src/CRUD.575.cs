@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.BLL.MyCode;
 using System.Threading.Tasks;
 using System.Globalization;
 using System.Web.Helpers;
@@ -68,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             // REMOVE
 
-            return (await Utils.DELETE("VesselCrewQualification", _sql.Substring(5).Replace("''", "NULL")));
+            return (await Utils.M("VesselCrewQualification", _sql.Substring(5).Replace("''", "NULL")));
         }
 
         private static async Task<VesselCrewQualification> PREPARE(VesselCrewQualification item)
@@ -116,33 +115,33 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification()
         {
-            return DTO.VesselCrewQualification(await Utils.QUERY(ErpWeb.Services.Models.VesselCrewQualification.ALL("", 1, 25)));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL("", 1, 25)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(int EntryID)
         {
-            return DTO.VesselCrewQualification(await Utils.QUERY("SELECT * FROM VesselCrewQualification WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VesselCrewQualification(await Utils.V("SELECT * FROM VesselCrewQualification WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string VesselCrewQualificationName)
         {
             if (VesselCrewQualificationName.ToLower() != "null" && VesselCrewQualificationName.Length > 250) throw new Exception("VesselCrewQualificationName parameter length shoould be only up to 250");
-            return DTO.VesselCrewQualification(await Utils.QUERY("SELECT * FROM VesselCrewQualification WHERE VesselCrewQualificationName = " + Utils.SingleQuotesExceptNull(VesselCrewQualificationName)));
+            return DTO.VesselCrewQualification(await Utils.V("SELECT * FROM VesselCrewQualification WHERE VesselCrewQualificationName = " + Utils.SingleQuotesExceptNull(VesselCrewQualificationName)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, int OFFSET, int NEXT)
         {
-            return DTO.VesselCrewQualification(await Utils.QUERY(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT)));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, string ORDER, int IgnoreOFFSET, int OFFSET, int NEXT)
         {
-            return DTO.VesselCrewQualification(await Utils.QUERY(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + " ORDER BY " + ORDER + " OFFSET " + IgnoreOFFSET.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + " ORDER BY " + ORDER + " OFFSET " + IgnoreOFFSET.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, int OFFSET, int NEXT, string ORDER)
         {
-            return DTO.VesselCrewQualification(await Utils.QUERY(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + ORDER));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + ORDER));
         }
     }
 }

@@ -171,25 +171,25 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<VesselCrewRole>> VesselCrewRole(string cols, string fk, int fkValue, int page, int size)
 		{
 			string sql = Models.VesselCrewRole.ALL(cols, page, size) + " WHERE " + fk + " = " + fkValue.ToString(CultureInfo.InvariantCulture);
-			var dr = await Utils.QuerySPAsync(sql);
+			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRole(dr);
 		}
 		public static async Task<List<VesselCrewRole>> VesselCrewRole(string cols, int page, int size, string whr)
 		{
 			string sql = Models.VesselCrewRole.ALL(cols, page, size) + whr;
-			var dr = await Utils.QuerySPAsync(sql);
+			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRole(dr);
 		}
 		public static async Task<List<VesselCrewRoleQualification>> VesselCrewRoleQualification()
 		{
 			var sql = Models.VesselCrewRoleQualification.ALL("", 1, 25);
-			var dr = await Utils.QuerySPAsync(sql);
+			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRoleQualification(dr);
 		}
 		public static async Task<List<VesselCrewRoleQualification>> VesselCrewRoleQualification(int Id)
 		{
 			var sql = Models.VesselCrewRoleQualification.GETBYID(Id);
-			var dr = await Utils.QuerySPAsync(sql);
+			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRoleQualification(dr);
 		}
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlag>> VesselFlag(int nID)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecQryAsync(OTW.XRM1("BCMNVcXfsYcR") + nID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(OTW.XRM1("BCMNVcXfsYcR") + nID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselFlag(reader);
 
 
@@ -106,13 +106,13 @@ namespace ErpWeb.Services.Models
             if (pvessel.ToLower() != "null" && int.TryParse(pvessel, out nresult) == false) throw new Exception("Invalid value for Role EntryID.");
             if (pdateStarted.ToLower() != "null" && DateTime.TryParse(pdateStarted, out convDate) == false) throw new Exception("Invalid value for Logon.");
 
-            reader = await MyCode.Utils.ExecQryAsync(OTW.XRM1("BCMNVfP|sYcR") + pjobid + OTW.XRM1("BCYfP|sYcR") + pvessel + OTW.XRM1("BCMcXfsXWX||G") + pdateStarted);
+            reader = await MyCode.Utils.V(OTW.XRM1("BCMNVfP|sYcR") + pjobid + OTW.XRM1("BCYfP|sYcR") + pvessel + OTW.XRM1("BCMcXfsXWX||G") + pdateStarted);
             return DTO.VesselFlag(reader);
 
         }
         public static async Task<List<VesselFlag>> VesselFlag()
         {
-            SqlDataReader reader = await MyCode.Utils.ExecQryAsync(ErpWeb.Services.Models.VesselFlag.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL("", 1, 25));
             return DTO.VesselFlag(reader);
 
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlag>> VesselFlag(string strsuites, int pagesize, int pagination)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecQryAsync(ErpWeb.Services.Models.VesselFlag.ALL(strsuites, pagesize, pagination));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL(strsuites, pagesize, pagination));
             return DTO.VesselFlag(reader);
 
 
@@ -128,14 +128,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlag>> VesselFlag(string strsuites, string wh, int nValue, int pagesize, int pagination)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecQryAsync(ErpWeb.Services.Models.VesselFlag.ALL(strsuites,pagesize,pagination)+ OTW.XRM1("BQdVccCc") + wh + OTW.XRM1("BQRZGUUpUCddASVT") + nValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL(strsuites,pagesize,pagination)+ OTW.XRM1("BQdVccCc") + wh + OTW.XRM1("BQRZGUUpUCddASVT") + nValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselFlag(reader);
             
         }
 
         public static async Task<List<VesselFlag>> VesselFlag(string strsuites, int pagesize, int pagination, string sqlextra)
         {
-            SqlDataReader reader = await MyCode.Utils.ExecQryAsync(ErpWeb.Services.Models.VesselFlag.ALL(strsuites, pagesize, pagination) + sqlextra);
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL(strsuites, pagesize, pagination) + sqlextra);
             return DTO.VesselFlag(reader);
 
         }

@@ -7,7 +7,6 @@ using System.Net.Mail;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Models.Enums;
 
 namespace ErpWeb.Services.Models
 {

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return dtoO;
         }
 
-        public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> Read()
+        public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> VesselFlagAttachment()
         {
             System.Data.SqlClient.SqlDataReader r = await Utils.V(ErpWeb.Services.Models.VesselFlagAttachment.ALL("", 1, 25));
             return DTO.VesselFlagAttachment(r);
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             return DTO.VesselFlagAttachment(r);
         }
 
-        public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> List(string VesselFlagFK, string Filename)
+        public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> VesselFlagAttachment(string VesselFlagFK, string Filename)
         {
             int numberValue;
             if (VesselFlagFK.ToLower() != a.u("db93deb5026bcacb6260dd18911ab0e44e109083") && !int.TryParse(VesselFlagFK, out numberValue)) throw new System.Exception(a.u("169bb6030fc6258322ee3fd5e6ea61c44e7bf1b99709b1990db8832021bfe118"));

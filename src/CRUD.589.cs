@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Models;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 );
         }
 
-        public static async Task<List<VesselOperation>> Read(string PageIndex, string PageSize, string SysRowVersion)
+        public static async Task<List<VesselOperation>> VesselOperation(string PageIndex, string PageSize, string SysRowVersion)
         {
             int pi = 0;
             if(PageIndex.ToLower() != "undefined" && !int.TryParse(PageIndex, out pi))
@@ -51,19 +51,19 @@ namespace ErpWeb.Services.Models
                     await ErpWeb.Services.MyCode.Utils.V("EXEC vsl.uspVesselOperationRead @PageIndex = " + PageIndex + ", @PageSize = " + PageSize + ", @SysRowVersion = " + SysRowVersion));
         }
 
-        public static async Task<List<VesselOperation>> Read(string Where, int PageIndex, int PageSize)
+        public static async Task<List<VesselOperation>> VesselOperation(string Where, int PageIndex, int PageSize)
         {
             return DTO.VesselOperation(
                     await ErpWeb.Services.MyCode.Utils.V(Models.VesselOperation.ALL(Where, PageIndex, PageSize)));
         }
 
-        public static async Task<List<VesselOperation>> Read(string Where, string ColumnName, int Value, int PageIndex, int PageSize)
+        public static async Task<List<VesselOperation>> VesselOperation(string Where, string ColumnName, int Value, int PageIndex, int PageSize)
         {
             return DTO.VesselOperation(
                     await ErpWeb.Services.MyCode.Utils.V(Models.VesselOperation.ALL(Where, PageIndex, PageSize) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<VesselOperation>> Read(string Where, int PageIndex, int PageSize, string OrderBy)
+        public static async Task<List<VesselOperation>> VesselOperation(string Where, int PageIndex, int PageSize, string OrderBy)
         {
             return DTO.VesselOperation(
                     await ErpWeb.Services.MyCode.Utils.V(Models.VesselOperation.ALL(Where, PageIndex, PageSize) + OrderBy));

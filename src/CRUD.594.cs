@@ -173,10 +173,12 @@ namespace ErpWeb.Services.Models
             return (await Get(entity.EntryID)).FirstOrDefault();
         }
 
-        public static async Task<List<VesselOwnershipAppnAttachment>> Get(int EntryID)
+        #if REPEAT // built in CRUD.595.cs
+        public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(int EntryID)
         {
             var reader = await Utils.V("express1.VesselOwnershipAppnAttachment_SELECTWHERE @EntryID = " + EntryID);
             return DTO.VesselOwnershipAppnAttachment(reader);
         }
+        #endif
     }
 }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         ////<summary>  
         ////All  
         ////</summary>   
-        public static async Task<List<VesselOwnershipAppnProcessingException>> All() 
+        public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException() 
         {               
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingException.ALL("", 1, 25));
             return DTO.VesselOwnershipAppnProcessingException(R);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         ////<summary>  
         ////Get  
         ////</summary>   
-        public static async Task<List<VesselOwnershipAppnProcessingException>> Get(string FilterClause,
+        public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException(string FilterClause,
             string ExceptionTypeFK,
             string DateRaised)
         { 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             }
 
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync("SELECT * FROM SL.VIEW_R_VesselOwnershipAttachment WHERE (OldEntryID = "
+                await Utils.V("SELECT * FROM SL.VIEW_R_VesselOwnershipAttachment WHERE (OldEntryID = "
                 + oldEntryID + ") AND (dbo.StrPersian(VesselOwnershipAttachmentTypeName) LIKE "
                 + Utils.SingleQuotesExceptNull(search));
 
@@ -34,14 +34,14 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VesselOwnershipAttachment>> ByOldEntryID(string oldEntryID, int skip, int take)
         {
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take));
+                await Utils.V(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take));
 
             return DTO.VesselOwnershipAttachment(dr);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VesselOwnershipAttachment>> ByOldEntryIDAndField(string oldEntryID, string field, int value, int skip, int take)
         {
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take)
+                await Utils.V(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take)
                 + "" + field + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.VesselOwnershipAttachment(dr);
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VesselOwnershipAttachment>> ByOldEntryIDAndSearch(string oldEntryID, int skip, int take, string search)
         {
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take)
+                await Utils.V(Models.VesselOwnershipAttachment.ALL(oldEntryID, skip, take)
                 + search);
 
             return DTO.VesselOwnershipAttachment(dr);

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             return r;
         }
 
-        public static async Task<List<VesselRegisterAppn>> ALL(string PortFK, int StartRowIndex, int MaximumRows)
+        public static async Task<List<VesselRegisterAppn>> VesselRegisterAppn(string PortFK, int StartRowIndex, int MaximumRows)
         {
             SqlDataReader x = await Utils.V(Models.VesselRegisterAppn.ALL(PortFK, StartRowIndex, MaximumRows));
             List<VesselRegisterAppn> r = DTO.VesselRegisterAppn(x);

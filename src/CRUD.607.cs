@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
-        public static async Task<List<VesselRegisterAppnProcessing>> ALL()
+        public static async Task<List<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessing()
         {
             SqlDataReader rd = await (Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessing.ALL("", 1, 25)));
             return DTO.VesselRegisterAppnProcessing(rd);

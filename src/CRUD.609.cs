@@ -71,21 +71,21 @@ namespace ErpWeb.Services.Models
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
 
-        public static async Task<List<VesselRegisterAppnProcessingException>> ALL()
+        public static async Task<List<VesselRegisterAppnProcessingException>> VesselRegisterAppnProcessingException()
         {
             SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingException.ALL("", 1, 25));
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
 
         public static async Task<List<VesselRegisterAppnProcessingException>> 
-		ALL(string whereClause, int pageNumber, int pageSize)
+		VesselRegisterAppnProcessingException(string whereClause, int pageNumber, int pageSize)
         {
             SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingException.ALL(whereClause, pageNumber, pageSize));
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
 
         public static async Task<List<VesselRegisterAppnProcessingException>> 
-		ALL(string whereClause, string filterName, int filterValue, int pageNumber, int pageSize)
+		VesselRegisterAppnProcessingException(string whereClause, string filterName, int filterValue, int pageNumber, int pageSize)
         {
             if (string.IsNullOrEmpty(filterName))
                 throw new Exception("Filter name must be a valid parameter name.");

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Settings;
 
 namespace ErpWeb.Services.Models
 {

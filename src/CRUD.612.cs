@@ -52,34 +52,34 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
         }
 		public static async Task<List<VesselRegistry>> GetVesselRegistries()
         {
-            SqlDataReader dr = await Utils.getReader(ErpWeb.Services.Models.VesselRegistry.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL("", 1, 25));
 
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistryByEntryID(int entryID)
         {
-            SqlDataReader dr = await Utils.getReader("SELECT * FROM Production.VesselRegistries WHERE EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM Production.VesselRegistries WHERE EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistriesByName(string VesselRegistryName)
         {
             if (VesselRegistryName.ToLower()!="null" && VesselRegistryName.Length > 250) throw new Exception("Input is incorrect");
-			SqlDataReader dr = await Utils.getReader("SELECT * from Production.VesselRegistries WHERE VesselRegistryName=" + Utils.SingleQuotesExceptNull(VesselRegistryName));
+			SqlDataReader dr = await Utils.V("SELECT * from Production.VesselRegistries WHERE VesselRegistryName=" + Utils.SingleQuotesExceptNull(VesselRegistryName));
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistries(string whereClause, int rowNum, int rows)
         {
-            SqlDataReader dr = await Utils.getReader(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows));
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistries(string whereClause, string keyField, int keyValue, int rowNum, int rows)
         {
-            SqlDataReader dr = await Utils.getReader(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows) + "" + keyField + "" + keyValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows) + "" + keyField + "" + keyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistries(string whereClause, int rowNum, int rows, string orderBy)
         {
-            SqlDataReader dr = await Utils.getReader(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows) + orderBy);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows) + orderBy);
             return DTO.VesselRegistry(dr);
         }
 
@@ -113,7 +113,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
             _valArray = _valArray + "," + "0";
             _paramValArray = _paramValArray + ",IsDeleted=" + "0";
 
-            var dr = await Utils.Insert("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(2), _tableId.Substring(5).Replace(".","_"));
+            var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(2), _tableId.Substring(5).Replace(".","_"));
             return DTO.VesselType(dr);
         }
     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web.Mvc;
 
-using ErpWeb.Areas;
 using System.Linq;
 using ErpWeb.Services.Controllers;
 using System.Threading.Tasks;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.DataReaderAsync(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL("", 1, 25));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.DataReaderAsync("EXEC spGetWsRmtAccountEnquiryOut " + EntryID.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V("EXEC spGetWsRmtAccountEnquiryOut " + EntryID.ToString(CultureInfo.InvariantCulture));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 if (search.ToLower() != "null")
                     if (search.Length > 400)
                         throw new Exception("Your search input is not valid, please try with valid input");
-                SqlDataReader dr = await Utils.DataReaderAsync("EXEC spGetWsRmtAccountEnquiryOut NULL, " + EntryID + ", " + Utils.SingleQuotesExceptNull(search));
+                SqlDataReader dr = await Utils.V("EXEC spGetWsRmtAccountEnquiryOut NULL, " + EntryID + ", " + Utils.SingleQuotesExceptNull(search));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.DataReaderAsync(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(search, page, limit));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(search, page, limit));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                using (SqlDataReader dr = await Utils.DataReaderAsync(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(EntryID, page, limit) + " AND " + search))
+                using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(EntryID, page, limit) + " AND " + search))
                     return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.DataReaderAsync(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(search, page, limit) +
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(search, page, limit) +
                                                                      " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 if (FaVal != LastVal) FilterNeeded += ", IsDeleted=" + FaVal;
 
                 if (FilterNeeded == "") return null;
-                SqlDataReader dr = await Utils.UpdateAsync("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(2), Val.Substring(5).Replace("'null'", "NULL"));
+                SqlDataReader dr = await Utils.K("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(2), Val.Substring(5).Replace("'null'", "NULL"));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(Val))
                     Val = "NULL";
                 FilterNeeded = FilterNeeded + ", EntryID=" + Val;
-                return await Utils.DeleteAsync("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(5).Replace("'null'", "NULL"));
+                return await Utils.M("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(5).Replace("'null'", "NULL"));
             }
             catch (Exception) { throw; }
 

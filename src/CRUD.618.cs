@@ -1,6 +1,4 @@
-using ErpWeb.Services.BankService;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.WSEnquiry;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Encryption;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -163,7 +162,7 @@ namespace ErpWeb.Services.Models
                 NewValue = "NULL";
             KeyString = KeyString + " And EntryID=" + NewValue + "";
 
-            return await MyCode.Utils.Delete("[WsRmtBankEnquiryIn]", KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn"));
+            return await MyCode.Utils.M("[WsRmtBankEnquiryIn]", KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn"));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             }
             return errorObj;
         }
-        public static async Task<List<Urgency>> All()
+        public static async Task<List<Urgency>> Urgency()
         {
             var reader = await Utils.V(Models.Urgency.ALL("", 1, 25));
             var DT = DTO.Urgency(reader);
@@ -60,13 +60,13 @@ namespace ErpWeb.Services.Models
             var DT = DTO.Urgency(reader);
             return DT;
         }
-        public static async Task<List<Urgency>> All(string key, int pageNo, int pageSize)
+        public static async Task<List<Urgency>> Urgency(string key, int pageNo, int pageSize)
         {
             var reader = await Utils.V(Models.Urgency.ALL(key, pageNo, pageSize));
             var DT = DTO.Urgency(reader);
             return DT;
         }
-        public static async Task<List<Urgency>> All(string key, string orderBy, int topCount, int pageNo, int pageSize)
+        public static async Task<List<Urgency>> Urgency(string key, string orderBy, int topCount, int pageNo, int pageSize)
         {
             if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[A-Za-z0-9_\[\]\., ]+$"))
                 throw new ArgumentException("Invalid sort expression.", nameof(orderBy));

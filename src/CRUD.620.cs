@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<WsRmtBankEnquiryIn>> ReadAll()
+        public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn()
         {
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL("", 1, 25)));
         }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.WsRmtBankEnquiryIn(await Utils.V(@" top " + R.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
-        public async static Task<List<WsRmtBankEnquiryIn>> ReadWhere(String C, String D)
+        public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String C, String D)
         {
             int ID;
             DateTime RD;
@@ -38,11 +38,11 @@ namespace ErpWeb.Services.Models
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.SELECT()
                 + " where entryID = " + C + " and convert(varchar(8), recordDate, 112) = " + D + " " + Models.WsRmtBankEnquiryIn.OrderBy));
         }
-        public async static Task<List<WsRmtBankEnquiryIn>> ReadWhere(String Where, Int32 Page, Int32 R)
+        public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String Where, Int32 Page, Int32 R)
         {
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL(Where, Page, R)));
         }
-        public async static Task<List<WsRmtBankEnquiryIn>> ReadWhere(String Where, String Field, Int32 Value, Int32 Page, Int32 R)
+        public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String Where, String Field, Int32 Value, Int32 Page, Int32 R)
         {
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL(Where, Page, R)
                 + " and " + Field + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models {
             fields = fields.Substring(2);
             filters = filters.Substring(5).Replace("@@", @" OUTPUT INSERTED.*");
 
-            SqlDataReader dr = await Utils.UpdateRecord("results_wsRmtEnquiryOut", fields, filters);
+            SqlDataReader dr = await Utils.K("results_wsRmtEnquiryOut", fields, filters);
             return DTO.WsRmtBankEnquiryOut(dr);
 
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
 
             filters = filters.Substring(5).Replace("@@", @" OUTPUT INSERTED.*");
 
-            return await Utils.DeleteRecord("results_wsRmtEnquiryOut", filters);
+            return await Utils.M("results_wsRmtEnquiryOut", filters);
         }
 
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
 
         public static async Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut()
         {
-            return DTO.WsRmtBankEnquiryOut(await Utils.GetRecord(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL("", 1, 25)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL("", 1, 25)));
         }
 
 
@@ -121,20 +121,20 @@ namespace ErpWeb.Services.Models {
         {
             string filters = @" AND [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture);
 
-            var data = await Utils.GetRecord(filters);
+            var data = await Utils.V(filters);
             return DTO.WsRmtBankEnquiryOut(data);
         }
 
 
         public static async Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut(string filters, int page, int limit)
         {
-            return DTO.WsRmtBankEnquiryOut(await Utils.GetRecord(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL(filters, page, limit)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL(filters, page, limit)));
         }
 
 
         public static async Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut(string filters, string orderBy, int orderDirection, int page, int limit)
         {
-            return DTO.WsRmtBankEnquiryOut(await Utils.GetRecord(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL(filters, page, limit) + "" + orderBy + "" + orderDirection.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL(filters, page, limit) + "" + orderBy + "" + orderDirection.ToString(CultureInfo.InvariantCulture)));
         }
 
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models {
                 if (keyword.ToLower() != "null" && keyword.Length > 50) throw new Exception("A maximum of 50 characters are allowed for keywords.");
             }
 
-            return DTO.WsRmtBankEnquiryOut(await Utils.GetRecord("" + @" AND [EntryID] = " + EntryID + @" AND " + Utils.SingleQuotesExceptNull(keyword)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V("" + @" AND [EntryID] = " + EntryID + @" AND " + Utils.SingleQuotesExceptNull(keyword)));
         }
 
 

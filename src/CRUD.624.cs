@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         #region GET
 
-        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> GetAll()
+        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr()
         {
             var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL("", 1, 25));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
@@ -39,19 +39,19 @@ namespace ErpWeb.Services.Models
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
-        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> Get(string whereClause, int pageNo, int pageSize)
+        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, int pageNo, int pageSize)
         {
             var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
-        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> Get(string whereClause, string orderColumn, int orderDir, int pageNo, int pageSize)
+        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, string orderColumn, int orderDir, int pageNo, int pageSize)
         {
             var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + " ORDER BY " + orderColumn + " " + orderDir.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
-        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> Get(string whereClause, int pageNo, int pageSize, string orderBy)
+        public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, int pageNo, int pageSize, string orderBy)
         {
             var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + orderBy);
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);

@@ -9,7 +9,6 @@
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
-    using IBM_BusinessLogic;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlClient;
@@ -20,12 +19,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn()
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL("", 1, 25)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL("", 1, 25)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(int RecSerial)
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(global::A.OTWB.B(1928853) + RecSerial.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1928853) + RecSerial.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string c1, string c2)
@@ -36,22 +35,22 @@ namespace ErpWeb.Services.Models
             if (c2.ToLower() != global::A.OTWB.B(1525) && c2.Length > 500)
                 throw new Exception(global::A.OTWB.B(1929133));
 
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(global::A.OTWB.B(1929242) + c1 + global::A.OTWB.B(1928747) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(c2)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1929242) + c1 + global::A.OTWB.B(1928747) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(c2)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string cn, int RecSerial, int Action)
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string cn, string SessionID, int EntryID, int RecSerial, int Action)
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + global::A.OTWB.B(1493668) + SessionID + global::A.OTWB.B(1493675) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + global::A.OTWB.B(1493668) + SessionID + global::A.OTWB.B(1493675) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string cn, int RecSerial, int Action, string joinType)
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.READ(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + joinType));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + joinType));
         }
 
         public static async Task<int> Delete(WsRmtBulkSendPaymentReqStatusIn WsRmtBulkSendPaymentReqStatusIn)
@@ -67,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(vl)) vl = global::A.OTWB.B(1525);
             cn = cn + global::A.OTWB.B(1492638) + vl;
 
-            return await ErpWeb.Services.MyCode.Utils.DELETE(global::A.OTWB.B(1928778), cn.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(1928778), cn.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async Task<WsRmtBulkSendPaymentReqStatusIn> CheckOriginalRow(WsRmtBulkSendPaymentReqStatusIn WsRmtBulkSendPaymentReqStatusIn)

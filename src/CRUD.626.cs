@@ -15,33 +15,33 @@ namespace ErpWeb.Services.Models
         #region WsRmtBulkSendPaymentReqStatusOut
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut()
         {
-            SqlDataReader dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(string.Empty, 0 + 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(string.Empty, 0 + 1, 25));
             List<WsRmtBulkSendPaymentReqStatusOut> dto = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dto;
         }
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(int id)
         {
-            SqlDataReader dr = await Utils.ExecuteSQLReader("SELECT * FROM dbo.vi_WsRmtBulkSendPaymentReqStatusOut WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.vi_WsRmtBulkSendPaymentReqStatusOut WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
             List<WsRmtBulkSendPaymentReqStatusOut> dto = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dto;
         }
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string search)
         {
             if (search.ToLower() != "all" && !int.TryParse(search, out int id)) throw new Exception("Invalid id");
-            SqlDataReader dr = await Utils.ExecuteSQLReader("SELECT * FROM dbo.vi_WsRmtBulkSendPaymentReqStatusOut WHERE vi_WsRmtBulkSendPaymentReqStatusOut CONTAINS'\"" + search);
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.vi_WsRmtBulkSendPaymentReqStatusOut WHERE vi_WsRmtBulkSendPaymentReqStatusOut CONTAINS'\"" + search);
             List<WsRmtBulkSendPaymentReqStatusOut> dto = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dto;
         }
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string search, int iDisplayStart, int iDisplayLength)
         {
-            SqlDataReader dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(search, iDisplayStart, iDisplayLength));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(search, iDisplayStart, iDisplayLength));
             List<WsRmtBulkSendPaymentReqStatusOut> dto = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dto;
         }
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string search, string sortColumn, int sortDirection, int iDisplayStart, int iDisplayLength)
         {
             if (sortColumn != null && !Regex.IsMatch(sortColumn, @"^[A-Za-z_][A-Za-z0-9_\.]*$")) sortColumn = "EntryID";
-            SqlDataReader dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(search, iDisplayStart, iDisplayLength) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusOut.ALL(search, iDisplayStart, iDisplayLength) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
             List<WsRmtBulkSendPaymentReqStatusOut> dto = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dto;
         }

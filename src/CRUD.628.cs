@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                             if (value != oldValue) 
                                 sqlSet += ", [IsDeleted]=" + value;
                     if (sqlSet == "") return null;
-                    var reader = await Utils.UpdateRecordAsync("[ErpDb].[dbo].[WsRmtDeactivateMerchantIn]", sqlSet.Substring(2), _dataAudit_.Substring(5).Replace("@SegundaOpcion", ""));
+                    var reader = await Utils.K("[ErpDb].[dbo].[WsRmtDeactivateMerchantIn]", sqlSet.Substring(2), _dataAudit_.Substring(5).Replace("@SegundaOpcion", ""));
                     return DTO.WsRmtDeactivateMerchantIn(reader);
         }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                         var value = recordIn.EntryID.ToString(CultureInfo.InvariantCulture);
                         if (string.IsNullOrEmpty(value)) value = "null";
                         _dataAudit_ += " AND EntryID=" + value;
-                    var rowIdentifier = await Utils.DeleteRecordAsync("[ErpDb].[dbo].[WsRmtDeactivateMerchantIn]", _dataAudit_.Substring(5).Replace("@SegundaOpcion", ""));
+                    var rowIdentifier = await Utils.M("[ErpDb].[dbo].[WsRmtDeactivateMerchantIn]", _dataAudit_.Substring(5).Replace("@SegundaOpcion", ""));
                     return rowIdentifier;
         }
 

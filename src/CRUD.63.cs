@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<Urgency>> ALL(string Search, int GroupID, int WarehouseID, string Suffix)
+        public static async Task<List<Urgency>> Urgency(string Search, int GroupID, int WarehouseID, string Suffix)
         {
             string SQL = ErpWeb.Services.Models.Urgency.ALL(Search, GroupID, WarehouseID) + Suffix;
             SqlDataReader rS = await V(SQL);
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         #region WeightRange
 
-        public static async Task<List<WeightRange>> ALL()
+        public static async Task<List<WeightRange>> WeightRange()
         {
             string SQL = ErpWeb.Services.Models.WeightRange.ALL("", 1, 25);
             SqlDataReader rS = await V(SQL);

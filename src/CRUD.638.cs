@@ -10,7 +10,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using Newtonsoft.Json;
-using ErpWeb.Services.Filters;
 using ErpWeb.Services.Models;
 using static ErpWeb.Services.MyCode.Utils;
 

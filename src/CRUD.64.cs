@@ -1,6 +1,4 @@
-using EntityDAL;
 using ErpWeb.Services.MyCode;
-using EntitySettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -13,26 +13,26 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region ALL 
-        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(int id)
+        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(int id)
         {
             SqlDataReader oReader = await Utils.V("select * from WsRmtSinglePaymentReqStatusHdr WITH (NOLOCK) where isnull(IsDeleted,0) = 0 and EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
-        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(string max, string search)
+        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string max, string search)
         {
             int nmax = 0; if (max.ToLower() != "null" && !int.TryParse(max, out nmax)) throw new Exception("Please enter a value for parameter max (max rows)"); if (search.ToLower() != "null" && search.Length > 500) throw new Exception("search (max search length 500)");
             SqlDataReader oReader = await Utils.V("select top " + max + " * from WsRmtSinglePaymentReqStatusHdr WITH (NOLOCK) where isnull(IsDeleted,0) = 0 AND search = " + MyCode.Utils.SingleQuotesExceptNull(search));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
-        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(string vwMode, int pageSize, int page)
+        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, int pageSize, int page)
         {
             SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
-        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(string vwMode, string fieldName, int fieldValue, int pageSize, int page)
+        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, string fieldName, int fieldValue, int pageSize, int page)
         {
             SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page) + " and " + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> ALL(string vwMode, int pageSize, int page, string search)
+        public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, int pageSize, int page, string search)
         {
             SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page) + search);
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);

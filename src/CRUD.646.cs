@@ -10,7 +10,7 @@ using System.Web;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         #region GetSingle
-        public static async Task<WsRmtUnLinkAccountOut> WsRmtUnLinkAccountOut(WsRmtUnLinkAccountOut input) {
+        public static async Task<WsRmtUnLinkAccountOut> WsRmtUnLinkAccountOutCheck(WsRmtUnLinkAccountOut input) {
             List<WsRmtUnLinkAccountOut> Olist = await CRUD.WsRmtUnLinkAccountOut(input.EntryID);
             if (Olist == null || Olist.Count != 1) { throw new Exception("ไม่พบข้อมูล WsRmtUnLinkAccountOut "); }
             WsRmtUnLinkAccountOut item = Olist[0];
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<WsRmtUnLinkAccountOut>> Edit(WsRmtUnLinkAccountOut item) {
             await BusinessLogic.ValidateBeforePost(item,ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             String Str1 = ""; String Str2 = ""; String Str3 = ""; String Str4 = "";
-            WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOut(item);
+            WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOutCheck(item);
             Str3 = MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Str2 =  Str2 + ",@EntryID=" + Str3;
             
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<int> Delete(WsRmtUnLinkAccountOut item) {
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             String Str1 = "", Str2 = "";
-            WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOut(item);
+            WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOutCheck(item);
             Str2 = item.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Str2)) { Str2 = "NULL"; } Str1 = Str1 + ",@EntryID=" + Str2;
             int result =  await MyCode.Utils.M("WsRmtUnLinkAccountOut", Str1.Substring(5).Replace("@",""));
             return result;   // คืนค่าจำนวน row ที่ถูก delete

@@ -101,13 +101,13 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment()
         {
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL("", 1, 25));
+            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL("", 1, 25));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(int StaffReportIssuesFK)
         {
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync("StaffReportIssuesFK=" + StaffReportIssuesFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK=" + StaffReportIssuesFK.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
@@ -118,25 +118,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Not a valid perfect");
             }
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync("StaffReportIssuesFK=" + PreFilter + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
+            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK=" + PreFilter + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(string PreFilter, int Page, int AmountPerPage)
         {
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage));
+            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(string PreFilter, int Page, int AmountPerPage, string parameters)
         {
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + parameters);
+            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + parameters);
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(string PreFilter, string parameters, int parent_fk, int Page, int AmountPerPage)
         {
-            SqlDataReader dSql = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + " AND " + parameters + " AND StaffReportIssuesFK=" + parent_fk.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + " AND " + parameters + " AND StaffReportIssuesFK=" + parent_fk.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
     }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             return DTO.BroadcastObjects(await Utils.V("SELECT * FROM BroadcastObjects WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<BroadcastObjects>> Search(string EntryID, string SearchValue, string Filter, string Orderby, string Skip, string Top)
+        public static async Task<List<BroadcastObjects>> BroadcastObjects(string EntryID, string SearchValue, string Filter, string Orderby, string Skip, string Top)
         {
             int MyVariableName;
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out MyVariableName))
@@ -84,12 +84,12 @@ namespace ErpWeb.Services.Models
             return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL(Filter, Page, PageSize)));
         }
 
-        public static async Task<List<BroadcastObjects>> Search(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
+        public static async Task<List<BroadcastObjects>> BroadcastObjects(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
         {
             return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL(Filter, Page, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<BroadcastObjects>> Search(string Filter, int Page, int PageSize, string Orderby)
+        public static async Task<List<BroadcastObjects>> BroadcastObjects(string Filter, int Page, int PageSize, string Orderby)
         {
             return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL(Filter, Page, PageSize) + Orderby));
         }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 			return DTO.VisitorFeedbackDetails(DR);
 		}
 
-		private static async Task<VisitorFeedbackDetails> VisitorFeedbackDetails(VisitorFeedbackDetails Parm)
+		private static async Task<VisitorFeedbackDetails> VisitorFeedbackDetailsCheck(VisitorFeedbackDetails Parm)
 		{
 			List<VisitorFeedbackDetails> DBList;
 			VisitorFeedbackDetails DBParm;

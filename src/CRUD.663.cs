@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region "BL"
-        public async static Task<List<WsNibssppApi>> All()
+        public async static Task<List<WsNibssppApi>> WsNibssppApi()
         {
             using (SqlDataReader dr = await V(ErpWeb.Services.Models.WsNibssppApi.ALL("", 1, 25)))
             {

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Searches WsSynenexUploadDocumentHdrs for supplied params.
 		/// </summary>		
-		public async static Task<List<WsSynenexUploadDocumentHdr>> Search(string searchString, int Start, int Len, string FieldName)
+		public async static Task<List<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdr(string searchString, int Start, int Len, string FieldName)
 		{
 			var sdr = await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL(searchString, Start, Len) + FieldName);
 			return DTO.WsSynenexUploadDocumentHdr(sdr);

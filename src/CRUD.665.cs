@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using ErpWeb.Services.MyCode;
 using Utils = ErpWeb.Services.MyCode.Utils;
-using Sessions = ErpWeb.Services.MyCode.Sessions;
+using Sessions = ErpWeb.Services.Models.Sessions;
 
 namespace ErpWeb.Services.Models
 {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task< List<WsSynenexUploadDocumentIn> > All()
+        public static async Task< List<WsSynenexUploadDocumentIn> > WsSynenexUploadDocumentIn()
         {     
             SqlDataReader dr = await Utils.V(Models.WsSynenexUploadDocumentIn.ALL("", 1, 25));
             
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task< List<WsSynenexUploadDocumentIn> > Get(int intEntryID)
+        public static async Task< List<WsSynenexUploadDocumentIn> > WsSynenexUploadDocumentIn(int intEntryID)
         {
             SqlDataReader dr = await Utils.V("EXEC  [dbo].[sp_WsSynenexUploadDocumentInGetByEntryID] " + intEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return i;
         }
 
-        public static async Task< List<WsSynenexUploadDocumentIn> > Search(string where, int currentPageNo, int pageSize)
+        public static async Task< List<WsSynenexUploadDocumentIn> > WsSynenexUploadDocumentIn(string where, int currentPageNo, int pageSize)
         {
             SqlDataReader dr = await Utils.V(Models.WsSynenexUploadDocumentIn.ALL(where, currentPageNo, pageSize));
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Service.MyServices;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.MyCode.DBConnection;
 using static ErpWeb.Services.MyCode.Utils;
 using static ErpWeb.Services.Models.UserData;
 

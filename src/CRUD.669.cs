@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<List<PayerPayee>> ALL()
+        public static async Task<List<PayerPayee>> PayerPayee()
         {
             SqlDataReader drTable = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayerPayee.ALL("", 1, 25));
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Globalization;
 using static System.Net.Mime.MediaTypeNames;
-using static ErpWeb.Services.MyCode.CollectionHelper;
 using Newtonsoft.Json;
 using System.Web.Mvc;
 using System.Security.Cryptography;

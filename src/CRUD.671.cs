@@ -14,17 +14,17 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransALL(string selectCriteria, int MainBranchFK, int BranchFK)
         {
-            SqlDataReader drs = await Utils.GetDRAsync(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK));
+            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK));
             return DTO.PayerPayeeTrans(drs);
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByField(string selectCriteria, string FieldName, int FieldValue, int MainBranchFK, int BranchFK)
         {
-            SqlDataReader drs = await Utils.GetDRAsync(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PayerPayeeTrans(drs);
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByCondition(string selectCriteria, int MainBranchFK, int BranchFK, string Condition)
         {
-            SqlDataReader drs = await Utils.GetDRAsync(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + Condition);
+            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + Condition);
             return DTO.PayerPayeeTrans(drs);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             Values = O.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Values)) Values = global::A.OTWB.B(1525);
             sqlFields = sqlFields + global::A.OTWB.B(1492638) + Values;
-            return await Utils.Remove(global::A.OTWB.B(1961108), sqlFields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(1961108), sqlFields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
 

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Security;
 
 namespace ErpWeb.Services.Models
 {   //---------------------------------------------------

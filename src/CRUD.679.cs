@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string StrSql = ErpWeb.Services.Models.WsBrarerexApiPaymentRequestTrans.ALL(Search, PageNo, PageSize) +
                 " WHERE EntryCode = '" + (EntryCode ?? "").Replace("'", "''") + "'" +
                 " AND CompanyID=" + CompanyId.ToString(CultureInfo.InvariantCulture) + "";
-            SqlDataReader dr = await Utils.ExecuteReaderAsync(StrSql);
+            SqlDataReader dr = await Utils.V(StrSql);
             var DataObject = DTO.WsBrarerexApiPaymentRequestTrans(dr);
             return DataObject;
         }
@@ -29,14 +29,14 @@ namespace ErpWeb.Services.Models
                 ;
 
 
-            SqlDataReader dr = await Utils.ExecuteReaderAsync(StrSql);
+            SqlDataReader dr = await Utils.V(StrSql);
             var DataObject = DTO.WsBrarerexApiPaymentRequestTrans(dr);
             return DataObject;
         }
         public static async Task<List<WsZbApi>> WsZbApi()
         {
             string StrSql = ErpWeb.Services.Models.WsZbApi.ALL("", 1, 25);
-            SqlDataReader dr = await Utils.ExecuteReaderAsync(StrSql);
+            SqlDataReader dr = await Utils.V(StrSql);
             var DataObject = DTO.WsZbApi(dr);
             return DataObject;
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             sValueToInsert3 += ", " + pText;
             sValueToInsert4 += ", " + "HttpResponseEndPoint" + " = " + pText;
 
-            SqlDataReader dr = await Utils.InsertDataAsync("ZB_ApiFunctions",
+            SqlDataReader dr = await Utils.I("ZB_ApiFunctions",
                 sValueToInsert.Substring(2),
                 sValueToInsert3.Substring(2),
                 sValueToInsert4.Substring(2),
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader dr = await Utils.UpdateDataAsync("ZB_ApiFunctions",
+            SqlDataReader dr = await Utils.K("ZB_ApiFunctions",
                 sValueToInsert.Substring(2),
                 sKey.Substring(5).Replace("'", "''")
                 );
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             sValueToInsert = pObject.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sValueToInsert)) { sValueToInsert = "Null"; };
             sKey += " AND " + "EntryID" + " = " + sValueToInsert;
-          int  intError = await Utils.DeleteDataAsync("ZB_ApiFunctions", sKey.Substring(5).Replace("'", "''") );
+          int  intError = await Utils.M("ZB_ApiFunctions", sKey.Substring(5).Replace("'", "''") );
             return intError;
         }
         private static async Task<WsZbApi> WsZbApi(WsZbApi pObject)

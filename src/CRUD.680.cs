@@ -7,16 +7,11 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Transactions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using System.Web;
 using System.Web.Configuration;
-using WebERP.Domain.Models;
-using WebERP.Domain.Metadata;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
-using WsZbAccount.DTO.Model;
-using WsZbAccount.Domain.Models.ViewModels;
 
 namespace ErpWeb.Services.Models
 {

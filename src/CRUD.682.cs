@@ -16,17 +16,17 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<MobileApp>> MobileApp(string orderByClause, int pageNumber, int pageSize)
         {
-            return DTO.MobileApp(await Utils.SelectAsync(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize)));
+            return DTO.MobileApp(await Utils.V(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize)));
         }
 
         public static async System.Threading.Tasks.Task<List<MobileApp>> MobileApp(string orderByClause, string ownerField, int ownerValue, int pageNumber, int pageSize)
         {
-            return DTO.MobileApp(await Utils.SelectAsync(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize) + Tr(25) + ownerField + Tr(26) + ownerValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.MobileApp(await Utils.V(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize) + Tr(25) + ownerField + Tr(26) + ownerValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async System.Threading.Tasks.Task<List<MobileApp>> MobileApp(string orderByClause, int pageNumber, int pageSize, string whereClause)
         {
-            return DTO.MobileApp(await Utils.SelectAsync(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize) + whereClause));
+            return DTO.MobileApp(await Utils.V(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize) + whereClause));
         }
 
         public static async System.Threading.Tasks.Task<List<UserDeviceApp>> CreateUserDeviceApp(UserDeviceApp o)
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             updateString += Tr(1) + valueString;
             stringTable += Tr(123);
             stringValues += Tr(124) + valueString;
-            return DTO.UserDeviceApp(await Utils.InsertAsync(Tr(1573), stringTable.Substring(2), updateString.Substring(2), stringValues.Substring(2), stringNames.Substring(5).Replace(Tr(18), Tr(19))));
+            return DTO.UserDeviceApp(await Utils.I(Tr(1573), stringTable.Substring(2), updateString.Substring(2), stringValues.Substring(2), stringNames.Substring(5).Replace(Tr(18), Tr(19))));
         }
 
         public static async System.Threading.Tasks.Task<List<UserDeviceApp>> EditUserDeviceApp(UserDeviceApp o)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                return DTO.UserDeviceApp(await Utils.UpdateAsync(Tr(1573), updateString.Substring(2), whereClause.Substring(5).Replace(Tr(18), Tr(19))));
+                return DTO.UserDeviceApp(await Utils.K(Tr(1573), updateString.Substring(2), whereClause.Substring(5).Replace(Tr(18), Tr(19))));
             }
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 valueString = Tr(140);
             }
             transactionString += Tr(132) + valueString;
-            return await Utils.DeleteAsync(Tr(1573), transactionString.Substring(5).Replace(Tr(18), Tr(19)));                
+            return await Utils.M(Tr(1573), transactionString.Substring(5).Replace(Tr(18), Tr(19)));                
         }
 
         private static async System.Threading.Tasks.Task<UserDeviceApp> GetCurrentUserDeviceApp(UserDeviceApp o)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             return e;
         }
 
-        public async static Task<List<WsRmtFirsPmtIn>> All()
+        public async static Task<List<WsRmtFirsPmtIn>> WsRmtFirsPmtIn()
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL("", 1, 25));
             return DTO.WsRmtFirsPmtIn(rdr);

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.MsgLog;
-using static ErpWeb.Services.MyCode.Utils.VMs;
 
 namespace ErpWeb.Services.Models
 {

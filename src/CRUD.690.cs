@@ -215,19 +215,19 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static async Task<List<PropertyOwnershipChangeProcessingAction>> All()
+        public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction()
         {
             var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL("", 1, 25));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
-        public static async Task<List<PropertyOwnershipChangeProcessingAction>> All(string expression, int pageNo, int pageSize)
+        public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string expression, int pageNo, int pageSize)
         {
             var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
-        public static async Task<List<PropertyOwnershipChangeProcessingAction>> All(string expression, int pageNo, int pageSize, string ssql)
+        public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string expression, int pageNo, int pageSize, string ssql)
         {
             var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + ssql);
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
-        public static async Task<List<PropertyOwnershipChangeProcessingAction>> All(string ssql, string passed_pageNo, string passed_pageSize)
+        public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string ssql, string passed_pageNo, string passed_pageSize)
         {
             if (ssql.ToLower() != "null" && !int.TryParse(ssql, out _))
                 throw new Exception("WebAPI expects either 'null' or an integer value for an argument: ssql");

@@ -13,18 +13,18 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.692.cs
         public async static Task<List<PayrollManager>> PayrollManager(string SearchTerm = "",int offset=1, int limit=25, string FilterString = "")
         {
-            var sdr = await Utils.GetReaderAsync(Models.PayrollManager.ALL(SearchTerm, offset, limit) + FilterString);
+            var sdr = await Utils.V(Models.PayrollManager.ALL(SearchTerm, offset, limit) + FilterString);
             return DTO.PayrollManager(sdr);
         }
         #endif
         public async static Task<List<ClientServiceManager>> ClientServiceManager()
         {
-            var sdr = await Utils.GetReaderAsync(Models.ClientServiceManager.ALL("", 1, 25));
+            var sdr = await Utils.V(Models.ClientServiceManager.ALL("", 1, 25));
             return DTO.ClientServiceManager(sdr);
         }
         public async static Task<List<ClientServiceManager>> ClientServiceManager(int EntryID = 0)
         {
-            var sdr = await Utils.GetReaderAsync("SELECT * FROM ClientServiceManager WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var sdr = await Utils.V("SELECT * FROM ClientServiceManager WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ClientServiceManager(sdr);
         }
         private async static Task<ClientServiceManager> GetData(ClientServiceManager EntityData)
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             Values += ", " + Value;
             Columns += ", IsDeleted";
             Set += ", IsDeleted = " + Value;
-            var sdr = await Utils.InsertAsync("ClientServiceManager", Columns.Substring(2), Values.Substring(2), Set.Substring(2), Filter.Substring(5).Replace("OR", "AND"));
+            var sdr = await Utils.I("ClientServiceManager", Columns.Substring(2), Values.Substring(2), Set.Substring(2), Filter.Substring(5).Replace("OR", "AND"));
             return DTO.ClientServiceManager(sdr);
         }
         public static async Task<List<ClientServiceManager>> ClientServiceManagerU(ClientServiceManager EntityData)
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             newStr = Utils.valNull(Utils.ToDateString(EntityData.UpdatedOn)); oldStr = Utils.valNull(Utils.ToDateString(CurrentData.UpdatedOn)); if (newStr != oldStr) Set += ", UpdatedOn = " + newStr;
             newStr = Utils.valNull(EntityData.IsDeleted.ToString(CultureInfo.InvariantCulture), true); oldStr = Utils.valNull(CurrentData.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (newStr != oldStr) Set += ", IsDeleted = " + newStr;
             if (Set == "") return null;
-            var sdr = await Utils.UpdateAsync("ClientServiceManager", Set.Substring(2), Filter.Substring(5).Replace("OR", "AND"));
+            var sdr = await Utils.K("ClientServiceManager", Set.Substring(2), Filter.Substring(5).Replace("OR", "AND"));
             return DTO.ClientServiceManager(sdr);
         }
         public static async Task<int> ClientServiceManagerD(ClientServiceManager EntityData)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string Filter = "", fValue = "";
             var CurrentData = await GetData(EntityData);
             fValue = EntityData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(fValue)) fValue = "NULL"; Filter += " AND EntryID = " + fValue;
-            var sdr = await Utils.DeleteAsync("ClientServiceManager", Filter.Substring(5).Replace("OR", "AND"));
+            var sdr = await Utils.M("ClientServiceManager", Filter.Substring(5).Replace("OR", "AND"));
             return sdr;
         }
         #endregion

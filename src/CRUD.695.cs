@@ -14,15 +14,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<ServiceMenu>> View()
+        public async Task<List<ServiceMenu>> ServiceMenu()
         {
 
-            SqlDataReader reader = await Utils.AsyncReader(ServiceMenu.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ServiceMenu.ALL("", 1, 25));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(int id)
         {
-            SqlDataReader reader = await Utils.AsyncReader("SELECT * FROM ServiceMenu WHERE ServiceID = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM ServiceMenu WHERE ServiceID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(string search)
@@ -32,24 +32,24 @@ namespace ErpWeb.Services.Models
                 if (search.Length > 150)
                 { throw new Exception(ExceptionMessages.InputTooLong); }
             }
-            SqlDataReader reader = await Utils.AsyncReader("SELECT * FROM ServiceMenu t1 WHERE t1.ServiceName = " + Utils.SingleQuotesExceptNull(search));
+            SqlDataReader reader = await Utils.V("SELECT * FROM ServiceMenu t1 WHERE t1.ServiceName = " + Utils.SingleQuotesExceptNull(search));
             return DTO.ServiceMenu(reader);
         }
-        public async Task<List<ServiceMenu>> View(string search, int page, int pageSize)
+        public async Task<List<ServiceMenu>> ServiceMenu(string search, int page, int pageSize)
         {
-            SqlDataReader reader = await Utils.AsyncReader(ServiceMenu.ALL(search, page, pageSize));
+            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize));
             return DTO.ServiceMenu(reader);
         }
-        public async Task<List<ServiceMenu>> View(string search, string field, int value, int page, int pageSize)
+        public async Task<List<ServiceMenu>> ServiceMenu(string search, string field, int value, int page, int pageSize)
         {
             if (!Regex.IsMatch(field ?? "", @"^[A-Za-z_][A-Za-z0-9_]*$"))
             { throw new ArgumentException("Invalid field name."); }
-            SqlDataReader reader = await Utils.AsyncReader(ServiceMenu.ALL(search, page, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(string search, int page, int pageSize, string searchKeyword)
         {
-            SqlDataReader reader = await Utils.AsyncReader(ServiceMenu.ALL(search, page, pageSize) + searchKeyword);
+            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize) + searchKeyword);
             return DTO.ServiceMenu(reader);
         }
     }

@@ -56,7 +56,7 @@ oldValue = Utils.valNull(entity.IsDeleted.ToString(CultureInfo.InvariantCulture)
 newValue = Utils.valNull(recordToMerge.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 if (oldValue != newValue) setClause = setClause + " , IsDeleted = " + oldValue;
 if (setClause == "") return null;
-var dr = await Utils.UpdateAsync(
+var dr = await Utils.K(
 "WsElvedorTransactionRequery",
 setClause.Substring(2),
 whereClause.Substring(5).Replace("CreatedBy = ) ", "CreatedBy is null) ")
@@ -74,7 +74,7 @@ dt = null;
 strValue = entity.EntryID.ToString(CultureInfo.InvariantCulture);
 if (string.IsNullOrEmpty(strValue)) strValue = "null";
 whereClause = whereClause + " and EntryID = " + strValue;
-var res = await Utils.DeleteAsync(
+var res = await Utils.M(
 "WsElvedorTransactionRequery",
 whereClause.Substring(5).Replace("CreatedBy = ) ", "CreatedBy is null) ")
 );
@@ -113,12 +113,12 @@ return record;
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery()
 {
-var dr = await Utils.GetReaderAsync(Services.Models.WsElvedorTransactionRequery.ALL("", 1, 25));
+var dr = await Utils.V(Services.Models.WsElvedorTransactionRequery.ALL("", 1, 25));
 return DTO.WsElvedorTransactionRequery(dr);
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery(int intEntryId)
 {
-var dr = await Utils.GetReaderAsync("Select * " +
+var dr = await Utils.V("Select * " +
 " from WsElvedorTransactionRequery Hw " +
 " where 1=1 " +
 " and EntryID =" + intEntryId.ToString(CultureInfo.InvariantCulture));
@@ -128,18 +128,18 @@ public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransaction
 {
 if (parentId.ToLower() != "null" && !int.TryParse(parentId, out _)) { throw new System.Exception(""); }
 if (filter.ToLower() != "null" && filter.Length > 150) { throw new System.Exception("Invalied filter"); }
-var dr = await Utils.GetReaderAsync("" + parentId + "" + Utils.SingleQuotesExceptNull(filter));
+var dr = await Utils.V("" + parentId + "" + Utils.SingleQuotesExceptNull(filter));
 return DTO.WsElvedorTransactionRequery(dr);
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery(string filter, int pageNumber = 1, int pageSize = 50)
 {
-var dr = await Utils.GetReaderAsync(Services.Models.WsElvedorTransactionRequery.ALL(filter, pageNumber, pageSize));
+var dr = await Utils.V(Services.Models.WsElvedorTransactionRequery.ALL(filter, pageNumber, pageSize));
 return DTO.WsElvedorTransactionRequery(dr);
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery(string filter, string orderBy, int orderDirection, int pageNumber, int pageSize)
 {
 if (!string.IsNullOrEmpty(orderBy) && !orderBy.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']' || c == ',')) { throw new System.Exception("Invalid sort column"); }
-var dr = await Utils.GetReaderAsync(Services.Models.WsElvedorTransactionRequery.ALL(filter, pageNumber, pageSize)
+var dr = await Utils.V(Services.Models.WsElvedorTransactionRequery.ALL(filter, pageNumber, pageSize)
 + "" + orderBy
 + "" + orderDirection.ToString(CultureInfo.InvariantCulture));
 return DTO.WsElvedorTransactionRequery(dr);

@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
             return await ErpWeb.Services.MyCode.Utils.M("UPDATE WsElvedorUploadFileTokenTrans SET ", id.Substring(5).Replace("''", "NULL"));
         }
 
-        public static async Task<List<WsElvedorUploadFileTokenTrans>> List()
+        public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans()
         {
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL("", 1, 25));
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
-        public static async Task<List<WsElvedorUploadFileTokenTrans>> List(string textFilter, string filter)
+        public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string textFilter, string filter)
         {
             if (textFilter.ToLower() != "" && !int.TryParse(textFilter, out var _))
                 throw new Exception("invalid param");
@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
-        public static async Task<List<WsElvedorUploadFileTokenTrans>> List(string textFilter, int top, int skip)
+        public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string textFilter, int top, int skip)
         {
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL(textFilter, top, skip));
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
-        public static async Task<List<WsElvedorUploadFileTokenTrans>> List(string textFilter, string filter, int originatingUsrUID, int top, int skip)
+        public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string textFilter, string filter, int originatingUsrUID, int top, int skip)
         {
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL(textFilter, top, skip) + " and (" + filter + ") and OriginatingUsrUID_=" + originatingUsrUID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
-        public static async Task<List<WsElvedorUploadFileTokenTrans>> List(string textFilter, int top, int skip, string TokenValue)
+        public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string textFilter, int top, int skip, string TokenValue)
         {
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL(textFilter, top, skip) + TokenValue);
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);

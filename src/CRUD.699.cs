@@ -4,10 +4,8 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Net.Http;
-using ErpWeb.Services.MyCode.Messaging;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using ErpWeb.Services.Models.DataAccess;
 using System.Data;
 using System.Globalization;
 
@@ -71,7 +69,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the first 25 records from T0057_DataChangeRequest
         /// </summary>
-        public static async Task<List<DataChangeRequest>> GetAll()
+        public static async Task<List<DataChangeRequest>> DataChangeRequest()
         {
             #region Validation
 

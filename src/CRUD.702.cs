@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Data;
-using ErpWeb.Services.ModelsNew.TransactionTypes;
 
 namespace ErpWeb.Services.Models
 {

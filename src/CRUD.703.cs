@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// Carry out backend processing of the Read action of the CRUD operation
         /// </summary>
         /// <returns>First page of DataChangeRequestProcessingAction</returns>
-        public async static Task<List<DataChangeRequestProcessingAction>> Read()
+        public async static Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction()
         {
             try
             {
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="__EntryId__">Default EntryID of the DataChangeRequestProcessingAction object</param>
         /// <returns>List of DataChangeRequestProcessingAction</returns>
-        public async static Task<List<DataChangeRequestProcessingAction>> Read(int __EntryId__)
+        public async static Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(int __EntryId__)
         {
             try
             {
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sStorageFK">EntryID of the foreign key object where the record/entry is stored or "all"</param>
         /// <param name="sStatus">Status number of the record/entry or "all"</param>
         /// <returns>List of DataChangeRequestProcessingAction</returns>
-        public async static Task<List<DataChangeRequestProcessingAction>> Read(string sEntryID, string sStorageFK, string sStatus)
+        public async static Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(string sEntryID, string sStorageFK, string sStatus)
         {
             try
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageIndex">Current page index</param>
         /// <param name="pageSize">Size of the page</param>
         /// <returns>List of DataChangeRequestProcessingAction</returns>
-        public async static Task<List<DataChangeRequestProcessingAction>> Read(string sExpressionGroup, int pageIndex, int pageSize)
+        public async static Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(string sExpressionGroup, int pageIndex, int pageSize)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageIndex">Current page index</param>
         /// <param name="pageSize">Size of the page</param>
         /// <returns>List of DataChangeRequestProcessingAction</returns>
-        public async static Task<List<DataChangeRequestProcessingAction>> Read(string sExpressionGroup, string sForeignKey, int iForeignKeyValue, int pageIndex, int pageSize)
+        public async static Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(string sExpressionGroup, string sForeignKey, int iForeignKeyValue, int pageIndex, int pageSize)
         {
             try
             {

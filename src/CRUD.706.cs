@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(int entryID)
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync("" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V("" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SubscriptionPayment(SqlReader);
         }
 
@@ -30,28 +30,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("");
             }
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync("" + SubscriptionSubscribersFK + "" + InvoiceDate);
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V("" + SubscriptionSubscribersFK + "" + InvoiceDate);
             return DTO.SubscriptionPayment(SqlReader);
         }
 
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment()
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync(Models.SubscriptionPayment.ALL("", 1, 25));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL("", 1, 25));
             return DTO.SubscriptionPayment(SqlReader);
         }
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync(Models.SubscriptionPayment.ALL("", StartRowIndex, MaximumRows));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL("", StartRowIndex, MaximumRows));
             return DTO.SubscriptionPayment(SqlReader);
         }
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(string filter, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows));
             return DTO.SubscriptionPayment(SqlReader);
         }
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(string filter, string sValue, int iValue, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows) + "" + sValue?.Replace("'", "''") + "" + iValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows) + "" + sValue?.Replace("'", "''") + "" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SubscriptionPayment(SqlReader);
         }
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(bool isAdmin, int callerUserID, string filter, bool myGeography, bool myUsedMaterial, bool myLocation, bool myCustomer, int StartRowIndex, int MaximumRows)
@@ -86,11 +86,11 @@ namespace ErpWeb.Services.Models
                 filter_myCustomer = filter_myCustomer.Replace(Models.SubscriptionPayment.UserParameter, callerUserID.ToString());
                 filter = filter + " AND (" + filter_myCustomer + ")";
             }
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.GetSqlDataReaderAsync(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL(filter, StartRowIndex, MaximumRows));
             return DTO.SubscriptionPayment(SqlReader);
         }
 
-        private static async Task<SubscriptionPayment> SubscriptionPayment(SubscriptionPayment oSubscriptionPayment)
+        private static async Task<SubscriptionPayment> SubscriptionPaymentCheck(SubscriptionPayment oSubscriptionPayment)
         {
             List<SubscriptionPayment> lSubscriptionPayment = await SubscriptionPayment(oSubscriptionPayment.EntryID);
             if (lSubscriptionPayment == null || lSubscriptionPayment.Count != 1) throw new Exception("");
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string sOldValue = "";
             string sNewValue = "";
 
-            SubscriptionPayment oOldSubscriptionPayment = await SubscriptionPayment(oSubscriptionPayment);
+            SubscriptionPayment oOldSubscriptionPayment = await SubscriptionPaymentCheck(oSubscriptionPayment);
             sNewValue = ErpWeb.Services.MyCode.Utils.valNull(oSubscriptionPayment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sText = sText + Tokens.EntryID +sNewValue;
             sNewValue = ErpWeb.Services.MyCode.Utils.valNull(oSubscriptionPayment.SubscriptionSubscribersFK.ToString(CultureInfo.InvariantCulture), true);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             string sNotes = "";
             string sText = "";
 
-            SubscriptionPayment oOldSubscriptionPayment = await SubscriptionPayment(oSubscriptionPayment);
+            SubscriptionPayment oOldSubscriptionPayment = await SubscriptionPaymentCheck(oSubscriptionPayment);
             string sOldValue = oSubscriptionPayment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sOldValue)) sOldValue = "NULL";
             sText = sText + Tokens.EntryID + sOldValue;

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             return OldObj;
         }
 
-        public static async Task<List<SubscriptionPricing>> ALL()
+        public static async Task<List<SubscriptionPricing>> SubscriptionPricing()
         {
             SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL("", 1, 25));
             return DTO.SubscriptionPricing(ObjDR);
@@ -75,19 +75,19 @@ namespace ErpWeb.Services.Models
             return DTO.SubscriptionPricing(ObjDR);
         }
 
-        public static async Task<List<SubscriptionPricing>> ALL(string WhereArguments, int PageNo, int RecordsPerPage)
+        public static async Task<List<SubscriptionPricing>> SubscriptionPricing(string WhereArguments, int PageNo, int RecordsPerPage)
         {
             SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL(WhereArguments, PageNo, RecordsPerPage));
             return DTO.SubscriptionPricing(ObjDR);
         }
 
-        public static async Task<List<SubscriptionPricing>> ALL(string WhereArguments, string SortColumns, int FilterMode, int PageNo, int RecordsPerPage)
+        public static async Task<List<SubscriptionPricing>> SubscriptionPricing(string WhereArguments, string SortColumns, int FilterMode, int PageNo, int RecordsPerPage)
         {
             SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL(WhereArguments, PageNo, RecordsPerPage) + " and datediff(d,ValidFrom,getdate())>=0 and datediff(d,getdate(),ValidTill)>=0 " + SortColumns + " and FilterMode=" + FilterMode.ToString(CultureInfo.InvariantCulture));
             return DTO.SubscriptionPricing(ObjDR);
         }
 
-        public static async Task<List<SubscriptionPricing>> ALL(string WhereArguments, int PageNo, int RecordsPerPage, string OrderBy)
+        public static async Task<List<SubscriptionPricing>> SubscriptionPricing(string WhereArguments, int PageNo, int RecordsPerPage, string OrderBy)
         {
             SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL(WhereArguments, PageNo, RecordsPerPage) + OrderBy);
             return DTO.SubscriptionPricing(ObjDR);
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> SubscriptionService_DEL(SubscriptionService Obj)
         {
             await BusinessLogic.ValidateBeforePost(Obj, Utils.CrudAction.Delete);
-            return await Utils.E("DELETE FROM SubscriptionService Where EntryID =" + Obj.EntryID.ToString(CultureInfo.InvariantCulture));
+            return await Utils.GetExecAsync("DELETE FROM SubscriptionService Where EntryID =" + Obj.EntryID.ToString(CultureInfo.InvariantCulture));
         }
     }
 }

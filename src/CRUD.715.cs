@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<NfcCollection>> Get(string id)
+        public static async Task<List<NfcCollection>> NfcCollection(string id)
         {
             if (id.ToLower() != OTWB.B(1525) && !int.TryParse(id, out var result))
             {
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             return DTO.NfcCollection(dr);
         }
 
-        public static async Task<List<NfcCollection>> GetAll(string entryId, int cardId, int collectionTypeId)
+        public static async Task<List<NfcCollection>> NfcCollection(string entryId, int cardId, int collectionTypeId)
         {
             var dr = await Utils.V(NfcCollection.ALL(entryId, cardId, collectionTypeId));
             return DTO.NfcCollection(dr);

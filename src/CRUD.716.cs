@@ -9,13 +9,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<UserDeviceNotice>> ALL()
+        public static async Task<List<UserDeviceNotice>> UserDeviceNotice()
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserDeviceNotice.ALL("", 1, 25));
             return DTO.UserDeviceNotice(dr);
         }
 
-        public static async Task<List<UserDeviceNotice>> ALL(string Search, int PageNo, int TotalRows)
+        public static async Task<List<UserDeviceNotice>> UserDeviceNotice(string Search, int PageNo, int TotalRows)
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserDeviceNotice.ALL(Search, PageNo, TotalRows));
             return DTO.UserDeviceNotice(dr);

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			return s;
 		}
 
-		public static async Task<List<CourierAgentAttachment>> DT()
+		public static async Task<List<CourierAgentAttachment>> CourierAgentAttachment()
 		{
 			System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachment.ALL("", 1, 25));
 			return DTO.CourierAgentAttachment(rdr);

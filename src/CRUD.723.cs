@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Data;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
-using DataAccess;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -11,7 +11,6 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using ErpWeb.Services.MyCode;
     using System.Drawing.Imaging;
-    using ErpWeb.Services.Security;
     using System.Globalization;
 
     public partial class CRUD

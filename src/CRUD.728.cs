@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<DrivingLicenseAppnProcessingAction>> ALL()
+        public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction()
         {
             return DTO.DrivingLicenseAppnProcessingAction(await SM.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingAction.ALL("", 1, 25)));
         }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             return DTO.DrivingLicenseAppnProcessingAction(await SM.V("EXEC [SP_DrivingLicenseAppnProcessingAction] 'FTS', @ByStr=" + str + ", @ByCri=" + cri + ", @ByActive=" + Active));
         }
 
-        public static async Task<List<DrivingLicenseAppnProcessingAction>> ALL(string q, int page, int rows)
+        public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string q, int page, int rows)
         {
             return DTO.DrivingLicenseAppnProcessingAction(await SM.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingAction.ALL(q, page, rows)));
         }

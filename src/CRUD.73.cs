@@ -1,5 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Services.Models.hrHeads;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(int PageNumber)
         {
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.GetSqlReader(SCLC.ALL_DL_APPN_PROCESSING_EXCEPTION + Convert.ToString(PageNumber, System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(SCLC.ALL_DL_APPN_PROCESSING_EXCEPTION + Convert.ToString(PageNumber, System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string Filter_ApplicationUID, string Filter_EntryNo, string Filter_ApplicationDate)
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Messages.APPLICATION_DATE_IS_NOT_CORRECT);
             }
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.GetSqlReader(SCLC.LAPC_ALL_SEARCH + "'" + Filter_ApplicationUID + "'," + "'" + Filter_EntryNo + "'," + "'" + Filter_ApplicationDate));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(SCLC.LAPC_ALL_SEARCH + "'" + Filter_ApplicationUID + "'," + "'" + Filter_EntryNo + "'," + "'" + Filter_ApplicationDate));
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string Keyword, int Page, int PageSize)
         {
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.GetSqlReader(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize)));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize)));
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string Keyword, string Column, int Value, int Page, int PageSize)
         {
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.GetSqlReader(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize) + SCLC.COLUMN_CLAUSE + Column + SCLC.VALUE_CLAUSE + Value.ToString(CultureInfo.InvariantCulture)));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize) + SCLC.COLUMN_CLAUSE + Column + SCLC.VALUE_CLAUSE + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string Keyword, int Page, int PageSize, string Condition)
         {
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.GetSqlReader(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize) + Condition));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize) + Condition));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             else
-                return DTO.DrivingLicenseClass(await MyCode.Utils.UpdateRecord("DrivingLicenseClass", UpdateSet.Substring(2), WhereClause.Substring(5).Replace("[Drivinglicenseclass]", "")));
+                return DTO.DrivingLicenseClass(await MyCode.Utils.K("DrivingLicenseClass", UpdateSet.Substring(2), WhereClause.Substring(5).Replace("[Drivinglicenseclass]", "")));
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             Column += ", [UpsyncPk]";
             UpdateSet = UpdateSet + ", [UpsyncPk]=" + CurrentValue;
 
-            return DTO.DrivingLicenseClass(await MyCode.Utils.UpsertRecord("DrivingLicenseClass", Column.Substring(2), Values.Substring(2), UpdateSet.Substring(2), WhereClause.Substring(5).Replace("[Drivinglicenseclass]", "")));
+            return DTO.DrivingLicenseClass(await MyCode.Utils.I("DrivingLicenseClass", Column.Substring(2), Values.Substring(2), UpdateSet.Substring(2), WhereClause.Substring(5).Replace("[Drivinglicenseclass]", "")));
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(CurrentValue))
                 CurrentValue = "false";
             WhereClause = WhereClause + " AND [LicenseClassID]=" + CurrentValue;
-            return await MyCode.Utils.DeleteRecord("DrivingLicenseClass", WhereClause.Substring(5).Replace("[Drivinglicenseclass]", ""));
+            return await MyCode.Utils.M("DrivingLicenseClass", WhereClause.Substring(5).Replace("[Drivinglicenseclass]", ""));
         }
     }
 }

@@ -10,22 +10,22 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> ALL()
+        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass()
         {
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL("", 1, 25)));
         }
 
-        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> ALL(string CondSQL, int FromRecord, int ToRecord)
+        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string CondSQL, int FromRecord, int ToRecord)
         {
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL(CondSQL, FromRecord, ToRecord)));
         }
 
-        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> ALL(string CondSQL, string ExtraText, int ExtraID, int FromRecord, int ToRecord)
+        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string CondSQL, string ExtraText, int ExtraID, int FromRecord, int ToRecord)
         {
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL(CondSQL, FromRecord, ToRecord) + ", '" + (ExtraText ?? "").Replace("'", "''") + "', " + ExtraID.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> ALL(string CondSQL, int FromRecord, int ToRecord, string SQLSuffix)
+        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string CondSQL, int FromRecord, int ToRecord, string SQLSuffix)
         {
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL(CondSQL, FromRecord, ToRecord) + SQLSuffix));
         }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         }
 
         //Return entry
-        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> R(string EventTypeName)
+        public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string EventTypeName)
         {
             if (EventTypeName.ToLower() != "null" && EventTypeName.Length > 150) throw new Exception("Invalid event type name");
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V("select * from vw_DrivingLicenseClass where EventTypeName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(EventTypeName)));

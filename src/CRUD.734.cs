@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (argvalue != Prev) Update = Update + ", IsDeleted=" + argvalue;
             if (Update == "") return null;
             return DTO.HotelRoomAmenityMtce(
-                await Utils.U("HotelRoomAmenityMtce", Update.Substring(2), Where.Substring(5)
+                await Utils.K("HotelRoomAmenityMtce", Update.Substring(2), Where.Substring(5)
                     .Replace("=null", " IS NULL")));
         }
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string argvalue = cv;
             if (string.IsNullOrEmpty(argvalue)) argvalue = "null";
             Where = Where + " AND EntryID=" + argvalue;
-            return await Utils.D("HotelRoomAmenityMtce", Where.Substring(5)
+            return await Utils.M("HotelRoomAmenityMtce", Where.Substring(5)
                     .Replace("=null", " IS NULL"));
         }
 

@@ -12,17 +12,19 @@ namespace ErpWeb.Services.Models
     // ReSharper disable once InconsistentNaming
     public partial class CRUD
     {
-        public static async Task<List<HotelRoomAmenityMtce>> ReadAsync(string custom, int take, int skip)
+        #if REPEAT // built in CRUD.734.cs
+        public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string custom, int take, int skip)
         {
             return DTO.HotelRoomAmenityMtce(await Utils.V(HotelRoomAmenityMtce.ALL(custom, take, skip)));
         }
+        #endif
 
-        public static async Task<List<HotelRoomAmenityMtce>> ReadAsync(string custom, string order, int offset, int take, int skip)
+        public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string custom, string order, int offset, int take, int skip)
         {
             return DTO.HotelRoomAmenityMtce(await Utils.V(HotelRoomAmenityMtce.ALL(custom, take, skip) + " ORDER BY " + order + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<HotelRoomAmenityMtce>> ReadAsync(string custom, int take, int skip, string order)
+        public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string custom, int take, int skip, string order)
         {
             return DTO.HotelRoomAmenityMtce(await Utils.V(HotelRoomAmenityMtce.ALL(custom, take, skip) + order));
         }

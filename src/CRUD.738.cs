@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// <param name="itemsPerPage"> number of rows of the page </param>
         /// <returns> Return the list of PlotEncumberanceDetails </returns>
         public static async Task<List<PlotEncumberanceDetails>>
-        Paginate(String searchKey, Int32 offset, Int32 itemsPerPage)
+        PlotEncumberanceDetails(String searchKey, Int32 offset, Int32 itemsPerPage)
         {
             return DTO.PlotEncumberanceDetails(await Utils.V(ErpWeb.Services.Models.PlotEncumberanceDetails.ALL(searchKey, offset, itemsPerPage)));
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="PageNumber">Nomor Halaman</param>
         /// <param name="RowOfPage">Jumlah Baris Per Halaman</param>
-        public async static Task<List<PlotOwnershipChange>> GET(string FilterText, int PageNumber, int RowOfPage)
+        public async static Task<List<PlotOwnershipChange>> PlotOwnershipChange(string FilterText, int PageNumber, int RowOfPage)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageNumber">Nomor Halaman</param>
         /// <param name="RowOfPage">Jumlah Baris Per Halaman</param>
         /// <param name="SqlWhere">Kondisi tambahan</param>
-        public async static Task<List<PlotOwnershipChange>> GET(string FilterText, int PageNumber, int RowOfPage, string SqlWhere)
+        public async static Task<List<PlotOwnershipChange>> PlotOwnershipChange(string FilterText, int PageNumber, int RowOfPage, string SqlWhere)
         {
             try
             {
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Ambil semua Data
         /// </summary>
-        public async static Task<List<PlotOwnershipChange>> GET()
+        public async static Task<List<PlotOwnershipChange>> PlotOwnershipChange()
         {
             try
             {
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         /// <param name="CreatedOnString">CreatedOn: Waktu pembuatan data pertama kali</param>
         /// <param name="CreatedByString">CreatedBy: ID pembuat data pertama kali</param>
         /// <param name="UpdatedOnString">UpdatedOn: Waktu perubahan data</param>
-        public async static Task<List<PlotOwnershipChange>> FILTER(string EntryIDString, string CreatedOnString, string CreatedByString, string UpdatedOnString)
+        public async static Task<List<PlotOwnershipChange>> PlotOwnershipChange(string EntryIDString, string CreatedOnString, string CreatedByString, string UpdatedOnString)
         {
             try
             {

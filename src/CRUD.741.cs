@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
         #region ALL
 
-        public static async Task<List<PlotOwnerShipChangeAttachmentType>> ALL()
+        public static async Task<List<PlotOwnerShipChangeAttachmentType>> PlotOwnerShipChangeAttachmentType()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachmentType.ALL("", 1, 25));
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction()
         {
             List<PlotOwnerShipChangeProcessingAction> PlotOwnerShipChangeProcessingAction_List;
-            SqlDataReader _Sdr = await Utils.GetDR(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL("", 1, 25));
+            SqlDataReader _Sdr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL("", 1, 25));
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
             return PlotOwnerShipChangeProcessingAction_List;
         }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             int EntryID)
         {
             List<PlotOwnerShipChangeProcessingAction> PlotOwnerShipChangeProcessingAction_List;
-            SqlDataReader _Sdr = await Utils.GetDR("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader _Sdr = await Utils.V("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
             return PlotOwnerShipChangeProcessingAction_List;
         }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             int PageSize)
         {
             List<PlotOwnerShipChangeProcessingAction> PlotOwnerShipChangeProcessingAction_List;
-            SqlDataReader _Sdr = await Utils.GetDR(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(CriteriaSQL, PageIndex, PageSize));
+            SqlDataReader _Sdr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(CriteriaSQL, PageIndex, PageSize));
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
             return PlotOwnerShipChangeProcessingAction_List;
         }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ActionBy Invalid. ");
             }
 
-            SqlDataReader _Sdr = await Utils.GetDR("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK = " + ProcessingActionFK +
+            SqlDataReader _Sdr = await Utils.V("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK = " + ProcessingActionFK +
                 " AND ParentFK = " + ParentFK +
                 " AND ActionBy = " + ActionBy);
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader _Sdr = await Utils.UpdateDR("tblPlotOwnerShipChangeProcessingAction",
+                SqlDataReader _Sdr = await Utils.K("tblPlotOwnerShipChangeProcessingAction",
                 _UpdateSet_SQL.Substring(2),
                 _UpdateSet_SQL_Args.Substring(5).Replace("= NULL", "IS NULL"));
                 return DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_EntryID)) _EntryID = "null";
             _WhereClause_SQL = _WhereClause_SQL + " AND " + "EntryID = " + _EntryID;
 
-            _rowAffected = await Utils.DeleteAsync("tblPlotOwnerShipChangeProcessingAction",
+            _rowAffected = await Utils.M("tblPlotOwnerShipChangeProcessingAction",
                 _WhereClause_SQL.Substring(5).Replace("= NULL", "IS NULL"));
 
             return _rowAffected;

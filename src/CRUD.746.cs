@@ -10,15 +10,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> All()
+        public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingException()
         {
-            SqlDataReader rdr = await Utils.GetSqlResult(PlotOwnerShipChangeProcessingException.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL("", 1, 25));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
-        public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> Filter(int Soyad)
+        public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingException(int Soyad)
         {
-            SqlDataReader rdr = await Utils.GetSqlResult(B(2012522) + Soyad.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(B(2012522) + Soyad.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
@@ -29,25 +29,25 @@ namespace ErpWeb.Services.Models
             if (CreatedBy.ToLower() != B(1525) && !int.TryParse(CreatedBy, out IntValue)) { throw new Exception(B(1591069)); }
             if (CreatedOn.ToLower() != B(1525) && !DateTime.TryParse(CreatedOn, out DateTime CreatedDateTime)) { throw new Exception(B(1591160)); }
 
-            SqlDataReader rdr = await Utils.GetSqlResult(B(2012686) + OwnerFK + B(1590279) + CreatedBy + B(1590402) + CreatedOn);
+            SqlDataReader rdr = await Utils.V(B(2012686) + OwnerFK + B(1590279) + CreatedBy + B(1590402) + CreatedOn);
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> AllPlotOwnerShipChangeProcessingException(string SortColumnName, int currentpage, int PageSize)
         {
-            SqlDataReader rdr = await Utils.GetSqlResult(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize));
+            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> SelectedPlotOwnerShipChangeProcessingException(string SortColumnName, string VeriKodu, int RecordID, int currentpage, int PageSize)
         {
-            SqlDataReader rdr = await Utils.GetSqlResult(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + B(1493668) + VeriKodu + B(1493675) + RecordID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + B(1493668) + VeriKodu + B(1493675) + RecordID.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> SearchPlotOwnerShipChangeProcessingException(string SortColumnName, int currentpage, int PageSize, string SearchText)
         {
-            SqlDataReader rdr = await Utils.GetSqlResult(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + SearchText);
+            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + SearchText);
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 

@@ -1,5 +1,3 @@
-using ErpWeb.DataBase;
-using ErpWeb.Services.Interface;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<PlotOwnershipChangeTo> Update(PlotOwnershipChangeTo x)
+        public static async Task<PlotOwnershipChangeTo> PlotOwnershipChangeToCheck(PlotOwnershipChangeTo x)
         {
             var xList = await CRUD.PlotOwnershipChangeTo(x.EntryID);
 

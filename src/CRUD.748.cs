@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 			return dbObj;
 		}
 
-		public static async Task<List<ProbateParty>> All()
+		public static async Task<List<ProbateParty>> ProbateParty()
 		{
 			// This returns the first page of 25 rows with no search text.
 			List<ProbateParty> list = DTO.ProbateParty(await Utils.V(ErpWeb.Services.Models.ProbateParty.ALL("", 1, 25)));
@@ -170,13 +170,13 @@ namespace ErpWeb.Services.Models
 			return list;
 		}
 
-		public static async Task<List<ProbateParty>> All(string Searchtxt, int pageNo, int PageSize)
+		public static async Task<List<ProbateParty>> ProbateParty(string Searchtxt, int pageNo, int PageSize)
 		{
 			List<ProbateParty> list = DTO.ProbateParty(await Utils.V(ErpWeb.Services.Models.ProbateParty.ALL(Searchtxt, pageNo, PageSize)));
 			return list;
 		}
 
-		public static async Task<List<ProbateParty>> All(string Searchtxt, string SortExpression, int SortDir, int pageNo, int PageSize)
+		public static async Task<List<ProbateParty>> ProbateParty(string Searchtxt, string SortExpression, int SortDir, int pageNo, int PageSize)
 		{
 			// Only word characters, dots, brackets, commas and spaces are allowed. An empty or
 			// null expression skips the check. "Name, [Date]" passes and "Name;" throws.

@@ -8,8 +8,6 @@ using System.Globalization;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Sql.Message;
-using static ErpWeb.Services.MyCode.Utils.Sql;
 
 namespace ErpWeb.Services.Models
 {

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> R(string ApplicantPropertyChangeEntersID = "", string OwnershipChangeWorkflowID = "")
+        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID = "", string OwnershipChangeWorkflowID = "")
         {
             if ((ApplicantPropertyChangeEntersID.ToLower() != "null") && (!int.TryParse(ApplicantPropertyChangeEntersID, out int integerParse1))) throw new Exception("Parameter(1) bad data type receive");
             if ((OwnershipChangeWorkflowID.ToLower() != "null") && (!int.TryParse(OwnershipChangeWorkflowID, out int integerParse2))) throw new Exception("Parameter(2) bad data type receive");
@@ -20,21 +20,21 @@ namespace ErpWeb.Services.Models
             return dtos;
         }
 
-        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> R(string ApplicantPropertyChangeEntersID, int ApplicantUserID, int AgentUserID)
+        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, int ApplicantUserID, int AgentUserID)
         {
             var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID));
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;
         }
 
-        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> R(string ApplicantPropertyChangeEntersID, int AgentUserID, int EntryID, string CustomWhereString)
+        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, int AgentUserID, int EntryID, string CustomWhereString)
         {
             var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, AgentUserID, EntryID) + CustomWhereString);
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;
         }
 
-        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> R(string ApplicantPropertyChangeEntersID, string ColumnName, int ColumnValue, int ApplicantUserID, int AgentUserID)
+        public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, string ColumnName, int ColumnValue, int ApplicantUserID, int AgentUserID)
         {
             var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID) + "\nWHERE [" + (ColumnName ?? "").Replace("]", "]]") + "] = " + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);

@@ -11,41 +11,41 @@ namespace ErpWeb.Services.Models
 #pragma warning disable IDE1006 // Naming Styles
     public partial class CRUD
     {
-        public async static Task<List<PublicEventPermitAttachment>> Select()
+        public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment()
         {
-            var dr = await Utils.Query(PublicEventPermitAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(PublicEventPermitAttachment.ALL("", 1, 25));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
-        public async static Task<List<PublicEventPermitAttachment>> Get(int entryID)
+        public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(int entryID)
         {
-            var dr = await Utils.Query("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
-        public async static Task<List<PublicEventPermitAttachment>> Get(string entryID, string userNumber)
+        public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string entryID, string userNumber)
         {
             if (entryID.ToLower() != "null" && !int.TryParse(entryID, out int id))
             {
                 throw new Exception("Invalid or no ID is precised. Please check and try again.");
             }
             if (userNumber.ToLower() != "null" && userNumber.Length > 250) throw new Exception("Allowed size exceeded.");
-            var dr = await Utils.Query("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID = " + entryID + " AND UserNumber = " + Utils.SingleQuotesExceptNull(userNumber));
+            var dr = await Utils.V("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID = " + entryID + " AND UserNumber = " + Utils.SingleQuotesExceptNull(userNumber));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
-        public async static Task<List<PublicEventPermitAttachment>> Select(string search, int pageIndex, int pageSize)
+        public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string search, int pageIndex, int pageSize)
         {
-            var dr = await Utils.Query(PublicEventPermitAttachment.ALL(search, pageIndex, pageSize));
+            var dr = await Utils.V(PublicEventPermitAttachment.ALL(search, pageIndex, pageSize));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
-        public async static Task<List<PublicEventPermitAttachment>> Select(string search, string otherSql, int otherValue, int pageIndex, int pageSize)
+        public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string search, string otherSql, int otherValue, int pageIndex, int pageSize)
         {
             var sql = PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
             sql += Utils.I("92D4A7E0B3165FC8") + otherSql + Utils.I("113C358F3A4236E3") + otherValue.ToString(CultureInfo.InvariantCulture);
 
-            var dr = await Utils.Query(sql);
+            var dr = await Utils.V(sql);
             return DTO.PublicEventPermitAttachment(dr);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
             sql += otherSql;
-            var dr = await Utils.Query(sql);
+            var dr = await Utils.V(sql);
             return DTO.PublicEventPermitAttachment(dr);
         }
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            var dr = await Utils.Insert(Utils.I("211A7BCEC32A54C6"), params_.Substring(2), fieldValues.Substring(2), cols.Substring(2), fieldIfExists.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
+            var dr = await Utils.I(Utils.I("211A7BCEC32A54C6"), params_.Substring(2), fieldValues.Substring(2), cols.Substring(2), fieldIfExists.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
             return DTO.PublicEventPermitAttachmentType(dr);
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             if (update == "") return null;
 
-            var dr = await Utils.Update(Utils.I("211A7BCEC32A54C6"), update.Substring(2), condition.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
+            var dr = await Utils.K(Utils.I("211A7BCEC32A54C6"), update.Substring(2), condition.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
             return DTO.PublicEventPermitAttachmentType(dr);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            var r = await Utils.Delete(Utils.I("211A7BCEC32A54C6"), condition.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
+            var r = await Utils.M(Utils.I("211A7BCEC32A54C6"), condition.Substring(5).Replace(Utils.I("E3213BF316EE43AC"), Utils.I("B24D04EF4F7FBF90")));
             return r;
         }
 #pragma warning restore IDE1006 // Naming Styles

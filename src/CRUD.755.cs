@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Enums;
-using ErpWeb.Services.Properties;
 using static ErpWeb.Services.Models.CRUD;
 using static ErpWeb.Services.MyCode.Utils;
 

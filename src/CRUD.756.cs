@@ -9,25 +9,25 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAll()
         {
-            var reader = await Utils.Read(PublicEventPermitProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL("", 1, 25));
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionByFLNo(int FLNo)
         {
-            var reader = await Utils.Read("SELECT EntryID, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE PublicEventPermitProcessingFK = " + FLNo.ToString());
+            var reader = await Utils.V("SELECT EntryID, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE PublicEventPermitProcessingFK = " + FLNo.ToString());
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAllPaginated(string _Search, int _PageNumber, int pageSize)
         {
-            var reader = await Utils.Read(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize));
+            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize));
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAllPaginated(string _Search, int _PageNumber, int pageSize, string orderBy)
         {
-            var reader = await Utils.Read(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize) + orderBy);
+            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize) + orderBy);
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (z.ToLower() != "all" && !int.TryParse(z, out _))
                 throw new Exception("Invalid query call");
 
-            var reader = await Utils.Read("SELECT EntryID, PublicEventPermitProcessingFK, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, FORMAT(ActionDeadline, 'yyyy-MM-dd') As ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, FORMAT(CreatedOn, 'yyyy-MM-dd') As CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE PublicEventPermitProcessingFK = '" + s + "' AND ActionTypeFK = " + u + " AND AssignedTo = " + z);
+            var reader = await Utils.V("SELECT EntryID, PublicEventPermitProcessingFK, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, FORMAT(ActionDeadline, 'yyyy-MM-dd') As ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, FORMAT(CreatedOn, 'yyyy-MM-dd') As CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE PublicEventPermitProcessingFK = '" + s + "' AND ActionTypeFK = " + u + " AND AssignedTo = " + z);
 
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (!int.TryParse(u, out _))
                 throw new Exception("Invalid query call");
 
-            var reader = await Utils.Read(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize) + @" AND ActionTypeFK = " + u + " AND AssignedTo = " + z);
+            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize) + @" AND ActionTypeFK = " + u + " AND AssignedTo = " + z);
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             sqlCommaFields += "IsDeleted";
             logFields += ", IsDeleted = " + val;
 
-            var reader = await Utils.Insert("parkevents.PublicEventPermitProcessingException", sqlCommaFields.Substring(2), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
+            var reader = await Utils.I("parkevents.PublicEventPermitProcessingException", sqlCommaFields.Substring(2), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items;
         }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
            
-            var reader = await Utils.Update("parkevents.PublicEventPermitProcessingException", sqlCommaValues.Substring(2), logFields.Substring(5).Replace(", NULL", " NULL"));
+            var reader = await Utils.K("parkevents.PublicEventPermitProcessingException", sqlCommaValues.Substring(2), logFields.Substring(5).Replace(", NULL", " NULL"));
             sqlCommaValues = null;
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> PublicEventPermitProcessingExceptionDelete(PublicEventPermitProcessingException _PublicEventPermitProcessingException)
         {
             PublicEventPermitProcessingException _old = await CRUD.PublicEventPermitProcessingExceptionByPK(_PublicEventPermitProcessingException);
-            var reader = await Utils.Read("DELETE FROM parkevents.PublicEventPermitProcessingException WHERE EntryID = " + _PublicEventPermitProcessingException.EntryID + ";");
+            var reader = await Utils.V("DELETE FROM parkevents.PublicEventPermitProcessingException WHERE EntryID = " + _PublicEventPermitProcessingException.EntryID + ";");
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items.Count; //# of records affected by the delete
         }

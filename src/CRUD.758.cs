@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Domain;
 
 namespace ErpWeb.Services.Models
 {
@@ -41,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             if (mylog_updte == "") return null;
 
-            var rdr = await ErpWeb.Services.MyCode.Utils.EditRecordAsync("Religion", mylog_updte.Substring(2),
+            var rdr = await ErpWeb.Services.MyCode.Utils.K("Religion", mylog_updte.Substring(2),
                 mylog_pkey.Substring(5).Replace(", ", ","));
 
             return DTO.Religion(rdr);
@@ -60,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(newValue)) newValue = "";
             mylog_pkey += (" [EntryID: " + newValue);
 
-            var rdr = await ErpWeb.Services.MyCode.Utils.DeleteRecordAsync("Religion",
+            var rdr = await ErpWeb.Services.MyCode.Utils.M("Religion",
                 mylog_pkey.Substring(5).Replace(", ", ","));
             return rdr;
         }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourierCustomerAttachment(reader);
         }
 
-        public static async Task<List<CourierCustomerAttachment>> ALL(string CustomerID, int PageNumber = 0, int PageSize = 0)
+        public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment(string CustomerID, int PageNumber = 0, int PageSize = 0)
         {
             SqlDataReader reader = await Utils.V(
                 ErpWeb.Services.Models.CourierCustomerAttachment.ALL(CustomerID, PageNumber, PageSize)
@@ -49,14 +49,14 @@ namespace ErpWeb.Services.Models
             return DTO.CourierCustomerAttachment(reader);
         }
 
-        public static async Task<List<CourierCustomerAttachment>> ALL(string CustomerID, int PageNumber, int PageSize, string extraWhere)
+        public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment(string CustomerID, int PageNumber, int PageSize, string extraWhere)
         {
             SqlDataReader reader = await Utils.V(
                 ErpWeb.Services.Models.CourierCustomerAttachment.ALL(CustomerID, PageNumber, PageSize) + extraWhere
             );
             return DTO.CourierCustomerAttachment(reader);
         }
-        public static async Task<List<CourierCustomerAttachment>> ALL(string CustomerID, string FieldName, int FieldValue, int PageNumber, int PageSize)
+        public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment(string CustomerID, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CourierCustomerAttachment.ALL(CustomerID, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerAttachment(reader);

@@ -1,12 +1,11 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Objects;
+using static ErpWeb.Services.Models.Objects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 
-using static ErpWeb.Services.Models.Constants;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,26 +10,26 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region LIST
-        public async static Task<List<BillingServiceDiscount>> ALL(string BillCategoryFK, string BillingServiceFK)
+        public async static Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, string BillingServiceFK)
         {
             if (BillCategoryFK.ToLower() != "null") { if (!int.TryParse(BillCategoryFK, out _)) { throw new Exception("What Are You Looking For?");} }
             if (BillingServiceFK.ToLower() != "null") { if (!int.TryParse(BillingServiceFK, out _)) { throw new Exception("What Are You Looking For?");} }
             SqlDataReader reader = await Utils.V("exec ERP_BillingServiceDiscount_SP 0, " + BillCategoryFK + ", " + BillingServiceFK);
             return DTO.BillingServiceDiscount(reader);
         }
-        public static async Task<List<BillingServiceDiscount>> ALL(string BillCategoryFK, int status, int BSGroupFK)
+        public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, int status, int BSGroupFK)
         {
             CheckCategoryKey(BillCategoryFK);
             SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK));
             return DTO.BillingServiceDiscount(reader);
         }
-        public static async Task<List<BillingServiceDiscount>> ALL(string BillCategoryFK, string searchBar, int lastEntryID, int status, int BSGroupFK)
+        public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, string searchBar, int lastEntryID, int status, int BSGroupFK)
         {
             CheckCategoryKey(BillCategoryFK);
             SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + " AND BS.[ServiceName] LIKE '%" + searchBar?.Replace("'", "''") + "%' AND BS.[EntryID] > " + lastEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillingServiceDiscount(reader);
         }
-        public static async Task<List<BillingServiceDiscount>> ALL(string BillCategoryFK, int status, int BSGroupFK, string whereClause)
+        public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, int status, int BSGroupFK, string whereClause)
         {
             CheckCategoryKey(BillCategoryFK);
             SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + whereClause);

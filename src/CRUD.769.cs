@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using System.Resources;
 using System.Text.RegularExpressions;
-using ServiceLibrary.Models;
-using ErpWeb.Models;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using A;

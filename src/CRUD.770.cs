@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader SDR = await V(ErpWeb.Services.Models.BillingServiceRecurring.ALL("", 1, 25));
             return DTO.BillingServiceRecurring(SDR);
         }
-        public async static Task<List<BillingServiceRecurring>> GetMany(string Title, int page, int pageSizeCase)
+        public async static Task<List<BillingServiceRecurring>> BillingServiceRecurring(string Title, int page, int pageSizeCase)
         {
             SqlDataReader SDR = await V(ErpWeb.Services.Models.BillingServiceRecurring.ALL(Title, page, pageSizeCase));
             return DTO.BillingServiceRecurring(SDR);

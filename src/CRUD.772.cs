@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader Rdr;
 
-            Rdr = await Utils.ExecSPAsync("spGetBillingServiceTax" + EntryID.ToString(CultureInfo.InvariantCulture));
+            Rdr = await Utils.V("spGetBillingServiceTax" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillingServiceTax(Rdr);
         }
 
@@ -98,28 +98,28 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Option");
             }
-            var rdr = await Utils.ExecSPAsync("spGetBillingServiceTax" + EntryID + ", " + Option);
+            var rdr = await Utils.V("spGetBillingServiceTax" + EntryID + ", " + Option);
             return DTO.BillingServiceTax(rdr);
         }
 
         public async Task<List<BillingServiceTax>> BillingServiceTax()
         {
-            var rdr = await Utils.ExecSPAsync(Models.BillingServiceTax.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL("", 1, 25));
             return DTO.BillingServiceTax(rdr);
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, int Rows, int Pages)
         {
-            var rdr = await Utils.ExecSPAsync(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages));
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages));
             return DTO.BillingServiceTax(rdr);
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, int Rows, int Pages, string OrderBy)
         {
-            var rdr = await Utils.ExecSPAsync(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + OrderBy);
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + OrderBy);
             return DTO.BillingServiceTax(rdr);
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, string OrderBy, int numRows, int Rows, int Pages)
         {
-            var rdr = await Utils.ExecSPAsync(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + " Order By " + OrderBy + " OFFSET " + numRows.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + " Order By " + OrderBy + " OFFSET " + numRows.ToString(CultureInfo.InvariantCulture));
             return DTO.BillingServiceTax(rdr);
         }
     }

@@ -7,7 +7,6 @@ using System.Web;
 using System.Net.Http;
 using System.Runtime.Remoting.Contexts;
 
-using ErpWeb.App_Start;
 using System.Globalization;
 using System.Threading.Tasks;
 
@@ -54,7 +53,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public async static Task<List<PayrollService>> Read(string CreatedBy)
+        public async static Task<List<PayrollService>> PayrollService(string CreatedBy)
         {
             try
             {
@@ -69,7 +68,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public async static Task<List<PayrollService>> Read(string CreatedBy, int skip, int take)
+        public async static Task<List<PayrollService>> PayrollService(string CreatedBy, int skip, int take)
         {
             try
             {
@@ -82,7 +81,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public async static Task<List<PayrollService>> Read(string CreatedBy, string filter, int top, int skip, int take)
+        public async static Task<List<PayrollService>> PayrollService(string CreatedBy, string filter, int top, int skip, int take)
         {
             try
             {
@@ -95,7 +94,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public async static Task<List<PayrollService>> Read(string CreatedBy, int skip, int take, string filter)
+        public async static Task<List<PayrollService>> PayrollService(string CreatedBy, int skip, int take, string filter)
         {
             try
             {

@@ -48,16 +48,16 @@ namespace ErpWeb.Services.Models
 
             return Current;
         }
-        public static async Task<List<PayrollServiceItem>> ALL()
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem()
         {
             return DTO.PayrollServiceItem(await Utils.V(ErpWeb.Services.Models.PayrollServiceItem.ALL("", 1, 25)));
         }
-        public static async Task<List<PayrollServiceItem>> ALL(int RowStart)
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem(int RowStart)
         {
             return DTO.PayrollServiceItem(await Utils.V("select * from fnPayrollServiceItemByPage(" +
                 RowStart.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<PayrollServiceItem>> ALL(string RowStart, string RowsPerPage)
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string RowStart, string RowsPerPage)
         {
             if (RowStart.ToLower() != "null")
             {
@@ -72,11 +72,11 @@ namespace ErpWeb.Services.Models
 
             return DTO.PayrollServiceItem(await Utils.V("select * from fnPayrollServiceItemByPage(" + RowStart + ", "+ RowsPerPage));
         }
-        public static async Task<List<PayrollServiceItem>> ALL(string Criteria, int RowStart, int RowsPerPage)
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string Criteria, int RowStart, int RowsPerPage)
         {
             return DTO.PayrollServiceItem(await Utils.V(ErpWeb.Services.Models.PayrollServiceItem.ALL(Criteria, RowStart, RowsPerPage)));
         }
-        public static async Task<List<PayrollServiceItem>> ALL(string Criteria, string OrderBy, int SortOrder, int RowStart, int RowsPerPage)
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string Criteria, string OrderBy, int SortOrder, int RowStart, int RowsPerPage)
         {
             if (OrderBy != null && !Regex.IsMatch(OrderBy, @"^[\w\[\]\.,\s]*$"))
                 throw new Exception("Invalid Order By.");
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             return DTO.PayrollServiceItem(await Utils.V(ErpWeb.Services.Models.PayrollServiceItem.ALL(Criteria, RowStart, RowsPerPage) + "order by " + 
                 OrderBy + " desc" + SortOrder.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<PayrollServiceItem>> ALL(string Criteria, int RowStart, int RowsPerPage, string OrderBy)
+        public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string Criteria, int RowStart, int RowsPerPage, string OrderBy)
         {
             if (OrderBy != null && !Regex.IsMatch(OrderBy, @"^[\w\[\]\.,\s]*$"))
                 throw new Exception("Invalid Order By.");

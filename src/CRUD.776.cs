@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Api.Auth;
-using ErpWeb.Services.Models.Api.User;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

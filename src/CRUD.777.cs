@@ -10,15 +10,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<PayrollServiceRecurring>> ALL()
+        public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring()
         {
             return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL("", 1, 25)));
         }
-        public async static Task<List<PayrollServiceRecurring>> ALL(string keyword, int skip, int take)
+        public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string keyword, int skip, int take)
         {
             return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL(keyword, skip, take)));
         }
-        public async static Task<List<PayrollServiceRecurring>> ALL(string keyword, int skip, int take, string extra)
+        public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string keyword, int skip, int take, string extra)
         {
             return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL(keyword, skip, take) + extra));
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 }
             return pr;
         }
-        public static async Task<List<PayrollServiceRecurringMembers>> R()
+        public static async Task<List<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembers()
         {
             var _out = DTO.PayrollServiceRecurringMembers(await V(ErpWeb.Services.Models.PayrollServiceRecurringMembers.ALL("", 1, 25)));
             return _out;

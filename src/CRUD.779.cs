@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.Net.Http;
 using System.Web;
 using System.Threading.Tasks;
-using ErpWeb.Services.Properties;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
 using static ErpWeb.Services.Models.Common;
@@ -111,20 +110,20 @@ namespace ErpWeb.Services.Models
             return oldHeader;
         }
 
-        public static async Task<List<PayrollServiceTax>> Get()
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax()
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.PayrollServiceTax.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL("", 1, 25));
             return DTO.PayrollServiceTax(dr);
         }
 
-        public static async Task<List<PayrollServiceTax>> Get(int PayrollServiceTaxEntryID)
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax(int PayrollServiceTaxEntryID)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader("select * from PaymentMethodView where EntryID=" +
+            SqlDataReader dr = await Utils.V("select * from PaymentMethodView where EntryID=" +
                 PayrollServiceTaxEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollServiceTax(dr);
         }
 
-        public static async Task<List<PayrollServiceTax>> Get(string PayrollServiceFK, string TaxTypeFK)
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string PayrollServiceFK, string TaxTypeFK)
         {
             int temp;
             if (PayrollServiceFK.ToLower() != "null" && !int.TryParse(PayrollServiceFK, out temp))
@@ -136,26 +135,26 @@ namespace ErpWeb.Services.Models
                 throw new Exception("TaxTypeFK value error!");
             }
 
-            SqlDataReader dr = await Utils.GetSqlDataReader("exec dbo.stp_ERP_PayrollServiceTax_Rec @PayrollServiceFK=" + PayrollServiceFK + ",@TaxTypeFK=" + TaxTypeFK);
+            SqlDataReader dr = await Utils.V("exec dbo.stp_ERP_PayrollServiceTax_Rec @PayrollServiceFK=" + PayrollServiceFK + ",@TaxTypeFK=" + TaxTypeFK);
             return DTO.PayrollServiceTax(dr);
         }
 
-        public static async Task<List<PayrollServiceTax>> Get(string NameSearch, int From, int To)
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string NameSearch, int From, int To)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To));
             return DTO.PayrollServiceTax(dr);
         }
 
-        public static async Task<List<PayrollServiceTax>> Get(string NameSearch, string FieldName, int FieldValue, int From, int To)
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string NameSearch, string FieldName, int FieldValue, int From, int To)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To) +
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To) +
                 ",@" + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollServiceTax(dr);
         }
 
-        public static async Task<List<PayrollServiceTax>> Get(string NameSearch, int From, int To, string Filter)
+        public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string NameSearch, int From, int To, string Filter)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To) + Filter);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To) + Filter);
             return DTO.PayrollServiceTax(dr);
         }
     }

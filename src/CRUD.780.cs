@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PaymentMethod>> PaymentMethod(int iEntryID)
         {
-            SqlDataReader dr = await Utils.GetDR("EXEC PaymentMethod_Select @EntryID=" + iEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("EXEC PaymentMethod_Select @EntryID=" + iEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PaymentMethod(dr);
         }
 
@@ -23,13 +23,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Too many texts entered for search filter. Enter less than 150 characters.");
             }
-            SqlDataReader dr = await Utils.GetDR("EXEC PaymentMethod_Search @SearchText=" + Utils.SingleQuotesExceptNull(sSearchText));
+            SqlDataReader dr = await Utils.V("EXEC PaymentMethod_Search @SearchText=" + Utils.SingleQuotesExceptNull(sSearchText));
             return DTO.PaymentMethod(dr);
         }
 
         public static async Task<List<PaymentMethod>> PaymentMethod(string sFilter, int iCurrentPageIndex, int iPageSize)
         {
-            SqlDataReader dr = await Utils.GetDR(ErpWeb.Services.Models.PaymentMethod.ALL(sFilter, iCurrentPageIndex, iPageSize));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PaymentMethod.ALL(sFilter, iCurrentPageIndex, iPageSize));
             return DTO.PaymentMethod(dr);
         }
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             newValue = "null"; oldValue += ", UpdatedBy=" + newValue; fieldNames += ", UpdatedBy"; tableValues += ", " + newValue;
             newValue = "null"; oldValue += ", UpdatedOn=" + newValue; fieldNames += ", UpdatedOn"; tableValues += ", " + newValue;
             newValue = "0"; oldValue += ", IsDeleted=" + newValue; fieldNames += ", IsDeleted"; tableValues += ", " + newValue;
-            SqlDataReader dr = await Utils.Insert(DatabaseTables.PaymentMethod, fieldNames.Substring(2), tableValues.Substring(2), oldValue.Substring(2), whereCondition.Substring(5).Replace("', ", ""));
+            SqlDataReader dr = await Utils.I(DatabaseTables.PaymentMethod, fieldNames.Substring(2), tableValues.Substring(2), oldValue.Substring(2), whereCondition.Substring(5).Replace("', ", ""));
             return DTO.PaymentMethod(dr);
         }
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
                 return null; //No Changes
             }
-            SqlDataReader dr = await Utils.Update(DatabaseTables.PaymentMethod, tableValues.Substring(2), whereCondition.Substring(5).Replace("', ", ""));
+            SqlDataReader dr = await Utils.K(DatabaseTables.PaymentMethod, tableValues.Substring(2), whereCondition.Substring(5).Replace("', ", ""));
             return DTO.PaymentMethod(dr);
         }
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(newValue)) newValue = "null";
             whereCondition += " AND EntryID=" + newValue;
 
-            int iRowsAffected = await Utils.Delete(DatabaseTables.PaymentMethod, whereCondition.Substring(5).Replace("', ", ""));
+            int iRowsAffected = await Utils.M(DatabaseTables.PaymentMethod, whereCondition.Substring(5).Replace("', ", ""));
             return iRowsAffected;
         }
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PaymentMethod>> PaymentMethod()
         {
-            SqlDataReader dr = await Utils.GetDR(ErpWeb.Services.Models.PaymentMethod.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PaymentMethod.ALL("", 1, 25));
             return DTO.PaymentMethod(dr);
         }
 

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(value)) value = "null";
             dtJson = dtJson + @",""EntryID"":""" + value;
 
-            return await MyCode.Utils.Delete("usp_WsGlobalPayApi_iOne", dtJson.Substring(5).Replace(",", @""","""));
+            return await MyCode.Utils.M("usp_WsGlobalPayApi_iOne", dtJson.Substring(5).Replace(",", @""","""));
         }
 
         private static async Task<WsGlobalPayApi> GetServerRecord(WsGlobalPayApi p)

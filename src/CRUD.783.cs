@@ -9,27 +9,27 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WsGlobalPayTrans>> Select()
+        public static async Task<List<WsGlobalPayTrans>> WsGlobalPayTrans()
         {
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL("", 1, 25));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL("", 1, 25));
             return DTO.WsGlobalPayTrans(r);
         }
 
-        public static async Task<List<WsGlobalPayTrans>> Select(string Sort, int PageSize, int PageNo)
+        public static async Task<List<WsGlobalPayTrans>> WsGlobalPayTrans(string Sort, int PageSize, int PageNo)
         {
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
             return DTO.WsGlobalPayTrans(r);
         }
 
         public static async Task<List<WsGlobalPayTrans>> Filter(string pAnd, string pOr, string Sort, int PageSize, int PageNo)
         {
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
             return DTO.WsGlobalPayTrans(r);
         }
 
         public static async Task<List<WsGlobalPayTrans>> WsGlobalPayTrans(int EntryID)
         {
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync("exec SelectWsGlobalPayTrans " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader r = await MyCode.Utils.V("exec SelectWsGlobalPayTrans " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsGlobalPayTrans(r);
         }
 
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field PaymentMethodFK to be of Type Int");
             }
 
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync(
+            SqlDataReader r = await MyCode.Utils.V(
             "exec SpWsGlobalPayTrans " +
             "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransDate =" + TransDate + ",@PaymentMethodFK =" + PaymentMethodFK + "");
             return DTO.WsGlobalPayTrans(r);
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field PaymentStatusRef cannot be more than 100 Characters");
             }
 
-            SqlDataReader r = await MyCode.Utils.GetReaderAsync(
+            SqlDataReader r = await MyCode.Utils.V(
             "exec SpWsGlobalPayTrans " +
             "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransAmount =" + TransAmount + ",@CurrencyFK =" + CurrencyFK + ",@TransDate =" + TransDate + ",@PaymentMethodFK =" + PaymentMethodFK + ",@PaymentStatus =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatus) + ",@LastStatusCheckDate =" + LastStatusCheckDate + ",@UpdatedBy =" + UpdatedBy + ",@UpdatedOn =" + UpdatedOn + ",@IsDeleted =" + IsDeleted + ",@Narration =" + MyCode.Utils.SingleQuotesExceptNull(Narration) + ",@PaymentStatusRef =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatusRef) + "");
             return DTO.WsGlobalPayTrans(r);

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync()
         {
-            SqlDataReader dr = await Utils.ExeReaderAsync(EmployeeVerification.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL("", 1, 25));
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }
 
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync(int employeeVerificationId)
         {
-            SqlDataReader dr = await Utils.ExeReaderAsync( OTWB.B(2040839) + employeeVerificationId.ToString(CultureInfo.InvariantCulture) );
+            SqlDataReader dr = await Utils.V( OTWB.B(2040839) + employeeVerificationId.ToString(CultureInfo.InvariantCulture) );
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (expirationDate.ToLower() != OTWB.B(1525) && !DateTime.TryParse(expirationDate, out DateTime _dt))
                 { throw new Exception(OTWB.B(2041051)); }
 
-            SqlDataReader dr = await Utils.ExeReaderAsync(OTWB.B(2041136) + match + OTWB.B(2040348) + employeeVerificationId + OTWB.B(2040453) + expirationDate);
+            SqlDataReader dr = await Utils.V(OTWB.B(2041136) + match + OTWB.B(2040348) + employeeVerificationId + OTWB.B(2040453) + expirationDate);
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }
@@ -43,21 +43,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync64(string match, string fieldName, int fieldValue, int PageNumber = 1, int RowsOfPage = 25)
         {
             string safeFieldName = fieldName == null ? null : new string(fieldName.Where(c => char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']').ToArray());
-            SqlDataReader dr = await Utils.ExeReaderAsync(EmployeeVerification.ALL(match, PageNumber, RowsOfPage) + OTWB.B(1493668) + safeFieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL(match, PageNumber, RowsOfPage) + OTWB.B(1493668) + safeFieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }
 
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync(string match, int PageNumber = 1, int RowsOfPage = 25)
         {
-            SqlDataReader dr = await Utils.ExeReaderAsync(EmployeeVerification.ALL(match, PageNumber, RowsOfPage));
+            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL(match, PageNumber, RowsOfPage));
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }
 
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync(string match, int PageNumber, int RowsOfPage, string sqlFilter)
         {
-            SqlDataReader dr = await Utils.ExeReaderAsync(EmployeeVerification.ALL(match, PageNumber, RowsOfPage) + sqlFilter);
+            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL(match, PageNumber, RowsOfPage) + sqlFilter);
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             return LastDetailInfo;
         }
 
-        public static async Task<List<EmployeeVerificationAttachmentType>> ALL()
+        public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType()
         {
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL("", 1, 25)));
         }
@@ -109,18 +109,18 @@ namespace ErpWeb.Services.Models
                 Where EmployeeVerificationAttachmentTypeName = " + SingleQuotesExceptNull(name)));
         }
 
-        public static async Task<List<EmployeeVerificationAttachmentType>> ALL(string name, int pagenumber, int pagesize)
+        public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, int pagenumber, int pagesize)
         {
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL(name, pagenumber, pagesize)));
         }
 
-        public static async Task<List<EmployeeVerificationAttachmentType>> ALL(string name, string fieldname, int fieldvalue, int pagenumber, int pagesize)
+        public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, string fieldname, int fieldvalue, int pagenumber, int pagesize)
         {
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL(name, pagenumber, pagesize)
                 + " And " + fieldname + "=" + fieldvalue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<EmployeeVerificationAttachmentType>> ALL(string name, int pagenumber, int pagesize, string condition)
+        public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, int pagenumber, int pagesize, string condition)
         {
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL(name, pagenumber, pagesize) + condition));
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<PickupActionDetails>> ALL()
+        public static async Task<List<PickupActionDetails>> PickupActionDetails()
         {
             string sWhere = "";
 
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             return DTO.PickupActionDetails(myData);
         }
 
-        public static async Task<List<PickupActionDetails>> Get(string PageNumber, string PageSize)
+        public static async Task<List<PickupActionDetails>> PickupActionDetails(string PageNumber, string PageSize)
         {
             if ((PageNumber.ToLower() != "null") && (!int.TryParse(PageNumber, out int pageNumber)))
                 throw new Exception("Error 100+: Page Number must be null or integer.");
@@ -31,17 +31,17 @@ namespace ErpWeb.Services.Models
                 SqlDataReader myData = await Utils.V("exec GetPickupActionDetails  @PageNumber=" + PageNumber + ",@PageSize=" + PageSize);
             return DTO.PickupActionDetails(myData);
         }
-        public static async Task<List<PickupActionDetails>> Get(string Search = "", int PageNumber = 1, int PageSize = 25)
+        public static async Task<List<PickupActionDetails>> PickupActionDetails(string Search = "", int PageNumber = 1, int PageSize = 25)
         {
             SqlDataReader myData = await Utils.V(ErpWeb.Services.Models.PickupActionDetails.ALL(Search, PageNumber, PageSize));
             return DTO.PickupActionDetails(myData);
         }
-        public static async Task<List<PickupActionDetails>> Get(string Search, string FieldName, int FieldValue, int PageNumber, int PageSize)
+        public static async Task<List<PickupActionDetails>> PickupActionDetails(string Search, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
             SqlDataReader myData = await Utils.V(ErpWeb.Services.Models.PickupActionDetails.ALL(Search, PageNumber, PageSize) + ",@FieldName='" + (FieldName ?? "").Replace("'", "''") + "',@FieldValue=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PickupActionDetails(myData);
         }
-        public static async Task<List<PickupActionDetails>> Get(string Search, int PageNumber, int PageSize, string Filter)
+        public static async Task<List<PickupActionDetails>> PickupActionDetails(string Search, int PageNumber, int PageSize, string Filter)
         {
             SqlDataReader myData = await Utils.V(ErpWeb.Services.Models.PickupActionDetails.ALL(Search, PageNumber, PageSize) + Filter);
             return DTO.PickupActionDetails(myData);

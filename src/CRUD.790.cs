@@ -1,4 +1,3 @@
-using access_orb;
 using System;
 using System.Collections.Generic;
 using System.Data;

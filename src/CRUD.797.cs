@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> ALL()
+		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType()
         {
 
             System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OwnershipTitleType.ALL("", 1, 25));
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		}
 
-		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> Read(int PageSize)
+		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType(int PageSize)
 		{
 
 			System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V("select top " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));

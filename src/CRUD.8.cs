@@ -23,28 +23,28 @@ namespace ErpWeb.Services.Models
             if (processType.ToLower() != "null" && Int32.TryParse(processType, out intProcessTypeFK) == false) throw new Exception("ฟอร์แมตของ processType ไม่ถูกต้อง");
 
             SqlDataReader dr;
-            dr = await Utils.GetData("EXEC FsTrans_GetAll " + date1 + "," + paymentType + "," + paymentSubType + "," + processType);
+            dr = await Utils.V("EXEC FsTrans_GetAll " + date1 + "," + paymentType + "," + paymentSubType + "," + processType);
             return DTO.FsTrans(dr);
         }
 
         public static async Task<List<FsTrans>> FsTrans(string date1, int intPaymentTypeFK, int intPaymentSubTypeFK)
         {
             SqlDataReader dr;
-            dr = await Utils.GetData(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK));
+            dr = await Utils.V(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK));
             return DTO.FsTrans(dr);
         }
 
         public static async Task<List<FsTrans>> FsTrans(string date1, string fieldName, int fieldValue, int intPaymentTypeFK, int intPaymentSubTypeFK)
         {
             SqlDataReader dr;
-            dr = await Utils.GetData(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + @" AND " + fieldName + @" = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            dr = await Utils.V(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + @" AND " + fieldName + @" = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.FsTrans(dr);
         }
 
         public static async Task<List<FsTrans>> FsTrans(string date1, int intPaymentTypeFK, int intPaymentSubTypeFK, string mainUsageType)
         {
             SqlDataReader dr;
-            dr = await Utils.GetData(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + mainUsageType);
+            dr = await Utils.V(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + mainUsageType);
             return DTO.FsTrans(dr);
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             strFieldValue2 += ", " + strfield1value;
 
             SqlDataReader dr;
-            dr = await Utils.Insert("FsVehicle", strFieldName.Substring(2), strFieldValue2.Substring(2), strFieldValue.Substring(2), strfield2value.Substring(5).Replace(@",'null'", @",null"));
+            dr = await Utils.I("FsVehicle", strFieldName.Substring(2), strFieldValue2.Substring(2), strFieldValue.Substring(2), strfield2value.Substring(5).Replace(@",'null'", @",null"));
             return DTO.FsVehicle(dr);
         }
         #endregion
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
 
                 SqlDataReader dr;
-                dr = await Utils.Update("FsVehicle", strFieldName.Substring(2), strFieldValue.Substring(5).Replace(@",'null'", @",null"));
+                dr = await Utils.K("FsVehicle", strFieldName.Substring(2), strFieldValue.Substring(5).Replace(@",'null'", @",null"));
                 return DTO.FsVehicle(dr);
             }
         }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strValue)) strValue = "null";
 
             strFieldValue = strFieldValue + " AND EntryID = " + strValue;
-            return await Utils.Delete("FsVehicle", strFieldValue.Substring(5).Replace(@",'null'", @",null"));
+            return await Utils.M("FsVehicle", strFieldValue.Substring(5).Replace(@",'null'", @",null"));
         }
     }
 }

@@ -11,12 +11,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<TitleDocValidationAppnProcessing>> Read()
+        public async static Task<List<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessing()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnProcessing.ALL("", 1, 25));
             return DTO.TitleDocValidationAppnProcessing(dr);
         }
-        public async static Task<List<TitleDocValidationAppnProcessing>> Read(string where, int page, int pageSize)
+        public async static Task<List<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessing(string where, int page, int pageSize)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnProcessing.ALL(where, page, pageSize));
             return DTO.TitleDocValidationAppnProcessing(dr);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
                     return (global::System.Int32)await global::ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(2051230), whereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             }
 
-            public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> GetAll() {
+            public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException() {
                     global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL("", 1, 25));
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }
 
-            public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> Page(global::System.String search, global::System.Int32 page, global::System.Int32 rows) {
+            public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException(global::System.String search, global::System.Int32 page, global::System.Int32 rows) {
                     global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL(search, page, rows));
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }

@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public async static Task<List<BankGroup>> ALL()
+        public async static Task<List<BankGroup>> BankGroup()
         {
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL("", 1, 25)));
         }
-        public async static Task<List<BankGroup>> SEARCH(string V, string Q)
+        public async static Task<List<BankGroup>> BankGroup(string V, string Q)
         {
             if (V.ToLower() != "null" && !int.TryParse(V, out int _))
             {
@@ -26,15 +26,15 @@ namespace ErpWeb.Services.Models
             };
             return DTO.BankGroup(await Utils.V("SELECT * FROM BankGroup B WITH (NOLOCK) WHERE B.IsDeleted = 0 AND B.ParentFK = " + V + " AND dbo.InitCap(B.BankGroupName) COLLATE SQL_Latin1_General_Cp1253_CI_AI LIKE " + Utils.SingleQuotesExceptNull(Q)));
         }
-        public async static Task<List<BankGroup>> ALL(string where, int pageNo, int pageSize)
+        public async static Task<List<BankGroup>> BankGroup(string where, int pageNo, int pageSize)
         {
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL(where, pageNo, pageSize)));
         }
-        public async static Task<List<BankGroup>> ALL(string where, string fieldName, int fieldValue, int pageNo, int pageSize)
+        public async static Task<List<BankGroup>> BankGroup(string where, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL(where, pageNo, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
-        public async static Task<List<BankGroup>> ALL(string where, int pageNo, int pageSize, string sqlSuffix)
+        public async static Task<List<BankGroup>> BankGroup(string where, int pageNo, int pageSize, string sqlSuffix)
         {
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL(where, pageNo, pageSize) + sqlSuffix));
         }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<BankGroupMembers>> Get ()
+        public static async Task<List<BankGroupMembers>> BankGroupMembers ()
         {
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.BankGroupMembers.ALL("", 1, 25));
             return DTO.BankGroupMembers(r);

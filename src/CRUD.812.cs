@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             return dbI;
         }
 
-        public async static Task<List<PaymentGatewayApi>> ALL()
+        public async static Task<List<PaymentGatewayApi>> PaymentGatewayApi()
         {
             return DTO.PaymentGatewayApi(await Utils.V(Models.PaymentGatewayApi.ALL("", 1, 25)));
         }

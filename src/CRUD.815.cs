@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.IO.Compression;
 using System.Linq;
-using Logger;
 using System.Net.NetworkInformation;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;

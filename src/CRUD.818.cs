@@ -14,17 +14,17 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans()
         {
-            SqlDataReader DTOrdr = await Utils.Select(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL("", 1, 25));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string conditionString = "", int page = 1, int searchRow=25)
         {
-            SqlDataReader DTOrdr = await Utils.Select(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow));
+            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(int EntryID)
         {
-            SqlDataReader DTOrdr = await Utils.Select("SELECT * FROM [dbo].[WsElvedorAccountStmtTrans] WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader DTOrdr = await Utils.V("SELECT * FROM [dbo].[WsElvedorAccountStmtTrans] WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> Filter(string Amount, string Sdate, string Tdate, string Account, string Currency, string Reference, string Narration, string TransactionID, string Type, string Balance)
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Transaction ID should integer!");
             }
-            SqlDataReader DTOrdr = await Utils.Select("SELECT * FROM [dbo].[WsElvedorAccountStmtTrans] WHERE 1 = 1 and Amount " + Amount +
+            SqlDataReader DTOrdr = await Utils.V("SELECT * FROM [dbo].[WsElvedorAccountStmtTrans] WHERE 1 = 1 and Amount " + Amount +
                 " and AccountStmtDate " + Sdate + " and LastBalDate " + Tdate + " and AccountNumber " + Account +
                 " and currency " + Currency + " and TransactionReference " + SingleQuotesExceptNull(Reference) +
                 " and TransactionNarration " + SingleQuotesExceptNull(Narration) + " and TransactionID " + TransactionID + " and partTransactionType " + Type + " and Balance " + Balance + " ");
@@ -61,12 +61,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> FilterBy(string conditionString, string ColumnName, int Value, int page, int searchRow)
         {
-            SqlDataReader DTOrdr = await Utils.Select(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + " and " + ColumnName + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + " and " + ColumnName + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
-        public static async Task<List<WsElvedorAccountStmtTrans>> Search(string conditionString, int page, int searchRow, string SearchKey)
+        public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string conditionString, int page, int searchRow, string SearchKey)
         {
-            SqlDataReader DTOrdr = await Utils.Select(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + SearchKey);
+            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + SearchKey);
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             fd += " [IsDeleted],";
             xname += "\\n,  [IsDeleted] = " + value;
 
-            SqlDataReader DTOrdr = await Utils.Insert("WsElvedorGetAccountInElvedor", fd.Substring(2), fv.Substring(2), xname.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
+            SqlDataReader DTOrdr = await Utils.I("WsElvedorGetAccountInElvedor", fd.Substring(2), fv.Substring(2), xname.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
             return DTO.WsElvedorGetAccountInElvedor(DTOrdr);
         }
         public static async Task<List<WsElvedorGetAccountInElvedor>> Update(WsElvedorGetAccountInElvedor getAccountInElvedor)
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader DTOrdr = await Utils.Update("WsElvedorGetAccountInElvedor", fd.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
+            SqlDataReader DTOrdr = await Utils.K("WsElvedorGetAccountInElvedor", fd.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
             return DTO.WsElvedorGetAccountInElvedor(DTOrdr);
         }
         public static async Task<int> Delete(WsElvedorGetAccountInElvedor getAccountInElvedor)

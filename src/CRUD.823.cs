@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             Values = Values + ", " + Value;
             Columns += ", [IsLocked]"; Parameters = Parameters + ", [IsLocked] = " + Value;
 
-            SqlDataReader reader = await Utils.Upsert("WsElvedorUploadFileXmlTrans", Columns.Substring(2), Values.Substring(2), Parameters.Substring(2), Condition.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader reader = await Utils.I("WsElvedorUploadFileXmlTrans", Columns.Substring(2), Values.Substring(2), Parameters.Substring(2), Condition.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.WsElvedorUploadFileXmlTrans(reader);
 
         }
@@ -129,43 +129,43 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(int EntryID)
         {
-            SqlDataReader reader = await Utils.GetDR("SELECT * FROM [WsElvedorUploadFileXml] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM [WsElvedorUploadFileXml] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
-        public async Task<List<WsElvedorUploadFileXml>> Search(string EntryID, string Reference, string Status)
+        public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string EntryID, string Reference, string Status)
         {
             int Number;
             if (EntryID.ToLower() != "%" && !int.TryParse(EntryID, out Number)) throw new Exception("Invalid entry id");
             if (Reference.ToLower() != "%" && Reference.Length > 50) throw new Exception("Reference is too long");
             if (Status.ToLower() != "%" && !int.TryParse(Status, out Number)) throw new Exception("Invalid status");
 
-            SqlDataReader reader = await Utils.GetDR("SELECT * FROM [WsElvedorUploadFileXml] WHERE CAST([EntryID] AS VARCHAR(20)) LIKE '" + EntryID +
+            SqlDataReader reader = await Utils.V("SELECT * FROM [WsElvedorUploadFileXml] WHERE CAST([EntryID] AS VARCHAR(20)) LIKE '" + EntryID +
                 "' AND [Reference] LIKE " + Utils.SingleQuotesExceptNull(Reference) + " AND [Status] = " + Status);
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string CustomerReference, int DateFrom, int DateTo)
         {
-            SqlDataReader reader = await Utils.GetDR(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo));
+            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string CustomerReference, string ColumnName, int ColumnValue, int DateFrom, int DateTo)
         {
-            SqlDataReader reader = await Utils.GetDR(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo) + " AND [" + ColumnName.Replace("]", "]]") + "] = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo) + " AND [" + ColumnName.Replace("]", "]]") + "] = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string CustomerReference, int DateFrom, int DateTo, string X)
         {
-            SqlDataReader reader = await Utils.GetDR(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo) + X);
+            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo) + X);
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlTransRead()
         {
-            SqlDataReader reader = await Utils.GetDR(Models.WsElvedorUploadFileXml.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL("", 1, 25));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 

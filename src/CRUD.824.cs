@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
             if (sql == "") return null;
 
-            return DTO.WsElvedorUploadFileXmlTrans(await Utils.ExecUpdateAsync("WsElvedorUploadFileXmlTrans", sql.Substring(2), fieldvalues.Substring(5).Replace("'to_date('", "to_date('")));
+            return DTO.WsElvedorUploadFileXmlTrans(await Utils.K("WsElvedorUploadFileXmlTrans", sql.Substring(2), fieldvalues.Substring(5).Replace("'to_date('", "to_date('")));
         }
 
         public static async Task<int> WsElvedorUploadFileXmlTransDelete(WsElvedorUploadFileXmlTrans DTORow)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             WsElvedorUploadFileXmlTrans DTORowInDB = await CRUD.WsElvedorUploadFileXmlTransCheck(DTORow);
             string strEntryID = DTORow.EntryID.ToString(CultureInfo.InvariantCulture);
             where += " AND EntryID=" + (string.IsNullOrEmpty(strEntryID) ? "null" : strEntryID);
-            return await Utils.ExecDeleteAsync("WsElvedorUploadFileXmlTrans", where.Substring(5).Replace("'to_date('", "to_date('"));
+            return await Utils.M("WsElvedorUploadFileXmlTrans", where.Substring(5).Replace("'to_date('", "to_date('"));
         }
 
         private static async Task<WsElvedorUploadFileXmlTrans> WsElvedorUploadFileXmlTransCheck(WsElvedorUploadFileXmlTrans DTORow)

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string strSelectCaluse, string strColumnName, int UniqEntryId, int WhereByColNum, int intCasttType)
         {
             SqlDataReader dr;
-            dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL(strSelectCaluse, WhereByColNum, intCasttType) + "\r\nwhere " + strColumnName + "=" + UniqEntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            dr = await Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL(strSelectCaluse, WhereByColNum, intCasttType) + "\r\nwhere " + strColumnName + "=" + UniqEntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<WsElvedorUploadFileXmlTrans> lst = DTO.WsElvedorUploadFileXmlTrans(dr);
             return lst;
         }
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string strSelectCaluse, int WhereByColNum, int intCasttType, string strWhere)
         {
             SqlDataReader dr;
-            dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL(strSelectCaluse, WhereByColNum, intCasttType) + strWhere);
+            dr = await Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL(strSelectCaluse, WhereByColNum, intCasttType) + strWhere);
             List<WsElvedorUploadFileXmlTrans> lst = DTO.WsElvedorUploadFileXmlTrans(dr);
             return lst;
         }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CmsValueAttachment>> CmsValueAttachment(int UniqEntryId)
         {
             SqlDataReader dr;
-            dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.CmsValueAttachment.ALL("", 1, UniqEntryId));
+            dr = await Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL("", 1, UniqEntryId));
             List<CmsValueAttachment> lst = DTO.CmsValueAttachment(dr);
             return lst;
         }
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CmsValueAttachment>> CmsValueAttachment()
         {
             SqlDataReader dr;
-            dr = await Utils.ExecuteSQLReader(ErpWeb.Services.Models.CmsValueAttachment.ALL("", 1, 25));
+            dr = await Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL("", 1, 25));
             List<CmsValueAttachment> lst = DTO.CmsValueAttachment(dr);
             return lst;
         }

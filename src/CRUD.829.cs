@@ -16,12 +16,12 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<SelectionRows>> roles(string key, int pageId, int level)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ALL(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level));
             return DTO.SelectionRows(dr);
         }
         public async static Task<List<SelectionRows>> roles(string key, string column, int groupId, int pageId, int level)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ALL(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level) + "<unreadable>" + column + "<unreadable>" + groupId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level) + "<unreadable>" + column + "<unreadable>" + groupId.ToString(CultureInfo.InvariantCulture));
             return DTO.SelectionRows(dr);
         }
         public async static Task<List<SelectionRows>> roles(string pageId, string level, string groupId)
@@ -30,17 +30,17 @@ namespace ErpWeb.Services.Models
             if (pageId.ToLower() != "null" && !int.TryParse(pageId, out i)) throw new Exception("PageId is not valid.");
             if (level.ToLower() != "null" && !int.TryParse(level, out i)) throw new Exception("GroupId is not valid.");
             if (groupId.ToLower() != "null" && !int.TryParse(groupId, out i)) throw new Exception("GroupId is not valid.");
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ALL("<unreadable>" + pageId + "<unreadable>" + level + " and RoleId in ( select roleid from groupvsrole where GroupId=" + groupId + ")");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("<unreadable>" + pageId + "<unreadable>" + level + " and RoleId in ( select roleid from groupvsrole where GroupId=" + groupId + ")");
             return DTO.SelectionRows(dr);
         }
         public async static Task<List<SelectionRows>> roles(string key, int pageId, int level, string condition)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ALL(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level) + condition);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level) + condition);
             return DTO.SelectionRows(dr);
         }
         public async static Task<List<SelectionRows>> get_pairid(int entryId)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.ALL("<unreadable>" + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("<unreadable>" + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.SelectionRows(dr);
         }
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (col != oldCol)
                 Before += ", IsDeleted = " + col;
             if (Before == "") return null;
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.U("PaymentGatewayRole", Before.Substring(2), condition.Substring(5).Replace("'", @""""));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("PaymentGatewayRole", Before.Substring(2), condition.Substring(5).Replace("'", @""""));
             return DTO.PaymentGatewayRole(dr);
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             col = dpo.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(col)) col = "null";
             condition += " and EntryID = " + col;
-            return await ErpWeb.Services.MyCode.Utils.D("PaymentGatewayRole", condition.Substring(5).Replace("'", @""""));
+            return await ErpWeb.Services.MyCode.Utils.M("PaymentGatewayRole", condition.Substring(5).Replace("'", @""""));
         }
     }
 }

@@ -23,18 +23,18 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpo>> InvoiceRequestLpo(string Filters, int pageindex, int rows, string AdditionalClause)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.ExecuteQueryAsync(Models.InvoiceRequestLpo.ALL(Filters, pageindex, rows) + AdditionalClause);
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.InvoiceRequestLpo.ALL(Filters, pageindex, rows) + AdditionalClause);
             return DTO.InvoiceRequestLpo(dr);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.ExecuteQueryAsync(Models.InvoiceRequestLpoAttachment.Clauses(1) + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.InvoiceRequestLpoAttachment.Clauses(1) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestLpoAttachment(dr);
         }
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.ExecuteQueryAsync(ErpWeb.Services.Models.InvoiceRequestLpoAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceRequestLpoAttachment.ALL("", 1, 25));
             return DTO.InvoiceRequestLpoAttachment(dr);
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string deleteString = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(deleteString)) { deleteString = "0"; }
             stringDeleteString = stringDeleteString + ",Id =" + deleteString;
-            return (await Utils.ExecuteDeleteSP("WsWrittenApi", stringDeleteString.Substring(5).Replace(",", " and ")));
+            return (await Utils.M("WsWrittenApi", stringDeleteString.Substring(5).Replace(",", " and ")));
 
         }
 

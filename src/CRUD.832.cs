@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Threading.Tasks;

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             myFields += ", IsLocked";
             myUpdate = myUpdate + ", IsLocked=" + cValue;
 
-            return DTO.WsSynenexAccountBalance(await Utils.DoInsert("WsSynenexAccountBalance", myFields.Substring(2), myValues.Substring(2),
+            return DTO.WsSynenexAccountBalance(await Utils.I("WsSynenexAccountBalance", myFields.Substring(2), myValues.Substring(2),
                 myUpdate.Substring(2), myWhere.Substring(5).Replace("++", "~~")));
         }
 

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteUpdateAsync("[spRunSQL]", sNceColumns.Substring(2), sWhere.Substring(5).Replace(" Where", " Where ")));
+            return DTO.WsSynenexAccountBalance(await Utils.K("[spRunSQL]", sNceColumns.Substring(2), sWhere.Substring(5).Replace(" Where", " Where ")));
             #endregion
         }
 
@@ -131,13 +131,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance()
         {
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL("", 1, 25)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL("", 1, 25)));
 
         }
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(int EntryID)
         {
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteDataReaderAsync("Select * from WsSynenexAccountBalance where " + " EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsSynenexAccountBalance(await Utils.V("Select * from WsSynenexAccountBalance where " + " EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string Id, string fromDate, string toDate)
@@ -156,17 +156,17 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Incorrect To Date value.");
             }
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteDataReaderAsync("Select * from [FXWsSynenexAccountBalanceByDate](" + Id + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull( fromDate) + "," + toDate));
+            return DTO.WsSynenexAccountBalance(await Utils.V("Select * from [FXWsSynenexAccountBalanceByDate](" + Id + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull( fromDate) + "," + toDate));
         }
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string xmlWhere, int PageSize, int PageNumber)
         {
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber)));
         }
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string xmlWhere, string xColumn, int xCount, int PageSize, int PageNumber)
         {
-            return DTO.WsSynenexAccountBalance(await Utils.ExecuteDataReaderAsync(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber) + " Where " + "[" + (xColumn ?? "").Replace("]", "]]") + "]" + " <= " + xCount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber) + " Where " + "[" + (xColumn ?? "").Replace("]", "]]") + "]" + " <= " + xCount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         #endregion
     }

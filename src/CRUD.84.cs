@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         #region Get all records
 
-        public static async Task<List<InvoiceRequestLpoAttachment>> ALL(string InvoiceRequestToLpoID, string Archive)
+        public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, string Archive)
         {
             int iInvoiceRequestToLpoID;
             if (InvoiceRequestToLpoID.ToLower() != "null")
@@ -32,19 +32,19 @@ namespace ErpWeb.Services.Models
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
-        public static async Task<List<InvoiceRequestLpoAttachment>> ALL(string InvoiceRequestToLpoID, int pageIndex, int pageSize)
+        public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize)
         {
             var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
-        public static async Task<List<InvoiceRequestLpoAttachment>> ALL(string InvoiceRequestToLpoID, string wc, int column, int pageIndex, int pageSize)
+        public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, string wc, int column, int pageIndex, int pageSize)
         {
             var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
-        public static async Task<List<InvoiceRequestLpoAttachment>> ALL(string InvoiceRequestToLpoID, int pageIndex, int pageSize, string sqlSuffix)
+        public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize, string sqlSuffix)
         {
             var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
             return DTO.InvoiceRequestLpoAttachment(oRs);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             sColumns += @", IsDeleted";
             sValues += @", " + sValue;
 
-            var jsonData = await Utils.InsertJsonResult("InvoiceRequestLpoAttachmentType", sColumns.Substring(2), sValues.Substring(2),
+            var jsonData = await Utils.I("InvoiceRequestLpoAttachmentType", sColumns.Substring(2), sValues.Substring(2),
             sUpdateQuery.Substring(2), sUpdateChanges.Substring(5).Replace(@" = null", @" = NULL"));
 
             return DTO.InvoiceRequestLpoAttachmentType(jsonData);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             if (sUpdateQuery == "") 
                 return null;
-            var jsonData = await Utils.UpdateJsonResult(
+            var jsonData = await Utils.K(
                "InvoiceRequestLpoAttachmentType", 
                sUpdateQuery.Substring(2), 
                LineItem.Substring(5).Replace(@" = null", @" = NULL"));

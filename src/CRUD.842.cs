@@ -21,22 +21,22 @@ namespace ErpWeb.Services.Models
         {
             if (TextSearch.ToLower() != SQLCons.Null) if (!int.TryParse(TextSearch, out int _)) throw new Exception("Text for search is must be number to search in ColumnID only");
             if (ColumnName.ToLower() != SQLCons.Null) if (ColumnName.Length > 250) throw new Exception("Field Name is not valid!");
-            return DTO.WsSynenexUserNameReset(await Utils.ReadASync("SELECT TOP 200 * FROM WsSynenexUserNameReset" + TextSearch + SQLCons.Comma + Utils.SingleQuotesExceptNull(ColumnName)));
+            return DTO.WsSynenexUserNameReset(await Utils.V("SELECT TOP 200 * FROM WsSynenexUserNameReset" + TextSearch + SQLCons.Comma + Utils.SingleQuotesExceptNull(ColumnName)));
         }
 
         public static async Task<List<WsSynenexUserNameReset>> WsSynenexUserNameReset(string Columns, int fieldPos, int Order)
         {
-            return DTO.WsSynenexUserNameReset(await Utils.ReadASync(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order)));
+            return DTO.WsSynenexUserNameReset(await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order)));
         }
 
         public static async Task<List<WsSynenexUserNameReset>> WsSynenexUserNameReset(string Columns, string fieldName, int sortOrder, int fieldPos, int Order)
         {
-            return DTO.WsSynenexUserNameReset(await Utils.ReadASync(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + " ORDER BY " + fieldName + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsSynenexUserNameReset(await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + " ORDER BY " + fieldName + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<WsSynenexUserNameReset>> WsSynenexUserNameReset(string Columns, int fieldPos, int Order, string filterClause)
         {
-            return DTO.WsSynenexUserNameReset(await Utils.ReadASync(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + filterClause));
+            return DTO.WsSynenexUserNameReset(await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + filterClause));
         }
         #endregion
 

@@ -9,19 +9,19 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CacAffiliatesAdded>> AllAsync()
+        public static async Task<List<CacAffiliatesAdded>> CacAffiliatesAdded()
         {
-            var res = await Utils.GetReaderAsync(Models.CacAffiliatesAdded.ALL("", 1, 25));
+            var res = await Utils.V(Models.CacAffiliatesAdded.ALL("", 1, 25));
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<List<CacAffiliatesAdded>> SqlWhereAsync(string predicate, int page, int pageSize)
         {
-            var res = await Utils.GetReaderAsync(Models.CacAffiliatesAdded.ALL(predicate, page, pageSize));
+            var res = await Utils.V(Models.CacAffiliatesAdded.ALL(predicate, page, pageSize));
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<List<CacAffiliatesAdded>> CacAffiliatesAdded(int val)
         {
-            var res = await Utils.GetReaderAsync($@"SELECT TOP 1 * FROM vwCACAffiliatesAdded WHERE EntryID={val.ToString(CultureInfo.InvariantCulture)}");
+            var res = await Utils.V($@"SELECT TOP 1 * FROM vwCACAffiliatesAdded WHERE EntryID={val.ToString(CultureInfo.InvariantCulture)}");
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<List<CacAffiliatesAdded>> SearchAsync(string CacCompanyFK, string DirectorAddedFK, string DateAdded)
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 if (!DateTime.TryParse(DateAdded, out DateAdded_dt))
                     throw new Exception("Search(DateAdded) is invalid");
             }
-            var res = await Utils.GetReaderAsync($@"EXEC vwCACAffiliatesAdded_search @CacCompanyFK={CacCompanyFK}, @DirectorAddedFK={DirectorAddedFK}, @DateAdded={DateAdded}");
+            var res = await Utils.V($@"EXEC vwCACAffiliatesAdded_search @CacCompanyFK={CacCompanyFK}, @DirectorAddedFK={DirectorAddedFK}, @DateAdded={DateAdded}");
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<List<CacAffiliatesAdded>> AddedAsync(dynamic request, CacAffiliatesAdded obj)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (sK == "")
                 return null;
 
-            return DTO.CacBodMeeting(await Utils.UpdateRecordAsync("CacBodMeeting", sK.Substring(2), sM.Substring(5).Replace(@"'NULL'", @"NULL")));
+            return DTO.CacBodMeeting(await Utils.K("CacBodMeeting", sK.Substring(2), sM.Substring(5).Replace(@"'NULL'", @"NULL")));
         }
 
         public async static Task<int> Delete(CacBodMeeting cacBodMeeting)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 sY = "null";
             sM += " AND EntryID = " + sY;
 
-            return await Utils.DeleteRecordAsync("CacBodMeeting", sM.Substring(5).Replace(@"'NULL'", @"NULL"));
+            return await Utils.M("CacBodMeeting", sM.Substring(5).Replace(@"'NULL'", @"NULL"));
         }
 
         private async static Task<CacBodMeeting> FetchForChange(CacBodMeeting cacBodMeeting)

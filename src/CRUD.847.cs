@@ -4,23 +4,22 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ApiControllers;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models {
 	public partial class CRUD {
         public static async Task<List<CacBodMeeting>> GetCacBodMeeting(string VirtualSearch = "", int Page = 1, int Size = 25, string Filter = "") {
-            SqlDataReader reader = await Utils.sqlQueryAsync(CacBodMeeting.ALL(VirtualSearch, Page, Size) + Filter);
+            SqlDataReader reader = await Utils.V(CacBodMeeting.ALL(VirtualSearch, Page, Size) + Filter);
             return DTO.CacBodMeeting(reader);
         }
         public static async Task<List<CacBodMeetingAttachment>> GetCacBodMeetingAttachment()
         {
-            SqlDataReader reader = await Utils.sqlQueryAsync(ErpWeb.Services.Models.CacBodMeetingAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CacBodMeetingAttachment.ALL("", 1, 25));
             return DTO.CacBodMeetingAttachment(reader);
         }
         public static async Task<List<CacBodMeetingAttachment>> CacBodMeetingAttachment(int EntryID)
         {
-            SqlDataReader reader = await Utils.sqlQueryAsync("SELECT * FROM [CacBodMeetingAttachment] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM [CacBodMeetingAttachment] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CacBodMeetingAttachment(reader);
         }
 
@@ -51,7 +50,7 @@ namespace ErpWeb.Services.Models {
             sqlValue = "NULL"; //value
             values += ", " + sqlValue; columns += ", [IsDeleted]"; setQuery += ", [IsDeleted]=" + sqlValue;
 
-            SqlDataReader newID = await Utils.sqlInsertAsync("CacBodMeetingAttachment", columns.Substring(2), values.Substring(2), setQuery.Substring(2), whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
+            SqlDataReader newID = await Utils.I("CacBodMeetingAttachment", columns.Substring(2), values.Substring(2), setQuery.Substring(2), whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
             return DTO.CacBodMeetingAttachment(newID);
         }
 
@@ -74,7 +73,7 @@ namespace ErpWeb.Services.Models {
 			value = Utils.valNull(Utils.ToDateString(item.UpdatedOn)); savedValue = Utils.valNull(Utils.ToDateString(SavedItem.UpdatedOn)); if (value != savedValue) setQuery += ", [UpdatedOn]=" + value; 
 			value = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true); savedValue = Utils.valNull(SavedItem.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (value != savedValue) setQuery += ", [IsDeleted]=" + value;
             if (setQuery == "") return null; //record is not changed, return null
-            SqlDataReader newID = await Utils.sqlUpdateAsync("CacBodMeetingAttachment", setQuery.Substring(2), whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
+            SqlDataReader newID = await Utils.K("CacBodMeetingAttachment", setQuery.Substring(2), whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
             return DTO.CacBodMeetingAttachment(newID);
         }
 
@@ -87,7 +86,7 @@ namespace ErpWeb.Services.Models {
             CacBodMeetingAttachment SavedItem = await ValidateBeforePost(item);
 			sqlValue = item.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(sqlValue)) sqlValue = "NULL"; whereQuery += " AND EntryID= " + sqlValue; 
 
-			return await Utils.sqlDeleteAsync("CacBodMeetingAttachment", whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
+			return await Utils.M("CacBodMeetingAttachment", whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));
         }
 
         //BusinessLogic

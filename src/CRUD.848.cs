@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             values0 = Constants.NULL; columns1 = columns1 + ", " + values0; columns0 = columns0 + ", UpdatedOn"; columns = columns + ", UpdatedOn = " + values0;
             values0 = "0"; columns1 = columns1 + ", " + values0; columns0 = columns0 + ", IsDeleted"; columns = columns + ", IsDeleted = " + values0;
 
-            var dataReader = ErpWeb.Services.MyCode.Utils.Insert("CacBodMeetingAttachmentType", columns0.Substring(2), columns1.Substring(2), columns.Substring(2), values.Substring(5).Replace(", @", " And @"));
+            var dataReader = ErpWeb.Services.MyCode.Utils.I("CacBodMeetingAttachmentType", columns0.Substring(2), columns1.Substring(2), columns.Substring(2), values.Substring(5).Replace(", @", " And @"));
             var CacBodMeetingAttachmentTypeL = DTO.CacBodMeetingAttachmentType(await dataReader);
 
             return CacBodMeetingAttachmentTypeL;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var dataReader = ErpWeb.Services.MyCode.Utils.Update("CacBodMeetingAttachmentType", ColumnsValues.Substring(2), KEfn0.Substring(5).Replace(", @", " And @"));
+            var dataReader = ErpWeb.Services.MyCode.Utils.K("CacBodMeetingAttachmentType", ColumnsValues.Substring(2), KEfn0.Substring(5).Replace(", @", " And @"));
             var CacBodMeetingAttachmentTypeL = DTO.CacBodMeetingAttachmentType(await dataReader);
 
             return CacBodMeetingAttachmentTypeL;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             KEfn0 = KEfn0 + " And EntryID=" + KEfn1;
 
 
-            var dr = ErpWeb.Services.MyCode.Utils.Delete("CacBodMeetingAttachmentType", KEfn0.Substring(5).Replace(", @", " And @"));
+            var dr = ErpWeb.Services.MyCode.Utils.M("CacBodMeetingAttachmentType", KEfn0.Substring(5).Replace(", @", " And @"));
 
 
             return await dr;

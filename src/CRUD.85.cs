@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         #region InvoiceRequestLpoAttachmentType CRUD
         #region ALL
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
-        ALL()
+        InvoiceRequestLpoAttachmentType()
         {
             var srd = (await Utils.V(InvoiceRequestLpoAttachmentType.ALL(
                SQL: "", StartIndex: 1, Limit: 25)));
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Search
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
-        Search(string Search)
+        InvoiceRequestLpoAttachmentType(string Search)
         {
             if (Search.ToLower() != "null" && Search.Length > 150)
                 throw new Exception("Bad Request");

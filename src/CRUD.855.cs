@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public async static Task<CacCompanyLienAttachmentType> CacCompanyLienAttachmentTypeUpdate(CacCompanyLienAttachmentType dto)
+        public async static Task<CacCompanyLienAttachmentType> CacCompanyLienAttachmentTypeCheck(CacCompanyLienAttachmentType dto)
         {
             List<CacCompanyLienAttachmentType> l = await CacCompanyLienAttachmentType(dto.EntryID);
             if (l == null || l.Count != 1) throw new Exception("Item not found!");

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         }
 
         //First page of records
-        public static async Task<List<CacCompanyLienHolders>> ALL()
+        public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders()
         {
             SqlDataReader result = await Utils.V(Models.CacCompanyLienHolders.ALL("", 1, 25));
             return DTO.CacCompanyLienHolders(result);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 

@@ -15,17 +15,17 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting(string filter, int PageNumber,
          int PageSize, string Sorting)
         {
-            using (SqlDataReader Reader = await Utils.SDR(ErpWeb.Services.Models.CacShareholdersMeeting.ALL(filter, PageNumber, PageSize) + Sorting))
+            using (SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.CacShareholdersMeeting.ALL(filter, PageNumber, PageSize) + Sorting))
                 return DTO.CacShareholdersMeeting(Reader);
         }
         public static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachment()
         {
-            using (SqlDataReader Reader = await Utils.SDR(ErpWeb.Services.Models.CacShareholdersMeetingAttachment.ALL("", 1, 25)))
+            using (SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.CacShareholdersMeetingAttachment.ALL("", 1, 25)))
                 return DTO.CacShareholdersMeetingAttachment(Reader);
         }
         public static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachment(int CacShareholdersMeetingFK)
         {
-            using (SqlDataReader Reader = await Utils.SDR(@"select CacShareholdersMeetingAttachment.* from CacShareholdersMeetingAttachment where CacShareholdersMeetingFK = " + CacShareholdersMeetingFK.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""))
+            using (SqlDataReader Reader = await Utils.V(@"select CacShareholdersMeetingAttachment.* from CacShareholdersMeetingAttachment where CacShareholdersMeetingFK = " + CacShareholdersMeetingFK.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""))
                 return DTO.CacShareholdersMeetingAttachment(Reader);
         }
         public static async Task<List<CacShareholdersMeetingAttachment>> CreateCacShareholdersMeetingAttachment(
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if (u == "")
                 return null;
 
-            using (SqlDataReader Reader = await Utils.U("CacShareholdersMeetingAttachment", u.Substring(2), w.Substring(5).Replace("_", "@")))
+            using (SqlDataReader Reader = await Utils.K("CacShareholdersMeetingAttachment", u.Substring(2), w.Substring(5).Replace("_", "@")))
                 return DTO.CacShareholdersMeetingAttachment(Reader);
         }
         public static async Task<int> DeleteCacShareholdersMeetingAttachment(CacShareholdersMeetingAttachment obj)
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             u = u + Environment.NewLine + @"	,	EntryID = _" + _EntryID;
 
-            int RecordsAffected = await Utils.D("CacShareholdersMeetingAttachment", u.Substring(5).Replace("_", "@"));
+            int RecordsAffected = await Utils.M("CacShareholdersMeetingAttachment", u.Substring(5).Replace("_", "@"));
             return (RecordsAffected);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = Models.CacShareholdersMeetingAttachmentType.ALL("", 1, 25);
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = global::A.OTWB.B(2087989) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(guid);
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = global::A.OTWB.B(2087700) + cacShareholdersMeetingFK.ToString(CultureInfo.InvariantCulture);
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = Models.CacShareholdersMeetingAttachmentType.ALL(fieldName, pageNumber, pageSize);
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = Models.CacShareholdersMeetingAttachmentType.ALL(fieldName, pageNumber, pageSize) + global::A.OTWB.B(1493668) + filterFieldName + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture);
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
                 var sql = Models.CacShareholdersMeetingAttachmentType.ALL(fieldName, pageNumber, pageSize) + where;
-                reader = await Utils.EachAsync(sql);
+                reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };
             var retVal = await evalTask();
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 fieldName = fieldName + global::A.OTWB.B(1492493);
                 fieldSqlParameters = fieldSqlParameters + global::A.OTWB.B(1492516) + fieldValue;
 
-                var reader = await Utils.InsertAsync(global::A.OTWB.B(2088388), fieldName.Substring(2), fieldValues.Substring(2), fieldSqlParameters.Substring(2), fieldNames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+                var reader = await Utils.I(global::A.OTWB.B(2088388), fieldName.Substring(2), fieldValues.Substring(2), fieldSqlParameters.Substring(2), fieldNames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
                 return DTO.CacShareholdersMeetingAttendance(reader);
                 #endregion
             };

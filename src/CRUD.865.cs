@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
-using static ErpWeb.Services.MyCode.Utils.Enums;
-using static ErpWeb.Services.MyCode.Utils.Constants;
 
 namespace ErpWeb.Services.Models
 {
@@ -145,21 +143,21 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
-        public static async Task<List<PayrollPaymentInstruction>> All()
+        public static async Task<List<PayrollPaymentInstruction>> PayrollPaymentInstruction()
         {
              var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PayrollPaymentInstruction.ALL("",1,25));
              var list = DTO.PayrollPaymentInstruction(dr);
             return list;
         }
 
-        public static async Task<List<PayrollPaymentInstruction>> All(string SQLCondition, int PageNumber, int PageSize)
+        public static async Task<List<PayrollPaymentInstruction>> PayrollPaymentInstruction(string SQLCondition, int PageNumber, int PageSize)
         {
              var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PayrollPaymentInstruction.ALL(SQLCondition, PageNumber, PageSize));
              var list = DTO.PayrollPaymentInstruction(dr);
             return list;
         }
 
-        public static async Task<List<PayrollPaymentInstruction>> Search(string q, string cbopayeebank, string cboeligibility, string payemplid, string paymentstartdate)
+        public static async Task<List<PayrollPaymentInstruction>> PayrollPaymentInstruction(string q, string cbopayeebank, string cboeligibility, string payemplid, string paymentstartdate)
         {
             var myQuery = "SELECT * FROM App_PayrollPaymentInstruction";
             int n;

@@ -130,14 +130,14 @@ namespace ErpWeb.Services.Models
 
         #region "ALL"
 
-        public static async Task<List<CacRegistrationAppnAttachment>> ALL(string pID, int pStart, int pLength)
+        public static async Task<List<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachment(string pID, int pStart, int pLength)
         {
             SqlDataReader dr = await V(global::ErpWeb.Services.Models.CacRegistrationAppnAttachment.ALL(pID, pStart, pLength));
 
             return DTO.CacRegistrationAppnAttachment(dr);
         }
 
-        public static async Task<List<CacRegistrationAppnAttachment>> ALL(string pID, int pStart, int pLength, string pQueryString)
+        public static async Task<List<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachment(string pID, int pStart, int pLength, string pQueryString)
         {
             SqlDataReader dr = await V(global::ErpWeb.Services.Models.CacRegistrationAppnAttachment.ALL(pID, pStart, pLength) + pQueryString);
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DataAccess;
 
 namespace ErpWeb.Services.Models
 {
@@ -64,7 +63,7 @@ namespace ErpWeb.Services.Models
 
             return DBModel; 
         }
-        public static async Task<List<CacRegistrationAppnProcessingException>> All()
+        public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException()
         {
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL("", 1, 25));
 
@@ -72,7 +71,7 @@ namespace ErpWeb.Services.Models
 
             return Li;
         }
-        public static async Task<List<CacRegistrationAppnProcessingException>> All(string nonFormattedSql, int pagesize, int offset)
+        public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string nonFormattedSql, int pagesize, int offset)
         {
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL(nonFormattedSql, pagesize, offset));
 
@@ -80,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             return Li;
         }
-        public static async Task<List<CacRegistrationAppnProcessingException>> All(string nonFormattedSql, string Column, int Value, int pagesize, int offset)
+        public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string nonFormattedSql, string Column, int Value, int pagesize, int offset)
         {
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL(nonFormattedSql, pagesize, offset) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
 
@@ -88,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             return Li;
         }
-        public static async Task<List<CacRegistrationAppnProcessingException>> All(string nonFormattedSql, int pagesize, int offset, string Conditions)
+        public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string nonFormattedSql, int pagesize, int offset, string Conditions)
         {
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL(nonFormattedSql, pagesize, offset) + Conditions);
 
@@ -96,7 +95,7 @@ namespace ErpWeb.Services.Models
 
             return Li;
         }
-        public static async Task<List<CacRegistrationAppnProcessingException>> All(string PageNo, string PageSize, string Sort)
+        public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string PageNo, string PageSize, string Sort)
         {
             if (PageNo.ToLower() != "0" && !int.TryParse(PageNo, out int a)) { throw new Exception("Invalid PageNo"); }
             if (PageSize.ToLower() != "0" && !int.TryParse(PageSize, out a)) { throw new Exception("Invalid PageSize"); }

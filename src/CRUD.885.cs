@@ -13,29 +13,29 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region Get
-        public static async Task<List<WsUnityApi>> All()
+        public static async Task<List<WsUnityApi>> WsUnityApi()
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.WsUnityApi.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL("", 1, 25));
             return DTO.WsUnityApi(result);
         }
-        public static async Task<List<WsUnityApi>> All(string filter, int start, int end)
+        public static async Task<List<WsUnityApi>> WsUnityApi(string filter, int start, int end)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end));
             return DTO.WsUnityApi(result);
         }
-        public static async Task<List<WsUnityApi>> All(string filter, string field, int value, int start, int end)
+        public static async Task<List<WsUnityApi>> WsUnityApi(string filter, string field, int value, int start, int end)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.WsUnityApi(result);
         }
-        public static async Task<List<WsUnityApi>> All(string filter, int start, int end, string suffix)
+        public static async Task<List<WsUnityApi>> WsUnityApi(string filter, int start, int end, string suffix)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end) + suffix);
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end) + suffix);
             return DTO.WsUnityApi(result);
         }
         public static async Task<List<WsUnityApi>> WsUnityApi(int RowID)
         {
-            SqlDataReader result = await Utils.ExecuteReaderAsync("SELECT * FROM WsUnityApi WHERE EntryID = " + RowID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader result = await Utils.V("SELECT * FROM WsUnityApi WHERE EntryID = " + RowID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsUnityApi(result);
         }
         public static async Task<List<WsUnityApi>> ByText(string Text)
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Text.Length > 250");
             }
-            SqlDataReader result = await Utils.ExecuteReaderAsync("SELECT * FROM WsUnityApi WHERE 0=0 AND IsActive = 1 AND Name = " + Utils.SingleQuotesExceptNull(Text));
+            SqlDataReader result = await Utils.V("SELECT * FROM WsUnityApi WHERE 0=0 AND IsActive = 1 AND Name = " + Utils.SingleQuotesExceptNull(Text));
             return DTO.WsUnityApi(result);
         }
         #endregion

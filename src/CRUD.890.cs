@@ -14,19 +14,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement(int entryId)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(global::A.OTWB.B(2109860) + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2109860) + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.WsCalrariaGetStatement(dr);
         }
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement()
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.WsCalrariaGetStatement.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL("", 1, 25));
             return DTO.WsCalrariaGetStatement(dr);
         }
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement(string whereConditions, int pageNo, int pageSize)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.WsCalrariaGetStatement.ALL(whereConditions, pageNo, pageSize));
+            SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL(whereConditions, pageNo, pageSize));
             return DTO.WsCalrariaGetStatement(dr);
         }
 
@@ -42,13 +42,13 @@ namespace ErpWeb.Services.Models
 
             if (!toDate.ToLower().Equals("null") && !DateTime.TryParse(toDate, out d)) { throw new Exception("Value is not a valid toDate"); }
 
-            SqlDataReader dr = await Utils.GetReaderAsync(global::A.OTWB.B(2110016) + searchText + global::A.OTWB.B(1858465) + Utils.SingleQuotesExceptNull(searchBy) + global::A.OTWB.B(1512789) + fromDate + global::A.OTWB.B(1512876) + toDate);
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2110016) + searchText + global::A.OTWB.B(1858465) + Utils.SingleQuotesExceptNull(searchBy) + global::A.OTWB.B(1512789) + fromDate + global::A.OTWB.B(1512876) + toDate);
             return DTO.WsCalrariaGetStatement(dr);
         }
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement(string searchText, string orderBy, int orderDirection, int pageNo, int pageSize)
         {
-            SqlDataReader dr = await Utils.GetReaderAsync(Models.WsCalrariaGetStatement.ALL(searchText, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + orderDirection.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL(searchText, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.WsCalrariaGetStatement(dr);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.UpdateAsync(global::A.OTWB.B(2109811), ColNames.Substring(2), ValuesBefore.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+                SqlDataReader dr = await Utils.K(global::A.OTWB.B(2109811), ColNames.Substring(2), ValuesBefore.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
                 return DTO.WsCalrariaGetStatement(dr);
             }
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             temp = wSCalrariaGetStatement.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(temp)) temp = global::A.OTWB.B(1525);
             ValuesBefore += global::A.OTWB.B(1492638) + temp;
-            int Result = await Utils.DeleteAsync(global::A.OTWB.B(2109811), ValuesBefore.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int Result = await Utils.M(global::A.OTWB.B(2109811), ValuesBefore.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return Result;
         }
 

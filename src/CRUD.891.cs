@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.DBContext;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -127,11 +127,13 @@ namespace ErpWeb.Services.Models
             return await Utils.M(" EXEC ", sValues.Substring(5).Replace(", ", ","));
         }
 
-        public static async Task<List<AffiliateType>> Get(string where)
+        #if REPEAT // built in CRUD.896.cs
+        public static async Task<List<AffiliateType>> AffiliateType(string where)
         {
             return DTO.AffiliateType(
                  await Utils.V("" + " WHERE " + where + " WITH (NOLOCK) FOR JSON PATH, include_null_values"));
         }
+        #endif
 
         private static async Task<AffiliateType> Get(AffiliateType obj)
         {

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Sólo regresa 25 registros desde el inicio
         /// </summary>
-        public static async Task<List<CacReturns>> ALL()
+        public static async Task<List<CacReturns>> CacReturns()
         {
             var reader = await Utils.V(Models.CacReturns.ALL("", 1, 25));
             return DTO.CacReturns(reader);
@@ -53,17 +53,17 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.V(OTWB.B(2114633) + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.CacReturns(reader);
         }
-        public static async Task<List<CacReturns>> ALL(string filter, int start, int count)
+        public static async Task<List<CacReturns>> CacReturns(string filter, int start, int count)
         {
             var reader = await Utils.V(Models.CacReturns.ALL(filter, start, count));
             return DTO.CacReturns(reader);
         }
-        public static async Task<List<CacReturns>> ALL(string filter, string fieldName, int fieldValue, int start, int count)
+        public static async Task<List<CacReturns>> CacReturns(string filter, string fieldName, int fieldValue, int start, int count)
         {
             var reader = await Utils.V(Models.CacReturns.ALL(filter, start, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacReturns(reader);
         }
-        public static async Task<List<CacReturns>> ALL(string filter, int start, int count, string extraCondition)
+        public static async Task<List<CacReturns>> CacReturns(string filter, int start, int count, string extraCondition)
         {
             var reader = await Utils.V(Models.CacReturns.ALL(filter, start, count) + extraCondition);
             return DTO.CacReturns(reader);

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
             return oldItem[0];
         }
-        public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> Search(string CacReturnsFK, string FinancialItemFK)
+        public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancials(string CacReturnsFK, string FinancialItemFK)
         {
             if (CacReturnsFK.ToLower() != "undefined" && !int.TryParse(CacReturnsFK, out int _))
                throw new System.Exception("Par : CacReturnsFK has an invalid value!");

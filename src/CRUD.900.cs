@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ReturnsType>> ReturnsType(string Filter, string Column, int Value, int Page, int PageSize)
 		{
 			System.Data.SqlClient.SqlDataReader dr =
-				await Utils.GetDRAsync(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
+				await Utils.V(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
 			return DTO.ReturnsType(dr);
 		}
 		/// <summary>
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ReturnsType>> ReturnsType(string Filter, int Page, int PageSize, string Suffix)
 		{
 			System.Data.SqlClient.SqlDataReader dr =
-				await Utils.GetDRAsync(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + Suffix);
+				await Utils.V(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + Suffix);
 			return DTO.ReturnsType(dr);
 		}
 		/// <summary>
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ShareType>> ShareType(int EntryID)
 		{
 			System.Data.SqlClient.SqlDataReader dr = 
-				await Utils.GetDRAsync(global::A.OTWB.B(2116274) + EntryID.ToString(CultureInfo.InvariantCulture));
+				await Utils.V(global::A.OTWB.B(2116274) + EntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.ShareType(dr);
 			
 		}
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ShareType>> ShareType()
 		{
 			System.Data.SqlClient.SqlDataReader dr = 
-				await Utils.GetDRAsync(ErpWeb.Services.Models.ShareType.ALL("", 1, 25));
+				await Utils.V(ErpWeb.Services.Models.ShareType.ALL("", 1, 25));
 			return DTO.ShareType(dr);
 			
 		}
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception(global::A.OTWB.B(2116333));
 			}
 			System.Data.SqlClient.SqlDataReader dr =
-				await Utils.GetDRAsync(global::A.OTWB.B(2116454) +
+				await Utils.V(global::A.OTWB.B(2116454) +
 					Utils.SingleQuotesExceptNull(Filter));
 			return DTO.ShareType(dr);
 			

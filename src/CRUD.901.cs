@@ -14,19 +14,19 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ShareType>> ShareType(string WhereClause, int Page = 0, int RowsPerPage = 0)
         {
-            SqlDataReader Reader = await Utils.GetList(Models.ShareType.ALL(WhereClause, Page, RowsPerPage));
+            SqlDataReader Reader = await Utils.V(Models.ShareType.ALL(WhereClause, Page, RowsPerPage));
             List<ShareType> ShareTypeList = DTO.ShareType(Reader);
             return ShareTypeList;
         }
         public static async Task<List<ShareType>> ShareType(string WhereClause, string FieldName, int FieldValue, int Page, int RowsPerPage)
         {
-            SqlDataReader Reader = await Utils.GetList(Models.ShareType.ALL(WhereClause, Page, RowsPerPage) + " AND [" + FieldName + "]=" + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Reader = await Utils.V(Models.ShareType.ALL(WhereClause, Page, RowsPerPage) + " AND [" + FieldName + "]=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             List<ShareType> ShareTypeList = DTO.ShareType(Reader);
             return ShareTypeList;
         }
         public static async Task<List<ShareType>> ShareType(string WhereClause, int Page, int RowsPerPage, string OrderBy)
         {
-            SqlDataReader Reader = await Utils.GetList(Models.ShareType.ALL(WhereClause, Page, RowsPerPage) + OrderBy);
+            SqlDataReader Reader = await Utils.V(Models.ShareType.ALL(WhereClause, Page, RowsPerPage) + OrderBy);
             List<ShareType> ShareTypeList = DTO.ShareType(Reader);
             return ShareTypeList;
         }
@@ -36,13 +36,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AssessmentType>> AssessmentType()
         {
-            SqlDataReader Reader = await Utils.GetList(Models.AssessmentType.ALL("",1,25));
+            SqlDataReader Reader = await Utils.V(Models.AssessmentType.ALL("",1,25));
             List<AssessmentType> AssessmentTypeList = DTO.AssessmentType(Reader);
             return AssessmentTypeList;
         }
         public static async Task<List<AssessmentType>> AssessmentType(string WhereClause, int Page = 0, int RowsPerPage = 0)
         {
-            SqlDataReader Reader = await Utils.GetList(Models.AssessmentType.ALL(WhereClause, Page, RowsPerPage));
+            SqlDataReader Reader = await Utils.V(Models.AssessmentType.ALL(WhereClause, Page, RowsPerPage));
             List<AssessmentType> AssessmentTypeList = DTO.AssessmentType(Reader);
             return AssessmentTypeList;
         }

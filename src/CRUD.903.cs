@@ -60,13 +60,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmt()
         {
-            var SqlDataReader = await Utils.GetReaderAsync(Models.WsUbnAccountStmt.ALL("", 1, 25));
+            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL("", 1, 25));
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmt(int id)
         {
-            var SqlDataReader = await Utils.GetReaderAsync("select * from WsUbnAccountStmt where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
+            var SqlDataReader = await Utils.V("select * from WsUbnAccountStmt where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;
         }
@@ -74,13 +74,13 @@ namespace ErpWeb.Services.Models
  
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmtSearchByDyanamic(string searchString, int startRowIndex, int maximumRows)
         {
-            var SqlDataReader = await Utils.GetReaderAsync(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows));
+            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows));
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmtSearchByDyanamic(string searchString, int startRowIndex, int maximumRows, string condition)
         {
-            var SqlDataReader = await Utils.GetReaderAsync(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows) + condition);
+            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows) + condition);
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (searchByStatus.ToLower() != Constants.NULL_TEXT)
                 if (!(DateTime.TryParse(searchByStatus, out date)))
                     throw (new Exception("Invalid date format"));
-            var SqlDataReader = await Utils.GetReaderAsync("exec Webs_WsUbnAccountStmt_Search "
+            var SqlDataReader = await Utils.V("exec Webs_WsUbnAccountStmt_Search "
              + searchString
              + ", " + searchByAddedBy
              + ", " + Utils.SingleQuotesExceptNull(edTable)
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmt(string searchString, string dbName, int statusCode, int startRowIndex, int maximumRows)
         {
-            var SqlDataReader = await Utils.GetReaderAsync(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows)
+            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows)
                 + ", '" + (dbName ?? string.Empty).Replace("'", "''") + "', " + statusCode.ToString(CultureInfo.InvariantCulture));
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;

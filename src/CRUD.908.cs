@@ -1,16 +1,10 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CheckboxState;
-using ErpWeb.Services.MyCode.HtmlElements;
-using ErpWeb.Services.MyCode.Queries;
-using ErpWeb.Services.MyCode.Reports;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using static ErpWeb.Resources.Localize;
-using static ErpWeb.Services.MyCode.Reports.RptEngine;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -52,7 +46,7 @@ namespace ErpWeb.Services.Models
 			return DTO.JobBuildingMtce(DR);
 		}
 
-		public static async Task<List<JobBuildingMtce>> ALL(string SearchText, int PageNumber, int PageSize)
+		public static async Task<List<JobBuildingMtce>> JobBuildingMtce(string SearchText, int PageNumber, int PageSize)
 		{
 			SqlDataReader DR = await V(ErpWeb.Services.Models.JobBuildingMtce.ALL(SearchText, PageNumber, PageSize));
 			return DTO.JobBuildingMtce(DR);

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
 using System.Data;
-using ErpWeb.Services.MyCode.Entry;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

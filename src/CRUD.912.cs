@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
             if (Columns != "")
             {
-                SqlDataReader sqlReader = await Utils.GetUpdateReader("ERP.JobGenFuel", Columns.Substring(2), sWhere.Substring(5).Replace("@", "§"));
+                SqlDataReader sqlReader = await Utils.K("ERP.JobGenFuel", Columns.Substring(2), sWhere.Substring(5).Replace("@", "§"));
 
                 return DTO.JobGenFuel(sqlReader);
             }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 sqlWhere += " AND EntryID = " + sVal;
             }
 
-            return await Utils.ExecuteDelete("ERP.JobGenFuel", sqlWhere.Substring(5).Replace("@", "§"));
+            return await Utils.M("ERP.JobGenFuel", sqlWhere.Substring(5).Replace("@", "§"));
         }
 
         //Get1 (100%)
@@ -156,14 +156,14 @@ namespace ErpWeb.Services.Models
         //ALL(0 + parameter)
         public static async Task<List<JobGenFuel>> JobGenFuel()
         {
-            SqlDataReader sqlReader = await Utils.GetReader(ErpWeb.Services.Models.JobGenFuel.ALL("", 1, 25));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL("", 1, 25));
             return DTO.JobGenFuel(sqlReader);
         }
         
         //ALL(Parameters)
         public static async Task<List<JobGenFuel>> JobGenFuel(int DataIncrement)
         {
-            SqlDataReader sqlReader = await Utils.GetReader(
+            SqlDataReader sqlReader = await Utils.V(
                 "GetPageData_JobGenFuel_byIncrement §" + DataIncrement.ToString(CultureInfo.InvariantCulture));
 
             return DTO.JobGenFuel(sqlReader);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             if (searchCostAllocation.ToLower() != "!" && !int.TryParse(searchCostAllocation, out it)) throw new Exception("CostAllocation search must be a number!");
             if (searchItemCount.ToLower() != "!" && !int.TryParse(searchItemCount, out it)) throw new Exception("ItemCount search must be a number!");
 
-            SqlDataReader sqlReader = await Utils.GetReader(
+            SqlDataReader sqlReader = await Utils.V(
                 "GetPageData_JobGenFuel_Search" +
                 "§[" + searchEntryID + "] §[" + searchJobFK + "] §[" + searchPowerGeneratorFK + "] " +
                 "§'" + searchTransDate + "' §[" + searchCostAllocation + "] §[" + searchItemCount + "]");
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         //ALL(SQL)
         internal static async Task<List<JobGenFuel>> JobGenFuel(string sql, int iPageSize, int iPage)
         {
-            SqlDataReader sqlReader = await Utils.GetReader(ErpWeb.Services.Models.JobGenFuel.ALL(sql, iPageSize, iPage));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL(sql, iPageSize, iPage));
             return DTO.JobGenFuel(sqlReader);
         }
     }

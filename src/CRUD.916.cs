@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         /// Get first page of [JobTelephone]
         /// </summary>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET()
+        public async Task<List<JobTelephone>> JobTelephone()
         {
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL("", 1, 25));
             // Convert to Model
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         /// Get by EntryID
         /// </summary>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET(int p_id)
+        public async Task<List<JobTelephone>> JobTelephone(int p_id)
         {
             var rdr = await MyCode.Utils.V("SELECT * FROM [JobTelephone] WHERE EntryID=" + p_id.ToString(CultureInfo.InvariantCulture));
             // Convert to Database Objects
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// Get List [JobTelephone] by user, job and date ("null" skips a parameter)
         /// </summary>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET(string UserId, string AnotherUserId, string JobId, string CallDate, string PageIndex, string PageSize)
+        public async Task<List<JobTelephone>> JobTelephone(string UserId, string AnotherUserId, string JobId, string CallDate, string PageIndex, string PageSize)
         {
             // VALIDATE PARAMS
             int i;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageIndex"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET(string CreatedBy, int PageIndex = 1, int PageSize = 10)
+        public async Task<List<JobTelephone>> JobTelephone(string CreatedBy, int PageIndex = 1, int PageSize = 10)
         {
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL(CreatedBy, PageIndex, PageSize));
             // Convert to Database Objects
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// Get List [JobTelephone] of CreatedBy where FilterColumn equals FilterValue
         /// </summary>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET(string CreatedBy, string FilterColumn, int FilterValue, int PageIndex, int PageSize)
+        public async Task<List<JobTelephone>> JobTelephone(string CreatedBy, string FilterColumn, int FilterValue, int PageIndex, int PageSize)
         {
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL(CreatedBy, PageIndex, PageSize) + " AND [" + (FilterColumn ?? "").Replace("]", "]]") + "] = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             // Convert to Database Objects
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// Get List [JobTelephone] of CreatedBy with an additional filter
         /// </summary>
         /// <returns></returns>
-        public async Task<List<JobTelephone>> GET(string CreatedBy, int PageIndex, int PageSize, string filter)
+        public async Task<List<JobTelephone>> JobTelephone(string CreatedBy, int PageIndex, int PageSize, string filter)
         {
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL(CreatedBy, PageIndex, PageSize) + filter);
             // Convert to Database Objects

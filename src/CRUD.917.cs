@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (NewValue != OldValue) Fields += ",ItemCount='" + NewValue;
             if (Fields != "")
             {
-                var DataReader = await Utils.UpdateAsync("Vendure.JobTransportFare", Fields.Substring(2), TableValues.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
+                var DataReader = await Utils.K("Vendure.JobTransportFare", Fields.Substring(2), TableValues.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
                 var List = DTO.JobTransportFare(DataReader);
                 return List;
             }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(eid)) eid = "null";
             Fields += ";" + Utils.EntryID + "='" + eid;
 
-            ReturnedValue = await Utils.DeleteAsync("Vendure.JobTransportFare", Fields.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
+            ReturnedValue = await Utils.M("Vendure.JobTransportFare", Fields.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
 
             return ReturnedValue;
         }
@@ -134,21 +134,21 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<JobTransportFare>> GetItems()
         {
-            var DataReader = await Utils.ReadAsync(ErpWeb.Services.Models.JobTransportFare.ALL("", 1, 25));
+            var DataReader = await Utils.V(ErpWeb.Services.Models.JobTransportFare.ALL("", 1, 25));
             var DTL = DTO.JobTransportFare(DataReader);
             return DTL;
         }
 
-        public async static System.Threading.Tasks.Task<List<JobTransportFare>> GetItems(string PageOrder, int PageIndex, int PageSize)
+        public async static System.Threading.Tasks.Task<List<JobTransportFare>> JobTransportFare(string PageOrder, int PageIndex, int PageSize)
         {
-            var DataReader = await Utils.ReadAsync(ErpWeb.Services.Models.JobTransportFare.ALL(PageOrder, PageIndex, PageSize));
+            var DataReader = await Utils.V(ErpWeb.Services.Models.JobTransportFare.ALL(PageOrder, PageIndex, PageSize));
             var DTL = DTO.JobTransportFare(DataReader);
             return DTL;
 
         }
         public async static System.Threading.Tasks.Task<List<JobTransportFare>> JobTransportFare(int EntryID)
         {
-            var DataReader = await Utils.ReadAsync("SELECT * FROM Vendure.JobTransportFare WHERE EntryID = '" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var DataReader = await Utils.V("SELECT * FROM Vendure.JobTransportFare WHERE EntryID = '" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var DTL = DTO.JobTransportFare(DataReader);
             return DTL;
 
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 
                         ;
 
-                var DataReader = await Utils.ReadAsync(Sql);
+                var DataReader = await Utils.V(Sql);
                 var DTL = DTO.JobTransportFare(DataReader);
                 return DTL;
             }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr1 = await Utils.ExecuteReaderAsync(
+                SqlDataReader dr1 = await Utils.V(
                     "SELECT ejmv.EntryID, ejmv.JobFK, ejmv.VehicleFK, ejmv.Mileage, ejmv.MaintenanceTypeFK, ejmv.ServiceProviderFK, ejmv.Amount, ejmv.CurrencyFK, ejmv.TransDate, ejmv.Reference, ejmv.Notes, ejmv.Attachments, ejmv.SysRowVersion, ejmv.CreatedBy, jm.OpeningDate, jm.TitleFK , t.Name AS Title , vm.Code AS VehicleFKCode , vm.RegistrationNumber AS RegistrationNumber , vm.Description AS VehicleDescription , p.Code AS MaintenanceTypeFKCode , p.Name AS MaintenanceTypeFKName , o.Code AS ServiceProviderFKCode , o.Name AS ServiceProviderFKName , o.BusinessName AS BusinessName , o.CommercialRegistrationNo AS CommercialRegistrationNo , o.VatNumber AS VatNumber , o.Website AS Website , o.Manager1 AS Manager1 , o.ResponsiblePerson1 AS ResponsiblePerson1 , o.Phone1 AS Phone1 , o.Mobile1 AS Mobile1 , o.Email1 AS Email1 , o.Manager2 AS Manager2 , o.ResponsiblePerson2 AS ResponsiblePerson2 , o.Phone2 AS Phone2 , o.Mobile2 AS Mobile2 , o.Email2 AS Email2 , o.Address AS Address , o.Comment AS Comment , o.InActive AS InActive , o.CreatedBy AS createdBy , o.CreatedOn AS CreatedOn , o.UpdatedBy AS UpdatedBy , o.UpdatedOn AS UpdatedOn , c.Code AS CurrencyFKCode , c.Name AS CurrencyFKName , c.ExchangeRate AS ExchangeRate , c.BankName AS BankName , c.Iban AS Iban , c.AccountNumber AS AccountNumber , cu.Name AS createdByName , uu.Name AS updatedByName FROM [ejm].[tJobVehicleMtce] ejmv LEFT OUTER JOIN [ejm].[tJobMtce] jm ON ejmv.JobFK = jm.EntryID LEFT OUTER JOIN [sDef].[vTitle] t ON jm.TitleFK = t.EntryID LEFT OUTER JOIN [ejm].[tVehicleMst] vm ON ejmv.VehicleFK = vm.EntryID LEFT OUTER JOIN [ejm].[tMaintenanceType] p ON ejmv.MaintenanceTypeFK = p.EntryID LEFT OUTER JOIN [ejm].[tServiceProvider] o ON ejmv.ServiceProviderFK = o.EntryID LEFT OUTER JOIN [sDef].[tCurrency] c ON ejmv.CurrencyFK = c.EntryID LEFT OUTER JOIN [igr].[tUser] cu ON ejmv.CreatedBy = cu.EntryID LEFT OUTER JOIN [igr].[tUser] uu ON ejmv.UpdatedBy = uu.EntryID WHERE ejmv.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
                 return (DTO.JobVehicleMtce(dr1));
             }
@@ -205,7 +205,7 @@ FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.Use
         {
             try
             {
-                SqlDataReader dr1 = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.JobVehicleMtce.ALL("", 1, 25));
+                SqlDataReader dr1 = await Utils.V(ErpWeb.Services.Models.JobVehicleMtce.ALL("", 1, 25));
                 return (DTO.JobVehicleMtce(dr1));
             }
             catch
@@ -218,7 +218,7 @@ FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.Use
         {
             try
             {
-                SqlDataReader dr1 = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.JobVehicleMtce.ALL(sqlStatement, pageIndex, pageSize));
+                SqlDataReader dr1 = await Utils.V(ErpWeb.Services.Models.JobVehicleMtce.ALL(sqlStatement, pageIndex, pageSize));
                 return (DTO.JobVehicleMtce(dr1));
             }
             catch
@@ -266,7 +266,7 @@ FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.Use
                 {
                     throw new Exception("ItemCount not an integer");
                 }
-                SqlDataReader dr1 = await Utils.ExecuteReaderAsync(
+                SqlDataReader dr1 = await Utils.V(
                     "SELECT ejmv.EntryID, ejmv.JobFK, ejmv.VehicleFK, ejmv.Mileage, ejmv.MaintenanceTypeFK, ejmv.ServiceProviderFK, ejmv.Amount, ejmv.CurrencyFK, ejmv.TransDate, ejmv.Reference, ejmv.Notes, ejmv.Attachments, ejmv.SysRowVersion, ejmv.CreatedBy FROM [ejm].[tJobVehicleMtce] ejmv WHERE (ejmv.IsDeleted = 0) AND (ejmv.JobFK = " + JobFK +
                     ") AND (ejmv.VehicleFK = " + VehicleFK +
                     ") AND (ejmv.MaintenanceTypeFK = " + MaintenanceTypeFK +

@@ -9,14 +9,14 @@ namespace ErpWeb.Services.Models
         public async Task<List<JobVehicleMtce>> SelectByGenerationAsync(string scheduleGenerationID, int minLimit, int maxLimit, string restSql)
         {
             string post = ErpWeb.Services.Models.JobVehicleMtce.ALL(scheduleGenerationID, minLimit, maxLimit) + restSql;
-            var reader = await MyCode.Utils.GetDRAsync(post);
+            var reader = await MyCode.Utils.V(post);
             return DTO.JobVehicleMtce(reader);
         }
 
         public async Task<List<JobVehicleMtce>> SelectByFilterAsync(string scheduleGenerationID, string filterColumn, int filterValue, int minLimit, int maxLimit)
         {
             string post = ErpWeb.Services.Models.JobVehicleMtce.ALL(scheduleGenerationID, minLimit, maxLimit) + global::A.OTWB.B(1493668) + filterColumn + global::A.OTWB.B(1493675) + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            var reader = await MyCode.Utils.GetDRAsync(post);
+            var reader = await MyCode.Utils.V(post);
             return DTO.JobVehicleMtce(reader);
         }
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             old = MyCode.Utils.valNull(oPowerGeneratorOld.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (val != old) key = key + global::A.OTWB.B(1492516) + val;
             if (key == "") return null;
-            var dr = await MyCode.Utils.UpdateDRAsync(global::A.OTWB.B(2134601), key.Substring(2), wClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var dr = await MyCode.Utils.K(global::A.OTWB.B(2134601), key.Substring(2), wClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PowerGenerator(dr);
         }
         async public Task<int> Delete(PowerGenerator oPowerGenerator)
@@ -109,12 +109,12 @@ namespace ErpWeb.Services.Models
             string val = oPowerGenerator.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = global::A.OTWB.B(1525);
             wClause = wClause + global::A.OTWB.B(1492638) + val;
-            return await MyCode.Utils.DeleteAsync(global::A.OTWB.B(2134601), wClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await MyCode.Utils.M(global::A.OTWB.B(2134601), wClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         public static async Task<List<PowerGenerator>> PowerGenerator()
         {
-            var dr = await MyCode.Utils.GetDRAsync(ErpWeb.Services.Models.PowerGenerator.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PowerGenerator.ALL("", 1, 25));
             return DTO.PowerGenerator(dr);
         }
 

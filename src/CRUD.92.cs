@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region Get BilledCustomerAttachment
         public static async Task<List<BilledCustomerAttachment>> BilledCustomerAttachment(int id)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.Select(" SELECT BilledCustomerAttachments.* from BilledCustomerAttachments where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(" SELECT BilledCustomerAttachments.* from BilledCustomerAttachments where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledCustomerAttachment(reader);
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (barcode.ToLower() != "null" && barcode.Length > 250)
                 throw new Exception("بارکد نمی تواند بزرگتر از ۲۵۰ کاراکتر باشد");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.Select(" SELECT BilledCustomerAttachmentTypes.* from BilledCustomerAttachmentTypes where BusinessEntityID = " + businessEntityID + " and BarCode = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(barcode));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(" SELECT BilledCustomerAttachmentTypes.* from BilledCustomerAttachmentTypes where BusinessEntityID = " + businessEntityID + " and BarCode = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(barcode));
             return DTO.BilledCustomerAttachment(reader);
         }
         #endregion
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #region Create Report View
         public static async Task<List<BilledCustomerAttachment>> BilledCustomerAttachmentsWithFiltering(string businessEntityID, int take, int skip, string filter)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.Select(Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip) + filter);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip) + filter);
             return DTO.BilledCustomerAttachment(reader);
         }
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             int fiscalPeriod;
             fiscalPeriodID = int.TryParse(fiscalPeriodID, out fiscalPeriod) ? fiscalPeriod.ToString(CultureInfo.InvariantCulture) : "null";
 
-            var reader = await ErpWeb.Services.MyCode.Utils.Select(Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip) + " LEFT OUTER JOIN FiscalPeriods on  BilledCustomerAttachments.FiscalPeriodID = FiscalPeriods.FiscalPeriodID LEFT OUTER JOIN Customers on  BilledCustomerAttachments.CustomerBusinessEntityID = Customers.BusinessEntityID LEFT OUTER JOIN AttachmentTypes on BilledCustomerAttachments.AttachmentTypeBusinessEntityID = AttachmentTypes.BusinessEntityID WHERE BilledCustomerAttachments.FiscalPeriodID = " + fiscalPeriodID + " AND BilledCustomerAttachments.CustomerBusinessEntityID = " + customerBusinessEntityID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip) + " LEFT OUTER JOIN FiscalPeriods on  BilledCustomerAttachments.FiscalPeriodID = FiscalPeriods.FiscalPeriodID LEFT OUTER JOIN Customers on  BilledCustomerAttachments.CustomerBusinessEntityID = Customers.BusinessEntityID LEFT OUTER JOIN AttachmentTypes on BilledCustomerAttachments.AttachmentTypeBusinessEntityID = AttachmentTypes.BusinessEntityID WHERE BilledCustomerAttachments.FiscalPeriodID = " + fiscalPeriodID + " AND BilledCustomerAttachments.CustomerBusinessEntityID = " + customerBusinessEntityID.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledCustomerAttachment(reader);
         }
         #endregion
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         #region BilledCustomerAttachment
         public static async Task<List<BilledCustomerAttachment>> BilledCustomerAttachment(string businessEntityID, int take, int skip)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.Select(ErpWeb.Services.Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip));
             return DTO.BilledCustomerAttachment(reader);
         }
         #endregion
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             sets = sets + ", IsDeleted = " + value;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.Insert("BilledCustomerAttachmentTypes", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("= null", "is null"));
+            var reader = await ErpWeb.Services.MyCode.Utils.I("BilledCustomerAttachmentTypes", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("= null", "is null"));
             return DTO.BilledCustomerAttachmentType(reader);
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (sets == "")
                 return null;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.Update("BilledCustomerAttachmentTypes", sets.Substring(2), where.Substring(5).Replace("= null", "is null"));
+            var reader = await ErpWeb.Services.MyCode.Utils.K("BilledCustomerAttachmentTypes", sets.Substring(2), where.Substring(5).Replace("= null", "is null"));
             return DTO.BilledCustomerAttachmentType(reader);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 value = "null";
             where = where + " and EntryID = " + value;
 
-            return await ErpWeb.Services.MyCode.Utils.Delete("BilledCustomerAttachmentTypes", where.Substring(5).Replace("= null", "is null"));
+            return await ErpWeb.Services.MyCode.Utils.M("BilledCustomerAttachmentTypes", where.Substring(5).Replace("= null", "is null"));
         }
         #endregion
     }

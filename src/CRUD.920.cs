@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
         #region "READ"
-        public static async Task<List<PowerGenerator>> ALL(int id)
+        public static async Task<List<PowerGenerator>> PowerGenerator(int id)
         {
             try
             {
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<PowerGenerator>> ALL(string sort, int page, int size)
+        public static async Task<List<PowerGenerator>> PowerGenerator(string sort, int page, int size)
         {
             try
             {
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<PowerGenerator>> ALL(string sort, string field, int value, int page, int size)
+        public static async Task<List<PowerGenerator>> PowerGenerator(string sort, string field, int value, int page, int size)
         {
             try
             {
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<PowerGenerator>> ALL(string sort, int page, int size, string where)
+        public static async Task<List<PowerGenerator>> PowerGenerator(string sort, int page, int size, string where)
         {
             try
             {

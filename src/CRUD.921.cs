@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return E;
         }
 
-        public static async Task<List<SuppliesType>> All()
+        public static async Task<List<SuppliesType>> SuppliesType()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL("", 1, 25));
             return DTO.SuppliesType(dr);
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             return DTO.SuppliesType(dr);
         }
 
-        public static async Task<List<SuppliesType>> All(string Search, int PageNumber, int PageSize)
+        public static async Task<List<SuppliesType>> SuppliesType(string Search, int PageNumber, int PageSize)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search, PageNumber, PageSize));
             return DTO.SuppliesType(dr);
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search,PageNumber,PageSize) +@" order by "+ SortString + " offset " + Offset.ToString());
             return DTO.SuppliesType(dr);
         }
-        public static async Task<List<SuppliesType>> All(string Search, int PageNumber, int PageSize, string SortString)
+        public static async Task<List<SuppliesType>> SuppliesType(string Search, int PageNumber, int PageSize, string SortString)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search, PageNumber, PageSize) + SortString);
             return DTO.SuppliesType(dr);

@@ -12,29 +12,29 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TransportMode>> TransportMode(int lngHeritageItemId)
         {
-            var x = DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(StringTable.Get(2135713) + lngHeritageItemId.ToString(CultureInfo.InvariantCulture)));
+            var x = DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(StringTable.Get(2135713) + lngHeritageItemId.ToString(CultureInfo.InvariantCulture)));
             return x;
         }
         public static async Task<List<TransportMode>> TransportMode(string strCode)
         {
             if (strCode.ToLower() != StringTable.Get(1525) && strCode.Length > 150) { throw new Exception(StringTable.Get(2135826)); }
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(StringTable.Get(2135956) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strCode)));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(StringTable.Get(2135956) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strCode)));
         }
         public static async Task<List<TransportMode>> TransportMode(string wherecondition, int lngPageNum, int lngRecPerPage)
         {
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage)));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage)));
         }
         public static async Task<List<TransportMode>> TransportMode(string wherecondition, string strOrderBy, int intOrderDirection, int lngPageNum, int lngRecPerPage)
         {
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage) + StringTable.Get(1493668) + strOrderBy + StringTable.Get(1493675) + intOrderDirection.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage) + StringTable.Get(1493668) + strOrderBy + StringTable.Get(1493675) + intOrderDirection.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<TransportMode>> TransportMode(string wherecondition, int lngPageNum, int lngRecPerPage, string strSuffix)
         {
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage) + strSuffix));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage) + strSuffix));
         }
         public static async Task<List<TransportMode>> TransportMode()
         {
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TransportMode.ALL("", 1, 25)));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL("", 1, 25)));
         }
 
         public static async Task<int> Delete(TransportMode C)
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             var old = await CheckBeforeChange(C);
             strEntryID = C.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(strEntryID)) strEntryID = StringTable.Get(1525);
             oldValues += StringTable.Get(1492638) + strEntryID;
-            int i = await ErpWeb.Services.MyCode.Utils.ExecuteDeleteAsync(StringTable.Get(2135674), oldValues.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            int i = await ErpWeb.Services.MyCode.Utils.M(StringTable.Get(2135674), oldValues.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             return i;
         }
 

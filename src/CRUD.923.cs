@@ -65,14 +65,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt()
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL("", 1, 25));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL("", 1, 25));
             return DTO.WsHeritageAccountStmt(sdr);
         }
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(int EntryID)
         {
             string sql = "EnterpriseWsHeritageAccountStmt_SEL" + " " + EntryID.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows(sql);
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.WsHeritageAccountStmt(sdr);
         }
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 if (WEF.ToLower() != "null" && !DateTime.TryParse(WEF, out DateTime WEF2)) throw new Exception("WEF should be valid Date");
                 if (FromDate.ToLower() != "null" && !DateTime.TryParse(FromDate, out DateTime FromDate2)) throw new Exception("FromDate should be valid Date");
                 if (ToDate.ToLower() != "null" && !DateTime.TryParse(ToDate, out DateTime ToDate2)) throw new Exception("ToDate should be valid Date");
-                SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows("exec EnterpriseWsHeritageAccountStmt_SEL " + AccCode + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(AccName) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ParticularName) + ",'" + WEF + "','" + FromDate + "','" + ToDate);
+                SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V("exec EnterpriseWsHeritageAccountStmt_SEL " + AccCode + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(AccName) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ParticularName) + ",'" + WEF + "','" + FromDate + "','" + ToDate);
                 return DTO.WsHeritageAccountStmt(sdr);
             }
             catch (Exception Ex)
@@ -97,19 +97,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(string Criteria, int StartIndex, int MaxRows)
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows));
             return DTO.WsHeritageAccountStmt(sdr);
         }
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(string Criteria, string Condition, int Option, int StartIndex, int MaxRows)
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows) + "" + Condition + "" + Option.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows) + "" + Condition + "" + Option.ToString(CultureInfo.InvariantCulture));
             return DTO.WsHeritageAccountStmt(sdr);
         }
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(string Criteria, int StartIndex, int MaxRows, string WhereCondition)
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.SQLAsyncThrows(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows) + WhereCondition);
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows) + WhereCondition);
             return DTO.WsHeritageAccountStmt(sdr);
         }
     }

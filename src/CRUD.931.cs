@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsAccessAuthorizationToken>> WsAccessAuthorizationToken(string UserName, int UserEntryID, int SessionEntryID, string WhereClause)
         {
             string cmdText = Models.WsAccessAuthorizationToken.ALL(UserName, UserEntryID, SessionEntryID) + WhereClause;
-            SqlDataReader dr = await MyCode.Utils.ExecGetReaderAsync(cmdText);
+            SqlDataReader dr = await MyCode.Utils.V(cmdText);
             return DTO.WsAccessAuthorizationToken(dr);
         }
 
         public static async Task<List<AdvertCategory>> AdvertCategory()
         {
-            SqlDataReader dr = await MyCode.Utils.ExecGetReaderAsync(Models.AdvertCategory.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.AdvertCategory.ALL("", 1, 25));
             return DTO.AdvertCategory(dr);
         }
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
               "FROM " +
               "b00101_AdvertCategory AdvertCategory " +
               "WHERE AdvertCategory.AdvertCategoryName = " + MyCode.Utils.SingleQuotesExceptNull(AdvertCategoryName);
-            SqlDataReader dr = await MyCode.Utils.ExecGetReaderAsync(cmdText);
+            SqlDataReader dr = await MyCode.Utils.V(cmdText);
             return DTO.AdvertCategory(dr);
         }
 
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
               ") AS t  " +
               "WHERE t.RowNumber BETWEEN (" + pPageNo + " - 1) * " + pPageSize + " + 1 AND (((" + pPageNo + " - 1) * " + pPageSize + " + 1) + " + pPageSize + ") - 1  " +
               "" + pWhereClause + "";
-            SqlDataReader dr = await MyCode.Utils.ExecGetReaderAsync(cmdText);
+            SqlDataReader dr = await MyCode.Utils.V(cmdText);
             return DTO.AdvertCategory(dr);
         }
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             InclFields += ", IsDeleted";
             LogInfo += ", IsDeleted: " + TempValues + "";
 
-            SqlDataReader dr = await Utils.InsertRecordAsync("b00101_AdvertCategory", InclFields.Substring(2), InclValues.Substring(2), LogInfo.Substring(2), AuditValues.Substring(5).Replace("'", "''"));
+            SqlDataReader dr = await Utils.I("b00101_AdvertCategory", InclFields.Substring(2), InclValues.Substring(2), LogInfo.Substring(2), AuditValues.Substring(5).Replace("'", "''"));
             List<AdvertCategory> L = DTO.AdvertCategory(dr);
 
             return L;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
             if (LogInfo == "") { return null; }
 
-            SqlDataReader dr = await Utils.UpdateRecordAsync("b00101_AdvertCategory", LogInfo.Substring(2), AuditValues.Substring(5).Replace("'", "''"));
+            SqlDataReader dr = await Utils.K("b00101_AdvertCategory", LogInfo.Substring(2), AuditValues.Substring(5).Replace("'", "''"));
             List<AdvertCategory> L = DTO.AdvertCategory(dr);
 
             return L;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(TempValues)) { TempValues = "null"; }
             AuditValues += "&EntryID=" + TempValues;
 
-            return await Utils.DeleteRecordAsync("b00101_AdvertCategory", AuditValues.Substring(5).Replace("'", "''"));
+            return await Utils.M("b00101_AdvertCategory", AuditValues.Substring(5).Replace("'", "''"));
         }
 
         public static async Task<List<AdvertCategory>> AdvertCategory(int EntryID)
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
               "FROM  " +
               "b00101_AdvertCategory AdvertCategory " +
               "WHERE AdvertCategory.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            SqlDataReader dr = await MyCode.Utils.ExecGetReaderAsync(cmdText);
+            SqlDataReader dr = await MyCode.Utils.V(cmdText);
             return DTO.AdvertCategory(dr);
         }
 

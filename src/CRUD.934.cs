@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region ================================== GET ==================================
-        public async static Task<List<JobAccountingTaxFees>> All()
+        public async static Task<List<JobAccountingTaxFees>> JobAccountingTaxFees()
         {
             SqlDataReader sqlDataReader;
             sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobAccountingTaxFees.ALL("", 1, 25));
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             return DTO.JobAccountingTaxFees(sqlDataReader);
         }
 
-        public async static Task<List<JobAccountingTaxFees>> All(string AdvanceFilter = "", int pageIndex = 1, int pageSize = 25)
+        public async static Task<List<JobAccountingTaxFees>> JobAccountingTaxFees(string AdvanceFilter = "", int pageIndex = 1, int pageSize = 25)
         {
             SqlDataReader sqlDataReader;
             sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobAccountingTaxFees.ALL(AdvanceFilter, pageIndex, pageSize));

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Base;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -215,7 +214,7 @@ Select Top 1
                 if (itm.CostAllocation != oldRow.CostAllocation) sCols = sCols + ",[CostAllocation] = " + Utils.valNull(itm.CostAllocation.ToString(CultureInfo.InvariantCulture), true);
                 if (itm.ItemCount != oldRow.ItemCount) sCols = sCols + ",[ItemCount] = " + Utils.valNull(itm.ItemCount.ToString(CultureInfo.InvariantCulture), true);
 
-                return DTO.JobAirfare(await Utils.U(itm.EntryID, "JobAirfare", sCols.Substring(1)));
+                return DTO.JobAirfare(await Utils.K(itm.EntryID, "JobAirfare", sCols.Substring(1)));
             }
             catch (Exception ex)
             {

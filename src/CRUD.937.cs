@@ -10,17 +10,17 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<JobAllowance>> GET()
+        public async Task<List<JobAllowance>> JobAllowance()
         {
             var r = await Utils.V(JobAllowance.ALL("", 1, 25));
             return DTO.JobAllowance(r);
         }
-        public async Task<List<JobAllowance>> GET(int Pkid)
+        public async Task<List<JobAllowance>> JobAllowance(int Pkid)
         {
             var r = await Utils.V(OTWB.B(2148315) + Pkid.ToString(CultureInfo.InvariantCulture));
             return DTO.JobAllowance(r);
         }
-        public async Task<List<JobAllowance>> GET(string sF, string sS, string Pkid, string TransDate, string JobFK, string Notes)
+        public async Task<List<JobAllowance>> JobAllowance(string sF, string sS, string Pkid, string TransDate, string JobFK, string Notes)
         {
             if (sF.ToLower() != OTWB.B(1525) && !int.TryParse(sF, out _)) throw new Exception(OTWB.B(2127917));
             if (sS.ToLower() != OTWB.B(1525) && !int.TryParse(sS, out _)) throw new Exception(OTWB.B(1617408));
@@ -31,17 +31,17 @@ namespace ErpWeb.Services.Models
             var r = await Utils.V(OTWB.B(2148426) + sF + OTWB.B(1538540) + sS + OTWB.B(1854488) + Pkid + OTWB.B(2128823) + TransDate + OTWB.B(2128866) + JobFK + OTWB.B(2128947) + Notes + OTWB.B(1508159));
             return DTO.JobAllowance(r);
         }
-        public async Task<List<JobAllowance>> GET(string sF, int sS, int iD)
+        public async Task<List<JobAllowance>> JobAllowance(string sF, int sS, int iD)
         {
             var r = await Utils.V(JobAllowance.ALL(sF, sS, iD));
             return DTO.JobAllowance(r);
         }
-        public async Task<List<JobAllowance>> GET(string sF, string sField, int iValue, int sS, int iD)
+        public async Task<List<JobAllowance>> JobAllowance(string sF, string sField, int iValue, int sS, int iD)
         {
             var r = await Utils.V(JobAllowance.ALL(sF, sS, iD) + OTWB.B(1493668) + sField + OTWB.B(1493675) + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.JobAllowance(r);
         }
-        public async Task<List<JobAllowance>> GET(string sF, int sS, int iD, string sWhere)
+        public async Task<List<JobAllowance>> JobAllowance(string sF, int sS, int iD, string sWhere)
         {
             var r = await Utils.V(JobAllowance.ALL(sF, sS, iD) + sWhere);
             return DTO.JobAllowance(r);

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("sValidItemCount");
 
 
-			SqlDataReader r = await Utils.GetRDRAsync(DTO.sp_JobTradingLicensePermits + "'" + JobFK + "'" + ", " + 
+			SqlDataReader r = await Utils.V(DTO.sp_JobTradingLicensePermits + "'" + JobFK + "'" + ", " + 
 				"'" + LicenseTypeFK + "'" + ", " + 
 				"'" + ExpirationDate + "'" + ", " + 
 				"'" + CurrencyFK + "'" + ", " + 
@@ -92,17 +92,17 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits(string xSearch = "", int iStartRow = 1, int iEndRow = 25)
 		{
-			return DTO.JobTradingLicensePermits(await Utils.GetRDRAsync(ErpWeb.Services.Models.JobTradingLicensePermits.ALL(xSearch, iStartRow, iEndRow)));
+			return DTO.JobTradingLicensePermits(await Utils.V(ErpWeb.Services.Models.JobTradingLicensePermits.ALL(xSearch, iStartRow, iEndRow)));
 		}
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits()
 		{
-			return DTO.JobTradingLicensePermits(await Utils.GetRDRAsync(ErpWeb.Services.Models.JobTradingLicensePermits.ALL("", 1, 25)));
+			return DTO.JobTradingLicensePermits(await Utils.V(ErpWeb.Services.Models.JobTradingLicensePermits.ALL("", 1, 25)));
 		}
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits(int iCurrent)
 		{
-			return DTO.JobTradingLicensePermits(await Utils.GetRDRAsync("select * from [JobTradingLicensePermits] where EntryID = " + iCurrent.ToString(CultureInfo.InvariantCulture)));
+			return DTO.JobTradingLicensePermits(await Utils.V("select * from [JobTradingLicensePermits] where EntryID = " + iCurrent.ToString(CultureInfo.InvariantCulture)));
 		}
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> PostJobTradingLicensePermits(JobTradingLicensePermits oObject) 

@@ -8,19 +8,19 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
 	{
-		public static async System.Threading.Tasks.Task<List<LicenseType>> GET()
+		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType()
 		{
 			SqlDataReader dt = await V(LicenseType.ALL("", 1, 25));
 			return DTO.LicenseType(dt);
 		}
 
-		public static async System.Threading.Tasks.Task<List<LicenseType>> GET(int id)
+		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType(int id)
 		{
 			SqlDataReader dt = await V("SELECT * FROM LicenseType LEFT JOIN CustomerLicense ON LicenseType.LicenseTypeKey = CustomerLicense.LicenseTypeFK CROSS APPLY(SELECT COALESCE(SUM(ActiveLicenseCount),0) TotalLicenseCount FROM LicenseAllocation WHERE LicenseAllocation.LicenseTypeFK = LicenseType.LicenseTypeKey AND IsDeleted = 0) TotalLicenseCount WHERE LicenseType.LicenseTypeKey = " + id.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicenseType(dt);
 		}
 
-		public static async System.Threading.Tasks.Task<List<LicenseType>> GET(string name)
+		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType(string name)
 		{
 			if (name.ToLower() != "n/a" && name.Length > 150)
 			{
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 			return DTO.LicenseType(dt);
 		}
 
-		public static async System.Threading.Tasks.Task<List<LicenseType>> GET(string name, int page, int size)
+		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType(string name, int page, int size)
 		{
 			SqlDataReader dt = await V(LicenseType.ALL(name, page, size));
 			return DTO.LicenseType(dt);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 				log_before = "''";
 			}
 			upd = upd + ",EntryID=" + log_before;
-			int i = await MyCode.Utils.DELETE("EmployeeEquipment", upd.Substring(5).Replace("NULL", "''"));
+			int i = await MyCode.Utils.M("EmployeeEquipment", upd.Substring(5).Replace("NULL", "''"));
 			return i;
 		}
 	}

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment()
         {
-            SqlDataReader dr = await Utils.ReadAsync(ErpWeb.Services.Models.EmployeeEquipment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL("", 1, 25));
             return DTO.EmployeeEquipment(dr);
         }
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(int EntryID)
         {
-            SqlDataReader dr = await Utils.ReadAsync("SELECT * FROM Sled.EmployeeEquipment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM Sled.EmployeeEquipment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeEquipment(dr);
         }
 
@@ -49,27 +49,27 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            SqlDataReader dr = await Utils.ReadAsync("SELECT * FROM EmployeeEquipment_All(" + SearchPhrase + "," + OrderBy + ",'" + OrderType);
+            SqlDataReader dr = await Utils.V("SELECT * FROM EmployeeEquipment_All(" + SearchPhrase + "," + OrderBy + ",'" + OrderType);
 
             return DTO.EmployeeEquipment(dr);
         }
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(string SearchPhrase, int OrderBy, int OrderType)
         {
-            SqlDataReader dr = await Utils.ReadAsync(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType));
             return DTO.EmployeeEquipment(dr);
         }
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(string SearchPhrase, string ColumnName, int ColumnValue, int OrderBy, int OrderType)
         {
-            SqlDataReader dr = await Utils.ReadAsync(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + 
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + 
                     " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeEquipment(dr);
         }
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(string SearchPhrase, int OrderBy, int OrderType, string Consumer)
         {
-            SqlDataReader dr = await Utils.ReadAsync(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + Consumer);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + Consumer);
             return DTO.EmployeeEquipment(dr);
         }
 

@@ -7,7 +7,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 using Newtonsoft.Json.Linq;
-using dto = ErpWeb.Services.MyCode.DTO;
+using dto = ErpWeb.Services.Models.DTO;
 using System.Threading.Tasks;
 using System.Globalization;
 using A;

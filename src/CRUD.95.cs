@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		public static async Task<List<BilledPropertyAttachmentType>> ALL()
+		public static async Task<List<BilledPropertyAttachmentType>> BilledPropertyAttachmentType()
 		{
 
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachmentType.ALL("", 1, 25));

@@ -12,25 +12,25 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WsFidelityApi>> ALL()
+        public static async Task<List<WsFidelityApi>> WsFidelityApi()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL("", 1, 25));
             return DTO.WsFidelityApi(dr);
         }
 
-        public static async Task<List<WsFidelityApi>> ALL(string XWHERE, int offset, int size)
+        public static async Task<List<WsFidelityApi>> WsFidelityApi(string XWHERE, int offset, int size)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL(XWHERE, offset, size));
             return DTO.WsFidelityApi(dr);
         }
 
-        public static async Task<List<WsFidelityApi>> ALL(string XWHERE, string column, int value, int offset, int size)
+        public static async Task<List<WsFidelityApi>> WsFidelityApi(string XWHERE, string column, int value, int offset, int size)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL(XWHERE, offset, size) + " AND [" + column + "]=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.WsFidelityApi(dr);
         }
 
-        public static async Task<List<WsFidelityApi>> ALL(string XWHERE, int offset, int size, string extra)
+        public static async Task<List<WsFidelityApi>> WsFidelityApi(string XWHERE, int offset, int size, string extra)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL(XWHERE, offset, size) + extra);
             return DTO.WsFidelityApi(dr);

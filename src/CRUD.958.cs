@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             await Authorize(data);
             sEntryID = data.EntryID.ToString(CultureInfo.InvariantCulture);
             sWhere = sWhere + " AND EntryID=" + sEntryID;
-            return await ErpWeb.Services.MyCode.Utils.DeleteAsync("[dbo].[WsSynenexBalance]",
+            return await ErpWeb.Services.MyCode.Utils.M("[dbo].[WsSynenexBalance]",
                 sWhere.Substring(5).Replace(" AND ", ", "));
         }
 
@@ -64,13 +64,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance()
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(ErpWeb.Services.Models.WsSynenexBalance.ALL("", 1, 25));
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexBalance.ALL("", 1, 25));
             return DTO.WsSynenexBalance(GetDrFromDB);
         }
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(int EntryID)
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                 "SELECT * FROM [dbo].[WsSynenexBalance] WITH(NOLOCK) WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsSynenexBalance(GetDrFromDB);
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             DateTime ConvertedDate;
             if (TransactionDate.ToLower() != "" && !DateTime.TryParse(TransactionDate, out ConvertedDate))
                 throw new Exception("TransactionDate is not a valid date.");
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                     "EXEC FinacleTransactions_Queing 2, " + Option + ", "
                     + "" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Reference)
                     + ", " + TransactionDate);
@@ -95,13 +95,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string Search, int PageNumber, int PageSize)
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize));
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize));
             return DTO.WsSynenexBalance(GetDrFromDB);
         }
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string Search, string Column, int Value, int PageNumber, int PageSize)
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize)
                 + " AND " + Column + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.WsSynenexBalance(GetDrFromDB);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string Search, int PageNumber, int PageSize, string Filter)
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.GetDrAsync(
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize) + Filter);
             return DTO.WsSynenexBalance(GetDrFromDB);
         }

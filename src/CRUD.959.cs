@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<ContractAward>> GET()
+        public static async Task<List<ContractAward>> ContractAward()
         {
             // Connect to DB
             var dr = await ErpWeb.Services.MyCode.Utils.V(
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return DTO.ContractAward(dr);
         }
 
-        public async static Task<List<ContractAward>> GET(int Id)
+        public async static Task<List<ContractAward>> ContractAward(int Id)
         {
             // Connect to DB
             var dr = await ErpWeb.Services.MyCode.Utils.V(
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         }
 
         // GET
-        public async static Task<List<ContractAward>> GET(
+        public async static Task<List<ContractAward>> ContractAward(
             string search,
             int skip,
             int limit)
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         }
 
         // GET WHERE column = value
-        public async static Task<List<ContractAward>> GET(
+        public async static Task<List<ContractAward>> ContractAward(
             string search,
             string column,
             int value,
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         }
 
         // GET WHERE string
-        public async static Task<List<ContractAward>> GET(
+        public async static Task<List<ContractAward>> ContractAward(
             string search,
             int skip,
             int limit,

@@ -11,7 +11,6 @@ using System.Net.Http;
 using Newtonsoft.Json; 
 using System.Web; 
 using static ErpWeb.Services.MyCode.Utils; 
-using static ErpWeb.Services.Models.DTO_Enums; 
 using ErpWeb.Services.MyCode; 
 namespace ErpWeb.Services.Models 
 { 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             return R;
         }
 
-        public static async Task<List<JobContractPayment>> GetAll()
+        public static async Task<List<JobContractPayment>> JobContractPayment()
         {
             var ret = await Utils.V(ErpWeb.Services.Models.JobContractPayment.ALL("", 1, 25));
             return DTO.JobContractPayment(ret);

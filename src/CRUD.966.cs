@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
-        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(int clientId)
+        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(int clientId)
         {
 
             string strTSQL =
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }
-        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(string SortColumn, string SortOrder)
+        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string SortColumn, string SortOrder)
         {
 
             if (SortColumn.ToLower() != VbLib.C.RowUnselected && !int.TryParse(SortColumn, out var _)) throw new Exception("Only DESCRIPTION SortColumns are supported");
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }
-        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(string whereClause, int clientId, int beneficiaryId)
+        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string whereClause, int clientId, int beneficiaryId)
         {
             SqlDataReader drPosts = await V(BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId));
             return DTO.BankTransactionBeneficiary(drPosts);
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }
-        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(string whereClause, string orderClause, int pageSize, int clientId, int beneficiaryId)
+        public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string whereClause, string orderClause, int pageSize, int clientId, int beneficiaryId)
         {
             SqlDataReader drPosts = await V(BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + " " + orderClause + $" LIMIT {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
             return DTO.BankTransactionBeneficiary(drPosts);

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			return (DTO.SocialPreferenceType(dr));
 		}
 
-		public static async Task<List<SocialPreferenceType>> All()
+		public static async Task<List<SocialPreferenceType>> SocialPreferenceType()
 		{
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreferenceType.ALL("", 1, 25));
 			return (DTO.SocialPreferenceType(dr));

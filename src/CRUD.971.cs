@@ -1,4 +1,3 @@
-using ErpWeb.Services.DATA;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;

@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery()
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Models.WsSterlingRequery.ALL("", 1, 25)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL("", 1, 25)));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(int ACTION)
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Constants._ACTION + ACTION.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Constants._ACTION + ACTION.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, string ACTION)
         {
@@ -26,19 +26,19 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Action must be at most a 50 characters");
             }
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Constants._DOT + "[CallSterlingRequery](\r\n           @BillerDatasetTag=" + BillerDatasetTag + ",\r\n           @Action=" + MyCode.Utils.SingleQuotesExceptNull(ACTION)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Constants._DOT + "[CallSterlingRequery](\r\n           @BillerDatasetTag=" + BillerDatasetTag + ",\r\n           @Action=" + MyCode.Utils.SingleQuotesExceptNull(ACTION)));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, int PageIndex, int PageSize, string SearchText)
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + SearchText));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + SearchText));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, string OrderBy, int Offset, int PageIndex, int PageSize)
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + Constants._ORDER_BY + OrderBy + Constants._OFFSET_FETCH + Offset.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + Constants._ORDER_BY + OrderBy + Constants._OFFSET_FETCH + Offset.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, int PageIndex, int PageSize)
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.Read(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize)));
         }
 
         public async static Task<List<SmsPayment>> SmsPayment(SmsPayment M)
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             N += Constants._FieldColumn18;
             V += Constants._LITERAL18 + value;
 
-            return DTO.SmsPayment(await MyCode.Utils.Insert(MyCode.Modules._SmsPayment__16, N.Substring(2), S.Substring(2), V.Substring(2), C.Substring(5).Replace(Constants._SOURCE_COLUMNS, Constants._TARGET_FIELDS)));
+            return DTO.SmsPayment(await MyCode.Utils.I(MyCode.Modules._SmsPayment__16, N.Substring(2), S.Substring(2), V.Substring(2), C.Substring(5).Replace(Constants._SOURCE_COLUMNS, Constants._TARGET_FIELDS)));
         }
     }
 }

@@ -135,9 +135,9 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid field name.");
             return DTO.SmsPayment(await V("SELECT * FROM SmsPayment WHERE IsDeleted = 0 AND " + strField + " = " + SingleQuotesExceptNull(strValue)));
         }
-        public static async System.Threading.Tasks.Task<List<SmsPayment>> ALL() { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL("", 1, 25))); }
-        public static async System.Threading.Tasks.Task<List<SmsPayment>> ALL(string strName,int intPageIndex, int intPageSize) { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL(strName,intPageIndex,intPageSize))); }
-        public static async System.Threading.Tasks.Task<List<SmsPayment>> ALL(string strName, string strSortField, int intSortOrder, int intPageIndex, int intPageSize)
+        public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment() { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL("", 1, 25))); }
+        public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment(string strName,int intPageIndex, int intPageSize) { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL(strName,intPageIndex,intPageSize))); }
+        public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment(string strName, string strSortField, int intSortOrder, int intPageIndex, int intPageSize)
         {
             if (!string.IsNullOrEmpty(strSortField) && !strSortField.All(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.'))
                 throw new ArgumentException("Invalid sort field.");

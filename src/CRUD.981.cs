@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Data;
 using System.Threading.Tasks;
-using ErpWeb.Models;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 

@@ -120,12 +120,12 @@ namespace ErpWeb.Services.Models
 
         #region Read/List
 
-        public static async Task<List<NfcPaymentQr>> All()
+        public static async Task<List<NfcPaymentQr>> NfcPaymentQr()
         {
             return DTO.NfcPaymentQr(await V(ErpWeb.Services.Models.NfcPaymentQr.ALL("", 1, 25)));
         }
 
-        public static async Task<List<NfcPaymentQr>> Filtered(string AndCondition, int FromRow, int ToRow)
+        public static async Task<List<NfcPaymentQr>> NfcPaymentQr(string AndCondition, int FromRow, int ToRow)
         {
             return DTO.NfcPaymentQr(await V(ErpWeb.Services.Models.NfcPaymentQr.ALL(AndCondition, FromRow, ToRow)));
         }

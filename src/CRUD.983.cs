@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.WebPages;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
 using System.Data;

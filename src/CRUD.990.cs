@@ -1,4 +1,3 @@
-using ErpWeb.Services.ApiControllers;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// <param name="page_skip">Número de la página que se consulta de la lista de datos filtrada.</param>
         /// <param name="take_qry">Número de datos por página que se consulta de la lista de datos filtrada.</param>
         /// <returns>Retorna la lista de datos consultados.</returns>
-        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> ALL(string filter_qry, int page_skip, int take_qry)
+        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, int page_skip, int take_qry)
         {
             var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry));
             var data = DTO.EmployeeQueryResponse(reader);
@@ -38,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// <param name="page_skip">Número de la página que se consulta de la lista de datos filtrada.</param>
         /// <param name="take_qry">Número de datos por página que se consulta de la lista de datos filtrada.</param>
         /// <returns>Retorna la lista de datos consultados.</returns>
-        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> ALL(string filter_qry, string field_qry, int value_qry, int page_skip, int take_qry)
+        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, string field_qry, int value_qry, int page_skip, int take_qry)
         {
             var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + "" + field_qry + "" + value_qry.ToString(CultureInfo.InvariantCulture));
             var data = DTO.EmployeeQueryResponse(reader);
@@ -55,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// <param name="take_qry">Número de datos por página que se consulta de la lista de datos filtrada.</param>
         /// <param name="order_qry">Orden de la de la consulta SQL.</param>
         /// <returns>Retorna la lista de datos consultados.</returns>
-        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> ALL(string filter_qry, int page_skip, int take_qry, string order_qry)
+        public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, int page_skip, int take_qry, string order_qry)
         {
             var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + order_qry);
             var data = DTO.EmployeeQueryResponse(reader);

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             List<EmployeeQuerySanction> E;
             SqlDataReader SDR;
-            SDR = await Utils.ExecSqlAsync(ErpWeb.Services.Models.EmployeeQuerySanction.ALL("", 1, 25));
+            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL("", 1, 25));
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             List<EmployeeQuerySanction> E;
             SqlDataReader SDR;
-            SDR = await Utils.ExecSqlAsync(AppTables.EmployeeQuerySanction + AppFilters.EntryID + PI.ToString(CultureInfo.InvariantCulture));
+            SDR = await Utils.V(AppTables.EmployeeQuerySanction + AppFilters.EntryID + PI.ToString(CultureInfo.InvariantCulture));
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(AppMessages.InvalidSearchTerm);
             }
-            SDR = await Utils.ExecSqlAsync(AppTables.EmployeeQuerySanction + AppFilters.RecordName + Recordname);
+            SDR = await Utils.V(AppTables.EmployeeQuerySanction + AppFilters.RecordName + Recordname);
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             List<EmployeeQuerySanction> E;
             SqlDataReader SDR;
-            SDR = await Utils.ExecSqlAsync(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows));
+            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows));
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(AppMessages.InvalidSearchTerm);
             }
-            SDR = await Utils.ExecSqlAsync(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows) + sort);
+            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows) + sort);
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(AppMessages.InvalidSearchTerm);
             }
-            SDR = await Utils.ExecSqlAsync(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows) + AppFilters.And + field + AppFlags.Equals1 + PI.ToString(CultureInfo.InvariantCulture));
+            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL(search, page, rows) + AppFilters.And + field + AppFlags.Equals1 + PI.ToString(CultureInfo.InvariantCulture));
             E = DTO.EmployeeQuerySanction(SDR);
                 return E;
             }

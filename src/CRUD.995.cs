@@ -12,14 +12,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<SchoolYearCurricula>> ALL(int id)
+        public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(int id)
         {
             string query = OTWB.B(2190772) + id.ToString(CultureInfo.InvariantCulture);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
 
-        public async static Task<List<SchoolYearCurricula>> ALL(string SchoolYearID, string CurriculaCode)
+        public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SchoolYearID, string CurriculaCode)
         {
             SqlDataReader reader;
             int num;
@@ -45,21 +45,21 @@ namespace ErpWeb.Services.Models
             return data;
         }
 
-        public async static Task<List<SchoolYearCurricula>> ALL(string SortCol, int Offset, int Range)
+        public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, int Offset, int Range)
         {
             string query = SchoolYearCurricula.ALL(SortCol, Offset, Range);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
 
-        public async static Task<List<SchoolYearCurricula>> ALL(string SortCol, string Filter, int FilterValue, int Offset, int Range)
+        public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, string Filter, int FilterValue, int Offset, int Range)
         {
             string query = SchoolYearCurricula.ALL(SortCol, Offset, Range) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
 
-        public async static Task<List<SchoolYearCurricula>> ALL(string SortCol, int Offset, int Range, string SortDir)
+        public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, int Offset, int Range, string SortDir)
         {
             string query = SchoolYearCurricula.ALL(SortCol, Offset, Range) + SortDir;
             SqlDataReader reader = await Utils.V(query);

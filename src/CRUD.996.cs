@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Express9;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,8 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Account;
-using static ErpWeb.Services.MyCode.ModulesIDs;
 
 namespace ErpWeb.Services.Models
 {
@@ -55,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillingServiceAttachment>> Read()
+        public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment()
         {
 
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL("", 1, 25));
@@ -63,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillingServiceAttachment>> Read(int EntryID)
+        public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(int EntryID)
         {
 
             SqlDataReader reader = await Utils.V("SELECT * FROM BillingServiceAttachment WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -71,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillingServiceAttachment>> Search(string EntryID = "", string BillingServiceAttachmentTypeName = "")
+        public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string EntryID = "", string BillingServiceAttachmentTypeName = "")
         {
 
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int _EntryID)) { throw new Exception("Invalid EntryID"); }
@@ -92,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillingServiceAttachment>> Search(string filter, int index, int count)
+        public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string filter, int index, int count)
         {
 
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL(filter, index, count));
@@ -100,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<BillingServiceAttachment>> Search(string filter, int index, int count, string extraParameters)
+        public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string filter, int index, int count, string extraParameters)
         {
 
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL(filter, index, count) + extraParameters);

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [IsDeleted]=" + TemporaryStr;
 
-            var result = await MyCode.Utils.Insert("BilledMeterClass", SqlFieldsNames.Substring(2), SqlFieldsValues.Substring(2), SqlUpdateValues.Substring(2), SqlWhereCondition.Substring(5).Replace("  ", " "));
+            var result = await MyCode.Utils.I("BilledMeterClass", SqlFieldsNames.Substring(2), SqlFieldsValues.Substring(2), SqlUpdateValues.Substring(2), SqlWhereCondition.Substring(5).Replace("  ", " "));
             return DTO.BilledMeterClass(result);
 
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (SqlFieldsValues == "")
                 return null;
 
-            var result = await MyCode.Utils.Update("BilledMeterClass", SqlFieldsValues.Substring(2), SqlWhereCondition.Substring(5).Replace("  ", " "));
+            var result = await MyCode.Utils.K("BilledMeterClass", SqlFieldsValues.Substring(2), SqlWhereCondition.Substring(5).Replace("  ", " "));
             return DTO.BilledMeterClass(result);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tempString)) tempString = MyCode.Utils.NullText;
             SqlWhereCondition = SqlWhereCondition + " AND [EntryID]=" + tempString;
 
-            return await MyCode.Utils.Delete("BilledMeterClass", SqlWhereCondition.Substring(5).Replace("  ", " "));
+            return await MyCode.Utils.M("BilledMeterClass", SqlWhereCondition.Substring(5).Replace("  ", " "));
         }
 
         #region SupportedMethod
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledMeterClass>> BilledMeterClass(int EntryID)
         {
-            var result = await MyCode.Utils.Select("SELECT * FROM [BilledMeterClass] WHERE [EntryID]=" + EntryID.ToString(new CultureInfo("en-us", false)));
+            var result = await MyCode.Utils.V("SELECT * FROM [BilledMeterClass] WHERE [EntryID]=" + EntryID.ToString(new CultureInfo("en-us", false)));
             return DTO.BilledMeterClass(result);
         }
 
@@ -167,15 +167,15 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
-        public static async Task<List<BilledMeterClass>> ALL()
+        public static async Task<List<BilledMeterClass>> BilledMeterClass()
         {
-            var result = await MyCode.Utils.Select(ErpWeb.Services.Models.BilledMeterClass.ALL("", 1, 25));
+            var result = await MyCode.Utils.V(ErpWeb.Services.Models.BilledMeterClass.ALL("", 1, 25));
             return DTO.BilledMeterClass(result);
         }
 
-        public static async Task<List<BilledMeterClass>> ALL(string filterMethod, int page, int pageSize)
+        public static async Task<List<BilledMeterClass>> BilledMeterClass(string filterMethod, int page, int pageSize)
         {
-            var result = await MyCode.Utils.Select(ErpWeb.Services.Models.BilledMeterClass.ALL(filterMethod, page, pageSize));
+            var result = await MyCode.Utils.V(ErpWeb.Services.Models.BilledMeterClass.ALL(filterMethod, page, pageSize));
             return DTO.BilledMeterClass(result);
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             if (BilledMeterClassName.ToLower() != MyCode.Utils.NullText && BilledMeterClassName.Length > 150)
                 throw new Exception("[BilledMeterClassName] most have a maximum of 150 characters");
-            var result = await MyCode.Utils.Select("SELECT * FROM [BilledMeterClass] WHERE [BilledMeterClassName]=" + MyCode.Utils.SingleQuotesExceptNull(BilledMeterClassName));
+            var result = await MyCode.Utils.V("SELECT * FROM [BilledMeterClass] WHERE [BilledMeterClassName]=" + MyCode.Utils.SingleQuotesExceptNull(BilledMeterClassName));
             return DTO.BilledMeterClass(result);
         }
 

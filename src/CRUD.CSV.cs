@@ -17,26 +17,26 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CsvCacCompany>> CsvCacCompany(int EntityID)
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR("Select * FROM " + nameof(CsvCacCompany) + " where EntryID=" + EntityID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V("Select * FROM " + nameof(CsvCacCompany) + " where EntryID=" + EntityID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<CsvCacCompany>> CsvCacCompany(string SearchData, int PageNumber, int RowsPerPage)
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage)));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage)));
         }
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyByField(string SearchData, string FieldName, int FieldValue, int PageNumber, int RowsPerPage)
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyAll(string SearchData, int PageNumber, int RowsPerPage, string Condition)
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + Condition));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + Condition));
         }
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyIncourrepted()
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR(ErpWeb.Services.Models.CsvCacCompany.ALL("", 1, 25))); 
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL("", 1, 25))); 
         }
         public static async Task<List<CsvCacCompany>> CsvCacCompanyByName(string CompanyName)
         {
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Resources.ContactsAdministrator);
             }
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.DR("Select * FROM " + nameof(CsvCacCompany) + " where IsDeleted=0 and IsActive=1 and  CompanyName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CompanyName)));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V("Select * FROM " + nameof(CsvCacCompany) + " where IsDeleted=0 and IsActive=1 and  CompanyName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CompanyName)));
         }
 
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (SelectedColumnsForUpdate == "")
                 return null;
 
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.U(nameof(CsvCacCompany), SelectedColumnsForUpdate.Substring(2), WhereValues.Substring(5).Replace(", ", "")));
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.K(nameof(CsvCacCompany), SelectedColumnsForUpdate.Substring(2), WhereValues.Substring(5).Replace(", ", "")));
         }
     }
 }

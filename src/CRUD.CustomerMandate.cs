@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region Helpers
-        public static async Task<List<CustomerMandate>> ALL(string filter, int take, int skip, string orderby)
+        public static async Task<List<CustomerMandate>> CustomerMandate(string filter, int take, int skip, string orderby)
         {
             try
             {
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 throw ex;
             }
         }
-        public static async Task<List<CustomerMandate>> ALL(string filter, string orderby, int direction, int take, int skip)
+        public static async Task<List<CustomerMandate>> CustomerMandate(string filter, string orderby, int direction, int take, int skip)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 throw ex;
             }
         }
-        public static async Task<List<CustomerMandate>> ALL(string filter, int take, int skip)
+        public static async Task<List<CustomerMandate>> CustomerMandate(string filter, int take, int skip)
         {
             try
             {
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 throw ex;
             }
         }
-        public static async Task<List<CustomerMandate>> ALL()
+        public static async Task<List<CustomerMandate>> CustomerMandate()
         {
             try
             {
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 throw ex;
             }
         }
-        public static async Task<List<CustomerMandate>> Filter(string CustomerFK, string CustomerBankAccountFK, string CustomerMandateName)
+        public static async Task<List<CustomerMandate>> CustomerMandate(string CustomerFK, string CustomerBankAccountFK, string CustomerMandateName)
         {
             try
 			{

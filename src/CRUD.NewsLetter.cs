@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         }
 
         // Get List
-        public static async Task<List<NewsLetter>> ALL(string searchInNewsLetterNameAndFrequency = "", int pageNumber = 1, int entriesPerPage = 25)
+        public static async Task<List<NewsLetter>> NewsLetter(string searchInNewsLetterNameAndFrequency = "", int pageNumber = 1, int entriesPerPage = 25)
         {
             // dr is "database result"
             SqlDataReader dr = await Utils.V(Models.NewsLetter.ALL(searchInNewsLetterNameAndFrequency, pageNumber, entriesPerPage));

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
       body += " and " + "EntryID = " + body2;
 
-      return await Utils.DeleteAsyncCount("tblNoncorporateLocationAttachment", body.Substring(5).Replace(" and ", " and "));
+      return await Utils.M("tblNoncorporateLocationAttachment", body.Substring(5).Replace(" and ", " and "));
     }
     #region Noncorporate Location Attachment
     #region select

@@ -130,25 +130,25 @@ namespace ErpWeb.Services.Models
             return DTO.ScheduledPayments(r);
         }
 
-        public static async Task<List<ScheduledPayments>> All()
+        public static async Task<List<ScheduledPayments>> ScheduledPayments()
         {
             var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL("", 1, 25));
             return DTO.ScheduledPayments(r);
         }
 
-        public static async Task<List<ScheduledPayments>> Search(string s, int take, int loc)
+        public static async Task<List<ScheduledPayments>> ScheduledPayments(string s, int take, int loc)
         {
             var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL(s, take, loc));
             return DTO.ScheduledPayments(r);
         }
 
-        public static async Task<List<ScheduledPayments>> ByFK(string s, string field, int fk, int take, int loc)
+        public static async Task<List<ScheduledPayments>> ScheduledPayments(string s, string field, int fk, int take, int loc)
         {
             var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL(s, take, loc) + " AND [" + (field ?? string.Empty).Replace("]", "]]") + "] = " + fk.ToString(CultureInfo.InvariantCulture));
             return DTO.ScheduledPayments(r);
         }
 
-        public static async Task<List<ScheduledPayments>> Where(string s, int take, int loc, string where)
+        public static async Task<List<ScheduledPayments>> ScheduledPayments(string s, int take, int loc, string where)
         {
             var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL(s, take, loc) + where);
             return DTO.ScheduledPayments(r);

@@ -85,16 +85,16 @@ namespace ErpWeb.Services.Models
             return socialpreference;
         }
 
-        public async static Task<List<SocialPreference>> ALL()
+        public async static Task<List<SocialPreference>> SocialPreference()
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.SocialPreference.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL("", 1, 25));
 
             return DTO.SocialPreference(dr);
         }
 
         public async static Task<List<SocialPreference>> SocialPreference(int iEntryID)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader("SELECT * FROM [dbo].[SocialPreferenceHead] where EntryID = " + iEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[SocialPreferenceHead] where EntryID = " + iEntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SocialPreference(dr);
         }
@@ -110,28 +110,28 @@ namespace ErpWeb.Services.Models
                 if (iColumnList.Length > 50)
                     throw new Exception("Field list length exceeds limit");
 
-            dr = await Utils.GetSqlDataReader("SELECT * FROM [dbo].[fnQrySocialPreferenceFields](" + iEntryID + "," + Utils.SingleQuotesExceptNull(iColumnList));
+            dr = await Utils.V("SELECT * FROM [dbo].[fnQrySocialPreferenceFields](" + iEntryID + "," + Utils.SingleQuotesExceptNull(iColumnList));
 
             return DTO.SocialPreference(dr);
         }
 
         public async static Task<List<SocialPreference>> SocialPreferenceMaster(string iSearching, int iStartRow, int iMaxRow)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.SocialPreference.ALL(iSearching, iStartRow, iMaxRow));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL(iSearching, iStartRow, iMaxRow));
 
             return DTO.SocialPreference(dr);
         }
 
         public async static Task<List<SocialPreference>> SocialPreference(string iWhereClause, int iStartRow, int iMaxRow, string iOrderByClause)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.SocialPreference.ALL(iWhereClause, iStartRow, iMaxRow) + iOrderByClause);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL(iWhereClause, iStartRow, iMaxRow) + iOrderByClause);
 
             return DTO.SocialPreference(dr);
         }
 
         public async static Task<List<SocialPreference>> SocialPreferenceColumna(string iWhereClause, string iColumnName, int iColumnValue, int iStartRow, int iStopRow)
         {
-            SqlDataReader dr = await Utils.GetSqlDataReader(ErpWeb.Services.Models.SocialPreference.ALL(iWhereClause, iStartRow, iStopRow) + @" where RowNumber Between " + iColumnName + @" and " + iColumnValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL(iWhereClause, iStartRow, iStopRow) + @" where RowNumber Between " + iColumnName + @" and " + iColumnValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SocialPreference(dr);
         }

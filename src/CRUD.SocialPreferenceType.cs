@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             strValidFieldsNames = strValidFieldsNames + @", IsClosed = " + strFields;
 
 
-            SqlDataReader dr = await Utils.InsertRecordAsync(@"SocialPreferenceType", strFieldsNames.Substring(2), strValues.Substring(2),
+            SqlDataReader dr = await Utils.I(@"SocialPreferenceType", strFieldsNames.Substring(2), strValues.Substring(2),
                                         strValidFieldsNames.Substring(2), notification.Substring(5).Replace("{{", "{"));
 
             return DTO.SocialPreferenceType(dr);

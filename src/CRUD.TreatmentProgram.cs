@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TreatmentProgram>> TreatmentProgram(int id)
         {
-            var dr = await Utils.GetDRAsync(@"
+            var dr = await Utils.V(@"
 SELECT     TreatmentProgram.*
 FROM         TreatmentProgram 
 WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCulture));
@@ -21,27 +21,27 @@ WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCultur
         }
         public static async Task<List<TreatmentProgram>> LIST(TreatmentProgram p)
         {
-            var dr = await Utils.GetDRAsync(ErpWeb.Services.Models.TreatmentProgram.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL("", 1, 25));
             return DTO.TreatmentProgram(dr);
         }
         public static async Task<List<TreatmentProgram>> LIST(string cond, string orderby)
         {
-            var dr = await Utils.GetDRAsync("SELECT TreatmentProgram.* FROM TreatmentProgram WHERE " + cond + " ORDER BY " + orderby);
+            var dr = await Utils.V("SELECT TreatmentProgram.* FROM TreatmentProgram WHERE " + cond + " ORDER BY " + orderby);
             return DTO.TreatmentProgram(dr);
         }
-        public static async Task<List<TreatmentProgram>> LIST(string cond, int skip, int take)
+        public static async Task<List<TreatmentProgram>> TreatmentProgram(string cond, int skip, int take)
         {
-            var dr = await Utils.GetDRAsync(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take));
+            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take));
             return DTO.TreatmentProgram(dr);
         }
-        public static async Task<List<TreatmentProgram>> LIST(string cond, string orderby, int pageNum, int skip, int take)
+        public static async Task<List<TreatmentProgram>> TreatmentProgram(string cond, string orderby, int pageNum, int skip, int take)
         {
-            var dr = await Utils.GetDRAsync(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + " ORDER BY " + orderby + "; SELECT " + pageNum.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + " ORDER BY " + orderby + "; SELECT " + pageNum.ToString(CultureInfo.InvariantCulture));
             return DTO.TreatmentProgram(dr);
         }
-        public static async Task<List<TreatmentProgram>> LIST(string cond, int skip, int take, string orderby)
+        public static async Task<List<TreatmentProgram>> TreatmentProgram(string cond, int skip, int take, string orderby)
         {
-            var dr = await Utils.GetDRAsync(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + orderby);
+            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + orderby);
             return DTO.TreatmentProgram(dr);
         }
 
@@ -79,7 +79,7 @@ Where
             string qparts = "", where = "";
             await DBChanges(p);
             where = p.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(where)) where = "0"; qparts += " AND EntryID = " + where;
-            return await Utils.DEL("TreatmentProgram", qparts.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("TreatmentProgram", qparts.Substring(5).Replace("''", "NULL"));
         }
         public static async Task<List<TreatmentProgram>> PUT(TreatmentProgram p)
         {
@@ -102,7 +102,7 @@ Where
             pname = Utils.valNull(Utils.ToDateString(p.UpdatedOn)); dbname = Utils.valNull(Utils.ToDateString(dbp.UpdatedOn)); if (pname != dbname) qparts += ", UpdatedOn=" + pname;
             pname = Utils.valNull(p.IsDeleted.ToString(CultureInfo.InvariantCulture), true); dbname = Utils.valNull(dbp.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (pname != dbname) qparts += ", IsDeleted=" + pname;
             if (qparts == "") return null;
-            var dr = await Utils.UPD("TreatmentProgram", qparts.Substring(2), where.Substring(5).Replace("''", "NULL"));
+            var dr = await Utils.K("TreatmentProgram", qparts.Substring(2), where.Substring(5).Replace("''", "NULL"));
             return DTO.TreatmentProgram(dr);
         }
     }

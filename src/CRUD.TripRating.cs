@@ -15,14 +15,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRating>> TripRating()
         {
-            SqlDataReader _dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TripRating.ALL("", 1, 25));
+            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.TripRating.ALL("", 1, 25));
             return DTO.TripRating(_dr);
         }
 
         #if REPEAT // built in CRUD.1100.cs
         public static async Task<List<TripRating>> TripRating(string _W, int _PageIndex, int _PageSize)
         {
-            SqlDataReader _dr = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.TripRating.ALL(_W, _PageIndex, _PageSize));
+            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.TripRating.ALL(_W, _PageIndex, _PageSize));
             return DTO.TripRating(_dr);
         }
         #endif
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             }
 
       
-            var _dr = await Utils.InsertAsync("TripRating",
+            var _dr = await Utils.I("TripRating",
                         _Fields.Substring(2), _FieldsI.Substring(2), _FieldsU.Substring(2), _FieldsC.Substring(5).Replace(",", "','"));
             return DTO.TripRating(_dr);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
             if (_Fields == "") return null;
 
-            SqlDataReader _dr = await Utils.UpdateAsync("TripRating",
+            SqlDataReader _dr = await Utils.K("TripRating",
                         _Fields.Substring(2), _FieldsC.Substring(5).Replace(",", "','"));
 
             return DTO.TripRating(_dr);
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
             _Fields = _Fields + "&EntryID=" + _f;
 
-            int result = await Utils.DeleteAsync("TripRating", _Fields.Substring(5).Replace(",", "','"));
+            int result = await Utils.M("TripRating", _Fields.Substring(5).Replace(",", "','"));
             return result;
         }
 

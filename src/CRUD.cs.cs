@@ -8,12 +8,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json.Linq;
-using Errors;
 using ET = ErpWeb.Services.MyCode.OperationStatus;
 using A;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
-using DynamicReport;
 
 namespace ErpWeb.Services.Models
 {

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
-		public async static Task<List<NfcCollector>> V()
+		public async static Task<List<NfcCollector>> NfcCollector()
 		{
 			var utils = (Utils.V((ErpWeb.Services.Models.NfcCollector.ALL("",1,25))));
 			return DTO.NfcCollector(await utils);
@@ -32,13 +32,13 @@ namespace ErpWeb.Services.Models
 			return string.Join(".", Array.ConvertAll(parts, p => "[" + p.Trim().TrimStart('[').TrimEnd(']').Replace("]", "]]") + "]"));
 		}
 		#endif
-		public async static Task<List<NfcCollector>> V(string PageNumber, string PageSize){
+		public async static Task<List<NfcCollector>> NfcCollector(string PageNumber, string PageSize){
 			int p,s; if(PageNumber.ToLower() != "null" &&  !int.TryParse(PageNumber, out p) ){throw new Exception("PageNumber unable to convert string to integer, sql injection protection!");}
 		if(PageSize.ToLower() != "null" &&  !int.TryParse(PageSize, out s) ){throw new Exception("PageSize unable to convert string to integer, sql injection protection!");}
 			var utils = (Utils.V("SELECT * FROM NfcCollector WHERE QFilter=0 ORDER BY EntryID DESC OFFSET " + PageNumber + " ROWS FETCH NEXT " + PageSize) );
 			return DTO.NfcCollector(await utils);
 		}
-        public async static Task<List<NfcCollector>> V(string SearchQ, int PageNumber, int PageSize){
+        public async static Task<List<NfcCollector>> NfcCollector(string SearchQ, int PageNumber, int PageSize){
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize)));
 			return DTO.NfcCollector(await utils);
 		}

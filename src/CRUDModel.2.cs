@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         /// Read the first page of the MobileApp List
         /// </summary>
         /// <returns>Page 1 of MobileApp List limited to 25 records</returns>
-        public static async Task<List<MobileApp>> Read()
+        public static async Task<List<MobileApp>> MobileApp()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MobileApp.ALL("", 1, 25));
             return DTO.MobileApp(dr);

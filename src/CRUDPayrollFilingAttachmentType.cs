@@ -1,5 +1,4 @@
 using A;
-using adv;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 
 using System.Security.Principal;
 using System.Linq;
-using ErpWeb.Services.API.Models;
 
 
 

@@ -10,8 +10,6 @@ using System.Web.Configuration;
 using System.Web;
 using System.Globalization;
 using static ErpWeb.Services.Models.DTO;
-using static ErpWeb.Services.Models.DTOTableDefinitions;
-using ErpWeb.Services.MyCode.GlobalConstants;
 
 namespace ErpWeb.Services.Models
 {
@@ -19,38 +17,38 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Sparepart>> RetrieveData (string sqlWhere, int skip, int take)
         {
-            using var sqldReader = await Utils.GetReaderAsync(Models.Sparepart.ALL(sqlWhere, skip, take));
+            using var sqldReader = await Utils.V(Models.Sparepart.ALL(sqlWhere, skip, take));
             return DTO.Sparepart(sqldReader);
         }
 
         public static async Task<List<Sparepart>> RetrieveData (string sqlWhere, int skip, int take, string sqlSuffix)
         {
-            using var sqldReader = await Utils.GetReaderAsync(Models.Sparepart.ALL(sqlWhere, skip, take) + sqlSuffix);
+            using var sqldReader = await Utils.V(Models.Sparepart.ALL(sqlWhere, skip, take) + sqlSuffix);
             return DTO.Sparepart(sqldReader);
         }
 
         public static async Task<List<Sparepart>> RetrieveDataByKey (string sqlWhere, string keyColumn, int keyValue, int skip, int take)
         {
-            using var sqldReader = await Utils.GetReaderAsync(Models.Sparepart.ALL(sqlWhere, skip, take) + @" AND " + keyColumn + @" = " + keyValue.ToString(CultureInfo.InvariantCulture));
+            using var sqldReader = await Utils.V(Models.Sparepart.ALL(sqlWhere, skip, take) + @" AND " + keyColumn + @" = " + keyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Sparepart(sqldReader);
         }
 
         public static async Task<List<Sparepart>> Sparepart()
         {
-            using var sqldReader = await Utils.GetReaderAsync(Models.Sparepart.ALL("", 1, 25));
+            using var sqldReader = await Utils.V(Models.Sparepart.ALL("", 1, 25));
             return DTO.Sparepart(sqldReader);
         }
 
         public static async Task<List<Sparepart>> Sparepart(int EntryID)
         {
-            using var sqldReader = await Utils.GetReaderAsync(@"SELECT *, 0 AS SrvOp FROM Sparepart WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            using var sqldReader = await Utils.V(@"SELECT *, 0 AS SrvOp FROM Sparepart WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.Sparepart(sqldReader);
         }
 
         public static async Task<List<Sparepart>> Sparepart(string SparepartName)
         {
             if ((SparepartName.ToLower() != "null") && (SparepartName.Length > 800)) throw new Exception(@"Search string too long");
-            using var sqldReader = await Utils.GetReaderAsync(@"SELECT EntryID, SparepartName FROM Sparepart WHERE SparepartName LIKE " + SingleQuotesExceptNull(SparepartName));
+            using var sqldReader = await Utils.V(@"SELECT EntryID, SparepartName FROM Sparepart WHERE SparepartName LIKE " + SingleQuotesExceptNull(SparepartName));
             return DTO.Sparepart(sqldReader);
         }
 
@@ -93,7 +91,7 @@ namespace ErpWeb.Services.Models
             s4 = Utils.valNull(original.VehicleModelFK.ToString(), true);
             if (s3 != s4) s1 += ", VehicleModelFK=" + s3;
             if (s1 == "") return null;
-            using var sqldReader = await Utils.UpdateOutputAsync(@"Sparepart", s1.Substring(2), s2.Substring(5).Replace(@" AND ", @" AND "));
+            using var sqldReader = await Utils.K(@"Sparepart", s1.Substring(2), s2.Substring(5).Replace(@" AND ", @" AND "));
             return DTO.Sparepart(sqldReader);
         }
 
@@ -109,7 +107,7 @@ namespace ErpWeb.Services.Models
             s2 = Sparepart.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s2)) s2 = "null";
             s1 += @" AND EntryID = " + s2;
-            return await Utils.DeleteAsync(@"Sparepart", s1.Substring(5).Replace(@" AND ", @" AND "));
+            return await Utils.M(@"Sparepart", s1.Substring(5).Replace(@" AND ", @" AND "));
         }
 
         public static async Task<Sparepart> VerifySparepartConcurrency(Sparepart NWObjIn)

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
-using ErpWeb.Models.Common;
-using ErpWeb.Models;
-using static ErpWeb.Models.Common.Lookups;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using System.Globalization;
@@ -15,12 +13,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleOvernightParking>> VehicleOvernightParking(string CompanyBranchFK, Int32 yr, Int32 mnth)
         {
-            return DTO.VehicleOvernightParking(await Utils.ExecReader(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth)));
+            return DTO.VehicleOvernightParking(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth)));
         }
 
         public static async Task<List<VehicleOvernightParking>> VehicleOvernightParking(string CompanyBranchFK, string fieldName, Int32 fieldValue, Int32 yr, Int32 mnth)
         {
-            return DTO.VehicleOvernightParking(await Utils.ExecReader(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + " AND CW." + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VehicleOvernightParking(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + " AND CW." + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         #if REPEAT // built in CRUD.1452.cs
@@ -33,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleOvernightParking>> UnclosedVehicleOvernightParking(string CompanyBranchFK, Int32 yr, Int32 mnth, string customerSelect)
         {
-            return DTO.VehicleOvernightParking(await Utils.ExecReader(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + customerSelect));
+            return DTO.VehicleOvernightParking(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + customerSelect));
         }
 
         public static async Task<List<VehicleOvernightParkingFee>> CreateVehicleOvernightParkingFee(VehicleOvernightParkingFee obj)
@@ -76,7 +74,7 @@ namespace ErpWeb.Services.Models
             val = "0";
             vals += ", " + val; cols += ", IsDeleted"; setter += ", IsDeleted = " + val;
 
-            return DTO.VehicleOvernightParkingFee(await Utils.ExecCreateReader("tabVehicleOvernightParkingFee", cols.Substring(2), vals.Substring(2), setter.Substring(2), id.Substring(5).Replace(". . FIELD .", "..")));
+            return DTO.VehicleOvernightParkingFee(await Utils.I("tabVehicleOvernightParkingFee", cols.Substring(2), vals.Substring(2), setter.Substring(2), id.Substring(5).Replace(". . FIELD .", "..")));
         }
 
 
@@ -130,7 +128,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            return DTO.VehicleOvernightParkingFee(await Utils.ExecUpdateReader("tabVehicleOvernightParkingFee", setter.Substring(2), id.Substring(5).Replace(". . FIELD .", "..")));
+            return DTO.VehicleOvernightParkingFee(await Utils.K("tabVehicleOvernightParkingFee", setter.Substring(2), id.Substring(5).Replace(". . FIELD .", "..")));
         }
 
 
@@ -144,7 +142,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(val)) { val = "0"; }
             id += " AND EntryID = " + val;
 
-            return await Utils.ExecDeleteNonQuery("tabVehicleOvernightParkingFee", id.Substring(5).Replace(". . FIELD .", ".."));
+            return await Utils.M("tabVehicleOvernightParkingFee", id.Substring(5).Replace(". . FIELD .", ".."));
         }
 
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<TaxClassification>> DT()
+        public static async Task<List<TaxClassification>> TaxClassification()
         {
             SqlDataReader t = await Utils.V(Models.TaxClassification.ALL("", 1, 25));
             return DTO.TaxClassification(t);

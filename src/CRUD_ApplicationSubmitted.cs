@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Globalization;
-using ErpWeb.Services.Models.ClassCustom;
 
 namespace ErpWeb.Services.Models
 {

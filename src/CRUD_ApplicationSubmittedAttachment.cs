@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             return DTO.ApplicationSubmittedAttachment(await Utils.V("SELECT * from ApplicationSubmittedAttachment t0"));
         }
 
-        public static async Task<ApplicationSubmittedAttachment> ApplicationSubmittedAttachment(int id)
+        public static async Task<ApplicationSubmittedAttachment> ApplicationSubmittedAttachmentById(int id)
         {
             //--Don't add code at this layer, add it to services-Classlibrary-Crud_ApplicationSubmittedAttachment class
             return DTO.ApplicationSubmittedAttachment(await Utils.V("SELECT * from ApplicationSubmittedAttachment t0 WHERE id = " + id.ToString(CultureInfo.InvariantCulture)))[0];

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (kw.ToLower() != "null" && kw.Length > 150) throw new Exception("名稱長度不得超過150字!");
             int donateToValue;
             if (donateTo.ToLower() != "null" && !int.TryParse(donateTo, out donateToValue)) throw new Exception("DonateTo 必須為整數!");
-            SqlDataReader reader = await Utils.ExecuteReaderAsync("SELECT TOP 30 * FROM tNoncorporateType where NoncorporateTypeName=" + Utils.SingleQuotesExceptNull(kw) + " and DonateTo=" + donateTo + " ");
+            SqlDataReader reader = await Utils.V("SELECT TOP 30 * FROM tNoncorporateType where NoncorporateTypeName=" + Utils.SingleQuotesExceptNull(kw) + " and DonateTo=" + donateTo + " ");
             List<NoncorporateType> retVal = DTO.NoncorporateType(reader);
             return retVal;
         }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// <returns>找到的 NoncorporateType 物件</returns>
         public static async Task<List<NoncorporateType>> NoncorporateType(int entryID)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync("select * from tNoncorporateType where IsDeleted='N' and EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("select * from tNoncorporateType where IsDeleted='N' and EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateType(reader);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <returns>檢索到的 NoncorporateType 實例列表</returns>
         public async Task<List<NoncorporateType>> NoncorporateTypeListQueryAsync(int pageSize)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.NoncorporateType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL("", 1, 25));
             return DTO.NoncorporateType(reader);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// <returns>NoncorporateType 的分頁查詢結果</returns>
         public async Task<List<NoncorporateType>> NoncorporateTypeKeywordPagingQueryAsync(string kw, int pageIndex, int pageSize)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize));
             return DTO.NoncorporateType(reader);
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<NoncorporateType>> NoncorporateTypeFieldPagingQueryAsync(string kw, string fieldName, int fieldValue, int pageIndex, int pageSize)
         {
             if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, @"^\w+$")) throw new Exception("欄位名稱有誤!");
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateType(reader);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         /// <returns>NoncorporateType 的分頁查詢結果</returns>
         public async Task<List<NoncorporateType>> NoncorporateTypeConditionPagingQueryAsync(string kw, int pageIndex, int pageSize, string condition)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize) + condition);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize) + condition);
             return DTO.NoncorporateType(reader);
         }
 

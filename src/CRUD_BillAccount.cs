@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             return DTO.BillAccount(rdr);
         }//FANCY
 
-        public static async Task<List<BillAccount>> ALL(string paramS, int page, int itemsPage)
+        public static async Task<List<BillAccount>> BillAccount(string paramS, int page, int itemsPage)
         {
             SqlDataReader rdr = await (Utils.V(ErpWeb.Services.Models.BillAccount.ALL(paramS, page, itemsPage) ));
             return DTO.BillAccount(rdr);

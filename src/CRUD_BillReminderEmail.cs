@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             else
                 return DTO.BillReminderEmail(
 
-                    await Utils.UpdateAsync(
+                    await Utils.K(
                     "BillReminderEmail", parameters.Substring(2), values.Substring(5).Replace("/~", "=")
                     )
                 );
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(str1)) str1 = "-1";
             values += ",@EntryID/~" + str1;
 
-            return await Utils.DeleteAsync(
+            return await Utils.M(
                 "BillReminderEmail",
                 values.Substring(5).Replace("/~", "="));
         }
@@ -125,18 +125,18 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillReminderEmail>> BillReminderEmail(int EntryID)
         {
             return DTO.BillReminderEmail(
-                await Utils.QueryAsync(ErpWeb.Services.Models.BillReminderEmail.ALL() + $@" WHERE EntryID = {EntryID}"));
+                await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL() + $@" WHERE EntryID = {EntryID}"));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, int pageSize, int pageNo)
         {
             return DTO.BillReminderEmail(
-                await Utils.QueryAsync(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo)));
+                await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo)));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmailSearch(string keywords)
         {
-            return DTO.BillReminderEmail(await Utils.QueryAsync(ErpWeb.Services.Models.BillReminderEmail.ALL("", 1, 25)));
+            return DTO.BillReminderEmail(await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL("", 1, 25)));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string EntryID, string EntityFK, string TaskFK)
@@ -150,18 +150,18 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid TaskFK value.");
 
             return DTO.BillReminderEmail(
-                await Utils.QueryAsync("EXEC [dbo].BillReminderEmail_Select @EntryID = " + EntryID + ", @EntityFK = " + EntityFK + ", @TaskFK = " + TaskFK + ";"));
+                await Utils.V("EXEC [dbo].BillReminderEmail_Select @EntryID = " + EntryID + ", @EntityFK = " + EntityFK + ", @TaskFK = " + TaskFK + ";"));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, string SortOrder, int FieldValue, int pageSize, int pageNo)
         {
-            return DTO.BillReminderEmail( await Utils.QueryAsync(
+            return DTO.BillReminderEmail( await Utils.V(
                 ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo) +  $@" AND { SortOrder}" + " = " + FieldValue.ToString()));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, int pageSize, int pageNo, string pSortOrder)
         {
-            return DTO.BillReminderEmail( await Utils.QueryAsync(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo) + pSortOrder));
+            return DTO.BillReminderEmail( await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo) + pSortOrder));
         }
     }
 }

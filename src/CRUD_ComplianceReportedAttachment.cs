@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<ComplianceReportedAttachment>> ALL()
+        public async static Task<List<ComplianceReportedAttachment>> ComplianceReportedAttachment()
         {
             SqlDataReader rdr = await Utils.V(Models.ComplianceReportedAttachment.ALL("", 1, 25));
             return DTO.ComplianceReportedAttachment(rdr);

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string CurrentEntryID = R.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             WhereClause = WhereClause + " AND EntryID = " + CurrentEntryID;
 
-            int EntryID = await Utils.VcmDelete(TableName, WhereClause.Substring(5).Replace("WHERE AND", "WHERE"));
+            int EntryID = await Utils.M(TableName, WhereClause.Substring(5).Replace("WHERE AND", "WHERE"));
 
             return EntryID;
         }
@@ -116,17 +116,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment()
         {
-            return DTO.EmergencyReportAttachment(await Utils.GetDR(Models.EmergencyReportAttachment.ALL("", 1, 25)));
+            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL("", 1, 25)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID = "", int StartRowIndex = 0, int MaximumRows = 0)
         {
-            return DTO.EmergencyReportAttachment(await Utils.GetDR(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows)));
+            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(int FK_ID)
         {
-            return DTO.EmergencyReportAttachment(await Utils.GetDR("SELECT * FROM [vw_EmergencyReportAttachment] Where EmergencyReportFK = " + FK_ID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmergencyReportAttachment(await Utils.V("SELECT * FROM [vw_EmergencyReportAttachment] Where EmergencyReportFK = " + FK_ID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID, string Filter)
@@ -135,17 +135,17 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ERROR: RecordID must be a number or 'all'");
             if (Filter.ToLower() != "all" && Filter.Length > 250)
                 throw new Exception("ERROR: Filter very long: MaxLength = 250 chars");
-            return DTO.EmergencyReportAttachment(await Utils.GetDR("EXEC [SP_Search] 'EmergencyReportAttachment', '" + RecordID + "', " + Utils.SingleQuotesExceptNull(Filter)));
+            return DTO.EmergencyReportAttachment(await Utils.V("EXEC [SP_Search] 'EmergencyReportAttachment', '" + RecordID + "', " + Utils.SingleQuotesExceptNull(Filter)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID, string SortColumns, int PageSize, int StartRowIndex, int MaximumRows)
         {
-            return DTO.EmergencyReportAttachment(await Utils.GetDR(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows) + ", '" + (SortColumns ?? "").Replace("'", "''") + "', " + PageSize.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows) + ", '" + (SortColumns ?? "").Replace("'", "''") + "', " + PageSize.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID, int StartRowIndex, int MaximumRows, string AdditionalParameters)
         {
-            return DTO.EmergencyReportAttachment(await Utils.GetDR(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows) + AdditionalParameters));
+            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows) + AdditionalParameters));
         }
 
     }

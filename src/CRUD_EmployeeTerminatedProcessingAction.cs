@@ -1,5 +1,4 @@
 using System;
-using ErpWeb.Services.App_Start;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
@@ -36,16 +35,16 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(int id)
         {
-            return DTO.EmployeeTerminatedProcessingAction(await Utils.GetDRAsync("SELECT * FROM EmployeeTerminatedProcessingAction WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeTerminatedProcessingAction(await Utils.V("SELECT * FROM EmployeeTerminatedProcessingAction WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture)));
         }
         
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction()
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.GetDRAsync(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL("", 1, 25)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL("", 1, 25)));
         }
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string parentFK, int pageSize, int pageIndex)
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.GetDRAsync(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex)));
         }
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string actionRequired, string isRequired, string isDeleted)
         {
@@ -53,12 +52,12 @@ namespace ErpWeb.Services.Models
             if (isRequired.ToLower() != "null" && !int.TryParse(isRequired, out o)) throw new Exception(" العمل مطلوب لازم يكون رقم");
             if (isDeleted.ToLower() != "null" && !int.TryParse(isDeleted, out o)) throw new Exception("محذوف لازم يكون رقم");
             
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.GetDRAsync("" + (actionRequired) + ';' + (isRequired) + ';' + (isDeleted)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V("" + (actionRequired) + ';' + (isRequired) + ';' + (isDeleted)));
         }
         
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string parentFK, string fieldName, int fieldValue, int pageSize, int pageIndex)
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.GetDRAsync(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex) + "&" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex) + "&" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         
        
@@ -124,7 +123,7 @@ namespace ErpWeb.Services.Models
              SecondValue = Utils.valNull(xOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (Fields != SecondValue )  Update = Update + ", [IsDeleted]=" + Fields;
             if (Update == "") { return null; }            
-            else return DTO.EmployeeTerminatedProcessingAction(await Utils.UpdateAsync("EmployeeTerminatedProcessingAction", Update.Substring(2), Keys.Substring(5).Replace("=NULL", " IS NULL")));
+            else return DTO.EmployeeTerminatedProcessingAction(await Utils.K("EmployeeTerminatedProcessingAction", Update.Substring(2), Keys.Substring(5).Replace("=NULL", " IS NULL")));
         }
         
         public static async Task<int> Delete(EmployeeTerminatedProcessingAction xEmployeeTerminatedProcessingAction)
@@ -138,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(key)) { key = "null";}
             key = " AND [EntryID]=" + key;
             
-            return await Utils.DeleteAsync("EmployeeTerminatedProcessingAction", key.Substring(5).Replace("=NULL", " IS NULL"));
+            return await Utils.M("EmployeeTerminatedProcessingAction", key.Substring(5).Replace("=NULL", " IS NULL"));
         }
     }
 }

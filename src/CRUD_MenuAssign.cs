@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MenuAssign>> MenuAssign()
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuAssign.ALL("", 1, 25));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL("", 1, 25));
             return DTO.MenuAssign(response);
         }
         public static async Task<List<MenuAssign>> MenuAssign(int EntryID)
         {
-            var response = await Utils.GetData("select * from MenuAssign where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var response = await Utils.V("select * from MenuAssign where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MenuAssign(response);
         }
         public static async Task<List<MenuAssign>> MenuAssign(string StaffEntryId, string MenuMasterID)
@@ -32,25 +32,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid MenuMasterID");
             }
-            var response = await Utils.GetData("select * from MenuAssign where IsActive = 1 and IsDeleted = 0 and StaffEntryId =" + StaffEntryId + " and MenuMasterID =" + MenuMasterID);
+            var response = await Utils.V("select * from MenuAssign where IsActive = 1 and IsDeleted = 0 and StaffEntryId =" + StaffEntryId + " and MenuMasterID =" + MenuMasterID);
             return DTO.MenuAssign(response);
         }
 
         public static async Task<List<MenuAssign>> MenuAssign(string ColumnName, int StartPosition, int MaximumRows)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows));
             return DTO.MenuAssign(response);
         }
 
         public static async Task<List<MenuAssign>> MenuAssign(string ColumnName, string FilterColumn, int FilterValue, int StartPosition, int MaximumRows)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + " and " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + " and " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MenuAssign(response);
         }
 
         public static async Task<List<MenuAssign>> MenuAssign(string ColumnName, int StartPosition, int MaximumRows, string Condition)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + Condition);
+            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + Condition);
             return DTO.MenuAssign(response);
         }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("No Changes to Save");
             }
 
-            return await Utils.ExecuteNonQuery("Update MenuAssign set " + str_1.Substring(1) + " where EntryID=" + MenuAssign.EntryID);
+            return await Utils.GetExecAsync("Update MenuAssign set " + str_1.Substring(1) + " where EntryID=" + MenuAssign.EntryID);
         }
 
         public static async Task<MenuAssign> MenuAssignCreate(MenuAssign MenuAssign, DateTime CreatedOn, string TimeZone, string UserLocalTime)

@@ -12,46 +12,46 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MenuMaster>> MenuMaster(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALL("", page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALL("", page, pageSize));
             return DTO.MenuMaster(response);
         }
         public static async Task<List<MenuMaster>> MenuMaster(int EntryID)
         {
-            var response = await Utils.GetData("select * from MenuMaster where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
+            var response = await Utils.V("select * from MenuMaster where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
             return DTO.MenuMaster(response);
         }
         public static async Task<List<MenuMaster>> MenuMaster(string MenuMasterName, int MenuTypeMstEntryID)
         {
-            var response = await Utils.GetData("select * from MenuMaster where IsActive = 1 and IsDeleted = 0 and MenuMasterName ='" + (MenuMasterName ?? "").Replace("'", "''") + "' and MenuTypeMstEntryID =" + MenuTypeMstEntryID);
+            var response = await Utils.V("select * from MenuMaster where IsActive = 1 and IsDeleted = 0 and MenuMasterName ='" + (MenuMasterName ?? "").Replace("'", "''") + "' and MenuTypeMstEntryID =" + MenuTypeMstEntryID);
             return DTO.MenuMaster(response);
         }
         public static async Task<List<MenuMaster>> MenuMaster(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, SearchValue, page, pageSize));
             return DTO.MenuMaster(response);
         }
 
         public static async Task<List<MenuMaster>> MenuMaster(string ColumnName, int StartPosition, int MaximumRows)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, StartPosition, MaximumRows));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, StartPosition, MaximumRows));
             return DTO.MenuMaster(response);
         }
 
         public static async Task<List<MenuMaster>> MenuMaster(string ColumnName, string Value, string Value2)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, Value, Value2));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALL(ColumnName, Value, Value2));
             return DTO.MenuMaster(response);
         }
 
         public static async Task<List<MenuMaster>> MenuMasterWithCalculatedFields(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALLWithCalculatedFields(SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALLWithCalculatedFields(SearchValue, page, pageSize));
             return DTO.MenuMaster(response);
         }
 
         public static async Task<List<MenuMaster>> MenuMasterWithCalculatedFields(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuMaster.ALLWithCalculatedFields(page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuMaster.ALLWithCalculatedFields(page, pageSize));
             return DTO.MenuMaster(response);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("No Changes to Save");
             }
 
-            return await Utils.ExecuteNonQuery("Update MenuMaster set " + str_1.Substring(1) + " where EntryID=" + MenuMaster.EntryID);
+            return await Utils.GetExecAsync("Update MenuMaster set " + str_1.Substring(1) + " where EntryID=" + MenuMaster.EntryID);
         }
 
         public static async Task<MenuMaster> MenuMasterCreate(MenuMaster MenuMaster, DateTime CreatedOn, string TimeZone, string UserLocalTime)

@@ -12,50 +12,50 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MenuRole>> MenuRole(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL("", page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL("", page, pageSize));
             return DTO.MenuRole(response);
         }
         #if REPEAT // built in CRUD.1888.cs
         public static async Task<List<MenuRole>> MenuRole(int EntryID)
         {
-            var response = await Utils.GetData("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
+            var response = await Utils.V("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
             return DTO.MenuRole(response);
         }
         public static async Task<List<MenuRole>> MenuRole(string MenuRoleName)
         {
-            var response = await Utils.GetData("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and MenuRoleName ='" + (MenuRoleName ?? "").Replace("'", "''") + "'");
+            var response = await Utils.V("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and MenuRoleName ='" + (MenuRoleName ?? "").Replace("'", "''") + "'");
             return DTO.MenuRole(response);
         }
         #endif
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, SearchValue, page, pageSize));
             return DTO.MenuRole(response);
         }
 
         #if REPEAT // built in CRUD.1888.cs
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, int StartPosition, int MaximumRows)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, StartPosition, MaximumRows));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, StartPosition, MaximumRows));
             return DTO.MenuRole(response);
         }
         #endif
 
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, string Value, string Value2)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, Value, Value2));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, Value, Value2));
             return DTO.MenuRole(response);
         }
 
         public static async Task<List<MenuRole>> MenuRoleWithCalculatedFields(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALLWithCalculatedFields(SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALLWithCalculatedFields(SearchValue, page, pageSize));
             return DTO.MenuRole(response);
         }
 
         public static async Task<List<MenuRole>> MenuRoleWithCalculatedFields(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRole.ALLWithCalculatedFields(page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALLWithCalculatedFields(page, pageSize));
             return DTO.MenuRole(response);
         }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("No Changes to Save");
             }
 
-            return await Utils.ExecuteNonQuery("Update MenuRole set " + str_1.Substring(1) + " where EntryID=" + MenuRole.EntryID);
+            return await Utils.GetExecAsync("Update MenuRole set " + str_1.Substring(1) + " where EntryID=" + MenuRole.EntryID);
         }
 
         public static async Task<List<MenuRole>> MenuRoleCreate(MenuRole MenuRole)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             ColumnNames_1 += ", IsActive";
             UpdateValues_3 = UpdateValues_3 + ", IsActive=" + str;
 
-            var response = await Utils.InsertRecord("MenuRole", ColumnNames_1.Substring(2), ColumnValues_2.Substring(2), UpdateValues_3.Substring(2), Condition_0.Substring(5).Replace("@ID = CAST(scope_identity() AS int)", ""));
+            var response = await Utils.I("MenuRole", ColumnNames_1.Substring(2), ColumnValues_2.Substring(2), UpdateValues_3.Substring(2), Condition_0.Substring(5).Replace("@ID = CAST(scope_identity() AS int)", ""));
             return DTO.MenuRole(response);
         }
 

@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL("", page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL("", page, pageSize));
             return DTO.MenuRoleMenuMaster(response);
         }
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(int EntryID)
         {
-            var response = await Utils.GetData("select * from MenuRoleMenuMaster where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
+            var response = await Utils.V("select * from MenuRoleMenuMaster where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
             return DTO.MenuRoleMenuMaster(response);
         }
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(string MenuRoleEntryId, int MenuMasterEntryID)
@@ -27,36 +27,36 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid MenuRoleEntryId");
             }
-            var response = await Utils.GetData("select * from MenuRoleMenuMaster where IsActive = 1 and IsDeleted = 0 and MenuRoleEntryId =" + MenuRoleEntryId + " and MenuMasterEntryID =" + MenuMasterEntryID);
+            var response = await Utils.V("select * from MenuRoleMenuMaster where IsActive = 1 and IsDeleted = 0 and MenuRoleEntryId =" + MenuRoleEntryId + " and MenuMasterEntryID =" + MenuMasterEntryID);
             return DTO.MenuRoleMenuMaster(response);
         }
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, SearchValue, page, pageSize));
             return DTO.MenuRoleMenuMaster(response);
         }
 
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(string ColumnName, int StartPosition, int MaximumRows)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, StartPosition, MaximumRows));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, StartPosition, MaximumRows));
             return DTO.MenuRoleMenuMaster(response);
         }
 
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMaster(string ColumnName, string Value, string Value2)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, Value, Value2));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALL(ColumnName, Value, Value2));
             return DTO.MenuRoleMenuMaster(response);
         }
 
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMasterWithCalculatedFields(string ColumnName, string SearchValue, int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALLWithCalculatedFields(SearchValue, page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALLWithCalculatedFields(SearchValue, page, pageSize));
             return DTO.MenuRoleMenuMaster(response);
         }
 
         public static async Task<List<MenuRoleMenuMaster>> MenuRoleMenuMasterWithCalculatedFields(int page, int pageSize)
         {
-            var response = await Utils.GetData(ErpWeb.Services.Models.MenuRoleMenuMaster.ALLWithCalculatedFields(page, pageSize));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuRoleMenuMaster.ALLWithCalculatedFields(page, pageSize));
             return DTO.MenuRoleMenuMaster(response);
         }
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("No Changes to Save");
             }
 
-            return await Utils.ExecuteNonQuery("Update MenuRoleMenuMaster set " + str_1.Substring(1) + " where EntryID=" + MenuRoleMenuMaster.EntryID);
+            return await Utils.GetExecAsync("Update MenuRoleMenuMaster set " + str_1.Substring(1) + " where EntryID=" + MenuRoleMenuMaster.EntryID);
         }
 
         public static async Task<MenuRoleMenuMaster> MenuRoleMenuMasterCreate(MenuRoleMenuMaster MenuRoleMenuMaster, DateTime CreatedOn, string TimeZone, string UserLocalTime)
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlCommand_0 = "update MenuRoleMenuMaster set IsDeleted = 1 where EntryID =" + MenuRoleMenuMaster.EntryID + " and SysRowVersion=" + mcurrentuser_0.SysRowVersion;
             }
-            return await Utils.ExecuteNonQuery(sqlCommand_0);
+            return await Utils.GetExecAsync(sqlCommand_0);
         }
 
     }

@@ -51,12 +51,12 @@ namespace ErpWeb.Services.Models
 
             return old;
         }
-        public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> ALL()
+        public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes()
         {
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(GoodsReceivedNotes.ALL("", 1, 25));
             return DTO.GoodsReceivedNotes(rdr);
         }
-        public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> ALL(int count)
+        public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes(int count)
         {
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(A.OTWB.B(2680682) + count.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.GoodsReceivedNotes(rdr);

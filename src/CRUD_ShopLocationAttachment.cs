@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<ShopLocationAttachment>> Read()
+        public async Task<List<ShopLocationAttachment>> ShopLocationAttachment()
         {
             SqlDataReader rd = await Utils.V(ShopLocationAttachment.ALL("", 1, 25));
             return DTO.ShopLocationAttachment(rd);
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             return DTO.ShopLocationAttachment(rd);
         }
 
-        public async Task<List<ShopLocationAttachment>> Read(string number, string text)
+        public async Task<List<ShopLocationAttachment>> ShopLocationAttachment(string number, string text)
         {
             int parsed;
             if (number.ToLower() != OTWB.B(1525) && !int.TryParse(number, out parsed))
@@ -33,13 +33,13 @@ namespace ErpWeb.Services.Models
             return DTO.ShopLocationAttachment(rd);
         }
 
-        public async Task<List<ShopLocationAttachment>> Read(string whereCondition , int pageNo , int recordsPerPage)
+        public async Task<List<ShopLocationAttachment>> ShopLocationAttachment(string whereCondition , int pageNo , int recordsPerPage)
         {
             SqlDataReader rd = await Utils.V(ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage));
             return DTO.ShopLocationAttachment(rd);
         }
 
-        public async Task<List<ShopLocationAttachment>> Read(
+        public async Task<List<ShopLocationAttachment>> ShopLocationAttachment(
             string whereCondition , 
             string orderBy , 
             int number , 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             return DTO.ShopLocationAttachment(rd);
         }
 
-        public async Task<List<ShopLocationAttachment>> Read(
+        public async Task<List<ShopLocationAttachment>> ShopLocationAttachment(
             string whereCondition , 
             int pageNo , 
             int recordsPerPage , 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader rdr = await Utils.GetDataReader(Models.SkypeMessage.ALL("", 1, 25));
+                SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL("", 1, 25));
                 return DTO.SkypeMessage(rdr);
             }
             catch (Exception ex)
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader rdr = await Utils.GetDataReader("select * from SkypeMessage where MessagesID = " + keyId.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader rdr = await Utils.V("select * from SkypeMessage where MessagesID = " + keyId.ToString(CultureInfo.InvariantCulture));
                 return DTO.SkypeMessage(rdr);
             }
             catch (Exception ex)
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
                 sql += " and EntryID = " + entryid_val;
 
-                return await Utils.Delete(
+                return await Utils.M(
                  "SkypeMessage",
                  sql.Substring(5).Replace("AND", "and")
                 );
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                SqlDataReader rdr = await Utils.Update(
+                SqlDataReader rdr = await Utils.K(
                 "SkypeMessage",
                 sql.Substring(2),
                 seQ.Substring(5).Replace("AND", "and")
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
                 sql += ", " + val_val;
                 setClause += ", IsDeleted = " + val_val;
 
-                SqlDataReader rdr = await Utils.Insert(
+                SqlDataReader rdr = await Utils.I(
                   "SkypeMessage",
                   colnames.Substring(2),
                   sql.Substring(2),

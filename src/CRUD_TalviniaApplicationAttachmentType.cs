@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         #region ALL (TalviniaApplicationAttachmentType) // READ ALL
 
-        public static async Task<List<TalviniaApplicationAttachmentType>> ALL()
+        public static async Task<List<TalviniaApplicationAttachmentType>> TalviniaApplicationAttachmentType()
         {
             try
             {

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return DTO.TaxRemittanceAccount(await Utils.V(global::A.OTWB.B(2888383) + Limit.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public static async Task<List<TaxRemittanceAccount>> All()
+        public static async Task<List<TaxRemittanceAccount>> TaxRemittanceAccount()
         {
             return DTO.TaxRemittanceAccount(await Utils.V(ErpWeb.Services.Models.TaxRemittanceAccount.ALL("", 1, 25)));
         }

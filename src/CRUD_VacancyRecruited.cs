@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			return aBefore;
 		}
 
-		public static async Task<List<VacancyRecruited>> ALL()
+		public static async Task<List<VacancyRecruited>> VacancyRecruited()
 		{
 			return DTO.VacancyRecruited(await MyCode.Utils.V(ErpWeb.Services.Models.VacancyRecruited.ALL("", 1, 25)));
 		}

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             QueryString += ", [IsDeleted]=" + ValueBuff;
 
 
-            SqlDataReader drd = await Utils.CreateItAsync("VisitorFeedbackAttachment", FieldNamesCSV.Substring(2), FieldValuesCSV.Substring(2), QueryString.Substring(2), UKValueBuff.Substring(5).Replace(",bIt", ",1"));
+            SqlDataReader drd = await Utils.I("VisitorFeedbackAttachment", FieldNamesCSV.Substring(2), FieldValuesCSV.Substring(2), QueryString.Substring(2), UKValueBuff.Substring(5).Replace(",bIt", ",1"));
             return DTO.VisitorFeedbackAttachment(drd);
         }
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (BuffCSV == "") // No Changes, Nothing to save just return back to view.
                 return null;
 
-            SqlDataReader drd = await Utils.UpdateItAsync("VisitorFeedbackAttachment", BuffCSV.Substring(2), QueryString.Substring(5).Replace(",bIt", ",1"));
+            SqlDataReader drd = await Utils.K("VisitorFeedbackAttachment", BuffCSV.Substring(2), QueryString.Substring(5).Replace(",bIt", ",1"));
             return DTO.VisitorFeedbackAttachment(drd);
         }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             ValueBuff = objVisitorFeedbackAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             QueryString += " AND [EntryID]=" + (string.IsNullOrEmpty(ValueBuff) ? ("NULL") : (ValueBuff));
 
-            int RowsAffected = await Utils.DeleteItAsync("VisitorFeedbackAttachment", QueryString.Substring(5).Replace(",bIt", ",1"));
+            int RowsAffected = await Utils.M("VisitorFeedbackAttachment", QueryString.Substring(5).Replace(",bIt", ",1"));
 
             return RowsAffected;
         }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List VisitorFeedbackAttachment</returns>
         public static async Task<List<VisitorFeedbackAttachment>> VisitorFeedbackAttachment(int EntryID)
         {
-            SqlDataReader drd = await Utils.ReadItAsync("SELECT * FROM VisitorFeedbackAttachment WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drd = await Utils.V("SELECT * FROM VisitorFeedbackAttachment WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VisitorFeedbackAttachment(drd);
         }
 
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List VisitorFeedbackAttachment</returns>
         public static async Task<List<VisitorFeedbackAttachment>> VisitorFeedbackAttachment()
         {
-            SqlDataReader drd = await Utils.ReadItAsync(Models.VisitorFeedbackAttachment.ALL("", 1, 25));
+            SqlDataReader drd = await Utils.V(Models.VisitorFeedbackAttachment.ALL("", 1, 25));
             return DTO.VisitorFeedbackAttachment(drd);
         }
     } // CRUD Class Ends

@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -19,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleAttachment>> BoreHoleAttachment()
         {
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync(ErpWeb.Models.BoreHoleAttachment.ALL("", 1, 25));
+            DR = await Utils.V(ErpWeb.Models.BoreHoleAttachment.ALL("", 1, 25));
             return DTO.BoreHoleAttachment(DR);
         }
 
@@ -28,7 +27,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleAttachment>> BoreHoleAttachment(int PK)
         {
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync("SELECT * FROM [BoreHoleAttachment] e WITH (NOLOCK) WHERE e.EntryID = " + PK.ToString(CultureInfo.InvariantCulture));
+            DR = await Utils.V("SELECT * FROM [BoreHoleAttachment] e WITH (NOLOCK) WHERE e.EntryID = " + PK.ToString(CultureInfo.InvariantCulture));
             return DTO.BoreHoleAttachment(DR);
         }
 
@@ -51,7 +50,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("FileName length exceeds max allowed");
             }
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync(
+            DR = await Utils.V(
                 "SELECT * FROM [BoreHoleAttachment] a WITH (NOLOCK) WHERE a.BoreHoleFK = " + MyBoreHoleFK
                 + " AND a.Filename = " + SingleQuotesExceptNull(MyFileName)
                 );
@@ -67,7 +66,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync(ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows));
+            DR = await Utils.V(ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows));
             return DTO.BoreHoleAttachment(DR);
         }
 
@@ -87,7 +86,7 @@ namespace ErpWeb.Services.Models
                 throw new System.ArgumentException("Invalid field name", "MyFieldName");
             }
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync(
+            DR = await Utils.V(
                 ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
                 + " WHERE " + MyFieldName
                 + " = " + MyFieldValue.ToString(CultureInfo.InvariantCulture)
@@ -105,7 +104,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader DR;
-            DR = await Utils.GetDRAsync(
+            DR = await Utils.V(
                 ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
                 + MyWhereClause
             );

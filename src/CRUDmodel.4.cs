@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             COLUMN[0] = COLUMN[0] + "," + "IsDeleted";
             COLUMN[2] = COLUMN[2] + ", [" + "IsDeleted" + "]=" + _VAL;
 
-            var UDB = await Utils.IUDB("SchoolCertificateIssuedAttachmentType", COLUMN[0].Substring(2), COLUMN[1].Substring(2), COLUMN[2].Substring(2), COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
+            var UDB = await Utils.I("SchoolCertificateIssuedAttachmentType", COLUMN[0].Substring(2), COLUMN[1].Substring(2), COLUMN[2].Substring(2), COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
             var DEMO = DTO.SchoolCertificateIssuedAttachmentType(UDB);
             return DEMO;
         }

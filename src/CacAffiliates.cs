@@ -245,7 +245,9 @@ namespace ErpWeb.Services.Models
 	public partial class CacAffiliates_Search {
 		#region ListSQL
 		private string _SysDataSP = "SysDataSP";
+		#if REPEAT // built in CacAffiliates_Search.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
 		public String Search() {
 			return "EXEC " + SysDataSP + " Action='Search', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +

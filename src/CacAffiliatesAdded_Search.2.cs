@@ -1,10 +1,9 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CacAffiliatesAdded_Search {
+    public partial class CacAffiliatesAdded_Search {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 {
@@ -122,6 +121,7 @@ namespace ErpWeb.Services.Models {
             get; set;
         }
         string _sysDataSP = "usg_CacAffiliatesAdded_SearchStr";
+        #if REPEAT // built in CacAffiliatesAdded_Search.cs
         public string SysDataSP {
             private get {
                 return _sysDataSP;
@@ -156,5 +156,6 @@ namespace ErpWeb.Services.Models {
                (AffiliateTypeFK_2 == null ? "" : ", @AffiliateTypeFK_2=" + Utils.valNull(AffiliateTypeFK_2.ToString(), true)) +
                "";
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// procedure Search names; only code can set it.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class CacAffiliatesRemoved_Search
+    public partial class CacAffiliatesRemoved_Search
     {
 
         public CacAffiliatesRemoved_Search()
@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
             set { this._SysDataSP = value; }
         }
 
+        #if REPEAT // built in tbCacAffiliatesRemoved.cs
         public string Search()
         {
             // Each filter is appended only when its property is non-null, so a blank field adds no
@@ -143,6 +144,7 @@ namespace ErpWeb.Services.Models
             // Quotes in SysDataSP are doubled so the name stays one T-SQL string literal.
             return $@"EXEC sys_Data @TempSP = '{SysDataSP?.Replace("'", "''")}', @CodeList1 = 'EntryID', @RecordEntry = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @RecordSessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}{(EntryID_1 == null ? "" : @" , @CriteriaSQL_EntryID_op = ""="", @CriteriaSQL_EntryID = "+MyCode.Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : @" , @CriteriaSQL_EntryID_2_op = ""="", @CriteriaSQL_EntryID_2 = "+MyCode.Utils.valNull(EntryID_2.ToString(), true))}{(CacCompanyFK_1 == null ? "" : @" , @CriteriaSQL_CacCompanyFK_op = ""="", @CriteriaSQL_CacCompanyFK = "+MyCode.Utils.valNull(CacCompanyFK_1.ToString(), true))}{(CacCompanyFK_2 == null ? "" : @" , @CriteriaSQL_CacCompanyFK_2_op = ""="", @CriteriaSQL_CacCompanyFK_2 = "+MyCode.Utils.valNull(CacCompanyFK_2.ToString(), true))}{(DirectorRemovedFK_1 == null ? "" : @" , @CriteriaSQL_DirectorRemovedFK_op = ""="", @CriteriaSQL_DirectorRemovedFK = "+MyCode.Utils.valNull(DirectorRemovedFK_1.ToString(), true))}{(DirectorRemovedFK_2 == null ? "" : @" , @CriteriaSQL_DirectorRemovedFK_2_op = ""="", @CriteriaSQL_DirectorRemovedFK_2 = "+MyCode.Utils.valNull(DirectorRemovedFK_2.ToString(), true))}{(DateRemoved_1 == null ? "" : @" , @CriteriaSQL_DateRemoved_op = ""="", @CriteriaSQL_DateRemoved = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)))}{(DateRemoved_2 == null ? "" : @" , @CriteriaSQL_DateRemoved_2_op = ""="", @CriteriaSQL_DateRemoved_2 = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)))}{(FilingDate_1 == null ? "" : @" , @CriteriaSQL_FilingDate_op = ""="", @CriteriaSQL_FilingDate = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(FilingDate_1)))}{(FilingDate_2 == null ? "" : @" , @CriteriaSQL_FilingDate_2_op = ""="", @CriteriaSQL_FilingDate_2 = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(FilingDate_2)))}{(FiledBy_1 == null ? "" : @" , @CriteriaSQL_FiledBy_op = ""="", @CriteriaSQL_FiledBy = "+MyCode.Utils.valNull(FiledBy_1.ToString(), true))}{(FiledBy_2 == null ? "" : @" , @CriteriaSQL_FiledBy_2_op = ""="", @CriteriaSQL_FiledBy_2 = "+MyCode.Utils.valNull(FiledBy_2.ToString(), true))}{(DateConfirmed_1 == null ? "" : @" , @CriteriaSQL_DateConfirmed_op = ""="", @CriteriaSQL_DateConfirmed = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateConfirmed_1)))}{(DateConfirmed_2 == null ? "" : @" , @CriteriaSQL_DateConfirmed_2_op = ""="", @CriteriaSQL_DateConfirmed_2 = "+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateConfirmed_2)))}{(ConfirmedBy_1 == null ? "" : @" , @CriteriaSQL_ConfirmedBy_op = ""="", @CriteriaSQL_ConfirmedBy = "+MyCode.Utils.valNull(ConfirmedBy_1.ToString(), true))}{(ConfirmedBy_2 == null ? "" : @" , @CriteriaSQL_ConfirmedBy_2_op = ""="", @CriteriaSQL_ConfirmedBy_2 = "+MyCode.Utils.valNull(ConfirmedBy_2.ToString(), true))}{(BillDetailsFK_1 == null ? "" : @" , @CriteriaSQL_BillDetailsFK_op = ""="", @CriteriaSQL_BillDetailsFK = "+MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))}{(BillDetailsFK_2 == null ? "" : @" , @CriteriaSQL_BillDetailsFK_2_op = ""="", @CriteriaSQL_BillDetailsFK_2 = "+MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))}";
         }
+        #endif
 
     }
 }

@@ -1,14 +1,12 @@
 using System;
 using System.Web;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacAffiliates_Search
+    public partial class CacAffiliates_Search
     {
         private int? _EntryID;
         [RegularExpression("^\\d+$",ErrorMessage ="Please enter only numbers")]
@@ -200,12 +198,15 @@ namespace ErpWeb.Services.Models
             get { return _AffiliateTypeFK_2; }
             set { _AffiliateTypeFK_2 = value; }
         }
+        #if REPEAT // built in CacAffiliates.cs
         private string _SysDataSP = "System_Data";
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in CacAffiliates.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " '[CacAffiliates]','','','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -231,5 +232,6 @@ namespace ErpWeb.Services.Models
                 (AffiliateTypeFK_1.HasValue ? " and AffiliateTypeFK >= " + Utils.valNull(AffiliateTypeFK_1.ToString(), true): "") +
                 (AffiliateTypeFK_2.HasValue ? " and AffiliateTypeFK <= " + Utils.valNull(AffiliateTypeFK_2.ToString(), true): "");
         }
+        #endif
     }
 }

@@ -221,20 +221,23 @@ namespace ErpWeb.Services.Models
 	}
 
 //<search_class_gen>
-	public class CacBodMeeting_Search
+	public partial class CacBodMeeting_Search
 	{
 		/// <summary>
 		/// This is a per-instance copy of the procedure name, so it is not affected by the static
 		/// one on CacBodMeeting.
 		/// </summary>
 		string _SysDataSP = "Sys_CacBodMeeting";
+		#if REPEAT // built in CacBodMeeting_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		/// <summary>
 		/// Each field has a _1 and _2 pair, and a value is added to the search only when it is set.
 		/// Reading the pair as a lower and upper bound of a range is a guess that this code does
 		/// not confirm.
 		/// </summary>
+		#if REPEAT // built in CacBodMeeting_Search.cs
 		public int? EntryID_1 {get;set;}
 		public int? EntryID_2 {get;set;}
 		public int? CacCompanyFK_1 {get;set;}
@@ -288,6 +291,7 @@ namespace ErpWeb.Services.Models
 + (BillDetailsFK_1 == null ? "" : "&BillDetailsFK_1=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))
 + (BillDetailsFK_2 == null ? "" : "&BillDetailsFK_2=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))
 + "";}
+		#endif
 	}
 //</search_class_gen>
 }

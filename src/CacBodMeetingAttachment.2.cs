@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
     // clsModel for "CacBodMeetingAttachment"
     [Table("tbCacBodMeetingAttachment", Schema = "dbo")]
-    public class CacBodMeetingAttachment
+    public partial class CacBodMeetingAttachment
     {
         static string _SysDataSP = "tbCacBodMeetingAttachment__Search";
         public static string SysDataSP
@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #if REPEAT // built in CacBodMeetingAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " 2,"
@@ -66,6 +67,7 @@ namespace ErpWeb.Services.Models
                 + Utils.valNull(search) + ","
                 + "" + "," + "" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
         #region Properties
@@ -160,6 +162,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "EXEC [tbCacBodMeetingAttachment__Search] 2,&LOGGEDIN,"; } }
 
 
+        #if REPEAT // built in CacBodMeetingAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("~", "[").Replace("^", "]").Replace(Consts.Comma, ""); // Replace needed for use in Windows File Name 
@@ -194,10 +197,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("~", "").Replace("]", "").Replace(Consts.Comma, "");
         }
+        #endif
         #endregion
         #region Navigation
 
         // relationship for "CacBodMeetingCacBodMeetingFK"
+        #if REPEAT // built in CacBodMeetingAttachment.cs
         [InverseProperty("CacBodMeetingAttachmentCacBodMeetingFKs")]
         [ForeignKey("CacBodMeetingFK")]  // refers to "CacBodMeetingCacBodMeetingFK" as defined in Current Model/Class (this file)
         public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK
@@ -207,11 +212,13 @@ namespace ErpWeb.Services.Models
                 return CacBodMeetingFK < 1 ? null : _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EXEC [tbCacBodMeeting__Search] 2,&LOGGEDIN," + CacBodMeetingFK.ToString())[0]);
             }
         }
+        #endif
 
         CacBodMeeting _CacBodMeetingCacBodMeetingFK { get; set; }
 
 
         // relationship for "CacBodMeetingAttachmentTypeAttachmentType"
+        #if REPEAT // built in CacBodMeetingAttachment.cs
         [InverseProperty("CacBodMeetingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]  // refers to "CacBodMeetingAttachmentTypeAttachmentType" as defined in Current Model/Class (this file)
         public virtual CacBodMeetingAttachmentType CacBodMeetingAttachmentTypeAttachmentType
@@ -221,13 +228,14 @@ namespace ErpWeb.Services.Models
                 return AttachmentType == null ? null : _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("EXEC [tbCacBodMeetingAttachmentType__Search] 2,&LOGGEDIN," + AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         CacBodMeetingAttachmentType _CacBodMeetingAttachmentTypeAttachmentType { get; set; }
         #endregion
 
     }
 
-    public class CacBodMeetingAttachment_Search
+    public partial class CacBodMeetingAttachment_Search
     {
         #region Properties
 

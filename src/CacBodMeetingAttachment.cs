@@ -5,8 +5,10 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CacBodMeetingAttachment.2.cs
     [Table("tbCacBodMeetingAttachment", Schema = "dbo")]
-    public class CacBodMeetingAttachment
+    #endif
+    public partial class CacBodMeetingAttachment
     {
 
         public CacBodMeetingAttachment()
@@ -16,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         public Int32 EntryID {get; set;}
         public Int32 CacBodMeetingFK {get; set;}
         public String Filename {get; set;}
@@ -30,14 +33,17 @@ namespace ErpWeb.Services.Models
         public Boolean IsDeleted {get; set;}
         public Int64 SysRowVersion {get; set;}
         public String SysRef {get; set;}
+        #endif
 
         #endregion
 
 
         #region Model
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         public string _ModelName { get { return "CacBodMeetingAttachment"; } }
         public string _TableName { get { return "tbCacBodMeetingAttachment"; } }
         public string _SelectSQL { get { return "SELECT *, '' _ModelName FROM tbCacBodMeetingAttachment"; } }
+        #endif
 
 
 
@@ -115,7 +121,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         private CacBodMeeting _CacBodMeetingCacBodMeetingFK;
+        #endif
 
         /// <summary>
         /// CacBodMeetingAttachmentType AttachmentType (One To Many)
@@ -131,7 +139,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         private CacBodMeetingAttachmentType _CacBodMeetingAttachmentTypeAttachmentType;
+        #endif
 
         #endregion
 
@@ -140,8 +150,10 @@ namespace ErpWeb.Services.Models
 
         #region SQL Commands
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         private static string _SysDataSP = "Sp_Express_Data";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
 
@@ -150,6 +162,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL Command ALL
         /// </summary>
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + ""
@@ -159,6 +172,7 @@ namespace ErpWeb.Services.Models
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 + "";
         }
+        #endif
 
 
         /// <summary>

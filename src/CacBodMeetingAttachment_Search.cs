@@ -4,13 +4,14 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacBodMeetingAttachment_Search
+    public partial class CacBodMeetingAttachment_Search
     {
 
 
 
         #region Search Properties
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         public Int32? EntryID_1 {get; set;}
         public Int32? EntryID_2 {get; set;}
         public Int32? CacBodMeetingFK_1 {get; set;}
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
         public String Notes_1 {get; set;}
         public Int32? AttachmentType_1 {get; set;}
         public Int32? AttachmentType_2 {get; set;}
+        #endif
 
 
         #endregion
@@ -30,8 +32,10 @@ namespace ErpWeb.Services.Models
         #region SQL Commands
 
 
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         private string _SysDataSP = "Sp_Express_Data";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
 
@@ -40,6 +44,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// CacBodMeetingAttachment_Search Search
         /// </summary>
+        #if REPEAT // built in CacBodMeetingAttachment.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + ""
@@ -58,6 +63,7 @@ namespace ErpWeb.Services.Models
                 + (this.AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), isNumber: true) + "")
                 + "";
         }
+        #endif
 
 
 

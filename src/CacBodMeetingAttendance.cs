@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
 	}
 	public partial class DTO
 	{
+		#if REPEAT // built in DTO.77.cs
 		public static List<CacBodMeetingAttendance> CacBodMeetingAttendance(SqlDataReader dr)
 		{
 			var rt = new List<CacBodMeetingAttendance>();
@@ -212,6 +213,7 @@ namespace ErpWeb.Services.Models
 				new BusinessLogic().GetListCacBodMeetingAttendance(rt);
 			return rt;
 		}
+		#endif
 		public static CacBodMeetingAttendance CacBodMeetingAttendanceRow(SqlDataReader dr)
 		{
 			var rt = new CacBodMeetingAttendance();

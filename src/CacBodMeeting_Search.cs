@@ -1,15 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Translator;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Class CacBodMeeting_Search Search ERP.CacBodMeeting
     /// </summary>>
-    public class CacBodMeeting_Search
+    public partial class CacBodMeeting_Search
     {
         #region Expressions
 

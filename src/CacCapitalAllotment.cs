@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.rvs;
 
 namespace ErpWeb.Services.Models
 {

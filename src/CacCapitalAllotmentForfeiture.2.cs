@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     [Table("tbCacCapitalAllotmentForfeiture", Schema = "dbo")]
-    public class CacCapitalAllotmentForfeiture
+    public partial class CacCapitalAllotmentForfeiture
     {
 
         public CacCapitalAllotmentForfeiture() { }
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
     }
 
     // Search model
-    public class CacCapitalAllotmentForfeiture_Search
+    public partial class CacCapitalAllotmentForfeiture_Search
     {
 
         public CacCapitalAllotmentForfeiture_Search() { }
@@ -397,6 +397,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
 
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.cs
         public string Search()
         {
             // A filter is appended only when its value is set, so an empty search object sends
@@ -405,5 +406,6 @@ namespace ErpWeb.Services.Models
             return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_1.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_1.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_2.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_2.ToString(),true) + "") + (!DateSharesForfeited_1.HasValue ? "" : ",'DateSharesForfeited', '>=','" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_1))) + (!DateSharesForfeited_2.HasValue ? "" : ",'DateSharesForfeited', '<=','" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_2))) + (!QuantityForfeited_1.HasValue ? "" : ",'QuantityForfeited', '=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_1.ToString(),true) + "") + (!QuantityForfeited_2.HasValue ? "" : ",'QuantityForfeited', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_2.ToString(),true) + "") + (!SharesForfeitureTypeFK_1.HasValue ? "" : ",'SharesForfeitureTypeFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_1.ToString(),true) + "") + (!SharesForfeitureTypeFK_2.HasValue ? "" : ",'SharesForfeitureTypeFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_2.ToString(),true) + "") + "";
 
         }
+        #endif
     }
 }

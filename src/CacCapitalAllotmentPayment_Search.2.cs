@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class CacCapitalAllotmentPayment_Search
+    public partial class CacCapitalAllotmentPayment_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacCapitalAllotmentPayment_Search
+    public partial class CacCapitalAllotmentPayment_Search
     {
         #region ****** DECLARATIONS ******
         #endregion
@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region ****** PROPERTIES ******
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? CacCapitalAllotmentFK_1 { get; set; }
         public DateTime? DatePaid_1 { get; set; }
@@ -35,12 +36,16 @@ namespace ErpWeb.Services.Models
         public bool? IsPaidInKind_2 { get; set; }
         public string NotesOnConsideration_2 { get; set; }
         public int? SourceOfCapital_2 { get; set; }
+        #endif
         #endregion
 
         #region ****** FUNCTIONS ******
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
         public string SysDataSP { private get; set; } = "sysdata." + nameof(CacCapitalAllotmentPayment);
+        #endif
 
         #region **** Search ****
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -63,6 +68,7 @@ namespace ErpWeb.Services.Models
                 + (SourceOfCapital_2 == null ? "" : ", @SourceOfCapital_2 = " + Utils.valNull(SourceOfCapital_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion
         #endregion
     }

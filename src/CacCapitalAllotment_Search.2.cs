@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacCapitalAllotment_Search
+    public partial class CacCapitalAllotment_Search
     {
         public CacCapitalAllotment_Search()
         {
@@ -142,7 +142,9 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         
 
+        #if REPEAT // built in CacCapitalAllotment_Search.cs
         public string SysDataSP { private get; set; } = "_Wmg_CacCapitalAllotment_Get";
+        #endif
 
         #endregion
         public string Search()

@@ -13,15 +13,19 @@ namespace ErpWeb.Services.Models
     [Table("tbCacCapitalChangeDiscount", Schema = "dbo")]
     public partial class CacCapitalChangeDiscount
     {
+        #if REPEAT // built in CacCapitalChangeDiscountModels.cs
         public static string SysDataSP { private get; set; } = "spSysData";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #if REPEAT // built in CacCapitalChangeDiscountModels.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + Utils.valNull(search) + "',@FirstSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + Utils.valNull(search) + "',@LastSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + Utils.valNull(search) + "',@PreviousSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + Utils.valNull(search) + "',@NextSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -49,9 +53,11 @@ namespace ErpWeb.Services.Models
         public CacCapitalChangeDiscount()
         {
         }
+        #if REPEAT // built in CacCapitalChangeDiscountModels.cs
         public string _ModelName { get { return "CacCapitalChangeDiscount"; } }
         public string _TableName { get { return "tbCacCapitalChangeDiscount"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbCacCapitalChangeDiscount "; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("null", "-").Replace("&entryID=-", "/").Replace("&", "");
@@ -99,7 +105,9 @@ namespace ErpWeb.Services.Models
 
     public partial class CacCapitalChangeDiscount_Search
     {
+        #if REPEAT // built in CacCapitalChangeDiscountModels.cs
         public string SysDataSP { private get; set; } = "spSysData";
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

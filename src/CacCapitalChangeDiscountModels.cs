@@ -6,14 +6,16 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace  ErpWeb.Services.Models
 {
     using System;
     
+    #if REPEAT // built in CacCapitalChangeDiscount.cs
     [Table("tbCacCapitalChangeDiscount", Schema="dbo")]
-    public class CacCapitalChangeDiscount
+    #endif
+    public partial class CacCapitalChangeDiscount
     {
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -79,14 +81,19 @@ namespace  ErpWeb.Services.Models
             get { return "select * from tbCacCapitalChangeDiscount"; }
         }
     
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("'", "").Replace(Environment.NewLine, "").Replace("&", "");
         }
+        #endif
         
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("'", "").Replace(Environment.NewLine, "").Replace(@"\", " ").Replace(@"""", @"\""").Replace(@"\r\n", @" ");
         }
+        #endif
     
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "&" + "EntryID=" + (EntryID < 1 ? "NULL" : EntryID.ToString() + "") 
                 +(CacCapitalChangeFK < 1 ? "" : "&CacCapitalChangeFK=" + (withParents == false ? CacCapitalChangeFK.ToString() + "" : "@MERGEParent" + CacCapitalChangeCacCapitalChangeFK.ToStringUrlParameters(withParents)+ "EndMERGE")) 
@@ -102,16 +109,21 @@ namespace  ErpWeb.Services.Models
                 +"&SysRef=" + (String.IsNullOrEmpty(SysRef) ? "NULL" : SysRef + "")
                 +"&";
         }
+        #endif
         
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "").Replace("&", "");
         }
+        #endif
         
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         [InverseProperty("CacCapitalChangeDiscountCacCapitalChangeFKs")]
         [ForeignKey("CacCapitalChangeFK")]
         public virtual CacCapitalChange CacCapitalChangeCacCapitalChangeFK {
             get { return CacCapitalChangeFK < 1 ? null : _cacCapitalChangeCacCapitalChangeFK ?? (_cacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("EntryID=" + CacCapitalChangeFK.ToString())[0]); }
         }
+        #endif
         CacCapitalChange _cacCapitalChangeCacCapitalChangeFK;
         
         static string _sysDataSP = "CacCapitalChangeDiscount_Select";
@@ -119,9 +131,11 @@ namespace  ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
+        #endif
         
         public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@RowNo=" + id.ToString(CultureInfo.InvariantCulture) + "";
@@ -141,7 +155,7 @@ namespace  ErpWeb.Services.Models
     }
     
     [Bind(Exclude = "SysDataSP")]
-    public class CacCapitalChangeDiscount_Search {
+    public partial class CacCapitalChangeDiscount_Search {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> EntryID_1 { get; set; }
@@ -185,6 +199,7 @@ namespace  ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in CacCapitalChangeDiscount.cs
         public String Search() {
             return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
                 +(!(EntryID_1.HasValue) ? "" : "" + Utils.valNull(EntryID_1.ToString(), true)) 
@@ -196,5 +211,6 @@ namespace  ErpWeb.Services.Models
                 +(!(DiscountPerShare_1.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_1.ToString(), true)) 
                 +(!(DiscountPerShare_2.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         /// a plain string, so renaming the start property without updating it breaks the pairing
         /// without a compile error.
         /// </summary>
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
         public int? EntryID_2
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             set { _EntryID_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "CacCompanyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CacCompanyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "CacCompanyFK")]
         public int? CacCompanyFK_2
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             set { _CacCompanyFK_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "CacShareholdersMeetingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CacShareholdersMeetingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "CacShareholdersMeetingFK")]
         public int? CacShareholdersMeetingFK_2
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             set { _CacShareholdersMeetingFK_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "CacBodMeetingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CacBodMeetingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "CacBodMeetingFK")]
         public int? CacBodMeetingFK_2
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         /// Same start-to-end check for dates; the comparison works on the DateTime values, not on
         /// the dd-MMM-yyyy text shown to the user.
         /// </summary>
-        [GenericCompare(CompareToPropertyName = "EffectiveDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EffectiveDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "EffectiveDate")]
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             set { _EffectiveDate_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "Quantity_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "Quantity_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "Quantity")]
         public int? Quantity_2
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             set { _IsReduction_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "FilingDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FilingDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "FilingDate")]
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             set { _FilingDate_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "FiledBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FiledBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "FiledBy")]
         public int? FiledBy_2
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
             set { _FiledBy_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "DateConfirmed_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateConfirmed_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "DateConfirmed")]
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             set { _DateConfirmed_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "ConfirmedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ConfirmedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "ConfirmedBy")]
         public int? ConfirmedBy_2
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
             set { _ConfirmedBy_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "BillDetailsFK")]
         public int? BillDetailsFK_2
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
             set { _BillDetailsFK_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "ShareTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ShareTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "ShareTypeFK")]
         public int? ShareTypeFK_2
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
         /// Same start-to-end check for amounts; it compares the decimal values, so any two-decimal
         /// rounding in the display has no effect on it.
         /// </summary>
-        [GenericCompare(CompareToPropertyName = "NominalValuePerShare_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "NominalValuePerShare_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "NominalValuePerShare")]
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
             set { _NominalValuePerShare_2 = value; }
         }
 
-        [GenericCompare(CompareToPropertyName = "TotalIssuingExpensesAndCommission_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "TotalIssuingExpensesAndCommission_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "TotalIssuingExpensesAndCommission")]

@@ -13,7 +13,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCacCompany", Schema = "dbo")]
-    public class CacCompany
+    public partial class CacCompany
     {
 
         private int _EntryID;
@@ -242,6 +242,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("+", "%2B").Replace("/", "%2F").Replace(@"""", "\"").Replace(@"_", @"\_").Replace(@"\\", @"\");
         }
 
+        #if REPEAT // built in CacCompany.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&EntryID=" + (EntryID >= 1 ? "" + EntryID + "&" : "&")
@@ -265,6 +266,7 @@ namespace ErpWeb.Services.Models
                 + (IncorporationTypeFK == null ? "" : withParents ? "IncorporationTypeFK={\"Title\":" + IncorporationTypeIncorporationTypeFK.ToStringUrlParameters(withParents) + "}&" : "IncorporationTypeFK=" + IncorporationTypeFK + "&")
                 + "";
         }
+        #endif
 
         public string ToStringUrl()
         {

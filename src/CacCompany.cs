@@ -2,30 +2,41 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DBql;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CacCompany.2.cs
 	[Table("tbCacCompany", Schema = "dbo")]
+	#endif
 	public partial class CacCompany
 	{
+		#if REPEAT // built in CacCompany.2.cs
 		public CacCompany() { }
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public string _ModelName { get { return "CacCompany"; } }
 		public string _TableName { get { return "tbCacCompany"; } }
 		public string _SelectSQL { get { return @"sp_CacCompany"; } }
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string SysDataSP { private get; set; } = "sp_SysData";
+		#endif
 		
+		#if REPEAT // built in CacCompany.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("|||", "&").Replace("%7C%7C%7C", "");
 		}
+		#endif
 		
+		#if REPEAT // built in CacCompany.2.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("|||", "&").Replace("__AND__", "%26").Replace("__PLUS__", "%2B").Replace("__HASH__", "%23");
 		}
+		#endif
 		
 		public string ToStringUrlParameters(Boolean withParents = false)
 		{
@@ -52,16 +63,21 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 		
+		#if REPEAT // built in CacCompany.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&", "").Replace("|||", "");
 		}
+		#endif
 		
 		private AddressLocation __AddressLocationFK;
+		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("CacCompanyAddressLocationFKs")]
 		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+		#endif
 		
+		#if REPEAT // built in CacCompany.2.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliates>> CacAffiliatesCacCompanyFKs(string sqlFilter = "")
 		{
 			return (await DTO.CacAffiliates_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
@@ -106,45 +122,60 @@ namespace ErpWeb.Services.Models
 		{
 			return (await DTO.CacSharesTransfer_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
+		#endif
 		
 		private Corporate __CorporateFK;
+		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("CorporateFK")]
 		[InverseProperty("CacCompanyCorporateFKs")]
 		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"EntryID=" + CorporateFK.ToString())[0]) : null; } }
+		#endif
 		
 		private IncorporationType __IncorporationTypeFK;
+		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("IncorporationTypeFK")]
 		[InverseProperty("CacCompanyIncorporationTypeFKs")]
 		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"EntryID=" + IncorporationTypeFK.ToString())[0]) : null; } }
+		#endif
 		
 		private static string SqlText(string value)
 		{
 			return (value ?? "").Replace("'", "''");
 		}
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture )+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 4," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 5," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 6," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
+		#endif
 
+		#if REPEAT // built in CacCompany.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 7," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
+		#endif
 	}
 }

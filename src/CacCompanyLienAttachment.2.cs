@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbCacCompanyLienAttachment", Schema = "dbo")]
-    public class CacCompanyLienAttachment
+    public partial class CacCompanyLienAttachment
     {
         public CacCompanyLienAttachment()
         {
@@ -224,16 +224,21 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CacCompanyLienAttachment.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", "<br/>").Replace("?", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&", "").Replace("?", "").Replace("=", ":").Replace("<", "{").Replace(">", "}");
         }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID >= 1 ? "&" + "EntryID" + "|" + EntryID.ToString() + "" : "")
@@ -252,11 +257,14 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(SysRef) ? "" : "&" + "SysRef" + "|" + SysRef + "")
                  + "";
         }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("=", "");
         }
+        #endif
 
         #endregion UTILITY METHODS
 
@@ -307,7 +315,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string _SysDataSP = "TRDataSP";
 
+        #if REPEAT // built in CacCompanyLienAttachment.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -5,17 +5,23 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CacCompanyLienAttachment.2.cs
     [Table("tbCacCompanyLienAttachment", Schema = "dbo")]
+    #endif
     public partial class CacCompanyLienAttachment
     {
         private CacCompanyLien _CacCompanyLien;
         private CacCompanyLienAttachmentType _CacCompanyLienAttachmentType;
 
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public CacCompanyLienAttachment() { }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public string _ModelName { get { return "L_CacCompanyLienAttachment"; } }
         public string _TableName { get { return "tbCacCompanyLienAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM vCacCompanyLienAttachment"; } }
+        #endif
 
         public override string ToString()
         {
@@ -66,6 +72,7 @@ namespace ErpWeb.Services.Models
                 .Replace("?", "");
         }
 
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         [ForeignKey("CacCompanyLienFK"), InverseProperty("CacCompanyLienAttachmentCacCompanyLienFKs")]
         public virtual CacCompanyLien CacCompanyLienCacCompanyLienFK
         {
@@ -75,7 +82,9 @@ namespace ErpWeb.Services.Models
                 return _CacCompanyLien = _CacCompanyLien ?? DTO.CacCompanyLien_X("EntryID=" + CacCompanyLienFK)[0];
             }
         }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         [ForeignKey("AttachmentType"), InverseProperty("CacCompanyLienAttachmentAttachmentTypes")]
         public virtual CacCompanyLienAttachmentType CacCompanyLienAttachmentTypeAttachmentType
         {
@@ -85,6 +94,7 @@ namespace ErpWeb.Services.Models
                 return _CacCompanyLienAttachmentType = _CacCompanyLienAttachmentType ?? DTO.CacCompanyLienAttachmentType_X("EntryID=" + AttachmentType)[0];
             }
         }
+        #endif
 
         /// <summary>
         /// Stored procedure name used by the query builders of this model.
@@ -94,7 +104,9 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         private static string _SysDataSP = "Pro_tbCacCompanyLienAttachment";
+        #endif
 
         /// <summary>
         /// Stored procedure call text for all rows with pagination
@@ -102,6 +114,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">LIKE Search</param>
         /// <param name="pageNo">Page number</param>
         /// <param name="pageSize">Page size</param>
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
@@ -112,12 +125,14 @@ namespace ErpWeb.Services.Models
                     + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                     + "";
         }
+        #endif
 
         /// <summary>
         /// Stored procedure call text for the first row
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -126,12 +141,14 @@ namespace ErpWeb.Services.Models
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         /// <summary>
         /// Stored procedure call text for the last row
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -140,12 +157,14 @@ namespace ErpWeb.Services.Models
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         /// <summary>
         /// Stored procedure call text for the previous row
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -154,12 +173,14 @@ namespace ErpWeb.Services.Models
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         /// <summary>
         /// Stored procedure call text for the next row
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
+        #if REPEAT // built in CacCompanyLienAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -168,6 +189,7 @@ namespace ErpWeb.Services.Models
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 
 }

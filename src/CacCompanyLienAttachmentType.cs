@@ -1,4 +1,3 @@
-using ErpWeb.Services.Applets.Filter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -8,9 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.DTOs;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Attributes;
 
 namespace ErpWeb.Services.Models
 {

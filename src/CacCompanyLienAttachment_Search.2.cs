@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacCompanyLienAttachment_Search
+    public partial class CacCompanyLienAttachment_Search
     {
         public CacCompanyLienAttachment_Search()
         {
@@ -178,8 +178,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysDataSP = "TRDataSP";
 
+        #if REPEAT // built in CacCompanyLienAttachment_Search.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -199,6 +202,7 @@ namespace ErpWeb.Services.Models
                     + (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), isString: true) : "")
                 ;
         }
+        #endif
 
         #endregion SYSDATASP SETTINGS
     }

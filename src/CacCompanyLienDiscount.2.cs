@@ -158,14 +158,17 @@ namespace ErpWeb.Services.Models
         /// Every request carries the current session's user and session ids. Page numbers and ids
         /// use the invariant culture so the digits are the same whatever the server culture.
         /// </summary>
+        #if REPEAT // built in CacCompanyLienDiscount.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// The row navigation methods differ only in the last parameter: rowFirstId, rowLastId,
         /// previousId or nextId, each taking the current id.
         /// </summary>
+        #if REPEAT // built in CacCompanyLienDiscount.cs
         public static string RowFirst(int id, string search = "")
         {
             return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&rowFirstId=" + id.ToString(CultureInfo.InvariantCulture);
@@ -186,6 +189,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nextId=" + id.ToString(CultureInfo.InvariantCulture);
 
         }
+        #endif
 
         #endregion
 
@@ -203,7 +207,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Range search: each "_1" property is the lower bound and the matching "_2" the upper bound.
     /// </summary>
-    public class CacCompanyLienDiscount_Search
+    public partial class CacCompanyLienDiscount_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name="EntryID")]
@@ -257,15 +261,18 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         private string _SysDataSP = "dat.spCacCompanyLienDiscountSEL";
+        #if REPEAT // built in CacCompanyLienDiscount.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 		/// <summary>
 		/// Only bounds that have a value are added, so an empty search sends just the user and
 		/// session ids. Dates go through Utils.ToDateString instead of the default DateTime text.
 		/// </summary>
+		#if REPEAT // built in CacCompanyLienDiscount.cs
 		public string Search()
 		{
             return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -279,5 +286,6 @@ namespace ErpWeb.Services.Models
                 + (Discount_2.HasValue ? "&Discount_2=" + Utils.valNull(Discount_2.ToString(), true) : "")
                 ;
 		}
+		#endif
 	}
 }

@@ -4,8 +4,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
 namespace ErpWeb.Services.Models {
+    #if REPEAT // built in CacCompanyLienDiscount.2.cs
     [Table("tbCacCompanyLienDiscount", Schema = "dbo")]
-    public class CacCompanyLienDiscount {
+    #endif
+    public partial class CacCompanyLienDiscount {
+        #if REPEAT // built in CacCompanyLienDiscount.2.cs
         public int EntryID { get; set; }
         public int CacCompanyLienFK { get; set; }
         public DateTime ValuationDate { get; set; }
@@ -18,16 +21,22 @@ namespace ErpWeb.Services.Models {
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         private CacCompanyLien CacCompanyLienCacCompanyLienFKV;
 
+        #if REPEAT // built in CacCompanyLienDiscount.2.cs
         public CacCompanyLienDiscount() {}
+        #endif
 
         static string SysDataSPV = "spCacCompanyLienDiscountGet";
+        #if REPEAT // built in CacCompanyLienDiscount.2.cs
         public string _ModelName { get { return "CacCompanyLienDiscount"; } }
         public string _TableName { get { return "tbCacCompanyLienDiscount"; } }
         public string _SelectSQL { get { return "SELECT * FROM vCacCompanyLienDiscount"; } }
+        #endif
 
+        #if REPEAT // built in CacCompanyLienDiscount.2.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("?","{").Replace("&","}").Replace("=","");
         }
@@ -67,6 +76,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("CacCompanyLienFK")]
         [InverseProperty("CacCompanyLienDiscountCacCompanyLienFKs")]
         public virtual CacCompanyLien CacCompanyLienCacCompanyLienFK { get { return (CacCompanyLienFK >= 1)? CacCompanyLienCacCompanyLienFKV  ?? (CacCompanyLienCacCompanyLienFKV = DTO.CacCompanyLien_X("&EntryID="+ CacCompanyLienFK)[0]) :  null; } }
+        #endif
 
         public static string ALL(string search = "", 
                     int pageNo = 1, int pageSize = 25) {
@@ -111,7 +121,8 @@ namespace ErpWeb.Services.Models {
         }
     }
 
-    public class CacCompanyLienDiscount_Search {
+    public partial class CacCompanyLienDiscount_Search {
+        #if REPEAT // built in CacCompanyLienDiscount.2.cs
         public int? EntryID_1 { get; set; }
         public int? CacCompanyLienFK_1 { get; set; }
         public DateTime? ValuationDate_1 { get; set; }
@@ -122,6 +133,7 @@ namespace ErpWeb.Services.Models {
         public DateTime? ValuationDate_2 { get; set; }
         public decimal? Discount_2 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         public CacCompanyLienDiscount_Search() {}
 

@@ -6,7 +6,9 @@ namespace ErpWeb.Services.Models
     {
         string _SysDataSP = "sfSrcCacCompanyLienHolders";
 
+        #if REPEAT // built in CacCompanyLienHolders_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public CacCompanyLienHolders_Search()
         {

@@ -1,13 +1,10 @@
-using ErpWeb.Services.Applets.Filter;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using ErpWeb.Services.DTOs;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Attributes;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Base;
 
 namespace ErpWeb.Services.Models
 {
-public class CacCompanyLienHolders_Search
+public partial class CacCompanyLienHolders_Search
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? entryID1;
@@ -302,6 +300,7 @@ public class CacCompanyLienHolders_Search
         set { sysDataSP = value; }
     }
 
+    #if REPEAT // built in CacCompanyLienHolders.Search.cs
     public string Search()
     {
         var resultSP = SysDataSP +
@@ -331,5 +330,6 @@ public class CacCompanyLienHolders_Search
                        "";
         return resultSP;
     }
+    #endif
 }
 }

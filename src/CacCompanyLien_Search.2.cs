@@ -2,7 +2,6 @@
 
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 #endregion
@@ -10,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CacCompanyLien_Search
+    public partial class CacCompanyLien_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -173,7 +172,9 @@ namespace ErpWeb.Services.Models
             OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? TotalIssuingExpensesAndCommission_2 { get; set; }
 
+        #if REPEAT // built in CacCompanyLien_Search.cs
         public string SysDataSP { private get; set; } = "SysData";
+        #endif
 
         public string Search()
         {

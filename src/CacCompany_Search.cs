@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacCompany_Search
+    public partial class CacCompany_Search
     {
         
         [Display(Name = "EntryID")]

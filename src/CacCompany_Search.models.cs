@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CacCompany_Search
     {
+        #if REPEAT // built in CacCompany_Search.cs
         public string SysDataSP { private get; set; } = "spCacCompanyCRUD_ALL";
         public string Search()
         {
@@ -32,5 +33,6 @@ namespace ErpWeb.Services.Models
             (IncorporationTypeFK_1 != null ? ",@xIncorporationTypeFK_1=" + Utils.valNull(IncorporationTypeFK_1.ToString(), true) : "") +
             (IncorporationTypeFK_2 != null ? ",@xIncorporationTypeFK_2=" + Utils.valNull(IncorporationTypeFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

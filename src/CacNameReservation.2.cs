@@ -12,7 +12,7 @@ using System.Collections.Generic;
 namespace ErpWeb.Services.Models
 { 
 	[Table("tbCacNameReservation", Schema = "dbo")]
-	public class CacNameReservation
+	public partial class CacNameReservation
 	{
 		private CacNameReservationAppn _cacNameReservationAppn;
 		private CacCompany _cacCompany;
@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get { return  "SELECT *  FROM [dbo].[tbCacNameReservation]"; }
 		}
+		#if REPEAT // built in CacNameReservation.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("$", "%24").Replace("+", "%2B").Replace("=With_", "");
@@ -99,6 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "$EntryID=" + (EntryID >0 ? EntryID.ToString() : "") + (CacNameReservationAppnFK >0 ? "+CacNameReservationAppnFK=" + (withParents? "With_CacNameReservationAppnCacNameReservationAppnFK_" + CacNameReservationAppnCacNameReservationAppnFK.ToStringUrlParameters(withParents) + "_WithEnd" :"CacNameReservationAppnCacNameReservationAppnFK=" +  CacNameReservationAppnFK.ToString() ): "") + "+CompanyName=" + (string.IsNullOrEmpty(CompanyName) ? "null" : "" + CompanyName + "") + "+NameCount=" + (!NameCount.HasValue ? "null" : "" + NameCount.ToString() + "") + (!CacCompanyFK.HasValue ? "" : "+CacCompanyFK=" + (withParents? "With_CacCompanyCacCompanyFK_" + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + "_WithEnd" :"CacCompanyCacCompanyFK=" +  CacCompanyFK.ToString()) + "") + "+CreatedBy=" + (!CreatedBy.HasValue ? "null" : "" + CreatedBy.ToString() + "") + "+CreatedOn=" + (!CreatedOn.HasValue ? "null" : "" + CreatedOn.ToString() + "") + "+UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : "" + UpdatedBy.ToString() + "") + "+UpdatedOn=" + (!UpdatedOn.HasValue ? "null" : "" + UpdatedOn.ToString() + "") + "+IsDeleted=" + IsDeleted + "+SysRowVersion=" + SysRowVersion + "+SysRef=" + (string.IsNullOrEmpty(SysRef) ? "null" : "" + SysRef + "") + "+u";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("$", "").Replace("+u", "").Replace("+", "");
@@ -106,6 +108,7 @@ namespace ErpWeb.Services.Models
 
 		// parent tables ('belongs to' relatioships)
 		
+		#if REPEAT // built in CacNameReservation.cs
 		[InverseProperty("CacNameReservationCacNameReservationAppnFKs")]
 		[ForeignKey("CacNameReservationAppnFK")]
 		public virtual CacNameReservationAppn CacNameReservationAppnCacNameReservationAppnFK
@@ -124,6 +127,7 @@ namespace ErpWeb.Services.Models
 				return !CacCompanyFK.HasValue ? null : (_cacCompany = _cacCompany ?? DTO.CacCompany_X(" AND EntryID=" + CacCompanyFK)[0]);
 			}
 		}
+		#endif
 
 		
 		// child tables ('has many' relatioships)
@@ -150,6 +154,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in CacNameReservation.cs
 		public static string ALL( string search = "", int pageNo = 1, int pageSize=25)
 		{
 			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @paramPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -170,5 +175,6 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}// class
 } // namespace 

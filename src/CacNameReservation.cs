@@ -11,9 +11,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in CacNameReservation.2.cs
 [System.ComponentModel.DataAnnotations.Schema.Table("tbCacNameReservation", Schema = "dbo")]
-public class CacNameReservation
+#endif
+public partial class CacNameReservation
 {
+#if REPEAT // built in CacNameReservation.2.cs
 public int EntryID { get; set; }
 public int CacNameReservationAppnFK { get; set; }
 public string CompanyName { get; set; }
@@ -26,14 +29,19 @@ public DateTime? UpdatedOn { get; set; }
 public bool IsDeleted { get; set; }
 public long SysRowVersion { get; set; }
 public string SysRef { get; set; }
+#endif
 private CacNameReservationAppn CacNameReservationAppnCacNameReservationAppnFK_;
 private CacCompany CacNameReservationCacCompanyFK_;
+#if REPEAT // built in CacNameReservation.2.cs
 public CacNameReservation() {}
+#endif
 #region SysData
+#if REPEAT // built in CacNameReservation.2.cs
 public string _ModelName { get { return "CacNameReservation"; } }
 public string _TableName { get { return "tbCacNameReservation"; } }
 public string _SelectSQL { get { return @"SELECT * FROM dbo.tbCacNameReservation "; } }
 public static string SysDataSP {private get; set;} = "App_CacNameReservation";
+#endif
 public override string ToString() { 
 	return this.ToStringUrlParameters(false).
 		Replace(@"&$orderby=EntryID", @"").
@@ -66,6 +74,7 @@ public string ToStringUrlParameters(bool withParents = false) {
 	@"";
 }
 /// <summary>Removes &$orderby, &$filter and &$select.</summary>
+#if REPEAT // built in CacNameReservation.2.cs
 public string ToStringUrl() { return this.ToStringUrlParameters().Replace("?$orderby=EntryID","").Replace(@"&$select=*","").Replace(@"&$filter=",""); }
 public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnCacNameReservationFKs(string sqlFilter = "")
 {
@@ -73,6 +82,7 @@ public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnC
 		await Task.Run(() => DTO.CacRegistrationAppn_X(" EXEC App_CacRegistrationAppn @CacNameReservationFK = " + EntryID + sqlFilter))
 	);
 }
+#endif
 #endregion
 [ForeignKey("CacNameReservationAppnFK")]
 [InverseProperty("CacNameReservationCacNameReservationAppnFKs")]

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Data;
-using static ErpWeb.Services.MyCode.DsCache;
 namespace ErpWeb.Services.Models
 {
     /// <summary>

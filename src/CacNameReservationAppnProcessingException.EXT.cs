@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
         /// only this search object.
         /// </summary>
         private string _SysDataSP = "spTBLCacNameReservationAppnProcessingException";
+        #if REPEAT // built in CacNameReservationAppnProcessingException_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

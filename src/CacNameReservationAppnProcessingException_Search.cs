@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacNameReservationAppnProcessingException_Search
+    public partial class CacNameReservationAppnProcessingException_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in CacNameReservationAppnProcessingException.EXT.cs
         public string Search()
         {
             string bResult = ""
@@ -99,5 +100,6 @@ namespace ErpWeb.Services.Models
 
             return bResult;
         }
+        #endif
     }
 }

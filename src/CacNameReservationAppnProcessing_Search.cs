@@ -5,9 +5,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacNameReservationAppnProcessing_Search
+    public partial class CacNameReservationAppnProcessing_Search
     {
+        #if REPEAT // built in CacNameReservationAppnProcessing.cs
         public CacNameReservationAppnProcessing_Search() { }
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -66,8 +68,11 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         string sysDataSP = "dbo.psp_CacNameReservationAppnProcessing_Search";
+        #if REPEAT // built in CacNameReservationAppnProcessing.cs
         public string SysDataSP { private get{ return sysDataSP; } set{ sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in CacNameReservationAppnProcessing.cs
         public string Search()
         {
             return "DECLARE @return_value int; EXEC @return_value = " + SysDataSP + " @CacNameReservationAppnProcessing_Filter, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "; SELECT Convert(int,@return_value) AS UniqueResult " +
@@ -85,5 +90,6 @@ namespace ErpWeb.Services.Models
             (DateCompleted_2.HasValue ? " AND Cast(FLOOR(Cast([DateCompleted] as float)) as datetime) <= " + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
             (Notes_1 != null ? " AND [Notes] LIKE " + Utils.valNull(Notes_1, false) : "");
         }
+        #endif
     }
 }

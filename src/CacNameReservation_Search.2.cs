@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	// Search and pagination
 	//--------------------------
-	public class CacNameReservation_Search
+	public partial class CacNameReservation_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in CacNameReservation_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : ", @paramEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
@@ -75,6 +76,7 @@ namespace ErpWeb.Services.Models
 			+ (!NameCount_1.HasValue ? "" : ", @paramNameCount_1=" + Utils.valNull(NameCount_1.ToString(), true)) + (!NameCount_2.HasValue ? "" : ", @paramNameCount_2=" + Utils.valNull(NameCount_2.ToString(), true))
 			+ (!CacCompanyFK_1.HasValue ? "" : ", @paramCacCompanyFK_1=" + Utils.valNull(CacCompanyFK_1.ToString(), true)) + (!CacCompanyFK_2.HasValue ? "" : ", @paramCacCompanyFK_2=" + Utils.valNull(CacCompanyFK_2.ToString(), true));
 		}
+		#endif
 	}
 
 }

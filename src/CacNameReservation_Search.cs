@@ -1,8 +1,9 @@
 using ErpWeb.Services.MyCode;
 using System.Web;
 namespace ErpWeb.Services.Models {
-public class CacNameReservation_Search
+public partial class CacNameReservation_Search
 {
+#if REPEAT // built in CacNameReservation_Search.2.cs
 public int? EntryID_1 { get; set; }
 public int? CacNameReservationAppnFK_1 { get; set; }
 public string CompanyName_1 { get; set; }
@@ -13,8 +14,11 @@ public int? CacNameReservationAppnFK_2 { get; set; }
 public string CompanyName_2 { get; set; }
 public byte? NameCount_2 { get; set; }
 public int? CacCompanyFK_2 { get; set; }
+#endif
 #region SysData
+#if REPEAT // built in CacNameReservation_Search.2.cs
 public string SysDataSP { private get; set; } = "App_CacNameReservation";
+#endif
 #endregion
 public CacNameReservation_Search() {}
 public string Search() { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 

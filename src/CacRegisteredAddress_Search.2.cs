@@ -3,11 +3,10 @@ using System.Data.SqlClient;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using static Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacRegisteredAddress_Search
+    public partial class CacRegisteredAddress_Search
     {
         // --- Control Search Criteria - Range ---
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -72,9 +71,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CacRegisteredAddress_Search.cs
         public string Search()
         {
             return "[Data Source = " + SysDataSP + "" + ", @UserID = \'" + Utils.GetSessionValue(Sessions.UserEntryID) + "" + "\', @SessionID = \'" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (CacCompanyFK_1 == null ? "" : ", @CacCompanyFK_1 = " + Utils.valNull(CacCompanyFK_1.ToString(), true)) + "" + (CacCompanyFK_2 == null ? "" : ", @CacCompanyFK_2 = " + Utils.valNull(CacCompanyFK_2.ToString(), true)) + "" + (RegisteredAddressFK_1 == null ? "" : ", @RegisteredAddressFK_1 = " + Utils.valNull(RegisteredAddressFK_1.ToString(), true)) + "" + (RegisteredAddressFK_2 == null ? "" : ", @RegisteredAddressFK_2 = " + Utils.valNull(RegisteredAddressFK_2.ToString(), true)) + "" + (DirectorFK_1 == null ? "" : ", @DirectorFK_1 = " + Utils.valNull(DirectorFK_1.ToString(), true)) + "" + (DirectorFK_2 == null ? "" : ", @DirectorFK_2 = " + Utils.valNull(DirectorFK_2.ToString(), true)) + "" + (FiledBy_1 == null ? "" : ", @FiledBy_1 = " + Utils.valNull(FiledBy_1.ToString(), true)) + "" + (FiledBy_2 == null ? "" : ", @FiledBy_2 = " + Utils.valNull(FiledBy_2.ToString(), true)) + "" + (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true)) + "" + (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true)) + "" + (Notes_1 == null ? "" : ", @Notes_1 = \'" + Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

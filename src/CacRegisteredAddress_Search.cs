@@ -14,11 +14,13 @@ namespace ErpWeb.Services.Models
       /// affects only this search object.
       /// </summary>
       string _SysDataSP = "dbo.spmyJSON_db_sLink";
+      #if REPEAT // built in CacRegisteredAddress_Search.2.cs
       public string SysDataSP
          {
          private get { return _SysDataSP; }
          set { _SysDataSP = value; }
          }
+      #endif
 
       /// <summary>
       /// Each filter is appended only when it is not null, so an unset bound adds nothing to the

@@ -270,6 +270,7 @@ namespace ErpWeb.Services.Models
 		
 		public string SysDataSP { private get;  set; } = "_Sys_Data_POST";
 		
+		#if REPEAT // built in CacRegistrationAppn_Search.cs
 		public string Search()
 		{
 			return "exec " + (SysDataSP) + " @sql='_Sys_Data_Search @Table=\"tbCacRegistrationAppn\""
@@ -290,5 +291,6 @@ namespace ErpWeb.Services.Models
 			+ (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1=\"" + Utils.valNull(BillDetailsFK_1.ToString(), true))
 			+ (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2=\"" + Utils.valNull(BillDetailsFK_2.ToString(), true));
 		}
+		#endif
 	}
 }

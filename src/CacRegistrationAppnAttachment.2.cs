@@ -10,8 +10,9 @@ using System.Web.UI.WebControls;
     /// </Summary>
 namespace ErpWeb.Services.Models {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCacRegistrationAppnAttachment", Schema = "dbo")]
-    public class CacRegistrationAppnAttachment {
+    public partial class CacRegistrationAppnAttachment {
         //Attributes ----------------------------
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         private int _EntryID;
         private int _CacRegistrationAppnFK;
         private string _Filename;
@@ -26,13 +27,16 @@ namespace ErpWeb.Services.Models {
         private System.Boolean _IsDeleted;
         private System.Int64 _SysRowVersion;
         private string _SysRef;
+        #endif
         private string _base64data;
 
         private CacRegistrationAppn _CacRegistrationAppn;
         private CacRegistrationAppnAttachmentType _CacRegistrationAppnAttachmentType;
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public CacRegistrationAppnAttachment() {
         }
+        #endif
         // Identify procedure for fetching list from SQL
         private static string _SysDataSP = "list_CacRegistrationAppnAttachment_X";
 
@@ -41,6 +45,7 @@ namespace ErpWeb.Services.Models {
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -56,6 +61,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(Int32 id, string search = "") {
             return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @findNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         // Properties ----------------------------
         [Display(Name = "Id")]
@@ -176,15 +182,20 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("<br/>", "%20&nbsp;&nbsp;&nbsp;&nbsp;").Replace("||", "%20%7C%7C%20").Replace("////n", "");
         }
+        #endif
 
         // Json, used for client. '=', ',' and '+' are replaced here and recombined on client.
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("<br/>", "%20&nbsp;&nbsp;&nbsp;&nbsp;").Replace("||", "%20%7C%7C%20").Replace("=", "[-]").Replace(",", "[,]").Replace("+", "[+]");
         }
+        #endif
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "" +
                 "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
@@ -206,6 +217,7 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "");                                                           
         }
+        #endif
  
         [ForeignKey(@"CacRegistrationAppnFK")]
         [InverseProperty("CacRegistrationAppnAttachmentCacRegistrationAppnFKs")]
@@ -226,7 +238,7 @@ namespace ErpWeb.Services.Models {
             }
         }
     }
-    public class CacRegistrationAppnAttachment_Search {
+    public partial class CacRegistrationAppnAttachment_Search {
         // Identify procedure for fetching list from SQL
         private string _SysDataSP = "list_CacRegistrationAppnAttachment_X";
 
@@ -237,23 +249,29 @@ namespace ErpWeb.Services.Models {
 
         //Attributes ----------------------------
         private System.Nullable<int> _CacRegistrationAppnAttachmentID_1;
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         private System.Nullable<int> _CacRegistrationAppnFK_1;
         private string _Filename_1;
         private System.Nullable<int> _FileSize_1;
         private string _MimeType_1;
         private string _Notes_1;
         private System.Nullable<int> _AttachmentType_1;
+        #endif
         private System.Nullable<int> _CacRegistrationAppnAttachmentID_2;
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         private System.Nullable<int> _CacRegistrationAppnFK_2;
         private string _Filename_2;
         private System.Nullable<int> _FileSize_2;
         private string _MimeType_2;
         private string _Notes_2;
         private System.Nullable<int> _AttachmentType_2;
+        #endif
 
         //Constructors -------------------------
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public CacRegistrationAppnAttachment_Search() {
         }
+        #endif
 
         // Properties ------------------------
         [Display(Name = "EntryID")]
@@ -299,14 +317,14 @@ namespace ErpWeb.Services.Models {
             set { _AttachmentType_1 = value; }
         }
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public System.Nullable<int> EntryID_2 {
             get { return _CacRegistrationAppnAttachmentID_2; }
             set { _CacRegistrationAppnAttachmentID_2 = value; }
         }
         [Display(Name = "CacRegistrationAppnFK")]
-        [GenericCompare(CompareToPropertyName = "CacRegistrationAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CacRegistrationAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public System.Nullable<int> CacRegistrationAppnFK_2 {
             get { return _CacRegistrationAppnFK_2; }
@@ -319,7 +337,7 @@ namespace ErpWeb.Services.Models {
             set { _Filename_2 = value; }
         }
         [Display(Name = "FileSize")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public System.Nullable<int> FileSize_2 {
             get { return _FileSize_2; }
@@ -338,12 +356,13 @@ namespace ErpWeb.Services.Models {
             set { _Notes_2 = value; }
         }
         [Display(Name = "AttachmentType")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public System.Nullable<int> AttachmentType_2 {
             get { return _AttachmentType_2; }
             set { _AttachmentType_2 = value; }
         }
+        #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public string Search() {
             return "exec " + SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
                 (_CacRegistrationAppnAttachmentID_1 == null ? "" : "', @EntryID_1 = " + Utils.valNull(_CacRegistrationAppnAttachmentID_1.ToString(), true) ) +
@@ -359,5 +378,6 @@ namespace ErpWeb.Services.Models {
                 (_AttachmentType_2 == null ? "" : ",@AttachmentType_2 = " + Utils.valNull(_AttachmentType_2.ToString(), true) ) +
                 "";
         }
+        #endif
     }
 }

@@ -4,7 +4,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table(@"tbCacRegistrationAppnAttachment", Schema = @"dbo")]
+    #endif
     public partial class CacRegistrationAppnAttachment
     {
         public CacRegistrationAppnAttachment()
@@ -42,7 +44,9 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _FilePath;
         private CacRegistrationAppn _CacRegistrationAppnCacRegistrationAppnFK;
+        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "DECLARE @RC int; EXECUTE @RC = " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-404") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-404") + ", @SearchString=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @MaximumRows=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -63,10 +67,12 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @RC int; EXECUTE @RC = " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-404") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-404") + ", @SearchString=" + MyCode.Utils.valNull(search) + ", @NextRowsFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         public string _ModelName { get { return "CacRegistrationAppnAttachment"; } }
         public string _TableName { get { return "tbCacRegistrationAppnAttachment"; } }
         public string _SelectSQL { get { return "SELECT tbCacRegistrationAppnAttachment.EntryID, tbCacRegistrationAppnAttachment.CacRegistrationAppnFK, tbCacRegistrationAppnAttachment.Filename, tbCacRegistrationAppnAttachment.FileSize, tbCacRegistrationAppnAttachment.MimeType, tbCacRegistrationAppnAttachment.Notes, tbCacRegistrationAppnAttachment.AttachmentType, tbCacRegistrationAppnAttachment.CreatedBy, tbCacRegistrationAppnAttachment.CreatedOn, tbCacRegistrationAppnAttachment.UpdatedBy, tbCacRegistrationAppnAttachment.UpdatedOn, tbCacRegistrationAppnAttachment.IsDeleted, tbCacRegistrationAppnAttachment.SysRowVersion, tbCacRegistrationAppnAttachment.SysRef FROM dbo.tbCacRegistrationAppnAttachment AS tbCacRegistrationAppnAttachment"; } }
         private static string _SysDataSP = "spSearchEntryCacRegistrationAppnAttachment";
+        #endif
 
         public override string ToString()
         {
@@ -103,13 +109,17 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{ ", "").Replace(" }", "").Replace("?", "");
         }
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CacRegistrationAppnFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentCacRegistrationAppnFKs")]
         public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("WHERE tbCacRegistrationAppnAttachment.EntryID = " + CacRegistrationAppnFK.ToString())[0]); } }
+        #endif
         private CacRegistrationAppnAttachmentType _CacRegistrationAppnAttachmentTypeAttachmentType;
+        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentAttachmentTypes")]
         public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        #endif
 
     }
 
@@ -149,8 +159,10 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         private string _SysDataSP = "spSearchEntryCacRegistrationAppnAttachment";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -4,10 +4,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CacRegistrationAppnProcessingAction_Search
     {
+        #if REPEAT // built in CacRegistrationAppnProcessingAction_Search.cs
         public string SysDataSP { private get; set; } = "Js_SysData";
+        #endif
 
         #region Search Op
 
+        #if REPEAT // built in CacRegistrationAppnProcessingAction_Search.cs
         public string Search() =>
         "Exec " + SysDataSP + " @Mode='Model', @TableName='CacRegistrationAppnProcessingAction', @EntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
         + (EntryID_1 == null ? "" :" , @EntryId_1="+Utils.valNull(EntryID_1.ToString(), true))
@@ -26,6 +29,7 @@ namespace ErpWeb.Services.Models
         + (SortOrder_1 == null ? "" :" , @SortOrder_1="+Utils.valNull(SortOrder_1, false))
         + (IsRequired_1 == null ? "" :" , @IsRequired_1="+Utils.valNull(IsRequired_1.ToString(), true))
         ;
+        #endif
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Each criterion comes as a pair, where _1 is the start of the range and _2 the end.
     /// </summary>
-    public class CacRegistrationAppnProcessingAction_Search
+    public partial class CacRegistrationAppnProcessingAction_Search
     {
         #region EntryID
         /// <summary>

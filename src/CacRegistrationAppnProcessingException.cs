@@ -255,8 +255,11 @@ namespace ErpWeb.Services.Models
 
 		private string _SysDataSP = "dbo.pCacRegistrationAppnProcessingException";
 		public CacRegistrationAppnProcessingException_Search() { }
+		#if REPEAT // built in CacRegistrationAppnProcessingException_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
+		#if REPEAT // built in CacRegistrationAppnProcessingException_Search.cs
 		public string Search()
 		{
 					  return "SELECT * FROM "+SysDataSP+"(" +
@@ -276,5 +279,6 @@ namespace ErpWeb.Services.Models
 						  (ResolutionNotes_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false) : "") +
 			"";
 		}
+		#endif
 	}
 }

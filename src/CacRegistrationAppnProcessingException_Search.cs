@@ -4,11 +4,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-	public class CacRegistrationAppnProcessingException_Search
+	public partial class CacRegistrationAppnProcessingException_Search
 	{
 	   [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name="EntryID")]

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
 using ErpWeb.Services.MyCode;
-using Common.DataConverter;
-using Common;
 
 namespace ErpWeb.Services.Models 
 {
@@ -11,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Range search form: each _1 property is a lower bound, each _2 property the matching upper
     /// bound, and every bound is optional.
     /// </summary>
-    public  class CacRegistrationAppn_Search 
+    public  partial class CacRegistrationAppn_Search 
      { 
 
      [Display(Name = "EntryID")]
@@ -86,7 +84,9 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Callers may swap the procedure, but only Search reads it back.
 		/// </summary>
+		#if REPEAT // built in CacRegistrationAppn.cs
 		public string SysDataSP { private get => mSysDataSP; set => mSysDataSP = value; }
+		#endif
 
       /// <summary>
       /// Accepts one to four dot-separated parts, each bracketed or made of word characters and

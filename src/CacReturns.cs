@@ -176,10 +176,11 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class CacReturns_Search
+    public partial class CacReturns_Search
     {
         #region Properties
 
+        #if REPEAT // built in CacReturns_Search.cs
         public string SysDataSP { private get; set; } = "dbo.SpCacReturns_Sys_Data";
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -199,11 +200,13 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         public int? ConfirmedBy_1 { get; set; }
         public int? ConfirmedBy_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Methods
 
+        #if REPEAT // built in CacReturns_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'SEARCH', 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
@@ -227,6 +230,7 @@ namespace ErpWeb.Services.Models
                 + (ConfirmedBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_2.ToString(), exec: true))
                 + "";
         }
+        #endif
 
         #endregion
 

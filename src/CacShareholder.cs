@@ -333,11 +333,13 @@ namespace ErpWeb.Services.Models{
 #endregion // Statics
 	} 
 
-    public class CacShareholder_Search {
+    public partial class CacShareholder_Search {
 
 #region search Properties
 
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _EntryID_1;
+    #endif
     public Nullable<int> EntryID_1 {
         get {
             return _EntryID_1;
@@ -345,6 +347,7 @@ namespace ErpWeb.Services.Models{
             _EntryID_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _EntryID_2;
     public Nullable<int> EntryID_2 {
         get {
@@ -354,6 +357,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _CacCompanyFK_1;
+    #endif
     public Nullable<int> CacCompanyFK_1 {
         get {
             return _CacCompanyFK_1;
@@ -361,6 +365,7 @@ namespace ErpWeb.Services.Models{
             _CacCompanyFK_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _CacCompanyFK_2;
     public Nullable<int> CacCompanyFK_2 {
         get {
@@ -370,6 +375,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _ShareholderFK_1;
+    #endif
     public Nullable<int> ShareholderFK_1 {
         get {
             return _ShareholderFK_1;
@@ -377,6 +383,7 @@ namespace ErpWeb.Services.Models{
             _ShareholderFK_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _ShareholderFK_2;
     public Nullable<int> ShareholderFK_2 {
         get {
@@ -386,6 +393,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _QuantityHolding_1;
+    #endif
     public Nullable<int> QuantityHolding_1 {
         get {
             return _QuantityHolding_1;
@@ -393,6 +401,7 @@ namespace ErpWeb.Services.Models{
             _QuantityHolding_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _QuantityHolding_2;
     public Nullable<int> QuantityHolding_2 {
         get {
@@ -402,6 +411,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<short> _FilingYear_1;
+    #endif
     public Nullable<short> FilingYear_1 {
         get {
             return _FilingYear_1;
@@ -409,6 +419,7 @@ namespace ErpWeb.Services.Models{
             _FilingYear_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<short> _FilingYear_2;
     public Nullable<short> FilingYear_2 {
         get {
@@ -434,6 +445,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _FiledBy_1;
+    #endif
     public Nullable<int> FiledBy_1 {
         get {
             return _FiledBy_1;
@@ -441,6 +453,7 @@ namespace ErpWeb.Services.Models{
             _FiledBy_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _FiledBy_2;
     public Nullable<int> FiledBy_2 {
         get {
@@ -466,6 +479,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _ConfirmedBy_1;
+    #endif
     public Nullable<int> ConfirmedBy_1 {
         get {
             return _ConfirmedBy_1;
@@ -473,6 +487,7 @@ namespace ErpWeb.Services.Models{
             _ConfirmedBy_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _ConfirmedBy_2;
     public Nullable<int> ConfirmedBy_2 {
         get {
@@ -482,6 +497,7 @@ namespace ErpWeb.Services.Models{
         }
     }
     private Nullable<int> _BillDetailsFK_1;
+    #endif
     public Nullable<int> BillDetailsFK_1 {
         get {
             return _BillDetailsFK_1;
@@ -489,6 +505,7 @@ namespace ErpWeb.Services.Models{
             _BillDetailsFK_1 = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     private Nullable<int> _BillDetailsFK_2;
     public Nullable<int> BillDetailsFK_2 {
         get {
@@ -497,6 +514,7 @@ namespace ErpWeb.Services.Models{
             _BillDetailsFK_2 = value;
         }
     }    
+    #endif
 
 #endregion
     
@@ -511,6 +529,7 @@ namespace ErpWeb.Services.Models{
             _SysDataSP = value;
         }
     }
+    #if REPEAT // built in CacShareholder_Search.cs
     public string Search() {
         return "EXEC " + SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -535,6 +554,7 @@ namespace ErpWeb.Services.Models{
                 ((!this.BillDetailsFK_1.HasValue) ? "" : ", @BillDetailsFK_1=" + Utils.valNull(this.BillDetailsFK_1.ToString(), true)) +
                 ((!this.BillDetailsFK_2.HasValue) ? "" : ", @BillDetailsFK_2=" + Utils.valNull(this.BillDetailsFK_2.ToString(), true));
     }
+    #endif
 
 #endregion // SysData
 

@@ -13,7 +13,6 @@ using Newtonsoft.Json;
 
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -21,7 +20,7 @@ namespace ErpWeb.Services.Models
     //******************************************************
     //START - Cac_Shareholder_Search
     //******************************************************
-    public class CacShareholder_Search
+    public partial class CacShareholder_Search
     {
         /// <summary>
         /// Search form for shareholder filings. Each filter is a range, with the _1 property as the
@@ -46,6 +45,7 @@ namespace ErpWeb.Services.Models
         /// number fails because "-" is not a digit. The same rule holds for every numeric filter
         /// here.
         /// </summary>
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1
@@ -53,10 +53,12 @@ namespace ErpWeb.Services.Models
             get { return _EntryID_1; }
             set { _EntryID_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _CacCompanyFK_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CacCompanyFK")]
         public int? CacCompanyFK_1
@@ -64,10 +66,12 @@ namespace ErpWeb.Services.Models
             get { return _CacCompanyFK_1; }
             set { _CacCompanyFK_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _ShareholderFK_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ShareholderFK")]
         public int? ShareholderFK_1
@@ -75,10 +79,12 @@ namespace ErpWeb.Services.Models
             get { return _ShareholderFK_1; }
             set { _ShareholderFK_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _QuantityHolding_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "QuantityHolding")]
         public int? QuantityHolding_1
@@ -86,6 +92,7 @@ namespace ErpWeb.Services.Models
             get { return _QuantityHolding_1; }
             set { _QuantityHolding_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private short?
@@ -94,6 +101,7 @@ namespace ErpWeb.Services.Models
         /// A short holds at most 32767. A larger year fails model binding before this pattern is
         /// checked.
         /// </summary>
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "FilingYear")]
         public short? FilingYear_1
@@ -101,6 +109,7 @@ namespace ErpWeb.Services.Models
             get { return _FilingYear_1; }
             set { _FilingYear_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private System.DateTime?
@@ -121,6 +130,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _FiledBy_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "FiledBy")]
         public int? FiledBy_1
@@ -128,6 +138,7 @@ namespace ErpWeb.Services.Models
             get { return _FiledBy_1; }
             set { _FiledBy_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private System.DateTime?
@@ -144,6 +155,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _ConfirmedBy_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ConfirmedBy")]
         public int? ConfirmedBy_1
@@ -151,10 +163,12 @@ namespace ErpWeb.Services.Models
             get { return _ConfirmedBy_1; }
             set { _ConfirmedBy_1 = value; }
         }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?
             _BillDetailsFK_1;
+        #if REPEAT // built in CacShareholder.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "BillDetailsFK")]
         public int? BillDetailsFK_1
@@ -162,6 +176,7 @@ namespace ErpWeb.Services.Models
             get { return _BillDetailsFK_1; }
             set { _BillDetailsFK_1 = value; }
         }
+        #endif
 
         
 
@@ -306,12 +321,14 @@ namespace ErpWeb.Services.Models
         /// Default procedure name. The getter is private, so only this class reads it, and the
         /// value always goes through QuoteProcedureName before use.
         /// </summary>
+        #if REPEAT // built in CacShareholder.cs
         string _SysDataSP = "Cac_Shareholder_Search";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { this._SysDataSP = value; }
         }
+        #endif
 
         /// <summary>
         /// Wraps each dot-separated part of the name in square brackets. It first strips any

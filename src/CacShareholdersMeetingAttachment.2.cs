@@ -6,16 +6,17 @@ using System.Globalization;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.DataModel;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbCacShareholdersMeetingAttachment", Schema = "dbo")]
-    public class CacShareholdersMeetingAttachment
+    public partial class CacShareholdersMeetingAttachment
     {
+        #if REPEAT // built in CacShareholdersMeetingAttachment.cs
         public CacShareholdersMeetingAttachment() { }
+        #endif
 
         #region Properties
 		
@@ -209,11 +210,13 @@ namespace ErpWeb.Services.Models
 	
 		#region Common Properties
 		
+			#if REPEAT // built in CacShareholdersMeetingAttachment.cs
 			public static string SysDataSP
 			{ 
 				private get { return _SysDataSP; }
                 set { _SysDataSP = value; }
 			}
+			#endif
 		
 		#endregion Common Properties
 		

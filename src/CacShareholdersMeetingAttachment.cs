@@ -5,7 +5,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 	[Table("tbCacShareholdersMeetingAttachment", Schema = "dbo")]
+	#endif
 	public partial class CacShareholdersMeetingAttachment
 	{
 		private CacShareholdersMeeting _cacShareholdersMeeting;
@@ -14,11 +16,17 @@ namespace ErpWeb.Services.Models
 
 		private static string _sysDataSP = "SP_Sys_GenericTable_Select";
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string _ModelName => "CacShareholdersMeetingAttachment";
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string _TableName => "tbCacShareholdersMeetingAttachment";
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string _SelectSQL => "[SP_Sys_GenericTable_Select] 'tbCacShareholdersMeetingAttachment', '*', ''";
+		#endif
 
 		public static string SysDataSP
 		{
@@ -32,6 +40,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		[ForeignKey("CacShareholdersMeetingFK")]
 		[InverseProperty("CacShareholdersMeetingAttachmentCacShareholdersMeetingFKs")]
 		public virtual CacShareholdersMeeting CacShareholdersMeetingCacShareholdersMeetingFK
@@ -45,7 +54,9 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CacShareholdersMeetingAttachmentAttachmentTypes")]
 		public virtual CacShareholdersMeetingAttachmentType CacShareholdersMeetingAttachmentTypeAttachmentType
@@ -59,56 +70,75 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 		}
+		#endif
 
 		public CacShareholdersMeetingAttachment()
 		{
 		}
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[PageNo]=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",[PageSize]=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", ", ").Replace("?", "DECLARE @EntryID int, ")
 				.Replace("'", "");
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "DECLARE @EntryID int, ").Replace("=", ":").Replace("null", "\"\"").Replace("=", ":");
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?EntryID=" + ((EntryID >= 1) ? ("'" + EntryID + "'") : "''") + ((CacShareholdersMeetingFK < 1) ? "" : (withParents ? ("&CacShareholdersMeetingFK='" + CacShareholdersMeetingCacShareholdersMeetingFK.ToStringUrlParameters(withParents) + "'") : ("&CacShareholdersMeetingFK='" + CacShareholdersMeetingFK + "'"))) + "&Filename=" + (string.IsNullOrEmpty(Filename) ? "''" : ("'" + Filename + "'")) + "&FileSize=" + (FileSize.HasValue ? ("'" + FileSize + "'") : "''") + "&MimeType=" + (string.IsNullOrEmpty(MimeType) ? "''" : ("'" + MimeType + "'")) + "&Notes=" + (string.IsNullOrEmpty(Notes) ? "''" : ("'" + Notes + "'")) + ((!AttachmentType.HasValue) ? "" : (withParents ? ("&AttachmentType='" + CacShareholdersMeetingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "'") : ("&AttachmentType='" + AttachmentType + "'"))) + "&CreatedBy=" + (CreatedBy.HasValue ? ("'" + CreatedBy + "'") : "''") + "&CreatedOn=" + (CreatedOn.HasValue ? ("'" + CreatedOn + "'") : "''") + "&UpdatedBy=" + (UpdatedBy.HasValue ? ("'" + UpdatedBy + "'") : "''") + "&UpdatedOn=" + (UpdatedOn.HasValue ? ("'" + UpdatedOn + "'") : "''") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "'" + "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "''" : ("'" + SysRef + "'")) + "&ErrorCode='990000'";
 		}
+		#endif
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&ErrorCode='990000'", "").Replace("'", "");
 		}
+		#endif
 	}
 	public partial class CacShareholdersMeetingAttachment_Search
 	{
@@ -130,9 +160,11 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in CacShareholdersMeetingAttachment_Search.cs
 		public string Search()
 		{
             return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : (",EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))) + ((!EntryID_2.HasValue) ? "" : (",EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))) + ((!CacShareholdersMeetingFK_1.HasValue) ? "" : (",CacShareholdersMeetingFK>=" + Utils.valNull(CacShareholdersMeetingFK_1.ToString(), true))) + ((!CacShareholdersMeetingFK_2.HasValue) ? "" : (",CacShareholdersMeetingFK<=" + Utils.valNull(CacShareholdersMeetingFK_2.ToString(), true))) + ((Filename_1 == null) ? "" : (",Filename LIKE N'%'+" + Utils.valNull(Filename_1, false))) + ((!FileSize_1.HasValue) ? "" : (",FileSize>=" + Utils.valNull(FileSize_1.ToString(), true))) + ((!FileSize_2.HasValue) ? "" : (",FileSize<=" + Utils.valNull(FileSize_2.ToString(), true))) + ((MimeType_1 == null) ? "" : (",MimeType LIKE N'%'+" + Utils.valNull(MimeType_1, false))) + ((Notes_1 == null) ? "" : (",Notes LIKE N'%'+" + Utils.valNull(Notes_1, false))) + ((!AttachmentType_1.HasValue) ? "" : (",AttachmentType>=" + Utils.valNull(AttachmentType_1.ToString(), true))) + ((!AttachmentType_2.HasValue) ? "" : (",AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true)));
 		}
+		#endif
 	}
 }

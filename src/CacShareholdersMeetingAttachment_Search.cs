@@ -3,13 +3,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.DataModel;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class CacShareholdersMeetingAttachment_Search
+    public partial class CacShareholdersMeetingAttachment_Search
     {
        
         #region Search Properties
@@ -76,11 +75,13 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "spu_Data";
+        #if REPEAT // built in CacShareholdersMeetingAttachment.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

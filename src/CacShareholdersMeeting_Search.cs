@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// of the call; it keeps the field default unless code assigns it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CacShareholdersMeeting_Search
+    public partial class CacShareholdersMeeting_Search
     {
         /// <summary>
         /// Default used by Search whenever no code assigns SysDataSP.
@@ -144,17 +144,20 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Callers can assign this but not read it back; only Search reads it.
         /// </summary>
+        #if REPEAT // built in CacShareholdersMeeting.cs
         public String SysDataSP
         {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #endif
 
         /// <summary>
         /// The call text always starts with SysDataSP, then the user entry ID, then the session ID,
         /// both taken from the session. After these come the range bounds, start before end, in the
         /// order the properties are declared.
         /// </summary>
+        #if REPEAT // built in CacShareholdersMeeting.cs
         public String Search()
         {
             // A bound without a value adds an empty string, so its whole part is left out. With no
@@ -164,5 +167,6 @@ namespace ErpWeb.Services.Models
             // prefix matched to its own property.
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (!CacCompanyFK_1.HasValue ? "" : OTWB.B(1115015) + Utils.valNull(CacCompanyFK_1.ToString(), true)) + (!CacCompanyFK_2.HasValue ? "" : OTWB.B(1115056) + Utils.valNull(CacCompanyFK_2.ToString(), true)) + (!CacMeetingTypeFK_1.HasValue ? "" : OTWB.B(1116711) + Utils.valNull(CacMeetingTypeFK_1.ToString(), true)) + (!CacMeetingTypeFK_2.HasValue ? "" : OTWB.B(1116760) + Utils.valNull(CacMeetingTypeFK_2.ToString(), true)) + (!MeetingDate_1.HasValue ? "" : OTWB.B(700611) + Utils.valNull(Utils.ToDateString(MeetingDate_1))) + (!MeetingDate_2.HasValue ? "" : OTWB.B(700650) + Utils.valNull(Utils.ToDateString(MeetingDate_2))) + (!MeetingVenue_1.HasValue ? "" : OTWB.B(1116809) + Utils.valNull(MeetingVenue_1.ToString(), true)) + (!MeetingVenue_2.HasValue ? "" : OTWB.B(1116850) + Utils.valNull(MeetingVenue_2.ToString(), true)) + (!NextMeetingDate_1.HasValue ? "" : OTWB.B(1116891) + Utils.valNull(Utils.ToDateString(NextMeetingDate_1))) + (!NextMeetingDate_2.HasValue ? "" : OTWB.B(1116938) + Utils.valNull(Utils.ToDateString(NextMeetingDate_2))) + (!FilingDate_1.HasValue ? "" : OTWB.B(361399) + Utils.valNull(Utils.ToDateString(FilingDate_1))) + (!FilingDate_2.HasValue ? "" : OTWB.B(361436) + Utils.valNull(Utils.ToDateString(FilingDate_2))) + (!FiledBy_1.HasValue ? "" : OTWB.B(1115245) + Utils.valNull(FiledBy_1.ToString(), true)) + (!FiledBy_2.HasValue ? "" : OTWB.B(1115276) + Utils.valNull(FiledBy_2.ToString(), true)) + (!DateConfirmed_1.HasValue ? "" : OTWB.B(191217) + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (!DateConfirmed_2.HasValue ? "" : OTWB.B(191260) + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) + (!ConfirmedBy_1.HasValue ? "" : OTWB.B(613283) + Utils.valNull(ConfirmedBy_1.ToString(), true)) + (!ConfirmedBy_2.HasValue ? "" : OTWB.B(613322) + Utils.valNull(ConfirmedBy_2.ToString(), true)) + (!BillDetailsFK_1.HasValue ? "" : OTWB.B(229645) + Utils.valNull(BillDetailsFK_1.ToString(), true)) + (!BillDetailsFK_2.HasValue ? "" : OTWB.B(229688) + Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
+        #endif
     }
 }

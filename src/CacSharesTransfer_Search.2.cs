@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     using System;
-    using Common;
+    using static Common;
     using System.ComponentModel.DataAnnotations;
     using ErpWeb.Services.MyCode;
 
@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// holds the start of a range and the matching _2 property holds its end. Search turns whatever
     /// is set into one stored procedure call.
     /// </summary>
-    public class CacSharesTransfer_Search
+    public partial class CacSharesTransfer_Search
     {
 
         #region public properties
@@ -153,7 +153,9 @@ namespace ErpWeb.Services.Models
 
         #region constructor
 
+        #if REPEAT // built in CacSharesTransfer_Search.cs
         public CacSharesTransfer_Search() { } // default constructor needed for MVC model binding
+        #endif
 
         #endregion
 

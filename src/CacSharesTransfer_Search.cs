@@ -12,12 +12,15 @@ namespace ErpWeb.Services.Models
       }
 
       private string _SysDataSP = "erpCacSharesTransferSearch";
+      #if REPEAT // built in CacSharesTransfer_Search.2.cs
       public string SysDataSP
       {
         private get { return _SysDataSP; }
         set { _SysDataSP = value; }
       }
+      #endif
 
+      #if REPEAT // built in CacSharesTransfer_Search.2.cs
       public string Search()
       {
         return "exec "+ SysDataSP +
@@ -47,5 +50,6 @@ namespace ErpWeb.Services.Models
             + (!this.BillDetailsFK_2.HasValue ? "" : "\r\n,@BillDetailsFK_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), true))
           + "";
       }
+      #endif
   }
 }

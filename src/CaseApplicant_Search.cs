@@ -1,8 +1,6 @@
-using ErpWeb.Models;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using System;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

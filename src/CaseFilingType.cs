@@ -1,7 +1,6 @@
 namespace ErpWeb.Services.Models
 {
 
-	using Select2.Model;
 
 	using System;
 

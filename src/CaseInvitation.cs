@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyData;
 
 namespace ErpWeb.Services.Models {
 

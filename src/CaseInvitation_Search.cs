@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 namespace ErpWeb.Services.Models
 {
     public class CaseInvitation_Search

@@ -4,7 +4,6 @@ using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DAL;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;

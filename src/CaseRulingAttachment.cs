@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Web.Mvc;
 using System.Globalization;
-using Variables;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Net.Http;
-using Common;
 
 #pragma warning disable 1591
 

@@ -2,11 +2,9 @@ using ErpWeb.Services.MyCode;
 using System.Net.Http;
 using System.Web;
 using System.Web.Mvc;
-using Variables;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

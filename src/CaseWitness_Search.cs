@@ -119,7 +119,7 @@ private string m_SysDataSP = "MyDataBase.dbo.";
     //------ EntryID For - EndOfRange
     [GenericCompare(
          CompareToPropertyName = "EntryID_1"
-         , OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual
+         , OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
          , ErrorMessage = "End value must be greater than or equal to start value")]
     [Display(Name="EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -138,7 +138,7 @@ private string m_SysDataSP = "MyDataBase.dbo.";
     //------ JudicialCaseFK For - EndOfRange
     [GenericCompare(
          CompareToPropertyName = "JudicialCaseFK_1"
-         , OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual
+         , OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
          , ErrorMessage = "End value must be greater than or equal to start value")]
     [Display(Name="JudicialCaseFK")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -157,7 +157,7 @@ private string m_SysDataSP = "MyDataBase.dbo.";
     //------ WitnessFK For - EndOfRange
     [GenericCompare(
          CompareToPropertyName = "WitnessFK_1"
-         , OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual
+         , OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
          , ErrorMessage = "End value must be greater than or equal to start value")]
     [Display(Name="WitnessFK")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -176,7 +176,7 @@ private string m_SysDataSP = "MyDataBase.dbo.";
     //------ DateStarted For - EndOfRange
     [GenericCompare(
          CompareToPropertyName = "DateStarted_1"
-         , OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual
+         , OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
          , ErrorMessage = "End value must be greater than or equal to start value")]
     [Display(Name="DateStarted")]
     [DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}",ApplyFormatInEditMode=true)]
@@ -196,7 +196,7 @@ private string m_SysDataSP = "MyDataBase.dbo.";
     //------ DateStopped For - EndOfRange
     [GenericCompare(
          CompareToPropertyName = "DateStopped_1"
-         , OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual
+         , OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
          , ErrorMessage = "End value must be greater than or equal to start value")]
     [Display(Name="DateStopped")]
     [DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}",ApplyFormatInEditMode=true)]

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// procedure Search calls. Only code can set it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CashFlowBalance_Search
+    public partial class CashFlowBalance_Search
     {
         #region "Properties"
         /// <summary>

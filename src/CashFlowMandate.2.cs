@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     ///<summary>This class containts all fields in the cashflowmandate table list.</summary>
     [Table("tbCashFlowMandate", Schema = "dbo")]
-    public class CashFlowMandate
+    public partial class CashFlowMandate
     {
         ///<summary>This is the constructor that initializes the object.</summary>
         public CashFlowMandate() { }
@@ -86,13 +86,19 @@ namespace ErpWeb.Services.Models
 
 
         ///<summary>This is the name readily interpretable on table</summary>
+        #if REPEAT // built in CashFlowMandate.cs
         public string _ModelName { get { return "Cash Flow Mandate" ;  } }
+        #endif
 
         ///<summary>This is the table name of the record.</summary>
+        #if REPEAT // built in CashFlowMandate.cs
         public string _TableName { get { return "CashFlowMandate";  } }
+        #endif
 
         ///<summary>This is the stored procedure name that is used for insert, update and delete functions for the record.</summary>
+        #if REPEAT // built in CashFlowMandate.cs
         public string _SelectSQL { get { return "winsp_sys_CashFlowMandate_Data";  } }
+        #endif
 
         ///<summary>This function outputs a one line url parameter string with all the record properties.</summary>
         ///<returns>A compacted Url parameter string of all the fields in the object.</returns>
@@ -110,17 +116,21 @@ namespace ErpWeb.Services.Models
 
         ///<summary>This function outputs a one line url parameter string with all the record properties.</summary>
         ///<returns>A compacted Url parameter string of all the fields in the object.</returns>
+        #if REPEAT // built in CashFlowMandate.cs
         public string ToStringUrlParameters(bool withParents = false)
 		{
 				return "?dao=" + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "&dao=" : "&EntryID=null") + (CashFlowFK < 1 ? "" : withParents ? "&CashFlowFK=" + CashFlowCashFlowFK.ToStringUrlParameters(withParents) + "&dao=" : "&CashFlowFK=" + CashFlowFK.ToString() + "&dao=") + (CustomerMandateFK < 1 ? "" : withParents ? "&CustomerMandateFK=" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "&dao=" : "&CustomerMandateFK=" + CustomerMandateFK.ToString() + "&dao=") + "&DateConfirmed=" + DateConfirmed.ToString() + "&dao=" + (RequestedAmount < 1 ? "&RequestedAmount=null" : "&RequestedAmount=" + RequestedAmount.ToString() + "&dao=") + (CreatedBy == null ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "&dao=") + (CreatedOn == null ? "&CreatedOn=null" : "&CreatedOn=" + CreatedOn.ToString() + "&dao=") + (UpdatedBy == null ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + "&dao=") + (UpdatedOn == null ? "&UpdatedOn=null" : "&UpdatedOn=" + UpdatedOn.ToString() + "&dao=") + "&IsDeleted=" + IsDeleted.ToString() + "&dao=&SysRowVersion=" + SysRowVersion.ToString() + "&dao=" + (string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "&dao=") + "&amp;";
 		}
+        #endif
 
         ///<summary>This function outputs a one line url parameter string with all the record properties.</summary>
         ///<returns>A compacted Url parameter string of all the fields in the object.</returns>
+        #if REPEAT // built in CashFlowMandate.cs
         public string ToStringUrl()
 		{
 				return ToStringUrlParameters().Replace("?dao=", "").Replace("&amp;", "").Replace("&dao=", "");
 		}
+        #endif
 
         //*** RELATIONSHIP FUNCTIONS ***
 
@@ -183,38 +193,48 @@ namespace ErpWeb.Services.Models
 
 
         /// <summary>The returns the sql code to select all the data in the record.</summary>
+		#if REPEAT // built in CashFlowMandate.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			 return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " +Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + ((string)"" + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
 
         /// <summary>The returns the sql code to select the first data in the record.</summary>
+		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
 
         /// <summary>The returns the sql code to select the last data in the record.</summary>
+		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
 
         /// <summary>The returns the sql code to select the previous data in the record.</summary>
+		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
 
         /// <summary>The returns the sql code to select the next data in the record.</summary>
+		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
     }
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.Services.BaseClasses;
 using ErpWeb.Services.Models;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;

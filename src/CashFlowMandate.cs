@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.BaseClasses;
-using ErpWeb.Models.Services.BaseClasses;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -9,7 +7,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Models.JSCode;
 using System.Threading.Tasks;
 using System.Globalization;
 using Microsoft.SqlServer.Server;
@@ -19,11 +16,15 @@ namespace ErpWeb.Services.Models
 {
 	// CashFlowMandate
 
+	#if REPEAT // built in CashFlowMandate.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbCashFlowMandate", Schema = "dbo")]
+	#endif
 	public partial class CashFlowMandate
 	{
 
+		#if REPEAT // built in CashFlowMandate.2.cs
 		static string _SysDataSP = "spSysBase";
+		#endif
 		public string _ModelName
 		{
 			get
@@ -90,15 +91,19 @@ namespace ErpWeb.Services.Models
 
 
 		/* end of fields ----------------------------------------------- */
+		#if REPEAT // built in CashFlowMandate.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
 		}
+		#endif
 
+		#if REPEAT // built in CashFlowMandate.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\"", "").Replace("'", "").Replace("\r", "\\r");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -126,14 +131,17 @@ namespace ErpWeb.Services.Models
 		}
 
 		/* Referenced By  ------------------------------------------------------ */
+		#if REPEAT // built in CashFlowMandate.2.cs
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCashFlowMandateFKs(string sqlFilter = "")
 		{
 			return await DTO.CustomerMandateApproval_X("PickCashFlowMandateFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
+		#endif
 
 
 
 		/* references ------------------------------------------------------ */
+		#if REPEAT // built in CashFlowMandate.2.cs
 		[ForeignKey("CashFlowFK")]
 		[InverseProperty("CashFlowMandateCashFlowFKs")]
 
@@ -144,10 +152,12 @@ namespace ErpWeb.Services.Models
 				return CashFlowFK < 1 ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("EntryID = " + CashFlowFK.ToString())[0]);
 			}
 		}
+		#endif
 
 		private CashFlow _CashFlowCashFlowFK;
 
 
+		#if REPEAT // built in CashFlowMandate.2.cs
 		[ForeignKey("CustomerMandateFK")]
 
 		[InverseProperty("CashFlowMandateCustomerMandateFKs")]
@@ -158,6 +168,7 @@ namespace ErpWeb.Services.Models
 				return CustomerMandateFK < 1 ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("EntryID = " + CustomerMandateFK.ToString())[0]);
 			}
 		}
+		#endif
 
 		private CustomerMandate _CustomerMandateCustomerMandateFK;
 

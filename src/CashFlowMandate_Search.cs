@@ -9,17 +9,21 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     ///<summary>This class containts all search and sqlserver search fields of the CashFlowMandate table.</summary>
-    public class CashFlowMandate_Search
+    public partial class CashFlowMandate_Search
     {
         ///<summary>This is the constructor that initializes the object.</summary>
         public CashFlowMandate_Search() { }
 
+#if REPEAT // built in CashFlowMandate.SearchClass.cs
 public string SysDataSP { private get; set; } = "winsp_sys_CashFlowMandate_Data";
+#endif
 
+		#if REPEAT // built in CashFlowMandate.SearchClass.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + (string)(EntryID_1 == null ? "" : "" + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true).ToString()) + (string)(EntryID_2 == null ? "" : "" + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true).ToString()) + (string)(CashFlowFK_1 == null ? "" : "" + ", @CashFlowFK_1 = " + Utils.valNull(CashFlowFK_1.ToString(), true).ToString()) + (string)(CashFlowFK_2 == null ? "" : "" + ", @CashFlowFK_2 = " + Utils.valNull(CashFlowFK_2.ToString(), true).ToString()) + (string)(CustomerMandateFK_1 == null ? "" : "" + ", @CustomerMandateFK_1 = " + Utils.valNull(CustomerMandateFK_1.ToString(), true).ToString()) + (string)(CustomerMandateFK_2 == null ? "" : "" + ", @CustomerMandateFK_2 = " + Utils.valNull(CustomerMandateFK_2.ToString(), true).ToString()) + (string)(DateConfirmed_1 == null ? "" : "" + ", @DateConfirmed_1 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_1)).ToString()) + (string)(DateConfirmed_2 == null ? "" : "" + ", @DateConfirmed_2 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_2)).ToString()) + (string)(RequestedAmount_1 == null ? "" : "" + ", @RequestedAmount_1 = " + Utils.valNull(RequestedAmount_1.ToString(), true).ToString()) + (string)(RequestedAmount_2 == null ? "" : "" + ", @RequestedAmount_2 = " + Utils.valNull(RequestedAmount_2.ToString(), true).ToString());
 		}
+		#endif
 
         ///<summary>This is the Id field to search for records.</summary>
         [Display(Name = "EntryID")]

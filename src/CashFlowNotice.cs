@@ -10,8 +10,6 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
-using DTO = ErpWeb.Services.DTO_ErpWeb;
-using ErpWeb.Services.MyCode.Code;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;// Display
 using System.Web;
@@ -10,9 +9,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CashFlow_Search
+    public partial class CashFlow_Search
     {
+        #if REPEAT // built in CashFlow_Search.cs
         private int? _EntryID_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -27,7 +28,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _TransactionDate_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -43,7 +46,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _ValueDate_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -59,7 +64,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _EscrowDate_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -75,7 +82,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _Amount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -91,7 +100,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _Narration_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -106,7 +117,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayerBankAccount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -121,7 +134,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _ReceiverBankAccount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -136,7 +151,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaidOnBehalfOf_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -151,7 +168,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _BalanceFromBank_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -167,7 +186,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _ProcessingFee_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -183,7 +204,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _VatOnProcessingFee_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -199,7 +222,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaymentCount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -214,7 +239,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaymentChannelFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -229,7 +256,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _PaymentReference_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -244,7 +273,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _GroupingReference_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -259,7 +290,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _DateConfirmed_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -275,7 +308,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _CustomerMandateFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -290,7 +325,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IceCheckMandateFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -305,7 +342,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PostedBy_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -320,7 +359,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ipAddress_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -335,7 +376,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ClientName_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -350,7 +393,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _InvoiceFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -365,7 +410,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _InvoiceItemFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -380,7 +427,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _JobFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -395,7 +444,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _BillItemFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -410,7 +461,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _BillDetailsFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -425,7 +478,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayHistoryRemittanceFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -440,7 +495,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayItemFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -455,7 +512,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ReceiptUrl_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -470,7 +529,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _VatIncludedInAmount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -486,7 +547,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _WhtDeductedFromAmount_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -502,7 +565,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PostingChartFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -517,7 +582,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IceCheckFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -532,7 +599,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IcePaymentFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -547,7 +616,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayerCashFlowBalanceFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -562,7 +633,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IppFundingAccountFK_1;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -577,7 +650,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _EntryID_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -593,7 +668,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _TransactionDate_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -610,7 +687,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _ValueDate_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -627,7 +706,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _EscrowDate_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -644,7 +725,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _Amount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -661,7 +744,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _Narration_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -676,7 +761,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayerBankAccount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -692,7 +779,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _ReceiverBankAccount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -708,7 +797,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaidOnBehalfOf_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -724,7 +815,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _BalanceFromBank_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -741,7 +834,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _ProcessingFee_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -758,7 +853,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _VatOnProcessingFee_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -775,7 +872,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaymentCount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -791,7 +890,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PaymentChannelFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -807,7 +908,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _PaymentReference_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -822,7 +925,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _GroupingReference_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -837,7 +942,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         DateTime? _DateConfirmed_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -854,7 +961,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _CustomerMandateFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -870,7 +979,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IceCheckMandateFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -886,7 +997,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PostedBy_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -902,7 +1015,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ipAddress_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -917,7 +1032,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ClientName_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -932,7 +1049,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _InvoiceFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -948,7 +1067,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _InvoiceItemFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -964,7 +1085,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _JobFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -980,7 +1103,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _BillItemFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -996,7 +1121,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _BillDetailsFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1012,7 +1139,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayHistoryRemittanceFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1028,7 +1157,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayItemFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1044,7 +1175,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         string _ReceiptUrl_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1059,7 +1192,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _VatIncludedInAmount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1076,7 +1211,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         decimal? _WhtDeductedFromAmount_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1093,7 +1230,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PostingChartFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1109,7 +1248,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IceCheckFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1125,7 +1266,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IcePaymentFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1141,7 +1284,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _PayerCashFlowBalanceFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>
@@ -1157,7 +1302,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CashFlow_Search.cs
         int? _IppFundingAccountFK_2;
+        #endif
         /// <summary>
         ///Enter search criteria
         /// </summary>

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models {
 
     public Category_Search() {}
 
+    #if REPEAT // built in Category_Search.cs
     public string Search() {
       return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "1")
         + (!this.EntryID_1.HasValue ? "" : @"AND (EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
@@ -193,6 +194,7 @@ namespace ErpWeb.Services.Models {
         + (!this.IsHidden_1.HasValue ? "" : @"AND IsHidden=" + MyCode.Utils.valNull(this.IsHidden_1.ToString(), true))
         + (!this.IsDashboard_1.HasValue ? "" : @"AND IsDashboard=" + MyCode.Utils.valNull(this.IsDashboard_1.ToString(), true));
     }
+    #endif
 
   } //class Category_Search
 }

@@ -15,7 +15,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCauseOfDeath", Schema = "dbo")]
-    public class CauseOfDeath
+    public partial class CauseOfDeath
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace("SET ", "").Replace(", ", "&").Replace("=", ":").Replace("&", ", ").Replace("_", ".");
         }
         
+        #if REPEAT // built in CausesOfDeath.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "SET" +
@@ -80,15 +81,19 @@ namespace ErpWeb.Services.Models
                     ", SysRowVersion=" + SysRowVersion.ToString() +
                     "";
         }
+        #endif
         
+        #if REPEAT // built in CausesOfDeath.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("SET ", "").Replace(", ", "&").Replace("'", "");
         }
+        #endif
         
         private static string _SysDataSP = "CauseOfDeath";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
+        #if REPEAT // built in CausesOfDeath.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "sp_" + SysDataSP + "_All " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ", " + "@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -109,6 +114,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp_" + SysDataSP + "_Next " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public virtual async Task<ICollection<Deaths>> DeathsCauseOfDeathFKs(string sqlFilter="")
         {

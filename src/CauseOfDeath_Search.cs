@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CauseOfDeath_Search
+    public partial class CauseOfDeath_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "CauseOfDeath";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
+        #if REPEAT // built in CausesOfDeath.cs
         public string Search()
         {
             return "sp_" + SysDataSP + "_Search " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -39,5 +40,6 @@ namespace ErpWeb.Services.Models
                 (EntryID_2==null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (CauseOfDeathName_1 ==null ? "" : ", @CauseOfDeathName_1=" + ErpWeb.Services.MyCode.Utils.valNull(CauseOfDeathName_1, false));
         }
+        #endif
     }
 }

@@ -15,12 +15,13 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using static ErpWeb.Services.MyCode.Enumerables;
 using static System.Net.WebRequestMethods;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CauseOfDeath.cs
     [Table("tbCauseOfDeath", Schema = "dbo")]
+    #endif
     public partial class CauseOfDeath
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -39,11 +40,14 @@ namespace ErpWeb.Services.Models
         bool _IsDeleted;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         long _SysRowVersion;
+        #if REPEAT // built in CauseOfDeath.cs
         private static string _SysDataSP = "Environment:DataBase";
         public string _ModelName { get { return "CauseOfDeath"; } }
         public string _TableName { get { return "tbCauseOfDeath"; } }
         public string _SelectSQL { get { return "SELECT TOP 1 * FROM tbCauseOfDeath"; } }
+        #endif
         #region "Display Methods"
+        #if REPEAT // built in CauseOfDeath.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("ModelName=CauseOfDeath&", "").Replace("&", ", ");
@@ -52,6 +56,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("ModelName=CauseOfDeath&", "").Replace(":", "\":\"").Replace(", ", "\", ").Replace("=", "\"=\"");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
 	        return
@@ -81,11 +86,13 @@ namespace ErpWeb.Services.Models
         #region Parents
         #endregion
         #region Childs
+        #if REPEAT // built in CauseOfDeath.cs
         public virtual async Task<ICollection<Deaths>> DeathsCauseOfDeathFKs(string sqlFilter = "")
         {
             string sqlCommand = "SELECT * FROM [DeathsView] WHERE (CauseOfDeath = "+this.EntryID+") "+sqlFilter;
             return (await SqlDBHelper.ExecuteList<Deaths>(CommandType.Text, sqlCommand)).ToList();
         }
+        #endif
         #endregion
         #region Stored Procedures
 
@@ -149,7 +156,9 @@ namespace ErpWeb.Services.Models
         int? _EntryID_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _CauseOfDeathName_2;
+        #if REPEAT // built in CauseOfDeath_Search.cs
         private string _SysDataSP = "Environment:DataBase";
+        #endif
         public CauseOfDeath_Search()
         {
         }

@@ -15,7 +15,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using static ErpWeb.Services.MyCode.Enumerables;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
    [Table("tbChangeOfNameAttachment", Schema="dbo")]
-   public class ChangeOfNameAttachment
+   public partial class ChangeOfNameAttachment
    {
       public ChangeOfNameAttachment()
       {
@@ -75,13 +75,17 @@ namespace ErpWeb.Services.Models
       [Display(Name = "Deleted?")]
       public bool IsDeleted { get; set; }
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       [Display(Name = "Sys Row Version")]
       [HiddenInput]
       public long SysRowVersion { get; set; }
+      #endif
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       [Display(Name = "Sys Ref")]
       [MaxLength(150)]
       public string SysRef { get; set; }
+      #endif
 
       public string Base64Data { get; set; }
 
@@ -99,6 +103,7 @@ namespace ErpWeb.Services.Models
          return ToStringUrlParameters(withParents).Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "{").Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "new ErpWeb.Services.Models.ChangeOfNameAttachment {").Replace("{\"", "{'").Replace("\"}", "'}").Replace(": \"", ": '");
       }
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       public string ToStringUrlParameters(bool withParents = false)
       {
          return "new ErpWeb.Services.Models.ChangeOfNameAttachment {" + 
@@ -118,12 +123,14 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(SysRef) ? " SysRef = null" : " SysRef = \"" + SysRef + "\",") +
             " }";
       }
+      #endif
 
       public string ToStringUrl()
       {
          return ToStringUrlParameters().Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "").Replace(" }", "").Replace(",", "");
       }
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       [InverseProperty("ChangeOfNameAttachmentChangeOfNameFKs")]
       [ForeignKey("ChangeOfNameFK")]
       public virtual ChangeOfName ChangeOfNameChangeOfNameFK
@@ -133,8 +140,10 @@ namespace ErpWeb.Services.Models
             return ChangeOfNameFK < 1 ? null : _ChangeOfNameChangeOfNameFK ?? (_ChangeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM dbo.tbChangeOfName WITH(NOLOCK) WHERE EntryID = " + ChangeOfNameFK.ToString())[0]);
          }
       }
+      #endif
       private ChangeOfName _ChangeOfNameChangeOfNameFK;
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       [InverseProperty("ChangeOfNameAttachmentAttachmentTypes")]
       [ForeignKey("AttachmentType")]
       public virtual ChangeOfNameAttachmentType ChangeOfNameAttachmentTypeAttachmentType
@@ -144,6 +153,7 @@ namespace ErpWeb.Services.Models
             return AttachmentType == null ? null : _ChangeOfNameAttachmentTypeAttachmentType ?? (_ChangeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM dbo.tbChangeOfNameAttachmentType WITH(NOLOCK) WHERE EntryID = " + AttachmentType.ToString())[0]);
          }
       }
+      #endif
       private ChangeOfNameAttachmentType _ChangeOfNameAttachmentTypeAttachmentType;
 
       public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -13,44 +13,58 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Unique identifier for ChangeOfNameAttachment row.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Key]
         public int EntryID { get; set; } = 0;
+        #endif
 
         /// <summary>
         /// Foreign key to the associated ChangeOfName request.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Change Of Name")]
         public int ChangeOfNameFK { get; set; } = 0;
+        #endif
 
         /// <summary>
         /// File name of the attachment.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "File name")]
         public string Filename { get; set; } = null;
+        #endif
 
         /// <summary>
         /// Size of the file in bytes.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs (as int?)
         [Display(Name = "File size")]
         public int FileSize { get; set; } = 0;
+        #endif
 
         /// <summary>
         /// MIME type of the uploaded file (e.g., application/pdf).
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "File type")]
         public string MimeType { get; set; } = null;
+        #endif
 
         /// <summary>
         /// Additional information or notes about the attachment.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Additional Information")]
         public string Notes { get; set; } = null;
+        #endif
 
         /// <summary>
         /// Integer value representing the type/category of the attachment.
         /// </summary>
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs (as int?)
         [Display(Name = "Attachment type")]
         public int AttachmentType { get; set; } = 0;
+        #endif
 
         #endregion Fields
     }

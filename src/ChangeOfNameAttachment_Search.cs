@@ -1,11 +1,10 @@
-using CoreERP;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-   public class ChangeOfNameAttachment_Search
+   public partial class ChangeOfNameAttachment_Search
    {
       public ChangeOfNameAttachment_Search()
       {
@@ -62,6 +61,7 @@ namespace ErpWeb.Services.Models
 
       public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
       public string Search()
       {
          return "EXEC dbo." + SysDataSP + 
@@ -80,5 +80,6 @@ namespace ErpWeb.Services.Models
             (AttachmentType_1.HasValue ? " AND table.AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
             (AttachmentType_2.HasValue ? " AND table.AttachmentType < " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
       }
+      #endif
    }
 }

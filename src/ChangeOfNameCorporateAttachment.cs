@@ -3,13 +3,12 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbChangeOfNameCorporateAttachment", Schema = "dbo")]
-    public class ChangeOfNameCorporateAttachment
+    public partial class ChangeOfNameCorporateAttachment
     {
 
         #region Constructors
@@ -81,15 +80,19 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
         public string Base64Data { get; set; }
+        #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "");
         }
+        #endif
         
+        #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("}", "rbc").Replace("{", "cbl").Replace("/\"/", "/0/");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -112,10 +115,12 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
         #endregion
         #region Child properties
@@ -148,6 +153,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -184,10 +190,11 @@ namespace ErpWeb.Services.Models
                 + "', @Search = " + Utils.valNull(search)
                 + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 
-    public class ChangeOfNameCorporateAttachment_Search {
+    public partial class ChangeOfNameCorporateAttachment_Search {
         #region Properties
         private string sysDataSP = "ChangeOfNameCorporateAttachment";
         public string SysDataSP
@@ -243,6 +250,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
         #endregion
         #region Methods
+        #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -260,6 +268,7 @@ namespace ErpWeb.Services.Models
                 + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion
     }
 }

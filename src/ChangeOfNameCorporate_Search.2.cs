@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChangeOfNameCorporate_Search
+    public partial class ChangeOfNameCorporate_Search
     {
         #region Database fields
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

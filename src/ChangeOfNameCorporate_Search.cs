@@ -6,8 +6,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChangeOfNameCorporate_Search
+    public partial class ChangeOfNameCorporate_Search
     {
+        #if REPEAT // built in ChangeOfNameCorporate_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @ModelName=''ChangeOfNameCorporate'', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -42,5 +43,6 @@ namespace ErpWeb.Services.Models
         public string NewCorporateFullName_2 { get; set; }
         public string OldCorporateFullName_2 { get; set; }
         private string SysDataSP = "";
+        #endif
     }
 }

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class ChangeOfName_Search
+  public partial class ChangeOfName_Search
   {
     [Display(Name="EntryID")]
 [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -60,6 +60,7 @@ public string OldNoncorporateFullName_2 {get;set;}
     
     public string SysDataSP { private get; set; } = "";
 
+    #if REPEAT // built in ChangeOfName.cs
     public string Search()
     {
       return SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
@@ -76,5 +77,6 @@ public string OldNoncorporateFullName_2 {get;set;}
         (NewNoncorporateFullName_1 != null ? "" + MyCode.Utils.valNull(NewNoncorporateFullName_1) : "") + 
         (OldNoncorporateFullName_1 != null ? "" + MyCode.Utils.valNull(OldNoncorporateFullName_1) : "");
     }
+    #endif
   }
 }

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Diagnostics;
 using System.Globalization;
 
-using ErpWeb.Services.QueryModel;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

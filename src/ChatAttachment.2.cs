@@ -13,7 +13,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models{
 /// <summary>Attachments (images, PDFs etc.) for a message</summary>
 [Table(name: "tbChatAttachment", Schema = "dbo")]
-public class ChatAttachment {
+public partial class ChatAttachment {
 
     private Chat _chatChatFK;
     private ChatAttachmentType _chatAttachmentTypeAttachmentType;
@@ -22,37 +22,49 @@ public class ChatAttachment {
     public ChatAttachment(){} 
 
     /// <summary>ALL ChatAttachment </summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string SysDataSP { private get; set; } = "cb_tbChatAttachment_w_SysData";
+    #endif
 
     /// <summary>Section of SysDataSP</summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
          return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
     /// <summary>Section of SysDataSP </summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string RowFirst(int id, string search = "")
     {
          return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID =  " + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
     /// <summary>Section of SysDataSP</summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string RowLast(int id, string search = "")
     {
          return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
     /// <summary>Section of SysDataSP</summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string RowPrevious(int id, string search = "")
     {
          return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
     /// <summary>Section of SysDataSP</summary>
+    #if REPEAT // built in ChatAttachment.cs
     public static string RowNext(int id, string search = "")
     {
          return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
 
     /// <summary>EntryID Id</summary>
@@ -124,16 +136,21 @@ public class ChatAttachment {
          public string _SelectSQL => "exec cb_tbChatAttachment_upd (2) EntryID = ";
         
         /// <summary>ToString(override)</summary>
+        #if REPEAT // built in ChatAttachment.cs
         public override string ToString() {
              return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(";", "");
         }
+        #endif
         
         /// <summary>ToStringJson</summary>
+        #if REPEAT // built in ChatAttachment.cs
         public string ToStringJson(bool withParents = true) {
               return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "").Replace("':'", "\":\"").Replace("',", "\",").Replace("'}", "\"}");
         }
+        #endif
 
         /// <summary>ToStringUrlParameters(all fields)</summary>
+        #if REPEAT // built in ChatAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) {
 
             return "?"
@@ -152,34 +169,41 @@ public class ChatAttachment {
              + (string.IsNullOrEmpty(SysRef) ? "SysRef=''" : "SysRef = " + SysRef + "&") 
              + ""; 
         }
+        #endif
 
         /// <summary>ToStringUrlParameters(Url Query String format)</summary>
+        #if REPEAT // built in ChatAttachment.cs
         public string ToStringUrl() {
 
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
 
     /// <summary>ChatChatFK </summary>
+    #if REPEAT // built in ChatAttachment.cs
     [ForeignKey("ChatFK")][InverseProperty("ChatAttachmentChatFKs")]
     public virtual Chat ChatChatFK        
     { get {
                return (ChatFK < 1) ? null : (_chatChatFK ?? (_chatChatFK = DTO.Chat_X("WHERE EntryID = " + ChatFK.ToString())[0]));
       }    
     } 
+    #endif
         
 
     /// <summary>ChatAttachmentTypeAttachmentType </summary>
+    #if REPEAT // built in ChatAttachment.cs
     [ForeignKey("AttachmentType")][InverseProperty("ChatAttachmentAttachmentTypes")]
     public virtual ChatAttachmentType ChatAttachmentTypeAttachmentType        
     { get {
                return !AttachmentType.HasValue ? null : (_chatAttachmentTypeAttachmentType ?? (_chatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]));
       }    
     } 
+    #endif
     }
 
 /// <summary>Search/filter fields ChatAttachment</summary>
-public class ChatAttachment_Search {
+public partial class ChatAttachment_Search {
 
     /// <summary>ChatAttachment_Search </summary>
     public ChatAttachment_Search(){}
@@ -241,7 +265,9 @@ public class ChatAttachment_Search {
     public int? AttachmentType_2 { get; set; }
     
     /// <summary>Set SysDataSP </summary>
+    #if REPEAT // built in ChatAttachment_Search.cs
     public string SysDataSP { private get; set; } = "cb_tbChatAttachment_w_SysData";
+    #endif
 
     /// <summary>Search</summary>
     public string Search() {

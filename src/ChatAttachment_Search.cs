@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// &#97;&#110;&#100; used to run Selects from Database and return results.
     /// Can also be used for json serialization.
     /// </summary>
-    public class ChatAttachment_Search
+    public partial class ChatAttachment_Search
     {
         string _SysDataSP = "sp_ChatAttachment_Search";
         public string SysDataSP
@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + (name ?? "").Replace("\"", "\"\"") + "\"";
         }
+        #if REPEAT // built in ChatAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatFK_1 { get; set; }
@@ -37,8 +38,10 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in ChatAttachment.2.cs
         public string Search()
         {
             return "DECLARE @return_value Int "+
@@ -57,5 +60,6 @@ namespace ErpWeb.Services.Models
                 (!AttachmentType_1.HasValue  ?           "" : ",@AttachmentType_1="+Utils.valNull(AttachmentType_1.ToString(), true)                      )+
                 (!AttachmentType_2.HasValue  ?           "" : ",@AttachmentType_2="+Utils.valNull(AttachmentType_2.ToString(), true)                      );
         }
+        #endif
     }
 }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models {
     
     
     [Table("tbChatLogin", Schema="dbo")]
-    public class ChatLogin {
+    public partial class ChatLogin {
         
         private AddressCountry AddressCountryPhoneCountryCodeFK_;
         
@@ -123,9 +123,11 @@ namespace ErpWeb.Services.Models {
             return ToStringUrlParameters(withParents).Replace("ChatLogin?", "\"ChatLogin\":{").Replace("&", ",").Replace("=", ":").Replace("+00:00", "").Replace("%20", " ");
         }
         
+        #if REPEAT // built in ChatLogin.cs
         public string ToStringUrlParameters(bool withParents=false) {
             return "ChatLogin?" + (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&") + (this.PhoneCountryCodeFK < 1 ? "" : (!withParents ? "PhoneCountryCodeFK=" + this.PhoneCountryCodeFK.ToString() + "&" : "" + this.AddressCountryPhoneCountryCodeFK.ToStringUrlParameters(withParents) + ")")) + (this.PhoneNumber < 1 ? "" : "PhoneNumber=" + this.PhoneNumber.ToString() + "&") + (this.ChatUserFK < 1 ? "" : (withParents ? "" + this.ChatUserChatUserFK.ToStringUrlParameters(withParents) + ")" : "ChatUserFK=" + this.ChatUserFK.ToString() + "&")) + (!this.UserDeviceFK.HasValue ? "" : (withParents ? "UserDeviceUserDeviceFK=" + this.UserDeviceUserDeviceFK.ToStringUrlParameters(withParents) + ")" : "UserDeviceFK=" + this.UserDeviceFK.ToString() + "&")) + (string.IsNullOrEmpty(this.DeviceID) ? "" : "DeviceID=" + this.DeviceID + "&") + (string.IsNullOrEmpty(this.WebToken) ? "" : "WebToken=" + this.WebToken + "&") + (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&") + (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + this.CreatedOn.ToString() + "&") + (!this.UpdatedBy.HasValue ? "" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") + (!this.UpdatedOn.HasValue ? "" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef=" + this.SysRef + "&") + (!this.DeviceCount.HasValue ? "" : "DeviceCount=" + this.DeviceCount.ToString() + "&") + "";
         }
+        #endif
         
         public string ToStringUrl() {
             return this.ToStringUrlParameters().Replace("ChatLogin?", "").Replace("", "").Replace("&", "");
@@ -275,24 +277,34 @@ namespace ErpWeb.Services.Models {
             }
         }
         
+        #if REPEAT // built in ChatLogin.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
             return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'ALL\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=\'" + Utils.valNull(search) + "\',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in ChatLogin.cs
         public static string RowFirst(int id, string search="") {
             return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'FIRST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=\'" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in ChatLogin.cs
         public static string RowLast(int id, string search="") {
             return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'LAST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=\'" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in ChatLogin.cs
         public static string RowPrevious(int id, string search="") {
             return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'PREVIOUS\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=\'" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in ChatLogin.cs
         public static string RowNext(int id, string search="") {
             return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'NEXT\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=\'" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -5,47 +5,80 @@ using System.Collections.Generic;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.MyCode.Logic;
 using Newtonsoft.Json;
 using ErpWeb.Services.Controllers;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in ChatLogin.2.cs
 	[Table(name: "tbChatLogin", Schema = "dbo")]
+	#endif
 	public partial class ChatLogin  {
+		#if REPEAT // built in ChatLogin.2.cs
 		public ChatLogin() {; }
+		#endif
 		// Properties
 
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int PhoneCountryCodeFK { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public decimal PhoneNumber { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int ChatUserFK { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int? UserDeviceFK { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public string DeviceID { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public string WebToken { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public string SysRef { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public byte? DeviceCount { get; set; }
+		#endif
 
 
 
@@ -61,6 +94,7 @@ namespace ErpWeb.Services.Models {
 
 
 		// Methods
+		#if REPEAT // built in ChatLogin.2.cs
 		public string _ModelName => Sessions.ModelChatLogin;
 		public string _TableName => "tbChatLogin";
 		public string _SelectSQL => ErpWeb.Services.Models.ChatLogin.SelectSQL;
@@ -70,6 +104,7 @@ namespace ErpWeb.Services.Models {
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("=", ":").Replace("&", ",").Replace("}", "},").Replace("\"-", "\"").Replace("-\"", "\"");
 		}
+		#endif
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "" +
 				"&EntryID=" + ((EntryID < 1) ? "null" : EntryID + "")  +
@@ -89,69 +124,98 @@ namespace ErpWeb.Services.Models {
 				"&DeviceCount=" + ((DeviceCount == null) ? "" : DeviceCount + "")  +
 				"&";
 		}
+		#if REPEAT // built in ChatLogin.2.cs
 		public string ToStringUrl() {
 			return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "").Replace("'", "");
 		}
+		#endif
 
 		// Navigation properties
+		#if REPEAT // built in ChatLogin.2.cs
 		[ForeignKey("PhoneCountryCodeFK")]
 		[InverseProperty("ChatLoginPhoneCountryCodeFKs")]
 		public virtual AddressCountry AddressCountryPhoneCountryCodeFK { 
 			get {return (PhoneCountryCodeFK < 1) ? null : addressCountryPhoneCountryCodeFK == null ? addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X(" EntryID = " + PhoneCountryCodeFK)[0] : addressCountryPhoneCountryCodeFK; }
 		}
+		#endif
 
 		// Collections ChildsFKs
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaAppLock>> GarvaliaAppLockChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaAppLock_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactBelongsTos(string sqlFilter = "") {
 			return await DTO.GarvaliaContact_X(" ChatLoginBelongsTo = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "") {
 			return await DTO.GarvaliaQuery_X(" ChatLoginQueriedBy = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaTracking>> GarvaliaTrackingChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaTracking_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaVehicle>> GarvaliaVehicleChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaVehicle_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<BackupCall>> BackupCallChatLoginFKs(string sqlFilter = "") {
 			return await DTO.BackupCall_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<BackupContact>> BackupContactChatLoginFKs(string sqlFilter = "") {
 			return await DTO.BackupContact_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerChatLoginFKs(string sqlFilter = "") {
 			return await DTO.CourierCustomer_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<PlayList>> PlayListChatLoginFKs(string sqlFilter = "") {
 			return await DTO.PlayList_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersChatLoginFKs(string sqlFilter = "") {
 			return await DTO.TripPassengers_X(" PassengerBy = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<TripTicket>> TripTicketChatLoginFKs(string sqlFilter = "") {
 			return await DTO.TripTicket_X(" TicketIssueBy = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<VideoUpoad>> VideoUpoadChatLoginFKs(string sqlFilter = "") {
 			return await DTO.VideoUpoad_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
+		#endif
 
 
 
 		// Navigation Lists
+		#if REPEAT // built in ChatLogin.2.cs
 		[ForeignKey("ChatUserFK")]
 		[InverseProperty("ChatLoginChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK { 
@@ -162,9 +226,12 @@ namespace ErpWeb.Services.Models {
 		public virtual UserDevice UserDeviceUserDeviceFK { 
 			get {return (UserDeviceFK == null) ? null : userDeviceUserDeviceFK == null ? userDeviceUserDeviceFK = DTO.UserDevice_X(" EntryID = " + UserDeviceFK)[0] : userDeviceUserDeviceFK; }
 		}
+		#endif
 
 		// Stored procedure calls
+		#if REPEAT // built in ChatLogin.2.cs
 		public static string SysDataSP { private get; set; } = Sessions.ModelChatLogin;
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "" +
@@ -212,35 +279,53 @@ namespace ErpWeb.Services.Models {
 				",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
-	public class ChatLogin_Search {
+	public partial class ChatLogin_Search {
 		// Properties
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public int? PhoneCountryCodeFK_1 { get; set; }
 		public int? PhoneCountryCodeFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public decimal? PhoneNumber_1 { get; set; }
 		public decimal? PhoneNumber_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public int? ChatUserFK_1 { get; set; }
 		public int? ChatUserFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public int? UserDeviceFK_1 { get; set; }
 		public int? UserDeviceFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public string DeviceID_1 { get; set; }
 		public string DeviceID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public string WebToken_1 { get; set; }
 		public string WebToken_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public byte? DeviceCount_1 { get; set; }
 		public byte? DeviceCount_2 { get; set; }
+		#endif
 
 
+		#if REPEAT // built in ChatLogin_Search.cs
 		public string SysDataSP { private get; set; } = Sessions.ModelChatLogin;
+		#endif
 
 		public string Search() {
 			return "" +

@@ -8,7 +8,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChatLogin_Search
+    public partial class ChatLogin_Search
 	{
 		public ChatLogin_Search(){}  
 
@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 			set { sysDataSP = value; }
 		}
 
+		#if REPEAT // built in ChatLogin.cs
 		public string  Search() 
 		{
 	 	
@@ -112,5 +113,6 @@ MyCode.Utils.GetSessionValue(
 ( DeviceCount_1.HasValue ?               ",@DeviceCount_1 ="+MyCode.Utils.valNull(DeviceCount_1.ToString(), true) : "")+
 ( DeviceCount_2.HasValue ?               ",@DeviceCount_2 ="+MyCode.Utils.valNull(DeviceCount_2.ToString(), true) : "");
 		}
+		#endif
 	}
 }

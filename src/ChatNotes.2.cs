@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// There are no comments for ChatNotes in the schema.
     /// </summary>
     [Table("tbChatNotes", Schema = "dbo")]
-    public class ChatNotes
+    public partial class ChatNotes
     {
 
         /// <summary> Cached associated Chat object.</summary>
@@ -121,17 +121,23 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the model name of this database object type.
         /// </summary>
+        #if REPEAT // built in ChatNotes.cs
         public string _ModelName { get { return @"ChatNotes"; } }
+        #endif
 
         /// <summary>
         /// Gets the table name of this database object type.
         /// </summary>
+        #if REPEAT // built in ChatNotes.cs
         public string _TableName { get { return @"tbChatNotes"; } }
+        #endif
 
         /// <summary>
         /// Gets the select SQL of this database object type.
         /// </summary>
+        #if REPEAT // built in ChatNotes.cs
         public string _SelectSQL { get { return @"select * from [dbo].[tbChatNotes]"; } }
+        #endif
 
         /// <summary>
         /// Returns the url parameters of the current ChatNotes as a string.
@@ -225,7 +231,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets or sets the name of the stored procedure used for the search.
         /// </summary>
+        #if REPEAT // built in ChatNotes.cs
         public static string SysDataSP { private get; set; } = "[dbo].[spSearch_ChatNotes]";
+        #endif
 
         /// <summary>
         /// Builds the SQL statement that calls the search stored procedure for a page of ChatNotes records matching the search string.

@@ -8,7 +8,9 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ChatNotes.2.cs
 	[Table("tbChatNotes", Schema = "dbo")]
+	#endif
     public partial class ChatNotes
     {
 
@@ -29,17 +31,22 @@ namespace ErpWeb.Services.Models
 			get { return "SELECT row_number() OVER (ORDER BY chatnotespk DESC) AS PrimaryKeyID,* \r\nFROM tbChatNotes "; }
 		}
 
+        #if REPEAT // built in ChatNotes.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", "<br/>").Replace("=", "=<i>").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&", "<br/>").Replace("=", "=<i>")
             .Replace("\"", "&quot;").Replace("{", "<code>{</code>").Replace("}", "<code>}</code>");
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "Exclude=" + "" + "&EntryID=" + (this.EntryID < 1 ? "" : "" + this.EntryID.ToString() + "") + (this.ChatFK < 1 ? "" : withParents ? "&ChatFK="
@@ -48,14 +55,18 @@ namespace ErpWeb.Services.Models
             + "NotedByChatUser:" + this.ChatUserNotedBy.ToStringUrlParameters(withParents) + "" : "&NotedBy="
             + this.NotedBy + "") + "" + "&" + "Notes=" + (string.IsNullOrEmpty(this.Notes) ? "" : "" + this.Notes + "") + "&CreatedBy=" + (this.CreatedBy == null ? "" : "" + this.CreatedBy.ToString() + "") + "&CreatedOn=" + (this.CreatedOn == null ? "" : "" + this.CreatedOn.ToString() + "") + "&UpdatedBy=" + (this.UpdatedBy == null ? "" : "" + this.UpdatedBy.ToString() + "") + "&UpdatedOn=" + (this.UpdatedOn == null ? "" : "" + this.UpdatedOn.ToString() + "") + "&" + "IsDeleted=" + this.IsDeleted + "" + "&" + "SysRowVersion=" + this.SysRowVersion + "" + "&" + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : "" + this.SysRef + "");
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("Parents=0&", "").Replace("Parents=1&", "").Replace("&", "");
         }
+        #endif
 
         //Foreign Keys
        Chat _chatChatFK;
+		#if REPEAT // built in ChatNotes.2.cs
 		[InverseProperty("ChatNotesChatFKs")]
 		[ForeignKey("ChatFK")]
 		public virtual Chat ChatChatFK
@@ -73,8 +84,10 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+		#endif
 
        ChatUser _chatUserNotedBy;
+		#if REPEAT // built in ChatNotes.2.cs
 		[ForeignKey("NotedBy")]
 		[InverseProperty("ChatNotesNotedBys")]
 		public virtual ChatUser ChatUserNotedBy
@@ -92,6 +105,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+		#endif
 
         #region "System Data SP "
         static string _SysDataSP = "SysDataAPIGET_ChatNotes";
@@ -103,35 +117,45 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in ChatNotes.2.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) ;
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public static string RowFirst(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) ;
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public static string RowLast(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture) ;
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public static string RowPrevious(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) ;
         }
+        #endif
 
+        #if REPEAT // built in ChatNotes.2.cs
         public static string RowNext(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture) ;
         }
+        #endif
 
         #endregion
     }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChatNotes_Search 
+    public partial class ChatNotes_Search 
     {
 
 		#region Hide properties in package browser
@@ -107,7 +107,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        #if REPEAT // built in ChatNotes_Search.cs
         public string SysDataSP { private get => _SysDataSP;  set => _SysDataSP = value; }
+        #endif
 
         public string Search() {
             string select_clause = "exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " + "@UserEntryID=" + MyCode.Utils.GetSessionValue(PortalEnums.Sessions.UserEntryID, "1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(PortalEnums.Sessions.SessionID, "1");

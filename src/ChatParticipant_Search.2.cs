@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChatParticipant_Search
+    public partial class ChatParticipant_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "prSearchChatParticipant";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in ChatParticipant_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -101,5 +102,6 @@ namespace ErpWeb.Services.Models
                  + (ChatUserFK_2 != null ? ", " + Utils.valNull(ChatUserFK_2.ToString(), true) : "")
             ;
         }
+        #endif
     }
 }

@@ -2,10 +2,13 @@ using System;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class ChatParticipant_Search
+    public partial class ChatParticipant_Search
     {
+        #if REPEAT // built in ChatParticipant_Search.2.cs
         public string SysDataSP { private get; set; } = "sp_tbChatParticipant";
+        #endif
          
+        #if REPEAT // built in ChatParticipant_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? ChatGroupFK_1 { get; set; } = null;
@@ -20,6 +23,7 @@ namespace ErpWeb.Services.Models
         public bool? IsAdmin_1 { get; set; } = null;
         public int? ChatUserFK_1 { get; set; } = null;
         public int? ChatUserFK_2 { get; set; } = null;
+        #endif
         
         public string Search()
         {

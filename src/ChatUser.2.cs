@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbChatUser", Schema = "dbo")]
-    public class ChatUser
+    public partial class ChatUser
     {
         [Display(Name = "Id")]
         [Key]
@@ -141,8 +141,10 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? _Birthdate;
 
+        #if REPEAT // built in ChatUser.cs
         public string _ModelName { get { return "ChatUser"; } }
         public string _TableName { get { return "tbChatUser"; } }
+        #endif
 
         public string _SelectSQL { get { return @"
             SELECT	a.EntryID
@@ -165,11 +167,14 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "&").Replace("**", "?").Replace("%20", " ");
         }
 
+        #if REPEAT // built in ChatUser.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "&").Replace("**", "?").Replace("\"", "`").Replace("'", "\"").Replace("`", "'");
         }
+        #endif
 
+        #if REPEAT // built in ChatUser.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -189,6 +194,7 @@ namespace ErpWeb.Services.Models
                 + (Birthdate == null ? "" : "&Birthdate=" + Birthdate + "")
                 + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -376,20 +382,30 @@ namespace ErpWeb.Services.Models
         }
         
         public static string SysDataSP { private get; set; } = "Chat_App_SP";
+        #if REPEAT // built in ChatUser.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " 1, " + GetSessionValue(Sessions.UserEntryID, "3") + ", " + GetSessionValue(Sessions.SessionID, "3") 
             + ", " + valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
         
+        #if REPEAT // built in ChatUser.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " 2, " + GetSessionValue(Sessions.UserEntryID, "3") + ", " + GetSessionValue(Sessions.SessionID, "3") 
             + ", " + valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
         
+        #if REPEAT // built in ChatUser.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " 3, " + GetSessionValue(Sessions.UserEntryID, "3") + ", " + GetSessionValue(Sessions.SessionID, "3") 
             + ", " + valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
         
+        #if REPEAT // built in ChatUser.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " 4, " + GetSessionValue(Sessions.UserEntryID, "3") + ", " + GetSessionValue(Sessions.SessionID, "3") 
             + ", " + valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
         
+        #if REPEAT // built in ChatUser.cs
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " 5, " + GetSessionValue(Sessions.UserEntryID, "3") + ", " + GetSessionValue(Sessions.SessionID, "3") 
             + ", " + valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
         
     }
 }

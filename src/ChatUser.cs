@@ -7,17 +7,23 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ChatUser.2.cs
 	[Table("tbChatUser", Schema="dbo")]
+	#endif
 	public partial class ChatUser
 	{
+		#if REPEAT // built in ChatUser.2.cs (as _NoncorporateNoncorporateFK)
 		private Noncorporate _NoncorporateFK;
+		#endif
 
 		public ChatUser() { }
 	
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
 		private static string _SysDataSP = "ZZ_";
+		#if REPEAT // built in ChatUser.2.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 	
 		public string _ModelName {
 			get {
@@ -31,19 +37,23 @@ namespace ErpWeb.Services.Models
 			}
 		}
 	
+		#if REPEAT // built in ChatUser.2.cs
 		public string _SelectSQL {
 			get {
 				return "SELECT * FROM [dbo].[tbChatUser] ";	
 			}
 		}
+		#endif
 	
 	
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
+		#if REPEAT // built in ChatUser.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&","@").Replace("=","#").Replace("'","");
 		}
+		#endif
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&","@").Replace("=","#")
@@ -75,11 +85,13 @@ namespace ErpWeb.Services.Models
 	
 	
 		//—————————————————————————————————————————
+		#if REPEAT // built in ChatUser.2.cs
 		public string ToStringUrl()
 		{
 			return  ToStringUrlParameters()
 					.Replace("&","").Replace("&","").Replace("&","");
 		}
+		#endif
 	
 	
 		//—————————————————————————————————————————
@@ -90,6 +102,7 @@ namespace ErpWeb.Services.Models
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
+		#if REPEAT // built in ChatUser.2.cs
 		public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactContactFKs(string sqlFilter = "")
 		{
 			return await DTO.GarvaliaContact_X("[dbo].[ufnGarvaliaContact__SearchFilter](" + SysUser.Current.EntryID + ", '', 'EntryID=" + this.EntryID + SqlLiteralText(sqlFilter) + "')");
@@ -150,6 +163,7 @@ namespace ErpWeb.Services.Models
 		{
 			return await DTO.SparepartTransRating_X("[dbo].[ufnSparepartTransRating__SearchFilter](" + SysUser.Current.EntryID + ", '', 'EntryID=" + this.EntryID + SqlLiteralText(sqlFilter) + "')");
 		}
+		#endif
 
 		private static string SqlLiteralText(string value)
 		{
@@ -158,6 +172,7 @@ namespace ErpWeb.Services.Models
 
 
 		//———————————————————
+		#if REPEAT // built in ChatUser.2.cs
 		[InverseProperty("ChatUserNoncorporateFKs")]
 		[ForeignKey("NoncorporateFK")]
 		public virtual Noncorporate NoncorporateNoncorporateFK {
@@ -165,6 +180,7 @@ namespace ErpWeb.Services.Models
 				return NoncorporateFK.HasValue ? _NoncorporateFK ?? (_NoncorporateFK = DTO.Noncorporate_X("ZZ_Noncorporate_Row @EntryID=" + NoncorporateFK)[0]) : null;
 			}
 		}
+		#endif
 
 
 		//—————————————————————————————————————————

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     /// <summary>ChatUserAttachment</summary>
     [Table(name: "tbChatUserAttachment", Schema = "dbo")]
-    public class ChatUserAttachment
+    public partial class ChatUserAttachment
     {
         private ChatUser chatUserChatUserFK;
         private ChatUserAttachmentType chatUserAttachmentTypeAttachmentType;
@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace("?", "").Replace("%22", "").Replace("%23", "#").Replace("%2F", "/");
         }
+        #if REPEAT // built in ChatUserAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -127,6 +128,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "" : ",%22" + "SysRef%22:%22" + SysRef + "%22") +
             "}";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("%22", "");
@@ -199,7 +201,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class ChatUserAttachment_Search
+    public partial class ChatUserAttachment_Search
     {
         [Display(Name = "EntryID"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -219,16 +221,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AttachmentType"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AttachmentType_1 { get; set; }
         [Display(Name = "EntryID"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
         [Display(Name = "ChatUserFK"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ChatUserFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ChatUserFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? ChatUserFK_2 { get; set; }
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_2 { get; set; }
         [Display(Name = "FileSize"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? FileSize_2 { get; set; }
         [Display(Name = "MimeType")]
         [MaxLength(150)]
@@ -237,7 +239,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(50)]
         public string Notes_2 { get; set; }
         [Display(Name = "AttachmentType"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AttachmentType_2 { get; set; }
 
         private string sysDataSP = "xSysViewChatUserAttachment";
@@ -247,6 +249,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in tbChatUserAttachment.Extra.cs
         public string Search()
         {
             return "exec " + SysDataSP + " -1," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -263,5 +266,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1.HasValue ? ", @AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? ", @AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
+        #endif
     }
 }

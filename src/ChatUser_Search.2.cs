@@ -5,7 +5,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChatUser_Search
+    public partial class ChatUser_Search
     {
         
         
@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in ChatUser_Search.cs
         public string Search() {
             return (" EXEC " + SysDataSP +
                         " @SessionUserEntryID = " + GetSessionValue(Sessions.UserEntryID) +
@@ -197,5 +198,6 @@ namespace ErpWeb.Services.Models
                         (Birthdate_1.HasValue ? (", @Birthdate1 = " + valNull(ToDateString(Birthdate_1))) : "") +
                         (Birthdate_2.HasValue ? (", @Birthdate2 = " + valNull(ToDateString(Birthdate_2))) : ""));
         }
+        #endif
     }
 }

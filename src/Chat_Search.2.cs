@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// name. Only code can change it.
     /// </summary>
     [Bind(Exclude = nameof(SysDataSP))]
-    public class Chat_Search
+    public partial class Chat_Search
 	{
 		/// <summary>
 		/// This is the default procedure name. It is kept unless SysDataSP is set in code.
@@ -122,11 +122,13 @@ namespace ErpWeb.Services.Models
 		/// The getter is private, so only Search reads the procedure name. The setter stays public
 		/// so calling code can point the search at another procedure.
 		/// </summary>
+		#if REPEAT // built in Chat_Search.cs
 		public string SysDataSP
 		{
 			private get { return sysDataSP; }
 			set { sysDataSP = value; }
 		}
+		#endif
 
 
 		public string Search()

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// &#97;&#110;&#100; used to run Selects from Database and return results.
     /// Can also be used for json serialization.
     /// </summary>
-    public class Chat_Search
+    public partial class Chat_Search
     {
         string _SysDataSP = "sp_Chat_Search";
         public string SysDataSP
@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + (name ?? "").Replace("\"", "\"\"") + "\"";
         }
+        #if REPEAT // built in Chat_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SentChatFK_1 { get; set; }
@@ -38,8 +39,10 @@ namespace ErpWeb.Services.Models
         public bool? IsRead_1 { get; set; }
         public bool? IsPinned_1 { get; set; }
         public bool? IsHidden_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in Chat_Search.2.cs
         public string Search()
         {
             return "DECLARE @return_value Int "+
@@ -60,5 +63,6 @@ namespace ErpWeb.Services.Models
                 (!IsPinned_1.HasValue  ?                 "" : ",@IsPinned_1="+Utils.valNull(IsPinned_1.ToString(), true)                                  )+
                 (!IsHidden_1.HasValue  ?                 "" : ",@IsHidden_1="+Utils.valNull(IsHidden_1.ToString(), true)                                  );
         }
+        #endif
     }
 }

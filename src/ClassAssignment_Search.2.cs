@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Identifies the selection criteria to search ClassAssignment records
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class ClassAssignment_Search
+    public partial class ClassAssignment_Search
     {
         public ClassAssignment_Search()
         {
@@ -112,6 +111,7 @@ namespace ErpWeb.Services.Models
         [Display(Name= "MaxScore")]
         public short? MaxScore_2 {get; set;}
          
+        #if REPEAT // built in ClassAssignment_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP + " 'ClassAssignment', 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +", " + Utils.GetSessionValue(Sessions.SessionID, "null")
@@ -134,5 +134,6 @@ namespace ErpWeb.Services.Models
                 + (MaxScore_1 == null ? "" : ", @MaxScore_1=" + Utils.valNull(MaxScore_1.ToString(), true))
                 + (MaxScore_2 == null ? "" : ", @MaxScore_2=" + Utils.valNull(MaxScore_2.ToString(), true));
         }
+        #endif
     }
 }

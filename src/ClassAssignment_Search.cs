@@ -5,14 +5,16 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class ClassAssignment_Search
+    public partial class ClassAssignment_Search
     {
+        #if REPEAT // built in ClassAssignment_Search.2.cs
         private string sysDataSP = "[clsSchoolCourse_or_tbSchoolCourse_Sys_0_Sp100]";
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
         
 
 
@@ -51,6 +53,7 @@ namespace ErpWeb.Services.Models
 	
                     "";
         }
+        #if REPEAT // built in ClassAssignment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SchoolCourseFK_1 { get; set; }
@@ -71,6 +74,7 @@ namespace ErpWeb.Services.Models
         public byte? MaxMinutesAllowed_2 { get; set; }
         public short? MaxScore_1 { get; set; }
         public short? MaxScore_2 { get; set; }
+        #endif
     }
 
 }

@@ -7,46 +7,61 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// ClassAwarded_Search Structure
     /// </summary>
-    public class ClassAwarded_Search
+    public partial class ClassAwarded_Search
     {
         /// <summary>
         /// EntryID_1
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
         /// <summary>
         /// ClassAwardedName_1
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public string ClassAwardedName_1 { get; set; }
+        #endif
 
         /// <summary>
         /// AlternativeName_1
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public string AlternativeName_1 { get; set; }
+        #endif
 
         /// <summary>
         /// EntryID_2
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
         /// <summary>
         /// ClassAwardedName_2
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public string ClassAwardedName_2 { get; set; }
+        #endif
 
         /// <summary>
         /// AlternativeName_2
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public string AlternativeName_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Name of the data service
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         private string SysDataSP = "SysDataSet";
+        #endif
 
         /// <summary>
         /// Search
         /// </summary>
+        #if REPEAT // built in ErpWeb.Services.3.cs
         public string Search()
         {
             // A null criterion adds no parameter, so a search object with nothing set sends only
@@ -62,6 +77,7 @@ namespace ErpWeb.Services.Models
         + (AlternativeName_1 == null ? "" : "&AlternativeName_1=" + Utils.valNull(AlternativeName_1, false))
                 ;
         }
+        #endif
 
     }
 }

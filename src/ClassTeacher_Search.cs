@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

@@ -184,7 +184,9 @@ namespace ErpWeb.Services.Models
         public ClassTimetable_Search() { }
 
         private string sysDataSP = "web.SP_Generic_Data";
+        #if REPEAT // built in ClassTimetable_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         public string Search()
         {
             return "EXEC " + SysDataSP

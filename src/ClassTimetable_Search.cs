@@ -1,5 +1,4 @@
 using System;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
 	/// name. Only code can change it, through the public setter.
 	/// </summary>
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class ClassTimetable_Search
+	public partial class ClassTimetable_Search
 	{
 
 		#region Serach Fields
@@ -98,6 +97,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Builds the text of the EXEC call for the procedure.
 		/// </summary>
+		#if REPEAT // built in ClassTimetable.cs
 		public string Search()
 		{
 			string SQLWhere;
@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 			"";
 			return SQLWhere;
 		}
+		#endif
 		#endregion
 	}
 }

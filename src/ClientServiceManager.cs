@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.DataAccess;
 using ErpWeb.Services.MyCode;
 
 
@@ -175,13 +174,14 @@ namespace ErpWeb.Services.Models
 	#endregion
 
 	#region XXXSearchBO
-	public class ClientServiceManager_Search
+	public partial class ClientServiceManager_Search
 	{
 		public ClientServiceManager_Search() { }
 
 		private string _SysDataSP = SysData.ERP_MARK_V1;
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+		#if REPEAT // built in ClientServiceManager_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ManagerFK_1 { get; set; }
@@ -194,7 +194,9 @@ namespace ErpWeb.Services.Models
 		public DateTime? StartDate_2 { get; set; }
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in ClientServiceManager_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP +
@@ -215,6 +217,7 @@ namespace ErpWeb.Services.Models
 				  (EndDate_2 == null ? "" : ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2))) +
 				  "";
 		}
+		#endif
 	}
 	#endregion
 }

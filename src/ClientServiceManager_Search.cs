@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ClientServiceManager_Search
+    public partial class ClientServiceManager_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -63,7 +63,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName="EndDate_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
         public DateTime? EndDate_2 { get; set; }
 
+        #if REPEAT // built in ClientServiceManager.cs
         public string SysDataSP { private get; set; } = "wb_spBrowseClientServiceManagerTableData";
+        #endif
 
         public string Search()
         {

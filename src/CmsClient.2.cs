@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCmsClient", Schema = "dbo")]
-    public class CmsClient
+    public partial class CmsClient
     {
         private static string sysDataSP = "spCmsClient_sys";
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -52,9 +52,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in CmsClient.cs
         public string _ModelName { get { return "CmsClient"; } }
         public string _TableName { get { return "tbCmsClient"; } }
         public string _SelectSQL { get { return "dbo.fnCmsClient_Row(EntryID)"; } }
+        #endif
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("~ CmsClient _A = new", "").Replace("~ var _product = new", "").Replace(";", "");
@@ -63,6 +65,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace("~ CmsClient _A = new", "").Replace("~ var _product = new", "").Replace(";", "").Replace("Customer:","").Replace("null,","");
         }
+        #if REPEAT // built in CmsClient.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "~ CmsClient _A = new CmsClient(){" +
@@ -78,6 +81,7 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(SysRef) ? "SysRef=null;" : "SysRef=\"" + SysRef + "\";") +
             "};";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -117,6 +121,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in CmsClient.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec dbo." + SysDataSP + " 'LIST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -137,6 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec dbo." + SysDataSP + " 'NEXT', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

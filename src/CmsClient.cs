@@ -9,7 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CmsClient.2.cs
     [Table(@"tbCmsClient", Schema = @"dbo")]
+    #endif
     public partial class CmsClient
     {
         //############ multiview Stuff ############
@@ -23,12 +25,14 @@ namespace ErpWeb.Services.Models
             get { return @"SELECT * FROM [dbo].[fnCmsClient](@UserEntryID, @SessionID)"; }
         }
 
+        #if REPEAT // built in CmsClient.2.cs
         public override String ToString() {
             return ToStringUrlParameters().Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("'", "");
         }
         public String ToStringJson(Boolean withParents = true) {
             return ToStringUrlParameters(withParents).Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("\\\"", "&quot;").Replace("\"", "\\\"").Replace("\'", "\"");
         }
+        #endif
 
         public String ToStringUrlParameters(Boolean withParents = false)
         {
@@ -49,16 +53,19 @@ namespace ErpWeb.Services.Models
                 + "&_SearchOr=";
         }
 
+        #if REPEAT // built in CmsClient.2.cs
         public String ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?ID=", "").Replace("&_SearchOr=", "").Replace("'", "");
         }
+        #endif
 
         #region Navigation property / Foreign Key Helpers
 
         // Init
         private Customer __CustomerCustomerFK;
         // GET
+        #if REPEAT // built in CmsClient.2.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("CmsClientCustomerFKs")]
 
@@ -66,24 +73,33 @@ namespace ErpWeb.Services.Models
         {
             get { return (!this.CustomerFK.HasValue) ? null : (__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X(" WHERE EntryID = " + this.CustomerFK)[0])); }
         }
+        #endif
 
         // GET ALL
+        #if REPEAT // built in CmsClient.2.cs
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsHtml_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
+        #endif
         // GET ALL
+        #if REPEAT // built in CmsClient.2.cs
         public virtual async Task<ICollection<CmsSite>> CmsSiteCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsSite_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
+        #endif
         // GET ALL
+        #if REPEAT // built in CmsClient.2.cs
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsValue_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
+        #endif
 
         #endregion
 
         #region Metods
+        #if REPEAT // built in CmsClient.2.cs
         public static String SysDataSP { private get; set; } = "dbo.spCmsClient";
+        #endif
 
         public static String ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
             => @"EXEC " + SysDataSP
@@ -125,7 +141,9 @@ namespace ErpWeb.Services.Models
 
     public partial class CmsClient_Search
     {
+        #if REPEAT // built in CmsClient_Search.cs
         public String SysDataSP { private get; set; } = "dbo.spCmsClient";
+        #endif
 
         // Search String
         public String Search()

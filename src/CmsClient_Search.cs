@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CmsClient_Search
+    public partial class CmsClient_Search
     {
         private string sysDataSP = "spCmsClient_sys";
         [Display(Name = "EntryID")]
@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in CmsClient.cs
         public string Search()
         {
             return "exec dbo." + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0")
@@ -43,6 +44,7 @@ namespace ErpWeb.Services.Models
              + (CustomerFK_2.HasValue ? ", " + Utils.valNull(CustomerFK_2.ToString(), true) : "")
              ;
         }
+        #endif
 
     }
 }

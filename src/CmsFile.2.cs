@@ -6,21 +6,35 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class CmsFile_Search
+    public partial class CmsFile_Search
     {
+        #if REPEAT // built in CmsFile.3.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public int? CmsSiteFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public int? CmsSiteFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public string Filename_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public string PageUrl_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public string Notes_1 { get; set; }
+        #endif
 
         private String _SysDataSP = "CALL " + Config.SysDataSP + "(";
         
@@ -324,39 +338,71 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
-    public class CmsHtml_Search
+    public partial class CmsHtml_Search
     {
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public String HtmlName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsFileFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsFileFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsSiteFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsSiteFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsClientFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? CmsClientFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? ParentFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public int? ParentFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public DateTime? StartDisplay_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public DateTime? StartDisplay_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public DateTime? StopDisplay_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CmsHtml_Search.cs
         public DateTime? StopDisplay_2 { get; set; }
+        #endif
 
         private String _SysDataSP = Config.SysDataSP;
         

@@ -13,7 +13,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCmsFile", Schema = "dbo")]
-	public class CmsFile
+	public partial class CmsFile
 	{
 
 		#region Properties: Data
@@ -113,9 +113,11 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		#region Properties: Other
+		#if REPEAT // built in CmsFile.cs
 		public string _ModelName { get { return "CmsFile"; } }
 		public string _TableName { get { return "tbCmsFile"; } }
 		public string _SelectSQL { get { return "EntryID, CmsSiteFK, Filename, PageUrl, FileContent, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef"; } }
+		#endif
 		#endregion
 		//
 		// Summary:
@@ -262,7 +264,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class CmsFile_Search
+	public partial class CmsFile_Search
 	{
 		#region Start and end value properties
 		[Display(Name = "EntryID")]
@@ -308,6 +310,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Stored Procedure
 		/// </summary>
+		#if REPEAT // built in CmsFile.2.cs
 		public string SysDataSP { private get; set; } = "tbCmsFile_API";
 		public string Search()
 		{
@@ -323,5 +326,6 @@ namespace ErpWeb.Services.Models
 				   (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) +
 				   "";
 		}
+		#endif
 	}
 }

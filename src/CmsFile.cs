@@ -9,7 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CmsFile.3.cs
     [Table(@"tbCmsFile", Schema = @"dbo")]
+    #endif
     public partial class CmsFile
     {
         //############ multiview Stuff ############
@@ -23,13 +25,16 @@ namespace ErpWeb.Services.Models
             get { return @"SELECT * FROM [dbo].[fnCmsFile](@UserEntryID, @SessionID)"; }
         }
 
+        #if REPEAT // built in CmsFile.3.cs
         public override String ToString() {
             return ToStringUrlParameters().Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("'", "");
         }
         public String ToStringJson(Boolean withParents = true) {
             return ToStringUrlParameters(withParents).Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("\\\"", "&quot;").Replace("\"", "\\\"").Replace("\'", "\"");
         }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public String ToStringUrlParameters(Boolean withParents = false)
         {
             return ""
@@ -48,38 +53,50 @@ namespace ErpWeb.Services.Models
                 + ((String.IsNullOrEmpty(this.SysRef) ? "" : ("&SysRef='" + this.SysRef + "'")))
                 + "&_SearchOr=";
         }
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public String ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?ID=", "").Replace("&_SearchOr=", "").Replace("'", "");
         }
+        #endif
 
         #region Navigation property / Foreign Key Helpers
 
         // Init
         private CmsSite __CmsSiteCmsSiteFK;
         // GET
+        #if REPEAT // built in CmsFile.3.cs
         [ForeignKey("CmsSiteFK")]
         [InverseProperty("CmsFileCmsSiteFKs")]
         public virtual CmsSite CmsSiteCmsSiteFK
         {
             get { return (CmsSiteFK >= 1) ? (__CmsSiteCmsSiteFK ?? (__CmsSiteCmsSiteFK = DTO.CmsSite_X(" WHERE EntryID = " + this.CmsSiteFK)[0])) : null; }
         }
+        #endif
 
         // GET ALL
+        #if REPEAT // built in CmsFile.3.cs
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsFileFKs(String sqlFilter = "") {
             return await DTO.CmsHtml_XAsync(" WHERE (CmsFileFK = " + this.EntryID + ")" + sqlFilter);
         }
+        #endif
         // GET ALL
+        #if REPEAT // built in CmsFile.3.cs
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsFileFKs(String sqlFilter = "") {
             return await DTO.CmsValue_XAsync(" WHERE (CmsFileFK = " + this.EntryID + ")" + sqlFilter);
         }
+        #endif
 
         #endregion
 
         #region Metods
+        #if REPEAT // built in CmsFile.3.cs
         public static String SysDataSP { private get; set; } = "dbo.spCmsFileLIVE";
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public static String ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
             => @"EXEC " + SysDataSP
             + @" @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'"
@@ -87,7 +104,9 @@ namespace ErpWeb.Services.Models
             + @",@Search=" + Utils.valNull(search)
             + @",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + @",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in CmsFile.3.cs
         public static String RowFirst(Int32 id, String search = "")
             => @"EXEC " + SysDataSP
             + @" @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'"
@@ -112,6 +131,7 @@ namespace ErpWeb.Services.Models
             + @",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'"
             + @",@Search=" + Utils.valNull(search)
             + @",@NextID=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
         #endregion
     }

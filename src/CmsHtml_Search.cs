@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CmsHtml_Search
+    public partial class CmsHtml_Search
     {
 
 		[Display(Name = "EntryID")]
@@ -97,14 +97,17 @@ namespace ErpWeb.Services.Models
         public DateTime? StopDisplay_2 { get; set; }
 
         private string sSysDataSP = "CmsHtmlListSearch";
+        #if REPEAT // built in CmsFile.2.cs
         public string SysDataSP
         {
             private get { return sSysDataSP; }
             set { sSysDataSP = value; }
         }
+        #endif
 
 
 
+        #if REPEAT // built in CmsFile.2.cs
         public string Search()
         {
             return 
@@ -131,5 +134,6 @@ namespace ErpWeb.Services.Models
             (!StopDisplay_1.HasValue ? "" : ",@StopDisplay_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_1))) + 
             (!StopDisplay_2.HasValue ? "" : ",@StopDisplay_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_2)));
         }
+        #endif
     }
 }

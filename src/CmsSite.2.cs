@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCmsSite", Schema = "dbo")]
-    public class CmsSite
+    public partial class CmsSite
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
@@ -55,9 +55,11 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
+        #if REPEAT // built in CmsSite.cs
         public string _ModelName { get { return MethodBase.GetCurrentMethod().DeclaringType.Name; } }
         public string _TableName { get { return "tb" + _ModelName; } }
         public string _SelectSQL { get { return "Select * From " + _TableName + " Where EntryID=" + EntryID + " And IsDeleted=0"; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("~", "/").Replace("`", @"""").Replace("#", "");
@@ -66,6 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("~", "/").Replace("`", @"""").Replace("'", "{").Replace("(", "}").Replace("@", "");
         }
+        #if REPEAT // built in CmsSite.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "#" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "~" : "") + (CmsClientFK < 1 ? "" : (withParents ? "CmsClientCmsClientFK=" + CmsClientCmsClientFK.ToStringUrlParameters(withParents) + "~" : "CmsClientFK=" + CmsClientFK.ToString() + "~")) + (String.IsNullOrEmpty(SiteName) ? "" : "SiteName=" + SiteName + "~") + (String.IsNullOrEmpty(RootUrl) ? "" : "RootUrl=" + RootUrl + "~") + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "~") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "~") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "~") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "~") + "IsDeleted=" + IsDeleted + "~" + "SysRowVersion=" + SysRowVersion + "~" + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "~") + "/";
@@ -74,6 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("#", "").Replace("/", "").Replace("~", "");
         }
+        #endif
 
         public virtual async Task<ICollection<CmsFile>> CmsFileCmsSiteFKs(string sqlFilter = "")
         {
@@ -98,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         private CmsClient _cmsClientCmsClientFK;
 
+        #if REPEAT // built in CmsSite.cs
         [ForeignKey("CmsClientFK")]
         [InverseProperty("CmsSiteCmsClientFKs")]
 
@@ -128,6 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return Utils.SqlExec + TorveNiaSP + Utils.UserEntryIDParam + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Utils.SessionIDParam + MyCode.Utils.GetSessionValue(Sessions.SessionID) + Utils.SearchParam + MyCode.Utils.valNull(search) + Utils.RowNextParam + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         public static string TorveNiaSP { private get; set; } = Utils.CmsSiteSP;
     }
 }

@@ -8,12 +8,15 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Webite relating to the client's content management system.
     /// </summary>
+	#if REPEAT // built in CmsSite.2.cs
 	[Table("tbCmsSite", Schema = "dbo")]
-    public class CmsSite // TABLE:tbCmsSite
+	#endif
+    public partial class CmsSite // TABLE:tbCmsSite
     {
         #region Columns
 
         #region Content Management
+        #if REPEAT // built in CmsSite.2.cs
         public int EntryID { get; set; } // garvalia PK
 		public int CmsClientFK { get; set; }
 		public string SiteName { get; set; }
@@ -25,6 +28,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+        #endif
 		
         #endregion
 
@@ -51,15 +55,19 @@ namespace ErpWeb.Services.Models
         {
             get { return "SELECT * FROM tbCmsSite"; }
         }
+        #if REPEAT // built in CmsSite.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\\", "\\\\").Replace(",", "").Replace("&nbsp;", "");
         }
+        #endif
 
+        #if REPEAT // built in CmsSite.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace(",", "").Replace("&", @""",""").Replace("=", @""":""").Replace(@""":""" + @""",""", @""":""");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -105,6 +113,7 @@ namespace ErpWeb.Services.Models
         CmsClient _CmsClientCmsClientFK = null;
         #region Children
 
+        #if REPEAT // built in CmsSite.2.cs
         public virtual async Task<ICollection<CmsFile>> CmsFileCmsSiteFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsFile();
@@ -123,6 +132,7 @@ namespace ErpWeb.Services.Models
             var data = ErpWeb.Services.DTO.CmsValue_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
             return data.Count == 0 ? null : data;
         }
+        #endif
 
         #endregion
         #region Parents
@@ -272,7 +282,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
     /// Webite relating to the client's content management system.
     /// </summary>
-	public class CmsSite_Search
+	public partial class CmsSite_Search
     { // TABLE:tbCmsSite
         public CmsSite_Search()
         {
@@ -363,12 +373,14 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 		#region Columns
+		#if REPEAT // built in CmsSite_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CmsClientFK_1 { get; set; } // FKs garvalia EntryID
 		public int? CmsClientFK_2 { get; set; } // FKs garvalia EntryID
 		public string SiteName_1 { get; set; }
 		public string RootUrl_1 { get; set; }
+		#endif
 
 		#endregion
 

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Views;
 using ErpWeb.Services.Models;
 using System.Runtime.CompilerServices;
 using System.Linq;
@@ -13,7 +12,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCmsValueAttachment", Schema = "dbo")]
-    public class CmsValueAttachment
+    public partial class CmsValueAttachment
     {
         public CmsValueAttachment()
         {
@@ -213,7 +212,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class CmsValueAttachment_Search
+    public partial class CmsValueAttachment_Search
     {
         public CmsValueAttachment_Search()
         {

@@ -9,21 +9,28 @@ namespace ErpWeb.Services.Models
     [Table("tbCmsValueAttachment", Schema = "dbo")]
     public partial class CmsValueAttachment
     {
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public CmsValueAttachment() { }
         public string _ModelName { get { return "CmsValueAttachment"; } }
         public string _TableName { get { return "tbCmsValueAttachment"; } }
         public string _SelectSQL { get { return "exec dbo.spCmsValueAttachment_Search"; } }
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(": -", ":-").Replace(", +", ",+").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public string ToStringJson(bool withParents=true)
         {
             return ToStringUrlParameters(withParents).Replace(": -", ":-").Replace(", +", ",+").Replace("=", ":").Replace("&", ",").Replace("EntryID:", "{\"EntryID\":");
         }
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public string ToStringUrlParameters(bool withParents= false)
         {
             return  (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "")
@@ -43,12 +50,16 @@ namespace ErpWeb.Services.Models
                 + ""
             ;
         }
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&EntryID:", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         [InverseProperty("CmsValueAttachmentCmsValueFKs")]
         [ForeignKey("CmsValueFK")]
         public virtual CmsValue CmsValueCmsValueFK
@@ -56,7 +67,9 @@ namespace ErpWeb.Services.Models
             get => CmsValueFK < 1 ? null : _CmsValueCmsValueFK = _CmsValueCmsValueFK ?? DTO.CmsValue_X("exec dbo.spCmsValue_X &EntryID=" + CmsValueFK)[0];
         }
         private CmsValue _CmsValueCmsValueFK;
+        #endif
 
+        #if REPEAT // built in CmsValueAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("CmsValueAttachmentAttachmentTypes")]
         public virtual CmsValueAttachmentType CmsValueAttachmentTypeAttachmentType
@@ -64,11 +77,14 @@ namespace ErpWeb.Services.Models
             get => AttachmentType == null ? null : _CmsValueAttachmentTypeAttachmentType = _CmsValueAttachmentTypeAttachmentType ?? DTO.CmsValueAttachmentType_X("exec dbo.spCmsValueAttachmentType_X &EntryID=" + AttachmentType)[0];
         }
         private CmsValueAttachmentType _CmsValueAttachmentTypeAttachmentType;
+        #endif
 
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string SysDataSP { set; private get; } = "dbo.sp4_CmsValueAttachment_X";
+        #endif
 
 
         /// <summary>
@@ -77,6 +93,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
         /// <param name="pageNo">Page number to return</param>
         /// <param name="pageSize">Number of rows per page</param>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -85,11 +102,13 @@ namespace ErpWeb.Services.Models
                 + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        #endif
 
         /// <summary>
         /// Builds the statement that retrieves the FIRST row, passing id as Param1.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -99,11 +118,13 @@ namespace ErpWeb.Services.Models
                 + ", Param1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        #endif
 
         /// <summary>
         /// Builds the statement that retrieves the LAST row, passing id as Param2.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -113,11 +134,13 @@ namespace ErpWeb.Services.Models
                 + ", Param2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        #endif
 
         /// <summary>
         /// Builds the statement that retrieves the previous row relative to id, passed as Param3.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -127,11 +150,13 @@ namespace ErpWeb.Services.Models
                 + ", Param3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        #endif
 
         /// <summary>
         /// Builds the statement that retrieves the next row relative to id, passed as Param4.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -141,6 +166,7 @@ namespace ErpWeb.Services.Models
                 + ", Param4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        #endif
 
     }
 }

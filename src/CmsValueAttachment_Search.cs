@@ -5,11 +5,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public string SysDataSP { set; private get; } = "dbo.sp4_CmsValueAttachment_X";
+        #endif
 
         /// <summary>
         /// Builds the exec statement for SysDataSP with the session values and every filter that is set.
         /// </summary>
+        #if REPEAT // built in CmsValueAttachment.2.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -28,5 +31,6 @@ namespace ErpWeb.Services.Models
                 + (AttachmentType_2 == null ? "" : ", AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// Form model for the content search. Each filter comes as a _1 (from) and _2 (to) pair, and
     /// Search turns the filled ones into one pipe-delimited query text.
     /// </summary>
-    public class CmsValue_Search
+    public partial class CmsValue_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// other _2 ranges follow the same rule.
         /// </summary>
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         public int?   EntryID_2 { get; set; }
         [MaxLength(800)]
@@ -66,15 +66,15 @@ namespace ErpWeb.Services.Models
         public string ValueName_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CmsFileFK")]
-        [GenericCompare(CompareToPropertyName = "CmsFileFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CmsFileFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int?   CmsFileFK_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CmsSiteFK")]
-        [GenericCompare(CompareToPropertyName = "CmsSiteFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CmsSiteFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CmsSiteFK_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CmsClientFK")]
-        [GenericCompare(CompareToPropertyName = "CmsClientFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CmsClientFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CmsClientFK_2 { get; set; }
         [Display(Name = "ValueContent")]
         public string ValueContent_2 { get; set; }
@@ -85,13 +85,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Date ranges are compared the same way as the numeric ones, end against start.
         /// </summary>
-        [GenericCompare(CompareToPropertyName = "StartDisplay_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "StartDisplay_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "StartDisplay")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         public DateTime? StartDisplay_2 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "StopDisplay_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "StopDisplay_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "StopDisplay")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
@@ -101,7 +101,9 @@ namespace ErpWeb.Services.Models
         /// Leads the query text. Its getter is private, so outside code can set the procedure name
         /// but only Search reads it.
         /// </summary>
+        #if REPEAT // built in CmsValue.CmsValue_Search.cs
         public string SysDataSP { private get; set; } = Resources.Resource.CMS;
+        #endif
 
         public string Search()
         {

@@ -96,8 +96,9 @@ namespace ErpWeb.Services.Models
     }
 
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CollectionTrend_Search
+    public partial class CollectionTrend_Search
     {
+        #if REPEAT // built in CollectionTrend_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string ItemType_1 { get; set; }
@@ -116,6 +117,7 @@ namespace ErpWeb.Services.Models
         public decimal? TotalCount_2 { get; set; }
         public bool? IsReplaced_1 { get; set; }
         public bool? IsReplaced_2 { get; set; }
+        #endif
         public string SysDataSP { private get; set; } = OTWB.B(1403381);
 
         public string Search()

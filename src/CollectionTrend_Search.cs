@@ -1,12 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CollectionTrend.cs
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CollectionTrend_Search
+    #endif
+    public partial class CollectionTrend_Search
     {
         public CollectionTrend_Search() { }
 
@@ -62,8 +63,11 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = SecVal.Esc("nnmvcl58ad8vb27dd407fqqq");
+        #if REPEAT // built in CollectionTrend.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in CollectionTrend.cs
         public string Search()
         {
             return "EXEC [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] @uid=" + Utils.GetSessionValue(Sessions.UserEntryID, ReqVal.Num) + ", @sessionid=" + Utils.GetSessionValue(Sessions.SessionID, ReqVal.Num) +
@@ -83,5 +87,6 @@ namespace ErpWeb.Services.Models
                 (IsReplaced_1 == null ? "" : ", @IsReplaced1=" + Utils.valNull(IsReplaced_1.ToString(), true));
 
         }
+        #endif
     }
 }

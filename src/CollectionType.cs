@@ -10,7 +10,6 @@ namespace ErpWeb.Services.Models
     using System.Diagnostics;	
 
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Attributes;
     
 	[Table("tbCollectionType", Schema = "dbo")]
 	public partial class CollectionType
@@ -49,9 +48,11 @@ namespace ErpWeb.Services.Models
 
     private static string sysDataSP = "spCollectionType";
     public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+    #if REPEAT // built in CollectionTypeModel.cs
     public string _ModelName { get { return "CollectionType"; } }
     public string _TableName { get { return "tbCollectionType"; } }
     public string _SelectSQL { get { return " CollectionType.* from tbCollectionType CollectionType "; } }
+    #endif
 
 		
 		public override string ToString()
@@ -105,19 +106,23 @@ namespace ErpWeb.Services.Models
 
 
 	//nfcCollectorCollectionTypeFKs
+    #if REPEAT // built in CollectionTypeModel.cs
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NfcCollector>> NfcCollectorCollectionTypeFKs(string sqlFilter = "")
     {
         return await DTO.NfcCollector_X("EntryID = " + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
     }
+    #endif
 
 
 	//currency_CurrencyFK
+	#if REPEAT // built in CollectionTypeModel.cs
 	[InverseProperty("CollectionTypeCurrencyFKs")]
 	[ForeignKey("CurrencyFK")]
     public virtual Currency CurrencyCurrencyFK
     {
         get { return CurrencyFK.HasValue ? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK.ToString())[0]) : null; }
     }
+	#endif
 
 	
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)

@@ -9,21 +9,26 @@ using System.Data.OleDb;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CollectionType.cs
     [Table("tbCollectionType", Schema = "dbo")]
-    public class CollectionType
+    #endif
+    public partial class CollectionType
     {
         private Currency _CurrencyCurrencyFK;
 
+        #if REPEAT // built in CollectionType.cs
         public CollectionType() { }	// ************* keep public
+        #endif
             
         /// <summary>
         /// Stored procedure for record retrieval
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string SysDataSP { private get; set; } = "sptbCollectionType_Data";
+        #endif
 
         /// <summary>
         /// Row ID
@@ -109,16 +114,21 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
                 
+        #if REPEAT // built in CollectionType.cs
         public override string ToString()
         {
 			return ToStringUrlParameters(false).Replace("\n", "<br />").Replace("\t", "&nbsp; &nbsp; &nbsp; ").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in CollectionType.cs
         public string ToStringJson(bool withParents = true)
         {
 			return ToStringUrlParameters(withParents).Replace("\n", "<br />").Replace("\t", "&nbsp; &nbsp; &nbsp; ").Replace("{", "[{").Replace("}", "}]").Replace(@"$$SQV", "");
         }
+        #endif
 
+        #if REPEAT // built in CollectionType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 			return
@@ -136,11 +146,14 @@ namespace ErpWeb.Services.Models
 				"SysRef:" + (string.IsNullOrEmpty(SysRef) ? @"""_null""&" : $@"""{SysRef}""&") + 
 				$@"$$SQV"; 
 		}
+        #endif
                 
+        #if REPEAT // built in CollectionType.cs
         public string ToStringUrl()
         {
 			return ToStringUrlParameters(false).Replace("{", "").Replace(@"$$SQV", "").Replace("&", "");
         }
+        #endif
                 
         public string _ModelName
         {
@@ -160,42 +173,52 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Builds the SQL for execution of standard SysDataSP stored procedure (All Rows)
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
              return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Builds the SQL for execution of standard SysDataSP stored procedure (First Row)
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string RowFirst(int id, string search = "")
         {
              return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @ViewRow = N'First', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Builds the SQL for execution of standard SysDataSP stored procedure (Last Row)
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string RowLast(int id, string search = "")
         {
              return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @ViewRow = N'Last', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Builds the SQL for execution of standard SysDataSP stored procedure (Previous Row)
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string RowPrevious(int id, string search = "")
         {
              return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @ViewRow = N'Previous', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Builds the SQL for execution of standard SysDataSP stored procedure (Next Row)
         /// </summary>
+        #if REPEAT // built in CollectionType.cs
         public static string RowNext(int id, string search = "")
         {
              return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @ViewRow = N'Next', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Collectors linked to this collection type, optionally narrowed by an SQL filter
@@ -223,14 +246,16 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search criteria for collection types
     /// </summary>
-	public class CollectionType_Search
+	public partial class CollectionType_Search
 	{
 		public string SysDataSP { private get; set; } = "sptbCollectionType_Data";
 
+        #if REPEAT // built in CollectionType_Search.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_Ex = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (CollectionTypeName_1 != null ? ", @CollectionTypeName = " + Utils.valNull(CollectionTypeName_1) : "") + (CurrencyFK_1.HasValue ? ", @CurrencyFK = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2.HasValue ? ", @CurrencyFK_Ex = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (MaxAmount_1.HasValue ? ", @MaxAmount = " + Utils.valNull(MaxAmount_1.ToString(), true) : "") + (MaxAmount_2.HasValue ? ", @MaxAmount_Ex = " + Utils.valNull(MaxAmount_2.ToString(), true) : "");
         }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

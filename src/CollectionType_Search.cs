@@ -3,15 +3,17 @@ namespace ErpWeb.Services.Models
     using System;
 
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Attributes;
 
-    public class CollectionType_Search
+    public partial class CollectionType_Search
     {
     public CollectionType_Search() {}
 
     private string sysDataSP = "spCollectionType";
+    #if REPEAT // built in CollectionTypeModel.cs
     public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; }}
+    #endif
 
+		#if REPEAT // built in CollectionTypeModel.cs
 		public Nullable<int> EntryID_1 { get; set; }
 		public Nullable<int> EntryID_2 { get; set; }
 		public string CollectionTypeName_1 { get; set; }
@@ -19,6 +21,7 @@ namespace ErpWeb.Services.Models
 		public Nullable<int> CurrencyFK_2 { get; set; }
 		public Nullable<decimal> MaxAmount_1 { get; set; }
 		public Nullable<decimal> MaxAmount_2 { get; set; }
+		#endif
 	public string Search()
 	{
 		return	"exec " + SysDataSP

@@ -20,9 +20,10 @@ using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
-    public static class Common
+    public static partial class Common
     {
 
+#if REPEAT // built in ErpWeb/Services/Shared/GenericCompareOperator.cs
         public enum GenericCompareOperator
         {
             GreaterThan,
@@ -30,6 +31,7 @@ namespace ErpWeb.Services.Models
             LessThan,
             LessThanOrEqual
         }
+#endif
 
         private const string key = "password";
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Data.EF.A15;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using Zaldetro.Integration;
 using ErpWeb.Services.Models;
 
 

@@ -3,7 +3,6 @@ namespace ErpWeb.Services.Models
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Globalization;
-    using ErpWeb.Services.Helpers;
     using ErpWeb.Services.MyCode;
     
     [Table("tbVehicleAccidentReportAttachment", Schema = "dbo")]
@@ -19,9 +18,11 @@ namespace ErpWeb.Services.Models
         /// These three descriptor strings are fixed per class and are never built from instance
         /// data.
         /// </summary>
+        #if REPEAT // built in VehicleAccidentReportAttachment.cs
         public string _ModelName => A.OTWB.B(656429);
         public string _TableName => A.OTWB.B(656492);
         public string _SelectSQL => A.OTWB.B(656559);
+        #endif
         /// <summary>
         /// This is the URL-style text with some markers replaced and the field separator removed.
         /// Reordering the Replace calls can change the result when one replacement's output matches
@@ -36,10 +37,12 @@ namespace ErpWeb.Services.Models
         /// ToString uses. withParents defaults to true here, so the linked report and attachment
         /// type are loaded and nested, which may query the database.
         /// </summary>
+        #if REPEAT // built in VehicleAccidentReportAttachment.cs
         public string ToStringJson(bool withParents = true) 
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #endif
         /// <summary>
         /// This is the single source for ToString, ToStringJson and ToStringUrl, so a field added
         /// here appears in all three. An EntryID below 1 is written as unset. Empty strings and

@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
     using System.Linq;
     using System.Threading.Tasks;
-    using ErpWeb.Services.Helpers;
     using ErpWeb.Services.MyCode;
     
     [Table("tbVehicleAccidentReportAttachmentType", Schema = "dbo")]

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using static Common;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

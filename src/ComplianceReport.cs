@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Net.Http;
-using ErpWeb.Services.Models.DataLayer;
 
 namespace ErpWeb.Services.Models
 {

@@ -6,8 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Globalization;
 using static ErpWeb.Services.Models.Common;
-using static ErpWeb.Services.IModels.ICommon;
-using static ErpWeb.Services.Models.Sys_User;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

@@ -8,7 +8,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using Common;
 using System.Web;
 
 namespace ErpWeb.Services.Models

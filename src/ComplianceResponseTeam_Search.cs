@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations;
 
 
 using MyCode = ErpWeb.Services.MyCode;
-using    Common = ErpWeb.Services.MyCode.Common;
 
 
 

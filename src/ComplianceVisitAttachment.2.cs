@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
   // A: Table/Class Name
   [Table("tbComplianceVisitAttachment", Schema="dbo")]
-  public   class ComplianceVisitAttachment
+  public   partial class ComplianceVisitAttachment
   {
     [Display(Name = "Id")]
     [Key]
@@ -18,20 +18,24 @@ namespace ErpWeb.Services.Models
     [RegularExpression(@"^\d+$",ErrorMessage ="Please enter only numbers")]
     public int EntryID { get; set; }
 
+    #if REPEAT // built in ComplianceVisitAttachment.cs
     [Display(Name = "Compliance Visit FK")]
     [Required]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter a number ")]
     public int ComplianceVisitFK { get; set; }
+    #endif
 
     [Display(Name = "Compliance Visit Attachment Type FK")]
     [Required]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter a number ")]
     public int ComplianceVisitAttachmentTypeFK { get; set; }
 
+    #if REPEAT // built in ComplianceVisitAttachment.cs
     [Display(Name = "Filename")]
     [Required]
     [MaxLength(250)]
     public string Filename { get; set; }
+    #endif
 
     [Display(Name = "File Size")]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

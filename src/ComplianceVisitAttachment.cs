@@ -13,18 +13,22 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region Model
+    #if REPEAT // built in ComplianceVisitAttachment.2.cs
     [Table("tbComplianceVisitAttachment", Schema = "dbo")]
-    public class ComplianceVisitAttachment
+    #endif
+    public partial class ComplianceVisitAttachment
     {
         public ComplianceVisitAttachment()
         {
         }
 
+        #if REPEAT // built in ComplianceVisitAttachment.2.cs
         [Display(Name = "Id")]
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
+        #endif
 
         [Required]
         [Display(Name = "Compliance Visit")]
@@ -38,17 +42,23 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Filename")]
         public string Filename { get; set; }
 
+        #if REPEAT // built in ComplianceVisitAttachment.2.cs
         [Display(Name = "File Size")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize { get; set; }
+        #endif
 
+        #if REPEAT // built in ComplianceVisitAttachment.2.cs
         [MaxLength(150)]
         [Display(Name = "Mime Type")]
         public string MimeType { get; set; }
+        #endif
 
+        #if REPEAT // built in ComplianceVisitAttachment.2.cs
         [MaxLength(150)]
         [Display(Name = "Notes")]
         public string Notes { get; set; }
+        #endif
 
         [Display(Name = "Attachment Type")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Security;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using Common;
 
 
 

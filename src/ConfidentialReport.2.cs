@@ -14,7 +14,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbConfidentialReport", Schema = "dbo")]
-	public class ConfidentialReport
+	public partial class ConfidentialReport
 	{
 		public ConfidentialReport()
 		{

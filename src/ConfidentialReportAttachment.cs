@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Web.Security;
 using System.Data.SqlClient;
-using ErpWeb.Services.DAO;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
 using System.Web; 
@@ -12,7 +11,7 @@ using System.Web;
 namespace ErpWeb.Services.Models 
 {
     [Table(@"tbConfidentialReportAttachment", Schema="dbo")]
-    public class ConfidentialReportAttachment 
+    public partial class ConfidentialReportAttachment 
     {        
         #region Models
 
@@ -284,36 +283,46 @@ namespace ErpWeb.Services.Models
         static string _sysDataSP = Common.CommonDataSource.SysDataSP;
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in ConfidentialReportAttachment_BusinessLogicLayer.cs
         public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + ConfidentialReportAttachment.SysDataSP + @" @EntryID=-99, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"-1") + ", @PageName=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RowsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     
+        #if REPEAT // built in ConfidentialReportAttachment_BusinessLogicLayer.cs
         public static string RowFirst(int id, string search = @"")
         {
             return @"EXEC " + ConfidentialReportAttachment.SysDataSP + @" @EntryID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"-1") + ", @PageName=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     
+        #if REPEAT // built in ConfidentialReportAttachment_BusinessLogicLayer.cs
         public static string RowLast(int id, string search = @"")
         {
             return @"EXEC " + ConfidentialReportAttachment.SysDataSP + @" @EntryID=2, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"-1") + ", @PageName=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     
+        #if REPEAT // built in ConfidentialReportAttachment_BusinessLogicLayer.cs
         public static string RowPrevious(int id, string search = @"")
         {
             return @"EXEC " + ConfidentialReportAttachment.SysDataSP + @" @EntryID=3, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"-1") + ", @PageName=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ConfidentialReportAttachment_BusinessLogicLayer.cs
         public static string RowNext(int id, string search = @"")
         {
             return @"EXEC " + ConfidentialReportAttachment.SysDataSP + @" @EntryID=4, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"-1") + ", @PageName=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
 
     }
 
-    public class ConfidentialReportAttachment_Search 
+    public partial class ConfidentialReportAttachment_Search 
     {
         private string _sysDataSP = Common.CommonDataSource.SysDataSP;
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }

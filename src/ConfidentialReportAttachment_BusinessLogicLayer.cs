@@ -9,22 +9,29 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ConfidentialReportAttachment.cs
     [Table("tbConfidentialReportAttachment", Schema = "dbo")]
+    #endif
     public partial class ConfidentialReportAttachment
     {
 
         static string sqlColumns = "";
 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         public string _ModelName { get { return "ConfidentialReportAttachment"; } }
         public string _TableName { get { return "tbConfidentialReportAttachment"; } }
         public string _SelectSQL { get { return "select EntryID,ConfidentialReportFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef from tbConfidentialReportAttachment"; } }
+        #endif
 
 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "~").Replace("?", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "~").Replace("?", "").Replace("=", "':'").Replace("~", "','");
@@ -52,7 +59,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("null", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         [ForeignKey("ConfidentialReportFK"), InverseProperty("ConfidentialReportAttachmentConfidentialReportFKs")]
         public virtual ConfidentialReport ConfidentialReportConfidentialReportFK
         {//: Load the parent
@@ -62,7 +71,9 @@ namespace ErpWeb.Services.Models
             }
         }
         ConfidentialReport _ConfidentialReportConfidentialReportFK;
+        #endif
 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         [ForeignKey("AttachmentType"), InverseProperty("ConfidentialReportAttachmentAttachmentTypes")]
         public virtual ConfidentialReportAttachmentType ConfidentialReportAttachmentTypeAttachmentType
         {//: Load the parent
@@ -72,6 +83,7 @@ namespace ErpWeb.Services.Models
             }
         }
         ConfidentialReportAttachmentType _ConfidentialReportAttachmentTypeAttachmentType;
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -105,6 +117,7 @@ namespace ErpWeb.Services.Models
     // *** SearchObject *** //
     public partial class ConfidentialReportAttachment_Search
     {
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? ConfidentialReportFK_1 { get; set; }
         public String Filename_1 { get; set; }
@@ -119,6 +132,7 @@ namespace ErpWeb.Services.Models
         public String MimeType_2 { get; set; }
         public String Notes_2 { get; set; }
         public Int32? AttachmentType_2 { get; set; }
+        #endif
 
 
 
@@ -129,6 +143,7 @@ namespace ErpWeb.Services.Models
         }
 
         //Very similar to ALL(), RowFirst()...: 
+        #if REPEAT // built in ConfidentialReportAttachment.cs
         public string Search()
         {
             return "exec " + SysDataSP + " [Action]='ALL', [UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", [SessionID]=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -145,6 +160,7 @@ namespace ErpWeb.Services.Models
                 + (AttachmentType_2 == null ? "" : ", [AttachmentType_2]=" + Utils.valNull(AttachmentType_2.ToString(), true))
                 ;
         }
+        #endif
 
     }
 

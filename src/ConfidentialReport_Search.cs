@@ -10,11 +10,13 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-	public class ConfidentialReport_Search
+	public partial class ConfidentialReport_Search
 	{
+		#if REPEAT // built in ConfidentialReport.cs
 		public ConfidentialReport_Search()
 		{
 		}
+		#endif
 
         private string _sysDataSP = "spApi_DTO_ConfidentialReport";
 

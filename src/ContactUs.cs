@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbContactUs", Schema = "dbo")]
-    public class ContactUs
+    public partial class ContactUs
     {
         public ContactUs() { }
 
@@ -76,14 +76,17 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "ContactUs"; } }
         public string _TableName { get { return "tbContactUs"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbContactUs] t0"; } }
+        #if REPEAT // built in OSSEntities.cs
         public override string ToString() {
             return this.ToStringUrlParameters().Replace("&", ", ").Replace("=", ": ").Replace("\"", "");
         }
+        #endif
         public string ToStringJson(bool withParents = true) {
 
             return this.ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=", ": ").Replace("\"\"", "\"'").Replace("{", "'{").Replace("}", "}'");
         }
 
+        #if REPEAT // built in OSSEntities.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
                     "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "\"") +
@@ -104,6 +107,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("\"", "");
         }
+        #endif
 
         public static string SysDataSP {
             private get {
@@ -113,10 +117,13 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in OSSEntities.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in OSSEntities.cs
         public static string RowFirst(int id, string search = "") {
             return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "first" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -129,6 +136,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "row_down" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ContactUs_Search
+    public partial class ContactUs_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in OSSEntities.cs
         public string Search() {
             return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
                     (EntryID_1 == null ? "" : @", " + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -118,6 +119,7 @@ namespace ErpWeb.Services.Models
                     (Subject_1 == null ? "" : @", " + Utils.valNull(Subject_1, false)) +
                     "";
         }
+        #endif
 
     }
 }

@@ -6,13 +6,12 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbContainerType", Schema = "dbo")]
-    public class ContainerType
+    public partial class ContainerType
     {
         // Default constructor.
         public ContainerType()
@@ -23,57 +22,79 @@ namespace ErpWeb.Services.Models
         
         private static string SysDataSP_global = "cp_SysDataRW68";
         
+        #if REPEAT // built in ContainerType.cs
         [Key]
         [Display(Name = "Id")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Required]
         [Display(Name = "Container Type Name")]
         [MaxLength(150)]
         public string ContainerTypeName { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Required]
         [Display(Name = "Height In Cm")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         public int HeightInCm { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Required]
         [Display(Name = "Width In Cm")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         public int WidthInCm { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Required]
         [Display(Name = "Length In Cm")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         public int LengthInCm { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Display(Name = "Created By")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         public int? CreatedBy { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Display(Name = "Created On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? CreatedOn { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Display(Name = "Updated By")]
         [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
         public int? UpdatedBy { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Display(Name = "Updated On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [Required]
         [Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
+        #endif
 		
+        #if REPEAT // built in ContainerType.cs
         [HiddenInput]
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+        #endif
 	    #endregion
         
         #region Class Methods
@@ -89,10 +110,12 @@ namespace ErpWeb.Services.Models
         }
 
         //default _SelectSQL
+        #if REPEAT // built in ContainerType.cs
         public string _SelectSQL
         {
             get { return "select tbContainerType.EntryID,tbContainerType.ContainerTypeName,tbContainerType.HeightInCm,tbContainerType.WidthInCm,tbContainerType.LengthInCm,tbContainerType.CreatedBy,tbContainerType.CreatedOn,tbContainerType.UpdatedBy,tbContainerType.UpdatedOn,tbContainerType.IsDeleted,tbContainerType.SysRowVersion from tbContainerType "; }
         }
+        #endif
         
         public override string ToString()
         {
@@ -194,7 +217,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class ContainerType_Search
+    public partial class ContainerType_Search
     {
       private string sysDataSP = "cp_SysDataRW68";
 
@@ -204,50 +227,69 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
         
+            #if REPEAT // built in ContainerType_Search.cs
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             [Display(Name = "EntryID")]
             public int? EntryID_1 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [MaxLength(150)]
             [Display(Name = "ContainerTypeName")]
             public string ContainerTypeName_1 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [Display(Name = "HeightInCm")]
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             public int? HeightInCm_1 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [Display(Name = "WidthInCm")]
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             public int? WidthInCm_1 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [Display(Name = "LengthInCm")]
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             public int? LengthInCm_1 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             [Display(Name = "EntryID")]
             [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
             public int? EntryID_2 { get; set; }
+            #endif
             
             [MaxLength(150)]
             [Display(Name = "ContainerTypeName")]
             public string ContainerTypeName_2 { get; set; }
             
+            #if REPEAT // built in ContainerType_Search.cs
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             [Display(Name = "HeightInCm")]
             [GenericCompare(CompareToPropertyName = "HeightInCm_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
             public int? HeightInCm_2 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             [Display(Name = "WidthInCm")]
             [GenericCompare(CompareToPropertyName = "WidthInCm_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
             public int? WidthInCm_2 { get; set; }
+            #endif
             
+            #if REPEAT // built in ContainerType_Search.cs
             [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
             [Display(Name = "LengthInCm")]
             [GenericCompare(CompareToPropertyName = "LengthInCm_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
             public int? LengthInCm_2 { get; set; }
+            #endif
             
+        #if REPEAT // built in ContainerType_Search.cs
         public string Search()
         {
             return "exec " + this.SysDataSP + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") +
@@ -262,5 +304,6 @@ namespace ErpWeb.Services.Models
             (!this.LengthInCm_2.HasValue ? "" : ", @SearchLengthInCm_2=" + Utils.valNull(this.LengthInCm_2.ToString(), true)) +
             "";
         }
+        #endif
     }
 }

@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using Newtonsoft.Json;
 using System;
 using System.Diagnostics;
@@ -14,18 +14,26 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in ContainerType.2.cs
   [Table("tbContainerType", Schema = "dbo")]
-  public class ContainerType
+  #endif
+  public partial class ContainerType
   {
 
 		#region Database Model
+		#if REPEAT // built in ContainerType.2.cs
 		static string SysDataSP = "dbo.spContainerType_SysData";
+		#endif
 
+		#if REPEAT // built in ContainerType.2.cs
 		[JsonIgnore]
 		public string _ModelName { get { return "ContainerType";  }}
+		#endif
 		
+		#if REPEAT // built in ContainerType.2.cs
 		[JsonIgnore]
 		public string _TableName { get { return "tbContainerType"; } }
+		#endif
 
 		[JsonIgnore]
 		public string _SelectSQL
@@ -185,16 +193,21 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region Converters
+    #if REPEAT // built in ContainerType.2.cs
     public override string ToString()
     {
       return this.ToStringUrlParameters().Replace("','", "").Replace("?", "").Replace("&", "");      
     }
+    #endif
 
+    #if REPEAT // built in ContainerType.2.cs
     public string ToStringJson(bool withParents = true)
     {
       return ToStringUrlParameters(withParents).Replace("','", "").Replace("?", "").Replace("&", "<>").Replace("=", "&:").Replace("<>", ",");
     }
+    #endif
 
+    #if REPEAT // built in ContainerType.2.cs
     public string ToStringUrlParameters(bool withParents = false)
     {      
       return "?"
@@ -211,31 +224,40 @@ namespace ErpWeb.Services.Models
         + "&SysRowVersion=" + SysRowVersion 
         + "&";
     }
+    #endif
 
+    #if REPEAT // built in ContainerType.2.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "").Replace("&", "");
     }
+    #endif
 
+    #if REPEAT // built in ContainerType.2.cs
     public async virtual Task<ICollection<ContainerTypeAttachment>> ContainerTypeAttachmentContainerTypeFKs(string sqlFilter = "")
     {
       ICollection<ContainerTypeAttachment> Collection = await DTO.ContainerTypeAttachment.LiveCollection(sqlWhere:"ContainerTypeFK = " + EntryID.ToString(), sqlFilter: sqlFilter);
       return Collection;
     }
+    #endif
 
+    #if REPEAT // built in ContainerType.2.cs
     public async virtual Task<ICollection<Shipment>> ShipmentContainerTypeFKs(string sqlFilter = "")
     {
       ICollection<Shipment> Collection = await DTO.Shipment.LiveCollection(sqlWhere:"ContainerTypeFK = " + EntryID.ToString(), sqlFilter: sqlFilter);
       return Collection;
     }
+    #endif
     #endregion
 
     #region Static Methods
+    #if REPEAT // built in ContainerType.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'PREVIOUS', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'NEXT', " + id.ToString(CultureInfo.InvariantCulture); }
+    #endif
     #endregion Static Methods
   }
 

@@ -5,88 +5,117 @@ using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Controllers.Utility;
 using System.Security.Principal;
 
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbContainerTypeAttachment", Schema = "dbo")]
-    public class ContainerTypeAttachment
+    public partial class ContainerTypeAttachment
     {
         public ContainerTypeAttachment() { }
 
         
 		private static string _SysDataSP = "[sysdata_2]";
 
+        #if REPEAT // built in ContainerTypeAttachment.cs
         [System.ComponentModel.DataAnnotations.Key]
 		[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
 		[Display(Name = "Id")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int EntryID { get; set; }
+        #endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Container Type")]
 		[Required]
  		[ForeignKey("ContainerTypeContainerTypeFK")]
  		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
  		public int ContainerTypeFK { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Required]
 		[Display(Name = "Filename")]
 		[DataType(DataType.MultilineText)]
 		[MaxLength(250)]
 		public string Filename { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "File Size")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? FileSize { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[MaxLength(150)]
 		[Display(Name = "Mime Type")]
 		public string MimeType { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Notes")]
 		[MaxLength(150)]
 		public string Notes { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Attachment Type")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
  		public int? AttachmentType { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Created By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
  		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Created On")]
 		[DisplayFormat( DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
 		[DataType(DataType.Date)]
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Updated By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
  		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Updated On")]
 		[DisplayFormat( DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
 		[DataType(DataType.Date)]
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Required]
 		[Display(Name = "Deleted?")]
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[HiddenInput]
 		[Display(Name = "Sys Row Version")]
 		public Int64 SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		[Display(Name = "Sys Ref")]
 		[MaxLength(150)]
 		public string SysRef { get; set; }
+		#endif
 
 		public string Base64Data { get; set; }
 
+		#if REPEAT // built in ContainerTypeAttachment.cs
 		public string _ModelName { get { return "ContainerTypeAttachment"; } }
         public string _TableName{ get { return "tbContainerTypeAttachment"; } }
         public string _SelectSQL { get { return "select EntryID, ContainerTypeFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbContainerTypeAttachment"; } }
+		#endif
 
 		
 		public override string ToString()
@@ -190,7 +219,7 @@ namespace ErpWeb.Services.Models
         }
     }
 	
-	public class ContainerTypeAttachment_Search
+	public partial class ContainerTypeAttachment_Search
     {
 
 		public ContainerTypeAttachment_Search() { }

@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using Newtonsoft.Json;
 using System;
 using System.Diagnostics;
@@ -12,12 +12,16 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in ContainerTypeAttachment.2.cs
   [Table("tbContainerTypeAttachment", Schema = "dbo")]
-  public class ContainerTypeAttachment
+  #endif
+  public partial class ContainerTypeAttachment
   {
 
 		#region Database Model
+		#if REPEAT // built in ContainerTypeAttachment.2.cs
 		static string SysDataSP = "dbo.spContainerTypeAttachment_SysData";
+		#endif
 
 		[JsonIgnore]
 		public string _ModelName { get { return "ContainerTypeAttachment";  }}
@@ -227,6 +231,7 @@ namespace ErpWeb.Services.Models
 
     #region Converters
 
+    #if REPEAT // built in ContainerTypeAttachment.2.cs
     private ContainerType _ContainerTypeContainerTypeFK = null;
     [ForeignKey("ContainerTypeFK")]
     [InverseProperty("ContainerTypeAttachmentContainerTypeFKs")]
@@ -237,7 +242,9 @@ namespace ErpWeb.Services.Models
         return ContainerTypeFK< 1 ? null : _ContainerTypeContainerTypeFK ?? (_ContainerTypeContainerTypeFK = DTO.ContainerType_X("&EntryID=" + ContainerTypeFK.ToString())[0]);
       }
     }
+    #endif
 
+		#if REPEAT // built in ContainerTypeAttachment.2.cs
 		private ContainerTypeAttachmentType _ContainerTypeAttachmentTypeAttachmentType = null;
     [ForeignKey("AttachmentType")]
     [InverseProperty("ContainerTypeAttachmentAttachmentTypes")]
@@ -252,12 +259,16 @@ namespace ErpWeb.Services.Models
     {
       return this.ToStringUrlParameters().Replace("','", "").Replace("?", "").Replace("&", "");      
     }
+		#endif
 
+    #if REPEAT // built in ContainerTypeAttachment.2.cs
     public string ToStringJson(bool withParents = true)
     {
       return ToStringUrlParameters(withParents).Replace("','", "").Replace("?", "").Replace("&", "<>").Replace("=", "&:").Replace("<>", ",");
     }
+    #endif
 
+    #if REPEAT // built in ContainerTypeAttachment.2.cs
     public string ToStringUrlParameters(bool withParents = false)
     {      
       return "?"
@@ -279,20 +290,25 @@ namespace ErpWeb.Services.Models
         + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&")
         + "&";
     }
+    #endif
 
+    #if REPEAT // built in ContainerTypeAttachment.2.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "").Replace("&", "");
     }
+    #endif
 
     #endregion
 
     #region Static Methods
+    #if REPEAT // built in ContainerTypeAttachment.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'PREVIOUS', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'NEXT', " + id.ToString(CultureInfo.InvariantCulture); }
+    #endif
     #endregion Static Methods
   }
 

@@ -4,9 +4,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ContainerTypeAttachment_Search
+    public partial class ContainerTypeAttachment_Search
     {
 
+		#if REPEAT // built in ContainerTypeAttachment.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? ContainerTypeFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -21,9 +22,11 @@ namespace ErpWeb.Services.Models
 		public string MimeType_2 { get; set; }
 		public string Notes_2 { get; set; }
 		public int? AttachmentType_2 { get; set; }
+		#endif
 
         private string _SelectSQL = "exec @SQLToRun=@SelectSQL, @wc='tbContainerTypeAttachment_Select'";
 
+        #if REPEAT // built in ContainerTypeAttachment.2.cs
         public string Search()
         {
             string search = "";
@@ -43,5 +46,6 @@ namespace ErpWeb.Services.Models
 
 			return search;
         }
+        #endif
     }
 }

@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
@@ -10,11 +10,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  public class ContainerType_Search
+  public partial class ContainerType_Search
   {
 
     #region Properties
+		#if REPEAT // built in ContainerType.2.cs
 		string SysDataSP = "dbo.spContainerType_SysData";
+		#endif
 
 		[JsonIgnore]
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -10,7 +10,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models {
 [Table("tbContractAttachment", Schema = "dbo")]
-public class ContractAttachment 
+public partial class ContractAttachment 
 {
     public ContractAttachment()
     {
@@ -148,21 +148,25 @@ public class ContractAttachment
 // *** GENERATED PARENTS
 // ******************************
 
+#if REPEAT // built in ContractAttachment.cs
 [ForeignKey("ContractFK")]
 [InverseProperty("ContractAttachmentContractFKs")]
 public virtual Contract ContractContractFK
 {
     get { return ContractFK > 0 ? _contractContractFK ?? (_contractContractFK = DTO.Contract_X("EntryID=" + ContractFK)[0] ) : null; }
 }
+#endif
     private Contract _contractContractFK { get; set; }
 
 
+#if REPEAT // built in ContractAttachment.cs
 [ForeignKey("AttachmentType")]
 [InverseProperty("ContractAttachmentAttachmentTypes")]
 public virtual ContractAttachmentType ContractAttachmentTypeAttachmentType
 {
     get { return AttachmentType.HasValue ? _contractAttachmentTypeAttachmentType ?? (_contractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("EntryID=" + AttachmentType)[0] ) : null; }
 }
+#endif
     private ContractAttachmentType _contractAttachmentTypeAttachmentType { get; set; }
 
 
@@ -228,7 +232,7 @@ public static string RowNext(int id, string search = "" )
 }
 
 namespace ErpWeb.Services.Models {
-public class ContractAttachment_Search
+public partial class ContractAttachment_Search
 {
 
 // ******************************
@@ -315,6 +319,7 @@ public string SysDataSP {
     set { sysDataSP = value; }
 }
 
+#if REPEAT // built in ContractAttachment.cs
 public string Search() {
     return "EXEC " + sysDataSP
         + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -332,6 +337,7 @@ public string Search() {
         + (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true))
         ;
 }
+#endif
 
 
 

@@ -13,7 +13,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
     [Table("tbContractAward", Schema = "dbo")]
-    public class ContractAward
+    public partial class ContractAward
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int _EntryID;
@@ -158,10 +158,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?EntryID=", "P").Replace("&Action=Select", "S").Replace("ModelName=", "@").Replace("Controller=", "@").Replace("&", " ");
         }
+        #if REPEAT // built in ContractAward.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?EntryID=" + (_EntryID < 1 ? "0" : _EntryID.ToString()) +  "&" + (!_ParentFK.HasValue ? "" : withParents ? "ParentFK=" + ContractAwardParentFK.ToStringUrlParameters(withParents) + "&" : "ParentFK=" + _ParentFK.ToString() + "&") + (string.IsNullOrEmpty(_ContractName) ? "ContractName=" + "&" : "ContractName=" + _ContractName + "&") + "AwardDate=" + _AwardDate.ToString() + "&" + (_ContractAwardTypeFK < 1 ? "" : withParents ? "ContractAwardTypeFK=" + ContractAwardTypeContractAwardTypeFK.ToStringUrlParameters(withParents) + "&" : "ContractAwardTypeFK=" + _ContractAwardTypeFK.ToString() + "&") + (_TotalContractSum < 1 ? "TotalContractSum=" + "&" : "TotalContractSum=" + _TotalContractSum.ToString() + "&") + (!_VatAmount.HasValue ? "VatAmount=" + "&" : "VatAmount=" + _VatAmount.ToString() + "&") + (!_WhtAmount.HasValue ? "WhtAmount=" + "&" : "WhtAmount=" + _WhtAmount.ToString() + "&") + (!_OtherTaxAmount.HasValue ? "OtherTaxAmount=" + "&" : "OtherTaxAmount=" + _OtherTaxAmount.ToString() + "&") + "ExpectedStartDate=" + _ExpectedStartDate.ToString() + "&" + "ExpectedEndDate=" + _ExpectedEndDate.ToString() + "&" + (!_ActualStartDate.HasValue ? "ActualStartDate=" + "&" : "ActualStartDate=" + _ActualStartDate.ToString() + "&") + (!_ActualEndDate.HasValue ? "ActualEndDate=" + "&" : "ActualEndDate=" + _ActualEndDate.ToString() + "&") + (!_CreatedBy.HasValue ? "CreatedBy=" + "&" : "CreatedBy=" + _CreatedBy.ToString() + "&") + (!_CreatedOn.HasValue ? "CreatedOn=" + "&" : "CreatedOn=" + _CreatedOn.ToString() + "&") + (!_UpdatedBy.HasValue ? "UpdatedBy=" + "&" : "UpdatedBy=" + _UpdatedBy.ToString() + "&") + (!_UpdatedOn.HasValue ? "UpdatedOn=" + "&" : "UpdatedOn=" + _UpdatedOn.ToString() + "&") + "IsDeleted=" + _IsDeleted.ToString() + "&" + "SysRowVersion=" + _SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(_SysRef) ? "SysRef=" + "&" : "SysRef=" + _SysRef + "&") + (_AwardedBy < 1 ? "" : withParents ? "AwardedBy=" + CustomerAwardedBy.ToStringUrlParameters(withParents) + "&" : "AwardedBy=" + _AwardedBy.ToString() + "&") + "Action=Select";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("Action=Select", "").Replace("&", "");
@@ -169,6 +171,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// One to Many 
         /// </summary>
+        #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<ContractAward>> ContractAwardParentFKs(string sqlFilter="")
         {
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
@@ -177,10 +180,12 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.ContractAward(_SelectSQL + " WHERE ParentFK=" + _EntryID + sqlFilter + " ORDER BY EntryID");
         }
+        #endif
         
         /// <summary>
         /// One to Many 
         /// </summary>
+        #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<ContractAwardee>> ContractAwardeeContractAwardFKs(string sqlFilter="")
         {
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
@@ -189,10 +194,12 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.ContractAwardee(new ContractAwardee()._SelectSQL + " WHERE ContractAwardFK=" + _EntryID + sqlFilter + " ORDER BY EntryID");
         }
+        #endif
         
         /// <summary>
         /// One to Many 
         /// </summary>
+        #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<Job>> JobContractAwardFKs(string sqlFilter="")
         {
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
@@ -228,6 +235,7 @@ namespace ErpWeb.Services.Models
                 return AwardedBy < 1 ? null : _CustomerAwardedBy ?? (_CustomerAwardedBy=DTO.Customer_X(" WHERE EntryID=" + AwardedBy.ToString())[0]);
             }
         }
+        #endif
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL (string search="", int pageNo=1, int pageSize=25)

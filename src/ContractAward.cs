@@ -9,14 +9,17 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ContractAward.2.cs
 	[Table("tbContractAward", Schema = "dbo")]
-	public class ContractAward
+	#endif
+	public partial class ContractAward
 	{
 		public ContractAward()
 		{
 		}
 		#region props
 		
+		#if REPEAT // built in ContractAward.2.cs
 		public int EntryID { get; set; }
 		public int? ParentFK { get; set; }
 		public string ContractName { get; set; }
@@ -38,29 +41,38 @@ namespace ErpWeb.Services.Models
 		public Int64 SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		public int AwardedBy { get; set; }
+		#endif
 		
 		#endregion
 		
 		#region foreign key reference properties
+		#if REPEAT // built in ContractAward.2.cs
 		private ContractAward _ContractAwardParentFK;
 		private ContractAwardType _ContractAwardTypeContractAwardTypeFK;
 		private Customer _CustomerAwardedBy;
+		#endif
 		
 		#endregion
 		
+		#if REPEAT // built in ContractAward.2.cs
 		public string _ModelName { get { return "ContractAward"; } }
 		public string _TableName { get { return "tbContractAward"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbContractAward ORDER BY EntryID"; } }
+		#endif
 
+		#if REPEAT // built in ContractAward.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("=", ":").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in ContractAward.2.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("&", ", ").Replace("EntryID", "id").Replace("Descr", "text");
 		}
+		#endif
 
 		public string ToStringUrlParameters(Boolean withParents = false)
 		{
@@ -89,10 +101,12 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 
+		#if REPEAT // built in ContractAward.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 		}
+		#endif
 
 		[InverseProperty("ContractAwardParentFKs")]
 		[ForeignKey("ParentFK")]
@@ -157,28 +171,40 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in ContractAward.2.cs
 		private static string _SysDataSP = "SysData";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
+		#if REPEAT // built in ContractAward.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in ContractAward.2.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in ContractAward.2.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ContractAward.2.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ContractAward.2.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		public virtual async Task<ICollection<ContractAward>> ContractAwardParentFKs(string sqlFilter = "")
 		{
@@ -230,8 +256,9 @@ namespace ErpWeb.Services.Models
 
 	}
 
-	public class ContractAward_Search
+	public partial class ContractAward_Search
 	{
+		#if REPEAT // built in ContractAward_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ParentFK_1 { get; set; }
@@ -260,9 +287,12 @@ namespace ErpWeb.Services.Models
 		public DateTime? ActualEndDate_2 { get; set; }
 		public int? AwardedBy_1 { get; set; }
 		public int? AwardedBy_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "SysData";
+		#if REPEAT // built in ContractAward_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
     /// </code>
     /// </summary>
     [System.ComponentModel.DataAnnotations.Schema.Table("tbContractAwardMilestone",Schema="dbo")]
-    public class ContractAwardMilestone
+    public partial class ContractAwardMilestone
     {
 
         /// <summary>
@@ -185,10 +185,12 @@ namespace ErpWeb.Services.Models
         /// Return a friendly string representation of the object that can be used as a combination of url parameter.
         /// </summary>
         /// <returns>Object values in url parameter string format.</returns>
+        #if REPEAT // built in ContractAwardMilestone.cs
         public string ToStringUrlParameters(bool withParents = false)
         {   
             return "" + "?" + (EntryID >= 1 ? "EntryID" + "=" + EntryID.ToString() + "&" : "EntryID" + "=" + "&") + (string.IsNullOrEmpty(MilestoneName) ? "MilestoneName" + "=" + "&" : "MilestoneName" + "=" + MilestoneName + "&") + (!CreatedBy.HasValue ? "CreatedBy" + "=" + "&" : "CreatedBy" + "=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "CreatedOn" + "=" + "&" : "CreatedOn" + "=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "UpdatedBy" + "=" + "&" : "UpdatedBy" + "=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "UpdatedOn" + "=" + "&" : "UpdatedOn" + "=" + UpdatedOn.ToString() + "&") + "IsDeleted" + "=" + IsDeleted.ToString() + "&" + "SysRowVersion" + "=" + SysRowVersion.ToString() + "" + "";
         }
+        #endif
 
         /// <summary>
         /// Return a friendly string representation of the object that can be used as a combination of url parameter with no question mark in the beginning.

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Runtime.CompilerServices;
     using System.Web.Mvc;
 
-    public class ContractAward_Search
+    public partial class ContractAward_Search
     {
         private string sysDataSP = "ContractAward_Search";
 
@@ -111,10 +111,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in ContractAward.cs
         public string Search()
         {
             string[] strArray = new string[] { "select * from ", this.SysDataSP, " (", Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), ",", Utils.GetSessionValue(Sessions.SessionID,"NULL"), ((!this.EntryID_1.HasValue) ? "" : (" and EntryID >=" + Utils.valNull(this.EntryID_1.ToString(), true))), ((!this.EntryID_2.HasValue) ? "" : (" and EntryID <=" + Utils.valNull(this.EntryID_2.ToString(), true))), ((!this.ParentFK_1.HasValue) ? "" : (" and ParentFK >=" + Utils.valNull(this.ParentFK_1.ToString(), true))), ((!this.ParentFK_2.HasValue) ? "" : (" and ParentFK <=" + Utils.valNull(this.ParentFK_2.ToString(), true))), ((this.ContractName_1 == null) ? "" : (" and ContractName like '%" + Utils.valNull(this.ContractName_1, false))), ((!this.AwardDate_1.HasValue) ? "" : (" and AwardDate >='" + Utils.valNull(Utils.ToDateString(this.AwardDate_1)))), ((!this.AwardDate_2.HasValue) ? "" : (" and AwardDate <='" + Utils.valNull(Utils.ToDateString(this.AwardDate_2)))), ((!this.ContractAwardTypeFK_1.HasValue) ? "" : (" and ContractAwardTypeFK >=" + Utils.valNull(this.ContractAwardTypeFK_1.ToString(), true))), ((!this.ContractAwardTypeFK_2.HasValue) ? "" : (" and ContractAwardTypeFK <=" + Utils.valNull(this.ContractAwardTypeFK_2.ToString(), true))), ((!this.TotalContractSum_1.HasValue) ? "" : (" and TotalContractSum >=" + Utils.valNull(this.TotalContractSum_1.ToString(), true))), ((!this.TotalContractSum_2.HasValue) ? "" : (" and TotalContractSum <=" + Utils.valNull(this.TotalContractSum_2.ToString(), true))), ((!this.VatAmount_1.HasValue) ? "" : (" and VatAmount >=" + Utils.valNull(this.VatAmount_1.ToString(), true))), ((!this.VatAmount_2.HasValue) ? "" : (" and VatAmount <=" + Utils.valNull(this.VatAmount_2.ToString(), true))), ((!this.WhtAmount_1.HasValue) ? "" : (" and WhtAmount >=" + Utils.valNull(this.WhtAmount_1.ToString(), true))), ((!this.WhtAmount_2.HasValue) ? "" : (" and WhtAmount <=" + Utils.valNull(this.WhtAmount_2.ToString(), true))), ((!this.OtherTaxAmount_1.HasValue) ? "" : (" and OtherTaxAmount >=" + Utils.valNull(this.OtherTaxAmount_1.ToString(), true))), ((!this.OtherTaxAmount_2.HasValue) ? "" : (" and OtherTaxAmount <=" + Utils.valNull(this.OtherTaxAmount_2.ToString(), true))), ((!this.ExpectedStartDate_1.HasValue) ? "" : (" and ExpectedStartDate >='" + Utils.valNull(Utils.ToDateString(this.ExpectedStartDate_1)))), ((!this.ExpectedStartDate_2.HasValue) ? "" : (" and ExpectedStartDate <='" + Utils.valNull(Utils.ToDateString(this.ExpectedStartDate_2)))), ((!this.ExpectedEndDate_1.HasValue) ? "" : (" and ExpectedEndDate >='" + Utils.valNull(Utils.ToDateString(this.ExpectedEndDate_1)))), ((!this.ExpectedEndDate_2.HasValue) ? "" : (" and ExpectedEndDate <='" + Utils.valNull(Utils.ToDateString(this.ExpectedEndDate_2)))), ((!this.ActualStartDate_1.HasValue) ? "" : (" and ActualStartDate >='" + Utils.valNull(Utils.ToDateString(this.ActualStartDate_1)))), ((!this.ActualStartDate_2.HasValue) ? "" : (" and ActualStartDate <='" + Utils.valNull(Utils.ToDateString(this.ActualStartDate_2)))), ((!this.ActualEndDate_1.HasValue) ? "" : (" and ActualEndDate >='" + Utils.valNull(Utils.ToDateString(this.ActualEndDate_1)))), ((!this.ActualEndDate_2.HasValue) ? "" : (" and ActualEndDate <='" + Utils.valNull(Utils.ToDateString(this.ActualEndDate_2)))), ((!this.AwardedBy_1.HasValue) ? "" : (" and AwardedBy >=" + Utils.valNull(this.AwardedBy_1.ToString(), true))), ((!this.AwardedBy_2.HasValue) ? "" : (" and AwardedBy <=" + Utils.valNull(this.AwardedBy_2.ToString(), true))) };
             return string.Concat(strArray);
         }
+        #endif
     }
 }

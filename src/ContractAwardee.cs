@@ -125,7 +125,9 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in ContractAwardee_Search.cs
         public string SysDataSP { private get; set; } = "dbo.Erp_API__ContractAwardee_Data";
+        #endif
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +

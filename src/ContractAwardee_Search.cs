@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     /// FROM [dbo].[vContractAwardee_Search]
     /// </code>
     /// </summary>
-    public class ContractAwardee_Search
+    public partial class ContractAwardee_Search
     {
         
         /// <summary>
@@ -198,6 +198,7 @@ namespace ErpWeb.Services.Models
         /// Return the SQL statement that calls the search stored procedure with every assigned criterion.
         /// </summary>
         /// <returns>SQL stored proc statement</returns>
+        #if REPEAT // built in ContractAwardee.cs
         public string Search()
         {
             return "Exec " + this.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
@@ -216,6 +217,7 @@ namespace ErpWeb.Services.Models
                     ( ContractAwardRoleFK_1 == null ? "" : ", @ContractAwardRoleFK_1 = " + MyCode.Utils.valNull(ContractAwardRoleFK_1.ToString(), true))   +
                     ( ContractAwardRoleFK_2 == null ? "" : ", @ContractAwardRoleFK_2 = " + MyCode.Utils.valNull(ContractAwardRoleFK_2.ToString(), true));
         }
+        #endif
     }
 
 }

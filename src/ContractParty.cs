@@ -8,7 +8,6 @@ namespace ErpWeb.Services.Models
 	using System.Linq;
 	using System.Threading.Tasks;
 
-    using Databases;
     using MyCode;
     
     [Table("tbContractParty", Schema = "dbo")]

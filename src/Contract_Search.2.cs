@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class Contract_Search  
+	public partial class Contract_Search  
 	{
 		public  Contract_Search()
 		{

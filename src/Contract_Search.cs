@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class Contract_Search
 	{
+		#if REPEAT // built in Contract_Search.2.cs
 		public string Search()
 		{ 
 			return " EXEC " + SysDataSP
@@ -35,5 +36,6 @@ namespace ErpWeb.Services.Models
 			+ (CertifiedBy_2   == null  ? "" : ", @CertifiedBy_2   = " + ErpWeb.Services.MyCode.Utils.valNull(CertifiedBy_2.ToString(), true))
 			+ "";
 		}
+		#endif
 	}
 }

@@ -19,69 +19,97 @@ namespace ErpWeb.Services.Models
         }
 
         #region child table
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<VehicleLicense>> VehicleLicenseIssuedBys(string sqlFilter = "")
         {
             return await VehicleLicense.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<VehiclePlateNumber>> VehiclePlateNumberIssuedBys(string sqlFilter = "")
         {
             return await VehiclePlateNumber.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<VehicleRoadWorthiness>> VehicleRoadWorthinessIssuedBys(string sqlFilter = "")
         {
             return await VehicleRoadWorthiness.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<Vessel>> VesselBuiltBys(string sqlFilter = "")
         {
             return await Vessel.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceCompanys(string sqlFilter = "")
         {
             return await VesselInsurance.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitedMdas(string sqlFilter = "")
         {
             return await VisitorFeedback.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<Wedding>> WeddingRegistrys(string sqlFilter = "")
         {
             return await Wedding.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendDividendDeclaredBys(string sqlFilter = "")
         {
             return await WhtOnDividend.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendRegistrars(string sqlFilter = "")
         {
             return await WhtOnDividend.SelectByCorporate(this.EntryID, sqlFilter);
         }
+        #endif
 
 
         #endregion
 
         #region parent table
+        #if REPEAT // built in Corporate.cs
         [ForeignKey("ParentFK"), InverseProperty("CorporateParentFKs")]
         public virtual Corporate CorporateParentFK => ParentFK == null ? null : Z ?? (Z = DTO.Corporate_X(MyCode.Utils.Key.Corporate.EntryID + @" = " + ParentFK.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         [ForeignKey("AcctOfficer"), InverseProperty("CorporateAcctOfficers")]
         public virtual Employee EmployeeAcctOfficer => AcctOfficer == null ? null : AB ?? (AB = DTO.Employee_X(MyCode.Utils.Key.Employee.EntryID + @" = " + AcctOfficer.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationState"), InverseProperty("CorporateIncorporationStates")]
         public virtual AddressState AddressStateIncorporationState => IncorporationState == null ? null : BB ?? (BB = DTO.AddressState_X(MyCode.Utils.Key.AddressState.EntryID + @" = " + IncorporationState.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationTypeFK"), InverseProperty("CorporateIncorporationTypeFKs")]
         public virtual IncorporationType IncorporationTypeIncorporationTypeFK => IncorporationTypeFK == null ? null : CB ?? (CB = DTO.IncorporationType_X(MyCode.Utils.Key.IncorporationType.EntryID + @" = " + IncorporationTypeFK.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationCountry"), InverseProperty("CorporateIncorporationCountrys")]
         public virtual AddressCountry AddressCountryIncorporationCountry => IncorporationCountry == null ? null : DB ?? (DB = DTO.AddressCountry_X(MyCode.Utils.Key.AddressCountry.EntryID + @" = " + IncorporationCountry.ToString())[0]);
+        #endif
 
 
         #endregion
@@ -90,13 +118,16 @@ namespace ErpWeb.Services.Models
 
 
         #region get collecltion
+        #if REPEAT // built in Corporate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
         #region get PK
+        #if REPEAT // built in Corporate.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -113,6 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
         #region parent FK

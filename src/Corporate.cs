@@ -73,7 +73,9 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         int? _IncorporationCountry;
 
+        #if REPEAT // built in Corporate.2.cs
         static string SysDataSP = Config.SPTableFunPrefix + nameof(Corporate) + "_X";
+        #endif
 
         public override string ToString()
         {

@@ -8,7 +8,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models {
     [Table("tbCorporateAttachment", Schema = "dbo")]
-    public class CorporateAttachment {
+    public partial class CorporateAttachment {
 
         [Key]
         [Display(Name = "Id")]
@@ -94,14 +94,19 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in CorporateAttachment.cs
         public override string ToString() {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("&", "\",\"").Replace("=", "\":\"").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
@@ -120,13 +125,17 @@ namespace ErpWeb.Services.Models {
                 (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
                 "XXX";
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("?", "").Replace("XXX", "").Replace("&", "");
         }
+        #endif
 
         private Corporate _CorporateCorporateFK;
 
+        #if REPEAT // built in CorporateAttachment.cs
         [ForeignKey("CorporateFK")]
         [InverseProperty("CorporateAttachmentCorporateFKs")]
         public virtual Corporate CorporateCorporateFK {
@@ -134,9 +143,11 @@ namespace ErpWeb.Services.Models {
                 return CorporateFK < 1 ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK =  DTO.Corporate_X("where " + CorporateFK.ToString())[0]);
             }
         }
+        #endif
 
         private CorporateAttachmentType _CorporateAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in CorporateAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("CorporateAttachmentAttachmentTypes")]
         public virtual CorporateAttachmentType CorporateAttachmentTypeAttachmentType {
@@ -144,6 +155,7 @@ namespace ErpWeb.Services.Models {
                 return AttachmentType == null ? null : _CorporateAttachmentTypeAttachmentType ?? (_CorporateAttachmentTypeAttachmentType =  DTO.CorporateAttachmentType_X("where " + AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         private static string _SysDataSP = "spCorporateAttachment";
 
@@ -156,6 +168,7 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in CorporateAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 
             return "exec " + SysDataSP + " " +
@@ -165,7 +178,9 @@ namespace ErpWeb.Services.Models {
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public static string RowFirst(int id, string search = "") {
 
             return "exec " + SysDataSP + " " +
@@ -174,7 +189,9 @@ namespace ErpWeb.Services.Models {
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public static string RowLast(int id, string search = "") {
 
             return "exec " + SysDataSP + " " +
@@ -183,7 +200,9 @@ namespace ErpWeb.Services.Models {
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"2, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public static string RowPrevious(int id, string search = "") {
 
             return "exec " + SysDataSP + " " +
@@ -192,7 +211,9 @@ namespace ErpWeb.Services.Models {
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"3, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CorporateAttachment.cs
         public static string RowNext(int id, string search = "") {
 
             return "exec " + SysDataSP + " " +
@@ -201,13 +222,16 @@ namespace ErpWeb.Services.Models {
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"4, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     } // CorporateAttachment
 
     // ----------------------------------------------------------------------------------------------
 
-    public class CorporateAttachment_Search {
+    public partial class CorporateAttachment_Search {
 
+        #if REPEAT // built in CorporateAttachment_Search.cs
         public CorporateAttachment_Search() { }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -279,6 +303,7 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in CorporateAttachment_Search.cs
         public string Search() {
             return "exec " + SysDataSP + " " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
@@ -295,6 +320,7 @@ namespace ErpWeb.Services.Models {
                 (AttachmentType_1.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
+        #endif
     } // CorporateAttachment_Search
 
 } // ErpWeb.Services.Models

@@ -9,15 +9,20 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in CorporateAttachment.2.cs
 [Table("tbCorporateAttachment",Schema="dbo")]
+#endif
 public partial class CorporateAttachment
 {
 	#region Fields and Properties Declaration
 
+	#if REPEAT // built in CorporateAttachment.2.cs
 	public string _ModelName { get { return @"CorporateAttachment"; } }
 	public string _TableName { get { return @"tbCorporateAttachment"; } }
 	public string _SelectSQL { get { return @"XtbSQL(340214)"; } }
+	#endif
 	
+	#if REPEAT // built in CorporateAttachment.2.cs
 	public int EntryID { get; set; }
 	public int CorporateFK { get; set; }
 	public string Filename { get; set; }
@@ -32,10 +37,13 @@ public partial class CorporateAttachment
 	public bool IsDeleted { get; set; }
 	public long SysRowVersion { get; set; }
 	public string SysRef { get; set; }
+	#endif
 	public string SysRefTableName { get; set; }
 
+	#if REPEAT // built in CorporateAttachment.2.cs
 	private Corporate _CorporateCorporateFK;
 	private CorporateAttachmentType _CorporateAttachmentTypeAttachmentType;
+	#endif
 	#endregion
 	
 	public override string ToString()

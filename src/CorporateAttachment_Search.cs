@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class CorporateAttachment_Search
     {
+        #if REPEAT // built in CorporateAttachment.2.cs
         string SysDataSP = "RBg2PG3H86g";
+        #endif
 
         //constructor - to set or initialize
         public CorporateAttachment_Search()

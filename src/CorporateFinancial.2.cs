@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
 	// tbCorporateFinancial
 	[Table(name: "tbCorporateFinancial", Schema = "dbo")]
-	public class CorporateFinancial
+	public partial class CorporateFinancial
 	{
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity), Key, Display(Name = "Id"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int     EntryID { get; set; }
@@ -39,15 +39,19 @@ namespace ErpWeb.Services.Models
         public string  SysRef { get; set; }
 
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public string _ModelName
 		{
             get { return "CorporateFinancial"; }
 		}
+		#endif
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public string _TableName
 		{
             get { return "tbCorporateFinancial"; }
 		}
+		#endif
 
 		public string _SelectSQL
 		{
@@ -67,6 +71,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", "").Replace("\"", "'").Replace("\r", "").Replace("\n", "");
 		}
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" +
@@ -84,6 +89,7 @@ namespace ErpWeb.Services.Models
 				"SysRef" + "=" + (string.IsNullOrEmpty(SysRef) ? " " : SysRef) + "&" +
 				"";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -96,6 +102,7 @@ namespace ErpWeb.Services.Models
 			return await DTO.CorporateFinancialDetails("WHERE [CorporateFinancialDetails].[CorporateFinancialFK] = " + EntryID + sqlFilter + " ORDER BY [CorporateFinancialDetails].[EntryID] DESC");
 		}
 
+		#if REPEAT // built in CorporateFinancial.cs
 		[ForeignKey("CorporateFK"), InverseProperty("CorporateFinancialCorporateFKs")]
 		public virtual Corporate CorporateCorporateFK
 		{
@@ -104,38 +111,49 @@ namespace ErpWeb.Services.Models
 				return CorporateFK < 1 ? null : _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("WHERE [Corporate].[EntryID] = " + CorporateFK.ToString())[0];
 			}
 		}
+		#endif
 		private Corporate _CorporateCorporateFK;
 
         public static string SysDataSP { private get; set; } = "SysSP_CorporateFinancial";
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @FirstFromRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @LastToRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @PreviousBeforeRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @NextAfterRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
 	// tbCorporateFinancial
-	public class CorporateFinancial_Search
+	public partial class CorporateFinancial_Search
 	{
 		[Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int?      EntryID_1 { get; set; }
@@ -160,9 +178,11 @@ namespace ErpWeb.Services.Models
         public int?      StaffStrength_2 { get; set; }
 
         public string SysDataSP { private get; set; } = "SysSP_CorporateFinancial";
+		#if REPEAT // built in CorporateFinancial_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!CorporateFK_1.HasValue ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (!CorporateFK_2.HasValue ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true)) + (!ReportDateAsAt_1.HasValue ? "" : ", @ReportDateAsAt_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_1))) + (!ReportDateAsAt_2.HasValue ? "" : ", @ReportDateAsAt_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_2))) + (!PeriodCoveredInMonths_1.HasValue ? "" : ", @PeriodCoveredInMonths_1 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_1.ToString(), true)) + (!PeriodCoveredInMonths_2.HasValue ? "" : ", @PeriodCoveredInMonths_2 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_2.ToString(), true)) + (!StaffStrength_1.HasValue ? "" : ", @StaffStrength_1 = " + MyCode.Utils.valNull(StaffStrength_1.ToString(), true)) + (!StaffStrength_2.HasValue ? "" : ", @StaffStrength_2 = " + MyCode.Utils.valNull(StaffStrength_2.ToString(), true));
 		}
+		#endif
 	}
 }

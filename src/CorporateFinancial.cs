@@ -9,10 +9,14 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CorporateFinancial.2.cs
 	[Table("tbCorporateFinancial", Schema = "dbo")]
+	#endif
     public partial class CorporateFinancial
 	{
+        #if REPEAT // built in CorporateFinancial.2.cs
         private static string SysDataSP = "";
+        #endif
 
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
@@ -73,6 +77,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CorporateFinancial.2.cs
         public string _SelectSQL
         {
             get
@@ -80,17 +85,22 @@ namespace ErpWeb.Services.Models
                 return "";
             }
         }
+        #endif
         //end _SelectSQL
 
+        #if REPEAT // built in CorporateFinancial.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(">=", "=").Replace(";", "&").Replace("\"","");
         }
+        #endif
 
+        #if REPEAT // built in CorporateFinancial.2.cs
         public string ToStringJson(bool withParents=true)
         {
             return (this.ToStringUrlParameters(withParents)).Replace(">=", "=").Replace(";", "&").Replace("&lt;", "<").Replace("<>", ">").Replace("'","`");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents=false)
         {
@@ -114,10 +124,12 @@ namespace ErpWeb.Services.Models
 
 
         //string linking to Url Pagination CRUDL
+        #if REPEAT // built in CorporateFinancial.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(";", "").Replace("EntryID=","").Replace("\"","");
         }
+        #endif
 		private Models.Corporate corporate;
 		//object parent
         [ForeignKey("CorporateFK")]
@@ -134,8 +146,10 @@ namespace ErpWeb.Services.Models
 		}
 		//object children
 
+        #if REPEAT // built in CorporateFinancial.2.cs
         public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCorporateFinancialFKs(string sqlFilter="") {
             return await CorporateFinancialDetails.CorporateFinancialDetailss_X("Where _Corporate_Financial_Details.EntryID = " + EntryID.ToString() + " " + sqlFilter);
         }
+        #endif
 	}
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models{
 
 	[System.Web.Mvc.Bind(Exclude="SysDataSP")]
-	public class CorporateGroupMembersManagement_Search{
+	public partial class CorporateGroupMembersManagement_Search{
 		int? entryID;
 		int? corporateGroupMembersFK;
 		int? departmentFK;
@@ -38,12 +38,16 @@ namespace ErpWeb.Services.Models{
 		public DateTime? DateStarted_2 { get { return dateStarted_2; } set {dateStarted_2 = value; }}
 		[Display(Name="DateStopped")][GenericCompare(CompareToPropertyName="DateStopped_1",OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual,ErrorMessage="End value must be greater than or equal to start value")][DataType(DataType.Date)][DisplayFormat(DataFormatString="{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
 		public DateTime? DateStopped_2 { get { return dateStopped_2; } set {dateStopped_2 = value; }}
+		#if REPEAT // built in CorporateGroupMembersManagement.cs
 		public string SysDataSP { private get {return sysDataSP; } set { sysDataSP = value; }}
+		#endif
 
+		#if REPEAT // built in CorporateGroupMembersManagement.cs
 		public string Search(){
 			return @"EXEC "+SysDataSP+@" 
 				@SearchTypeEnum='"+(int)AlrotraSearchTypeEnum.GetData+"', @UserEntryID='"+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)+"' ,@SessionID='"+MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)+(EntryID_1==null ? "" : ", @EntryID='"+MyCode.Utils.valNull(EntryID_1.ToString(), true) )+(EntryID_2==null ? "" : ", @EntryID_2='"+MyCode.Utils.valNull(EntryID_2.ToString(), true) )+(CorporateGroupMembersFK_1==null ? "" : ", @CorporateGroupMembersFK='"+MyCode.Utils.valNull(CorporateGroupMembersFK_1.ToString(), true) )+(CorporateGroupMembersFK_2==null ? "" : ", @CorporateGroupMembersFK_2='"+MyCode.Utils.valNull(CorporateGroupMembersFK_2.ToString(), true) )+(DepartmentFK_1==null ? "" : ", @DepartmentFK='"+MyCode.Utils.valNull(DepartmentFK_1.ToString(), true) )+(DepartmentFK_2==null ? "" : ", @DepartmentFK_2='"+MyCode.Utils.valNull(DepartmentFK_2.ToString(), true) )+(DateStarted_1==null ? "" : ", @DateStarted='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_1)) )+(DateStarted_2==null ? "" : ", @DateStarted_2='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_2)) )+(DateStopped_1==null ? "" : ", @DateStopped='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_1)) )+(DateStopped_2==null ? "" : ", @DateStopped_2='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_2)) );
 		}
+		#endif
 
 	}
 }

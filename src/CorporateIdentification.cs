@@ -180,53 +180,85 @@ namespace ErpWeb.Services.Models
 				+ "" + (!StateOfIssue_2.HasValue ? "" : ",StateOfIssue<=" + MyCode.Utils.valNull(StateOfIssue_2.ToString(), true))
 				;
 		}
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? EntryID_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? EntryID_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? CorporateFK_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? CorporateFK_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? IdentificationTypeFK_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? IdentificationTypeFK_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? IssuedBy_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? IssuedBy_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string RefCode_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string RefCode_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? IssuedDate_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? IssuedDate_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? ExpiryDate_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? ExpiryDate_2;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? StateOfIssue_1;
+		#endif
 
+		#if REPEAT // built in CorporateIdentification_Search.cs
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? StateOfIssue_2;
+		#endif
 
 	}
 }

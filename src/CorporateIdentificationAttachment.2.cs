@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCorporateIdentificationAttachment", Schema = "dbo")]
-	public class CorporateIdentificationAttachment
+	public partial class CorporateIdentificationAttachment
 	{ 
 		private CorporateIdentification _CorporateIdentificationCorporateIdentificationFK;
 		private CorporateIdentificationAttachmentType _CorporateIdentificationAttachmentTypeAttachmentType;
@@ -97,15 +97,19 @@ namespace ErpWeb.Services.Models
 			get { return "SELECT * FROM dbo.tbCorporateIdentificationAttachment"; }
 		}
 
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("\":\"", ": ").Replace("{,", "{").Replace("\"", "");
 		}
+		#endif
 
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{,", "{");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -130,11 +134,14 @@ namespace ErpWeb.Services.Models
 				"}";
 		}
 
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\"", "");
 		}
+		#endif
 		
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		[ForeignKey("CorporateIdentificationFK")]
 		[InverseProperty("CorporateIdentificationAttachmentCorporateIdentificationFKs")]
 		public virtual CorporateIdentification CorporateIdentificationCorporateIdentificationFK
@@ -146,7 +153,9 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationCorporateIdentificationFK;
 			}			
 		}
+		#endif
 
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CorporateIdentificationAttachmentAttachmentTypes")]
 		public virtual CorporateIdentificationAttachmentType CorporateIdentificationAttachmentTypeAttachmentType
@@ -158,6 +167,7 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationAttachmentTypeAttachmentType;
 			}			
 		}
+		#endif
 			
 
 		private static string _SysDataSP = "spCorporateIdentificationAttachmentData_X";
@@ -167,6 +177,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"EXEC {SysDataSP} " +
@@ -208,5 +219,6 @@ namespace ErpWeb.Services.Models
 				$"'{Utils.valNull(search)}', -104, " +
 				$"{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 	}
 }

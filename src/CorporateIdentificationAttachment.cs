@@ -10,7 +10,9 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	// tbCorporateIdentificationAttachment
+	#if REPEAT // built in CorporateIdentificationAttachment.2.cs
 	[Table("tbCorporateIdentificationAttachment", Schema = "dbo")]
+	#endif
 	public partial class CorporateIdentificationAttachment
 	{
 		public CorporateIdentificationAttachment()
@@ -33,6 +35,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ("/" + _TableName + "/CorporateIdentificationAttachment.cshtml?") +
@@ -52,6 +55,7 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
 				"PlaceHolder=PlaceHolder";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -62,9 +66,11 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
 		public string _ModelName { get { return "CorporateIdentificationAttachment"; } }
 		public string _TableName { get { return "tbCorporateIdentificationAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbCorporateIdentificationAttachment] WHERE "; } }
+		#endif
 			
 		#region ParentTables
 		[ForeignKey("CorporateIdentificationFK")]
@@ -79,7 +85,9 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationCorporateIdentificationFK ?? (_CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM [dbo].[FCorporateIdentification] (" + CorporateIdentificationFK.ToString())[0]);
 			}
 		}
+		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
 		private CorporateIdentification _CorporateIdentificationCorporateIdentificationFK;
+		#endif
 
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CorporateIdentificationAttachmentAttachmentTypes")]
@@ -93,7 +101,9 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationAttachmentTypeAttachmentType ?? (_CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM [dbo].[FCorporateIdentificationAttachmentType] (" + AttachmentType.ToString())[0]);
 			}
 		}
+		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
 		private CorporateIdentificationAttachmentType _CorporateIdentificationAttachmentTypeAttachmentType;
+		#endif
 		#endregion ParentTables
 
 

@@ -7,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class CorporateIdentificationAttachment_Search
+	public partial class CorporateIdentificationAttachment_Search
 	{ 
 		private string _SysDataSP = "spCorporateIdentificationAttachmentData_X";
 
@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in CorporateIdentificationAttachment.cs
 		public string Search()
 		{
 			return 
@@ -84,5 +85,6 @@ namespace ErpWeb.Services.Models
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
 				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}" + $"{(EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "")}" +$"{(EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")}" +$"{(CorporateIdentificationFK_1.HasValue ? ", @CorporateIdentificationFK=" + Utils.valNull(CorporateIdentificationFK_1.ToString(), true) : "")}" +$"{(CorporateIdentificationFK_2.HasValue ? ", @CorporateIdentificationFK_2=" + Utils.valNull(CorporateIdentificationFK_2.ToString(), true) : "")}" +$"{(Filename_1 != null ? ", @Filename=" + Utils.valNull(Filename_1, false) : "")}" +$"{(FileSize_1.HasValue ? ", @FileSize=" + Utils.valNull(FileSize_1.ToString(), true) : "")}" +$"{(FileSize_2.HasValue ? ", @FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true) : "")}" +$"{(MimeType_1 != null ? ", @MimeType=" + Utils.valNull(MimeType_1, false) : "")}" +$"{(Notes_1 != null ? ", @Notes=" + Utils.valNull(Notes_1, false) : "")}" +$"{(AttachmentType_1.HasValue ? ", @AttachmentType=" + Utils.valNull(AttachmentType_1.ToString(), true) : "")}" +$"{(AttachmentType_2.HasValue ? ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "")}";
 		}
+		#endif
 	}
 }

@@ -2,13 +2,12 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
-    public class CorporateIdentification_Search
+    public partial class CorporateIdentification_Search
     {
         #region Fields
         #region EntryID
@@ -147,9 +146,11 @@ namespace ErpWeb.Services.Models
             private get { return this._SysDataSP; }
             set { this._SysDataSP = value; }
         }
+        #if REPEAT // built in CorporateIdentification.cs
         public string Search()
         {
             return (("execute " + this.SysDataSP + ", @UserEntryID " + "=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + ", @SessionID" + "=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "")) + (this.EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") + (this.EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "") + (this.CorporateFK_1.HasValue ? ", @CorporateFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CorporateFK_1.ToString(), true) : "") + (this.CorporateFK_2.HasValue ? ", @CorporateFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CorporateFK_2.ToString(), true) : "") + (this.IdentificationTypeFK_1.HasValue ? ", @IdentificationTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IdentificationTypeFK_1.ToString(), true) : "") + (this.IdentificationTypeFK_2.HasValue ? ", @IdentificationTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.IdentificationTypeFK_2.ToString(), true) : "") + (this.IssuedBy_1.HasValue ? ", @IssuedBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IssuedBy_1.ToString(), true) : "") + (this.IssuedBy_2.HasValue ? ", @IssuedBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.IssuedBy_2.ToString(), true) : "") + (this.RefCode_1 != null ? ", @RefCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.RefCode_1, false) : "") + (this.IssuedDate_1.HasValue ? ", @IssuedDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.IssuedDate_1)) : "") + (this.IssuedDate_2.HasValue ? ", @IssuedDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.IssuedDate_2)) : "") + (this.ExpiryDate_1.HasValue ? ", @ExpiryDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.ExpiryDate_1)) : "") + (this.ExpiryDate_2.HasValue ? ", @ExpiryDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.ExpiryDate_2)) : "") + (this.StateOfIssue_1.HasValue ? ", @StateOfIssue_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.StateOfIssue_1.ToString(), true) : "") + (this.StateOfIssue_2.HasValue ? ", @StateOfIssue_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.StateOfIssue_2.ToString(), true) : ""));
         }
+        #endif
     }
 }

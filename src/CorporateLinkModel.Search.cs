@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CorporateLink_Search
+    public partial class CorporateLink_Search
     {
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class CorporateLocation_Search
+    public partial class CorporateLocation_Search
     {
         private string _SysDataSP = A.OTWB.B(347800);
 
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _EntryID_2;
-        [Common.GenericCompareAttribute(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _CorporateFK_2;
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompareAttribute(CompareToPropertyName = "CorporateFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "CorporateFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name = "CorporateFK")]
 
         public int? CorporateFK_2 { get { return _CorporateFK_2; } set { _CorporateFK_2 = value; } }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _AddressLocationFK_2;
-        [Common.GenericCompareAttribute(CompareToPropertyName = "AddressLocationFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "AddressLocationFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "AddressLocationFK")]
 
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _DateOccupied_2;
-        [Common.GenericCompareAttribute(CompareToPropertyName = "DateOccupied_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "DateOccupied_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "DateOccupied")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _DateVacated_2;
-        [Common.GenericCompareAttribute(CompareToPropertyName = "DateVacated_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "DateVacated_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.Display(Name = "DateVacated")]
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _LandlordFK_2;
-        [Common.GenericCompareAttribute(CompareToPropertyName = "LandlordFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "LandlordFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name = "LandlordFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _LastInspectionFK_2;
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompareAttribute(CompareToPropertyName = "LastInspectionFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "LastInspectionFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name = "LastInspectionFK")]
 
         public int? LastInspectionFK_2 { get { return _LastInspectionFK_2; } set { _LastInspectionFK_2 = value; } }
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
         private int? _VerifiedBy_2;
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "VerifiedBy")]
-        [Common.GenericCompareAttribute(CompareToPropertyName = "VerifiedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompareAttribute(CompareToPropertyName = "VerifiedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 
         public int? VerifiedBy_2 { get { return _VerifiedBy_2; } set { _VerifiedBy_2 = value; } }
 

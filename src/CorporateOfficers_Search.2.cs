@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CorporateOfficers_Search
+    public partial class CorporateOfficers_Search
     {
         #region  Properties
 

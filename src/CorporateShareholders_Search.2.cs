@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CorporateShareholders_Search
+    public partial class CorporateShareholders_Search
     {
         private string _SysDataSP = "spShareholdersList";
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	/// default unless server code assigns it.
 	/// </summary>
 	[Bind(Exclude = "SysDataSP")]
-	public class CorporateStaffing_Search
+	public partial class CorporateStaffing_Search
 	{
 		/// <summary>
 		/// Fields ending in _1 are range starts and those ending in _2 are range ends. On an int?

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in CorporateStaffing_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" +
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
             (CurrencyFK_1.HasValue ? (", @SearchCurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) : "") +
             (CurrencyFK_2.HasValue ? (", @SearchCurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) : "");
         }
+        #endif
     }
     #endregion
 }

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 
 namespace ErpWeb.Services.Models
 {

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,3 @@
-using ErpWeb.Repository.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -6,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Corporate_Search
+    public partial class Corporate_Search
     {
 
         public string SysDataSP { private get; set; } = "cs_Corporate_GridSearch";

@@ -9,6 +9,7 @@ public partial class Corporate_Search
 {
 	#region Private Search Properties
 
+	#if REPEAT // built in Corporate_Search.2.cs
 	public Int32? EntryID_1 { get; set; }
 	public Int32? EntryID_2 { get; set; }
 	public string CorporateFullName_1 { get; set; }
@@ -45,6 +46,7 @@ public partial class Corporate_Search
 	public string NameCleanCode_2 { get; set; }
 	public Int32? IncorporationCountry_1 { get; set; }
 	public Int32? IncorporationCountry_2 { get; set; }
+	#endif
 	#endregion
 
 	// MAIN QUERY
@@ -54,6 +56,7 @@ public partial class Corporate_Search
 	{
 	}
 	
+    #if REPEAT // built in Corporate_Search.2.cs
     public string Search()
     {
 		return
@@ -92,6 +95,7 @@ public partial class Corporate_Search
 		(IncorporationCountry_1== null ? "" :", @IncorporationCountry_1 ="+Utils.valNull(IncorporationCountry_1.ToString(),true)) +
 		(IncorporationCountry_2== null ? "" :", @IncorporationCountry_2 ="+Utils.valNull(IncorporationCountry_2.ToString(),true)) ;
 	}
+    #endif
 }
 
 }

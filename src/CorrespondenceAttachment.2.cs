@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCorrespondenceAttachment", Schema = "dbo")]
-	public class CorrespondenceAttachment
+	public partial class CorrespondenceAttachment
 	{
 		public CorrespondenceAttachment() { }
 		
@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 		  return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\"", "\\\"");
 		}
+		#if REPEAT // built in CorrespondenceAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 		  return "?" + (EntryID<1 ? "" : "EntryID=" + EntryID.ToString() + "&")
@@ -168,13 +169,14 @@ namespace ErpWeb.Services.Models
 			+ "IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&"
 			+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + "ts=";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 		  return ToStringUrlParameters().Replace("?", "").Replace("ts=", "").Replace("&", "");
 		}
 	}
 
-	public class CorrespondenceAttachment_Search
+	public partial class CorrespondenceAttachment_Search
 	{
 		public CorrespondenceAttachment_Search() { }
 

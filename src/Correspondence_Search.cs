@@ -2,14 +2,13 @@ using System;
 using System.Data.SqlClient;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class Correspondence_Search
+    public partial class Correspondence_Search
     {
         private string _sysDataSP;
 

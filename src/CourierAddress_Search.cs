@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models{
-    public class CourierAddress_Search{
+    public partial class CourierAddress_Search{
          	[Display(Name="EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public  int? EntryID_1 { get; set; } 	[Display(Name="CourierStreetFK")]
@@ -36,11 +36,13 @@ namespace ErpWeb.Services.Models{
 		[DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.000000000000}", ApplyFormatInEditMode = true)]
 		public  Decimal? Lng_2 { get; set; } 
+        #if REPEAT // built in CourierAddress.cs
         public string SysDataSP { private get; set; } = "SystemDataSP_CONVERT";
         public string Search(){
             string q = @"EXEC " + SysDataSP + @" @userID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionID ="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
                 q+= (this.EntryID_1 == null ? "" : ", @EntryID_1 ="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))+(this.EntryID_2 == null ? "" : ", @EntryID_2 ="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + (this.CourierStreetFK_1 == null ? "" : ", @CourierStreetFK_1 =" + ErpWeb.Services.MyCode.Utils.valNull(this.CourierStreetFK_1.ToString(), true)) + (this.CourierStreetFK_2 == null ? "" : ", @CourierStreetFK_2 =" + ErpWeb.Services.MyCode.Utils.valNull(this.CourierStreetFK_2.ToString(), true)) + (this.FlatApt_1 == null ? "" : ", @FlatApt_1 =" + ErpWeb.Services.MyCode.Utils.valNull(this.FlatApt_1, false)) + (this.NearbyLandmark_1 == null ? "" : ", @NearbyLandmark_1 =" + ErpWeb.Services.MyCode.Utils.valNull(this.NearbyLandmark_1, false)) + (this.Lat_1 == null ? "" : ", @Lat_1 =" + ErpWeb.Services.MyCode.Utils.valNull(this.Lat_1.ToString(), true)) + (this.Lat_2 == null ? "" : ", @Lat_2 =" + ErpWeb.Services.MyCode.Utils.valNull(this.Lat_2.ToString(), true)) + (this.Lng_1 == null ? "" : ", @Lng_1 =" + ErpWeb.Services.MyCode.Utils.valNull(this.Lng_1.ToString(), true)) + (this.Lng_2 == null ? "" : ", @Lng_2 =" + ErpWeb.Services.MyCode.Utils.valNull(this.Lng_2.ToString(), true));
             return q;
         }
+        #endif
     }
 }

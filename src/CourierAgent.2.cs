@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourierAgent", Schema = "dbo")]
-    public class CourierAgent
+    public partial class CourierAgent
     {
         #region Model
 
@@ -273,19 +273,25 @@ namespace ErpWeb.Services.Models
         }
         #endregion Children
 
+        #if REPEAT // built in CourierAgent.cs
         public string _ModelName { get { return "CourierAgent"; } }
         public string _TableName { get { return "tbCourierAgent"; } }
         public string _SelectSQL { get { return @"Select * From tbCourierAgent /**where**/"; } }
+        #endif
 
+        #if REPEAT // built in CourierAgent.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "#").Replace("#EntryID=0", "");
         }
+        #endif
 
+        #if REPEAT // built in CourierAgent.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "#").Replace("=", ":").Replace(" ", "%20").Replace("+", "%2B");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -320,6 +326,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static String SysDataSP { private get; set; } = "webApp_sp";
 
+        #if REPEAT // built in CourierAgent.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " 'All', @SessionUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName='CourierAgent', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -328,20 +335,27 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'RowFirst', @SessionUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName='CourierAgent', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourierAgent.cs
         public static string RowLast(int id, String search = "")
         {
             return "Exec " + SysDataSP + " 'RowLast', @SessionUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName='CourierAgent', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourierAgent.cs
         public static string RowPrevious(int id, String search = "")
         {
             return "Exec " + SysDataSP + " 'RowPrevious', @SessionUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName='CourierAgent', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourierAgent.cs
         public static string RowNext(int id, String search = "")
         {
             return "Exec " + SysDataSP + " 'RowNext', @SessionUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName='CourierAgent', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }//CourierAgent
 }//Models

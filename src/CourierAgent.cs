@@ -6,7 +6,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CourierAgent.2.cs
     [Table("tbCourierAgent", Schema = "dbo")]
+    #endif
     public partial class CourierAgent
     {
         static string _SysDataSP = @"dbo.CourierAgent_";
@@ -47,6 +49,7 @@ namespace ErpWeb.Services.Models
         /// To convert current Model to UrlParameter (Query String).
         /// </summary>
         /// <returns>String.</returns>
+        #if REPEAT // built in CourierAgent.2.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return "&" +
@@ -67,6 +70,7 @@ namespace ErpWeb.Services.Models
                 @"DateStarted=" + DateStarted + "&" + 
                 (!DateStopped.HasValue ? @"DateStopped=" : @"DateStopped=" + DateStopped.ToString() + "&");
         }
+        #endif
 
         /// <summary>
         /// To convert current Model to UrlQueryString (without ?), will remove prefix "&"
@@ -74,12 +78,15 @@ namespace ErpWeb.Services.Models
         /// <returns>
         /// System.String.
         /// </returns>
+        #if REPEAT // built in CourierAgent.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace(@"", "").Replace(@"=", "");
         }
+        #endif
 
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK
@@ -92,7 +99,9 @@ namespace ErpWeb.Services.Models
             }
         }
         Noncorporate _NoncorporateNoncorporateFK;
+        #endif
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentCoverageStreetFKs")]
         [ForeignKey("CoverageStreetFK")]
         public virtual AddressStreet AddressStreetCoverageStreetFK
@@ -105,7 +114,9 @@ namespace ErpWeb.Services.Models
             }
         }
         AddressStreet _AddressStreetCoverageStreetFK;
+        #endif
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentCourierServiceProviderFKs")]
         [ForeignKey("CourierServiceProviderFK")]
         public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK
@@ -118,7 +129,9 @@ namespace ErpWeb.Services.Models
             }
         }
         CourierServiceProvider _CourierServiceProviderCourierServiceProviderFK;
+        #endif
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentAgentRoleFKs")]
         [ForeignKey("AgentRoleFK")]
         public virtual AgentRole AgentRoleAgentRoleFK
@@ -131,7 +144,9 @@ namespace ErpWeb.Services.Models
             }
         }
         AgentRole _AgentRoleAgentRoleFK;
+        #endif
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentCoverageTownFKs")]
         [ForeignKey("CoverageTownFK")]
         public virtual AddressTown AddressTownCoverageTownFK
@@ -144,7 +159,9 @@ namespace ErpWeb.Services.Models
             }
         }
         AddressTown _AddressTownCoverageTownFK;
+        #endif
 
+        #if REPEAT // built in CourierAgent.2.cs
         [InverseProperty("CourierAgentCourierCustomerFKs")]
         [ForeignKey("CourierCustomerFK")]
         public virtual CourierCustomer CourierCustomerCourierCustomerFK
@@ -157,6 +174,7 @@ namespace ErpWeb.Services.Models
             }
         }
         CourierCustomer _CourierCustomerCourierCustomerFK;
+        #endif
 
         /// <summary>
         /// To get iRow1 to iRow2 filtered by search and orderBy.

@@ -4,15 +4,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomValidations;
-using ErpWeb.Services.MyCode.Db2;
-using ErpWeb.Services.MyCode.EntityValidations;
-using ErpWeb.Services.Services;
 
 namespace ErpWeb.Services.Models
 {
   [Table("tbCourierAgentAttachment", Schema = "dbo")]
-  public class CourierAgentAttachment
+  public partial class CourierAgentAttachment
   {
 		#region Base methods
 	  	public CourierAgentAttachment() { }
@@ -27,6 +23,7 @@ namespace ErpWeb.Services.Models
 			return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\", \"").Replace("=", "\": \"").Replace("^", "").Replace("I", "L");
    		}
 
+		#if REPEAT // built in Models_MyCode.cs
 		public string ToStringUrlParameters(Boolean withParents = false)
     	{
 			return "?" + 
@@ -46,6 +43,7 @@ namespace ErpWeb.Services.Models
 		(string.IsNullOrEmpty(this.SysRef) ? "&SysRef^" : "&SysRef=" + this.SysRef + "^") +
 		"&Base64Data^";
 		}
+		#endif
 
     	public string ToStringUrl()
     	{
@@ -55,9 +53,13 @@ namespace ErpWeb.Services.Models
 
     	#region Calculated columns on table
 
+    #if REPEAT // built in Models_MyCode.cs
     [ForeignKey("CourierAgentFK")]	[InverseProperty("CourierAgentAttachmentCourierAgentFKs")]	public virtual CourierAgent CourierAgentCourierAgentFK	{	get {return this.CourierAgentFK > 0 ? this._CourierAgentCourierAgentFK ?? (this._CourierAgentCourierAgentFK = DTO.CourierAgent_X("CourierAgentID = " + this.CourierAgentFK.ToString())[0]) : null; }	}
+    #endif
     	private CourierAgent _CourierAgentCourierAgentFK;
+    #if REPEAT // built in Models_MyCode.cs
     [ForeignKey("AttachmentType")]	[InverseProperty("CourierAgentAttachmentAttachmentTypes")]	public virtual CourierAgentAttachmentType CourierAgentAttachmentTypeAttachmentType	{	get {return this.AttachmentType != null ? this._CourierAgentAttachmentTypeAttachmentType ?? (this._CourierAgentAttachmentTypeAttachmentType = DTO.CourierAgentAttachmentType_X("AttachmentTypeID = " + this.AttachmentType.ToString())[0]) : null; }	}
+    #endif
     	private CourierAgentAttachmentType _CourierAgentAttachmentTypeAttachmentType;
 
 

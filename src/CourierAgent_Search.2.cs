@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// procedure Search names.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CourierAgent_Search
+    public partial class CourierAgent_Search
     {
         /// <summary>
         /// Each "_1" property is the lower end of a range, and the matching "_2" property further

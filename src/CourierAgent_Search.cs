@@ -3,18 +3,23 @@ namespace ErpWeb.Services.Models
 {
     public partial class CourierAgent_Search
     {
+        #if REPEAT // built in CourierAgent_Search.2.cs
         string _SysDataSP = @"dbo.CourierAgent_";
+        #endif
 
+        #if REPEAT // built in CourierAgent_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         /// <summary>
         /// To get iRow1 to iRow2 filtered by search attributes.
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in CourierAgent_Search.2.cs
         public string Search()
         {
             return SysDataSP + @"X " +
@@ -40,5 +45,6 @@ namespace ErpWeb.Services.Models
                 (DateStopped_2 == null ? @"" : @",DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
             "";
         }
+        #endif
     }
 }

@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierCharges_Search
+    public partial class CourierCharges_Search
     {
         #region Constructor
 

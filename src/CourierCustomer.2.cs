@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourierCustomer", Schema = "dbo")]
-    public class CourierCustomer
+    public partial class CourierCustomer
     {
         public CourierCustomer() { }
         public static string SysDataSP { private get; set; } = "syAPI_Auto_CourierCustomer";
@@ -176,8 +176,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CourierCustomer.cs
         public string _ModelName { get { return "CourierCustomer"; } }
         public string _TableName { get { return "tbCourierCustomer"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -187,13 +189,17 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CourierCustomer.cs
         public override string ToString() { return ToStringUrlParameters().Replace("?", "{").Replace("=", "=0#").Replace("&", ""); }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "{").Replace("=", "=0#").Replace("&", "#, ")
                    .Replace("=True", "= true").Replace("='", "= \"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -221,11 +227,14 @@ namespace ErpWeb.Services.Models
                    "";
         }
 
+        #if REPEAT // built in CourierCustomer.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<GarvaliaTracking>> GarvaliaTrackingCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -233,7 +242,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.GarvaliaTracking($@"select tbGarvaliaTracking.EntryID, tbGarvaliaTracking.Detail, tbGarvaliaTracking.Latitude, tbGarvaliaTracking.Longitude, tbGarvaliaTracking.OrderFK, tbGarvaliaTracking.CustomerFK, tbGarvaliaTracking.CourierCustomerFK, tbGarvaliaTracking.CourierAgentFK, tbGarvaliaTracking.LinkToExternalSys, tbGarvaliaTracking.ExternalSys, tbGarvaliaTracking.LoginToken, tbGarvaliaTracking.CreatedBy, tbGarvaliaTracking.CreatedOn, tbGarvaliaTracking.UpdatedBy, tbGarvaliaTracking.UpdatedOn, tbGarvaliaTracking.IsDeleted, tbGarvaliaTracking.SysRowVersion, tbGarvaliaTracking.SysRef from tbGarvaliaTracking where tbGarvaliaTracking.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierAgent>> CourierAgentCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -241,7 +252,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierAgent($@"select tbCourierAgent.EntryID, tbCourierAgent.FullName, tbCourierAgent.Gender, tbCourierAgent.Birthdate, tbCourierAgent.PhoneNumber, tbCourierAgent.EmailAddress, tbCourierAgent.ApprovalStatusFK, tbCourierAgent.ServiceProviderFK, tbCourierAgent.CourierCustomerFK, tbCourierAgent.Picture, tbCourierAgent.IdentityCardNumber, tbCourierAgent.LicenceNumber, tbCourierAgent.IntroducedBy, tbCourierAgent.DocumentCount, tbCourierAgent.AttachmentCount, tbCourierAgent.CreatedBy, tbCourierAgent.CreatedOn, tbCourierAgent.UpdatedBy, tbCourierAgent.UpdatedOn, tbCourierAgent.IsDeleted, tbCourierAgent.SysRowVersion, tbCourierAgent.SysRef, tbCourierAgent.VehicleNumber from tbCourierAgent where tbCourierAgent.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -249,7 +262,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierCustomerAddress($@"select tbCourierCustomerAddress.EntryID, tbCourierCustomerAddress.StreetNo, tbCourierCustomerAddress.Latitude, tbCourierCustomerAddress.Longitude, tbCourierCustomerAddress.LocationGooglePlus, tbCourierCustomerAddress.LocationMark, tbCourierCustomerAddress.TownFK, tbCourierCustomerAddress.EstateFK, tbCourierCustomerAddress.PhoneNumber, tbCourierCustomerAddress.EmailAddress, tbCourierCustomerAddress.CourierCustomerFK, tbCourierCustomerAddress.CreatedBy, tbCourierCustomerAddress.CreatedOn, tbCourierCustomerAddress.UpdatedBy, tbCourierCustomerAddress.UpdatedOn, tbCourierCustomerAddress.IsDeleted, tbCourierCustomerAddress.SysRowVersion, tbCourierCustomerAddress.SysRef from tbCourierCustomerAddress where tbCourierCustomerAddress.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressBelongsTos(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -257,7 +272,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierCustomerAddress($@"select tbCourierCustomerAddress.EntryID, tbCourierCustomerAddress.StreetNo, tbCourierCustomerAddress.Latitude, tbCourierCustomerAddress.Longitude, tbCourierCustomerAddress.LocationGooglePlus, tbCourierCustomerAddress.LocationMark, tbCourierCustomerAddress.TownFK, tbCourierCustomerAddress.EstateFK, tbCourierCustomerAddress.PhoneNumber, tbCourierCustomerAddress.EmailAddress, tbCourierCustomerAddress.CourierCustomerFK, tbCourierCustomerAddress.CreatedBy, tbCourierCustomerAddress.CreatedOn, tbCourierCustomerAddress.UpdatedBy, tbCourierCustomerAddress.UpdatedOn, tbCourierCustomerAddress.IsDeleted, tbCourierCustomerAddress.SysRowVersion, tbCourierCustomerAddress.SysRef from tbCourierCustomerAddress where tbCourierCustomerAddress.EntryID = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -265,7 +282,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierCustomerAttachment($@"select tbCourierCustomerAttachment.EntryID, tbCourierCustomerAttachment.Name, tbCourierCustomerAttachment.URL, tbCourierCustomerAttachment.CourierCustomerFK, tbCourierCustomerAttachment.CreatedBy, tbCourierCustomerAttachment.CreatedOn, tbCourierCustomerAttachment.UpdatedBy, tbCourierCustomerAttachment.UpdatedOn, tbCourierCustomerAttachment.IsDeleted, tbCourierCustomerAttachment.SysRowVersion, tbCourierCustomerAttachment.SysRef from tbCourierCustomerAttachment where tbCourierCustomerAttachment.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -273,7 +292,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierCustomerFeedback($@"select tbCourierCustomerFeedback.EntryID, tbCourierCustomerFeedback.Feedback, tbCourierCustomerFeedback.OrderFK, tbCourierCustomerFeedback.CourierCustomerFK, tbCourierCustomerFeedback.CreatedBy, tbCourierCustomerFeedback.CreatedOn, tbCourierCustomerFeedback.UpdatedBy, tbCourierCustomerFeedback.UpdatedOn, tbCourierCustomerFeedback.IsDeleted, tbCourierCustomerFeedback.SysRowVersion, tbCourierCustomerFeedback.SysRef from tbCourierCustomerFeedback where tbCourierCustomerFeedback.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerLogin>> CourierCustomerLoginCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -281,7 +302,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierCustomerLogin($@"select tbCourierCustomerLogin.EntryID, tbCourierCustomerLogin.LoginName, tbCourierCustomerLogin.PIN, tbCourierCustomerLogin.LoginStatusFK, tbCourierCustomerLogin.CourierCustomerFK, tbCourierCustomerLogin.CreatedBy, tbCourierCustomerLogin.CreatedOn, tbCourierCustomerLogin.UpdatedBy, tbCourierCustomerLogin.UpdatedOn, tbCourierCustomerLogin.IsDeleted, tbCourierCustomerLogin.SysRowVersion, tbCourierCustomerLogin.SysRef from tbCourierCustomerLogin where tbCourierCustomerLogin.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierEmail>> CourierEmailCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -289,7 +312,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierEmail($@"select tbCourierEmail.EntryID, tbCourierEmail.EmailAddress, tbCourierEmail.CourierCustomerFK, tbCourierEmail.CreatedBy, tbCourierEmail.CreatedOn, tbCourierEmail.UpdatedBy, tbCourierEmail.UpdatedOn, tbCourierEmail.IsDeleted, tbCourierEmail.SysRowVersion, tbCourierEmail.SysRef from tbCourierEmail where tbCourierEmail.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierPhone>> CourierPhoneCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -297,7 +322,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierPhone($@"select tbCourierPhone.EntryID, tbCourierPhone.Phone, tbCourierPhone.CourierCustomerFK, tbCourierPhone.CreatedBy, tbCourierPhone.CreatedOn, tbCourierPhone.UpdatedBy, tbCourierPhone.UpdatedOn, tbCourierPhone.IsDeleted, tbCourierPhone.SysRowVersion, tbCourierPhone.SysRef from tbCourierPhone where tbCourierPhone.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierServiceProvider>> CourierServiceProviderCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -305,7 +332,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.CourierServiceProvider($@"select tbCourierServiceProvider.EntryID, tbCourierServiceProvider.FullName, tbCourierServiceProvider.Gender, tbCourierServiceProvider.Birthdate, tbCourierServiceProvider.PhoneNumber, tbCourierServiceProvider.EmailAddress, tbCourierServiceProvider.CourierCustomerFK, tbCourierServiceProvider.ApprovalStatusFK, tbCourierServiceProvider.Picture, tbCourierServiceProvider.TraderBocraNo, tbCourierServiceProvider.IdentityCardNumber, tbCourierServiceProvider.PhysicalAddress, tbCourierServiceProvider.PostalAddress, tbCourierServiceProvider.DocumentCount, tbCourierServiceProvider.AttachmentCount, tbCourierServiceProvider.CreatedBy, tbCourierServiceProvider.CreatedOn, tbCourierServiceProvider.UpdatedBy, tbCourierServiceProvider.UpdatedOn, tbCourierServiceProvider.IsDeleted, tbCourierServiceProvider.SysRowVersion, tbCourierServiceProvider.SysRef from tbCourierServiceProvider where tbCourierServiceProvider.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<Customerq>> CustomerqCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -313,7 +342,9 @@ namespace ErpWeb.Services.Models
 
             return await DTO.Customerq($@"select tbCustomerq.EntryID, tbCustomerq.Name, tbCustomerq.EmailAddress, tbCustomerq.Phone, tbCustomerq.Password, tbCustomerq.Picture, tbCustomerq.Location, tbCustomerq.BusinessType, tbCustomerq.BusinessStatus, tbCustomerq.BusinessName, tbCustomerq.Gender, tbCustomerq.ContactPerson, tbCustomerq.DOB, tbCustomerq.IdentityCardNumber, tbCustomerq.Longitude, tbCustomerq.Latitude, tbCustomerq.IsViewOrder, tbCustomerq.IsViewChat, tbCustomerq.CommissionSType, tbCustomerq.CommissionValue, tbCustomerq.CommissionFType, tbCustomerq.CommissionCreatedOn, tbCustomerq.CommissionCycle, tbCustomerq.LoginName, tbCustomerq.PIN, tbCustomerq.UserType, tbCustomerq.IsDeleted, tbCustomerq.UpdatedOn, tbCustomerq.UpdatedBy, tbCustomerq.CreatedOn, tbCustomerq.CreatedBy, tbCustomerq.DocumentCount, tbCustomerq.AttachmentCount, tbCustomerq.IpAddress, tbCustomerq.DeviceID, tbCustomerq.SysRowVersion, tbCustomerq.IsMedicalHandler, tbCustomerq.SysRef, tbCustomerq.SellerReference, tbCustomerq.BuyerRegistrationToken, tbCustomerq.SellerRegistrationToken, tbCustomerq.LoginQrCode, tbCustomerq.QrCodeDate, tbCustomerq.ReqCategoryFK, tbCustomerq.RegistrationStatusFK, tbCustomerq.ChatLoginFK, tbCustomerq.CourierCustomerFK, tbCustomerq.CourierServiceProviderFK, tbCustomerq.CourierAgentFK, tbCustomerq.AgentApprovalStatusFK, tbCustomerq.IDCardBackBase64 from tbCustomerq where tbCustomerq.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<PickupRequest>> PickupRequestCourierCustomerFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -321,6 +352,7 @@ namespace ErpWeb.Services.Models
 
             return await DTO.PickupRequest($@"select tbPickupRequest.EntryID, tbPickupRequest.ItemCategoryFK, tbPickupRequest.ItemType, tbPickupRequest.Quantity, tbPickupRequest.Remarks, tbPickupRequest.AttachmentCount, tbPickupRequest.ItemToDeliver, tbPickupRequest.CustomerFK, tbPickupRequest.CourierCustomerOwnerFK, tbPickupRequest.CourierCustomerFK, tbPickupRequest.CourierServiceProviderFK, tbPickupRequest.CourierAgentFK, tbPickupRequest.ContactPersonName, tbPickupRequest.ContactPersonPhone, tbPickupRequest.ContactPersonEmail, tbPickupRequest.PickupLocationStreetNo, tbPickupRequest.PickupLocationLatitude, tbPickupRequest.PickupLocationLongitude, tbPickupRequest.PickupLocationLocationGooglePlus, tbPickupRequest.PickupLocationLocationMark, tbPickupRequest.PickupLocationPhoneNumber, tbPickupRequest.PickupLocationEmailAddress, tbPickupRequest.DeliveryLocationStreetNo, tbPickupRequest.DeliveryLocationLatitude, tbPickupRequest.DeliveryLocationLongitude, tbPickupRequest.DeliveryLocationLocationGooglePlus, tbPickupRequest.DeliveryLocationLocationMark, tbPickupRequest.DeliveryLocationPhoneNumber, tbPickupRequest.DeliveryLocationEmailAddress, tbPickupRequest.PaymentModeFK, tbPickupRequest.OrderStatusFK, tbPickupRequest.OrderCode, tbPickupRequest.ExternalSysOrderID, tbPickupRequest.ExternalSysOrderGroupID, tbPickupRequest.ExternalSysOrderGroupTransNo, tbPickupRequest.OrderCost, tbPickupRequest.PaymentInitType, tbPickupRequest.PaymentStatus, tbPickupRequest.PaymentServiceProvider, tbPickupRequest.PaymentMsisdn, tbPickupRequest.PaymentAmount, tbPickupRequest.PaymentCurrency, tbPickupRequest.OurRefNumber, tbPickupRequest.ExternalRefNumber, tbPickupRequest.PaymentConfirmedAt, tbPickupRequest.PaymentStatusMessage, tbPickupRequest.PaymentFailMessage, tbPickupRequest.PaymentExpiredMessage, tbPickupRequest.IsCreatedViaCSandOnlineOrderList, tbPickupRequest.CreatedBy, tbPickupRequest.CreatedOn, tbPickupRequest.UpdatedBy, tbPickupRequest.UpdatedOn, tbPickupRequest.IsDeleted, tbPickupRequest.SysRowVersion, tbPickupRequest.SysRef, tbPickupRequest.IsGuestOrder, tbPickupRequest.GuestName, tbPickupRequest.GuestEmailAddress, tbPickupRequest.GuestPhone, tbPickupRequest.GuestPassword, tbPickupRequest.GuestStreetNo, tbPickupRequest.GuestLocation, tbPickupRequest.GuestLatitude, tbPickupRequest.GuestLongitude, tbPickupRequest.PaymentIPNVerificationCode, tbPickupRequest.PaymentAmountEx2, tbPickupRequest.CostedEx2, tbPickupRequest.DeliveryStatusFK, tbPickupRequest.DeliveryCompletedDate, tbPickupRequest.ApprovalsCount, tbPickupRequest.ApprovalsAccepted, tbPickupRequest.PickupRequestAprovalsCount, tbPickupRequest.PickupRequestAprovalsAccepted, tbPickupRequest.ShowProviders, tbPickupRequest.CourierAgentCanMakeORderCourierFK, tbPickupRequest.ServiceProviderCanMakeORderCourierFK, tbPickupRequest.OrderStatusDeliveryFK, tbPickupRequest.OrderCostDelivery, tbPickupRequest.ReasonForRejection, tbPickupRequest.PaymentRefundMessage, tbPickupRequest.OrderCodeServiceProviderCreated, tbPickupRequest.OrderCodeCustomerCreated, tbPickupRequest.StatusCode from tbPickupRequest where tbPickupRequest.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
+        #endif
 
         
     }

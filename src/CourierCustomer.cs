@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CourierCustomer.2.cs
 	[Table("tbCourierCustomer", Schema="dbo")]
+	#endif
 	public partial class CourierCustomer
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -87,10 +89,12 @@ namespace ErpWeb.Services.Models
 			get { return "tbCourierCustomer"; }
 		}
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT * FROM tbCourierCustomer WHERE"; }
 		}
+		#endif
 
 		public override string ToString()
 		{
@@ -110,6 +114,7 @@ namespace ErpWeb.Services.Models
 				.Replace("&", @"""}");
 		}
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return $"?"
@@ -135,6 +140,7 @@ namespace ErpWeb.Services.Models
 				+ (!ChatLoginFK.HasValue ? "" : (withParents ? "&ChatLoginFK={" + ChatLoginChatLoginFK.ToStringUrlParameters(withParents) + "}" : "&ChatLoginFK=" + ChatLoginFK.ToString() + ""))
 				+ "";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -145,6 +151,7 @@ namespace ErpWeb.Services.Models
 				.Replace("", "");
 		}
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("CourierCustomerCustomerFKs")]
 		public virtual Customer	 CustomerCustomerFK
@@ -156,7 +163,9 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		[ForeignKey("ChatLoginFK")]
 		[InverseProperty("CourierCustomerChatLoginFKs")]
 		public virtual ChatLogin	 ChatLoginChatLoginFK
@@ -168,6 +177,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 		}
+		#endif
 
 		public async virtual Task<ICollection<GarvaliaTracking>> GarvaliaTrackingCourierCustomerFKs(string sqlFilter = "")
 		{
@@ -294,29 +304,39 @@ namespace ErpWeb.Services.Models
 		//
 
 		private static string _secret = "<secret>";
+		#if REPEAT // built in CourierCustomer.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

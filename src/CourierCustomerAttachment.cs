@@ -1,5 +1,3 @@
-using ErpWeb.Services.Common;
-using ErpWeb.Services.DAL;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCourierCustomerAttachment", Schema = "dbo")]
-	public class CourierCustomerAttachment
+	public partial class CourierCustomerAttachment
 	{
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -109,14 +107,19 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		
+		#if REPEAT // built in CourierCustomerAttachments.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("{", "%7B").Replace("}", "%7D").Replace("&",""); 
 		}
+		#endif
 		
+		#if REPEAT // built in CourierCustomerAttachments.cs
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("{", "%7B").Replace("}", "%7D").Replace(@"""", "%22").Replace("\\", "%5C").Replace("%7B%7B%22","%7B%22");
 		}
+		#endif
 		
+		#if REPEAT // built in CourierCustomerAttachments.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "?"
 				+ "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
@@ -135,6 +138,7 @@ namespace ErpWeb.Services.Models
 				+ "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "": SysRef + "&")
 				+ "";
 		}
+		#endif
 		
 		public string ToStringUrl() {
 			return ToStringUrlParameters()
@@ -145,6 +149,7 @@ namespace ErpWeb.Services.Models
 		// ############################################################################################################################################## 
 		// Parent: CourierCustomerCourierCustomerFK - tbCourierCustomer
 
+		#if REPEAT // built in CourierCustomerAttachments.cs
 		[InverseProperty("CourierCustomerAttachmentCourierCustomerFKs")]
 		[ForeignKey("CourierCustomerFK")]
 		public virtual CourierCustomer CourierCustomerCourierCustomerFK {
@@ -152,11 +157,13 @@ namespace ErpWeb.Services.Models
 				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK != null ? _CourierCustomerCourierCustomerFK : _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("EntryID = " + CourierCustomerFK.ToString())[0]);
 			}
 		}
+		#endif
 		private CourierCustomer _CourierCustomerCourierCustomerFK;
 		
 		// ############################################################################################################################################## 
 		// Parent: CourierCustomerAttachmentTypeAttachmentType - tbCourierCustomerAttachmentType
 
+		#if REPEAT // built in CourierCustomerAttachments.cs
 		[InverseProperty("CourierCustomerAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual CourierCustomerAttachmentType CourierCustomerAttachmentTypeAttachmentType {
@@ -164,11 +171,13 @@ namespace ErpWeb.Services.Models
 				return (AttachmentType == null ? null : _CourierCustomerAttachmentTypeAttachmentType != null ? _CourierCustomerAttachmentTypeAttachmentType : _CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("EntryID = " + AttachmentType.ToString())[0]);
 			}
 		}
+		#endif
 		private CourierCustomerAttachmentType _CourierCustomerAttachmentTypeAttachmentType;
 		
 		// ############################################################################################################################################## 
         // _System functions 
 
+        #if REPEAT // built in CourierCustomerAttachments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return ""
@@ -180,6 +189,7 @@ namespace ErpWeb.Services.Models
                 + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
         }
+        #endif
 		
         public static string RowFirst(int id, string search = "")
         {

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourierCustomerAttachmentType", Schema = "dbo")]
-    public class CourierCustomerAttachmentType
+    public partial class CourierCustomerAttachmentType
     {
         public CourierCustomerAttachmentType()
         {
@@ -110,12 +110,14 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="withParents">Include parent rows?  Do not include parents if getting a dropdown list</param>
         /// <returns>JSON formatted string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "~").Replace("%2f", "/")
                                     .Replace("%22", "\\u0022").Replace("%27", "\\u0027")
                                     .Replace("null", "{}");
         }
+        #endif
 
         /// <summary>
         /// Formats the object to a url parameter list type string
@@ -178,6 +180,7 @@ namespace ErpWeb.Services.Models
         /// Gets all records
         /// </summary>
         /// <returns>An ADO Query string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " +
@@ -186,6 +189,7 @@ namespace ErpWeb.Services.Models
                                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" +
                                             Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets First Row
@@ -193,6 +197,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">The Unique ID of a specific row</param>
         /// <param name="search">If the URL is not a normal Id, then it's a URL Parameter filter string</param>
         /// <returns>An ADO Query string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " +
@@ -200,6 +205,7 @@ namespace ErpWeb.Services.Models
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
                                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets Last Row
@@ -207,6 +213,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">The Unique ID of a specific row</param>
         /// <param name="search">If the URL is not a normal Id, then it's a URL Parameter filter string</param>
         /// <returns>An ADO Query string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " +
@@ -214,6 +221,7 @@ namespace ErpWeb.Services.Models
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
                                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets Previous Row
@@ -221,6 +229,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">The Unique ID of a specific row</param>
         /// <param name="search">If the URL is not a normal Id, then it's a URL Parameter filter string</param>
         /// <returns>An ADO Query string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " +
@@ -228,6 +237,7 @@ namespace ErpWeb.Services.Models
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
                                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets Next Row
@@ -235,6 +245,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">The Unique ID of a specific row</param>
         /// <param name="search">If the URL is not a normal Id, then it's a URL Parameter filter string</param>
         /// <returns>An ADO Query string</returns>
+        #if REPEAT // built in CourierCustomerAttachmentTypes.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " +
@@ -242,5 +253,6 @@ namespace ErpWeb.Services.Models
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
                                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

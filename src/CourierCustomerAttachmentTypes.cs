@@ -21,13 +21,17 @@ namespace ErpWeb.Services.Models
 	// Primary Key   : [EntryID]
 	// =======================================================
 
+	#if REPEAT // built in CourierCustomerAttachmentType.cs
 	[Table("tbCourierCustomerAttachmentType", Schema="dbo")]
+	#endif
 	public partial class CourierCustomerAttachmentType
 	{
 		#region Properties
+		#if REPEAT // built in CourierCustomerAttachmentType.cs
 		public string _ModelName => "CourierCustomerAttachmentType";
 		public string _TableName => "tbCourierCustomerAttachmentType";
 		public string _SelectSQL => Spc.CourierCustomerAttachmentType.Select();
+		#endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -47,13 +51,17 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
 
+        #if REPEAT // built in CourierCustomerAttachmentType.cs
         private static string _SysDataSP = "[sp_CourierCustomerAttachmentType_Select]";
+        #endif
 		#endregion
 
+        #if REPEAT // built in CourierCustomerAttachmentType.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "<br>").Replace("?", "").Replace("<br>", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents=true)
         {
@@ -63,6 +71,7 @@ namespace ErpWeb.Services.Models
                 .Replace(":datatables_filter_local", "");
         }
 
+        #if REPEAT // built in CourierCustomerAttachmentType.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString() + "&")
@@ -77,20 +86,25 @@ namespace ErpWeb.Services.Models
 					+ "&"
 					; 
 		}
+        #endif
 
+        #if REPEAT // built in CourierCustomerAttachmentType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("<br>", "");
         }
+        #endif
 
 
         #region Relational Properties
+		#if REPEAT // built in CourierCustomerAttachmentType.cs
 		public virtual async Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			CourierCustomerAttachment_Search ns = new CourierCustomerAttachment_Search();
 			ns.AttachmentType_1 = this.EntryID;
 			return await DataEF.Get<CourierCustomerAttachment>(ns.Search() + sqlFilter);
 		}
+		#endif
 		#endregion
 
         public static string ALL(string search = ""

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierCustomerAttachment_Search
+    public partial class CourierCustomerAttachment_Search
     {
         public CourierCustomerAttachment_Search()
         {

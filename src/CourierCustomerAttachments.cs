@@ -20,13 +20,17 @@ namespace ErpWeb.Services.Models
 	// Primary Key   : [EntryID]
 	// =======================================================
 
+	#if REPEAT // built in CourierCustomerAttachment.cs
 	[Table("tbCourierCustomerAttachment", Schema="dbo")]
+	#endif
 	public partial class CourierCustomerAttachment
 	{
 		#region Properties
+		#if REPEAT // built in CourierCustomerAttachment.cs
 		public string _ModelName => "CourierCustomerAttachment";
 		public string _TableName => "tbCourierCustomerAttachment";
 		public string _SelectSQL => Spc.CourierCustomerAttachment.Select();
+		#endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -95,10 +99,12 @@ namespace ErpWeb.Services.Models
 					; 
 		}
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("<br>", "");
         }
+        #endif
 
 
         #region Relational Properties
@@ -119,7 +125,9 @@ namespace ErpWeb.Services.Models
 			}
         }
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         private CourierCustomer _CourierCustomerCourierCustomerFK;
+        #endif
 
 
 
@@ -140,7 +148,9 @@ namespace ErpWeb.Services.Models
 			}
         }
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         private CourierCustomerAttachmentType _CourierCustomerAttachmentTypeAttachmentType;
+        #endif
 
 
 
@@ -161,6 +171,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -170,7 +181,9 @@ namespace ErpWeb.Services.Models
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -180,7 +193,9 @@ namespace ErpWeb.Services.Models
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -190,7 +205,9 @@ namespace ErpWeb.Services.Models
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        #endif
 
+        #if REPEAT // built in CourierCustomerAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -200,6 +217,7 @@ namespace ErpWeb.Services.Models
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        #endif
 
     }
 
@@ -241,21 +259,26 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _AttachmentType_2;
 
+		#if REPEAT // built in CourierCustomerAttachment_Search.cs
 		private string _SysDataSP = "[sp_CourierCustomerAttachment_Select]";
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 		#endregion
 
 		#region Constructor
 
+		#if REPEAT // built in CourierCustomerAttachment_Search.cs
 		public CourierCustomerAttachment_Search()
 		{
 		}
+		#endif
 		#endregion
 
+		#if REPEAT // built in CourierCustomerAttachment_Search.cs
 		public string Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -274,5 +297,6 @@ namespace ErpWeb.Services.Models
                         + (AttachmentType_2 == null        ? "" : ", " + Utils.valNull(AttachmentType_2.ToString(),true))
                     ;
         }
+		#endif
     }
 }

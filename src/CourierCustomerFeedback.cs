@@ -165,8 +165,9 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class CourierCustomerFeedback_Search
+	public partial class CourierCustomerFeedback_Search
 	{
+        #if REPEAT // built in CourierCustomerFeedback_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CourierCustomerFK_1 { get; set; }
@@ -179,15 +180,18 @@ namespace ErpWeb.Services.Models
         public byte? Rating_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
 
 		string _SysDataSP = "mc_DataSP";
 
+		#if REPEAT // built in CourierCustomerFeedback_Search.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		private static string ExecProc(string name)
 		{

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Database table: tbCourierCustomerFeedback
 	/// SEARCH
 	/// </summary>
-	public class CourierCustomerFeedback_Search
+	public partial class CourierCustomerFeedback_Search
 	{
 		public CourierCustomerFeedback_Search()
 		{
@@ -78,9 +78,12 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#if REPEAT // built in CourierCustomerFeedback.cs
 		string _SysDataSP =  "ers_spCourierCustomerFeedback_X" ;
+		#endif
 		#region SP for SEARCH
 
+		#if REPEAT // built in CourierCustomerFeedback.cs
 		public string Search()
 		{
 			return "exec [" + SysDataSP + "] "
@@ -98,6 +101,7 @@ namespace ErpWeb.Services.Models
 				+ (Rating_2.HasValue ? ",@Rating_2=" + Utils.valNull(Rating_2.ToString(), addQuotes: true) : "")
 				+ (Notes_1 != null ? ",@Notes_1=" + Utils.valNull(Notes_1) : "");
 		}
+		#endif
 
 		#endregion
 	}

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Database table: tbCourierCustomerLogin
 	/// </summary>
 	[Table("tbCourierCustomerLogin", Schema = "dbo")]
-	public class CourierCustomerLogin
+	public partial class CourierCustomerLogin
 	{
 		public CourierCustomerLogin()
 		{
@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int  CourierCustomerFK { get; set; }
 		CourierCustomer _CourierCustomerCourierCustomerFK;
+		#if REPEAT // built in CourierCustomerLogin.cs
 		[ForeignKey("CourierCustomerFK")]
 		[InverseProperty("CourierCustomerLoginCourierCustomerFKs")]
 		public virtual CourierCustomer  CourierCustomerCourierCustomerFK
@@ -37,6 +38,7 @@ namespace ErpWeb.Services.Models
 				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(" WHERE tbCourierCustomer.EntryID=" + CourierCustomerFK.ToString())[0]));
 			}
 		}
+		#endif
 
 		[DataType(DataType.Password)]
 		[RequiredAttribute]
@@ -96,17 +98,21 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// To create a string representation of the model URL parameters. Required for grids and JSON
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("'null'", "null").Replace("'undefined'", "undefined").Replace(",", "");
 		}
+		#endif
 		/// <summary>
 		/// To create a string representation of the model JSON. Required for multiple EDIT using grids
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("'null'", "null").Replace("'undefined'", "undefined").Replace(":", "/dot/").Replace("~", "/tilde/").Replace("enter here", "` ` `enter here` ` `");
 		}
+		#endif
 		/// <summary>
 		/// To create a string representation of the model parameters. parents=true will include parents including foreign key ids
 		/// but without their foreign key ids, because we can get that from [this] itself
@@ -127,10 +133,12 @@ namespace ErpWeb.Services.Models
 	+ ""
 	+ ",";
 		}
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public System.String  ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace(",", "").Replace("", "").Replace("'", "");
 		}
+		#endif
 		public static string SysDataSP {
 			private get
 			{
@@ -145,6 +153,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Will generate the read all stored procedure code instead of the raw SQL
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec [" + SysDataSP + "] "
@@ -154,9 +163,11 @@ namespace ErpWeb.Services.Models
 				+ "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 				+ "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		/// <summary>
 		/// Will generate the read one stored procedure code instead of the raw SQL
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec [" + SysDataSP + "] "
@@ -165,9 +176,11 @@ namespace ErpWeb.Services.Models
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
+		#endif
 		/// <summary>
 		/// Will generate the read one stored procedure code instead of the raw SQL
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec [" + SysDataSP + "] "
@@ -176,9 +189,11 @@ namespace ErpWeb.Services.Models
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
+		#endif
 		/// <summary>
 		/// Will generate the read one stored procedure code instead of the raw SQL
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec [" + SysDataSP + "] "
@@ -187,9 +202,11 @@ namespace ErpWeb.Services.Models
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
+		#endif
 		/// <summary>
 		/// Will generate the read one stored procedure code instead of the raw SQL
 		/// </summary>
+		#if REPEAT // built in CourierCustomerLogin.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec [" + SysDataSP + "] "
@@ -198,5 +215,6 @@ namespace ErpWeb.Services.Models
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
+		#endif
 	}
 }

@@ -6,12 +6,16 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
 	
+	#if REPEAT // built in CourierCustomerLogin.2.cs
 	[Table(@"tbCourierCustomerLogin", Schema = "dbo")]
+	#endif
 	public partial class CourierCustomerLogin
 	{
+		#if REPEAT // built in CourierCustomerLogin.2.cs
 		public string _ModelName => "CourierCustomerLogin";
 		public string _TableName => "tbCourierCustomerLogin";
 		public string _SelectSQL => "select * from dbo.tbCourierCustomerLogin";
+		#endif
 
 		public override string ToString()
 		{
@@ -28,6 +32,7 @@ namespace ErpWeb.Services.Models
 				.Replace("\", \"", ", ").Replace("\"", "'");
 		}
 
+		#if REPEAT // built in CourierCustomerLogin.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" +
@@ -43,6 +48,7 @@ namespace ErpWeb.Services.Models
 				"\"SysRef\": " + (String.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") +
 			"}";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -69,7 +75,9 @@ namespace ErpWeb.Services.Models
 		CourierCustomer _CourierCustomerFK;
 		
 		
+		#if REPEAT // built in CourierCustomerLogin.2.cs
 		static string SysDataSP = "mc_DataSP";
+		#endif
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
@@ -128,14 +136,16 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class CourierCustomerLogin_Search
+	public partial class CourierCustomerLogin_Search
 	{
+        #if REPEAT // built in CourierCustomerLogin_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CourierCustomerFK_1 { get; set; }
         public int? CourierCustomerFK_2 { get; set; }
         public string Password_1 { get; set; }
         public string Password_2 { get; set; }
+        #endif
 
 
 		string _SysDataSP = "mc_DataSP";

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierCustomerLogin_Search
+    public partial class CourierCustomerLogin_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -29,8 +29,11 @@ namespace ErpWeb.Services.Models
         public string Password_2 { get; set; }
 
         private string _SP = "spSys_CourierCustomerLogin_List";
+        #if REPEAT // built in CourierCustomerLogin.cs
         public string SysDataSP { set { _SP = value; } private get { return _SP; } }
+        #endif
 
+        #if REPEAT // built in CourierCustomerLogin.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -40,6 +43,7 @@ namespace ErpWeb.Services.Models
                (CourierCustomerFK_2 == null ? "" : ", @CourierCustomerFK_2 = " + Utils.valNull(CourierCustomerFK_2.ToString(), true)) + 
                (Password_1 == null ? "" : ", @Password_1 = " + Utils.valNull(Password_1, false));
         }
+        #endif
 
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Range and text criteria for courier customer searches. Each _1 field is a start value and
     /// each _2 field is its end value; Search turns the filled-in ones into a query string.
     /// </summary>
-    public class CourierCustomer_Search
+    public partial class CourierCustomer_Search
     {
         /// <summary>
         /// Model binding needs a parameterless constructor to create this type from posted form

@@ -11,16 +11,19 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierCustomer_Search
+    public partial class CourierCustomer_Search
     { 
+        #if REPEAT // built in CourierCustomer_Search.2.cs
         private string _SysDataSP = "dbo.spCourierCustomer" ;
         public CourierCustomer_Search() { }  
         public string SysDataSP { 
             private get { return _SysDataSP; } 
             set { _SysDataSP = value; } 
         }
+        #endif
 
 	    
+        #if REPEAT // built in CourierCustomer_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FullName_1 { get; set; }
@@ -40,9 +43,11 @@ namespace ErpWeb.Services.Models
         public DateTime? QrCodeDate_2 { get; set; }
         public int? ChatLoginFK_1 { get; set; }
         public int? ChatLoginFK_2 { get; set; }
+        #endif
  
 
 
+        #if REPEAT // built in CourierCustomer_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
@@ -68,5 +73,6 @@ namespace ErpWeb.Services.Models
                                          + (ChatLoginFK_2 == null ? "" : ", @ChatLoginFK_2 = " + Utils.valNull(ChatLoginFK_2.ToString(), true)) 
                                         ;
         }
+        #endif
     } 
 }

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCourierEmail", Schema = "dbo")]
-	public class CourierEmail
+	public partial class CourierEmail
 	{
 		public CourierEmail()
 		{
@@ -18,30 +18,40 @@ namespace ErpWeb.Services.Models
 		private static string _SP = "spSys_CourierEmail_List";
 		public static string SysDataSP { set { _SP = value; } private get { return _SP; } }
 
+		#if REPEAT // built in CourierEmail.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageIndex = " + pageNo.ToString("", System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize = " + pageSize.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowFirst = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowLast = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowPrevious = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowNext = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
+		#endif
 
 		#region Model Properties
 		
@@ -120,6 +130,7 @@ namespace ErpWeb.Services.Models
 				return "tbCourierEmail";
 			}
 		}
+		#if REPEAT // built in CourierEmail.cs
 		public string _SelectSQL
 		{
 			get
@@ -127,6 +138,7 @@ namespace ErpWeb.Services.Models
 				return "Select * From tbCourierEmail With (nolock) Where IsDeleted = 0";
 			}
 		}
+		#endif
 
 		public override string ToString()
 		{

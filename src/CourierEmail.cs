@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CourierEmail.2.cs
 	[Table("tbCourierEmail", Schema="dbo")]
+	#endif
     public partial class CourierEmail {
 
 		#region props
@@ -46,14 +48,18 @@ namespace ErpWeb.Services.Models
 
 		#region references
 
+		#if REPEAT // built in CourierEmail.2.cs
 		Customer _CustomerCustomerFK;
+		#endif
 
 		#endregion
 
 		private static string _SysDataSP = "CourierEmail_DataSource";
 
+        #if REPEAT // built in CourierEmail.2.cs
         public string _ModelName =>  typeof(CourierEmail).FullName ;
         public string _TableName => typeof(CourierEmail).GetCustomAttributes(typeof(TableAttribute), false).Length > 0 ? ((TableAttribute)typeof(CourierEmail).GetCustomAttributes(typeof(TableAttribute), false)[0]).Name : typeof(CourierEmail).FullName;
+        #endif
         public string _SelectSQL => @"SELECT [tbCourierEmailEntryID]
 		,[tbCourierEmailCustomerFK]
       ,CreatedByFriendly = mySysUser1.SysFriendlyName
@@ -80,15 +86,20 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 ";
 
 
+		#if REPEAT // built in CourierEmail.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("{","(").Replace("}",")").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{","(").Replace("}",")").Replace("CreatedOn=", "OTWTBP").Replace("UpdatedOn=", "OTWTEB").Replace("OTWTBPOTWTEB", "OTWTEBOTWTBP");
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.2.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return typeof(CourierEmail).FullName +"&EntryID=" + (EntryID>=1? EntryID.ToString() + "&": "EntryID&") +
@@ -103,30 +114,37 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 		"SysRef=" + (string.IsNullOrEmpty(SysRef)? "SysRef&" : SysRef + "&" ) + 
 		" ";
 		}
+		#endif
 
+		#if REPEAT // built in CourierEmail.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(typeof(CourierEmail).FullName ,"").Replace(" ", "").Replace("&", "");
 		}
+		#endif
 
 
 		#region children references
 
+		#if REPEAT // built in CourierEmail.2.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCourierEmailFKs(string sqlFilter="")
 		{
 			return await DTO.CourierCustomer_X(" tbCourierCustomerCourierEmailFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
 		}
+		#endif
 
 		#endregion
 
 		#region parent references
 
+    	#if REPEAT // built in CourierEmail.2.cs
     	[ForeignKey("CustomerFK")]
         [InverseProperty("CourierEmailCustomerFKs")]
 		public virtual Customer CustomerCustomerFK
 		{
 			get { return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID = " + CustomerFK)[0]); }
 		}
+    	#endif
 
 		#endregion
 

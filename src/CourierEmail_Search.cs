@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierEmail_Search
+    public partial class CourierEmail_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -29,8 +29,11 @@ namespace ErpWeb.Services.Models
         public int? CustomerFK_2 { get; set; }
 
         private string _SP = "spSys_CourierEmail_List";
+        #if REPEAT // built in CourierEmail.cs
         public string SysDataSP { set { _SP = value; } private get { return _SP; } }
+        #endif
 
+        #if REPEAT // built in CourierEmail.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -40,6 +43,7 @@ namespace ErpWeb.Services.Models
                (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true)) + 
                (CustomerFK_2 == null ? "" : ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true));
         }
+        #endif
 
     }
 }

@@ -166,17 +166,23 @@ namespace ErpWeb.Services.Models
 		private bool? _IsUrgent_2;
 		private int? _PremiumFeatureFK_2;
 
+		#if REPEAT // built in CourierServiceType_Search.cs
 		public  CourierServiceType_Search(){}
+		#endif
 		String _SysDataSP = "dbo.spGetData"; 
+		#if REPEAT // built in CourierServiceType_Search.cs
 		public String SysDataSP {
 			private get { return _SysDataSP; }
 			set {_SysDataSP = value;}
 		}
+		#endif
 
+		#if REPEAT // built in CourierServiceType_Search.cs
 		public string Search()
 		{
 		   return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+""+((EntryID_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+"" : "")+""+((EntryID_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+"" : "")+""+((ServiceTypeName_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(ServiceTypeName_1, false)+"" : "")+""+((DurationHours_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationHours_1.ToString(), true)+"" : "")+""+((DurationHours_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationHours_2.ToString(), true)+"" : "")+""+((DurationDays_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationDays_1.ToString(), true)+"" : "")+""+((DurationDays_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(DurationDays_2.ToString(), true)+"" : "")+""+((IsUrgent_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(IsUrgent_1.ToString(), true)+"" : "")+""+((PremiumFeatureFK_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(PremiumFeatureFK_1.ToString(), true)+"" : "")+""+((PremiumFeatureFK_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(PremiumFeatureFK_2.ToString(), true)+"" : "")+"";
 		}
+		#endif
 
     }
 

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Common;
-using ErpWeb.Services.DAL;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +7,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourierServiceType_Search
+    public partial class CourierServiceType_Search
     {
 		public CourierServiceType_Search()
         {

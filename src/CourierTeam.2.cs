@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCourierTeam", Schema="dbo")]
-    public class CourierTeam //Team details
+    public partial class CourierTeam //Team details
     {
         private Corporate _CorporateCorporateFK;
 
@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Navigation Properties
 
+        #if REPEAT // built in CourierTeam.cs
         [ForeignKey("CorporateFK")]
         [InverseProperty("CourierTeamCorporateFKs")]
         public virtual Corporate CorporateCorporateFK
@@ -80,6 +81,7 @@ namespace ErpWeb.Services.Models
                     _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("EntryID = " + CorporateFK)[0];
             }
         }
+        #endif
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourierTeamMembers>> CourierTeamMembersCourierTeamFKs(string sqlFilter="")
         {
@@ -102,7 +104,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
         private static string _SysDataSP = "spCourierTeam_DALC";
+        #if REPEAT // built in CourierTeam.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #region Generated methods
 

@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DBConn;
-using ErpWeb.Services.Properties;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -16,7 +14,9 @@ namespace ErpWeb.Services.Models
 
     #region Table
 
+    #if REPEAT // built in CourierTeam.2.cs
     [Table("tbCourierTeam", Schema = "dbo")]
+    #endif
     public partial class CourierTeam
     {
 
@@ -46,7 +46,9 @@ namespace ErpWeb.Services.Models
         #region Foreign Key Declarations
 
 
+        #if REPEAT // built in CourierTeam.2.cs
         private Corporate _CorporateCorporateFK = null;
+        #endif
 
 
 
@@ -54,21 +56,28 @@ namespace ErpWeb.Services.Models
 
         #region Primary Key
 
+        #if REPEAT // built in CourierTeam.2.cs
         public string _ModelName { get { return "CourierTeam"; } }
         public string _TableName { get { return "tbCourierTeam"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbCourierTeam "; } }
+        #endif
 
 
+        #if REPEAT // built in CourierTeam.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in CourierTeam.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("?", "").Replace("=", ":").Replace("CourierTeam", "");
         }
+        #endif
 
+        #if REPEAT // built in CourierTeam.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&EntryID=" + (EntryID >= 1 ? "" + EntryID + "&" : "") +
@@ -83,11 +92,14 @@ namespace ErpWeb.Services.Models
                     "&SysRef=" + (string.IsNullOrEmpty(SysRef) == true ? "" : "" + SysRef + "&") +
                     "";
         }
+        #endif
 
+        #if REPEAT // built in CourierTeam.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
@@ -123,7 +135,9 @@ namespace ErpWeb.Services.Models
 
         #region Proc Calls
 
+        #if REPEAT // built in CourierTeam.2.cs
         private static string _SysDataSP = Properties.Settings.Default.ErpDb;
+        #endif
 
         public static string SysDataSP
         {
@@ -132,6 +146,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in CourierTeam.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -152,6 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
 
@@ -193,10 +209,12 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in CourierTeam_Search.cs
         public string Search()
         {
             return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1.HasValue ? ",\"EntryID_1\":" + valNull(EntryID_1.ToString(), true) + "" : "") + "" + (EntryID_2.HasValue ? ",\"EntryID_2\":" + valNull(EntryID_2.ToString(), true) + "" : "") + "" + (TeamName_1 == null ? "" : ",\"TeamName_1\":" + valNull(TeamName_1, false) + "") + "" + (CorporateFK_1.HasValue ? ",\"CorporateFK_1\":" + valNull(CorporateFK_1.ToString(), true) + "" : "") + "" + (CorporateFK_2.HasValue ? ",\"CorporateFK_2\":" + valNull(CorporateFK_2.ToString(), true) + "" : "") + "";
         }
+        #endif
 
         #endregion
     }

@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DBConn;
-using ErpWeb.Services.Properties;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

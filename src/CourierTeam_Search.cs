@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CourierTeam_Search
+    public partial class CourierTeam_Search
     {
         #region Properties
 
@@ -37,8 +36,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in CourierTeam.cs
         private string _SysDataSP = "spCourierTeam_DALC";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
     
         #region Generated methods
 

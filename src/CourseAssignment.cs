@@ -73,8 +73,9 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")        { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@PreviousOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")            { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@NextOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
-    public class CourseAssignment_Search
+    public partial class CourseAssignment_Search
     {
+        #if REPEAT // built in CourseAssignment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? SchoolCourseFK_1 { get; set; }
         public int? CourseTeacherFK_1 { get; set; }
@@ -93,9 +94,11 @@ namespace ErpWeb.Services.Models
         public byte? QuestionCount_2 { get; set; }
         public byte? MaxMinutesAllowed_2 { get; set; }
         public short? MaxScore_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "EXEC SysData_GetCourseAssignment";
         public        string  SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in CourseAssignment_Search.cs
         public string Search() { return 
              $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
         + (EntryID_1 == null ? "" : ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 .ToString(), true))
@@ -115,5 +118,6 @@ namespace ErpWeb.Services.Models
         + (MaxScore_1 == null ? "" : ",@MaxScore_1="+ ErpWeb.Services.MyCode.Utils.valNull(MaxScore_1 .ToString(), true))
         + (MaxScore_2 == null ? "" : ",@MaxScore_2="+ ErpWeb.Services.MyCode.Utils.valNull(MaxScore_2 .ToString(), true));
         }
+        #endif
     }
 }

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Search filter holding optional from/to pairs; each _1 is the lower bound and each _2 the
     /// upper bound of the same field.
     /// </summary>
-    public class CourseAssignmentResult_Search
+    public partial class CourseAssignmentResult_Search
     {
         #region Properties
 

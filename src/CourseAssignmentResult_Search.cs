@@ -10,8 +10,9 @@ namespace ErpWeb.Services.Models
     /// All fields are optional, only the inclued fields will be included in the search
     /// NOTE: Blank strings only match blank strings
     /// </summary>
-    public class CourseAssignmentResult_Search
+    public partial class CourseAssignmentResult_Search
     {
+        #if REPEAT // built in CourseAssignmentResult_Search.2.cs
         public int? EntryID_1 { set; private get; }
         public int? EntryID_2 { set; private get; }
         public int? CourseAssignmentSubmittedFK_1 { set; private get; }
@@ -21,11 +22,13 @@ namespace ErpWeb.Services.Models
         public int? MarksAwarded_1 { set; private get; }
         public int? MarksAwarded_2 { set; private get; }
         public string SysDataSP { set; private get; } = ExtendCourseAssignmentResult.SysDataSP;
+        #endif
 
         /// <summary>
         /// Searches the entities using the provided field values
         /// </summary>
         /// <returns>SQL string containing the where clause</returns>
+        #if REPEAT // built in CourseAssignmentResult_Search.2.cs
         public string Search()
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
@@ -40,5 +43,6 @@ namespace ErpWeb.Services.Models
                 (!MarksAwarded_1.HasValue ? "" : " AND TB.MarksAwarded >= " + Utils.valNull(MarksAwarded_1.ToString(), true)) +
                 (!MarksAwarded_2.HasValue ? "" : " AND TB.MarksAwarded <= " + Utils.valNull(MarksAwarded_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public  class CourseAssignment_Search
+	public  partial class CourseAssignment_Search
 	{
 
         #region Constructors
@@ -120,7 +120,9 @@ namespace ErpWeb.Services.Models
 
         #endregion Public Properties
         
+        #if REPEAT // built in CourseAssignment.cs
         public string SysDataSP { private get; set; } = "EXEC usp_Search @TableName = 'CourseAssignment' ";
+        #endif
 
         public string Search() {
             return SysDataSP

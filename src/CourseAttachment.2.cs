@@ -5,10 +5,9 @@ namespace ErpWeb.Services.Models {
 	using System.Web;
 
 	using ErpWeb.Services.MyCode;
-	using ErpWeb.Services.MyCode.Extensions;
 
 		[Table(name: "tbCourseAttachment", Schema = "dbo")]
-	public class CourseAttachment  {
+	public partial class CourseAttachment  {
 		
 		public CourseAttachment () {
 		}
@@ -85,6 +84,7 @@ namespace ErpWeb.Services.Models {
 
 	#region Relationships
 
+		#if REPEAT // built in CourseAttachment.cs
 		[ForeignKey(@"CourseFK")]
 		[InverseProperty(@"CourseAttachmentCourseFKs")]
 		public virtual Course CourseCourseFK { 
@@ -96,8 +96,10 @@ namespace ErpWeb.Services.Models {
 				} 
 			} 
 		} 
+		#endif
 		Course _CourseCourseFK;
 		
+		#if REPEAT // built in CourseAttachment.cs
 		[ForeignKey(@"AttachmentType")]
 		[InverseProperty(@"CourseAttachmentAttachmentTypes")]
 		public virtual CourseAttachmentType CourseAttachmentTypeAttachmentType { 
@@ -109,6 +111,7 @@ namespace ErpWeb.Services.Models {
 				} 
 			} 
 		} 
+		#endif
 		CourseAttachmentType _CourseAttachmentTypeAttachmentType;
 		
 	#endregion
@@ -129,6 +132,7 @@ namespace ErpWeb.Services.Models {
 				.Replace("\"","\\\"");
 		}
 
+		#if REPEAT // built in CourseAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "={" 
 				+ (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
@@ -147,41 +151,56 @@ namespace ErpWeb.Services.Models {
 				+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
 				+ "}";
 		}
+		#endif
 
+		#if REPEAT // built in CourseAttachment.cs
 		public string ToStringUrl() { 
 			return ToStringUrlParameters(withParents:false).Replace("=", "").Replace("}", "").Replace("&", ""); 
 		} 
+		#endif
 
 		static string _SysDataSP = "EXEC dbo.SysData";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#if REPEAT // built in CourseAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @itemsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourseAttachment.cs
 		public static string RowFirst(int id, string search = "") {
 				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @getDefaultResult = 'FIRST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourseAttachment.cs
 		public static string RowLast(int id, string search = "") {
 				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @getDefaultResult = 'LAST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourseAttachment.cs
 		public static string RowPrevious(int id, string search = "") {
 				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @getDefaultResult = 'PREVIOUS', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourseAttachment.cs
 		public static string RowNext(int id, string search = "") {
 				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @getDefaultResult = 'NEXT', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 
 
 // CourseAttachment_Search start 
 
-public class CourseAttachment_Search  {
+public partial class CourseAttachment_Search  {
 
+		#if REPEAT // built in CourseAttachment_Search.cs
 		public CourseAttachment_Search() {}
+		#endif
 
 	[Display(Name = @"EntryID")]
 	[RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
@@ -245,6 +264,7 @@ public class CourseAttachment_Search  {
 
 		string _SysDataSP = "EXEC dbo.SysData";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#if REPEAT // built in CourseAttachment_Search.cs
 		public string Search() {
 				return "EXEC dbo.SysData" + SysDataSP + " '" 
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" 
@@ -262,6 +282,7 @@ public class CourseAttachment_Search  {
                     +  (AttachmentType_2 != null ? "', @s4 = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "")
 					;
 		}
+		#endif
 
 	}
 

@@ -7,9 +7,12 @@ namespace ErpWeb.Services.Models
 {
     // Entity Model class
 
+    #if REPEAT // built in CourseAttachment.2.cs
     [Table("tbCourseAttachment", Schema="dbo")]
+    #endif
     public partial class CourseAttachment
     {
+        #if REPEAT // built in CourseAttachment.2.cs
         public int EntryID { get; set; }
         public int CourseFK { get; set; }
         public string Filename { get; set; }
@@ -24,33 +27,45 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseAttachment.2.cs
         private Course _CourseCourseFK;
         private CourseAttachmentType _CourseAttachmentTypeAttachmentType;
+        #endif
         
 		private static string _ModelEndpointEnv = "";
 
         /// <summary>
         ///  The name of this model class, which can be used for accessing class attributes from its name.
         /// </summary>
+        #if REPEAT // built in CourseAttachment.2.cs
         public string _ModelName { get { return "CourseAttachment"; } }
+        #endif
 
 
         /// <summary>
         ///  The MS SQL Server database source table name
         /// </summary>
+        #if REPEAT // built in CourseAttachment.2.cs
         public string _TableName { get { return "tbCourseAttachment"; } }
+        #endif
 
         /// <summary>
         /// Select statement to gain access to this data in Microsoft SQL Server, when combined with conditional query
         /// </summary>
+        #if REPEAT // built in CourseAttachment.2.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbCourseAttachment]"; } }
+        #endif
 
+        #if REPEAT // built in CourseAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "'").Replace("\\", "\\\\").Replace("\r\n", "");
         }
+        #endif
 
+        #if REPEAT // built in CourseAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("\\", "\\\\")
@@ -58,6 +73,7 @@ namespace ErpWeb.Services.Models
                 .Replace("+", "%2b") // plus sign
                 .Replace("&", "%26"); // ampersand
         }
+        #endif
 
         /// <summary>
         ///

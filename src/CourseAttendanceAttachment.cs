@@ -11,10 +11,12 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourseAttendanceAttachment", Schema = "dbo")]
-    public class CourseAttendanceAttachment
+    public partial class CourseAttendanceAttachment
     {
         public CourseAttendanceAttachment() { }
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public int EntryID { get; set; } public int CourseAttendanceFK { get; set; } public string Filename { get; set; } public int? FileSize { get; set; } public string MimeType { get; set; } public string Notes { get; set; } public int? AttachmentType { get; set; } public int? CreatedBy { get; set; } public DateTime? CreatedOn { get; set; } public int? UpdatedBy { get; set; } public DateTime? UpdatedOn { get; set; } public bool IsDeleted { get; set; } public long SysRowVersion { get; set; } public string SysRef { get; set; } public string Blob { get; set; }
+        #endif
 
         private CourseAttendance _CourseAttendanceCourseAttendanceFK;
         private CourseAttendanceAttachmentType _CourseAttendanceAttachmentTypeAttachmentType;
@@ -22,11 +24,13 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "sys_CourseAttendanceAttachment";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public string _ModelName { get { return "CourseAttendanceAttachment"; } }
         public string _TableName { get { return "tbCourseAttendanceAttachment"; } }
         public string _SelectSQL {
             get { return "SELECT *... FROM tbCourseAttendanceAttachment "; }
         }
+        #endif
 
         public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("{M:", "?").Replace(",", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("{M:", "?").Replace("{", @"{""").Replace(":", @""":").Replace(",", @", """); }
@@ -55,6 +59,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         [ForeignKey("CourseAttendanceFK")]
         [InverseProperty("CourseAttendanceAttachmentCourseAttendanceFKs")]
         public virtual CourseAttendance CourseAttendanceCourseAttendanceFK
@@ -75,13 +80,16 @@ namespace ErpWeb.Services.Models
                 return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("10," + AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         // LIST
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 11,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",:Search" + Utils.valNull(search) + ",:PageNo" + pageNo.ToString(CultureInfo.InvariantCulture) + ",:PageSize" + pageSize.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowFirst(int id, string search = "")  { return "EXEC " + SysDataSP + " 12,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",:Search" + Utils.valNull(search) + ",:ID" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 13,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",:Search" + Utils.valNull(search) + ",:ID" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 14,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",:Search" + Utils.valNull(search) + ",:ID" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 15,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",:Search" + Utils.valNull(search) + ",:ID" + id.ToString(CultureInfo.InvariantCulture) + ""; }
+        #endif
 
 
 

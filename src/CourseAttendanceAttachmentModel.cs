@@ -6,13 +6,19 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CourseAttendanceAttachment.cs
     [Table("tbCourseAttendanceAttachment", Schema = "dbo")]
-    public class CourseAttendanceAttachment
+    #endif
+    public partial class CourseAttendanceAttachment
     {
+        #if REPEAT // built in CourseAttendanceAttachment.cs
         public CourseAttendanceAttachment() { }
+        #endif
 
         private static string _SP = "pCourseAttendanceAttachment";
+        #if REPEAT // built in CourseAttendanceAttachment.cs
         public static string SysDataSP { private get { return _SP; } set { _SP = value; } }
+        #endif
 
         #region Entity
         [Key, DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "Id")]
@@ -72,6 +78,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
+        #if REPEAT // built in CourseAttendanceAttachment.cs
         public override string ToString() { return ToStringUrlParameters().Replace("&#39;", "'").Replace("&quot;", "\"").Replace("?", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&#39;", "'").Replace("&quot;", "\"").Replace("?", "").Replace("\"", "\\\"").Replace("<br />", "\n").Replace("\r\n", "\n"); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -94,6 +101,7 @@ namespace ErpWeb.Services.Models
                 "";
         }
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("", ""); }
+        #endif
         #endregion
 
         #region Parents
@@ -110,7 +118,9 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #if REPEAT // built in CourseAttendanceAttachment.cs
         CourseAttendance _CourseAttendanceCourseAttendanceFK { get; set; }
+        #endif
 
 
         [ForeignKey("AttachmentType"), System.ComponentModel.DataAnnotations.Schema.InverseProperty("CourseAttendanceAttachmentAttachmentTypes")]
@@ -125,7 +135,9 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #if REPEAT // built in CourseAttendanceAttachment.cs
         CourseAttendanceAttachmentType _CourseAttendanceAttachmentTypeAttachmentType { get; set; }
+        #endif
         #endregion
 
         #region DatabaseSP
@@ -185,12 +197,14 @@ namespace ErpWeb.Services.Models
         #endregion
     }
     #region Class CourseAttendanceAttachment_Search
-    public class CourseAttendanceAttachment_Search
+    public partial class CourseAttendanceAttachment_Search
     {
         public CourseAttendanceAttachment_Search() { }
 
         private string _SP = "pCourseAttendanceAttachment";
+        #if REPEAT // built in CourseAttendanceAttachment_Search.cs
         public string SysDataSP { private get { return _SP; } set { _SP = value; } }
+        #endif
 
         #region Entity
         [Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

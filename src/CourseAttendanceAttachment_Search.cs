@@ -10,13 +10,16 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class CourseAttendanceAttachment_Search
+    public partial class CourseAttendanceAttachment_Search
     {
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public int? EntryID_1 { get; set; } public int? EntryID_2 { get; set; } public int? CourseAttendanceFK_1 { get; set; } public int? CourseAttendanceFK_2 { get; set; } public string Filename_1 { get; set; } public int? FileSize_1 { get; set; } public int? FileSize_2 { get; set; } public string MimeType_1 { get; set; } public string Notes_1 { get; set; } public int? AttachmentType_1 { get; set; } public int? AttachmentType_2 { get; set; } public string SysRef_1 { get; set; } public string Blob_1 { get; set; } public string SortBy { get; set; }
+        #endif
         private string _SysDataSP = "sys_CourseAttendanceAttachment";
         [JsonIgnore]
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public string Search() {
             string q = "EXEC " + SysDataSP + " 11,:UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",:SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                  (!EntryID_1.HasValue ? "" : ",:EntryID_1" + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -33,6 +36,7 @@ namespace ErpWeb.Services.Models
             "";
             return q;
         }
+        #endif
     }
 
 }

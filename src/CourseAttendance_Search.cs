@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyClasses;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
@@ -14,11 +13,6 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Security.Claims;
 using static ErpWeb.Services.Models.DTO;
-using Persistence = ErpWeb.Services.MyCode.MyClasses.Persistence;
-using ErpWeb.Services.MyCode.MyClasses;
-using ErpWeb.Services.MyCode.MyClasses.Collections;
-using ErpWeb.Services.MyCode.MyClasses.Json;
-using ErpWeb.Services.Models.SysData;
 
 
 namespace ErpWeb.Services.Models

@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCourseProceedings", Schema = "dbo")]
-    public class CourseProceedings
+    public partial class CourseProceedings
     {
         private CourseScheduling _courseSchedulingCourseSchedulingFK;
 
@@ -94,20 +94,26 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in CourseProceedings.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "-").Replace("?", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in CourseProceedings.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "-").Replace("?", "").Replace("ó", "&oacute;").Replace("á", "&aacute;").Replace("é", "&eacute;");
         }
+        #endif
 
+        #if REPEAT // built in CourseProceedings.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID<1?"":"EntryID=" + EntryID.ToString()+"&") + ((CourseSchedulingFK<1)?"":(!withParents?("CourseSchedulingFK=" + CourseSchedulingFK.ToString() + "&"): ("&" + (CourseSchedulingCourseSchedulingFK.ToStringUrlParameters(withParents) + "&")))) + (string.IsNullOrEmpty(TopicName)?"":"TopicName=" + TopicName+"&") + (string.IsNullOrEmpty(Summary) ? "" : "Summary=" + Summary + "&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion="+SysRowVersion.ToString()+"&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + (!ProceedingDate.HasValue ? "" : "ProceedingDate=" + ProceedingDate.ToString() + "&") + "&";
         }
+        #endif
 
         public string ToStringUrl()
         {

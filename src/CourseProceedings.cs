@@ -7,7 +7,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyClasses;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
@@ -18,18 +17,16 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Security.Claims;
 using static ErpWeb.Services.Models.DTO;
-using Persistence = ErpWeb.Services.MyCode.MyClasses.Persistence;
-using ErpWeb.Services.MyCode.MyClasses;
-using ErpWeb.Services.MyCode.MyClasses.Collections;
-using ErpWeb.Services.MyCode.MyClasses.Json;
-using ErpWeb.Services.Models.SysData;
 
 
 namespace ErpWeb.Services.Models
 {
+   #if REPEAT // built in CourseProceedings.2.cs
    [Table("tbCourseProceedings", Schema = "dbo")]
-    public class CourseProceedings 
+   #endif
+    public partial class CourseProceedings 
     {
+        #if REPEAT // built in CourseProceedings.2.cs
         public string _ModelName { get { return "CourseProceedings"; } }
         public string _TableName { get { return "tbCourseProceedings"; } }
         public string _SelectSQL { get { return "exec " + SysDataSP + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'" + "" + ", @EntryID={0}" + ", @c_EntryID={1}" + ", @c_SessionID={2}" +  "" + ", @CourseSchedulingFK={7}" + ", @TopicName='{8}'" + ", @Summary='{9}'" + ", @ProceedingDate='{15}'; "; } }
@@ -46,6 +43,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
         public Nullable<DateTime> ProceedingDate { get; set; }
+        #endif
         private static string _isDeletedFilter = "0";
 
         public override string ToString()
@@ -84,6 +82,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in CourseProceedings.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
@@ -92,12 +91,16 @@ namespace ErpWeb.Services.Models
         {
             return await CourseAttendance_X(CourseAttendance._SelectSQL.Replace("{0}","-1") + CourseAttendance.SqlWhereCourseProceedingsFKs(sqlFilter, EntryID));
         }
+        #endif
 
+        #if REPEAT // built in CourseProceedings.2.cs
         public virtual async Task<ICollection<CourseToDoList>> CourseToDoListCourseProceedingsFKs(string sqlFilter = "")
         {
             return await CourseToDoList_X(CourseToDoList._SelectSQL.Replace("{0}","-1") + CourseToDoList.SqlWhereCourseProceedingsFKs(sqlFilter, EntryID));
         }
+        #endif
 
+        #if REPEAT // built in CourseProceedings.2.cs
         [ForeignKey("CourseSchedulingFK"), InverseProperty("CourseProceedingsCourseSchedulingFKs")]
         public virtual CourseScheduling CourseSchedulingCourseSchedulingFK { 
         get 
@@ -109,7 +112,9 @@ namespace ErpWeb.Services.Models
                 return _CourseSchedulingCourseSchedulingFK; 
             } 
         } private CourseScheduling _CourseSchedulingCourseSchedulingFK;
+        #endif
 
+        #if REPEAT // built in CourseProceedings.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 )
         {
             return "exec " + SysDataSP
@@ -153,5 +158,6 @@ namespace ErpWeb.Services.Models
                 + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        #endif
     } // server side class
 }

@@ -2,8 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Odbc;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.AuthCode;
 
 namespace ErpWeb.Services.Models
 { 
@@ -11,7 +9,7 @@ namespace ErpWeb.Services.Models
  	 /// Holds optional start (_1) and end (_2) bounds for five search fields and turns the filled
  	 /// ones into one stored procedure call.
  	 /// </summary>
- 	 public class CourseRegistration_Search
+ 	 public partial class CourseRegistration_Search
    	 {
 		 /// <summary>
 		 /// Readable only inside the class, so a caller can switch the procedure name but cannot

@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourseRegistration_Search
+    public partial class CourseRegistration_Search
     {
+        #if REPEAT // built in CourseRegistration_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -22,11 +23,15 @@ namespace ErpWeb.Services.Models
                 (IcePaymentFK_2 == null ? "" : ", " + Utils.valNull(IcePaymentFK_2.ToString(), true)) +
                 "";
         }
+        #endif
 
+        #if REPEAT // built in CourseRegistration_Search.2.cs
         public CourseRegistration_Search()
         {
         }
+        #endif
 
+        #if REPEAT // built in CourseRegistration_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CourseSchedulingFK_1 { get; set; }
@@ -37,7 +42,10 @@ namespace ErpWeb.Services.Models
         public int? CorporateFK_2 { get; set; }
         public int? IcePaymentFK_1 { get; set; }
         public int? IcePaymentFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseRegistration_Search.2.cs
         string SysDataSP = "";
+        #endif
     }
 }

@@ -42,23 +42,23 @@ namespace ErpWeb.Services.Models
         public int? MarkScored_1 { get => _MarkScored_1; set => _MarkScored_1 = value; }
         #endregion
         #region Properties
-        [Common.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
         public int? EntryID_2 { get => _EntryID_2; set => _EntryID_2 = value; }
 
-        [Common.GenericCompare(CompareToPropertyName = "SchoolCourseRegistrationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SchoolCourseRegistrationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name="SchoolCourseRegistrationFK")]
         public int? SchoolCourseRegistrationFK_2 { get => _SchoolCourseRegistrationFK_2; set => _SchoolCourseRegistrationFK_2 = value; }
 
-        [Common.GenericCompare(CompareToPropertyName = "ExamDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ExamDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.Display(Name="ExamDate")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.Date)]
         public DateTime? ExamDate_2 { get => _ExamDate_2; set => _ExamDate_2 = value; }
 
-        [Common.GenericCompare(CompareToPropertyName = "MarkScored_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "MarkScored_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name="MarkScored")]
         public int? MarkScored_2 { get => _MarkScored_2; set => _MarkScored_2 = value; }

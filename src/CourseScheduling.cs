@@ -5,8 +5,6 @@ namespace ErpWeb.Services.Models {
     using System.Threading.Tasks;
     using ErpWeb.Services.Models;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Filter;
-    using ErpWeb.Services.DataSets;
     
     #pragma warning disable 1591    
 

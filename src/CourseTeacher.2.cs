@@ -8,9 +8,11 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 [Table("tbCourseTeacher", Schema = "dbo")]
-public class CourseTeacher
+public partial class CourseTeacher
 {
+	#if REPEAT // built in CourseTeacher.cs
 	public CourseTeacher() {}
+	#endif
 
     [Key]
     [Display(Name="Id")]
@@ -167,14 +169,18 @@ public virtual Noncorporate NoncorporateTeacherFK
 }
 
 private static string _SysDataSP = "CourseTeacher_Data";
+#if REPEAT // built in CourseTeacher.cs
 public static string SysDataSP
 {private get{return _SysDataSP;} set{_SysDataSP = value;}}
+#endif
 
+#if REPEAT // built in CourseTeacher.cs
 public static string ALL(string search = "", int pageNo = 1, int pageSize= 25) { return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @UserParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) ; }
 public static string RowFirst(int id, string search = "")             { return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @UserParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture); }
 public static string RowLast(int id, string search = "")              { return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @UserParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID_Last=" + id.ToString(CultureInfo.InvariantCulture); }
 public static string RowPrevious(int id, string search = "")          { return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @UserParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID_Previous=" + id.ToString(CultureInfo.InvariantCulture); }
 public static string RowNext(int id, string search = "")              { return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @UserParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID_Next=" + id.ToString(CultureInfo.InvariantCulture); }
+#endif
 }
 
 }

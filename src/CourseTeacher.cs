@@ -11,12 +11,15 @@ namespace ErpWeb.Services.Models
 	using Newtonsoft.Json;
 	using System.Globalization;
 
+	#if REPEAT // built in CourseTeacher.2.cs
 	[Table("tbCourseTeacher", Schema = "dbo")]
+	#endif
 	public partial class CourseTeacher
 	{
 		public CourseTeacher()
 		{
 		}
+		#if REPEAT // built in CourseTeacher.2.cs
 		public string _ModelName { get { return "CourseTeacher"; } }
 		public string _TableName { get { return "tbCourseTeacher"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbCourseTeacher"; } }
@@ -49,7 +52,9 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in CourseTeacher.2.cs
 		[ForeignKey("SchoolCourseFK")]
 		[InverseProperty("CourseTeacherSchoolCourseFKs")]
 		virtual public SchoolCourse SchoolCourseSchoolCourseFK
@@ -68,6 +73,7 @@ namespace ErpWeb.Services.Models
 				return TeacherFK < 1 ? null : m_NoncorporateTeacherFK ?? (m_NoncorporateTeacherFK = DTO.Noncorporate_X( "SELECT * FROM [tbEmployee] [Employee] WHERE [Employee].[EntryID] = " + TeacherFK.ToString())[ 0 ]);
 			}
 		}
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int m_EntryID;
@@ -137,6 +143,7 @@ namespace ErpWeb.Services.Models
             private get { return m_SysDataSP; }
             set { m_SysDataSP = value; }
         }
+		#if REPEAT // built in CourseTeacher_Search.cs
 		public string Search()
 		{
 			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -151,6 +158,7 @@ namespace ErpWeb.Services.Models
 				(DateStopped_1 == null ? "" : ",@DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
 				(DateStopped_2 == null ? "" : ",@DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2)));
 		}
+		#endif
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private System.Nullable<int> m_EntryID_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourseTeacher_Search
+    public partial class CourseTeacher_Search
     {
         [Display(Name = "EntryID")]
 	    [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -58,8 +58,10 @@ namespace ErpWeb.Services.Models
 
 
 private string _SysDataSP = "CourseTeacher_Data";
+#if REPEAT // built in CourseTeacher.cs
 public string SysDataSP
 {private get{return _SysDataSP;} set{_SysDataSP = value;}}
+#endif
 
 public string Search()
 {

@@ -8,72 +8,98 @@ using A;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourseToDoList", Schema = "dbo")]
-    public class CourseToDoList
+    public partial class CourseToDoList
     {
         private static string _SysDataSP = OTWB.B(359594);
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [ForeignKey("CourseProceedingsCourseProceedingsFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Required]
         [Display(Name = "Course Proceedings")]
         public int CourseProceedingsFK { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Required]
         [Display(Name = "Noncorporate")]
         public int NoncorporateFK { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [Required]
         [MaxLength(800)]
         [DataType(DataType.MultilineText)]
         [Display(Name = "Follow Up Action")]
         public string FollowUpAction { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [Required]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Expected Completion Date")]
         public DateTime ExpectedCompletionDate { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Actual Completion Date")]
         public DateTime? ActualCompletionDate { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [Display(Name = "Created By")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [Required]
         [Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [HiddenInput]
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
+        #endif
 
         public CourseToDoList() { }
 
@@ -96,8 +122,10 @@ namespace ErpWeb.Services.Models
         private Noncorporate _NoncorporateNoncorporateFK;
 
         public string _ModelName { get { return OTWB.B(359222); } }
+        #if REPEAT // built in CourseToDoList.cs
         public string _TableName { get { return OTWB.B(359251); } }
         public string _SelectSQL { get { return OTWB.B(359284); } }
+        #endif
 
         public static string SysDataSP {
             private get { return _SysDataSP; }
@@ -138,30 +166,40 @@ namespace ErpWeb.Services.Models
         }
 
         #region Generic
+        #if REPEAT // built in CourseToDoList.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

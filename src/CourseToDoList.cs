@@ -9,14 +9,18 @@ namespace ErpWeb.Services.Models{
 /// The table mapping is for the data-annotation attributes. The reads below go through stored
 /// procedures and the view.
 /// </summary>
+#if REPEAT // built in CourseToDoList.2.cs
 [Table("tbCourseToDoList",Schema = "dbo")]
-public class CourseToDoList    {
+#endif
+public partial class CourseToDoList    {
   /// <summary>
   /// This is the stored-procedure name used in every request built below, and it is written inside
   /// brackets as [CourseToDoList].
   /// </summary>
+  #if REPEAT // built in CourseToDoList.2.cs
   static string SysDataSP = "CourseToDoList";
   public string _ModelName => "CourseToDoList";
+  #endif
   /// <summary>
   /// _SelectSQL reads from the view vcrmCourseToDoList and not from _TableName. The lock hint comes
   /// from DatabasesCore.AliasWithLock.
@@ -210,15 +214,19 @@ public class CourseToDoList    {
 /// This is a text swap on the URL form. "?" becomes "{", "&amp;" becomes ",", and "=" becomes ":".
 /// So "?EntryID=5&amp;" turns into "{EntryID:5,". No closing brace is added.
 /// </summary>
+#if REPEAT // built in CourseToDoList.2.cs
 public override string ToString() => 
   ToStringUrlParameters().Replace("?","{").Replace("&",",").Replace("=",":");
+#endif
   
 /// <summary>
 /// Here withParents defaults to true, unlike ToStringUrlParameters, so the parents are loaded. The
 /// "}" and "," replacements run before "{", so the spaces added for "{" are not doubled.
 /// </summary>
+#if REPEAT // built in CourseToDoList.2.cs
 public string ToStringJson(bool withParents=true) => 
   ToStringUrlParameters(withParents).Replace("?","{").Replace("&",",").Replace("}","  }").Replace(",","  ,").Replace("{","{  ");
+#endif
 
 /// <summary>
 /// The order of the pairs is fixed, so ToString and ToStringJson depend on it. EntryID below 1 is
@@ -226,6 +234,7 @@ public string ToStringJson(bool withParents=true) =>
 /// any "&amp;", "=" or "?" inside FollowUpAction or SysRef goes through unchanged and changes how
 /// the text splits.
 /// </summary>
+#if REPEAT // built in CourseToDoList.2.cs
 public string ToStringUrlParameters(bool withParents=false) =>
   "?"
   + (EntryID < 1 ? "EntryID=null&" : $"EntryID={EntryID}" +"&")
@@ -244,15 +253,19 @@ public string ToStringUrlParameters(bool withParents=false) =>
   + "&SysRowVersion=" + $"{SysRowVersion}" + "&"
   + (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : $"SysRef={SysRef}" + "&")
   + "";
+#endif
   /// <summary>
   /// Removing "&amp;" joins the pairs with no separator, for example
   /// "EntryID=5CourseProceedingsFK=3".
   /// </summary>
+  #if REPEAT // built in CourseToDoList.2.cs
   public string ToStringUrl() => ToStringUrlParameters().Replace("?","")
   .Replace("&","")
     .Replace("\"","");
+  #endif
 
 
+#if REPEAT // built in CourseToDoList.2.cs
 CourseProceedings _CourseProceedingsCourseProceedingsFK;
 [InverseProperty("CourseToDoListCourseProceedingsFKs")]
 [ForeignKey("CourseProceedingsFK")]public virtual CourseProceedings CourseProceedingsCourseProceedingsFK 
@@ -261,6 +274,7 @@ Noncorporate _NoncorporateNoncorporateFK;
 [InverseProperty("CourseToDoListNoncorporateFKs")]
 [ForeignKey("NoncorporateFK")]public virtual Noncorporate NoncorporateNoncorporateFK 
 { get{ return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK=DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]); } }
+#endif
 
 /// <summary>
 /// Builds the list request as text that starts with {"func":"[CourseToDoList]", "Params":" and then
@@ -318,8 +332,10 @@ public static string RowNext(int id, string search="") =>
 /// These are search filters sent to the same stored procedure. A "_1"/"_2" pair limits one field to
 /// a range, and null means no filter.
 /// </summary>
-public class CourseToDoList_Search {
+public partial class CourseToDoList_Search {
+  #if REPEAT // built in CourseToDoList_Search.cs
   string SysDataSP = "CourseToDoList";
+  #endif
   public CourseToDoList_Search() {  }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)] int? _EntryID_1;
@@ -457,6 +473,7 @@ public class CourseToDoList_Search {
   /// the user and session pairs. Each "_1"/"_2" pair is sent as given, and nothing here checks that
   /// _1 is not above _2.
   /// </summary>
+  #if REPEAT // built in CourseToDoList_Search.cs
   public string Search() => 
   $"{{\"func\":\"[{SysDataSP}]\", \"Params\":\"" + 
   $"UserEntryID,{Utils.GetSessionValue(Sessions.UserEntryID,"0")}|" + 
@@ -472,6 +489,7 @@ public class CourseToDoList_Search {
   (ExpectedCompletionDate_2 == null ? "" : $"|ExpectedCompletionDate_2,{Utils.valNull(Utils.ToDateString(ExpectedCompletionDate_2))}") + 
   (ActualCompletionDate_1 == null ? "" : $"|ActualCompletionDate_1,{Utils.valNull(Utils.ToDateString(ActualCompletionDate_1))}") + 
   (ActualCompletionDate_2 == null ? "" : $"|ActualCompletionDate_2,{Utils.valNull(Utils.ToDateString(ActualCompletionDate_2))}");
+  #endif
 
 
 }  // class CourseToDoList_Search 

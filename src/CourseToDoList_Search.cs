@@ -4,68 +4,92 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourseToDoList_Search
+    public partial class CourseToDoList_Search
     {
         private string _SysDataSP = OTWB.B(359594);
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CourseProceedingsFK")]
         public int? CourseProceedingsFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "NoncorporateFK")]
         public int? NoncorporateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [MaxLength(800)]
         [Display(Name = "FollowUpAction")]
         public string FollowUpAction_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         [Display(Name = "ExpectedCompletionDate")]
         public DateTime? ExpectedCompletionDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "ActualCompletionDate")]
         public DateTime? ActualCompletionDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "CourseProceedingsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "CourseProceedingsFK")]
         public int? CourseProceedingsFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "NoncorporateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "NoncorporateFK")]
         public int? NoncorporateFK_2 { get; set; }
+        #endif
 
         [MaxLength(800)]
         [Display(Name = "FollowUpAction")]
         public string FollowUpAction_2 { get; set; }
 
+        #if REPEAT // built in CourseToDoList.cs
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "ExpectedCompletionDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "ExpectedCompletionDate")]
         [DataType(DataType.Date)]
         public DateTime? ExpectedCompletionDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "ActualCompletionDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "ActualCompletionDate")]
         public DateTime? ActualCompletionDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CourseToDoList.cs
         public CourseToDoList_Search() { }
+        #endif
 
         public string SysDataSP {
             private get { return _SysDataSP; }

@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourseVenue", Schema = "dbo")]
-    public class CourseVenue
+    public partial class CourseVenue
     {
         public CourseVenue()
         {
@@ -223,8 +223,10 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "CourseVenue"; } }
         public string _TableName { get { return "tbCourseVenue"; } }
         public string _SelectSQL { get { return "p1.tbCourseVenue_SelA"; } }
+        #if REPEAT // built in CourseVenue.cs
         public override string ToString() { return ToStringUrlParameters(withParents: false).Replace("new CourseVenue? ", "").Replace("new CourseVenue{", "").Replace("}", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("new CourseVenue? ", "").Replace("new CourseVenue{", "").Replace("True", "true").Replace("False", "false").Replace("\"null\"", "null"); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             string ret =
@@ -245,7 +247,9 @@ namespace ErpWeb.Services.Models
                 "}";
             return ret;
         }
+        #if REPEAT // built in CourseVenue.cs
         public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("new CourseVenue?{", "").Replace("}", "").Replace("\"", ""); }
+        #endif
         /// <summary>
         /// PK(EntryID) FK(ClassTimetable.CourseVenueFK)
         /// </summary>
@@ -314,16 +318,20 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// FK(AddressLocationFK) PK(EntryID)
         /// </summary>
+        #if REPEAT // built in CourseVenue.cs
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("CourseVenueAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK { get { if (AddressLocationFK < 1) { return null; } return addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("select * from tbAddressLocation where EntryID=" + AddressLocationFK.ToString())[0]); } }
+        #endif
         private Noncorporate noncorporateBelongsTo;
         /// <summary>
         /// FK(BelongsTo) PK(EntryID)
         /// </summary>
+        #if REPEAT // built in CourseVenue.cs
         [ForeignKey("BelongsTo")]
         [InverseProperty("CourseVenueBelongsTos")]
         public virtual Noncorporate NoncorporateBelongsTo { get { if (BelongsTo == null) { return null; } return noncorporateBelongsTo ?? (noncorporateBelongsTo = DTO.Noncorporate_X("select * from tbNoncorporate where EntryID=" + BelongsTo.ToString())[0]); } }
+        #endif
         #endregion
         #region SysDataSP
         static string sysDataSP = "p1.tbCourseVenue_SelList";

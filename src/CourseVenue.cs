@@ -12,14 +12,22 @@ using System.Linq;
 // ReSharper disable InconsistentNaming
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in CourseVenue.2.cs
 	[Table("tbCourseVenue", Schema= "dbo")]
+	#endif
 	public partial class CourseVenue
 	{
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public string _ModelName => OTWB.B(359916);
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public string _TableName => OTWB.B(359939);
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public string _SelectSQL => OTWB.B(359966);
+	    #endif
 
 	    #region Fields
 		private AddressLocation _addressLocation;
@@ -39,6 +47,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
         }
 
+        #if REPEAT // built in CourseVenue.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419)
@@ -57,37 +66,48 @@ namespace ErpWeb.Services.Models
                    + (string.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461))
                    + OTWB.B(16224);
         }
+        #endif
 
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
         }
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public virtual async Task<ICollection<ClassTimetable>> ClassTimetableCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.ClassTimetable_X(string.Concat(OTWB.B(360187), EntryID.ToString(), sqlFilter));
 	    }
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public virtual async Task<ICollection<CourseScheduling>> CourseSchedulingCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.CourseScheduling_X(string.Concat(OTWB.B(360201), EntryID.ToString(), sqlFilter));
 	    }
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public virtual async Task<ICollection<CourseTimetable>> CourseTimetableCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.CourseTimetable_X(string.Concat(OTWB.B(360236), EntryID.ToString(), sqlFilter));
 	    }
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public virtual async Task<ICollection<CourseVenueAvailability>>
 	        CourseVenueAvailabilityCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.CourseVenueAvailability_X(string.Concat(OTWB.B(360783), EntryID.ToString(), sqlFilter));
 	    }
+	    #endif
 
+	    #if REPEAT // built in CourseVenue.2.cs
 	    public virtual async Task<ICollection<Meeting>> MeetingMeetingVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.Meeting_X(string.Concat(OTWB.B(360765), EntryID.ToString(), sqlFilter));
 	    }
+	    #endif
 	    #endregion Methods
 
 
@@ -111,40 +131,50 @@ namespace ErpWeb.Services.Models
 
         #region Static
 
+        #if REPEAT // built in CourseVenue.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + search.valNull() + OTWB.B(16452) +
                    pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseVenue.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + search.valNull() + OTWB.B(16506) +
                    id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseVenue.2.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + search.valNull() + OTWB.B(16535) +
                    id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseVenue.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + search.valNull() + OTWB.B(16562) +
                    id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CourseVenue.2.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + search.valNull() + OTWB.B(16597) +
                    id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion Static
 	}

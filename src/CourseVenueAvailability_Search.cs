@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Net.Http;
-using Common;
 using Newtonsoft.Json;
 using System.Web.Mvc;
 

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourtFilingAttachment", Schema = "dbo")]
-    public class CourtFilingAttachment
+    public partial class CourtFilingAttachment
     {
         public CourtFilingAttachment()
         {
@@ -106,10 +106,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("",",").Replace("{","").Replace("}","");
         }
 
+        #if REPEAT // built in CourtFilingAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("", ",").Replace("{", "").Replace("}", "").Replace("=", ":").Replace("&", ",");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
           return   ""

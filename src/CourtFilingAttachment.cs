@@ -1,6 +1,5 @@
 namespace ErpWeb.Services.Models
 {
-    using ErpWeb.Services.MyCore;
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;
@@ -13,6 +12,7 @@ namespace ErpWeb.Services.Models
     [Table("tbCourtFilingAttachment", Schema = "dbo")]
     public partial class CourtFilingAttachment
     {
+        #if REPEAT // built in CourtFilingAttachment.2.cs
         private CourtFiling _CourtFilingCourtFilingFK;
         private CourtFilingAttachmentType _CourtFilingAttachmentTypeAttachmentType;
         public string _ModelName { get { return "CourtFilingAttachment"; }}
@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("&","&amp;").Replace("?","").Replace("=","");
         }
+        #endif
         public string ToStringJson(bool withParents = true) 
         {
             return ToStringUrlParameters(withParents).Replace("&","&amp;").Replace("?","").Replace("=","")
@@ -30,6 +31,7 @@ namespace ErpWeb.Services.Models
                 .Replace("|", "&#124;")
                 .Replace("\\",@"&#92;");
         }
+        #if REPEAT // built in CourtFilingAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false) 
         {
             return "?" +
@@ -90,5 +92,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",TableName=tbCourtFilingAttachment,SearchString=" + Utils.valNull(search) + ",GoPosRow=1,GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 }

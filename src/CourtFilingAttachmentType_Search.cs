@@ -1,6 +1,5 @@
 namespace ErpWeb.Services.Models
 {
-    using ErpWeb.Services.MyCore;
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourtFilingAttachment_Search
+    public partial class CourtFilingAttachment_Search
     {
         private string _SysDataSP = "ERP_Web_WS_SysData";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourtFilingFee", Schema = "dbo")]
-    public class CourtFilingFee
+    public partial class CourtFilingFee
     {
         private CourtFiling mCourtFilingCourtFilingFK;
 
@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets navigation property CourtFilingCourtFilingFK
         /// </summary>
+        #if REPEAT // built in CourtFilingFee.cs
         [ForeignKey("CourtFilingFK")]
         [InverseProperty("CourtFilingFeeCourtFilingFKs")]
         public virtual CourtFiling CourtFilingCourtFilingFK {
@@ -87,6 +88,7 @@ namespace ErpWeb.Services.Models
                 return mCourtFilingCourtFilingFK ?? (mCourtFilingCourtFilingFK = DTO.CourtFiling(" and EntryID = " + CourtFilingFK.ToString()).Result[0]);
             }
         }
+        #endif
 
         /// <summary>
         /// Gets navigation property CourtFilingFeePaymentsCourtFilingFeeFKs

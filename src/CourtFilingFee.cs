@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     //---------Entry Code Start--------//
     //-----------------------------------//
     #region MyClasses - 362518
+    #if REPEAT // built in CourtFilingFee.2.cs
     [Table("tbCourtFilingFee", Schema = "dbo")]
+    #endif
     public partial class CourtFilingFee
     {
 
@@ -43,32 +45,44 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public int CourtFilingFK { get { return _CourtFilingFK; } set { _CourtFilingFK = value; } }
+        #endif
 
         /// 
         /// [Required: True], [DataType: decimal] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public decimal AmountDue { get { return _AmountDue; } set { _AmountDue = ROE(value, "AmountDue"); } }
+        #endif
 
         /// 
         /// [Required: True], [DataType: DateTime] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public DateTime DueDate { get { return _DueDate; } set { _DueDate = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public string WebGUID { get { return _WebGUID; } set { _WebGUID = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: bool] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public bool IsFullyPaid { get { return _IsFullyPaid; } set { _IsFullyPaid = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFee.2.cs
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: DateTime?] , [Key: False], [Identity: False]
@@ -117,49 +131,61 @@ namespace ErpWeb.Services.Models
         /// Source Table: tbCourtFilingFeePayments
         /// Property: CourtFilingFeeFK
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public virtual async Task<ICollection<CourtFilingFeePayments>> CourtFilingFeePaymentsCourtFilingFeeFKs(string sqlFilter = "") { return await MyCode.DTO.CourtFilingFee_CourtFilingFeePaymentsCourtFilingFeeFKs(this, sqlFilter); }
+        #endif
         #endregion
 
 
         /// 
         /// Returns a paginated sql string with selects all the columns from tbCourtFilingFee
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the first row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the last row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the previous row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the next row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
+        #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }//End of class CourtFilingFee
 
@@ -195,70 +221,96 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<int> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<int> EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<int> CourtFilingFK_1 { get { return _CourtFilingFK_1; } set { _CourtFilingFK_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<int> CourtFilingFK_2 { get { return _CourtFilingFK_2; } set { _CourtFilingFK_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: decimal? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<decimal> AmountDue_1 { get { return _AmountDue_1; } set { _AmountDue_1 = ROE(value); } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: decimal? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<decimal> AmountDue_2 { get { return _AmountDue_2; } set { _AmountDue_2 = ROE(value); } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<DateTime> DueDate_1 { get { return _DueDate_1; } set { _DueDate_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<DateTime> DueDate_2 { get { return _DueDate_2; } set { _DueDate_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public string WebGUID_1 { get { return _WebGUID_1; } set { _WebGUID_1 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public string WebGUID_2 { get { return _WebGUID_2; } set { _WebGUID_2 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: bool? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<bool> IsFullyPaid_1 { get { return _IsFullyPaid_1; } set { _IsFullyPaid_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: bool? ]
         ///         
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public System.Nullable<bool> IsFullyPaid_2 { get { return _IsFullyPaid_2; } set { _IsFullyPaid_2 = value; } }
+        #endif
 
         #endregion
 
         #region Method
+        #if REPEAT // built in CourtFilingFee_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFK_1=" + MyCode.Utils.valNull(CourtFilingFK_1.ToString(), true) + ",@CourtFilingFK_2=" + MyCode.Utils.valNull(CourtFilingFK_2.ToString(), true) + ",@AmountDue_1=" + MyCode.Utils.valNull(AmountDue_1.ToString(), true) + ",@AmountDue_2=" + MyCode.Utils.valNull(AmountDue_2.ToString(), true) + ",@DueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1)) + ",@DueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2)) + ",@WebGUID_1='" + MyCode.Utils.valNull(WebGUID_1, false) + "',@IsFullyPaid_1=" + MyCode.Utils.valNull(IsFullyPaid_1.ToString(), true);
         }
+        #endif
         #endregion
     }//End of class CourtFilingFee_Search
 

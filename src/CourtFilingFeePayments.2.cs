@@ -6,7 +6,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCourtFilingFeePayments", Schema = "dbo")]
-	public class CourtFilingFeePayments
+	public partial class CourtFilingFeePayments
 	{
 		[Display(Name = "Id")]
 		[Key]
@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
 		public string SysRef { get; set; }
 
+		#if REPEAT // built in CourtFilingFeePayments.cs
 		[ForeignKey("CourtFilingFeeFK")]
 		[InverseProperty("CourtFilingFeePaymentsCourtFilingFeeFKs")]
 		public virtual CourtFilingFee CourtFilingFeeCourtFilingFeeFK
@@ -93,6 +94,7 @@ namespace ErpWeb.Services.Models
 				return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee("EntryID=" + CourtFilingFeeFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		private CourtFilingFee _CourtFilingFeeCourtFilingFeeFK;
 
 		public static string SysDataSP { private get; set; } = "Finance_SysData";
@@ -122,6 +124,7 @@ namespace ErpWeb.Services.Models
 			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
+		#if REPEAT // built in CourtFilingFeePayments.cs
 		[InverseProperty("CourtFilingFeePaymentsBankAccountFKs")]
 		[ForeignKey("BankAccountFK")]
 		public virtual BankAccount BankAccountBankAccountFK
@@ -131,8 +134,10 @@ namespace ErpWeb.Services.Models
 				return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		private BankAccount _BankAccountBankAccountFK;
 
+		#if REPEAT // built in CourtFilingFeePayments.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("CourtFilingFeePaymentsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
@@ -142,8 +147,10 @@ namespace ErpWeb.Services.Models
 				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		private Currency _CurrencyCurrencyFK;
 
+		#if REPEAT // built in CourtFilingFeePayments.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("CourtFilingFeePaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy
@@ -153,6 +160,7 @@ namespace ErpWeb.Services.Models
 				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0]);
 			}
 		}
+		#endif
 		private Customer _CustomerPaidBy;
 	}
 }

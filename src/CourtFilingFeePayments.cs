@@ -9,7 +9,9 @@ namespace ErpWeb.Services.Models
     //---------Entry Code Start--------//
     //-----------------------------------//
     #region MyClasses - 362705
+    #if REPEAT // built in CourtFilingFeePayments.2.cs
     [Table("tbCourtFilingFeePayments", Schema = "dbo")]
+    #endif
     public partial class CourtFilingFeePayments
     {
 
@@ -45,52 +47,72 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public int CourtFilingFeeFK { get { return _CourtFilingFeeFK; } set { _CourtFilingFeeFK = value; } }
+        #endif
 
         /// 
         /// [Required: True], [DataType: DateTime] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: DateTime?] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public System.Nullable<DateTime> ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        #endif
 
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public int BankAccountFK { get { return _BankAccountFK; } set { _BankAccountFK = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: decimal] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public decimal Amount { get { return _Amount; } set { _Amount = ROE(value, "Amount"); } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public System.Nullable<int> CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public System.Nullable<int> PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        #endif
 
         /// 
         /// [Required: False], [DataType: DateTime?] , [Key: False], [Identity: False]
@@ -135,7 +157,9 @@ namespace ErpWeb.Services.Models
                 return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee(_SQLFilter.CourtFilingFeeCourtFilingFeeFK + CourtFilingFeeFK.ToString()).Result[0]);
             }
         }
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         private CourtFilingFee _CourtFilingFeeCourtFilingFeeFK;
+        #endif
         [ForeignKey("BankAccountFK")]
         [InverseProperty("CourtFilingFeePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -146,7 +170,9 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(_SQLFilter.BankAccountBankAccountFK + BankAccountFK.ToString()).Result[0]);
             }
         }
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         private BankAccount _BankAccountBankAccountFK;
+        #endif
         [InverseProperty("CourtFilingFeePaymentsCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
@@ -157,7 +183,9 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency(_SQLFilter.CurrencyCurrencyFK + CurrencyFK.ToString()).Result[0]);
             }
         }
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         private Currency _CurrencyCurrencyFK;
+        #endif
         [InverseProperty("CourtFilingFeePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
@@ -168,49 +196,61 @@ namespace ErpWeb.Services.Models
                 return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer(_SQLFilter.CustomerPaidBy + PaidBy.ToString()).Result[0]);
             }
         }
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         private Customer _CustomerPaidBy;
+        #endif
         #endregion
 
 
         /// 
         /// Returns a paginated sql string with selects all the columns from tbCourtFilingFeePayments
         /// 
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the first row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the last row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the previous row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// 
         /// Returns the next row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
+        #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + MyCode.Utils.valNull(search) + "',@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }//End of class CourtFilingFeePayments
 
@@ -258,110 +298,152 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> CourtFilingFeeFK_1 { get { return _CourtFilingFeeFK_1; } set { _CourtFilingFeeFK_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> CourtFilingFeeFK_2 { get { return _CourtFilingFeeFK_2; } set { _CourtFilingFeeFK_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<DateTime> TransDate_1 { get { return _TransDate_1; } set { _TransDate_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<DateTime> TransDate_2 { get { return _TransDate_2; } set { _TransDate_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<DateTime> ValueDate_1 { get { return _ValueDate_1; } set { _ValueDate_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: DateTime? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<DateTime> ValueDate_2 { get { return _ValueDate_2; } set { _ValueDate_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> BankAccountFK_1 { get { return _BankAccountFK_1; } set { _BankAccountFK_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> BankAccountFK_2 { get { return _BankAccountFK_2; } set { _BankAccountFK_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: decimal? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<decimal> Amount_1 { get { return _Amount_1; } set { _Amount_1 = ROE(value); } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: decimal? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<decimal> Amount_2 { get { return _Amount_2; } set { _Amount_2 = ROE(value); } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string PaymentRef_1 { get { return _PaymentRef_1; } set { _PaymentRef_1 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string PaymentRef_2 { get { return _PaymentRef_2; } set { _PaymentRef_2 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string ReceiptRef_1 { get { return _ReceiptRef_1; } set { _ReceiptRef_1 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: string ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string ReceiptRef_2 { get { return _ReceiptRef_2; } set { _ReceiptRef_2 = null == value ? "" : value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> CurrencyFK_1 { get { return _CurrencyFK_1; } set { _CurrencyFK_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> CurrencyFK_2 { get { return _CurrencyFK_2; } set { _CurrencyFK_2 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> PaidBy_1 { get { return _PaidBy_1; } set { _PaidBy_1 = value; } }
+        #endif
 
         /// 
         /// [Required: False] , [DataType: int? ]
         ///         
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public System.Nullable<int> PaidBy_2 { get { return _PaidBy_2; } set { _PaidBy_2 = value; } }
+        #endif
 
         #endregion
 
         #region Method
+        #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFeeFK_1=" + MyCode.Utils.valNull(CourtFilingFeeFK_1.ToString(), true) + ",@CourtFilingFeeFK_2=" + MyCode.Utils.valNull(CourtFilingFeeFK_2.ToString(), true) + ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + ",@ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + ",@ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + ",@BankAccountFK_1=" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",@BankAccountFK_2=" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + ",@Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true) + ",@Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true) + ",@PaymentRef_1='" + MyCode.Utils.valNull(PaymentRef_1, false) + "',@ReceiptRef_1='" + MyCode.Utils.valNull(ReceiptRef_1, false) + "',@CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + ",@PaidBy_1=" + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + ",@PaidBy_2=" + MyCode.Utils.valNull(PaidBy_2.ToString(), true);
         }
+        #endif
         #endregion
     }//End of class CourtFilingFeePayments_Search
 

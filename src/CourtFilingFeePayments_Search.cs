@@ -1,12 +1,10 @@
-using Common;
-using CallaTecMainForm.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CourtFilingFeePayments_Search
+    public partial class CourtFilingFeePayments_Search
     {
         public CourtFilingFeePayments_Search() { }
 

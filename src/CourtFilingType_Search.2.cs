@@ -3,14 +3,13 @@ namespace ErpWeb.Services.Models {
     using System.ComponentModel.DataAnnotations;
     using System.Web;
     using ErpWeb.Services.MyCode;
-    using Common = ErpWeb.Services.MyCode.Common;
 
     /// <summary>
     /// Bind excludes SysDataSP, so posted form data never sets the procedure name; only code that
     /// calls the setter can change what Search calls.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CourtFilingType_Search {
+    public partial class CourtFilingType_Search {
       public CourtFilingType_Search() {
       }
 
@@ -18,73 +17,97 @@ namespace ErpWeb.Services.Models {
       /// The pattern allows digits only, so a negative value such as -3 fails even though int? can
       /// hold it.
       /// </summary>
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "EntryID")]
       public int? EntryID_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "FilingTypeFK")]
       public int? FilingTypeFK_1 { get; set; }
+      #endif
 
       /// <summary>
       /// The fee has no digits-only pattern. It is shown with two decimals, so 12.5 displays as
       /// 12.50, including in edit mode.
       /// </summary>
+      #if REPEAT // built in CourtFilingType_Search.cs
       [DataType(DataType.Currency)]
       [Display(Name = "FilingFee")]
       [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
       public decimal? FilingFee_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "CurrencyFK")]
       public int? CurrencyFK_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "FeeFrequencyFK")]
       public int? FeeFrequencyFK_1 { get; set; }
+      #endif
 
       /// <summary>
       /// Dates are shown as a two-digit day, the abbreviated month name and a four-digit year, in
       /// both display and edit mode.
       /// </summary>
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "StartDate")]
       [DataType(DataType.Date)]
       [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
       public DateTime? StartDate_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "EndDate")]
       [DataType(DataType.Date)]
       [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
       public DateTime? EndDate_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "RevenueFK")]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       public int? RevenueFK_1 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "PostingChartFK")]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       public int? PostingChartFK_1 { get; set; }
+      #endif
 
       /// <summary>
       /// This flag has no digits-only pattern and no range check. Of the pair, only
       /// IsRestrictedToLawyers_1 is added to the call text that Search builds.
       /// </summary>
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "IsRestrictedToLawyers")]
       public bool? IsRestrictedToLawyers_1 { get; set; }
+      #endif
 
       /// <summary>
       /// Each _2 field is the end of a range and must be greater than or equal to its _1 start. For
       /// example, EntryID_1 = 10 with EntryID_2 = 5 fails with the message below.
       /// </summary>
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "EntryID")]
       [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       public int? EntryID_2 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [GenericCompare(CompareToPropertyName = "FilingTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [Display(Name = "FilingTypeFK")]
       public int? FilingTypeFK_2 { get; set; }
+      #endif
 
       [DataType(DataType.Currency)]
       [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -92,15 +115,19 @@ namespace ErpWeb.Services.Models {
       [GenericCompare(CompareToPropertyName = "FilingFee_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       public decimal? FilingFee_2 { get; set; }
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "CurrencyFK")]
       [GenericCompare(CompareToPropertyName = "CurrencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       public int? CurrencyFK_2 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "FeeFrequencyFK")]
       [GenericCompare(CompareToPropertyName = "FeeFrequencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       public int? FeeFrequencyFK_2 { get; set; }
+      #endif
 
       [DataType(DataType.Date)]
       [Display(Name = "StartDate")]
@@ -114,18 +141,24 @@ namespace ErpWeb.Services.Models {
       [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
       public DateTime? EndDate_2 { get; set; }
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "RevenueFK")]
       [GenericCompare(CompareToPropertyName = "RevenueFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       public int? RevenueFK_2 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [GenericCompare(CompareToPropertyName = "PostingChartFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
       [Display(Name = "PostingChartFK")]
       public int? PostingChartFK_2 { get; set; }
+      #endif
 
+      #if REPEAT // built in CourtFilingType_Search.cs
       [Display(Name = "IsRestrictedToLawyers")]
       public bool? IsRestrictedToLawyers_2 { get; set; }
+      #endif
 
       /// <summary>
       /// Default procedure name, used unless a caller assigns SysDataSP before calling Search.

@@ -55,11 +55,13 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal? _FilingFee_2;
 		/// <remarks/>
+		#if REPEAT // built in CourtFilingType_Search.2.cs
 		public decimal? FilingFee_2
 		{
 		   get { return _FilingFee_2; }
 		   set { _FilingFee_2 = value; }
 		}
+		#endif
 	
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _CurrencyFK_1;
@@ -109,11 +111,13 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _StartDate_2;
 		/// <remarks/>
+		#if REPEAT // built in CourtFilingType_Search.2.cs
 		public DateTime? StartDate_2
 		{
 		   get { return _StartDate_2; }
 		   set { _StartDate_2 = value; }
 		}
+		#endif
 	
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _EndDate_1;
@@ -127,11 +131,13 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _EndDate_2;
 		/// <remarks/>
+		#if REPEAT // built in CourtFilingType_Search.2.cs
 		public DateTime? EndDate_2
 		{
 		   get { return _EndDate_2; }
 		   set { _EndDate_2 = value; }
 		}
+		#endif
 	
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _RevenueFK_1;
@@ -189,9 +195,11 @@ namespace ErpWeb.Services.Models
 	
 		private string _SysDataSP = "";
 	
+		#if REPEAT // built in CourtFilingType_Search.2.cs
 		public CourtFilingType_Search() {}
 		public string Search() {
 		return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID ) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID ) + "" + (EntryID_1 == null ? "" : " and EntryID >= "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : " and EntryID <= "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" + (FilingTypeFK_1 == null ? "" : " and FilingTypeFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_1.ToString(), true)) + "" + (FilingTypeFK_2 == null ? "" : " and FilingTypeFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_2.ToString(), true)) + "" + (FilingFee_1 == null ? "" : " and FilingFee >= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_1.ToString(), true)) + "" + (FilingFee_2 == null ? "" : " and FilingFee <= "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_2.ToString(), true)) + "" + (CurrencyFK_1 == null ? "" : " and CurrencyFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + "" + (CurrencyFK_2 == null ? "" : " and CurrencyFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + "" + (FeeFrequencyFK_1 == null ? "" : " and FeeFrequencyFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true)) + "" + (FeeFrequencyFK_2 == null ? "" : " and FeeFrequencyFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_2.ToString(), true)) + "" + (StartDate_1 == null ? "" : " and StartDate >= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))) + "" + (StartDate_2 == null ? "" : " and StartDate <= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2))) + "" + (EndDate_1 == null ? "" : " and EndDate >= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + "" + (EndDate_2 == null ? "" : " and EndDate <= "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2))) + "" + (RevenueFK_1 == null ? "" : " and RevenueFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true)) + "" + (RevenueFK_2 == null ? "" : " and RevenueFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true)) + "" + (PostingChartFK_1 == null ? "" : " and PostingChartFK >= "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) + "" + (PostingChartFK_2 == null ? "" : " and PostingChartFK <= "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) + "" + (IsRestrictedToLawyers_1 == null ? "" : " and IsRestrictedToLawyers = "  + ErpWeb.Services.MyCode.Utils.valNull(IsRestrictedToLawyers_1.ToString(), true)) + "";
 		}
+		#endif
 	}
 }

@@ -3,13 +3,11 @@ using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ERP.Shared.Appl.Enums;
-using ErpDBAccess.Generic;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class CourtFiling_Search 
+    public partial class CourtFiling_Search 
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -42,44 +40,45 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "EntryID_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "EntryID_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? EntryID_2 { get; set; }
         [Display(Name = "FilingRef")]
         [MaxLength(150)]
         public string FilingRef_2 { get; set; }
         [Display(Name = "CustomerFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "CustomerFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "CustomerFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? CustomerFK_2 { get; set; }
         [Display(Name = "CourtFilingTypeFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "CourtFilingTypeFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "CourtFilingTypeFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? CourtFilingTypeFK_2 { get; set; }
         [Display(Name = "LegalProceedingFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "LegalProceedingFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "LegalProceedingFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? LegalProceedingFK_2 { get; set; }
         [Display(Name = "FilingDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
-		[Common.GenericCompare(CompareToPropertyName= "FilingDate_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "FilingDate_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? FilingDate_2 { get; set; }
         [Display(Name = "CertifiedBy")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "CertifiedBy_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "CertifiedBy_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? CertifiedBy_2 { get; set; }
         [Display(Name = "Notes")]
         [MaxLength(150)]
         public string Notes_2 { get; set; }
         [Display(Name = "BillDetailsFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[Common.GenericCompare(CompareToPropertyName= "BillDetailsFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName= "BillDetailsFK_1",ErrorMessage="End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? BillDetailsFK_2 { get; set; }
 
 	    private string SP = "sysdata..SPCourtFiling_Search";
 	    public string SysDataSP { private get { return SP; } set { SP = value; } }
 
 
+        #if REPEAT // built in CourtFiling_Search.cs
         public string Search()
         {
             return   SysDataSP 
@@ -105,6 +104,7 @@ namespace ErpWeb.Services.Models
 		           ;
 
         }
+        #endif
 
     }
 

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CpDestinationSchedule_Search
+    public partial class CpDestinationSchedule_Search
     {
         private int? _EntryID_1 = null;
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -58,7 +58,9 @@ namespace ErpWeb.Services.Models
         public int? DaysOfWeekFK_2 { get { return _DaysOfWeekFK_2; } set { _DaysOfWeekFK_2 = value; } }
 
         private string _SysDataSP = "spCpDestinationSchedule_All";
+        #if REPEAT // built in CpDestinationSchedule_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {
@@ -81,7 +83,7 @@ namespace ErpWeb.Services.Models
     }
 
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCpDriverFromDestination", Schema = "dbo")]
-    public class CpDriverFromDestination
+    public partial class CpDriverFromDestination
     {
         private int _EntryID = default(int);
         [System.ComponentModel.DataAnnotations.Key()]
@@ -149,10 +151,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents: false).Replace(@"?", "").Replace(@"&", ",").Replace("'", "");
         }
 
+        #if REPEAT // built in CpDriverFromDestination.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"?", "").Replace(@"&", ",").Replace("\\", "\\\\").Replace("\"", "\"\"").Replace("{", "{{");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -183,13 +187,17 @@ namespace ErpWeb.Services.Models
         }
 
         private CpDestinationSchedule _CpDestinationScheduleDestinationScheduleFK;
+        #if REPEAT // built in CpDriverFromDestination.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DestinationScheduleFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CpDriverFromDestinationDestinationScheduleFKs")]
         public virtual CpDestinationSchedule CpDestinationScheduleDestinationScheduleFK { get { if (DestinationScheduleFK < 1) return null; if (_CpDestinationScheduleDestinationScheduleFK == null) { _CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM dbo.tbCpDestinationSchedule WHERE EntryID = " + DestinationScheduleFK.ToString())[0]; } return _CpDestinationScheduleDestinationScheduleFK; } }
+        #endif
         private CpVehicle _CpVehicleVehicleFK;
+        #if REPEAT // built in CpDriverFromDestination.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("VehicleFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CpDriverFromDestinationVehicleFKs")]
         public virtual CpVehicle CpVehicleVehicleFK { get { if (VehicleFK < 1) return null; if (_CpVehicleVehicleFK == null) { _CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM dbo.tbCpVehicle WHERE EntryID = " + VehicleFK.ToString())[0]; } return _CpVehicleVehicleFK; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
       set { sysDataSP = value; }
     }
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     public string Search()
     {
       return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -27,5 +28,6 @@ namespace ErpWeb.Services.Models
       + (DaysOfWeekFK_2 == null ? "" : ", @DaysOfWeekFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DaysOfWeekFK_2.ToString(), true))
       ;
     }
+    #endif
   }
 }

@@ -7,10 +7,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Models;
-using DTO;
-using Responses;
+using static DTO;
 
+#if REPEAT // built in CpDestinationScheduleController.cs
 [Table("tbCpDriverFromDestination", Schema="dbo")]
+#endif
 public partial class CpDriverFromDestination 
 {    
     public CpDriverFromDestination ()
@@ -18,9 +19,12 @@ public partial class CpDriverFromDestination
     }
 
 	#region Default
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	private static string _SysDataSP = "SYS_DATA_SP" ;
 	public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+	#endif
 	
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -29,54 +33,69 @@ public partial class CpDriverFromDestination
 		", @PageNo=" + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) +
 		", @PageSize=" + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	public static string RowFirst(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
 		", @TableName='" + Utils.valNull(search) +
 		"', @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	public static string RowLast(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
 		", @TableName='" + Utils.valNull(search) + 
 		"', @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	public static string RowPrevious(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
 		", @TableName='" + Utils.valNull(search) + 
 		"', @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 
+	#if REPEAT // built in CpDestinationScheduleController.cs
 	public static string RowNext(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
 		", @TableName='" + Utils.valNull(search) + 
 		"', @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 
     #endregion
 
 
     #region Members
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     private CpDestinationSchedule _CpDestinationScheduleDestinationScheduleFK;
+    #endif
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     private CpVehicle _CpVehicleVehicleFK;
     public string _ModelName { get { return "CpDriverFromDestination"; } }
     public string _TableName { get { return "tbCpDriverFromDestination"; } }
     public string _SelectSQL { get { return "SELECT * from tbCpDriverFromDestination"; } }
+    #endif
 
     #endregion
 
     #region To-Strings
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     public override string ToString() {
         return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("&&", "");
     }
+    #endif
 
     public string ToStringJson(bool withParents = true) {
         return ToStringUrlParameters(withParents).Replace("?", "")
@@ -86,6 +105,7 @@ public partial class CpDriverFromDestination
             .Replace("\t", "\\t");
     }
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     public string ToStringUrlParameters(bool withParents = false) {
         return ""
         + "&" + (EntryID < 1 ? "" : "EntryID=" + EntryID  + "")
@@ -101,10 +121,13 @@ public partial class CpDriverFromDestination
         + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef  + "")
         + "";
     }
+    #endif
 
+    #if REPEAT // built in CpDestinationScheduleController.cs
     public string ToStringUrl() {
         return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("&&", "");
     }
+    #endif
     #endregion
 
     #region Relation Properties
@@ -128,9 +151,11 @@ public partial class CpDriverFromDestination
         	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("EntryID=" + VehicleFK)[0]);
         }
     }
+    #if REPEAT // built in CpDestinationScheduleController.cs
     public virtual async Task<ICollection<CpTravelFromDestination>> CpTravelFromDestinationCpDriverFromDestinationFKs(string sqlFilter = "") {
         return await Common.CreateList(DTO.CpTravelFromDestination_X("CpDriverFromDestinationFK="+EntryID.ToString() + sqlFilter));
     }
+    #endif
     #endregion
 }
 }

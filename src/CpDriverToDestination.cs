@@ -7,8 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Models;
-using DTO;
-using Responses;
+using static DTO;
 
 [Table("tbCpDriverToDestination", Schema="dbo")]
 public partial class CpDriverToDestination 

@@ -118,9 +118,10 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class CpTravelToDestination_Search //Database Search Model Class
+	public partial class CpTravelToDestination_Search //Database Search Model Class
 	{
 	//Class Variables
+	#if REPEAT // built in CpTravelToDestination_Search.cs
 	public int? EntryID_1 { get; set; }
 	public int? EntryID_2 { get; set; }
 	public int? RiderFK_1 { get; set; }
@@ -131,8 +132,10 @@ namespace ErpWeb.Services.Models
 	public DateTime? Pickup_2 { get; set; }
 	public DateTime? DropOff_1 { get; set; }
 	public DateTime? DropOff_2 { get; set; }
+	#endif
 
 	//Search
+	#if REPEAT // built in CpTravelToDestination_Search.cs
 	public string Search() 
 	{
 		return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
@@ -148,9 +151,13 @@ namespace ErpWeb.Services.Models
 				+ (!DropOff_2.HasValue ? "" : ", @DropOff_2 = " + Utils.valNull(Utils.ToDateString(DropOff_2)) )
 			;
 	}
+	#endif
 
 	//Stored Procedure
 	private string _SysDataSP = "spCpTravelToDestinationMWSelect"; //sysDataMethodMWSearch - Version: v1.330
-	public string SysDataSP { private get{ return _SysDataSP; } set{ _SysDataSP = value; } }} //sysDataMethodSP
+	#if REPEAT // built in CpTravelToDestination_Search.cs
+	public string SysDataSP { private get{ return _SysDataSP; } set{ _SysDataSP = value; } } //sysDataMethodSP
+	#endif
+	}
 
 }

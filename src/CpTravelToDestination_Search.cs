@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// class holds start/end pairs (_1 is the start and _2 is the end) for the trip search.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CpTravelToDestination_Search
+    public partial class CpTravelToDestination_Search
     {
         #region "Data Properties"
 

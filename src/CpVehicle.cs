@@ -6,9 +6,10 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCpVehicle", Schema = "dbo")]
-	public class CpVehicle //Database Model Class
+	public partial class CpVehicle //Database Model Class
 	{
 		//Class Variables
+		#if REPEAT // built in CpVehicle.2.cs
 		public int EntryID { get; set; }
 		public int PatronFK { get; set; }
 		public string VehicleNumber { get; set; }
@@ -21,18 +22,27 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 
+		#if REPEAT // built in CpVehicle.2.cs
 		private CpPatron _CpPatronPatronFK;
+		#endif
 
 		//Class Properties
+		#if REPEAT // built in CpVehicle.2.cs
 		public string _ModelName { get { return "CpVehicle"; } }
 		public string _TableName { get { return "tbCpVehicle"; } }
 		public string _SelectSQL { get { return "SELECT tbCpVehicle.EntryID, tbCpVehicle.PatronFK, tbCpVehicle.VehicleNumber, tbCpVehicle.VehichleName, tbCpVehicle.SeatingCapacity, tbCpVehicle.CreatedBy, tbCpVehicle.CreatedOn, tbCpVehicle.UpdatedBy, tbCpVehicle.UpdatedOn, tbCpVehicle.IsDeleted, tbCpVehicle.SysRowVersion, tbCpVehicle.SysRef FROM tbCpVehicle "; } } //sysDataMethodMWUpdate - Engineering Version: v1.330
+		#endif
 
 		//Methods
+		#if REPEAT // built in CpVehicle.2.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("&amp;", "&").Replace("?&", "?").Replace("&amp;", "");} //sysMethodToString
+		#endif
 
+		#if REPEAT // built in CpVehicle.2.cs
 		public string ToStringJson(bool withParents = true) { return (ToStringUrlParameters(withParents)).Replace("&amp;", "&").Replace("?&", "?").Replace("\"", "\\\"").Replace("&#39;", "\"").Replace("?&", "");} //sysMethodToStringJson
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false) //sysMethodToStringParameters
 		{
@@ -55,7 +65,9 @@ namespace ErpWeb.Services.Models
 				+ "&#39;");
 		}
 
+		#if REPEAT // built in CpVehicle.2.cs
 		public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&#39;", "").Replace("&amp;", ""));} //sysMethodToStringQuery
+		#endif
 
 		[InverseProperty("CpVehiclePatronFKs")]
 		[ForeignKey("PatronFK")]
@@ -73,8 +85,10 @@ namespace ErpWeb.Services.Models
 
 
 		//Stored Procedure
+		#if REPEAT // built in CpVehicle.2.cs
 		private static string _SysDataSP = "spCpVehicleMWSelect";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } } //sysDataMethodSP
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) //sysDataMethodALL
 		{

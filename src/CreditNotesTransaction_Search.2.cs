@@ -4,11 +4,13 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;    
 
 
-    public class CreditNotesTransaction_Search
+    public partial class CreditNotesTransaction_Search
     {
 
+        #if REPEAT // built in CreditNotesTransaction_Search.cs
         public CreditNotesTransaction_Search()
         { }
+        #endif
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
         {
         }
         private string selectSql = "SELECT tbCreditNotesTransaction.EntryID, tbCreditNotesTransaction.Debit, tbCreditNotesTransaction.TransDate, tbCreditNotesTransaction.TransRef, tbCreditNotesTransaction.JobFK, tbCreditNotesTransaction.Amount, tbCreditNotesTransaction.ValueDate, tbCreditNotesTransaction.Credit, tbCreditNotesTransaction.Quantity, tbCreditNotesTransaction.UnitsOfMeasureFK, tbCreditNotesTransaction.PostingChartFK, tbCreditNotesTransaction.Notes, tbCreditNotesTransaction.CreatedBy, tbCreditNotesTransaction.CreatedOn, tbCreditNotesTransaction.UpdatedBy, tbCreditNotesTransaction.UpdatedOn, tbCreditNotesTransaction.IsDeleted, tbCreditNotesTransaction.SysRowVersion, tbCreditNotesTransaction.SysRef FROM   tbCreditNotesTransaction WITH (NOLOCK)";
+        #if REPEAT // built in CreditNotesTransaction_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "_CreditNotesTransactionSelect "
@@ -40,5 +41,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : " @Notes_1 = " + Utils.valNull(Notes_1, false))
                 + "";
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class CrimeReporting_Search
+	public partial class CrimeReporting_Search
 	{
 		#region Members
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -101,6 +100,7 @@ namespace ErpWeb.Services.Models
 
 		public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
 		#endregion
+		#if REPEAT // built in CrimeReporting_Search.cs
 		public string Search()
 		{
 			string strQuery;
@@ -108,5 +108,6 @@ namespace ErpWeb.Services.Models
 			strQuery = strQuery + (this.EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (this.EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + (this.CrimeScene_1.HasValue ? ",@CrimeScene_1=" + Utils.valNull(this.CrimeScene_1.ToString(), true) : "") + (this.CrimeScene_2.HasValue ? ",@CrimeScene_2=" + Utils.valNull(this.CrimeScene_2.ToString(), true) : "") + (this.TypeOfCrimeFK_1.HasValue ? ",@TypeOfCrimeFK_1=" + Utils.valNull(this.TypeOfCrimeFK_1.ToString(), true) : "") + (this.TypeOfCrimeFK_2.HasValue ? ",@TypeOfCrimeFK_2=" + Utils.valNull(this.TypeOfCrimeFK_2.ToString(), true) : "") + (this.DateOfCrime_1.HasValue ? ",@DateOfCrime_1=" + Utils.valNull(this.DateOfCrime_1.ToDateString()) : "") + (this.DateOfCrime_2.HasValue ? ",@DateOfCrime_2=" + Utils.valNull(this.DateOfCrime_2.ToDateString()) : "") + (this.DateReportedPolice_1.HasValue ? ",@DateReportedPolice_1=" + Utils.valNull(this.DateReportedPolice_1.ToDateString()) : "") + (this.DateReportedPolice_2.HasValue ? ",@DateReportedPolice_2=" + Utils.valNull(this.DateReportedPolice_2.ToDateString()) : "") + (this.PoliceStationReportedTo_1.HasValue ? ",@PoliceStationReportedTo_1=" + Utils.valNull(this.PoliceStationReportedTo_1.ToString(), true) : "") + (this.PoliceStationReportedTo_2.HasValue ? ",@PoliceStationReportedTo_2=" + Utils.valNull(this.PoliceStationReportedTo_2.ToString(), true) : "") + (this.LegalProceedingFK_1.HasValue ? ",@LegalProceedingFK_1=" + Utils.valNull(this.LegalProceedingFK_1.ToString(), true) : "") + (this.LegalProceedingFK_2.HasValue ? ",@LegalProceedingFK_2=" + Utils.valNull(this.LegalProceedingFK_2.ToString(), true) : "");
 			return strQuery;
 		}
+		#endif
 	}
 }

@@ -7,19 +7,21 @@ namespace ErpWeb.Services.Models
 
     //Table 'tbCrimeVictimsAttachment'
     [Table("tbCrimeVictimsAttachment", Schema = "dbo")]
-    public class CrimeVictimsAttachment
+    public partial class CrimeVictimsAttachment
     {
         public CrimeVictimsAttachment()
         {}
 
         public static string SysDataSP{private get;set;}=GenSettings.SysDataSP;
 
+        #if REPEAT // built in CrimeVictimsAttachment.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         { return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ",'" + MyCode.Utils.valNull(search) + "'" + ",@paging_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@paging_RowsOfPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst  (int    id, string search="") { return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ",'" + MyCode.Utils.valNull(search) + "',@paging_FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast   (int    id, string search="") { return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ",'" + MyCode.Utils.valNull(search) + "',@paging_LastID="  + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int    id, string search="") { return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ",'" + MyCode.Utils.valNull(search) + "',@paging_PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext   (int    id, string search="") { return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ",'" + MyCode.Utils.valNull(search) + "',@paging_NextID="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         [Key, Display(Name="Id"), RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers"), DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
@@ -69,16 +71,21 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbCrimeVictimsAttachment"; } }
         public string _SelectSQL { get { return "EXEC "+SysDataSP+" "+_TableName+",_,_,"; } }
 
+		#if REPEAT // built in CrimeVictimsAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", "%26").Replace("=", "%5B%5D").Replace("?", "");
 		}
+		#endif
 
+		#if REPEAT // built in CrimeVictimsAttachment.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&", "%26").Replace("=", "%5B%5D").Replace("%2", "%26").Replace("%3", "%3D").Replace("%5C", "\\");
 		}
+		#endif
 
+        #if REPEAT // built in CrimeVictimsAttachment.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?"+
@@ -98,11 +105,14 @@ namespace ErpWeb.Services.Models
  (string.IsNullOrEmpty(SysRef)            ?"&CrimeVictimsAttachmentSysRef":"&CrimeVictimsAttachmentSysRef="+SysRef+"") +  
 "";        
         }
+        #endif
 
+        #if REPEAT // built in CrimeVictimsAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
+        #endif
 
         #region "Associations"
 
@@ -118,12 +128,13 @@ namespace ErpWeb.Services.Models
     }
 
     //Search Model 'CrimeVictimsAttachmentSearch'
-    public class CrimeVictimsAttachment_Search
+    public partial class CrimeVictimsAttachment_Search
     {
         public CrimeVictimsAttachment_Search()
         {}
 
         public string SysDataSP{private get;set;}=GenSettings.SysDataSP;
+        #if REPEAT // built in CrimeVictimsAttachment_Search.cs
         public string Search()
         {return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ "" +(EntryID_1.HasValue ? ",@EntryID_Start=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +  (EntryID_2.HasValue ? ",@EntryID_End=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "") +  
  (!CrimeVictimsFK_1.HasValue ? "" : (",@CrimeVictimsCrimeVictimsFK_Start=" + MyCode.Utils.valNull(CrimeVictimsFK_1.ToString(), true) + "")) +  (!CrimeVictimsFK_2.HasValue ? "" : (",@CrimeVictimsCrimeVictimsFK_End=" + MyCode.Utils.valNull(CrimeVictimsFK_2.ToString(), true) + "")) +  
@@ -132,6 +143,7 @@ namespace ErpWeb.Services.Models
  (MimeType_1 == null ? "" : (",@MimeType=" + MyCode.Utils.valNull(MimeType_1, false) + "")) +  
  (Notes_1 == null ? "" : (",@Notes=" + MyCode.Utils.valNull(Notes_1, false) + "")) +  
  (!AttachmentType_1.HasValue ? "" : (",@AttachmentType_Start=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) + "")) +  (!AttachmentType_2.HasValue ? "" : (",@AttachmentType_End=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) + "")) + "";}
+        #endif
 
         [Display(Name="EntryID"), RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
         public int? EntryID_1 { get; set; }

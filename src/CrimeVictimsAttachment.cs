@@ -10,13 +10,17 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CrimeVictimsAttachment.2.cs
     [Table("tbCrimeVictimsAttachment", Schema = "dbo")]
+    #endif
    public partial class CrimeVictimsAttachment
    {
         
+        #if REPEAT // built in CrimeVictimsAttachment.2.cs
         public string _ModelName { get { return "CrimeVictimsAttachment"; } }
         public string _TableName { get { return "tbCrimeVictimsAttachment"; } }
         public string _SelectSQL { get { return "select * from dbo.[tbCrimeVictimsAttachmentView]"; } }
+        #endif
         
         public override string ToString()
         {
@@ -69,11 +73,15 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in CrimeVictimsAttachment.2.cs
         [ForeignKey("CrimeVictimsFK"), InverseProperty("CrimeVictimsAttachmentCrimeVictimsFKs")]
         public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return CrimeVictimsFK < 1 ? null : _crimeVictims ?? (_crimeVictims = DTO.CrimeVictims_X("tbCrimeVictims.Id = " + CrimeVictimsFK.ToString())[0]); } }
+        #endif
 
+        #if REPEAT // built in CrimeVictimsAttachment.2.cs
         [ForeignKey("AttachmentType"), InverseProperty("CrimeVictimsAttachmentAttachmentTypes")]
         public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _attachmentType ?? (_attachmentType = DTO.CrimeVictimsAttachmentType_X("tbCrimeVictimsAttachmentType.Id = " + AttachmentType.ToString())[0]); } }
+        #endif
 
 
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Sys;
 
 namespace ErpWeb.Services.Models
 {

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.SessionState;
-using ErpWeb.Services.Filters;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using static System.Net.Mime.MediaTypeNames;
@@ -36,19 +35,19 @@ namespace ErpWeb.Services.Models
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 
-		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> Search(string strWhere, int PageNumber, int PageSize)
+		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(string strWhere, int PageNumber, int PageSize)
 		{
 			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL(strWhere, PageNumber, PageSize));
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 
-		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> Search(string strWhere, string strField, int intValue, int PageNumber, int PageSize)
+		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(string strWhere, string strField, int intValue, int PageNumber, int PageSize)
 		{
 			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL(strWhere, PageNumber, PageSize) + " " + strField + " = " + intValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 
-		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> Search(string strWhere, int PageNumber, int PageSize, string strOrderBy)
+		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(string strWhere, int PageNumber, int PageSize, string strOrderBy)
 		{
 			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL(strWhere, PageNumber, PageSize) + strOrderBy);
 			return DTO.PayHistoryUnremitted(sqlDataReader);

@@ -39,13 +39,13 @@ namespace ErpWeb.Services.Models
 
     
 
-    public static async Task<List<EmployeeStaging>> ALL()
+    public static async Task<List<EmployeeStaging>> EmployeeStaging()
     {
 
       var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL("", 1, 25));
       return DTO.EmployeeStaging(RDR);
     }
-    public static async Task<List<EmployeeStaging>> ALL( int EmployeeStagingPK)
+    public static async Task<List<EmployeeStaging>> EmployeeStaging( int EmployeeStagingPK)
     {
 
       var RDR = await MyCode.Utils.V(A.OTWB.B(2484814) + EmployeeStagingPK.ToString(CultureInfo.InvariantCulture));
@@ -85,19 +85,19 @@ namespace ErpWeb.Services.Models
       return DTO.EmployeeStaging(RDR);
 
     }
-    public static async Task<List<EmployeeStaging>> ALL(string Code, int PageNumber, int PageSize)
+    public static async Task<List<EmployeeStaging>> EmployeeStaging(string Code, int PageNumber, int PageSize)
     {
 
       var RDR = await MyCode.Utils.V( ErpWeb.Services.Models.EmployeeStaging.ALL(Code, PageNumber, PageSize));
       return DTO.EmployeeStaging(RDR);
     }
-    public static async Task<List<EmployeeStaging>> ALL(string Code, string Suspended, int SuspInd, int PageNumber, int PageSize)
+    public static async Task<List<EmployeeStaging>> EmployeeStaging(string Code, string Suspended, int SuspInd, int PageNumber, int PageSize)
     {
       var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL(Code, PageNumber, PageSize) + A.OTWB.B(1493668) + Suspended + A.OTWB.B(1493675) + SuspInd.ToString(CultureInfo.InvariantCulture));
       return DTO.EmployeeStaging(RDR);
     }
 
-    public static async Task<List<EmployeeStaging>> ALL(string Code, int PageNumber, int PageSize, string AdditionalFilter)
+    public static async Task<List<EmployeeStaging>> EmployeeStaging(string Code, int PageNumber, int PageSize, string AdditionalFilter)
     {
 
       var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL(Code, PageNumber, PageSize) + AdditionalFilter);

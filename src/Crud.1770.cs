@@ -13,7 +13,6 @@ using System.Security.Policy;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Reflection.Emit;
 using System.Web.UI.WebControls;
-using static ErpWeb.Services.Models.SPs;
 using System.Web.UI;
 
 namespace ErpWeb.Services.Models

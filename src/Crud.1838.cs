@@ -119,11 +119,11 @@ namespace ErpWeb.Services.Models
             return DTO.LeaveUtilization(await Utils.V(OTWB.B(2724745) +
                 EntryID.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<LeaveUtilization>> ALL(string ParentFKList, int PageNumber, int RowsPerPage)
+        public static async Task<List<LeaveUtilization>> LeaveUtilization(string ParentFKList, int PageNumber, int RowsPerPage)
         {
             return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL(ParentFKList, PageNumber, RowsPerPage)));
         }
-        public static async Task<List<LeaveUtilization>> ALL()
+        public static async Task<List<LeaveUtilization>> LeaveUtilization()
         {
             return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL("", 1, 25)));
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL(ParentFKList, PageNumber, RowsPerPage) +
                 OTWB.B(1493668) + FiledOn + OTWB.B(1493675) + LegalProceedingFK.ToString(CultureInfo.InvariantCulture)));
         }
-        public static async Task<List<LeaveUtilization>> Where(string ParentFKList, int PageNumber, int RowsPerPage, string Where)
+        public static async Task<List<LeaveUtilization>> LeaveUtilization(string ParentFKList, int PageNumber, int RowsPerPage, string Where)
         {
             return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL(ParentFKList, PageNumber, RowsPerPage) + Where));
         }

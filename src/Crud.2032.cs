@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             return Last;
         }
 
-        public static async Task<List<ShipmentItemsAttachment>> ALL()
+        public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment()
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL("", 1, 25));
             return DTO.ShipmentItemsAttachment(DR);
@@ -170,17 +170,17 @@ namespace ErpWeb.Services.Models
             SqlDataReader DR = await V(@"Select top 25 * from ShipmentItemsAttachment Where Notes=" + sNotes + @" and Filename=" + SingleQuotesExceptNull(sFilename));
             return DTO.ShipmentItemsAttachment(DR);
         }
-        public static async Task<List<ShipmentItemsAttachment>> ALL(string sComplexCondition, int iReturnRows, int iOrderBy)
+        public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sComplexCondition, int iReturnRows, int iOrderBy)
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL(sComplexCondition, iReturnRows, iOrderBy));
             return DTO.ShipmentItemsAttachment(DR);
         }
-        public static async Task<List<ShipmentItemsAttachment>> ALL(string sComplexCondition, int iReturnRows, int iOrderBy, string sJoin)
+        public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sComplexCondition, int iReturnRows, int iOrderBy, string sJoin)
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL(sComplexCondition, iReturnRows, iOrderBy) + sJoin);
             return DTO.ShipmentItemsAttachment(DR);
         }
-        public static async Task<List<ShipmentItemsAttachment>> ALL(string sComplexCondition, string sJoin, int iOrderBy, int iPageNo, int iPageSize)
+        public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sComplexCondition, string sJoin, int iOrderBy, int iPageNo, int iPageSize)
         {
             SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL(sComplexCondition, iPageNo, iPageSize) + " @@@ " + sJoin + " @@@ " + iOrderBy.ToString(CultureInfo.InvariantCulture));
             return DTO.ShipmentItemsAttachment(DR);

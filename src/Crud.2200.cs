@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Resource.MyCode;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;

@@ -50,7 +50,8 @@ namespace ErpWeb.Services.Models
             return DTO.CpDestination(dr);
         }
 
-        public static async Task<int> Update(CpDestination ObjectParam)
+        #if REPEAT // built in CRUD.494.cs
+        public static async Task<int> Delete(CpDestination ObjectParam)
         {
             await BusinessLogic.ValidateBeforePost(ObjectParam, Utils.CrudAction.Delete);
             string UpdateClause = "";
@@ -63,6 +64,7 @@ namespace ErpWeb.Services.Models
             UpdateClause += A.OTWB.B(1492638) + WhereClause;
             return await Utils.M(A.OTWB.B(1836178), (UpdateClause.Substring(5)).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
         }
+        #endif
 
         private static async Task<CpDestination> Read(CpDestination ObjectParam)
         {

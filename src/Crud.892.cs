@@ -5,7 +5,6 @@ using System.Web;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web.Configuration;
-using static ErpWeb.Services.MyCode.Data;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using System.Globalization;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyTransactions;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -88,7 +87,7 @@ namespace ErpWeb.Services.Models
                 fldx += ",IsDeleted";
                 xupdate += "<br><b>IsDeleted</b>: " + fval;
             }
-            var dr = await Utils.INS($@"{Database.dbnametable(1)}", fldx.Substring(2), sqlVAL.Substring(2), xupdate.Substring(2), criteria.Substring(5).Replace("AND", ""));
+            var dr = await Utils.I($@"{Database.dbnametable(1)}", fldx.Substring(2), sqlVAL.Substring(2), xupdate.Substring(2), criteria.Substring(5).Replace("AND", ""));
             return DTO.ChatUserAttachment(dr);
         }
 
@@ -133,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var dr = await Utils.UPD($@"{Database.dbnametable(1)}", criteriaOld.Substring(2), criteria.Substring(5).Replace("AND", ""));
+            var dr = await Utils.K($@"{Database.dbnametable(1)}", criteriaOld.Substring(2), criteria.Substring(5).Replace("AND", ""));
             return DTO.ChatUserAttachment(dr);
         }
         public static async Task<int> DELETE(ChatUserAttachment request)
@@ -147,7 +146,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(keyValue)) keyValue = "";
                 criteria += " and `EntryID` = " + keyValue;
             }
-            var aff = await Utils.DEL($@"{Database.dbnametable(1)}", criteria.Substring(5).Replace("AND", ""));
+            var aff = await Utils.M($@"{Database.dbnametable(1)}", criteria.Substring(5).Replace("AND", ""));
             return aff;
         }
     }

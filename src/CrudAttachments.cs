@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyTransactions;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -14,13 +13,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
   {
-        public static async Task<List<CacCapitalAllotmentForfeiture>> GET()
+        #if REPEAT // built in CRUD.1286.cs
+        public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture()
         {
           var dr = await Utils.RET($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
+        #endif
     
-        public static async Task<List<CacCapitalAllotmentForfeiture>> GET(int userId)
+        public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(int userId)
         {
           var dr = await Utils.RET($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25) + "where UserId = " + userId.ToString(CultureInfo.InvariantCulture)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
@@ -42,20 +43,20 @@ namespace ErpWeb.Services.Models
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
-        public static async Task<List<CacCapitalAllotmentForfeiture>> GET(string seed, int noOfDataEachTime = 10, int limit = 200)
+        public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, int noOfDataEachTime = 10, int limit = 200)
         {
             var dr = await Utils.RET($@"{CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit)}");
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
-        public static async Task<List<CacCapitalAllotmentForfeiture>> GET(string seed, string fieldName, int fieldValue, int noOfDataEachTime, int limit)
+        public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, string fieldName, int fieldValue, int noOfDataEachTime, int limit)
         {
             var column = new string((fieldName ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.').ToArray());
             var dr = await Utils.RET(CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + " where " + column + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
-        public static async Task<List<CacCapitalAllotmentForfeiture>> GET(string seed, int noOfDataEachTime, int limit, string criteria)
+        public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, int noOfDataEachTime, int limit, string criteria)
         {
             var dr = await Utils.RET(CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + criteria);
             return DTO.CacCapitalAllotmentForfeiture(dr);

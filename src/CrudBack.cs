@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.Models;
-using Utility;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;

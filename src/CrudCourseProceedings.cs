@@ -126,19 +126,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseProceedings>> CourseProceedings()
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync(ErpWeb.Services.Models.CourseProceedings.ALL("", 1, 25));
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL("", 1, 25));
             return DTO.CourseProceedings(DRr);
         }
 
         public static async Task<List<CourseProceedings>> CourseProceedings(int PK)
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync("spCourseProceedings_SelectByPK " + PK.ToString());
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V("spCourseProceedings_SelectByPK " + PK.ToString());
             return DTO.CourseProceedings(DRr);
         }
 
         public static async Task<List<CourseProceedings>> GetDataTable(string request, int PageNumber, int PageSize)
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync(ErpWeb.Services.Models.CourseProceedings.ALL(request, PageNumber, PageSize));
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(request, PageNumber, PageSize));
             return DTO.CourseProceedings(DRr);
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (CD.ToLower() != "all" && !DateTime.TryParse(CD, out DateTime _dateCD))
                 throw new Exception("Invalid CD value.");
 
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync(
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(
                 "spCourseProceedings_SelectByCC " + CN + "," +
                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + "," +
                 "'" + CD + "'");
@@ -160,13 +160,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseProceedings>> GetDataTable(string CN, int SchedulingID, int take, string QS)
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + QS);
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + QS);
             return DTO.CourseProceedings(DRr);
         }
 
         public static async Task<List<CourseProceedings>> GetDataTable(string CN, string CV, int skip, int SchedulingID, int take)
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.ReadDRAsync(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + " and CreatedBy = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + " Order by EntryID desc OFFSET " + skip.ToString());
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + " and CreatedBy = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + " Order by EntryID desc OFFSET " + skip.ToString());
             return DTO.CourseProceedings(DRr);
         }
     }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 			return r;
         }
 
-		public static async Task<List<InvoiceTaxIncluded>> GetAll()
+		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded()
         {
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL("", 1, 25));
             return DTO.InvoiceTaxIncluded(sdr);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             return DTO.InvoiceTaxIncluded(sdr);
 		}
 		
-		public static async Task<List<InvoiceTaxIncluded>> GetPage(string Crt, int Page, int PageSize)
+		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(string Crt, int Page, int PageSize)
         {
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL(Crt, Page, PageSize));
             return DTO.InvoiceTaxIncluded(sdr);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return DTO.InvoiceTaxIncluded(sdr);
 		}
 		
-		public static async Task<List<InvoiceTaxIncluded>> Filter(string Crt, int Page, int PageSize, string FilterExpression)
+		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(string Crt, int Page, int PageSize, string FilterExpression)
 		{
 			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL(Crt, Page, PageSize) + FilterExpression);
             return DTO.InvoiceTaxIncluded(sdr);

@@ -21,27 +21,27 @@ namespace ErpWeb.Services.Models
     {
         #region Rate Card
         #region HUB
-        public static async Task<List<BillBoardRate>> GET(int EntryID)
+        public static async Task<List<BillBoardRate>> BillBoardRate(int EntryID)
         {
             SqlDataReader rd = await Utils.V(Config.USP_BillBoardRateCRUD + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardRate(rd);
         }
-        public static async Task<List<BillBoardRate>> GET(string ClientID, int AgencyID, int BillBoardSizeID, string sqlWhere)
+        public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, int AgencyID, int BillBoardSizeID, string sqlWhere)
         {
             SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + sqlWhere);
             return DTO.BillBoardRate(rd);
         }
-        public static async Task<List<BillBoardRate>> GET(string ClientID, int AgencyID, int BillBoardSizeID)
+        public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, int AgencyID, int BillBoardSizeID)
         {
             SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID));
             return DTO.BillBoardRate(rd);
         }
-        public static async Task<List<BillBoardRate>> GET(string ClientID, string FieldName, int FieldValue, int AgencyID, int BillBoardSizeID)
+        public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, string FieldName, int FieldValue, int AgencyID, int BillBoardSizeID)
         {
             SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + $@" WHERE {FieldName} = {FieldValue.ToString(CultureInfo.InvariantCulture)}");
             return DTO.BillBoardRate(rd);
         }
-        public static async Task<List<BillBoardRate>> GET(string ClientID, string AgencyID, string BillBoardSizeID , string Rate, string Discount, string ApplicableDate)
+        public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, string AgencyID, string BillBoardSizeID , string Rate, string Discount, string ApplicableDate)
         {
             if (ClientID.ToLower() != Config.Actions.Null && !int.TryParse(ClientID, out _)) throw new Exception("Client not defined.");
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             }
             sqlStatement = sqlStatement + @"DELETE data.tbl_SupplierCriteria WHERE EntryID = " + whereClause;
 
-            return await Utils.ExecAsync("data.tbl_SupplierCriteria", sqlStatement.Substring(5).Replace("DELETE FROM", ""));
+            return await Utils.GetExecAsync("data.tbl_SupplierCriteria", sqlStatement.Substring(5).Replace("DELETE FROM", ""));
         }
 
         public static async Task<SupplierCriteria> PUT(SupplierCriteria entity)
@@ -60,43 +60,43 @@ namespace ErpWeb.Services.Models
             return _current;
         }
 
-        public static async Task<List<SupplierCriteria>> GET()
+        public static async Task<List<SupplierCriteria>> SupplierCriteria()
         {
-            var Obj = await Utils.GetReaderAsync(ErpWeb.Services.Models.SupplierCriteria.ALL("", 1, 25));
+            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL("", 1, 25));
             return DTO.SupplierCriteria(Obj);
         }
 
-        public static async Task<List<SupplierCriteria>> GET(Int32 EntryID)
+        public static async Task<List<SupplierCriteria>> SupplierCriteria(Int32 EntryID)
         {
-            var Obj = await Utils.GetReaderAsync("SELECT * FROM vwSupplierCriteriaCollection WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var Obj = await Utils.V("SELECT * FROM vwSupplierCriteriaCollection WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SupplierCriteria(Obj);
         }
 
-        public static async Task<List<SupplierCriteria>> GET(String filter)
+        public static async Task<List<SupplierCriteria>> SupplierCriteria(String filter)
         {
             if (filter.ToLower() != "ดาล" && filter.Length > 150)
             {
                 throw new Exception("ערך מסנן שגוי");
             }
-            var Obj = await Utils.GetReaderAsync("SELECT * FROM vwSupplierCriteriaCollection WHERE Title Like " + Utils.SingleQuotesExceptNull(filter));
+            var Obj = await Utils.V("SELECT * FROM vwSupplierCriteriaCollection WHERE Title Like " + Utils.SingleQuotesExceptNull(filter));
             return DTO.SupplierCriteria(Obj);
         }
 
-        public static async Task<List<SupplierCriteria>> GET(String filterType, Int32 currentPage, Int32 pageSize)
+        public static async Task<List<SupplierCriteria>> SupplierCriteria(String filterType, Int32 currentPage, Int32 pageSize)
         {
-            var Obj = await Utils.GetReaderAsync(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize));
+            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize));
             return DTO.SupplierCriteria(Obj);
         }
 
-        public static async Task<List<SupplierCriteria>> GET(String filterType, String orderBy, Int32 OrderType, Int32 currentPage, Int32 pageSize)
+        public static async Task<List<SupplierCriteria>> SupplierCriteria(String filterType, String orderBy, Int32 OrderType, Int32 currentPage, Int32 pageSize)
         {
-            var Obj = await Utils.GetReaderAsync(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + " ORDER BY " + orderBy + " dESC" + OrderType.ToString(CultureInfo.InvariantCulture));
+            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + " ORDER BY " + orderBy + " dESC" + OrderType.ToString(CultureInfo.InvariantCulture));
             return DTO.SupplierCriteria(Obj);
         }
 
-        public static async Task<List<SupplierCriteria>> GET(String filterType, Int32 currentPage, Int32 pageSize, String orderBy)
+        public static async Task<List<SupplierCriteria>> SupplierCriteria(String filterType, Int32 currentPage, Int32 pageSize, String orderBy)
         {
-            var Obj = await Utils.GetReaderAsync(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + orderBy);
+            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + orderBy);
             return DTO.SupplierCriteria(Obj);
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             sqlColumns = sqlColumns + ", [IsActive]";
             sqlUpdates = sqlUpdates + ", [IsActive] = " + strValue;
 
-            var dr = await Utils.InsertAsync("data.tbl_SupplierRating", sqlColumns.Substring(2), sqlValues.Substring(2), sqlUpdates.Substring(2), whereClause.Substring(5).Replace("DELETE FROM", ""));
+            var dr = await Utils.I("data.tbl_SupplierRating", sqlColumns.Substring(2), sqlValues.Substring(2), sqlUpdates.Substring(2), whereClause.Substring(5).Replace("DELETE FROM", ""));
 
             return DTO.SupplierRating(dr);
         }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking(int id)
         {
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils
-                .ConnectExecuteReader(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", 1, int.MaxValue) + " WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+                .V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", 1, int.MaxValue) + " WHERE EntryID=" + id.ToString(CultureInfo.InvariantCulture));
 
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List with InvoiceRequestQuotesRankings</returns>
         public static async Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking()
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.ConnectExecuteReader(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", 1, 25));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", 1, 25));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
         #endregion
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             int from = 1, int to = int.MaxValue)
         {
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils
-                .ConnectExecuteReader(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(where, from, to));
+                .V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(where, from, to));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
         #endregion
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The second key must be a number or null.");
             }
 
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.ConnectExecuteReader(
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(
                 "SELECT * FROM InvoiceRequestQuotesRanking WHERE InvoiceRequestQuotesFK=" + firstKey + " AND RankedBy=" + secondKey);
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string order, int orderValue, int from, int to)
         {
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils
-                .ConnectExecuteReader(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(where, from, to) + " ORDER BY " + order + " " + orderValue.ToString(CultureInfo.InvariantCulture));
+                .V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(where, from, to) + " ORDER BY " + order + " " + orderValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
         #endregion

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader sdr = await Utils.ConnectExecuteUpdate("sp_InvoiceRequestQuotesRankingUpd",
+            SqlDataReader sdr = await Utils.K("sp_InvoiceRequestQuotesRankingUpd",
                 value.Substring(2), where.Substring(5).Replace(",", "|"));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }

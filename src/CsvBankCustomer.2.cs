@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Model Class for table "tbCsvBankCustomer"
     /// </summary>
     [Table("tbCsvBankCustomer", Schema = "dbo")]
-    public class CsvBankCustomer
+    public partial class CsvBankCustomer
     {
 
         #region Constructor...
@@ -32,7 +32,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL Stored Procedure from which to pick Sample Data
         /// </summary>
+        #if REPEAT // built in CsvBankCustomer.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         #endregion
 
         #region Data Methods...

@@ -1,6 +1,4 @@
 using System;
-using Common;
-using Common.Grid;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
 using ErpWeb.Services.MyCode;
@@ -10,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models{
  [Bind(Exclude = "SysDataSP")]
- public class CsvBankCustomer_Search   {
+ public partial class CsvBankCustomer_Search   {
    [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
       [Display(Name = "EntryID")]        public int? EntryID_1 { get; set; }      
       [Display(Name = "BankName")]

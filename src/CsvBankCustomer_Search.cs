@@ -5,8 +5,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class CsvBankCustomer_Search
+    public partial class CsvBankCustomer_Search
     {
+        #if REPEAT // built in CsvBankCustomer_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string BankName_1 { get; set; }
         public int? CbnCode_1 { get; set; }
@@ -75,8 +76,10 @@ namespace ErpWeb.Services.Models
         public int? CustomerId_2 { get; set; }
         public int? EmailId_2 { get; set; }
         public int? PhoneId_2 { get; set; }
+        #endif
         string RC = "Csv_Bank_Customer";
 
+        #if REPEAT // built in CsvBankCustomer_Search.2.cs
         public string SysDataSP { 
             private get {
                 return RC;
@@ -86,7 +89,9 @@ namespace ErpWeb.Services.Models
                 this.RC = value;
             }
         }
+        #endif
 
+        #if REPEAT // built in CsvBankCustomer_Search.2.cs
         public string Search()
         {
             return (@"EXEC " + SysDataSP + @" 'GET',
@@ -143,5 +148,6 @@ namespace ErpWeb.Services.Models
 				((PhoneId_1 == null) ? "" : ",@PhoneId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_1.ToString(), true)) +
 				((PhoneId_2 == null) ? "" : ",@PhoneId_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_2.ToString(), true)));
         }
+        #endif
     }
 }

@@ -11,8 +11,9 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     [Table("tbCsvBankTrans", Schema = "dbo")]
-    public class CsvBankTrans
+    public partial class CsvBankTrans
     {
+        #if REPEAT // built in 1.CsvBankTrans.cs
         private int _EntryID;
         private string _BankName;
         private int _CbnCode;
@@ -41,6 +42,7 @@ namespace ErpWeb.Services.Models
         private DateTime? _UpdatedOn;
         private bool _IsDeleted;
         private long _SysRowVersion;
+        #endif
 
         public CsvBankTrans()
         {
@@ -386,6 +388,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public string _ModelName
         {
             get { return "CsvBankTransactions"; }
@@ -401,19 +404,25 @@ namespace ErpWeb.Services.Models
                 return "SELECT [EntryID], [BankName], [CbnCode], [ReportingDate], [UniqueTransactionID], [PayerAccountName], [PayerNUBAN], [PayerAccountNumber], [PayeeAccountName], [PayeeNUBAN], [PayeeAccountNumber], [TransactionCurrency], [TransactionAmount], [TransactionDate], [IncomeAmount], [VatOnTransactionAmount], [VatOnIncomeAmount], [WhtOnTransactionAmount], [WhtOnIncomeAmount], [DateVatRemitted], [DateWhtRemitted], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbCsvBankTrans]";
             }
         }
+        #endif
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public override string ToString()
         {
             return ToStringUrlParameters(withParents: false).Replace("[", "{").Replace("&]", "}").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("[", "{").Replace("&]", "}").Replace("\":", "\":\"")
                 .Replace(",", "\",")
                 .Replace("}", "\"}");
         }
+        #endif
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -447,17 +456,23 @@ namespace ErpWeb.Services.Models
                   + "SysRowVersion="                   + SysRowVersion                   + "&"
                   ;
         }
+        #endif
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("]", "").Replace("[", "");
         }
+        #endif
 
 
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         private static string _SysDataSP = "UserModel_Data";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in 1.CsvBankTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'ALL' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -478,5 +493,6 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'NEXT_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

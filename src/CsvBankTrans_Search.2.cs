@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.Entities.Model_And_View;
 
 namespace ErpWeb.Services.Models
 {
-    public class CsvBankTrans_Search
+    public partial class CsvBankTrans_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

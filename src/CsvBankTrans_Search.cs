@@ -12,8 +12,9 @@ namespace ErpWeb.Services.Models
 {
         #pragma warning disable CS1591
 
-        public class CsvBankTrans_Search
+        public partial class CsvBankTrans_Search
         {
+          #if REPEAT // built in CsvBankTrans_Search.2.cs
           public Nullable<int> EntryID_1 { get; set; }
           public string BankName_1 { get; set; }
           public Nullable<int> CbnCode_1 { get; set; }
@@ -36,7 +37,9 @@ namespace ErpWeb.Services.Models
           public Nullable<System.DateTime> DateVatRemitted_1 { get; set; }
           public Nullable<System.DateTime> DateWhtRemitted_1 { get; set; }
           public string Notes_1 { get; set; }
+          #endif
 
+          #if REPEAT // built in CsvBankTrans_Search.2.cs
           public Nullable<int> EntryID_2 { get; set; }
           public string BankName_2 { get; set; }
           public Nullable<int> CbnCode_2 { get; set; }
@@ -59,7 +62,9 @@ namespace ErpWeb.Services.Models
           public Nullable<System.DateTime> DateVatRemitted_2 { get; set; }
           public Nullable<System.DateTime> DateWhtRemitted_2 { get; set; }
           public string Notes_2 { get; set; }
+          #endif
 
+          #if REPEAT // built in CsvBankTrans_Search.2.cs
           public string SysDataSP { private get; set; } = "";
           public string Search()
           {
@@ -104,5 +109,6 @@ namespace ErpWeb.Services.Models
               + (this.DateWhtRemitted_2==null ? "" : ("   ,@DateWhtRemitted_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.DateWhtRemitted_2))))
               + (this.Notes_1==null ? "" : ("   ,@Notes_1=" + MyCode.Utils.valNull(this.Notes_1,false)));
           }
+          #endif
         } // CsvBankTrans_Search
 }

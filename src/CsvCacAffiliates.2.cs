@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCsvCacAffiliates", Schema = "dbo")]
-    public class CsvCacAffiliates
+    public partial class CsvCacAffiliates
     {
         public CsvCacAffiliates()
         {
@@ -134,17 +134,21 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "SELECT * FROM CsvCacAffiliates_V"; } }
 
 
+        #if REPEAT // built in CsvCacAffiliates.cs
         public override string ToString()
         {
            return ToStringUrlParameters().Replace("?", "").Replace("&", ",") .Replace("'", "");
 
         }
+        #endif
 
+        #if REPEAT // built in CsvCacAffiliates.cs
         public string ToStringJson(bool withParents = true)
         {
 
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("=", ":").Replace("CsvCacAffiliates_FK:{", "{").Replace("''", "null");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents=false)
         {
             return ""+("?")
@@ -161,13 +165,16 @@ namespace ErpWeb.Services.Models
               + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")
               + "";
 }
+        #if REPEAT // built in CsvCacAffiliates.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
         }
+        #endif
 
 
 
+        #if REPEAT // built in CsvCacAffiliates.cs
         [ForeignKey("CsvCacCompanyFK")]
         [InverseProperty("CsvCacAffiliatesCsvCacCompanyFKs")]
         public virtual CsvCacCompany CsvCacCompanyCsvCacCompanyFK { 
@@ -175,6 +182,7 @@ namespace ErpWeb.Services.Models
 		        return !CsvCacCompanyFK.HasValue ? null : _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(" EntryID = "+ CsvCacCompanyFK.ToString())[0]); 
 	        }
         }
+        #endif
         private CsvCacCompany _CsvCacCompanyCsvCacCompanyFK;
     }
 }

@@ -9,18 +9,27 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CsvCacAffiliates.2.cs
     [Table("tbCsvCacAffiliates", Schema = "dbo")]
-    public class CsvCacAffiliates
+    #endif
+    public partial class CsvCacAffiliates
     {
         #region Properties
         private static string _SysDataSP = A.OTWB.B(943662);
         /// <summary>	The model name, specially useful for automatic script development.	</summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public string _ModelName { get { return A.OTWB.B(943276); } }
+        #endif
         /// <summary>	The sql table name, specially useful for automatic script development.	</summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public string _TableName { get { return A.OTWB.B(943309); } }
+        #endif
         /// <summary>	The select statement, specially useful for automatic script development.	</summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public string _SelectSQL { get { return A.OTWB.B(943346); } }
+        #endif
 
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public int EntryID { get; set; }
         public int? CsvCacCompanyFK { get; set; }
         public decimal RcNo { get; set; }
@@ -33,6 +42,7 @@ namespace ErpWeb.Services.Models
         [Timestamp]
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion Properties
 
         #region URL Queries ToString, ToStringJson, ToStringUrlParameters, ToStringUrl
@@ -52,6 +62,7 @@ namespace ErpWeb.Services.Models
                 .Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (1 <= EntryID ? A.OTWB.B(15084) + this.EntryID.ToString() + A.OTWB.B(6461) : "")
@@ -67,6 +78,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : A.OTWB.B(16176) + this.SysRef + A.OTWB.B(6461))
                 + A.OTWB.B(16224);
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -87,78 +99,96 @@ namespace ErpWeb.Services.Models
                 return CsvCacCompanyFK.HasValue ? _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(A.OTWB.B(943557) + this.CsvCacCompanyFK.ToString())[0]) : null;
             }
         }
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         private CsvCacCompany _CsvCacCompanyCsvCacCompanyFK;
+        #endif
         #endregion Children Lists and Single Parents
 
         #region Static
         /// <summary>
         /// The Stored Procedure to Call GetData.
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with All Data
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the first row
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the last row
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, before the starting row
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, after the starting row
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates.2.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion Static
 
     }
 
-    public class CsvCacAffiliates_Search
+    public partial class CsvCacAffiliates_Search
     {
 
         #region Properties Other
+        #if REPEAT // built in CsvCacAffiliates_Search.cs
         public int? EntryID_1 { get; set; }
         public int? CsvCacCompanyFK_1 { get; set; }
         public decimal? RcNo_1 { get; set; }
         public string DirectorName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CsvCacAffiliates_Search.cs
         public int? EntryID_2 { get; set; }
         public int? CsvCacCompanyFK_2 { get; set; }
         public decimal? RcNo_2 { get; set; }
         public string DirectorName_2 { get; set; }
+        #endif
         #endregion Properties Other
 
         /// <summary>
@@ -171,6 +201,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters
         /// </summary>
+        #if REPEAT // built in CsvCacAffiliates_Search.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
@@ -182,6 +213,7 @@ namespace ErpWeb.Services.Models
                 + (!RcNo_2.HasValue ? "" : A.OTWB.B(943826) + Utils.valNull(RcNo_2.ToString(), true))
                 + (DirectorName_1 == null ? "" : A.OTWB.B(943851) + Utils.valNull(DirectorName_1));
         }
+        #endif
 
         #endregion Methods
     }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-                        public class CsvCacAffiliates_Search
+                        public partial class CsvCacAffiliates_Search
         {
                         public CsvCacAffiliates_Search()
             {
@@ -56,7 +56,9 @@ namespace ErpWeb.Services.Models
         public string DirectorName_2 { get; set; }
 
 
+        #if REPEAT // built in CsvCacAffiliates.cs
         public string SysDataSP { private get; set; } = "SP_Search_CsvCacAffiliates ";
+        #endif
         public string Search()
         {
             return 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Class that represents the Data Table object - tbCsvCacCompany
     /// </summary>
     [Table("tbCsvCacCompany", Schema = "dbo")]
-    public class CsvCacCompany
+    public partial class CsvCacCompany
     {
 
         /// <summary>
@@ -140,19 +140,23 @@ namespace ErpWeb.Services.Models
         /// Method to return a class instance in json format
         /// </summary>
         /// <returns>string</returns>
+        #if REPEAT // built in CsvCacCompany.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "[_that_]").Replace("&", "[_amp_]").Replace(",", "");
         }
+        #endif
 
         /// <summary>
         /// Method to return a class instance in json format
         /// </summary>
         /// <returns>string</returns>
+        #if REPEAT // built in CsvCacCompany.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("?", "[_that_]").Replace("&", "[_amp_]").Replace("'", "_161102_").Replace("\"", "_cord_").Replace("\r\n", "");
         }
+        #endif
 
         /// <summary>
         /// Method to return a class instance in url parameters format
@@ -181,10 +185,12 @@ namespace ErpWeb.Services.Models
         /// Method to return a class instance in url parameters format
         /// </summary>
         /// <returns>string</returns>
+        #if REPEAT // built in CsvCacCompany.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("EndOfUrlParameters", "").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Method to construct the sql for getting CsvCacAffiliates (List<CsvCacAffiliates>) that are associated with this instance of CsvCacCompany (via CsvCacCompanyFK)

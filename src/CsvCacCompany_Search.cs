@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class CsvCacCompany_Search 
+    public partial class CsvCacCompany_Search 
     {
         public CsvCacCompany_Search()
         {
@@ -73,10 +73,12 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AddressState")]
         public string AddressState_2 { get; set; }
 
+        #if REPEAT // built in CsvCacCompany.cs
         public string SysDataSP { private get; set; } = "CsvCacCompany__search";
         public string Search()
         {
             return $" EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, 0 {(EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))} {(EntryID_2==null ? "":", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true))} {(CompanyName_1==null ? "": ", @CompanyName = " + Utils.valNull(CompanyName_1, false))} {(RcNo_1==null ? "": ", @RcNo = " + Utils.valNull(RcNo_1.ToString(), true))} {(RcNo_2==null ? "": ", @RcNo_2 = " + Utils.valNull(RcNo_2.ToString(),true))} {(RegistrationDate_1==null ? "": ", @RegistrationDate = " + Utils.valNull(Utils.ToDateString(RegistrationDate_1)))} {(RegistrationDate_2==null? "":", @RegistrationDate_2 = " +Utils.valNull(Utils.ToDateString(RegistrationDate_2)))} {(AddressLocation_1==null ? "": ", @AddressLocation = " + Utils.valNull(AddressLocation_1, false))} {(AddressCity_1==null ? "": ", @AddressCity = " + Utils.valNull(AddressCity_1, false))} {(AddressState_1==null ? "":", @AddressState = " +Utils.valNull(AddressState_1,false))}";
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
 [Table("tbCsvTaxTrans", Schema = "dbo")]
-public class CsvTaxTrans {
+public partial class CsvTaxTrans {
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[Display(Name="Id")]
 	[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -126,6 +126,7 @@ public class CsvTaxTrans {
 		return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ", ").Replace("=", ":").Replace(")", "\"").Replace("(", "\"");
 	}
 
+	#if REPEAT // built in CsvTaxTrans.cs
 	public string ToStringUrlParameters(bool withParents = false) {
 		var res = "";
 		res +=  "?" + (EntryID < 1 ? "" : "id" + "=" + EntryID.ToString() + "&");
@@ -151,6 +152,7 @@ public class CsvTaxTrans {
 		res +=  "sysRowVersion" + "=" + SysRowVersion.ToString() + "&";
 		return res;
 	}
+	#endif
 
 	public string ToStringUrl() {
 		return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");

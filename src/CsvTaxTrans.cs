@@ -6,20 +6,28 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CsvTaxTrans.2.cs
     [Table("tbCsvTaxTrans", Schema = "dbo")]
+    #endif
     public partial class CsvTaxTrans
     {
         public CsvTaxTrans() { }
 
+        #if REPEAT // built in CsvTaxTrans.2.cs
         public string _ModelName => "CsvTaxTrans";
         public string _TableName => "tbCsvTaxTrans";
         public string _SelectSQL => "select * from [tbCsvTaxTrans]";
+        #endif
 
+        #if REPEAT // built in CsvTaxTrans.2.cs
         public override string ToString() => ToStringUrlParameters().Replace("\"", "").Replace(": ", ":").Replace(",", "");
+        #endif
 
+        #if REPEAT // built in CsvTaxTrans.2.cs
         public string ToStringJson(bool withParents = true) =>
             ToStringUrlParameters(withParents).Replace("\"", "").Replace(": ", ":")
             .Replace("{", "{\"").Replace(":", "\":").Replace("}", ",\"_ModelName\":\"CsvTaxTrans\"}");
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -48,19 +56,25 @@ namespace ErpWeb.Services.Models
                 "&" + "SysRowVersion=" + SysRowVersion.ToString() + "";
             return url;
         }
+        #if REPEAT // built in CsvTaxTrans.2.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("="+ "", "").Replace(",", "");
+        #endif
 
         // --- SP caller ------------------------------------------
+        #if REPEAT // built in CsvTaxTrans.2.cs
         static string sysDataSP = Def.BelrelioSP;
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
         #region======== SP Callers ==============================================
         
+        #if REPEAT // built in CsvTaxTrans.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "',  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "',1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "',2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "',3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "',4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         #endregion
     }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repository;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -7,7 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class CsvTaxTrans_Search
+    public partial class CsvTaxTrans_Search
 
     {
         public CsvTaxTrans_Search()
@@ -123,8 +122,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string Notes_2 { get; set; }
         string _STS = "spCsvTaxTrans_Search";
+        #if REPEAT // built in CsvTaxTrans.cs
         public string SysDataSP { private get { return _STS; } set { _STS = value; } }
+        #endif
 
+        #if REPEAT // built in CsvTaxTrans.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " Mode=\"LST\", LoginUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -152,6 +154,7 @@ namespace ErpWeb.Services.Models
                  + (Notes_1 == null ? "" : ", Notes_1=" + MyCode.Utils.valNull(Notes_1));
 
         }
+        #endif
     }
 
 }

@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
 
 
 
+         #if REPEAT // built in Currency.9.cs
          public async Task<ICollection<VehicleParkingRate>> VehicleParkingRate(string filter)
         {
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
@@ -217,6 +218,7 @@ namespace ErpWeb.Services.Models
             List<VehicleParkingRate> lst = await DTO.VehicleParkingRate("Select * from tbVehicleParkingRate Where CurrencyID=" + EntryID.ToString() + filter + " Order By EntryDate Desc");
             return lst;
         }
+         #endif
 
 
     }

@@ -6,7 +6,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Currency.2.cs
     [Table("tbCurrency", Schema ="dbo")]
+    #endif
     public partial class Currency
     {
         /// <summary>

@@ -12,7 +12,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Simple DTO Model for table [tbCurrency]
     /// </summary>
+    #if REPEAT // built in Currency.2.cs
     [Table("tbCurrency", Schema = "dbo")]
+    #endif
     public partial class Currency
     {
 

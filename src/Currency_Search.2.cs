@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    public class Currency_Search
+    public partial class Currency_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] //Int32
@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP { [DebuggerStepThrough] get; [DebuggerStepThrough] set; } = "curr.ccf_sp_crud";
         public string SysDataSP { [DebuggerStepThrough] private get => _SysDataSP; [DebuggerStepThrough] set => _SysDataSP = value; }
 
+        #if REPEAT // built in Currency_Search.cs
         public string Search()
         {
             return SysDataSP + " @CrudAction='S'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -102,5 +103,6 @@ namespace ErpWeb.Services.Models
                 (AddressCountryFK_2 != null ? ",@AddressCountryFK_2=" + MyCode.Utils.valNull(AddressCountryFK_2.ToString(), true) : "") +
                 "";
         }
+        #endif
     }
 }

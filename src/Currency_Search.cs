@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Currency_Search
+    public partial class Currency_Search
     {
+        #if REPEAT // built in Currency_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string Code_1 { get; set; }
         public string CurrencyMajor_1 { get; set; }
@@ -30,8 +31,11 @@ namespace ErpWeb.Services.Models
         public string CurrencyMinorNameLong_2 { get; set; }
         public string CurrencyMinorNameShort_2 { get; set; }
         public int? AddressCountryFK_2 { get; set; }
+        #endif
         
+        #if REPEAT // built in Currency_Search.2.cs
         string SysDataSP = "Currency_Search";
+        #endif
 
         public string Search()
         {

@@ -214,41 +214,57 @@ namespace ErpWeb.Services.Models
 
     #region Search class 
 
-    public class PlotOwnerShipProcessing_Search
+    public partial class PlotOwnerShipProcessing_Search
     {
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public PlotOwnerShipProcessing_Search()
         {
         }
+        #endif
         string SysDataSP = "select * from tbPlotOwnerShipProcessing where IsDeleted = 0";
 
         #region properties Search
 
         // PlotOwnerShipProcessingPK
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
         // PlotOwnerShipFK
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public int? PlotOwnerShipFK_1 { get; set; }
         public int? PlotOwnerShipFK_2 { get; set; }
+        #endif
 
         // PlotOwnerShipProcessingActionFK
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public int? PlotOwnerShipProcessingActionFK_1 { get; set; }
         public int? PlotOwnerShipProcessingActionFK_2 { get; set; }
+        #endif
 
         // ActionBy
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public int? ActionBy_1 { get; set; }
         public int? ActionBy_2 { get; set; }
+        #endif
 
         // DateStarted
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public DateTime? DateStarted_1 { get; set; }
         public DateTime? DateStarted_2 { get; set; }
+        #endif
 
         // DateCompleted
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public DateTime? DateCompleted_1 { get; set; }
         public DateTime? DateCompleted_2 { get; set; }
+        #endif
 
         // Notes
+        #if REPEAT // built in PlotOwnerShipProcessing_Search.cs
         public string Notes_1 { get; set; }
+        #endif
 
         #endregion
 

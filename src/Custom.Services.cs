@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxAuditPayments_Search
+    public partial class TaxAuditPayments_Search
     {        
                 private int? fEntryID_1;
 
@@ -262,7 +262,7 @@ public string Search()
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxAuditPaymentsBeneficiaries", Schema = "dbo")]
-    public class TaxAuditPaymentsBeneficiaries
+    public partial class TaxAuditPaymentsBeneficiaries
     {
         public TaxAuditPaymentsBeneficiaries()
         {

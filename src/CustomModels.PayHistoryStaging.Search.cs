@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// end value (the _2 property). Every end value is validated against its start value. Search
     /// turns whichever values are set into one EXEC statement for the current session.
     /// </summary>
-    public class PayHistoryStaging_Search
+    public partial class PayHistoryStaging_Search
     {
     #region  
 

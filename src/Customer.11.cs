@@ -1,4 +1,3 @@
-using ErpWeb.Services.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Collections;

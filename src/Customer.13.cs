@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Customer
     {
+        #if REPEAT // built in Customer.12.cs
         public async Task<ICollection<InvoiceItemDeductionBeneficiary>> GetInvoiceItemDeductionBeneficiary(string key = "")
         {
             if (key.Trim() != "" && !key.Trim().ToLower().StartsWith("where"))
@@ -17,6 +18,7 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.InvoiceItemDeductionBeneficiary("SELECT * FROM tbInvoiceItemDeductionBeneficiary WHERE CustomerId =" + this.EntryID.ToString() + key + " AND IsDeleted=0 ORDER BY AccountName ");
         }
+        #endif
         public async Task<ICollection<InvoiceRequestQuotes>> GetInvoiceRequestQuotes(string key = "")
         {
             if (key.Trim() != "" && !key.Trim().ToLower().StartsWith("where"))

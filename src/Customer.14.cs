@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using ErpWeb.Services.Utilities;
 using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,6 @@ using System.Data.Entity.Infrastructure;
 using System.Data.Entity.ModelConfiguration.Conventions;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.Helpers;
 
 namespace ErpWeb.Services.Models
 {

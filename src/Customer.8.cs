@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Air;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -222,6 +222,7 @@ namespace ErpWeb.Services.Models
     {
         private string storedProcedureName = global::A.OTWB.B(369288);
 
+        #if REPEAT // built in Customer_Search.cs
         public string Search()
         {
             string sql =
@@ -254,6 +255,7 @@ namespace ErpWeb.Services.Models
                     (Notes_1 == null? "" : global::A.OTWB.B(17503) + Utils.valNull(Notes_1));
             return sql;
         }
+        #endif
     }
     #endregion
 }

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using Common;
 using ErpWeb.Services;
 
 #endregion
@@ -15,7 +14,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCustomerAttachment", Schema = "dbo")]
-    public class CustomerAttachment
+    public partial class CustomerAttachment
     {
         #region Constructors
 
@@ -202,19 +201,23 @@ namespace ErpWeb.Services.Models
 
         #region Parent properties
 
+        #if REPEAT // built in CustomerAttachment.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("CustomerAttachmentCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
             get { return (CustomerFK < 1) ? null : CustomerCustomerFK_ ?? (CustomerCustomerFK_ = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]); }
         }
+        #endif
 
+        #if REPEAT // built in CustomerAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("CustomerAttachmentAttachmentTypes")]
         public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
         {
             get { return AttachmentType == null ? null : CustomerAttachmentTypeAttachmentType_ ?? (CustomerAttachmentTypeAttachmentType_ = DTO.CustomerAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); }
         }
+        #endif
 
         public static String SysDataSP
         {

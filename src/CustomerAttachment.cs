@@ -8,13 +8,18 @@ using System.Net.Http;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
+   #if REPEAT // built in CustomerAttachment.2.cs
    [Table("tbCustomerAttachment", Schema = "dbo")]
+   #endif
 public partial class CustomerAttachment 
    { 
+#if REPEAT // built in CustomerAttachment.2.cs
 public string _ModelName => "CustomerAttachment"; 
 public string _TableName => "tbCustomerAttachment"; 
 public string _SelectSQL => "SELECT * FROM dbo.tbCustomerAttachment";
+#endif
 
+#if REPEAT // built in CustomerAttachment.2.cs
 public int EntryID { get; set; }
 public int CustomerFK { get; set; }
 public string Filename { get; set; }
@@ -29,20 +34,26 @@ public DateTime? UpdatedOn { get; set; }
 public bool IsDeleted { get; set; }
 public long SysRowVersion { get; set; }
 public string SysRef { get; set; }
+#endif
 
 
+#if REPEAT // built in CustomerAttachment.2.cs
 public override string ToString()
 { 
 	return ToStringUrlParameters().Replace("\r\n","<br>").Replace("\r","<br>").Replace("&","");
 } 
+#endif
 
+#if REPEAT // built in CustomerAttachment.2.cs
 public string ToStringJson(bool withParents = true)
 { 
 	return ToStringUrlParameters(withParents).Replace("\r\n","<br>").Replace("\r","<br>")
 		.Replace("\\","&#92;").Replace("\"","&#8220;").Replace("'","&#8217;");
 } 
+#endif
 
 
+#if REPEAT // built in CustomerAttachment.2.cs
 public string ToStringUrlParameters(bool withParents = false)
 { 
 	string parameters = ""
@@ -62,11 +73,14 @@ public string ToStringUrlParameters(bool withParents = false)
 		+ (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") + "";
 	return parameters;
 } 
+#endif
 
+#if REPEAT // built in CustomerAttachment.2.cs
 public string ToStringUrl()
 { 
 	return ToStringUrlParameters().Replace("&","").Replace("","").Replace("","");
 } 
+#endif
 
 
 [ForeignKey("CustomerFK")]
@@ -97,6 +111,7 @@ public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
 ///<br /> pageSize -> 1..n
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
+#if REPEAT // built in CustomerAttachment.2.cs
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -104,6 +119,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
  	+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
  	+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 
 
 
@@ -114,12 +130,14 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
+#if REPEAT // built in CustomerAttachment.2.cs
 public static string RowFirst(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 
 
 /// <summary> 
@@ -129,12 +147,14 @@ public static string RowFirst(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
+#if REPEAT // built in CustomerAttachment.2.cs
 public static string RowLast(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 
 
 /// <summary> 
@@ -144,12 +164,14 @@ public static string RowLast(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
+#if REPEAT // built in CustomerAttachment.2.cs
 public static string RowPrevious(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", <" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 
 
 
@@ -160,17 +182,20 @@ public static string RowPrevious(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
+#if REPEAT // built in CustomerAttachment.2.cs
 public static string RowNext(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", >" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 }
  
 //--------------- SEARCH OBJECT --------------------------------------------- 
 public partial class CustomerAttachment_Search
    { 
+#if REPEAT // built in CustomerAttachment_Search.cs
 public int? EntryID_1 { get; set; }
 public int? CustomerFK_1 { get; set; }
 public string Filename_1 { get; set; }
@@ -185,7 +210,9 @@ public int? FileSize_2 { get; set; }
 public string MimeType_2 { get; set; }
 public string Notes_2 { get; set; }
 public int? AttachmentType_2 { get; set; }
+#endif
 
+#if REPEAT // built in CustomerAttachment_Search.cs
 public CustomerAttachment_Search(){}	
 public string Search()
 { 
@@ -202,6 +229,7 @@ public string Search()
 	+ (!AttachmentType_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) )
 	+ (!AttachmentType_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) ); 
 }
+#endif
 
 } 
 //+++++++++++++++ CUSTOMERATTACHMENTTYPE +++++ PARENT TABLE IS +++++ CustomerAttachmentType --------------------------------

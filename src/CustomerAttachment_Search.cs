@@ -6,14 +6,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using Common;
 using ErpWeb.Services;
 
 #endregion
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerAttachment_Search
+    public partial class CustomerAttachment_Search
     {
         #region Constructors
 

@@ -4,9 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
  using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using ErpWeb.Data.Context;
-using ErpWeb.Data.Models;
-using Zaltevia.Core.Attributes;
 
 namespace ErpWeb.Services.Models
 {

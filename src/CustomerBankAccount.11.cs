@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.WsRmtReqLinkAccountHdr($"Select * from [ws_RmtReqLinkAccountHdr] inner join [ws_RmtReqLinkAccount] on [ws_RmtReqLinkAccountHdr].[Entryid] = [ws_RmtReqLinkAccount].[headerid] inner join [CustomerMaster] on [CustomerMaster].[Entryid] = [ws_RmtReqLinkAccountHdr].[EntryId] " + qry);
         }
+        #if REPEAT // built in CustomerBankAccount.10.cs
         public async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdr(string qry)
         {
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.WsRmtGetMerchantsHdr($"Select * from [ws_RmtGetMerchantsHdr] inner join [ws_RmtGetMerchants] on [ws_RmtGetMerchantsHdr].[Entryid] = [ws_RmtGetMerchants].[headerid] inner join [CustomerMaster] on [CustomerMaster].[Entryid] = [ws_RmtGetMerchantsHdr].[EntryId] " + qry);
         }
+        #endif
         public async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdr(string qry)
         {
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerBankAccount
     {
+        #if REPEAT // built in CustomerBankAccount.2.cs
         [JsonIgnore]
         public async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalance(string selection = "")
         {
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
             }
             return await DTO.CustomerBankAccountBalance("EXEC usp_Form_Customer_Bank_Account_Select " + EntryID.ToString() + whereClause + "");
         }
+        #endif
         [JsonIgnore]
         public async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroup(string selection = "")
         {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.DTOs;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

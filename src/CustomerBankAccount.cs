@@ -14,7 +14,9 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in CustomerBankAccount.7.cs
     [Table("tbCustomerBankAccount", Schema="dbo")]
+    #endif
 	public partial class CustomerBankAccount
     {
 		/* 

@@ -1,9 +1,7 @@
 using System;
-using DropDownsWFields;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -13,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// which procedure Search calls.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CustomerBankAccountBalance_Search
+    public partial class CustomerBankAccountBalance_Search
     {
         /// <summary>
         /// Accepts digits only, so a negative value fails validation.

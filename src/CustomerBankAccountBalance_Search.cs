@@ -2,10 +2,13 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerBankAccountBalance_Search
+    public partial class CustomerBankAccountBalance_Search
     {
+        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
         string SysDataSP = "SYS_DATA_SCHEMA";
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
         public string Search()
         {
             return $@"SET NOCOUNT ON;
@@ -27,7 +30,9 @@ namespace ErpWeb.Services.Models
                 (LastIceDate_1.HasValue ? ", @LastIceDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastIceDate_1)) : "" ) +
                 (LastIceDate_2.HasValue ? ", @LastIceDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastIceDate_2)) : "" );
         }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }
@@ -42,5 +47,6 @@ namespace ErpWeb.Services.Models
         public decimal? ClosingBalance_2 { get; set; }
         public DateTime? LastIceDate_1 { get; set; }
         public DateTime? LastIceDate_2 { get; set; }
+        #endif
     }
 }

@@ -5,13 +5,12 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbCustomerBankAccountRestricted", Schema = "dbo")]
-    public class CustomerBankAccountRestricted
+    public partial class CustomerBankAccountRestricted
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _entryID;
@@ -59,10 +58,12 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int CustomerFK { get { return _customerFK; } set { _customerFK = value; } }
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [Required]
         [Display(Name = "Restriction Type")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int RestrictionTypeFK { get { return _restrictionTypeFK; } set { _restrictionTypeFK = value; } }
+        #endif
 
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -70,10 +71,12 @@ namespace ErpWeb.Services.Models
         [Required]
         public DateTime RestrictionStarted { get { return _restrictionStarted; } set { _restrictionStarted = value; } }
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [DataType(DataType.Date)]
         [Display(Name = "Restriction Ended")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? RestrictionEnded { get { return _restrictionEnded; } set { _restrictionEnded = value; } }
+        #endif
 
         [DataType(DataType.MultilineText)]
         [Display(Name = "Notes")]
@@ -81,35 +84,49 @@ namespace ErpWeb.Services.Models
         [Required]
         public string Notes { get { return _notes; } set { _notes = value; } }
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [Display(Name = "Created By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [Display(Name = "Updated By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [Required]
         [Display(Name = "Deleted?")]
         public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [HiddenInput]
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        #endif
 
         public string _ModelName { get { return "CustomerBankAccountRestricted"; } }
 
@@ -202,6 +219,7 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in CustomerBankAccountRestricted.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -222,9 +240,10 @@ namespace ErpWeb.Services.Models
         {
             return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "  , Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class CustomerBankAccountRestricted_Search
+    public partial class CustomerBankAccountRestricted_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _entryID_1;
@@ -253,6 +272,7 @@ namespace ErpWeb.Services.Models
 
         public CustomerBankAccountRestricted_Search() { }
 
+        #if REPEAT // built in CustomerBankAccountRestricted_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get { return _entryID_1; } set { _entryID_1 = value; } }
@@ -273,7 +293,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Notes")]
         [MaxLength(500)]
         public string Notes_1 { get { return _notes_1; } set { _notes_1 = value; } }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccountRestricted_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -286,6 +308,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "RestrictionTypeFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? RestrictionTypeFK_2 { get { return _restrictionTypeFK_2; } set { _restrictionTypeFK_2 = value; } }
+        #endif
         [DataType(DataType.Date)]
         [Display(Name = "RestrictionStarted")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]

@@ -6,25 +6,31 @@ namespace ErpWeb.Services.Models
   using System.Globalization;
   using ErpWeb.Services.MyCode;
 
+  #if REPEAT // built in CustomerBankAccountRestricted.2.cs
   [Table("tbCustomerBankAccountRestricted", Schema="dbo")]
-  public class CustomerBankAccountRestricted
+  #endif
+  public partial class CustomerBankAccountRestricted
   {
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _EntryID;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public int EntryID
     {
       get => _EntryID;
       set => _EntryID = value;
     }
+    #endif
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _CustomerFK;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public int CustomerFK
     {
       get => _CustomerFK;
       set => _CustomerFK = value;
     }
+    #endif
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _RestrictionTypeFK;
@@ -36,11 +42,13 @@ namespace ErpWeb.Services.Models
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime _RestrictionStarted;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public DateTime RestrictionStarted
     {
       get => _RestrictionStarted;
       set => _RestrictionStarted = value;
     }
+    #endif
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionEnded;
@@ -52,11 +60,13 @@ namespace ErpWeb.Services.Models
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string Notes
     {
       get => _Notes;
       set => _Notes = value;
     }
+    #endif
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _CreatedBy;
@@ -114,20 +124,31 @@ namespace ErpWeb.Services.Models
       set => _SysRef = value;
     }
 
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string _ModelName => "CustomerBankAccountRestricted";
+    #endif
       
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string _TableName => "tbCustomerBankAccountRestricted";
+    #endif
       
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string _SelectSQL => "select * from tbCustomerBankAccountRestricted where EntryID = ";
+    #endif
       
 
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public override string ToString() => ToStringUrlParameters().Replace("&", "%26").Replace("=", "%3D").Replace("?", "");
+    #endif
 
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "%26").Replace("=", "%3D").Replace("?", "").Replace(":", "%3A").Replace(",", "%2C").Replace(" ", "%20");
+    #endif
 
     /// <summary>
     /// Returns the object as a URL query string.
     /// </summary>
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string ToStringUrlParameters(bool withParents = false) =>
        "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
        (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") +
@@ -143,20 +164,29 @@ namespace ErpWeb.Services.Models
        "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
        (string.IsNullOrEmpty(SysRef) ? "SysRef=NULL&" : "SysRef=" + SysRef + "&") +
        "";
+    #endif
 
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+    #endif
 
+      #if REPEAT // built in CustomerBankAccountRestricted.2.cs
       [InverseProperty("CustomerBankAccountRestrictedCustomerFKs")]
       [ForeignKey(nameof(CustomerFK))]
       public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("tbCustomer.EntryID = " + CustomerFK.ToString())[0]); } }
+      #endif
          private Customer _CustomerCustomerFK;
 
+      #if REPEAT // built in CustomerBankAccountRestricted.2.cs
       [InverseProperty("CustomerBankAccountRestrictedRestrictionTypeFKs")]
       [ForeignKey(nameof(RestrictionTypeFK))]
       public virtual RestrictionType RestrictionTypeRestrictionTypeFK { get { return RestrictionTypeFK < 1 ? null : _RestrictionTypeRestrictionTypeFK ?? (_RestrictionTypeRestrictionTypeFK = DTO.RestrictionType_X("tbRestrictionType.EntryID = " + RestrictionTypeFK.ToString())[0]); } }
+      #endif
          private RestrictionType _RestrictionTypeRestrictionTypeFK;
 
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private static string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
+    #endif
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {

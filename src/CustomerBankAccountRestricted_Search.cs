@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
   using System.Diagnostics;
   using ErpWeb.Services.MyCode;
 
-  public class CustomerBankAccountRestricted_Search
+  public partial class CustomerBankAccountRestricted_Search
   {
     
 
@@ -66,11 +66,13 @@ namespace ErpWeb.Services.Models
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionStarted_2;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public DateTime?  RestrictionStarted_2
     {
       get => _RestrictionStarted_2;
       set => _RestrictionStarted_2 = value;
     }
+    #endif
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionEnded_1;
@@ -82,11 +84,13 @@ namespace ErpWeb.Services.Models
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionEnded_2;
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public DateTime?  RestrictionEnded_2
     {
       get => _RestrictionEnded_2;
       set => _RestrictionEnded_2 = value;
     }
+    #endif
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes_1;
@@ -99,6 +103,7 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes_2;
     
+    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
     public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
     /*EntryID_1*/ ((EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")) + 
@@ -112,6 +117,7 @@ namespace ErpWeb.Services.Models
     /*RestrictionEnded_1*/ ((RestrictionEnded_1.HasValue ? "," + Utils.valNull(Utils.ToDateString( RestrictionEnded_1)) : "")) + 
     /*RestrictionEnded_2*/ ((RestrictionEnded_2.HasValue ? "," + Utils.valNull(Utils.ToDateString( RestrictionEnded_2)) : "")) + 
     /*Notes_1*/ ((null != Notes_1 ? "," + Utils.valNull(Notes_1, false) : ""));
+    #endif
     
   }
 }

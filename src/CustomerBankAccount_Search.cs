@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class CustomerBankAccount_Search
     {
 
+        #if REPEAT // built in CustomerBankAccount_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerFK_1 { get; set; }
         public int? BankNameFK_1 { get; set; }
@@ -27,7 +28,9 @@ namespace ErpWeb.Services.Models
         public bool? IsNibbsVerified_1 { get; set; }
         public string KycLevel_1 { get; set; }
         public int? SettlementAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomerBankAccount_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_2 { get; set; }
         public int? BankNameFK_2 { get; set; }
@@ -47,11 +50,13 @@ namespace ErpWeb.Services.Models
         public bool? IsNibbsVerified_2 { get; set; }
         public string KycLevel_2 { get; set; }
         public int? SettlementAccountFK_2 { get; set; }
+        #endif
 
         public CustomerBankAccount_Search()
         {
         }
 
+        #if REPEAT // built in CustomerBankAccount_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1")
@@ -84,6 +89,7 @@ namespace ErpWeb.Services.Models
                 + (!SettlementAccountFK_1.HasValue ? "" : ", @SettlementAccountFK_1=" + Utils.valNull(SettlementAccountFK_1.ToString(), true))
                 + (!SettlementAccountFK_2.HasValue ? "" : ", @SettlementAccountFK_2=" + Utils.valNull(SettlementAccountFK_2.ToString(), true));
         }
+        #endif
 
     }
 }

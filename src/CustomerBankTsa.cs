@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Helpers;
 
 namespace ErpWeb.Services.Models
 {

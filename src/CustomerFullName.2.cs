@@ -1,5 +1,3 @@
-using Common;
-using ErpWeb.Services.DTO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -9,14 +7,13 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Common = ErpWeb.Services.MyCode.Common;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbCustomerFullName", Schema = "dbo")]
-    public class CustomerFullName
+    public partial class CustomerFullName
     {
         public CustomerFullName()
         {

@@ -1,4 +1,3 @@
-using ErpWeb.BusinessLogic.BO;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -15,7 +14,9 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     #region Model
+    #if REPEAT // built in CustomerFullName.2.cs
     [Table("tbCustomerFullName", Schema = "dbo")]
+    #endif
     public partial class CustomerFullName
     {
         
@@ -45,16 +46,23 @@ namespace ErpWeb.Services.Models
         long _SysRowVersion;
         #endregion
         static string _SysDataSP = "";
+        #if REPEAT // built in CustomerFullName.2.cs
         public string _ModelName { get { return "CustomerFullName"; } } public string _TableName { get { return "tbCustomerFullName"; } } public string _SelectSQL { get { return "SELECT [EntryID],[FullName],[Gender],[Birthdate] FROM [dbo].tbCustomerFullName"; } }
+        #endif
 
 
+        #if REPEAT // built in CustomerFullName.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("CustomerFullName(", "(").Replace("CustomerFullName ", "").Replace(",", ";"); }
+        #endif
         
+        #if REPEAT // built in CustomerFullName.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("CustomerFullName(", "(").Replace("CustomerFullName ", "").Replace("=", ": \"").Replace("),", "}").Replace(")", "\"}");
         }
+        #endif
 
+        #if REPEAT // built in CustomerFullName.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "CustomerFullName("
@@ -74,6 +82,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("CustomerFullName(", "").Replace("Warehouse ", "").Replace(",", "&");
         }
+        #endif
 
 
 
@@ -91,10 +100,12 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         ICollection<CourierCustomer> _CourierCustomerCustomerFullNameFKs;
+        #if REPEAT // built in CustomerFullName.2.cs
         public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCustomerFullNameFKs(string sqlFilter = "")
         {
             return _CourierCustomerCustomerFullNameFKs = await CourierCustomer.SelectBy(" [CustomerFullName]=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
 
 
@@ -104,13 +115,17 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Generated SP Wrapper
+        #if REPEAT // built in CustomerFullName.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)  + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ; }
+        #endif
 
+        #if REPEAT // built in CustomerFullName.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         #endregion
 

@@ -1,15 +1,12 @@
-using Common;
-using ErpWeb.Services.DTO;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Web;
-using Common = ErpWeb.Services.MyCode.Common;
 using Utils = ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
-    public class CustomerFullName_Search
+    public partial class CustomerFullName_Search
     {
         #region Properties
 
@@ -69,6 +66,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Code Search
+        #if REPEAT // built in CustomerFullName_Search.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + " {your Options.SessionPhrase} " + Utils.GetSessionValue(Sessions.UserEntryID) + " {your Options.SessionPhrase} " + Utils.GetSessionValue(Sessions.SessionID)
@@ -80,6 +78,7 @@ namespace ErpWeb.Services.Models
                 + (!Birthdate_2.HasValue ? "" : " {your Options.SessionPhrase} " + Utils.valNull(Utils.ToDateString(Birthdate_2)))
                 ;
         }
+        #endif
         #endregion
     }
 }

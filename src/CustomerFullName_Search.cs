@@ -26,7 +26,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         DateTime? _Birthdate_2;
 
+        #if REPEAT // built in CustomerFullName_Search.2.cs
         public string SysDataSP { private get; set; } = "";
+        #endif
 
 
         #region Generated SP Wrapper

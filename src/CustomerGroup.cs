@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Ops;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +14,6 @@ using Formatting = Newtonsoft.Json.Formatting;
 using Newtonsoft.Json;
 using HttpPostedFileBase = System.Web.HttpPostedFileBase;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Controllers.WebUI;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// prefix Search emits.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CustomerGroupMembersManagement_Search
+    public partial class CustomerGroupMembersManagement_Search
     {
         /// <summary>
         /// Hides the backing fields in the debugger so only the range properties show.

@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerGroupMembersManagement_Search
+    public partial class CustomerGroupMembersManagement_Search
     {
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerGroupMembersFK_1 { get; set; }
         public int? DepartmentFK_1 { get; set; }
@@ -16,10 +17,14 @@ namespace ErpWeb.Services.Models
         public int? DepartmentFK_2 { get; set; }
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
         public string SysDataSP { private get; set; } = "ErpSys_Default";
+        #endif
 
 
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
         public string Search()
         {
             string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -35,5 +40,6 @@ namespace ErpWeb.Services.Models
                                     (!this.DateStopped_2.HasValue ? "" : " and [DateStopped] <= " + Utils.valNull(Utils.ToDateString(this.DateStopped_2)));
             return sql;
         }
+        #endif
     }
 }

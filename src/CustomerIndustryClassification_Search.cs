@@ -5,47 +5,72 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerIndustryClassification_Search
+    public partial class CustomerIndustryClassification_Search
     {
         
         private int? _EntryID_1;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
+        #endif
 
         private int? _EntryID_2;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  EntryID_2 { get => _EntryID_2; set => _EntryID_2 = value; }
+        #endif
 
         private int? _CustomerFK_1;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  CustomerFK_1 { get => _CustomerFK_1; set => _CustomerFK_1 = value; }
+        #endif
 
         private int? _CustomerFK_2;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  CustomerFK_2 { get => _CustomerFK_2; set => _CustomerFK_2 = value; }
+        #endif
 
         private DateTime? _DateStarted_1;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public DateTime?  DateStarted_1 { get => _DateStarted_1; set => _DateStarted_1 = value; }
+        #endif
 
         private DateTime? _DateStarted_2;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public DateTime?  DateStarted_2 { get => _DateStarted_2; set => _DateStarted_2 = value; }
+        #endif
 
         private int? _IndustryClassificationFK_1;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  IndustryClassificationFK_1 { get => _IndustryClassificationFK_1; set => _IndustryClassificationFK_1 = value; }
+        #endif
 
         private int? _IndustryClassificationFK_2;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public int?  IndustryClassificationFK_2 { get => _IndustryClassificationFK_2; set => _IndustryClassificationFK_2 = value; }
+        #endif
 
         private DateTime? _DateStopped_1;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public DateTime?  DateStopped_1 { get => _DateStopped_1; set => _DateStopped_1 = value; }
+        #endif
 
         private DateTime? _DateStopped_2;
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public DateTime?  DateStopped_2 { get => _DateStopped_2; set => _DateStopped_2 = value; }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         private string _SysDataSP = "[CustomerIndustryClassification]";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public CustomerIndustryClassification_Search()
         { }
+        #endif
 
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " +
@@ -62,5 +87,6 @@ namespace ErpWeb.Services.Models
                    ( (DateStopped_1 == null)?"":",@DateStopped_1=" +Utils.valNull(Utils.ToDateString(DateStopped_1)) ) +
                    ( (DateStopped_2 == null)?"":",@DateStopped_2=" +Utils.valNull(Utils.ToDateString(DateStopped_2)) );
         }
+        #endif
     }
 }

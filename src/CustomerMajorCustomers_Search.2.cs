@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerMajorCustomers_Search
+    public partial class CustomerMajorCustomers_Search
     {
         public CustomerMajorCustomers_Search()
         {

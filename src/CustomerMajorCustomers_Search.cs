@@ -1,9 +1,12 @@
 namespace ErpWeb.Services.Models
 {
-    public class CustomerMajorCustomers_Search
+    public partial class CustomerMajorCustomers_Search
     {
+        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
         string SysDataSP = "spSYS_Data";
+        #endif
 
+        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
         public string Search()
         {
             return $@"SET NOCOUNT ON;
@@ -25,7 +28,9 @@ namespace ErpWeb.Services.Models
                 (ActivityFK_2.HasValue ? ", @ActivityFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ActivityFK_2.ToString(), true) : "" ) +
                 (Notes_1 != null ? ", @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "" );
         }
+        #endif
 
+        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_1 { get; set; }
@@ -42,5 +47,6 @@ namespace ErpWeb.Services.Models
         public int? ActivityFK_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
     }
 }

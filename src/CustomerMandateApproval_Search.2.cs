@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// code that sets it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class CustomerMandateApproval_Search
+    public partial class CustomerMandateApproval_Search
     {
 
 #region Declarations
@@ -128,17 +128,17 @@ namespace ErpWeb.Services.Models
         /// field.
         /// </summary>
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "WsSynenexUploadPmtSchHdrFK")]
-        [GenericCompare(CompareToPropertyName = "WsSynenexUploadPmtSchHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsSynenexUploadPmtSchHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsSynenexUploadPmtSchHdrFK_2 { get; set; }
 
         [Display(Name = "CustomerMandateSignatoryFK")]
-        [GenericCompare(CompareToPropertyName = "CustomerMandateSignatoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CustomerMandateSignatoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CustomerMandateSignatoryFK_2 { get; set; }
 
@@ -148,12 +148,12 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "DateVerificationCodeSent")]
         [DataType(DataType.Date)][DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}",ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateVerificationCodeSent_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateVerificationCodeSent_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateVerificationCodeSent_2 { get; set; }
 
         [Display(Name = "DateVerifiedOk")]
         [DataType(DataType.Date)][DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}",ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateVerifiedOk_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateVerifiedOk_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateVerifiedOk_2 { get; set; }
 
         /// <summary>
@@ -161,92 +161,92 @@ namespace ErpWeb.Services.Models
         /// start of 2 with an end of 2 passes.
         /// </summary>
         [Display(Name = "VerificationFailureCount")]
-        [GenericCompare(CompareToPropertyName = "VerificationFailureCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "VerificationFailureCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public byte? VerificationFailureCount_2 { get; set; }
 
         [Display(Name = "WsElvedorApiUploadFileFK")]
-        [GenericCompare(CompareToPropertyName = "WsElvedorApiUploadFileFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsElvedorApiUploadFileFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsElvedorApiUploadFileFK_2 { get; set; }
 
         [Display(Name = "WsElvedorUploadFileXmlFK")]
-        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileXmlFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileXmlFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsElvedorUploadFileXmlFK_2 { get; set; }
 
         [Display(Name = "WsElvedorUploadFileJsonFK")]
-        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileJsonFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileJsonFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsElvedorUploadFileJsonFK_2 { get; set; }
 
         [Display(Name = "WsElvedorUploadFileTokenFK")]
-        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileTokenFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsElvedorUploadFileTokenFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsElvedorUploadFileTokenFK_2 { get; set; }
 
         [Display(Name = "WsSynenexUploadDocumentHdrFK")]
-        [GenericCompare(CompareToPropertyName = "WsSynenexUploadDocumentHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsSynenexUploadDocumentHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsSynenexUploadDocumentHdrFK_2 { get; set; }
 
         [Display(Name = "WsSynenexFundTransferFK")]
-        [GenericCompare(CompareToPropertyName = "WsSynenexFundTransferFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsSynenexFundTransferFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsSynenexFundTransferFK_2 { get; set; }
 
         [Display(Name = "WsZbSendRequestUserFK")]
-        [GenericCompare(CompareToPropertyName = "WsZbSendRequestUserFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsZbSendRequestUserFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsZbSendRequestUserFK_2 { get; set; }
 
         [Display(Name = "WsZbCibUploadServiceFK")]
-        [GenericCompare(CompareToPropertyName = "WsZbCibUploadServiceFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsZbCibUploadServiceFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsZbCibUploadServiceFK_2 { get; set; }
 
         [Display(Name = "WsRmtFirsPmtHdrFK")]
-        [GenericCompare(CompareToPropertyName = "WsRmtFirsPmtHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsRmtFirsPmtHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsRmtFirsPmtHdrFK_2 { get; set; }
 
         [Display(Name = "WsRmtSinglePaymentReqHdrFK")]
-        [GenericCompare(CompareToPropertyName = "WsRmtSinglePaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsRmtSinglePaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsRmtSinglePaymentReqHdrFK_2 { get; set; }
 
         [Display(Name = "WsRmtBulkSendPaymentReqHdrFK")]
-        [GenericCompare(CompareToPropertyName = "WsRmtBulkSendPaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsRmtBulkSendPaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsRmtBulkSendPaymentReqHdrFK_2 { get; set; }
 
         [Display(Name = "WsBrarerexApiPaymentRequestFK")]
-        [GenericCompare(CompareToPropertyName = "WsBrarerexApiPaymentRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsBrarerexApiPaymentRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsBrarerexApiPaymentRequestFK_2 { get; set; }
 
         [Display(Name = "WsCalrariaBulkTransferFK")]
-        [GenericCompare(CompareToPropertyName = "WsCalrariaBulkTransferFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsCalrariaBulkTransferFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsCalrariaBulkTransferFK_2 { get; set; }
 
         [Display(Name = "WsWrittenPaymentFK")]
-        [GenericCompare(CompareToPropertyName = "WsWrittenPaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsWrittenPaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsWrittenPaymentFK_2 { get; set; }
 
         [Display(Name = "IceCheckMandateFK")]
-        [GenericCompare(CompareToPropertyName = "IceCheckMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "IceCheckMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? IceCheckMandateFK_2 { get; set; }
 
         [Display(Name = "WsBraberexPmtRequestFK")]
-        [GenericCompare(CompareToPropertyName = "WsBraberexPmtRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsBraberexPmtRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? WsBraberexPmtRequestFK_2 { get; set; }
 
         [Display(Name = "CashFlowMandateFK")]
-        [GenericCompare(CompareToPropertyName = "CashFlowMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CashFlowMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CashFlowMandateFK_2 { get; set; }
 

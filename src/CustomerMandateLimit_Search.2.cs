@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Search filter in which every field has a from value (_1) and a to value (_2). Any of them
     /// may be null, which leaves that side of the range open.
     /// </summary>
-    public class CustomerMandateLimit_Search
+    public partial class CustomerMandateLimit_Search
         {
         /// <summary>
         /// MVC model binding needs a public parameterless constructor to create the filter from
@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
         /// Builds the search command from SysDataSP plus the "_SP" suffix, the current user's
         /// session values and every bound that has a value.
         /// </summary>
+        #if REPEAT // built in CustomerMandateLimit_Search.cs
         public string Search()
             {
             // Only the three leading arguments are always sent. A bound left null is omitted
@@ -161,6 +162,7 @@ namespace ErpWeb.Services.Models
             (ApprovedOn_2 == null? "" :",@ApprovedOn_2=" + Utils.valNull(Utils.ToDateString(ApprovedOn_2)));
 
             }
+        #endif
             /// <summary>
             /// The setter is public, but only this class can read the value back. Search is its
             /// only reader.

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerMandate_Search
+    public partial class CustomerMandate_Search
     {
     	private int? _EntryID_1;
         

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerPaymentGatewayCredentials_Search
+    public partial class CustomerPaymentGatewayCredentials_Search
     {
         public CustomerPaymentGatewayCredentials_Search()
         {
@@ -15,7 +15,9 @@ namespace ErpWeb.Services.Models
 
         #region properties
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _EntryID_1;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -25,7 +27,9 @@ namespace ErpWeb.Services.Models
             set { _EntryID_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _CustomerFK_1;
+        #endif
         [Display(Name = "CustomerFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -35,7 +39,9 @@ namespace ErpWeb.Services.Models
             set { _CustomerFK_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayFK_1;
+        #endif
         [Display(Name = "PaymentGatewayFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -45,7 +51,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayFK_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayApiFK_1;
+        #endif
         [Display(Name = "PaymentGatewayApiFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -55,7 +63,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayApiFK_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _CustomerId_1;
+        #endif
         [MaxLength(150)]
         [Display(Name = "CustomerId")]
         public string CustomerId_1
@@ -64,7 +74,9 @@ namespace ErpWeb.Services.Models
             set { _CustomerId_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _UserName_1;
+        #endif
         [MaxLength(150)]
         [Display(Name = "UserName")]
         public string UserName_1
@@ -73,7 +85,9 @@ namespace ErpWeb.Services.Models
             set { _UserName_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _Password_1;
+        #endif
         [MaxLength(150)]
         [Display(Name = "Password")]
         public string Password_1
@@ -82,7 +96,9 @@ namespace ErpWeb.Services.Models
             set { _Password_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayRoleFK_1;
+        #endif
         [Display(Name = "PaymentGatewayRoleFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -92,7 +108,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayRoleFK_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _PasswordNotes_1;
+        #endif
         [MaxLength(500)]
         [Display(Name = "PasswordNotes")]
         public string PasswordNotes_1
@@ -101,7 +119,9 @@ namespace ErpWeb.Services.Models
             set { _PasswordNotes_1 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _EntryID_2;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -112,7 +132,9 @@ namespace ErpWeb.Services.Models
             set { _EntryID_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _CustomerFK_2;
+        #endif
         [Display(Name = "CustomerFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -123,7 +145,9 @@ namespace ErpWeb.Services.Models
             set { _CustomerFK_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayFK_2;
+        #endif
         [Display(Name = "PaymentGatewayFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "PaymentGatewayFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -134,7 +158,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayFK_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayApiFK_2;
+        #endif
         [Display(Name = "PaymentGatewayApiFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "PaymentGatewayApiFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -145,7 +171,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayApiFK_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _CustomerId_2;
+        #endif
         [MaxLength(150)]
         [Display(Name = "CustomerId")]
         public string CustomerId_2
@@ -154,7 +182,9 @@ namespace ErpWeb.Services.Models
             set { _CustomerId_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _UserName_2;
+        #endif
         [MaxLength(150)]
         [Display(Name = "UserName")]
         public string UserName_2
@@ -163,7 +193,9 @@ namespace ErpWeb.Services.Models
             set { _UserName_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _Password_2;
+        #endif
         [MaxLength(150)]
         [Display(Name = "Password")]
         public string Password_2
@@ -172,7 +204,9 @@ namespace ErpWeb.Services.Models
             set { _Password_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         int? _PaymentGatewayRoleFK_2;
+        #endif
         [Display(Name = "PaymentGatewayRoleFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "PaymentGatewayRoleFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -183,7 +217,9 @@ namespace ErpWeb.Services.Models
             set { _PaymentGatewayRoleFK_2 = value; }
         }
 
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         string _PasswordNotes_2;
+        #endif
         [MaxLength(500)]
         [Display(Name = "PasswordNotes")]
         public string PasswordNotes_2
@@ -193,7 +229,9 @@ namespace ErpWeb.Services.Models
         }
 
         string _SysDataSP = "[sysdatasp_new]";
+        #if REPEAT // built in Interface.CustomerPaymentGatewayCredentials_Search.cs
         public String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
         #endregion

@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCustomerServiceFee", Schema="dbo")]
-    public class CustomerServiceFee
+    public partial class CustomerServiceFee
     {
         private static string _sysDataSP = "Data_vwCustomerServiceFee";
 
@@ -136,22 +136,29 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("&", @", ").Replace("=", @":");
         }
     
+        #if REPEAT // built in CustomerServiceFee.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", @", ").Replace(@"=", @": "" ").Replace("\"\": \"\"", "").Replace(@"&", @"""");
         }
+        #endif
     
+        #if REPEAT // built in CustomerServiceFee.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "_EntryID=&" : "_EntryID=" + EntryID.ToString() + "&") + (CustomerFK < 1 ? "" : (withParents ? "_CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "_CustomerFK=" + CustomerFK.ToString() + "&")) + (ServiceMenuFK < 1 ? "" : (withParents ? "_ServiceMenuFK=" + ServiceMenuServiceMenuFK.ToStringUrlParameters(withParents) + "&" : "_ServiceMenuFK=" + ServiceMenuFK.ToString() + "&")) + (!ServiceFeeFixed.HasValue ? "_ServiceFeeFixed=&" : "_ServiceFeeFixed=" + ServiceFeeFixed.ToString() + "&") + (!ServiceFeePercent.HasValue ? "_ServiceFeePercent=&" : "_ServiceFeePercent=" + ServiceFeePercent.ToString() + "&") + "_IsFree=" + IsFree.ToString() + "&" + "_StartDate=" + StartDate.ToString() + "&" + (!EndDate.HasValue ? "_EndDate=&" : "_EndDate=" + EndDate.ToString() + "&") + (!CreatedBy.HasValue ? "_CreatedBy=&" : "_CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "_CreatedOn=&" : "_CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "_UpdatedBy=&" : "_UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "_UpdatedOn=&" : "_UpdatedOn=" + UpdatedOn.ToString() + "&") + "_IsDeleted=" + IsDeleted.ToString() + "&" + "_SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "_SysRef=&" : "_SysRef=" + SysRef + "&") + "&";
         }
+        #endif
     
+        #if REPEAT // built in CustomerServiceFee.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", @"");
         }
+        #endif
         private Customer c_CustomerCustomerFK;
     
+        #if REPEAT // built in CustomerServiceFee.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("CustomerServiceFeeCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -161,6 +168,7 @@ namespace ErpWeb.Services.Models
                 return CustomerFK < 1 ? null : c_CustomerCustomerFK?? (c_CustomerCustomerFK = DTO.Customer_X("?_EntryID="  + CustomerFK.ToString())[0]);
             }
         }
+        #endif
         private ServiceMenu c_ServiceMenuServiceMenuFK;
     
         [ForeignKey("ServiceMenuFK")]
@@ -185,10 +193,12 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in CustomerServiceFee.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowLast(int id, string search = "")
         {

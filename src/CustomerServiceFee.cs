@@ -10,11 +10,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 	/// Maps to dbo.tbCustomerServiceFee. A fee is either ServiceFeeFixed or ServiceFeePercent, and
 	/// either may be null.
 	/// </summary>
+	#if REPEAT // built in CustomerServiceFee.2.cs
 	[Table("tbCustomerServiceFee", Schema = "dbo")]
-	public class CustomerServiceFee {
+	#endif
+	public partial class CustomerServiceFee {
+		#if REPEAT // built in CustomerServiceFee.2.cs
 		public CustomerServiceFee() {
 		}
+		#endif
 
+		#if REPEAT // built in CustomerServiceFee.2.cs
 		public int EntryID { get; set; }
 		public int CustomerFK { get; set; }
 		public int ServiceMenuFK { get; set; }
@@ -30,36 +35,45 @@ using System.ComponentModel.DataAnnotations.Schema;
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 
 /// <summary>
 /// _ModelName, _TableName and _SelectSQL are fixed strings, so every instance returns the same
 /// values.
 /// </summary>
+#if REPEAT // built in CustomerServiceFee.2.cs
 public string _ModelName {
   get {
     return "CustomerServiceFee";
   }
 }
+#endif
 
+#if REPEAT // built in CustomerServiceFee.2.cs
 public string _TableName {
   get {
     return "tbCustomerServiceFee";
   }
 }
+#endif
 
+#if REPEAT // built in CustomerServiceFee.2.cs
 public string _SelectSQL {
   get {
     return "select * from view_Orakuneducrmdev_tbCustomerServiceFee";
   }
 }
+#endif
 
 		/// <summary>
 		/// Reuses the URL form without parents, turning "&amp;" into ", " and dropping "?" and
 		/// single quotes, so parents are never loaded here.
 		/// </summary>
+		#if REPEAT // built in CustomerServiceFee.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("'", "");
 		}
+		#endif
 
 /// <summary>
 /// withParents defaults to true, so this can load Customer and ServiceMenu on first use. Each "="
@@ -124,6 +138,7 @@ public string ToStringJson(bool withParents = true) {
 		private Customer _customerCustomerFK;
 		
 
+		#if REPEAT // built in CustomerServiceFee.2.cs
 		[ForeignKey("ServiceMenuFK")]
 		[InverseProperty("CustomerServiceFeeServiceMenuFKs")]
 		public virtual ServiceMenu ServiceMenuServiceMenuFK {
@@ -133,6 +148,7 @@ public string ToStringJson(bool withParents = true) {
 				return ServiceMenuFK < 1 ? null : _serviceMenuServiceMenuFK ?? ( _serviceMenuServiceMenuFK = DTO.ServiceMenu_X("?fullobject=1&entryID=" + ServiceMenuFK.ToString())[0]);
 			}
 		}
+		#endif
 
 		private ServiceMenu _serviceMenuServiceMenuFK;
 		
@@ -143,6 +159,7 @@ public string ToStringJson(bool withParents = true) {
 		/// Static, so a value set here applies to every CustomerServiceFee request string built in
 		/// the process. It can only be read inside the class.
 		/// </summary>
+		#if REPEAT // built in CustomerServiceFee.2.cs
 		public static string SysDataSP {
 			private get {
 				return _SysDataSP;
@@ -151,15 +168,18 @@ public string ToStringJson(bool withParents = true) {
 				_SysDataSP = value;
 			}
 		}
+		#endif
 
         /// <summary>
         /// pageNo and pageSize use the invariant culture, so the numbers never pick up locale
         /// separators. The search text goes through valNull.
         /// </summary>
+        #if REPEAT // built in CustomerServiceFee.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "{\"execute\":\"" + SysDataSP +"\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" +  MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowFirst(int id, string search = "")
         {
@@ -168,20 +188,26 @@ public string ToStringJson(bool withParents = true) {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-1, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in CustomerServiceFee.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-2, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CustomerServiceFee.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-3, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CustomerServiceFee.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-4, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 		#endregion
 	}
 }

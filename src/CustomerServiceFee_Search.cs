@@ -9,10 +9,12 @@ namespace ErpWeb.Services.Models
 	/// Range filter for CustomerServiceFee. Each _1/_2 pair is a lower and upper bound sent to the
 	/// same procedure.
 	/// </summary>
-	public class CustomerServiceFee_Search {
+	public partial class CustomerServiceFee_Search {
+        	#if REPEAT // built in CustomerServiceFee_Search.2.cs
         	public CustomerServiceFee_Search()
 		{
 		}
+        	#endif
 
 		/// <summary>
 		/// Unlike CustomerServiceFee.SysDataSP, this one is per instance, so setting it affects
@@ -20,6 +22,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private string _SysDataSP = global::A.OTWB.B(1209706);
 
+		#if REPEAT // built in CustomerServiceFee_Search.2.cs
 		public string SysDataSP {
 			private get {
 				return _SysDataSP;
@@ -28,7 +31,9 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in CustomerServiceFee_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CustomerFK_1 { get; set; }
@@ -45,6 +50,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? StartDate_2 { get; set; }
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
+		#endif
 
 		           /// <summary>
 		           /// Only non-null bounds are written, so an empty search sends just the procedure
@@ -52,6 +58,7 @@ namespace ErpWeb.Services.Models
 		           /// formatted by ToDateString before valNull. The output follows the property
 		           /// order, so adding a filter means adding both its property and its line here.
 		           /// </summary>
+		           #if REPEAT // built in CustomerServiceFee_Search.2.cs
 		           public string Search() {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + (EntryID_1 == null ? "" : (", \"entryID_1\":" + MyCode.Utils.valNull(EntryID_1.ToString(), true)))
@@ -70,6 +77,7 @@ namespace ErpWeb.Services.Models
                 + (EndDate_1 == null ? "" : (", \"endDate_1\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1))))
                 + (EndDate_2 == null ? "" : (", \"endDate_2\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2))));
         }
+		           #endif
 
 	}
 }

@@ -14,19 +14,25 @@ namespace ErpWeb.Services.Models
 	[Table(name:"tbCustomerTaxAuthority", Schema = "dbo")]
 	public partial class CustomerTaxAuthority
 	{
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public string _ModelName => "CustomerTaxAuthority"; public string _TableName => "tbCustomerTaxAuthority"; public string _SelectSQL => "[spCRUD_tbCustomerTaxAuthority]";
+		#endif
 
 		/// <summary> Returns contents of the object as a string. </summary>
 		/// <returns> The <see cref="string" />. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public override string ToString() {
 		   return ToStringUrlParameters().Replace("?","").Replace("&","; ").Replace("=", ": ");
 		}
+		#endif
 		/// <summary> The parents are added to the returned value if  withParents id true. </summary>
 		/// <param name="withParents"> The with parents. </param>
 		/// <returns> The <see cref="string" />. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("?","").Replace("&","，").Replace("\"", "").Replace("{", "").Replace("}","");
 		}
+		#endif
 		/// <summary> The ToString but with URL Parameters instead of name/value OR Name: Value Pairs. </summary>
 		/// <param name="withParents"> The with parents. </param>
 		/// <returns> The <see cref="string" />. </returns>
@@ -58,89 +64,123 @@ namespace ErpWeb.Services.Models
 		}
 		/// <summary> Gets a BenefitInKind enumerable object of the values row from BenefitInKind indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A BenefitInKind enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<BenefitInKind>> BenefitInKindCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.BenefitInKind_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a CustomerTaxAgent enumerable object of the values row from CustomerTaxAgent indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAgent enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<CustomerTaxAgent>> CustomerTaxAgentCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.CustomerTaxAgent_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a CustomerTaxAuthorityAttachment enumerable object of the values row from CustomerTaxAuthorityAttachment indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAuthorityAttachment enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.CustomerTaxAuthorityAttachment_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a JobTax enumerable object of the values row from JobTax indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A JobTax enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<JobTax>> JobTaxCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.JobTax_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a PayrollFiling enumerable object of the values row from PayrollFiling indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A PayrollFiling enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.PayrollFiling_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxAudit enumerable object of the values row from TaxAudit indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxAudit enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxAudit>> TaxAuditCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxAudit_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxClearance enumerable object of the values row from TaxClearance indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxClearance enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxClearance>> TaxClearanceCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxClearance_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxFiling enumerable object of the values row from TaxFiling indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxFiling enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxFiling>> TaxFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxFiling_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxNotice enumerable object of the values row from TaxNotice indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxNotice enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxNotice>> TaxNoticeCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxNotice_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxPayerCategory enumerable object of the values row from TaxPayerCategory indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPayerCategory enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPayerCategory_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxPaymentExpected enumerable object of the values row from TaxPaymentExpected indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentExpected enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentExpected_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxPaymentFromAudit enumerable object of the values row from TaxPaymentFromAudit indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentFromAudit enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentFromAudit_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxPaymentTrendAnnual enumerable object of the values row from TaxPaymentTrendAnnual indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendAnnual enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentTrendAnnual_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxPaymentTrendMonthly enumerable object of the values row from TaxPaymentTrendMonthly indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendMonthly enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentTrendMonthly_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxRegistrationProcessing enumerable object of the values row from TaxRegistrationProcessing indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessing enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationFKs(string sqlFilter = "") {
 			return await DTO.TaxRegistrationProcessing_X($@"[TaxRegistrationFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a TaxRegistrationProcessingException enumerable object of the values row from TaxRegistrationProcessingException indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessingException enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessingException>> TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxRegistrationProcessingException_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		/// <summary> Gets a VatFiling enumerable object of the values row from VatFiling indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A VatFiling enumerable list of object items. </returns>
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<VatFiling>> VatFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.VatFiling_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
+		#endif
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("CustomerTaxAuthorityCustomerFKs")]
 		/// <summary> Gets or sets the Customer row of data when requested using entity.Customer </summary>
@@ -152,7 +192,9 @@ namespace ErpWeb.Services.Models
 				_CustomerCustomerFK = value;
 			}
 		}
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		private Customer _CustomerCustomerFK;
+		#endif
 		[ForeignKey("TaxAuthorityFK")]
 		[InverseProperty("CustomerTaxAuthorityTaxAuthorityFKs")]
 		/// <summary> Gets or sets the TaxAuthority row of data when requested using entity.TaxAuthority </summary>
@@ -164,7 +206,9 @@ namespace ErpWeb.Services.Models
 				_TaxAuthorityTaxAuthorityFK = value;
 			}
 		}
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		private TaxAuthority _TaxAuthorityTaxAuthorityFK;
+		#endif
 		[ForeignKey("TaxTypeFK")]
 		[InverseProperty("CustomerTaxAuthorityTaxTypeFKs")]
 		/// <summary> Gets or sets the TaxType row of data when requested using entity.TaxType </summary>
@@ -176,7 +220,9 @@ namespace ErpWeb.Services.Models
 				_TaxTypeTaxTypeFK = value;
 			}
 		}
+		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		private TaxType _TaxTypeTaxTypeFK;
+		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='ALL', @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}

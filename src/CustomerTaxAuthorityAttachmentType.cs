@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Security;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;

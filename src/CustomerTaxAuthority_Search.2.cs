@@ -1,14 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using static Common;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerTaxAuthority_Search
+    public partial class CustomerTaxAuthority_Search
     {
         public CustomerTaxAuthority_Search() { }
 
@@ -126,7 +125,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
         private string _SysDataSP = "SelectCriteriaCustomerTaxAuthority";
+        #if REPEAT // built in CustomerTaxAuthority_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

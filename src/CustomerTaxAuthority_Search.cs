@@ -7,8 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class CustomerTaxAuthority_Search
+    public partial class CustomerTaxAuthority_Search
     {
+        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? CustomerFK_1 { get; set; }
         public Int32? TaxAuthorityFK_1 { get; set; }
@@ -33,14 +34,18 @@ namespace ErpWeb.Services.Models
         public string TaxID4_2 { get; set; }
         public string TaxID5_2 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         #region base
+        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
         private string _SysDataSP = "vCustomerTaxAuthority";
+        #endif
         public string SysDataSP
         {
             get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP +
@@ -68,6 +73,7 @@ namespace ErpWeb.Services.Models
              +(Notes_1 == null ? "" : " And Notes Like '%"+ ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
 
         }
+        #endif
         #endregion
     }
 

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Range search form: each _1 field is the start of a range and the matching _2 field its end.
 	/// </summary>
-	public class CustomerTurnover_Search
+	public partial class CustomerTurnover_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -77,7 +77,9 @@ namespace ErpWeb.Services.Models
 		/// Per instance, unlike the static one on CustomerTurnover, so changing it affects only
 		/// this search.
 		/// </summary>
+		#if REPEAT // built in CustomerTurnover.cs
 		public string SysDataSP { private get; set; } = "dbo.CustomerTurnover_X";
+		#endif
 
 		/// <summary>
 		/// Only non-null criteria are appended, so an empty form sends just the procedure and
@@ -85,10 +87,12 @@ namespace ErpWeb.Services.Models
 		/// where the numbers pass true. Example: pYear_1 = 2020 alone adds one "&amp;pYear_1="
 		/// pair.
 		/// </summary>
+		#if REPEAT // built in CustomerTurnover.cs
 		public string Search()
 		{
 		return "?SysDataSP=" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1 != null ? "&EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? "&EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (CustomerFK_1 != null ? "&CustomerFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true) : "") + (CustomerFK_2 != null ? "&CustomerFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true) : "") + (pYear_1 != null ? "&pYear_1=" + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true) : "") + (pYear_2 != null ? "&pYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true) : "") + (AnnualTurnOver_1 != null ? "&AnnualTurnOver_1=" + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_1.ToString(), true) : "") + (AnnualTurnOver_2 != null ? "&AnnualTurnOver_2=" + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_2.ToString(), true) : "") + (ActivityFK_1 != null ? "&ActivityFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ActivityFK_1.ToString(), true) : "") + (ActivityFK_2 != null ? "&ActivityFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ActivityFK_2.ToString(), true) : "") + (Notes_1 != null ? "&Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
 		}
+		#endif
 	}
 
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Models.Validations;
 
 namespace ErpWeb.Services.Models
 {
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Diagnostics;
 
-    public class Customer_Search
+    public partial class Customer_Search
     {
         public Customer_Search()
         {

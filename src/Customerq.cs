@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DbCode;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

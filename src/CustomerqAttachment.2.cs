@@ -8,11 +8,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Globalization;
 using System.Web.Mvc;
-using ErpWeb.Services.Helpers;
 using static Common;
 
 [Table("tbCustomerqAttachment", Schema = "dbo")]
-	public class CustomerqAttachment
+	public partial class CustomerqAttachment
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _entryID;
@@ -63,7 +62,9 @@ using static Common;
 
 		private CustomerqAttachmentType _customerqAttachmentTypeAttachmentType;
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public CustomerqAttachment() { }
+		#endif
 		
 
 		[Display(Name = "Id")]
@@ -192,15 +193,19 @@ using static Common;
 
 		#region Parents
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		[ForeignKey("CustomerqFK")]
 		[InverseProperty("CustomerqAttachmentCustomerqFKs")]
 		public virtual Customerq CustomerqCustomerqFK => CustomerqFK >= 1 ? (
 			_customerqCustomerqFK ?? (_customerqCustomerqFK = DTO.Customerq_X("WHERE EntryID=" + CustomerqFK)[0])) : null;
+		#endif
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CustomerqAttachmentAttachmentTypes")]
 		public virtual CustomerqAttachmentType CustomerqAttachmentTypeAttachmentType => AttachmentType != null ? (
 			_customerqAttachmentTypeAttachmentType ?? (_customerqAttachmentTypeAttachmentType = DTO.CustomerqAttachmentType_X("WHERE EntryID=" + AttachmentType)[0])) : null;
+		#endif
 		#endregion Parents
 		#region ModelInfo
 		public string _ModelName => "CustomerqAttachment";
@@ -214,35 +219,45 @@ using static Common;
 
 		public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " 'all', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				   ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 'first', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 'last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 'previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 'next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
 		public override string ToString()
 		{
@@ -255,6 +270,7 @@ using static Common;
 		}
 
 
+		#if REPEAT // built in CustomerqAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "[" +
@@ -274,6 +290,7 @@ using static Common;
 				   (string.IsNullOrEmpty(SysRef) ? "" : @"&""SysRef=" + SysRef + @"""") +
 				   @"]";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("[", "").Replace("]", "").Replace(@"""", "");
@@ -281,7 +298,7 @@ using static Common;
 		#endregion
 	}
 	[Bind(Exclude = "SysDataSP")]
-	public class CustomerqAttachment_Search
+	public partial class CustomerqAttachment_Search
 	{
 		#region Model
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -298,7 +315,9 @@ using static Common;
 		private string _notes;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _attachmentType;
+		#if REPEAT // built in CustomerqAttachment.cs
 		public CustomerqAttachment_Search() { }
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1

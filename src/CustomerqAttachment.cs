@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 
+    #if REPEAT // built in CustomerqAttachment.2.cs
     [Table("tbCustomerqAttachment", Schema = "dbo")]
+    #endif
     public partial class CustomerqAttachment
     {
 
@@ -16,23 +18,35 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public static string SysDataSP { private get; set; } = "dbSaaSV53115_PH_Demo.dbo.spEdi @DtoName = '_CustomerqAttachment'";
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string _ModelName { get { return "CustomerqAttachment"; } }
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string _TableName { get { return "tbCustomerqAttachment"; } }
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbCustomerqAttachment"; } }
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("§", "&").Replace(":None", "").Replace("\n", "");
         }
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("§", "&").Replace(":None", "").Replace("\"", "'").Replace("={", "{").Replace("¼", "\"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -55,10 +69,12 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("}", "").Replace("\n", "");
         }
+        #endif
 
         [ForeignKey("CustomerqFK")]
         [InverseProperty("CustomerqAttachmentCustomerqFKs")]
@@ -143,8 +159,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string SysDataSP { private get; set; } = "dbSaaSV53115_PH_Demo.dbo.spEdi @DtoName = '_CustomerqAttachment'";
+        #endif
 
+        #if REPEAT // built in CustomerqAttachment.2.cs
         public string Search()
         {
             return ("" +
@@ -164,5 +183,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true)) +
                 "");
         }
+        #endif
     }
 }

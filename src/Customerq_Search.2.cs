@@ -3,10 +3,9 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
 
-using Common;
 namespace ErpWeb.Services.Models
 {
-	public class Customerq_Search
+	public partial class Customerq_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

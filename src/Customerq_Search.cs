@@ -4,12 +4,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class Customerq_Search
     {
+        #if REPEAT // built in Customerq_Search.2.cs
         public string SysDataSP { private get; set; } = "appErpWeb.BasicSignIn";
+        #endif
 		
 		public Customerq_Search()
         {
         }
 
+        #if REPEAT // built in Customerq_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -32,5 +35,6 @@ namespace ErpWeb.Services.Models
             "" + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1) + "" : "") +
             "";
         }
+        #endif
     }
 }

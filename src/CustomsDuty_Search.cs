@@ -2,8 +2,6 @@ using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
-using ErpBl.Models.Logic;
-using ErpBl.Models.Entity;
 using System.Data.Entity;
 
 namespace ErpWeb.Services.Models

@@ -2,13 +2,12 @@ using System;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 //---SysSubModel_Start:ModelRow_Search
 
-    public class WsRmtBankEnquiryIn_Search
+    public partial class WsRmtBankEnquiryIn_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -41,7 +40,9 @@ namespace ErpWeb.Services.Models
         public string TransactionId_2 { get; set; }
 
         private string _SysDataSP = "dbo.ErpGetSysData";
+        #if REPEAT // built in WsRmtBankEnquiryIn_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
 using System;
-using ErpWeb.Services.MyLib;
 using ErpWeb.Services.MyCode;
-using ErpMaint.Model;
 namespace ErpWeb.Services.Models
 {
 	public static partial class DTO

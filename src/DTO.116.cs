@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-using Ag=ErpWeb.Services.MyCode.ServicesAgent;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

@@ -5,7 +5,6 @@ using System.Web;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 
-using static ErpWeb.Services.DataTables;
 using static ErpWeb.Services.MyCode.Utils;
 
 

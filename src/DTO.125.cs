@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
-using AH = ErpWeb.Services.MyCode.AuditHistory;
 using U=ErpWeb.Services.MyCode.Utils;
-using T=ErpWeb.Services.MyCode.Translator;
-using DT=ErpWeb.Services.MyCode.DependentTranslators;
 using System.Web.UI.HtmlControls;
 using System.Threading.Tasks;
 

@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repository;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using System;

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Web;
-using A.SQL;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Threading.Tasks;
-using ErpWeb.Services.DB;
 using System.Data.SqlClient;
 using System.Web.Mvc;
 

@@ -3,9 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
-using ErpWeb.Models;
-using ErpWeb.Models.MyClasses;
-using ErpWeb.Models.DataModels;
 using System.Threading.Tasks;
 
 

@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Data;
 
 
 namespace ErpWeb.Services.Models

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using CAPCrypt;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Utility;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;

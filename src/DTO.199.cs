@@ -1,5 +1,3 @@
-using ErpWeb.Services.Models.Ae;
-using ErpWeb.Services.Models.Ar;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Response;
-using ErpWeb.Services.TollGate;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

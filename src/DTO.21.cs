@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public static partial class DTO
     {
-        public static List<ErpWeb.Shared.Models.CaseFiling> CaseFiling(SqlDataReader rdr)
+        public static List<CaseFiling> CaseFiling(SqlDataReader rdr)
         {
             // This method owns the reader from here on. The using block disposes it on every exit
             // path, including an exception from a column lookup, so callers must not read from it
@@ -18,12 +18,12 @@ namespace ErpWeb.Services.Models
                 // statement on a null reference skips the Dispose call. A null reader gives a null
                 // list, not an empty one, and callers must tell the two apart.
                 if (rdr == null) return null;
-                List<Shared.Models.CaseFiling> result = new List<Shared.Models.CaseFiling>();
+                List<CaseFiling> result = new List<CaseFiling>();
                 // Rows are copied in the order the query returns them. A query with no rows gives
                 // an empty list, never null.
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseFiling _CaseFiling = new Shared.Models.CaseFiling();
+                    CaseFiling _CaseFiling = new CaseFiling();
                     // Each column is looked up by name, so the query must return every column read
                     // below under these exact names. A missing or renamed column throws when it is
                     // read, and no partial list is returned.
@@ -63,13 +63,13 @@ namespace ErpWeb.Services.Models
         /// Same mapping as the asynchronous overload below, but it takes its reader from Utils.W
         /// instead of awaiting one.
         /// </summary>
-        public static List<Shared.Models.CaseFilingAttachment> CaseFilingAttachment_X(string sql) { return CaseFilingAttachment(Utils.W(sql)); }
+        public static List<CaseFilingAttachment> CaseFilingAttachment_X(string sql) { return CaseFilingAttachment(Utils.W(sql)); }
         /// <summary>
         /// The asynchronous form awaits the reader and then maps it on the same call. The inner
         /// method already disposes the reader, and disposing a SqlDataReader a second time has no
         /// further effect, so the outer using does no harm.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseFilingAttachment>> CaseFilingAttachment(string sql)
+        public static async System.Threading.Tasks.Task<List<CaseFilingAttachment>> CaseFilingAttachment(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseFilingAttachment(rdr);
@@ -79,15 +79,15 @@ namespace ErpWeb.Services.Models
         /// AttachmentType stay null when the column is null, so zero size and unknown size remain
         /// distinct.
         /// </summary>
-        public static List<Shared.Models.CaseFilingAttachment> CaseFilingAttachment(SqlDataReader rdr)
+        public static List<CaseFilingAttachment> CaseFilingAttachment(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseFilingAttachment> result = new List<Shared.Models.CaseFilingAttachment>();
+                List<CaseFilingAttachment> result = new List<CaseFilingAttachment>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseFilingAttachment _CaseFilingAttachment = new Shared.Models.CaseFilingAttachment();
+                    CaseFilingAttachment _CaseFilingAttachment = new CaseFilingAttachment();
                     _CaseFilingAttachment.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseFilingAttachment.CaseFilingFK = Utils.GetDBInt32(rdr["CaseFilingFK"], 0);
                     _CaseFilingAttachment.Filename = Utils.GetDBString(rdr["Filename"], "");
@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseFilingAttachmentType> CaseFilingAttachmentType_X(string sql) { return CaseFilingAttachmentType(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseFilingAttachmentType>> CaseFilingAttachmentType(string sql)
+        public static List<CaseFilingAttachmentType> CaseFilingAttachmentType_X(string sql) { return CaseFilingAttachmentType(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseFilingAttachmentType>> CaseFilingAttachmentType(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseFilingAttachmentType(rdr);
@@ -118,15 +118,15 @@ namespace ErpWeb.Services.Models
         /// Lookup rows for filing attachment types. IsRequired falls back to false, so a null in
         /// that column makes the type optional.
         /// </summary>
-        public static List<Shared.Models.CaseFilingAttachmentType> CaseFilingAttachmentType(SqlDataReader rdr)
+        public static List<CaseFilingAttachmentType> CaseFilingAttachmentType(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseFilingAttachmentType> result = new List<Shared.Models.CaseFilingAttachmentType>();
+                List<CaseFilingAttachmentType> result = new List<CaseFilingAttachmentType>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseFilingAttachmentType _CaseFilingAttachmentType = new Shared.Models.CaseFilingAttachmentType();
+                    CaseFilingAttachmentType _CaseFilingAttachmentType = new CaseFilingAttachmentType();
                     _CaseFilingAttachmentType.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseFilingAttachmentType.CaseFilingAttachmentTypeName = Utils.GetDBString(rdr["CaseFilingAttachmentTypeName"], "");
                     _CaseFilingAttachmentType.IsRequired = Utils.GetDBBool(rdr["IsRequired"], false);
@@ -142,8 +142,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseFilingType> CaseFilingType_X(string sql) { return CaseFilingType(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseFilingType>> CaseFilingType(string sql)
+        public static List<CaseFilingType> CaseFilingType_X(string sql) { return CaseFilingType(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseFilingType>> CaseFilingType(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseFilingType(rdr);
@@ -152,15 +152,15 @@ namespace ErpWeb.Services.Models
         /// Lookup rows for filing types. Only the key, the name and the audit columns are read, and
         /// this table has no SysRef column.
         /// </summary>
-        public static List<Shared.Models.CaseFilingType> CaseFilingType(SqlDataReader rdr)
+        public static List<CaseFilingType> CaseFilingType(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseFilingType> result = new List<Shared.Models.CaseFilingType>();
+                List<CaseFilingType> result = new List<CaseFilingType>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseFilingType _CaseFilingType = new Shared.Models.CaseFilingType();
+                    CaseFilingType _CaseFilingType = new CaseFilingType();
                     _CaseFilingType.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseFilingType.FilingTypeName = Utils.GetDBString(rdr["FilingTypeName"], "");
                     _CaseFilingType.CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]);
@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseHearing> CaseHearing_X(string sql) { return CaseHearing(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseHearing>> CaseHearing(string sql)
+        public static List<CaseHearing> CaseHearing_X(string sql) { return CaseHearing(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseHearing>> CaseHearing(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseHearing(rdr);
@@ -186,15 +186,15 @@ namespace ErpWeb.Services.Models
         /// hearing still in progress or not adjourned keeps a null in those fields rather than a
         /// default date.
         /// </summary>
-        public static List<Shared.Models.CaseHearing> CaseHearing(SqlDataReader rdr)
+        public static List<CaseHearing> CaseHearing(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseHearing> result = new List<Shared.Models.CaseHearing>();
+                List<CaseHearing> result = new List<CaseHearing>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseHearing _CaseHearing = new Shared.Models.CaseHearing();
+                    CaseHearing _CaseHearing = new CaseHearing();
                     _CaseHearing.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseHearing.JudicialCaseFK = Utils.GetDBInt32(rdr["JudicialCaseFK"], 0);
                     _CaseHearing.HearingStarted = Utils.GetDBDateTime(rdr["HearingStarted"]);
@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseHearingAppearance> CaseHearingAppearance_X(string sql) { return CaseHearingAppearance(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseHearingAppearance>> CaseHearingAppearance(string sql)
+        public static List<CaseHearingAppearance> CaseHearingAppearance_X(string sql) { return CaseHearingAppearance(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseHearingAppearance>> CaseHearingAppearance(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseHearingAppearance(rdr);
@@ -228,15 +228,15 @@ namespace ErpWeb.Services.Models
         /// Appearance, AppearanceRoleFK and CaseHearingFK all fall back to zero.
         /// OrganisationRepresented and CaseInvitationFK stay null when empty.
         /// </summary>
-        public static List<Shared.Models.CaseHearingAppearance> CaseHearingAppearance(SqlDataReader rdr)
+        public static List<CaseHearingAppearance> CaseHearingAppearance(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseHearingAppearance> result = new List<Shared.Models.CaseHearingAppearance>();
+                List<CaseHearingAppearance> result = new List<CaseHearingAppearance>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseHearingAppearance _CaseHearingAppearance = new Shared.Models.CaseHearingAppearance();
+                    CaseHearingAppearance _CaseHearingAppearance = new CaseHearingAppearance();
                     _CaseHearingAppearance.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseHearingAppearance.CaseHearingFK = Utils.GetDBInt32(rdr["CaseHearingFK"], 0);
                     _CaseHearingAppearance.Appearance = Utils.GetDBInt32(rdr["Appearance"], 0);
@@ -260,26 +260,26 @@ namespace ErpWeb.Services.Models
         /// The asynchronous form comes before the Utils.W form here, but the two behave the same as
         /// for the other record types.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseJudge>> CaseJudge(string sql)
+        public static async System.Threading.Tasks.Task<List<CaseJudge>> CaseJudge(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseJudge(rdr);
         }
 
-        public static List<Shared.Models.CaseJudge> CaseJudge_X(string sql) { return CaseJudge(Utils.W(sql)); }
+        public static List<CaseJudge> CaseJudge_X(string sql) { return CaseJudge(Utils.W(sql)); }
         /// <summary>
         /// DateStopped stays null while the judge is still assigned. IsChairman reads a null as
         /// false, so a row with no chairman flag counts as an ordinary member.
         /// </summary>
-        public static List<Shared.Models.CaseJudge> CaseJudge(SqlDataReader rdr)
+        public static List<CaseJudge> CaseJudge(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseJudge> result = new List<Shared.Models.CaseJudge>();
+                List<CaseJudge> result = new List<CaseJudge>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseJudge _CaseJudge = new Shared.Models.CaseJudge();
+                    CaseJudge _CaseJudge = new CaseJudge();
                     _CaseJudge.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseJudge.JudicialCaseFK = Utils.GetDBInt32(rdr["JudicialCaseFK"], 0);
                     _CaseJudge.JudgeFK = Utils.GetDBInt32(rdr["JudgeFK"], 0);
@@ -299,8 +299,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseRegistrar> CaseRegistrar_X(string sql) { return CaseRegistrar(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseRegistrar>> CaseRegistrar(string sql)
+        public static List<CaseRegistrar> CaseRegistrar_X(string sql) { return CaseRegistrar(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseRegistrar>> CaseRegistrar(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseRegistrar(rdr);
@@ -309,15 +309,15 @@ namespace ErpWeb.Services.Models
         /// Same shape as the judge mapping, but without a chairman flag. A null DateStopped marks a
         /// registrar who is still assigned.
         /// </summary>
-        public static List<Shared.Models.CaseRegistrar> CaseRegistrar(SqlDataReader rdr)
+        public static List<CaseRegistrar> CaseRegistrar(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseRegistrar> result = new List<Shared.Models.CaseRegistrar>();
+                List<CaseRegistrar> result = new List<CaseRegistrar>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseRegistrar _CaseRegistrar = new Shared.Models.CaseRegistrar();
+                    CaseRegistrar _CaseRegistrar = new CaseRegistrar();
                     _CaseRegistrar.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseRegistrar.JudicialCaseFK = Utils.GetDBInt32(rdr["JudicialCaseFK"], 0);
                     _CaseRegistrar.RegistrarFK = Utils.GetDBInt32(rdr["RegistrarFK"], 0);
@@ -336,8 +336,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseRuling> CaseRuling_X(string sql) { return CaseRuling(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseRuling>> CaseRuling(string sql)
+        public static List<CaseRuling> CaseRuling_X(string sql) { return CaseRuling(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseRuling>> CaseRuling(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseRuling(rdr);
@@ -346,15 +346,15 @@ namespace ErpWeb.Services.Models
         /// CaseFilingFK is nullable, so a ruling need not belong to a filing. RulingBy falls back
         /// to zero, and IsMajorityRuling reads a null as false.
         /// </summary>
-        public static List<Shared.Models.CaseRuling> CaseRuling(SqlDataReader rdr)
+        public static List<CaseRuling> CaseRuling(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseRuling> result = new List<Shared.Models.CaseRuling>();
+                List<CaseRuling> result = new List<CaseRuling>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseRuling _CaseRuling = new Shared.Models.CaseRuling();
+                    CaseRuling _CaseRuling = new CaseRuling();
                     _CaseRuling.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseRuling.JudicialCaseFK = Utils.GetDBInt32(rdr["JudicialCaseFK"], 0);
                     _CaseRuling.CaseFilingFK = Utils.GetDBInt32Null(rdr["CaseFilingFK"]);
@@ -373,8 +373,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseRulingAttachment> CaseRulingAttachment_X(string sql) { return CaseRulingAttachment(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseRulingAttachment>> CaseRulingAttachment(string sql)
+        public static List<CaseRulingAttachment> CaseRulingAttachment_X(string sql) { return CaseRulingAttachment(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseRulingAttachment(rdr);
@@ -383,15 +383,15 @@ namespace ErpWeb.Services.Models
         /// Mirrors the filing attachment mapping, keyed by CaseRulingFK instead of CaseFilingFK.
         /// Keep the two in step when the attachment columns change.
         /// </summary>
-        public static List<Shared.Models.CaseRulingAttachment> CaseRulingAttachment(SqlDataReader rdr)
+        public static List<CaseRulingAttachment> CaseRulingAttachment(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseRulingAttachment> result = new List<Shared.Models.CaseRulingAttachment>();
+                List<CaseRulingAttachment> result = new List<CaseRulingAttachment>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseRulingAttachment _CaseRulingAttachment = new Shared.Models.CaseRulingAttachment();
+                    CaseRulingAttachment _CaseRulingAttachment = new CaseRulingAttachment();
                     _CaseRulingAttachment.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseRulingAttachment.CaseRulingFK = Utils.GetDBInt32(rdr["CaseRulingFK"], 0);
                     _CaseRulingAttachment.Filename = Utils.GetDBString(rdr["Filename"], "");
@@ -412,8 +412,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static List<Shared.Models.CaseRulingAttachmentType> CaseRulingAttachmentType_X(string sql) { return CaseRulingAttachmentType(Utils.W(sql)); }
-        public static async System.Threading.Tasks.Task<List<Shared.Models.CaseRulingAttachmentType>> CaseRulingAttachmentType(string sql)
+        public static List<CaseRulingAttachmentType> CaseRulingAttachmentType_X(string sql) { return CaseRulingAttachmentType(Utils.W(sql)); }
+        public static async System.Threading.Tasks.Task<List<CaseRulingAttachmentType>> CaseRulingAttachmentType(string sql)
         {
             using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
                 return CaseRulingAttachmentType(rdr);
@@ -422,15 +422,15 @@ namespace ErpWeb.Services.Models
         /// Lookup rows for ruling attachment types. A null IsRequired is read as optional, and this
         /// table has no SysRef column.
         /// </summary>
-        public static List<Shared.Models.CaseRulingAttachmentType> CaseRulingAttachmentType(SqlDataReader rdr)
+        public static List<CaseRulingAttachmentType> CaseRulingAttachmentType(SqlDataReader rdr)
         {
             using (rdr)
             {
                 if (rdr == null) return null;
-                List<Shared.Models.CaseRulingAttachmentType> result = new List<Shared.Models.CaseRulingAttachmentType>();
+                List<CaseRulingAttachmentType> result = new List<CaseRulingAttachmentType>();
                 while (rdr.Read())
                 {
-                    Shared.Models.CaseRulingAttachmentType _CaseRulingAttachmentType = new Shared.Models.CaseRulingAttachmentType();
+                    CaseRulingAttachmentType _CaseRulingAttachmentType = new CaseRulingAttachmentType();
                     _CaseRulingAttachmentType.EntryID = Utils.GetDBInt32(rdr["EntryID"], 0);//PK
                     _CaseRulingAttachmentType.CaseRulingAttachmentTypeName = Utils.GetDBString(rdr["CaseRulingAttachmentTypeName"], "");
                     _CaseRulingAttachmentType.IsRequired = Utils.GetDBBool(rdr["IsRequired"], false);

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using ErpWeb.Models.Entities;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Web;
 using System;
 using System.Threading.Tasks;
-using static ErpWeb.Models.SpModel;
 using System.Net.Mail;
 using System.Security.Principal;
 using Newtonsoft.Json;

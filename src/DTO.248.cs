@@ -1,13 +1,3 @@
-using ErpModels;
-using ErpModels.ErpModels;
-using ErpModels.MyCode;
-using ErpModels.ViewModel;
-using ErpServerSide.Finance;
-using ErpServerSide.Manufacturing;
-using ErpServerSide.PayRoll;
-using ErpServerSide.Services;
-using ErpServerSide.Store;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -60,22 +60,26 @@ namespace ErpWeb.Services.Models
             return ClassTimetable(dr);
         }
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<HotelManager>> HotelManager(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return HotelManager(dr);
         }
+        #endif
 
         #endregion
 
         #region Payment
 
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<BankTransactionObject>> BankTransactionObject(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return BankTransactionObject(dr);
         }
+        #endif
 
         public static async Task<List<ParkingLocationSplit>> ParkingLocationSplit(String q)
         {
@@ -97,46 +101,58 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return WsJalraviaAccountBalance(dr);
         }
+        #endif
 
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTrans(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return WsJalraviaAccountStmtTrans(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return WsJalraviaAccountStmt(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<CustomerServiceFee>> CustomerServiceFee(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return CustomerServiceFee(dr);
         }
+        #endif
 
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<NfcPaymentQr>> NfcPaymentQr(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return NfcPaymentQr(dr);
         }
+        #endif
 
         #endregion
 
 
         #region MARKETPLACE
+        #if REPEAT // built in DTO.95.cs
         public static async Task<List<WsJalraviaApi>> WsJalraviaApi(String q)
         {
             SqlDataReader dr = await MyCode.Utils.V(q);
             return WsJalraviaApi(dr);
         }
+        #endif
 
         #endregion
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using System.Threading.Tasks;
 
-using ErpWeb.Common.DAL;
 using ErpWeb.Services.MyCode;
 
 

@@ -1,5 +1,3 @@
-using ErpWeb.Controllers;
-using ErpWeb.Miscellaneous;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;

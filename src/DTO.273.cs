@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using ErpWeb.Services.Helpers;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.MyAttribute;
-using ErpWeb.Services.Models.Process;
-using ErpWeb.Services.Models.Web;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Utilities;
 using System.Dynamic;
 
 namespace ErpWeb.Services.Models

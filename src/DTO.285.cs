@@ -9,9 +9,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.Common;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models

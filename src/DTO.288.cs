@@ -2,8 +2,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System;
 using System.Data.SqlClient;
-using ErpWeb.Data.Models;
-using ErpWeb.Data;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

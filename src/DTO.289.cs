@@ -8,8 +8,6 @@ using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http.Headers;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Controllers.APIs.Security;
-using ErpWeb.Services.Controllers.APIs.Investment;
 using ErpWeb.Services.Controllers;
 
 namespace ErpWeb.Services.Models

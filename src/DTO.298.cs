@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Threading.Tasks;
-using erp.Services.Models;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Models;
-using ErpWeb.Models.FormData;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
 

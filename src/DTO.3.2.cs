@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.BLL;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyModel;
-using ErpWeb.Services.Constants;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using MyModels;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Threading.Tasks;

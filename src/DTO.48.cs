@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using ErpWeb.Models;
 
 namespace ErpWeb.Services.Models
 {

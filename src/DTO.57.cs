@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Controllers.API;
 
     public static partial class DTO
     {

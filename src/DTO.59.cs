@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using ErpWeb.Services.MyCode;
 
-using ErpWeb.Services.CodeHelpers;
 
 using ErpWeb.Services;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
-using static ErpWeb.Services.HTMLControlBalancer;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

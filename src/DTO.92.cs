@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.DB;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using ErpModels;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 

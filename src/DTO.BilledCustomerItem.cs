@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.Controllers;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in BilledCustomerItem.cs
     [Table("tbBilledCustomerItem", Schema = "dbo")]
+    #endif
     public partial class BilledCustomerItem
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -3,7 +3,7 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.DTO;
+using static ErpWeb.Services.Models.DTO;
 using System;
 using System.Data;
 

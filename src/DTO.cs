@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
-    public partial class DTO
+    public static partial class DTO
     {
         #if REPEAT // built in DTO.222.cs
         public static List<BilledVehicle> BilledVehicle (SqlDataReader reader)

@@ -13,7 +13,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models  {
     [Table("tbDashboardProcedures", Schema="dbo")]
-    public class DashboardProcedures  {
+    public partial class DashboardProcedures  {
 
         public DashboardProcedures() {
         }
@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models  {
 		public string SysRef { get; set; }
 
 
+        #if REPEAT // built in DashboardProcedures.cs
         public string _ModelName { get {return "DashboardProcedures"; } }
         public string _TableName { get {return "tbDashboardProcedures"; } }
         public string _SelectSQL { get {return "x.EntryID Id, ObjectMenuFK,('ObjectMenu:'+FORMAT(ObjectMenuFK,'#,###,###,###')) ObjectMenuObjectMenuFK, IsRefreshOnUpdate,IsRefreshDaily,IsRefreshWeekly,IsRefreshMonthly,StartTime,StartDayOfWeek,StartDayOfMonth,LastStartTimeForRefresh,LastStartTimeForDaily,LastStartDateForWeekly,LastStartDateForMonthly,UpdateTemplate,DailyTemplate,WeeklyTemplate,MonthlyTemplate, dbo.SysNoticTemplateHasVarsFKFN(x.EntryID) SysNoticTemplateHasVarsFKs, SmsDelayMinutes,EmailDelayMinutes,DashboardDelayMinutes, dbo.ObjectsLinksDashboardProceduresFKFN(x.EntryID,'' '') ObjectsLinksDashboardProceduresFKs, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef";}
@@ -216,7 +217,9 @@ namespace ErpWeb.Services.Models  {
         public override string ToString() {
             return ToStringUrlParameters().Replace("/DashboardProcedures/Index","").Replace("DashboardProcedures/Delete", "").Replace("/", "");
         }
+        #endif
 
+        #if REPEAT // built in DashboardProcedures.cs
         public string ToStringJson(bool withParents=true)  {
             return ToStringUrlParameters(withParents).Replace("/DashboardProcedures/Index","").Replace("DashboardProcedures/Delete", "").Replace("\"","").Replace("{","").Replace("}","");
         }
@@ -227,19 +230,25 @@ namespace ErpWeb.Services.Models  {
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("/DashboardProcedures/Index","").Replace("DashboardProcedures/Delete", "").Replace("/", "");
         }
+        #endif
 
         private ObjectMenu objectMenuObjectMenuFK;
         
+        #if REPEAT // built in DashboardProcedures.cs
         public async virtual Task<ICollection<ObjectsLinks>> ObjectsLinksDashboardProceduresFKs(string sqlFilter = "") {
             List<ObjectsLinks> model = await DTO.ObjectsLinksDashboardProceduresFK_X("ObjectsLinksDashboardProceduresFK=" + EntryID + "/" + sqlFilter);
             return model;
         }
+        #endif
 
+        #if REPEAT // built in DashboardProcedures.cs
         [InverseProperty("DashboardProceduresObjectMenuFKs"), ForeignKey("ObjectMenuFK")]
         public virtual ObjectMenu ObjectMenuObjectMenuFK{ get{
             return (ObjectMenuFK >= 1) ? (objectMenuObjectMenuFK ?? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("EntryID=" + ObjectMenuFK)[0])) : null;
         } }
+        #endif
 		public static string SysDataSP { private get{ return sysDataSp;} set { sysDataSp = value; } }
+        #if REPEAT // built in DashboardProcedures.cs
         public static string ALL(string search = "", int pageNo= 1, int pageSize = 25) {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) +  ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -255,6 +264,7 @@ namespace ErpWeb.Services.Models  {
         public static string RowNext(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @NextEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 
 }

@@ -12,7 +12,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // DashboardProcedures
+    #if REPEAT // built in DashboardProcedures.2.cs
     [Table("tbDashboardProcedures", Schema = "dbo")]
+    #endif
     public partial class DashboardProcedures
     {
         // Model

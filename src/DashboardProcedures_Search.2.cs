@@ -1,19 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
-using ErpWeb.Data;
-using ErpWeb.Model;
-using ErpWeb.Services.Utilities;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using ErpWeb.Model.CrystalReportModel;
 using ErpWeb.Services.Models;
-using ErpWeb.Data.BL;
 
 namespace ErpWeb.Services.Models
 {
-    public class DashboardProcedures_Search
+    public partial class DashboardProcedures_Search
     {
         public DashboardProcedures_Search() { }
 
@@ -332,7 +326,9 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "SYSDATA_DashboardProcedures";
 
+        #if REPEAT // built in DashboardProcedures_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         #endregion
 
         #endregion
@@ -342,6 +338,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Search method
         /// </summary>
+        #if REPEAT // built in DashboardProcedures_Search.cs
         public string Search()
         {
             var strSearch = ("Exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] "
@@ -385,6 +382,7 @@ namespace ErpWeb.Services.Models
                             
             return strSearch;
         }
+        #endif
 
 
 

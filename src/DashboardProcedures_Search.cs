@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class DashboardProcedures_Search 
+	public partial class DashboardProcedures_Search 
 	{
+		#if REPEAT // built in DashboardProcedures_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? ObjectMenuFK_1 { get; set; }
 		public bool? IsRefreshOnUpdate_1 { get; set; }
@@ -47,6 +48,7 @@ namespace ErpWeb.Services.Models
 		public int? EmailDelayMinutes_2 { get; set; }
 		public int? DashboardDelayMinutes_2 { get; set; }
 		public string Notes_2 { get; set; }
+		#endif
 
 		private string sysDataSP = global::A.StringTable.Get(19264);
 		public string SysDataSP

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models{
 	[Table("tbVesselFlagAttachment",Schema="dbo")]
-	public class VesselFlagAttachment
+	public partial class VesselFlagAttachment
 	{
 				[Key]
 		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
@@ -84,17 +84,21 @@ namespace ErpWeb.Services.Models{
 
 		#region Reference Properties
 
+				#if REPEAT // built in VesselFlagAttachment.cs
 				[InverseProperty("VesselFlagAttachmentVesselFlagFKs")]
 		[ForeignKey("VesselFlagFK")]
 		public virtual VesselFlag VesselFlagVesselFlagFK {
 		get {return this.VesselFlagFK < 1 ? null : _VesselFlagVesselFlagFK ?? (_VesselFlagVesselFlagFK = DTO.VesselFlag_X("" + this.VesselFlagFK)[0]);}
 		}
+				#endif
 		VesselFlag _VesselFlagVesselFlagFK;
+						#if REPEAT // built in VesselFlagAttachment.cs
 						[InverseProperty("VesselFlagAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual VesselFlagAttachmentType VesselFlagAttachmentTypeAttachmentType {
 		get {return this.AttachmentType == null ? null : _VesselFlagAttachmentTypeAttachmentType ?? (_VesselFlagAttachmentTypeAttachmentType = DTO.VesselFlagAttachmentType_X("" + this.AttachmentType)[0]);}
 		}
+						#endif
 		VesselFlagAttachmentType _VesselFlagAttachmentTypeAttachmentType;
 		#endregion
 
@@ -110,9 +114,11 @@ namespace ErpWeb.Services.Models{
 		get {return "";}
 		}
 
+		#if REPEAT // built in VesselFlagAttachment.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("{", "%7B").Replace("}", "%7D").Replace("&", "");
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("{", "%7B").Replace("}", "%7D").Replace("&", "").Replace("\"", "%22").Replace("'", "%27").Replace("\'", "%27");

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models{
-	public class VesselFlagAttachment_Search
+	public partial class VesselFlagAttachment_Search
 	{
 		
 		[RegularExpression(@"^\d+$",ErrorMessage="Please enter only numbers")]
@@ -66,8 +66,11 @@ namespace ErpWeb.Services.Models{
 		[GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? AttachmentType_2 { get; set; }
 
+		#if REPEAT // built in VesselFlagAttachment_Search.cs
 		public string SysDataSP { private get; set; } = "prSelVesselFlagAttachment";
+		#endif
 
+		#if REPEAT // built in VesselFlagAttachment_Search.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " pMode = 'G'" +
 				", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
@@ -85,6 +88,7 @@ namespace ErpWeb.Services.Models{
 						(AttachmentType_2 == null?"":", pAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
 				"";
 		}
+		#endif
 	}
 	
 }

@@ -4,7 +4,6 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyCode.Business_Code;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -166,14 +165,18 @@ namespace ErpWeb.Services.Models
     {
         #region search init.
 
+        #if REPEAT // built in DataChangeRequest_Search.cs
         public string SysDataSP { private get; set; } = "EXEC dbo.SpSysDataJson @sys = N'DataChangeRequest'";
+        #endif
 
 
+        #if REPEAT // built in DataChangeRequest_Search.cs
         public string Search()
         {
             return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
                 + $"{(EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")}{(ObjectsFK_1.HasValue ? ", @ObjectsFK_1 = " + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true) : "")}{(ObjectsFK_2.HasValue ? ", @ObjectsFK_2 = " + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true) : "")}{(Eid_1.HasValue ? ", @Eid_1 = " + MyCode.Utils.valNull(Eid_1.ToString(), true) : "")}{(Eid_2.HasValue ? ", @Eid_2 = " + MyCode.Utils.valNull(Eid_2.ToString(), true) : "")}{(ColumnName_1 != null ? ", @ColumnName_1 = N'" + MyCode.Utils.valNull(ColumnName_1, false) : "")}{(OldValue_1 != null ? ", @OldValue_1 = N'" + MyCode.Utils.valNull(OldValue_1, false) : "")}{(NewValue_1 != null ? ", @NewValue_1 = N'" + MyCode.Utils.valNull(NewValue_1, false) : "")}{(RequestedBy_1.HasValue ? ", @RequestedBy_1 = " + MyCode.Utils.valNull(RequestedBy_1.ToString(), true) : "")}{(RequestedBy_2.HasValue ? ", @RequestedBy_2 = " + MyCode.Utils.valNull(RequestedBy_2.ToString(), true) : "")}{(RequestedOn_1.HasValue ? ", @RequestedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestedOn_1)) : "")}{(RequestedOn_2.HasValue ? ", @RequestedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestedOn_2)) : "")}{(ReasonForChange_1 != null ? ", @ReasonForChange_1 = N'" + MyCode.Utils.valNull(ReasonForChange_1, false) : "")}{(ChangedOn_1.HasValue ? ", @ChangedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ChangedOn_1)) : "")}{(ChangedOn_2.HasValue ? ", @ChangedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ChangedOn_2)) : "")}{(ChangedBy_1.HasValue ? ", @ChangedBy_1 = " + MyCode.Utils.valNull(ChangedBy_1.ToString(), true) : "")}{(ChangedBy_2.HasValue ? ", @ChangedBy_2 = " + MyCode.Utils.valNull(ChangedBy_2.ToString(), true) : "")}{(RejectedOn_1.HasValue ? ", @RejectedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RejectedOn_1)) : "")}{(RejectedOn_2.HasValue ? ", @RejectedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RejectedOn_2)) : "")}{(RejectedBy_1.HasValue ? ", @RejectedBy_1 = " + MyCode.Utils.valNull(RejectedBy_1.ToString(), true) : "")}{(RejectedBy_2.HasValue ? ", @RejectedBy_2 = " + MyCode.Utils.valNull(RejectedBy_2.ToString(), true) : "")}{(BatchId_1 != null ? ", @BatchId_1 = N'" + MyCode.Utils.valNull(BatchId_1, false) : "")}";
         }
+        #endif
 
         #endregion
     }

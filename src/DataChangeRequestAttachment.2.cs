@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbDataChangeRequestAttachment", Schema="dbo")]
-	public class DataChangeRequestAttachment
+	public partial class DataChangeRequestAttachment
 	{
 		[Key]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -29,51 +29,69 @@ namespace ErpWeb.Services.Models
 		[MaxLength(250)]
 		public string Filename { get; set; }
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name = "File Size")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? FileSize { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name="Mime Type")]
 		[MaxLength(150)]
 		public string MimeType { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name="Notes")]
 		[MaxLength(50)]
 		public string Notes { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name = "Attachment Type")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? AttachmentType { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name = "Created By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CreatedBy { get; set; }
+		#endif
 
 		[Display(Name="Created On")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		public DateTime? CreatedOn { get; set; }
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name = "Updated By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? UpdatedBy { get; set; }
+		#endif
 
 		[Display(Name="Updated On")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		public DateTime? UpdatedOn { get; set; }
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Required]
 		[Display(Name="Deleted?")]
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[HiddenInput]
 		[Display(Name="Sys Row Version")]
 		public Int64 SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		[Display(Name="Sys Ref")]
 		[MaxLength(150)]
 		public string SysRef { get; set; }
+		#endif
 
 		public string Base64Data { get; set; }
 
@@ -179,7 +197,7 @@ namespace ErpWeb.Services.Models
 		#endregion actions
 	}
 	
-	public class DataChangeRequestAttachment_Search
+	public partial class DataChangeRequestAttachment_Search
 	{
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -243,6 +261,7 @@ namespace ErpWeb.Services.Models
 
 		public string SysDataSP { private get; set; } = "spSysData";
 
+		#if REPEAT // built in DataChangeRequestAttachment.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -258,5 +277,6 @@ namespace ErpWeb.Services.Models
 				(AttachmentType_1 == null ? "" : ", @filterAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
 				(AttachmentType_2 == null ? "" : ", @filterAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -6,15 +6,20 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DataChangeRequestAttachment.2.cs
     [Table("tbDataChangeRequestAttachment", Schema = "dbo")]
-    public class DataChangeRequestAttachment
+    #endif
+    public partial class DataChangeRequestAttachment
     {
         public DataChangeRequestAttachment() { }
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         public string _ModelName { get { return "DataChangeRequestAttachment"; } }
         public string _TableName { get { return "tbDataChangeRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT DataChangeRequestAttachment.* FROM tbDataChangeRequestAttachment AS DataChangeRequestAttachment"; } }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&ENTRYID=", ",ID:").Replace("&ENTRYNAME=", ",NAME:").Replace("&", "");
@@ -46,13 +51,17 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [Key]
         [Column("EntryID", TypeName = "int")]
         [JsonProperty("EntryID")]
         [Display(Name = "EntryID", Description = "DataChangeRequestAttachmentEntryID")]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [Column("DataChangeRequestFK", TypeName = "int")]
         [JsonProperty("DataChangeRequestFK")]
         [Display(Name = "DataChangeRequestFK", Description = "DataChangeRequestAttachmentDataChangeRequestFK")]
@@ -60,13 +69,16 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(DataChangeRequestFK))]
         [InverseProperty("DataChangeRequestAttachmentDataChangeRequestFKs")]
         public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return this.DataChangeRequestFK < 1 ? null : this.DataChangeRequestDataChangeRequestFK2__internal_field ?? (this.DataChangeRequestDataChangeRequestFK2__internal_field = DTO.DataChangeRequest_X(" AND DataChangeRequest.EntryID = " + DataChangeRequestFK.ToString())[0]); } }
+        #endif
         private DataChangeRequest DataChangeRequestDataChangeRequestFK2__internal_field;
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [StringLength(8000)]
         [Column("Filename", TypeName = "nvarchar(4000)")]
         [JsonProperty("Filename")]
         [Display(Name = "Filename", Description = "DataChangeRequestAttachmentFilename")]
         public string Filename { get; set; }
+        #endif
 
         [Column("FileSize", TypeName = "int")]
         [JsonProperty("FileSize")]
@@ -89,9 +101,11 @@ namespace ErpWeb.Services.Models
         [JsonProperty("AttachmentType")]
         [Display(Name = "DataChangeRequestAttachmentType", Description = "DataChangeRequestAttachmentAttachmentType")]
         public int? AttachmentType { get; set; }
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("DataChangeRequestAttachmentAttachmentTypes")]
         public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X(" AND DataChangeRequestAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        #endif
         private DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType2__internal_field;
 
         [Column("CreatedBy", TypeName = "int")]
@@ -99,20 +113,24 @@ namespace ErpWeb.Services.Models
         [Display(Name = "CreatedBy", Description = "CreatedByEntryID")]
         public int? CreatedBy { get; set; }
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [Column("CreatedOn", TypeName = "smalldatetime")]
         [JsonProperty("CreatedOn")]
         [Display(Name = "CreatedOn", Description = "CreatedOn")]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
         [Column("UpdatedBy", TypeName = "int")]
         [JsonProperty("UpdatedBy")]
         [Display(Name = "UpdatedBy", Description = "UpdatedByEntryID")]
         public int? UpdatedBy { get; set; }
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [Column("UpdatedOn", TypeName = "smalldatetime")]
         [JsonProperty("UpdatedOn")]
         [Display(Name = "UpdatedOn", Description = "UpdatedOn")]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
         [Column("IsDeleted", TypeName = "bit")]
         [JsonProperty("IsDeleted")]
@@ -131,6 +149,7 @@ namespace ErpWeb.Services.Models
         [JsonProperty("SysRef")]
         [Display(Name = "SysRef", Description = "SysRef")]
         public string SysRef { get; set; }
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         public static string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -152,53 +171,76 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
-    public class DataChangeRequestAttachment_Search
+    public partial class DataChangeRequestAttachment_Search
     {
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("EntryID_1")]
         [Display(Name = "EntryID -from-")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("EntryID_2")]
         [Display(Name = "EntryID -to-")]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("DataChangeRequestFK_1")]
         [Display(Name = "DataChangeRequestFK -from-")]
         public int? DataChangeRequestFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("DataChangeRequestFK_2")]
         [Display(Name = "DataChangeRequestFK -to-")]
         public int? DataChangeRequestFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("Filename_1")]
         [Display(Name = "Filename")]
         public string Filename_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("FileSize_1")]
         [Display(Name = "FileSize -from-")]
         public int? FileSize_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("FileSize_2")]
         [Display(Name = "FileSize -to-")]
         public int? FileSize_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("MimeType_1")]
         [Display(Name = "MimeType")]
         public string MimeType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("Notes_1")]
         [Display(Name = "Notes")]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("AttachmentType_1")]
         [Display(Name = "AttachmentType -from-")]
         public int? AttachmentType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [JsonProperty("AttachmentType_2")]
         [Display(Name = "AttachmentType -to-")]
         public int? AttachmentType_2 { get; set; }
         public string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
+        #endif
         public string Search()
         {
             return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"

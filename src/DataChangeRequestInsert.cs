@@ -232,7 +232,9 @@ namespace ErpWeb.Services.Models
     public partial class DataChangeRequestInsert_Search
     {
         
+        #if REPEAT // built in DataChangeRequestInsert_Search.cs
         public DataChangeRequestInsert_Search() { }
+        #endif
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? entryID_1= default(int?);
@@ -269,6 +271,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Object to Search SQL Parameters
         /// </summary>        
+        #if REPEAT // built in DataChangeRequestInsert_Search.cs
         public String Search()
         {
             return "select * from " + SysDataSP
@@ -291,5 +294,6 @@ namespace ErpWeb.Services.Models
                 + (!ApprovedOn_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_2)))
             ;
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search model for data change requests: each filter field has a start bound (_1) and an end
     /// bound (_2), and Search turns whichever bounds are set into a call to the stored procedure.
     /// </summary>
-    public class DataChangeRequestInsert_Search
+    public partial class DataChangeRequestInsert_Search
     {
         public DataChangeRequestInsert_Search()
         {
@@ -142,7 +141,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Callers may replace the value, but only Search reads it.
         /// </summary>
+        #if REPEAT // built in DataChangeRequestInsert.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// Builds the text of the procedure call for the current filter.

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
     {
         public string SysDataSP { private get; set; } = "SP_DataChangeRequestProcessingAction";
 
+        #if REPEAT // built in DataChangeRequestProcessingAction_Search.cs
         public string Search() {
             return 
                     "{'SP':" + SysDataSP +
@@ -176,5 +177,6 @@ namespace ErpWeb.Services.Models
                     (SortOrder_1 == null ? "" : ("," + string.Format(CultureInfo.InvariantCulture, "{{'@SortOrder_1':{0}", ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1, false)))) +
                     (!IsRequired_1.HasValue ? "" : ("," + string.Format(CultureInfo.InvariantCulture, "{{'@IsRequired_1':{0}", ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))));
         }
+        #endif
     }
 }

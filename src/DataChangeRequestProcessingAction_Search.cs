@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class DataChangeRequestProcessingAction_Search
+    public partial class DataChangeRequestProcessingAction_Search
     {
         private String _SysDataSP = Constants.DataChangeRequestProcessingAction;
 
@@ -113,7 +112,9 @@ namespace ErpWeb.Services.Models
 
         public Nullable<bool> IsRequired_2 { get; set; }
 
+        #if REPEAT // built in DataChangeRequestProcessingAction.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
 
 

@@ -2,9 +2,11 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class DataChangeRequestProcessingException_Search
+    public partial class DataChangeRequestProcessingException_Search
     {
+        #if REPEAT // built in DataChangeRequestProcessingException_Search.cs
         public DataChangeRequestProcessingException_Search() { }
+        #endif
 
         #region 1 => Validation Rules
 
@@ -132,10 +134,12 @@ namespace ErpWeb.Services.Models
                 _sysDataSP = value;
             }
         }
+        #if REPEAT // built in DataChangeRequestProcessingException_Search.cs
         public string Search()
         {
             return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (DataChangeRequestFK_1 == null ? "" : ", @DataChangeRequestFK_1 = " + Services.MyCode.Utils.valNull(DataChangeRequestFK_1.ToString(), true)) + (DataChangeRequestFK_2 == null ? "" : ", @DataChangeRequestFK_2 = " + Services.MyCode.Utils.valNull(DataChangeRequestFK_2.ToString(), true)) + (ExceptionTypeFK_1 == null ? "" : ", @ExceptionTypeFK_1 = " + Services.MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true)) + (ExceptionTypeFK_2 == null ? "" : ", @ExceptionTypeFK_2 = " + Services.MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true)) + (DateRaised_1 == null ? "" : ", @DateRaised_1 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(DateRaised_1))) + (DateRaised_2 == null ? "" : ", @DateRaised_2 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(DateRaised_2))) + (DateResolved_1 == null ? "" : ", @DateResolved_1 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(DateResolved_1))) + (DateResolved_2 == null ? "" : ", @DateResolved_2 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(DateResolved_2))) + (ExceptionNotes_1 == null ? "" : ", @ExceptionNotes_1 = " + Services.MyCode.Utils.valNull(ExceptionNotes_1, false)) + (ResolutionNotes_1 == null ? "" : ", @ResolutionNotes_1 = " + Services.MyCode.Utils.valNull(ResolutionNotes_1, false));
         }
+        #endif
 
     }
 }

@@ -9,8 +9,6 @@ using System.Data.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web.Mvc;
-using ErpWeb.Services.MyCode.Filters;
-using ErpWeb.Services.Controllers.ModelControllers;
 
 namespace ErpWeb.Services.Models
 {

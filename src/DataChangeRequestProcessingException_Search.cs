@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Controllers.ModelControllers;
 using System;
 using System.Diagnostics;
 using System.Security.Claims;
@@ -52,7 +51,9 @@ namespace ErpWeb.Services.Models
         #region Sql
         #region Sql
         private string _SysDataSP = UsersController.IsSysHasData;
+        #if REPEAT // built in DataChangeRequestProcessingException.Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public string Search()
         {
             return

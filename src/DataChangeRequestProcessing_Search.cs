@@ -1,14 +1,15 @@
 using System.ComponentModel.DataAnnotations;
 using System;
 using ErpWeb.Services.MyCode;
-using static Common;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	public class DataChangeRequestProcessing_Search
+	public partial class DataChangeRequestProcessing_Search
 	{
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _DataChangeRequestFK_1;
+		#endif
 		[Display(Name = "DataChangeRequestFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? DataChangeRequestFK_1
@@ -16,7 +17,9 @@ namespace ErpWeb.Services.Models
 			get { return _DataChangeRequestFK_1; }
 			set { _DataChangeRequestFK_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _DataChangeRequestFK_2;
+		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "DataChangeRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "DataChangeRequestFK")]
@@ -26,7 +29,9 @@ namespace ErpWeb.Services.Models
 			set { _DataChangeRequestFK_2 = value; }
 		}
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _DataChangeRequestProcessingActionFK_1;
+		#endif
 		[Display(Name = "DataChangeRequestProcessingActionFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? DataChangeRequestProcessingActionFK_1
@@ -34,7 +39,9 @@ namespace ErpWeb.Services.Models
 			get { return _DataChangeRequestProcessingActionFK_1; }
 			set { _DataChangeRequestProcessingActionFK_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _DataChangeRequestProcessingActionFK_2;
+		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "DataChangeRequestProcessingActionFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "DataChangeRequestProcessingActionFK")]
@@ -44,7 +51,9 @@ namespace ErpWeb.Services.Models
 			set { _DataChangeRequestProcessingActionFK_2 = value; }
 		}
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _ActionBy_1;
+		#endif
 		[Display(Name = "ActionBy")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ActionBy_1
@@ -52,7 +61,9 @@ namespace ErpWeb.Services.Models
 			get { return _ActionBy_1; }
 			set { _ActionBy_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _ActionBy_2;
+		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "ActionBy")]
@@ -62,7 +73,9 @@ namespace ErpWeb.Services.Models
 			set { _ActionBy_2 = value; }
 		}
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private DateTime? _DateStarted_1;
+		#endif
 		[Display(Name = "DateStarted")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -71,7 +84,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateStarted_1; }
 			set { _DateStarted_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private DateTime? _DateStarted_2;
+		#endif
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
@@ -82,7 +97,9 @@ namespace ErpWeb.Services.Models
 			set { _DateStarted_2 = value; }
 		}
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private DateTime? _DateCompleted_1;
+		#endif
 		[Display(Name = "DateCompleted")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -91,7 +108,9 @@ namespace ErpWeb.Services.Models
 			get { return _DateCompleted_1; }
 			set { _DateCompleted_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private DateTime? _DateCompleted_2;
+		#endif
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[GenericCompare(CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
@@ -102,7 +121,9 @@ namespace ErpWeb.Services.Models
 			set { _DateCompleted_2 = value; }
 		}
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private string _Notes_1;
+		#endif
 		[Display(Name = "Notes")]
 		[MaxLength(150)]
 		public string Notes_1
@@ -110,7 +131,9 @@ namespace ErpWeb.Services.Models
 			get { return _Notes_1; }
 			set { _Notes_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private string _Notes_2;
+		#endif
 		[MaxLength(150)]
 		[Display(Name = "Notes")]
 		public string Notes_2
@@ -118,7 +141,9 @@ namespace ErpWeb.Services.Models
 			get { return _Notes_2; }
 			set { _Notes_2 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _EntryID_1;
+		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1
@@ -126,7 +151,9 @@ namespace ErpWeb.Services.Models
 			get { return _EntryID_1; }
 			set { _EntryID_1 = value; }
 		}
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		private int? _EntryID_2;
+		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "EntryID")]
@@ -137,12 +164,15 @@ namespace ErpWeb.Services.Models
 		}
 
 		private string _SysDataSP = "[SysData].[spSysData_GetJsonDataChangeRequestProcessing]";
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
+		#if REPEAT // built in DataChangeRequestProcessing.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Searching=1, @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
@@ -154,6 +184,7 @@ namespace ErpWeb.Services.Models
 					(DateCompleted_1 != null ? ", @DateCompleted1=" + valNull(ToDateString(DateCompleted_1)) : "") + (DateCompleted_2 != null ? ", @DateCompleted2=" + valNull(ToDateString(DateCompleted_2)) : "") +
 					(Notes_1 != null ? ", @Notes1=" + valNull(Notes_1, false) : "") + "";
 		}
+		#endif
 
 
 	}

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class DataChangeRequestUpdate_Search
+    public partial class DataChangeRequestUpdate_Search
     {
 
         private int? _EntryID_1;
@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in DataChangeRequestUpdate_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " +
@@ -205,6 +206,7 @@ namespace ErpWeb.Services.Models
                 (NewValue_1 != null ? ",@NewValue_1 = " + Utils.valNull(NewValue_1, false) : "") 
 ;
         }
+        #endif
 
     }
 }

@@ -7,8 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DataChangeRequestUpdate_Search
+    public partial class DataChangeRequestUpdate_Search
     {
+        #if REPEAT // built in DataChangeRequestUpdate_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }
@@ -26,8 +27,11 @@ namespace ErpWeb.Services.Models
         public DateTime? ApprovedOn_1 { get; set; }
         public DateTime? ApprovedOn_2 { get; set; }
         public string NewValue_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in DataChangeRequestUpdate_Search.2.cs
         public string SysDataSP { set; private get; } = ReferenceDefaultsSQLServer.SysDataSqlSP;
+        #endif
         public string Search()
         {
             return "EXEC " + SysDataSP + " " +

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class DataChangeRequest_Search
+    public partial class DataChangeRequest_Search
     {
         public DataChangeRequest_Search() { }
 

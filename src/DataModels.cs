@@ -324,60 +324,82 @@ namespace ErpWeb.Services.Models
     /// Search criteria for model VesselName.
     /// See: VesselName
     /// </summary>
-    public class VesselName_Search
+    public partial class VesselName_Search
     {
         /// <summary>
         /// Required.
         /// Key column for this table.
         /// Identity, auto-generated on insert.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// Key column for this table.
         /// Identity, auto-generated on insert.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? VesselFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? VesselFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public string VesselFullName_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public System.DateTime? DateStarted_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Required.
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public System.DateTime? DateStarted_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselName_Search.cs
         public System.DateTime? DateStopped_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselName_Search.cs
         public System.DateTime? DateStopped_2 { get; set; }
+        #endif
 
         /// <summary>
         /// FK in table tbVesselNameAppn. 
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? VesselNameAppnFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// FK in table tbVesselNameAppn. 
         /// </summary>
+        #if REPEAT // built in VesselName_Search.cs
         public int? VesselNameAppnFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Stored procedure used for database CRUD

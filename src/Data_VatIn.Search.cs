@@ -6,10 +6,12 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     // A model for the search page
-    public class VatIn_Search
+    public partial class VatIn_Search
 	{
 
+		#if REPEAT // built in VatIn.cs
 		public VatIn_Search() { }
+		#endif
 
 		// A filter property
 		[Display(Name = "EntryID")]
@@ -130,6 +132,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get; set; } = "SP_Data_VatIn";
 
 		// The base search method
+		#if REPEAT // built in VatIn.cs
 		public string Search()
 		{
 			return $"{SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}" +
@@ -157,5 +160,6 @@ namespace ErpWeb.Services.Models
 				$"{(IceCheckFK_2.HasValue ? ", A0.[IceCheckFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(IceCheckFK_2.ToString(), true) : "")}" +
 				$"";
 		}
+		#endif
 	}
 }

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
                      return "EntryID,DaysOfWeekName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion";
                   }
             }
+         #if REPEAT // built in DaysOfWeek.cs
          public override string ToString()
             {
                return ToStringUrlParameters().Replace("'", "''").Replace("&", "%26").Replace(", ", "");
@@ -105,7 +106,9 @@ namespace ErpWeb.Services.Models
             {
                return ToStringUrlParameters(withParents).Replace("'", "''").Replace("&", "%26").Replace("Infinity", "1e999").Replace("NaN", "0e0000").Replace("\r\n", "\r");
             }
+         #endif
 
+         #if REPEAT // built in DaysOfWeek.cs
          public string ToStringUrlParameters(bool withParents = false)
             {
                return "%26"
@@ -124,6 +127,7 @@ namespace ErpWeb.Services.Models
             {
                return ToStringUrlParameters().Replace("%26", "").Replace("null", "").Replace(", ", "");
             }
+         #endif
          public static string SysDataSP { private get; set; } = "dbo.DaysOfWeek_Data";
          public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     //</summary>
     
     [System.ComponentModel.DataAnnotations.Schema.Table("tbDealerPlateNumberBilling", Schema = "dbo")]
-    public class DealerPlateNumberBilling 
+    public partial class DealerPlateNumberBilling 
     {
     
     /// 	Id
@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         }
 
 		    
+        #if REPEAT // built in DealerPlateNumberBilling.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("DealerPlateNumberBillingDealerPlateNumberDetailsFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DealerPlateNumberDetailsFK")]
         public virtual ErpWeb.Services.Models.DealerPlateNumberDetails DealerPlateNumberDetailsDealerPlateNumberDetailsFK            
@@ -185,9 +186,11 @@ namespace ErpWeb.Services.Models
                 return _DealerPlateNumberDetailsDealerPlateNumberDetailsFK;
             }
         }
+        #endif
         private ErpWeb.Services.Models.DealerPlateNumberDetails _DealerPlateNumberDetailsDealerPlateNumberDetailsFK;
 
         
+        #if REPEAT // built in DealerPlateNumberBilling.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("DealerPlateNumberBillingBillDetailsFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillDetailsFK")]
         public virtual ErpWeb.Services.Models.BillDetails BillDetailsBillDetailsFK
@@ -203,6 +206,7 @@ namespace ErpWeb.Services.Models
                 return _BillDetailsBillDetailsFK;
             }
         }
+        #endif
         private ErpWeb.Services.Models.BillDetails _BillDetailsBillDetailsFK;
     
 
@@ -280,7 +284,7 @@ namespace ErpWeb.Services.Models
     /// Description: Model SearchLogic for DealerPlateNumberBilling
     
     //</summary>
-    public class DealerPlateNumberBilling_Search
+    public partial class DealerPlateNumberBilling_Search
     {
 	/// 	EntryID From
 
@@ -321,7 +325,7 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.Display(Name ="EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		
 		public System.Nullable<System.Int32>  EntryID_2  { get; set; }
 
@@ -329,7 +333,7 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.Display(Name ="DealerPlateNumberDetailsFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DealerPlateNumberDetailsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DealerPlateNumberDetailsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		
 		public System.Nullable<System.Int32>  DealerPlateNumberDetailsFK_2  { get; set; }
 
@@ -337,7 +341,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Display(Name ="IssuedDate")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [Common.GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "IssuedDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "IssuedDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		
 		public System.Nullable<System.DateTime>  IssuedDate_2 {get; set;}
 
@@ -345,7 +349,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Display(Name ="ExpiryDate")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [Common.GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ExpiryDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ExpiryDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		
 		public System.Nullable<System.DateTime>  ExpiryDate_2 {get; set;}
 
@@ -353,7 +357,7 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name ="BillDetailsFK")]
-        [Common.GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "BillDetailsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "BillDetailsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		
 		public System.Nullable<System.Int32>  BillDetailsFK_2  { get; set; }
 

@@ -11,7 +11,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [Table("tbDealerPlateNumberDetails", Schema = "dbo")]
-    public class DealerPlateNumberDetails
+    public partial class DealerPlateNumberDetails
     {
         public DealerPlateNumberDetails()
         {
@@ -91,19 +91,23 @@ namespace ErpWeb.Services.Models
         /// The JSON representation of this DealerPlateNumberDetails object. !!! SIZE DANGER !!!
         /// </summary>
         /// <returns>The JSON value of the returned object.</returns>
+        #if REPEAT // built in DealerPlateNumberDetails.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace(@"""", @"\""").Replace(@"{""", "{").Replace(@"""", "");
         }
+        #endif
 
         /// <summary>
         /// The JSON representation of this DealerPlateNumberDetails object. !!! SIZE DANGER !!!
         /// </summary>
         /// <returns>The JSON value of the returned object.</returns>
+        #if REPEAT // built in DealerPlateNumberDetails.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(@"""", @"\""").Replace(@"{""", "{").Replace("null", "\"\"").Replace("\" :\"", "\":\"").Replace(",\"", ",");
         }
+        #endif
         #endregion
 
         #region PublicMethods
@@ -148,9 +152,11 @@ namespace ErpWeb.Services.Models
             return await DTO.GetDealerPlateNumberBillings("INNER JOIN [tbDealerPlateNumberDetails] ON [tbDealerPlateNumberDetails].[Id] = [vwDealerPlateNumberBilling].[dealer_plate_number_details_id] " + sqlFilter, "");
         }
 
+        #if REPEAT // built in DealerPlateNumberDetails.cs
         [ForeignKey("DealerPlateNumberFK")]
         [InverseProperty("DealerPlateNumberDetailsDealerPlateNumberFKs")]
         public virtual DealerPlateNumber DealerPlateNumberDealerPlateNumberFK { get { return DealerPlateNumberFK < 1 ? null : (_DealerPlateNumberDealerPlateNumberFK ?? (_DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("EXEC [dbo].[DealerPlateNumber_Ajax_SEL] @entry_id = " + DealerPlateNumberFK)[0])); } }
+        #endif
         #endregion
 
         #region PublicMethods

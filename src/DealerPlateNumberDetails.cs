@@ -9,17 +9,23 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DealerPlateNumberDetails.2.cs
     [Table("tbDealerPlateNumberDetails", Schema="dbo")]
+    #endif
     public partial class DealerPlateNumberDetails
     {
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public DealerPlateNumberDetails()
         {
         }
+        #endif
 
         //------------------------      
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public string _ModelName { get { return "DealerPlateNumberDetails"; } }
         public string _TableName { get { return "tbDealerPlateNumberDetails"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwDealerPlateNumberDetails"; } }
+        #endif
 
         //Overrides---------------      
         public override string ToString() =>
@@ -37,6 +43,7 @@ namespace ErpWeb.Services.Models
                 .Replace("Nullable", "")
                 .Replace("Collection`1[", "");
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public string ToStringUrlParameters(bool withParents = false) =>
              "?"
              + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&amp;")
@@ -52,14 +59,19 @@ namespace ErpWeb.Services.Models
              + "SysRowVersion=" + SysRowVersion.ToString() + "&amp;"
              + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&amp;")
              + "";
+        #endif
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public string ToStringUrl() => this.ToStringUrlParameters().Replace("?", "").Replace("//", "").Replace("&amp;", "");
+        #endif
 
         //Navigation properties-------------------        
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public virtual async Task<ICollection<DealerPlateNumberBilling>> DealerPlateNumberBillingDealerPlateNumberDetailsFKs(string sqlFilter = "")
         {
             return (await DTO.DealerPlateNumberBilling_X(" WHERE DealerPlateNumberDetailsFK=" + this.EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "")));
         }
+        #endif
 
         [ForeignKey("DealerPlateNumberFK")]
         [InverseProperty("DealerPlateNumberDetailsDealerPlateNumberFKs")]
@@ -74,6 +86,7 @@ namespace ErpWeb.Services.Models
  
         //-----------------------                
         //Data API
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         private static string _SysDataSP = "dbo.DealerPlateNumberDetails_ALL";
         public static string SysDataSP { private get { return DealerPlateNumberDetails._SysDataSP; } set { DealerPlateNumberDetails._SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
@@ -85,21 +98,28 @@ namespace ErpWeb.Services.Models
             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                                        + ", @Search = " + Utils.valNull(search)
                                        + ", @SelectFirst = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowLast(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @SelectLast = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowPrevious(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @CurrentIDForRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowNext(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @CurrentIDForRowNext = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
 
         //--------------Class Properties-------------
@@ -130,6 +150,8 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysRef;
 
+        #if REPEAT // built in DealerPlateNumberDetails.2.cs
         private DealerPlateNumber _DealerPlateNumberDealerPlateNumberFK;
+        #endif
     }
 }

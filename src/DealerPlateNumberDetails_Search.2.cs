@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DealerPlateNumberDetails_Search
+    public partial class DealerPlateNumberDetails_Search
     {
         #region Declarations
         [Display(Name = "EntryID")]

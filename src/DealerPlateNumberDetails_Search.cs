@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SysDataSP = "dbo.DealerPlateNumberDetails_ALL";
+        #if REPEAT // built in DealerPlateNumberDetails_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         //--------------Class Properties-------------
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -43,6 +45,7 @@ namespace ErpWeb.Services.Models
 
   
         //---------------------------        
+        #if REPEAT // built in DealerPlateNumberDetails_Search.2.cs
         public string Search() =>            
                  "EXEC " + SysDataSP
                                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -56,6 +59,7 @@ namespace ErpWeb.Services.Models
                                             + (!PlateNumber_1.HasValue ? "" : ", @PlateNumber_1 = " + Utils.valNull(PlateNumber_1.ToString(), true))
                                             + (!PlateNumber_2.HasValue ? "" : ", @PlateNumber_2 = " + Utils.valNull(PlateNumber_2.ToString(), true))
                                             + (PlateNumberSuffix_1 == null ? "" : ", @PlateNumberSuffix_1 = " + Utils.valNull(PlateNumberSuffix_1, false));
+        #endif
 
     }
 }

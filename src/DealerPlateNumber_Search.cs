@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DealerPlateNumber_Search
+    public partial class DealerPlateNumber_Search
     {
         #region PublicVariables
         /// <summary>
@@ -97,7 +97,9 @@ namespace ErpWeb.Services.Models
         public int? Staff_2 { get; set; }
 
         private string _SysDataSP = "DealerPlateNumber_Ajax";
+        #if REPEAT // built in 000_TablesFKsPKs.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         #endregion
 
         #region PublicMethods

@@ -10,8 +10,6 @@ namespace ErpWeb.Services.Models
     using global::System.Threading.Tasks;
     using global::System.Web.Mvc;
     using ErpWeb.Services;
-    using ErpWeb.Services.DTO;
-    using ErpWeb.Services.Interfaces;
     using ErpWeb.Services.Models;
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations;

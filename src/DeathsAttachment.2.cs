@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// table means changing all three.
 	/// </summary>
 	[Table("tbDeathsAttachment", Schema = "dbo")]
-	public class DeathsAttachment
+	public partial class DeathsAttachment
 	{
 		// For security purposes, DO NOT make public.
 		int _EntryID;
@@ -199,8 +199,10 @@ namespace ErpWeb.Services.Models
 			set { _Base64Data = value; }
 		}
 
+		#if REPEAT // built in DeathsAttachment.cs
 		public string _ModelName { get { return "DeathsAttachment"; } }
 		public string _TableName { get { return "tbDeathsAttachment"; } }
+		#endif
 		public string _SelectSQL
 		{
 			get
@@ -265,11 +267,13 @@ namespace ErpWeb.Services.Models
 			return "?" + urlEntryID + urlDeathsFK + urlFilename + urlFileSize + urlMimeType + urlNotes + urlAttachmentType + urlCreatedBy + urlCreatedOn + urlUpdatedBy + urlUpdatedOn + urlIsDeleted + "&" + urlSysRowVersion + "&" + urlSysRef + "&";
 		}
 
+		#if REPEAT // built in DeathsAttachment.cs
 		public string ToStringUrl()
 		{
 			// Removes every "?" and "&", so the pairs run together, e.g. "EntryID=5DeathsFK=3".
 			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("&", "");
 		}
+		#endif
 
 		[ForeignKey("DeathsFK")]
 		[InverseProperty("DeathsAttachmentDeathsFKs")]
@@ -320,33 +324,43 @@ namespace ErpWeb.Services.Models
 		/// The session user and session ID are read at call time. pageNo and pageSize use the
 		/// invariant culture so they stay plain digits, e.g. "&amp;pageNo=2&amp;pageSize=25".
 		/// </summary>
+		#if REPEAT // built in DeathsAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// RowFirst, RowLast, RowPrevious and RowNext share this prefix. Only the final key, which
 		/// carries the anchor id, differs.
 		/// </summary>
+		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowPreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	} // DeathsAttachment
 } // ErpWeb

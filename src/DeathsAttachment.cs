@@ -7,7 +7,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DeathsAttachment.2.cs
     [Table("tbDeathsAttachment", Schema = "dbo")]
+    #endif
     public partial class DeathsAttachment
     {
 
@@ -31,13 +33,16 @@ namespace ErpWeb.Services.Models
             get { return "dbDeathsAttachment"; }
         }
 
+        #if REPEAT // built in DeathsAttachment.2.cs
         public string _SelectSQL
         {
             get { return @""; }
         }
+        #endif
 
         // Methods
 
+        #if REPEAT // built in DeathsAttachment.2.cs
         public override string ToString()
         {
             // Rewrites the URL form into loose key/value text: "EntryID=7&Filename=a.pdf&" becomes
@@ -45,7 +50,9 @@ namespace ErpWeb.Services.Models
             // because nothing is escaped.
             return ToStringUrlParameters(false).Replace("=", "\":\"").Replace("&#", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in DeathsAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             // Turns the URL form into JSON-like text by string replacement alone.
@@ -53,6 +60,7 @@ namespace ErpWeb.Services.Models
             // '=', '&' or '?' inside Filename or Notes changes the output shape.
             return ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&#", "?").Replace("?", "\"").Replace("&", "\",\"").Replace("\"\"", "\"");
         }
+        #endif
 
         /// <summary>
         /// Writes every column as key=value followed by '&amp;', starting with '?' and ending with
@@ -61,6 +69,7 @@ namespace ErpWeb.Services.Models
         /// still emit "Key=". With withParents, a parent is nested in [ ] through its own
         /// ToStringUrlParameters, which triggers its lazy load.
         /// </summary>
+        #if REPEAT // built in DeathsAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -80,6 +89,7 @@ namespace ErpWeb.Services.Models
                     (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                     "#";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -90,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         // Parents
 
+        #if REPEAT // built in DeathsAttachment.2.cs
         [ForeignKey("DeathsFK")]
         [InverseProperty("DeathsAttachmentDeathsFKs")]
         public virtual Deaths DeathsDeathsFK
@@ -103,7 +114,9 @@ namespace ErpWeb.Services.Models
                 return _deathsDeathsFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in DeathsAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("DeathsAttachmentAttachmentTypes")]
         public virtual DeathsAttachmentType DeathsAttachmentTypeAttachmentType
@@ -117,6 +130,7 @@ namespace ErpWeb.Services.Models
                 return _deathsAttachmentTypeAttachmentType;
             }
         }
+        #endif
 
         // Queries
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 	/// end value. SysDataSP here belongs to each instance and is separate from the static one on
 	/// DeathsAttachment. Both start as "spSys".
 	/// </summary>
-	public class DeathsAttachment_Search
+	public partial class DeathsAttachment_Search
 	{
 		// For security purposes, DO NOT make public.
 		int? _EntryID_1;
@@ -188,9 +188,11 @@ namespace ErpWeb.Services.Models
 		/// SearchStart_. Unlike ALL, no Model key is added. With every bound null, only the user
 		/// and session are sent.
 		/// </summary>
+		#if REPEAT // built in clsProGen.cs
 		public string Search()
 		{
 			return SysDataSP + @"?METHOD=SELECT_Search&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? "&SearchStart_EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : "&SearchEnd_EntryID=" + Utils.valNull(EntryID_2.ToString(), true)) + (!DeathsFK_1.HasValue ? "" : "&SearchStart_DeathsFK=" + Utils.valNull(DeathsFK_1.ToString(), true)) + (!DeathsFK_2.HasValue ? "" : "&SearchEnd_DeathsFK=" + Utils.valNull(DeathsFK_2.ToString(), true)) + (Filename_1 == null ? "" : "&SearchStart_Filename=" + Utils.valNull(Filename_1) + "") + (!FileSize_1.HasValue ? "" : "&SearchStart_FileSize=" + Utils.valNull(FileSize_1.ToString(), true)) + (!FileSize_2.HasValue ? "" : "&SearchEnd_FileSize=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : "&SearchStart_MimeType=" + Utils.valNull(MimeType_1) + "") + (Notes_1 == null ? "" : "&SearchStart_Notes=" + Utils.valNull(Notes_1) + "") + (!AttachmentType_1.HasValue ? "" : "&SearchStart_AttachmentType=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (!AttachmentType_2.HasValue ? "" : "&SearchEnd_AttachmentType=" + Utils.valNull(AttachmentType_2.ToString(), true));
 		}
+		#endif
 	} // DeathsAttachment_Search
 } // ErpWeb

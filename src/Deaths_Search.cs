@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// date end carries a GenericCompare against its start, so an end below its start fails
         /// validation.
         /// </summary>
-        public class Deaths_Search
+        public partial class Deaths_Search
         {
 
 

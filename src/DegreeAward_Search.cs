@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.Models;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,3 @@
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Mapper;
-using ErpWeb.Services.Metadata;
 using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using ErpWeb.BusinessLogic.BO;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -8,8 +8,6 @@ using System.Security.Cryptography;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using ErpWeb.Services.App_Start;
-using Common;
 using Newtonsoft.Json;
 using System.IO;
 using System.Web.Security;
@@ -22,7 +20,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbDeliveryProgressAttachment", Schema = "dbo")]
-	public class DeliveryProgressAttachment
+	public partial class DeliveryProgressAttachment
 	{
 
 		public static string SysDataSP { private get; set; } = "spSysData20231122_Light";
@@ -203,7 +201,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @action='ApplicationState-SearchFor',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowTarget=-1,@GoTowardsFirst=-1,@RowFKValue=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
-	public class DeliveryProgressAttachment_Search
+	public partial class DeliveryProgressAttachment_Search
 	{
 
 		public string SysDataSP { private get; set; } = "spSysData20231122_Light";

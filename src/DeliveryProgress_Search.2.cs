@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using CT = ErpWeb.Services.MyCode.Common;
+using CT = ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Search part of Model
     /// </summary>
-    public class DeliveryProgress_Search
+    public partial class DeliveryProgress_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

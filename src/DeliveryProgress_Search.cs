@@ -5,7 +5,8 @@ namespace ErpWeb.Services.Models {
 	 	using ErpWeb.Services.MyCode;
 	using ErpWeb.Services.Models;
 	
-	public class DeliveryProgress_Search {
+	public partial class DeliveryProgress_Search {
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } } private string _SysDataSP = "sp_tbDeliveryProgress_MX";
 		public string Search() {
 			return @"exec " + SysDataSP 
@@ -32,48 +33,89 @@ namespace ErpWeb.Services.Models {
 			;
 
 		}
+		#endif
 
 		#region schema
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? PickupRequestScheduleFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? PickupRequestScheduleFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? DeliveryActionFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? DeliveryActionFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public DateTime? ActionOn_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public DateTime? ActionOn_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? ActionBy_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? ActionBy_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public decimal? Lat_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public decimal? Lat_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public decimal? Lng_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public decimal? Lng_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? VehicleFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public int? VehicleFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public string Notes_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public string Notes_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public string GoogleStreetName_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in DeliveryProgress_Search.2.cs
 		public string GoogleStreetName_2 { get; set; }
+		#endif
 
 
 		#endregion

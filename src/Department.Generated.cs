@@ -12,7 +12,9 @@ using System.Data.SqlClient;
 /// </summary>
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Department.4.cs
     [Table("tbDepartment", Schema="dbo")]
+    #endif
     public partial class Department
     {
         public string _ModelName { get { return "Department"; } }

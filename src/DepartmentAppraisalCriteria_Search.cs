@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
 /// Search form for department appraisal criteria. Each field has a start bound (_1) and an end
 /// bound (_2), and either bound may be left null.
 /// </summary>
-public class DepartmentAppraisalCriteria_Search
+public partial class DepartmentAppraisalCriteria_Search
 {
 /// <summary>
 /// The pattern is matched against the value's string form, so a negative number fails on its minus
@@ -88,7 +87,9 @@ public int? ExpectedPerformance_2 { get; set; }
 		/// Only Search reads this name, and it goes into the command text without quotes. Whoever
 		/// sets it must pass a bare procedure name.
 		/// </summary>
+		#if REPEAT // built in DepartmentAppraisalCriteria.cs
 		public string SysDataSP { private get; set; } = "Department_Appraisal_Criteria_Search2";
+		#endif
 
 		/// <summary>
 		/// Returns the command text only and does not run it.

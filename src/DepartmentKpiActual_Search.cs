@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 

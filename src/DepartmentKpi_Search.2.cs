@@ -4,13 +4,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Code;
 using Newtonsoft.Json;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class DepartmentKpi_Search
+    public partial class DepartmentKpi_Search
     {
         public DepartmentKpi_Search()
         {
@@ -101,6 +100,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DepartmentKpi_Search.cs
         public string Search()
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -120,5 +120,6 @@ namespace ErpWeb.Services.Models
 
                 + (Notes_1 == null ? "" : " AND Notes LIKE " + Utils.valNull(Notes_1));
         }
+        #endif
     }
 }

@@ -39,7 +39,9 @@ namespace ErpWeb.Services.Models {
         private String notes_2;
         private string modelName = "DepartmentKpi";
         #endregion
+        #if REPEAT // built in DepartmentKpi_Search.2.cs
         public DepartmentKpi_Search() { }
+        #endif
         public string Search()
         {
             return "Exec " + SysDataSP + "_Search "

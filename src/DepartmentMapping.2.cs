@@ -5,14 +5,13 @@ using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Code;
 using Newtonsoft.Json;
 
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbDepartmentMapping", Schema = "dbo")]
-    public class DepartmentMapping
+    public partial class DepartmentMapping
     {
         public DepartmentMapping()
         {
@@ -77,14 +76,20 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in DepartmentMapping.cs
         public string _ModelName { get { return "DepartmentMapping"; } }
+        #endif
 
 
 
+        #if REPEAT // built in DepartmentMapping.cs
         public string _TableName { get { return "tbDepartmentMapping"; } }
+        #endif
 
 
+        #if REPEAT // built in DepartmentMapping.cs
         public string _SelectSQL { get { return "SELECT * FROM View_" + _TableName; } }
+        #endif
 
         public override string ToString()
         {
@@ -118,14 +123,18 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("ITEMNAME=", "").Replace("", "").Replace("", "");
         }
 
+        #if REPEAT // built in DepartmentMapping.cs
         [InverseProperty("DepartmentMappingDepartmentStandardNameFKs")]
         [ForeignKey("DepartmentStandardNameFK")]
         public virtual DepartmentStandardName DepartmentStandardNameDepartmentStandardNameFK { get { return (DepartmentStandardNameFK < 1) ? null : _DepartmentStandardNameFK ?? (_DepartmentStandardNameFK = DTO.DepartmentStandardName_X("WHERE EntryID = " + DepartmentStandardNameFK.ToString())[0]); } } private DepartmentStandardName _DepartmentStandardNameFK;
+        #endif
 
 
+        #if REPEAT // built in DepartmentMapping.cs
         [InverseProperty("DepartmentMappingDepartmentFKs")]
         [ForeignKey("DepartmentFK")]
         public virtual Department DepartmentDepartmentFK { get { return (DepartmentFK < 1) ? null : _DepartmentFK ?? (_DepartmentFK = DTO.Department_X("WHERE EntryID = " + DepartmentFK.ToString())[0]); } } private Department _DepartmentFK;
+        #endif
 
 
 
@@ -140,35 +149,45 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
         }
 
+        #if REPEAT // built in DepartmentMapping.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 " AND (" + Utils.valNull(search) + ") ORDER BY EntryID DESC OFFSET " + pageNo.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DepartmentMapping.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 " AND (" + Utils.valNull(search) + ") AND ID<=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DepartmentMapping.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 " AND (" + Utils.valNull(search) + ") AND ID>=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DepartmentMapping.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 " AND (" + Utils.valNull(search) + ") AND ID>=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DepartmentMapping.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 " AND (" + Utils.valNull(search) + ") AND ID<=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
 }

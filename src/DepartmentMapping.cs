@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
 {
     #region Model
 
+    #if REPEAT // built in DepartmentMapping.2.cs
     [Table("tbDepartmentMapping", Schema = "dbo")]
+    #endif
     public partial class DepartmentMapping
     {
         #region Generated Properties
@@ -61,11 +63,14 @@ namespace ErpWeb.Services.Models
                 return "select * from tbDepartmentMapping";
             }
         }
+        #if REPEAT // built in DepartmentMapping.2.cs
         public override String ToString()
         {
             return ToStringUrlParameters().ToStringConvert().ToStringNoQuotes().ToStringParams();
         }
+        #endif
 
+        #if REPEAT // built in DepartmentMapping.2.cs
         public String ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).ToStringConvert().ToStringNoQuotes().ToStringParams().ToStringForwardSlash().ToStringCleanParams();
@@ -89,6 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().RemoveParameterInitilization().Replace("" + "", "").RemoveParameterSeperator();
         }
+        #endif
 
         #region Generated Relationships
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     #region Search Fields Model
 
-    public class DepartmentMapping_Search
+    public partial class DepartmentMapping_Search
     {
         int? _EntryID_1 = null;
         int? _DepartmentStandardNameFK_1 = null;

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in DepartmentMapping_Search.2.cs
         public string Search()
         {
             string sqlWhere = "@" + "SysDataSP=N'" + SysDataSP + "'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1"); // SysData
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
                                     (!DepartmentFK_2.HasValue ? "" : " AND (DepartmentFK <=" + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true)); // FilterAdvanced
             return sqlWhere;
         }
+        #endif
 
     }
 

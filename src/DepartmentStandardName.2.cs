@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Table 
     /// </summary>
     [Table("tbDepartmentStandardName", Schema = "dbo")]
-    public class DepartmentStandardName
+    public partial class DepartmentStandardName
     {
 
         /// <summary>
@@ -93,22 +93,30 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// _Name of Model as defined in Database
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public string _ModelName { get { return "DepartmentStandardName"; } }
+        #endif
 
         /// <summary>
         /// _TableName of Model as defined in Database
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public string _TableName { get { return "tbDepartmentStandardName"; } }
+        #endif
 
         /// <summary>
         /// _SelectSQL
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbDepartmentStandardName]"; } }
+        #endif
 
         /// <summary>
         /// Default ToString
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public override string ToString() { return this.ToStringUrlParameters().Replace("&", "|").Replace("=", ":").Replace("?", ""); }
+        #endif
 
         /// <summary>
         /// ToStringJson
@@ -122,6 +130,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToStringUrlParameters
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -136,6 +145,7 @@ namespace ErpWeb.Services.Models
                 + "SysRowVersion=" + SysRowVersion + "&"
             ;
         }
+        #endif
 
         /// <summary>
         /// ToStringUrl
@@ -180,52 +190,62 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The StoreProcedure ALL to use to get DepartmentStandardName using  DepartmentStandardName sysRowsObj = await DepartmentStandardName.DTO.GetSys_ALLAsync(GetSys_DepartmentStandardName or SearchSys_DepartmentStandardName .(searchText));
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The StoreProcedure ROW-FIRST to use to get DepartmentStandardName using DepartmentStandardName sysRowObj = await DepartmentStandardName.DTO.GetSys_ROW_FIRSTAsync(GetSys_DepartmentStandardName or SearchSys_DepartmentStandardName, id)
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                  + " , " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The StoreProcedure ROW-LAST to use to get DepartmentStandardName using DepartmentStandardName sysRowObj = await DepartmentStandardName.DTO.GetSys_ROW_LASTAsync(GetSys_DepartmentStandardName or SearchSys_DepartmentStandardName, id)
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public static string RowLast(int id, string search = "")
         {
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                  + " , " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The StoreProcedure ROW-PREVIOUS to use to get DepartmentStandardName using DepartmentStandardName sysRowObj = await DepartmentStandardName.DTO.GetSys_ROW_PREVIOUSAsync(GetSys_DepartmentStandardName or SearchSys_DepartmentStandardName, id)
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                  + " , " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The StoreProcedure ROW-NEXT to use to get DepartmentStandardName using DepartmentStandardName sysRowObj = await DepartmentStandardName.DTO.GetSys_ROW_NEXTAsync(GetSys_DepartmentStandardName or SearchSys_DepartmentStandardName, id)
         /// </summary>
+        #if REPEAT // built in DepartmentStandardName.cs
         public static string RowNext(int id, string search = "")
         {
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                  + " , " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
         #endregion Static

@@ -9,7 +9,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DepartmentStandardName.2.cs
     [Table("tbDepartmentStandardName", Schema = "dbo")]
+    #endif
     public partial class DepartmentStandardName
     {
 
@@ -39,10 +41,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "").Replace(",", ""); // ToString
         } // ToString
 
+        #if REPEAT // built in DepartmentStandardName.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "").Replace(":", "\":\"").Replace("&", "\",\"").Replace("=", "'"); // ToString
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -62,19 +66,23 @@ namespace ErpWeb.Services.Models
             return returnValue; // ToString
         } // ToString
 
+        #if REPEAT // built in DepartmentStandardName.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", ""); // ToString
         }
+        #endif
 
         //==============
 
         // rows that might reference me  ("childs")
 
+        #if REPEAT // built in DepartmentStandardName.2.cs
         public async virtual Task<System.Collections.Generic.ICollection<DepartmentMapping>> DepartmentMappingDepartmentStandardNameFKs(string sqlFilter = "")
         {
             return null;
         }
+        #endif
 
         /// <summary>        
         /// Builds the stored-procedure parameters for "DepartmentStandardName",

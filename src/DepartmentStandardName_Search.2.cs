@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     #region Search Fields Model
 
-    public class DepartmentStandardName_Search
+    public partial class DepartmentStandardName_Search
     {
         int? _EntryID_1 = null;
         string _StandardName_1 = null;

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in DepartmentStandardName_Search.2.cs
         public string Search()
         {
             string sqlWhere = "@" + "SysDataSP=N'" + SysDataSP + "'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1"); // SysData
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
                                     (StandardName_1 == null ? "" : " AND ( StandardName LIKE '%'+" + MyCode.Utils.valNull(StandardName_1, false)); // FilterSearch
             return sqlWhere;
         }
+        #endif
 
     }
 

@@ -7,7 +7,7 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace ErpWeb.Services.Models
 {
-    public  class Department_Search
+    public  partial class Department_Search
     {
 
 

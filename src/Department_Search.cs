@@ -1,11 +1,16 @@
 namespace ErpWeb.Services.Models
 {
-    public class Department_Search
+    public partial class Department_Search
     {
+        #if REPEAT // built in Department_Search.2.cs
         public Department_Search() { }
+        #endif
 
+        #if REPEAT // built in Department_Search.2.cs
         public string SysDataSP { get; set; } = Department.SysDataSP;
+        #endif
 
+        #if REPEAT // built in Department_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -32,7 +37,9 @@ namespace ErpWeb.Services.Models
         public int? CorporateFK_2 { get; set; }
         public int? JobFK_1 { get; set; }
         public int? JobFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Department_Search.2.cs
         public string Search()
         {
             return
@@ -60,6 +67,7 @@ namespace ErpWeb.Services.Models
 (JobFK_2==null?"" : "  ,@JobFK_2 = "                 + MyCode.Utils.valNull(JobFK_2.ToString(), true))  +
 "";
         }
+        #endif
 
     }
 }

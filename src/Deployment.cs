@@ -285,6 +285,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
 	{
 		private string _SysDataSP = "Deployment_RetrieveLIKE";
 
+		#if REPEAT // built in Deployment_Search.cs
 		public Int32? EntryID_1 { get; set; }
 		public Int32? EntryID_2 { get; set; }
 		public Int32? EmployeeFK_1 { get; set; }
@@ -317,6 +318,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
 		public Boolean? IsAnnualReporting_2 { get; set; }
 		public Int32? AddressLocationFK_1 { get; set; }
 		public Int32? AddressLocationFK_2 { get; set; }
+		#endif
 
         public string Search()
         {

@@ -1,9 +1,8 @@
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
-using Common;
 namespace ErpWeb.Services.Models
 {
-	public class DeploymentHours_Search
+	public partial class DeploymentHours_Search
 {
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -84,8 +83,10 @@ namespace ErpWeb.Services.Models
 		[MaxLength(800)]
 		public string Notes_2{set;get;}
 
+		#if REPEAT // built in DeploymentHours_Search.cs
 		public string SysDataSP{
 set; private get; } = "Tiw7XTE2tymHQdtMVI8a/A==";
+		#endif
 
 		public string Search()
 		{ 

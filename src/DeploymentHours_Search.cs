@@ -4,8 +4,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class DeploymentHours_Search
+    public partial class DeploymentHours_Search
     {
+        #if REPEAT // built in DeploymentHours_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? DeploymentFK_1 { get; set; }
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         public int? ApprovedBy_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         string _SysDataSP = "";
         public string SysDataSP
@@ -34,6 +36,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in DeploymentHours_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + "DeploymentHours_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
@@ -57,5 +60,6 @@ namespace ErpWeb.Services.Models
                (ApprovedBy_2 == null ? "" : ",@ApprovedBy_2 = " + Utils.valNull(""+ApprovedBy_2, true)) +
                (Notes_1 == null ? "" : ",@Notes_1 = " + Utils.valNull(""+Notes_1, false));
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Deployment_Search
+    public partial class Deployment_Search
     {
         public Deployment_Search()
         {
@@ -312,6 +312,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
+        #if REPEAT // built in Deployment.cs
         public string Search()
         {
             string sql = "exec " + SysDataSP + " 'Deployment', 'Entries', 'PrimaryKey', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
@@ -342,6 +343,7 @@ namespace ErpWeb.Services.Models
             sql += AddressLocationFK_2.HasValue ? ", @JSONFilter34 = '" + MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true) : "";
             return sql;
         }
+        #endif
 
         #endregion
     }

@@ -32,22 +32,22 @@ namespace ErpWeb.Services.Models
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<int> EntryID_2 { get; set; }
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "UserDataDesktopFK")]
-        [GenericCompare(CompareToPropertyName = "UserDataDesktopFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "UserDataDesktopFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<int> UserDataDesktopFK_2 { get; set; }
 
         [Display(Name = "IdleTimeStarted")]
-        [GenericCompare(CompareToPropertyName = "IdleTimeStarted_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "IdleTimeStarted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<System.DateTime> IdleTimeStarted_2 { get; set; }
 
         [Display(Name = "IdleTimeStopped")]
-        [GenericCompare(CompareToPropertyName = "IdleTimeStopped_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "IdleTimeStopped_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<System.DateTime> IdleTimeStopped_2 { get; set; }

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.Data.SqlClient;
-using Common;
 
 
 namespace ErpWeb.Services.Models

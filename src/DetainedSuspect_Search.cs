@@ -42,25 +42,25 @@ namespace ErpWeb.Services.Models
 		/// rejects an end below its start. The start and end values are sent to the procedure as
 		/// separate parameters.
 		/// </summary>
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
-		[GenericCompare(CompareToPropertyName = "CaseSuspectFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CaseSuspectFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CaseSuspectFK")]
         public int? CaseSuspectFK_2 { get; set; }
-		[GenericCompare(CompareToPropertyName = "DetentionRoomFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DetentionRoomFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "DetentionRoomFK")]
         public int? DetentionRoomFK_2 { get; set; }
 		[DataType(DataType.Date), Display(Name = "DateDetained"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateDetained_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateDetained_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateDetained_2 { get; set; }
-		[GenericCompare(CompareToPropertyName = "DateReleased_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DateReleased_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[DataType(DataType.Date), Display(Name = "DateReleased"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? DateReleased_2 { get; set; }
-		[GenericCompare(CompareToPropertyName = "DetentionRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DetentionRequestFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "DetentionRequestFK")]
         public int? DetentionRequestFK_2 { get; set; }

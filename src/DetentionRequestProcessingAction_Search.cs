@@ -2,14 +2,10 @@ using System.Web;
 using ErpWeb.Services.Models;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
-using DataContracts;
 using ErpWeb.Services.Models;
 
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Web.Security;
-using Common.MyCode;
 namespace ErpWeb.Services.Models
 {
 	public class DetentionRequestProcessingAction_Search

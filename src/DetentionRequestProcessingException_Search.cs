@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Claims;
-using static ErpWeb.Services.Common;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

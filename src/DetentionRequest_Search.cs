@@ -4,11 +4,7 @@ using System.Linq.Expressions;
 using System.Data.SqlClient;
 using System.Data.Common;
 
-using Jalrezo.Core.Common;
-using Jalrezo.Core.Common.Extensions;
-using Jalrezo.Core.Common.Enums;
 
-using Microsoft.AspNet.Identity;
 
 namespace ErpWeb.Services.Models
 {

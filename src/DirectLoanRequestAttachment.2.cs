@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.ORM;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -22,7 +21,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [Table("tbDirectLoanRequestAttachment", Schema = "dbo")]
-    public class DirectLoanRequestAttachment
+    public partial class DirectLoanRequestAttachment
     {
         public DirectLoanRequestAttachment()
         {
@@ -213,10 +212,12 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class DirectLoanRequestAttachment_Search
+    public partial class DirectLoanRequestAttachment_Search
     {
         private string _SysDataSP = "Portal.SysData@@Where{0}";
+        #if REPEAT // built in DirectLoanRequestAttachment_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

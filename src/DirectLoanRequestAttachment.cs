@@ -16,16 +16,23 @@ namespace ErpWeb.Services.Models
 
         #endregion region constructors
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         private DirectLoanRequest _DirectLoanRequestDirectLoanRequestFK;
         private DirectLoanRequestAttachmentType _DirectLoanRequestAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         private static string _SysDataSP = "spx.DirectLoanRequestAttachment";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public string _ModelName { get { return "DirectLoanRequestAttachment"; } }
         public string _TableName { get { return "tbDirectLoanRequestAttachment"; } }
         public string _SelectSQL { get { return "select * from dbo.vDirectLoanRequestAttachment order by 1"; } }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("[", "{").Replace(":", ":\"").Replace("],", "\","); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("[", "{").Replace(":", ":\"").Replace("]", "\"}").Replace("{,", "{").Replace(",,", ","); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -47,12 +54,16 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : ("SysRef:" + SysRef + "],"))
                 + "";
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("[", "").Replace("],", "").Replace("]", "");
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -62,7 +73,9 @@ namespace ErpWeb.Services.Models
                 + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -71,7 +84,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -80,7 +95,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -89,7 +106,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -98,12 +117,14 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #region generated models
 
         #region Parent models
 
         // EntryID: DirectLoanRequestFK -> tbDirectLoanRequest.EntryID
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         [ForeignKey("DirectLoanRequestFK")]
         [InverseProperty("DirectLoanRequestAttachmentDirectLoanRequestFKs")]
         public virtual DirectLoanRequest DirectLoanRequestDirectLoanRequestFK
@@ -114,7 +135,9 @@ namespace ErpWeb.Services.Models
                     : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("EntryID:" + DirectLoanRequestFK.ToString())[0]));
             }
         }
+        #endif
         // EntryID: AttachmentType -> tbDirectLoanRequestAttachmentType.EntryID
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("DirectLoanRequestAttachmentAttachmentTypes")]
         public virtual DirectLoanRequestAttachmentType DirectLoanRequestAttachmentTypeAttachmentType
@@ -125,6 +148,7 @@ namespace ErpWeb.Services.Models
                     : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("EntryID:" + AttachmentType.ToString())[0]));
             }
         }
+        #endif
 
         #endregion Parent models
 

@@ -2,7 +2,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class DirectLoanRequestAttachment_Search
     {
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         private string _SysDataSP = "sp_Main";
+        #endif
 
         public string SysDataSP
         {
@@ -15,6 +17,7 @@ namespace ErpWeb.Services.Models
             
         }
 
+        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'select'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -30,6 +33,7 @@ namespace ErpWeb.Services.Models
                                                     (AttachmentType_1==null ? "" : ",@AttachmentType_1="+MyCode.Utils.valNull(AttachmentType_1.ToString(), true) ) +
                                                     (AttachmentType_2==null ? "" : ",@AttachmentType_2="+MyCode.Utils.valNull(AttachmentType_2.ToString(), true) );
         }
+        #endif
 
     }
 }

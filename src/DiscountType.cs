@@ -9,9 +9,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using ErpWeb.Services.BL;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Interfaces;
 
 /// <summary>
 /// DiscountType_Search Model Search Argument Class
@@ -163,21 +161,31 @@ public partial class DiscountType
         set => _SysRowVersion = value;
     }// SysRowVersion Property
 
+    #if REPEAT // built in DiscountType.2.cs
     public string _ModelName => "DiscountType";
+    #endif
 
+    #if REPEAT // built in DiscountType.2.cs
     public string _TableName => "tbDiscountType";
+    #endif
 
+    #if REPEAT // built in DiscountType.2.cs
     public string _SelectSQL => "Select * From awDiscountType";
+    #endif
 
+    #if REPEAT // built in DiscountType.2.cs
     private static string SysDataSP = "[DiscountType_Search]";
+    #endif
 
     /// <summary>
     /// ToString override
     /// </summary>
+    #if REPEAT // built in DiscountType.2.cs
     public override string ToString()
     {
         return this.ToStringUrlParameters().Replace("&quot;", "'").Replace("&amp;", "&").Replace("&", "");
     }//ToString()
+    #endif
 
     /// <summary>
     /// ToStringJson
@@ -191,6 +199,7 @@ public partial class DiscountType
     /// <summary>
     /// ToStringUrlParameters
     /// </summary>
+    #if REPEAT // built in DiscountType.2.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "" +
@@ -203,6 +212,7 @@ public partial class DiscountType
         + $"&IsDeleted={IsDeleted}&"
         + $"&SysRowVersion={SysRowVersion}&";
     }//ToStringUrlParameters
+    #endif
 
     /// <summary>
     /// ToStringUrl

@@ -191,6 +191,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region [ Properties ]
+        #if REPEAT // built in Divorce_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? Wife_1 { get; set; }
@@ -209,10 +210,12 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         public int? Applicant_1 { get; set; }
         public int? Applicant_2 { get; set; }
+        #endif
 
         #endregion
         #region [ Methods ]
 
+        #if REPEAT // built in Divorce_Search.cs
         public string Search()
         {
             return "EXEC [" + SysDataSP + "].[_Divorce_Search] " + Utils.GetSessionValue(Sessions.UserEntryID) + @",'" + Utils.GetSessionValue(Sessions.SessionID)
@@ -235,6 +238,7 @@ namespace ErpWeb.Services.Models
 + (Applicant_2 == null ? "" : "," + Utils.valNull(Applicant_2.ToString(), true))
 ;
         }
+        #endif
 
         #endregion
     }

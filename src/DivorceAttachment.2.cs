@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     /// Table tbDivorceAttachment
     /// </summary>
     [Table("tbDivorceAttachment", Schema = "dbo")]
-    public class DivorceAttachment
+    public partial class DivorceAttachment
     {
 
         public DivorceAttachment() {}
@@ -121,9 +121,11 @@ namespace ErpWeb.Services.Models
         public string Base64Data { get { return _Base64Data; } set { _Base64Data = value; } }
 
 
+        #if REPEAT // built in DivorceAttachment.cs
         public string _ModelName { get { return "DivorceAttachment";  }} // Do not localize model name
         public string _TableName { get { return "tbDivorceAttachment"; }} // Do not localize table name
         public string _SelectSQL { get { return "[spDivorceAttachment_Sys_Data]"; }} // Do not localize SP name
+        #endif
 
         #region Validation
 
@@ -160,6 +162,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="withParents">Include parent tables in url parameters.</param>
         /// <returns>Url parameters</returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
@@ -179,6 +182,7 @@ namespace ErpWeb.Services.Models
                 "SysRef=" + ((string.IsNullOrEmpty(SysRef)) ? "null&" : (SysRef + "&")) + 
                 "";
         }
+        #endif
 
         /// <summary>
         /// To string with Url parameters without the Url separators.
@@ -194,6 +198,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in DivorceAttachment.cs
         [ForeignKey("DivorceFK")]
         [InverseProperty("DivorceAttachmentDivorceFKs")]
         public virtual Divorce DivorceDivorceFK { get { 
@@ -203,8 +208,10 @@ namespace ErpWeb.Services.Models
                         "ERP.Divorce.EntryID = " + DivorceFK
                         )[0])
                 )); } } //with parents
+        #endif
         private Divorce _DivorceDivorceFK;
 
+        #if REPEAT // built in DivorceAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("DivorceAttachmentAttachmentTypes")]
         public virtual DivorceAttachmentType DivorceAttachmentTypeAttachmentType { get { 
@@ -214,13 +221,16 @@ namespace ErpWeb.Services.Models
                         "ERP.DivorceAttachmentType.EntryID = " + AttachmentType
                         )[0])
                 )); } } //with parents
+        #endif
         private DivorceAttachmentType _DivorceAttachmentTypeAttachmentType;
 
         #endregion
 
         #region SQL
 
+        #if REPEAT // built in DivorceAttachment.cs
         private static string _SysDataSP = "spDivorceAttachment_Sys_Data";
+        #endif
         /// <summary>
         /// Grid SP. Defaults to "spDivorceAttachment_Sys_Data".
         /// </summary>
@@ -237,6 +247,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo"></param>
         /// <param name="pageSize"></param>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " " +
@@ -246,6 +257,7 @@ namespace ErpWeb.Services.Models
                 "PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         ///  EXEC sp*Model*_Sys_Data UserID: int, Ses: varchar(100), Search: string, RowFirst: 1
@@ -253,6 +265,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
@@ -261,6 +274,7 @@ namespace ErpWeb.Services.Models
                 "Search = " + MyCode.Utils.valNull(search) + ", " +
                 "RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         ///  EXEC sp*Model*_Sys_Data UserID: int, Ses: varchar(100), Search: string, RowLast: 1
@@ -268,6 +282,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
@@ -276,6 +291,7 @@ namespace ErpWeb.Services.Models
                 "Search = " + MyCode.Utils.valNull(search) + ", " +
                 "RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         ///  EXEC sp*Model*_Sys_Data UserID: int, Ses: varchar(100), Search: string, RowPrevious: 1
@@ -283,6 +299,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
@@ -291,6 +308,7 @@ namespace ErpWeb.Services.Models
                 "Search = " + MyCode.Utils.valNull(search) + ", " +
                 "RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         ///  EXEC sp*Model*_Sys_Data UserID: int, Ses: varchar(100), Search: string, RowNext: 1
@@ -298,6 +316,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
@@ -306,6 +325,7 @@ namespace ErpWeb.Services.Models
                 "Search = " + MyCode.Utils.valNull(search) + ", " +
                 "RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
     }

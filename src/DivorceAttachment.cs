@@ -7,7 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in DivorceAttachment.2.cs
 	[Table("tbDivorceAttachment", Schema = "dbo")]
+	#endif
 	public partial class DivorceAttachment
 	{
 		public string _ModelName
@@ -25,6 +27,7 @@ namespace ErpWeb.Services.Models
 			get { return "SELECT tbDivorceAttachment.* FROM [dbo].[tbDivorceAttachment] tbDivorceAttachment"; ; }
 		}
 
+		#if REPEAT // built in DivorceAttachment.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
 		private long _SysRowVersion;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
+		#endif
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysDataSP;
 
@@ -67,6 +71,7 @@ namespace ErpWeb.Services.Models
 		/// ampersands are all removed, so the result is for display or comparison only and cannot
 		/// be split back into fields.
 		/// </summary>
+		#if REPEAT // built in DivorceAttachment.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("/", "").Replace("?", "&").Replace("&", "");
@@ -78,6 +83,7 @@ namespace ErpWeb.Services.Models
 			// in the string.
 			return this.ToStringUrlParameters(withParents).Replace("/", "").Replace("?", "&").Replace("Filter=", "FilterJson=").Replace("Ordering=", "OrderingJson=").Replace("Paging=", "PagingJson=");
 		}
+		#endif
 
 		/// <summary>
 		/// Builds "?Key=value&amp;...&amp;X=X" with every field present, empty values written as
@@ -118,10 +124,12 @@ namespace ErpWeb.Services.Models
 		/// Drops the separators and the X=X marker; for example EntryID 7 with everything else
 		/// empty gives "EntryID=7DivorceFK..." run together.
 		/// </summary>
+		#if REPEAT // built in DivorceAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("X=X", "").Replace("&", "");
 		}
+		#endif
 
 
 		/// <summary>

@@ -15,62 +15,82 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search model for DivorceAttachment
     /// </summary>
-    public class DivorceAttachment_Search
+    public partial class DivorceAttachment_Search
     {
 
+        #if REPEAT // built in DivorceAttachment.cs
         public DivorceAttachment_Search() {}
+        #endif
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_1;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _DivorceFK_1;
+        #endif
         [Display(Name = "DivorceFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? DivorceFK_1 { get { return _DivorceFK_1; } set { _DivorceFK_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Filename_1;
+        #endif
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_1 { get { return _Filename_1; } set { _Filename_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _FileSize_1;
+        #endif
         [Display(Name = "FileSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize_1 { get { return _FileSize_1; } set { _FileSize_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _MimeType_1;
+        #endif
         [Display(Name = "MimeType")]
         [MaxLength(150)]
         public string MimeType_1 { get { return _MimeType_1; } set { _MimeType_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Notes_1;
+        #endif
         [Display(Name = "Notes")]
         [MaxLength(150)]
         public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _AttachmentType_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "AttachmentType")]
         public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _DivorceFK_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "DivorceFK")]
         [GenericCompare(CompareToPropertyName = "DivorceFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -82,8 +102,10 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string Filename_2 { get { return _Filename_2; } set { _Filename_2 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _FileSize_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "FileSize")]
         [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -101,8 +123,10 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
 
+        #if REPEAT // built in DivorceAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _AttachmentType_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "AttachmentType")]
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -130,6 +154,7 @@ namespace ErpWeb.Services.Models
         /// Search parameters
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in DivorceAttachment.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " +
@@ -147,6 +172,7 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1.HasValue ? (", AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
                 (AttachmentType_2.HasValue ? (", AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "");
         }
+        #endif
         #endregion
 
     }

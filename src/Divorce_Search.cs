@@ -4,15 +4,14 @@ using System.ComponentModel.DataAnnotations;
 
 
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.AppConstant;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 
 
 namespace ErpWeb.Services.Models
 
 {
-    public class Divorce_Search
+    public partial class Divorce_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

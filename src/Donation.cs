@@ -1,4 +1,3 @@
-using ErpWeb.Services.Interfaces;
 using System;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.DataBaseCoreFirst;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.DataBaseCoreFirst;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;

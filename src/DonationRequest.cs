@@ -141,7 +141,9 @@ namespace ErpWeb.Services.Models
 
   public partial class DonationRequest_Search // Search
   {
+    #if REPEAT // built in DonationRequest_Search.cs
     public string SysDataSP { private get; set; } = "DonationRequests_S";
+    #endif
 
     public string Search()
     {

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     //Begin Table Model [tbDonationRequestAttachment]
     [System.ComponentModel.DataAnnotations.Schema.Table("tbDonationRequestAttachment", Schema = "dbo")]
-    public class DonationRequestAttachment
+    public partial class DonationRequestAttachment
     {
 
         private int entryID;
@@ -30,7 +30,9 @@ namespace ErpWeb.Services.Models
         }
 
         //Begin Table Description
+        #if REPEAT // built in DonationRequestAttachment.cs
         public static string SysDataSP { private get; set; } = A.OTWB.B(1274715);
+        #endif
 
         public string _ModelName { get { return A.OTWB.B(1274431); } }
         public string _TableName { get { return A.OTWB.B(1274482); } }

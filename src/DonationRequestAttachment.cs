@@ -7,13 +7,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DonationRequestAttachment.2.cs
     [Table("tbDonationRequestAttachment", Schema = "dbo")]
+    #endif
     public partial class DonationRequestAttachment
     {
+        #if REPEAT // built in DonationRequestAttachment.2.cs
         public DonationRequestAttachment()
         {
         }
+        #endif
 
+        #if REPEAT // built in DonationRequestAttachment.2.cs
         public string _ModelName { get { return "DonationRequestAttachment"; } }
         public string _TableName { get { return "tbDonationRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbDonationRequestAttachment x"; } }
@@ -42,8 +47,10 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
         private DonationRequest _DonationRequestDonationRequestFK = null;
+        #if REPEAT // built in DonationRequestAttachment.2.cs
         [InverseProperty("DonationRequestAttachmentDonationRequestFKs")]
         [ForeignKey("DonationRequestFK")]
         public virtual DonationRequest DonationRequestDonationRequestFK
@@ -61,8 +68,10 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
 
         private DonationRequestAttachmentType _DonationRequestAttachmentTypeAttachmentType = null;
+        #if REPEAT // built in DonationRequestAttachment.2.cs
         [InverseProperty("DonationRequestAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual DonationRequestAttachmentType DonationRequestAttachmentTypeAttachmentType
@@ -80,6 +89,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
 
         private static string _SysDataSP = "sp_DonationRequestAttachment_Search";
         public static string SysDataSP
@@ -87,6 +97,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in DonationRequestAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -107,6 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class DonationRequestAttachment_Search
@@ -121,6 +133,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in DonationRequestAttachment_Search.cs
         public string Search()
         {
             return
@@ -139,6 +152,7 @@ namespace ErpWeb.Services.Models
                     (!AttachmentType_1.HasValue ? "" : ", @AttachmentType=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
                     (!AttachmentType_2.HasValue ? "" : ", @AttachmentTypeTo=" + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }
 #pragma warning restore 1591

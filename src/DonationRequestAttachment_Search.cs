@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class DonationRequestAttachment_Search
+    public partial class DonationRequestAttachment_Search
     {
 
         private int? entryID1;
@@ -32,7 +32,9 @@ namespace ErpWeb.Services.Models
 
         //11|DonationRequestFK|Donation Request
 
+        #if REPEAT // built in DonationRequestAttachment.cs
         public string SysDataSP { private get; set; } = A.OTWB.B(1274715);
+        #endif
 
         [System.ComponentModel.DataAnnotations.Display(Name = "DonationRequestFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

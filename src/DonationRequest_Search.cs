@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class DonationRequest_Search
+	public partial class DonationRequest_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 		}
         
+		#if REPEAT // built in DonationRequest.cs
 		public string Search()
 		{
 		    return SysDataSP + " @First=-1, @Last=-1"
@@ -143,6 +144,7 @@ namespace ErpWeb.Services.Models
 				+ (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) 
 				;
         }
+		#endif
 		
 	}
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.DataBaseCoreFirst;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -7,7 +6,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class Donation_Search
     {
+       #if REPEAT // built in Donation_Search.2.cs
        public string SysDataSP { private get; set; } = "spDonations_";
+       #endif
 
         //Use to search grid data
         public string Search()

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -11,7 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class DownloadFolderAttachment_Search
+    public partial class DownloadFolderAttachment_Search
     {
         string _SysDataSP = "DataSpDevMasterSearch";
         [Display(Name = "EntryID")]
@@ -100,7 +99,7 @@ namespace ErpWeb.Services.Models
     }
 
     [Table("tbDownloadFolderAttachmentType", Schema = "dbo")]
-    public class DownloadFolderAttachmentType
+    public partial class DownloadFolderAttachmentType
     {
         public string _ModelName
         {
@@ -167,17 +166,21 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; } // timestamp (Default: '0x')
 
+        #if REPEAT // built in DownloadFolderAttachmentType.cs
         public override string ToString()
         {
             string jsonString = ToStringUrlParameters().Replace("\"", "'").Replace("{DownloadFolderAttachmentType}", "");
             return jsonString.Replace("}", "");
         }
+        #endif
 
+        #if REPEAT // built in DownloadFolderAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             string jsonString = ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{DownloadFolderAttachmentType}", "").Replace("<BR>", "").Replace("{", "").Replace("* /", "*/");
             return jsonString;
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {

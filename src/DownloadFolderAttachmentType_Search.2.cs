@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class DownloadFolderAttachmentType_Search
+    public partial class DownloadFolderAttachmentType_Search
     {
 
         #region #Primitive Type

@@ -14,7 +14,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbDrivingLicense", Schema = "dbo")]
-    public class DrivingLicense
+    public partial class DrivingLicense
     {
         //For dynamic select
         public static string SysDataSP { private get; set; } = "sxDrivingLicense";

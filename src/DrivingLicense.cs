@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DrivingLicense.2.cs
     [Table("tbDrivingLicense", Schema = "dbo")]
+    #endif
     public partial class DrivingLicense
     {
         private Noncorporate noncorporateNoncorporateFK;
@@ -17,11 +19,14 @@ namespace ErpWeb.Services.Models
         private DrivingLicenseAppn drivingLicenseAppnDrivingLicenseAppnFK;
         private ChatUser chatUserChatUserFK;
 
+        #if REPEAT // built in DrivingLicense.2.cs
         public string _ModelName => "DrivingLicense";
         public string _TableName => "tbDrivingLicense";
         public string _SelectSQL => "SELECT * FROM ViewDrivingLicense WITH (NOLOCK) ";
+        #endif
 
         #region " Special Methods "
+        #if REPEAT // built in DrivingLicense.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("'", "");
@@ -38,127 +43,166 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
         }
+        #endif
         #endregion
 
         #region " Children "
         /// <summary>
         /// Parent keys: DrivingLicenseFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentDrivingLicenseFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<DrivingLicenseAttachment>().Get<ICollection<DrivingLicenseAttachment>>(@"DrivingLicenseAttachment_X?Where=a.DrivingLicenseFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DrivingLicenseFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseDrivingLicenseFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<JobDrivingLicense>().Get<ICollection<JobDrivingLicense>>(@"JobDrivingLicense_X?Where=a.DrivingLicenseFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<TrafficViolation>().Get<ICollection<TrafficViolation>>(@"TrafficViolation_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<Trip>> TripDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<Trip>().Get<ICollection<Trip>>(@"Trip_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<TruckRouting>> TruckRoutingDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<TruckRouting>().Get<ICollection<TruckRouting>>(@"TruckRouting_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<VehicleAccidentReportInvolving>().Get<ICollection<VehicleAccidentReportInvolving>>(@"VehicleAccidentReportInvolving_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
+        #if REPEAT // built in DrivingLicense.2.cs
         public virtual async Task<ICollection<VehicleDriver>> VehicleDriverDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<VehicleDriver>().Get<ICollection<VehicleDriver>>(@"VehicleDriver_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
         }
+        #endif
 
         #endregion
 
         #region " Parents "
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "NoncorporateFK")]
         [InverseProperty(property: "DrivingLicenseNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X(where: "EntryID=" + NoncorporateFK)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "StateOfIssue")]
         [InverseProperty(property: "DrivingLicenseStateOfIssues")]
         public virtual AddressState AddressStateStateOfIssue => StateOfIssue < 1 ? null : addressStateStateOfIssue ?? (addressStateStateOfIssue = DTO.AddressState_X(where: "EntryID=" + StateOfIssue)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "BillDetailsFK")]
         [InverseProperty(property: "DrivingLicenseBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X(where: "EntryID=" + BillDetailsFK)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingLicenseClassFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseClassFKs")]
         public virtual DrivingLicenseClass DrivingLicenseClassDrivingLicenseClassFK => DrivingLicenseClassFK == null ? null : drivingLicenseClassDrivingLicenseClassFK ?? (drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X(where: "EntryID=" + DrivingLicenseClassFK)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingSchoolFK")]
         [InverseProperty(property: "DrivingLicenseDrivingSchoolFKs")]
         public virtual Corporate CorporateDrivingSchoolFK => DrivingSchoolFK == null ? null : corporateDrivingSchoolFK ?? (corporateDrivingSchoolFK = DTO.Corporate_X(where: "EntryID=" + DrivingSchoolFK)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingLicenseAppnFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseAppnFKs")]
         public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK => DrivingLicenseAppnFK == null ? null : drivingLicenseAppnDrivingLicenseAppnFK ?? (drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X(where: "EntryID=" + DrivingLicenseAppnFK)[0]);
+        #endif
 
+        #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "ChatUserFK")]
         [InverseProperty(property: "DrivingLicenseChatUserFKs")]
         public virtual ChatUser ChatUserChatUserFK => ChatUserFK == null ? null : chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X(where: "EntryID=" + ChatUserFK)[0]);
+        #endif
         #endregion
 
         #region " Get Data "
+        #if REPEAT // built in DrivingLicense.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in DrivingLicense.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in DrivingLicense.2.cs
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in DrivingLicense.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
+        #if REPEAT // built in DrivingLicense.2.cs
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

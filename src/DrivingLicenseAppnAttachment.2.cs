@@ -5,13 +5,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.DAL;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbDrivingLicenseAppnAttachment", Schema = "dbo")]
-    public class DrivingLicenseAppnAttachment
+    public partial class DrivingLicenseAppnAttachment
     {
 
         public DrivingLicenseAppnAttachment()
@@ -159,6 +158,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("]", "");
         }
         //Parents
+        #if REPEAT // built in DrivingLicenseAppnAttachment.cs
         [ForeignKey("DrivingLicenseAppnFK")]
         [InverseProperty("DrivingLicenseAppnAttachmentDrivingLicenseAppnFKs")]
         public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK
@@ -179,5 +179,6 @@ namespace ErpWeb.Services.Models
                 return ((AttachmentType.HasValue) ? ( _DrivingLicenseAppnAttachmentTypeAttachmentType ?? ( _DrivingLicenseAppnAttachmentTypeAttachmentType = DTO.DrivingLicenseAppnAttachmentType_X("where d.EntryID = " + AttachmentType.ToString())[0]) ) : null);
             }
         }
+        #endif
     }
 }

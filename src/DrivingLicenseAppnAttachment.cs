@@ -8,11 +8,14 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
 	[Table(name: "tbDrivingLicenseAppnAttachment", Schema="dbo")]
-	public class DrivingLicenseAppnAttachment 
+	#endif
+	public partial class DrivingLicenseAppnAttachment 
 	{
 		#region Properties
 
+        #if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
         private int _EntryID;public int EntryID{get{ return _EntryID; } set { _EntryID = value; } }
         private int _DrivingLicenseAppnFK;public int DrivingLicenseAppnFK{get{ return _DrivingLicenseAppnFK; } set { _DrivingLicenseAppnFK = value; } }
         private string _Filename;public string Filename{get{ return _Filename; } set { _Filename = value; } }
@@ -27,11 +30,13 @@ namespace ErpWeb.Services.Models
         private bool _IsDeleted;public bool IsDeleted{get{ return _IsDeleted; } set { _IsDeleted = value; } }
         private long _SysRowVersion;public long SysRowVersion{get{return _SysRowVersion;}set{_SysRowVersion=value;}}
         private string _SysRef;public string SysRef{get{return _SysRef;}set{_SysRef=value;}}
+        #endif
 
 		#endregion
 		
 		#region References
 		
+		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
 		private static string _SysDataSP=MyCode.SCV.Param_View.SP_ExecSelectWhere;
 		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public static string ALL(string search="",int pageNo=1,int pageSize=25){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_ALL',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -39,6 +44,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id,string search=""){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_LT',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id,string search=""){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_Prev',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id,string search=""){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_Next',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 		[InverseProperty("DrivingLicenseAppnAttachmentDrivingLicenseAppnFKs"),ForeignKey("DrivingLicenseAppnFK")]
 		public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK
 		{
@@ -55,7 +61,9 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
+		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
 		private DrivingLicenseAppn _DrivingLicenseAppnDrivingLicenseAppnFK=null;
+		#endif
 		
 		[InverseProperty("DrivingLicenseAppnAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
 		public virtual DrivingLicenseAppnAttachmentType DrivingLicenseAppnAttachmentTypeAttachmentType
@@ -73,14 +81,17 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
+		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
 		private DrivingLicenseAppnAttachmentType _DrivingLicenseAppnAttachmentTypeAttachmentType=null;
+		#endif
 		
 		#endregion
 	}
-	public class DrivingLicenseAppnAttachment_Search 
+	public partial class DrivingLicenseAppnAttachment_Search 
 	{
 		#region Properties
 
+        #if REPEAT // built in DrivingLicenseAppnAttachment_Search.cs
         private int? _EntryID_1;public int? EntryID_1{get{ return _EntryID_1; } set { _EntryID_1 = value; } }
         private int? _EntryID_2;public int? EntryID_2{get{ return _EntryID_2; } set { _EntryID_2 = value; } }
         private int? _DrivingLicenseAppnFK_1;public int? DrivingLicenseAppnFK_1{get{ return _DrivingLicenseAppnFK_1; } set { _DrivingLicenseAppnFK_1 = value; } }
@@ -92,6 +103,7 @@ namespace ErpWeb.Services.Models
         private string _Notes_1;public string Notes_1{get{ return _Notes_1; } set { _Notes_1 = value; } }
         private int? _AttachmentType_1;public int? AttachmentType_1{get{ return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
         private int? _AttachmentType_2;public int? AttachmentType_2{get{ return _AttachmentType_2; } set { _AttachmentType_2 = value; } }
+        #endif
 
 		#endregion
 		

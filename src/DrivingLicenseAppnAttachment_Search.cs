@@ -3,24 +3,25 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.DAL;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DrivingLicenseAppnAttachment_Search
+    public partial class DrivingLicenseAppnAttachment_Search
     {
         public DrivingLicenseAppnAttachment_Search()
         {
         }
 
 
+        #if REPEAT // built in DrivingLicenseAppnAttachment.cs
         private string _SysDataSP = Constant.System_Data_StoreProcedure;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
             return "exec " + SysDataSP + ".Sys_Data_S 'DrivingLicenseAppnAttachment'," + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "," + Utils.GetSessionValue(Sessions.SessionID,"''") + (EntryID_1.HasValue ? " and d.EntryID = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "") + "" + (EntryID_2.HasValue ? " and d.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) + "" : "") + "" + (DrivingLicenseAppnFK_1.HasValue ? " and d.DrivingLicenseAppnFK = " + Utils.valNull(DrivingLicenseAppnFK_1.ToString(), true) + "" : "") + "" + (DrivingLicenseAppnFK_2.HasValue ? " and d.DrivingLicenseAppnFK <= " + Utils.valNull(DrivingLicenseAppnFK_2.ToString(), true) + "" : "") + "" + (Filename_1 != null ? " and d.Filename = '" + Utils.valNull(Filename_1, false) + "" : "") + "" + (FileSize_1.HasValue ? " and d.FileSize = " + Utils.valNull(FileSize_1.ToString(), true) + "" : "") + "" + (FileSize_2.HasValue ? " and d.FileSize <= " + Utils.valNull(FileSize_2.ToString(), true) + "" : "") + "" + (MimeType_1 != null ? " and d.MimeType = '" + Utils.valNull(MimeType_1, false) + "" : "") + "" + (Notes_1 != null ? " and d.Notes = '" + Utils.valNull(Notes_1, false) + "" : "") + "" + (AttachmentType_1.HasValue ? " and d.AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) + "" : "") + "" + (AttachmentType_2.HasValue ? " and d.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) + "" : "");
         }
+        #endif
 
         // Properties
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

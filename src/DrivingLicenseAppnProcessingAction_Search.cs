@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 /// Each _1 field holds a single value or the start of a range, and the matching _2 field holds the
 /// end of that range.
 /// </summary>
-public class DrivingLicenseAppnProcessingAction_Search
+public partial class DrivingLicenseAppnProcessingAction_Search
     {
 
       
@@ -105,7 +105,9 @@ public class DrivingLicenseAppnProcessingAction_Search
         /// The setter is public but the getter is private, so callers can point the search at
         /// another stored procedure, yet only Search reads the name.
         /// </summary>
+        #if REPEAT // built in DrivingLicenseAppnProcessingAction_Search.gen.cs
         public string SysDataSP { private get; set; } = "Services/SysData_DrivingLicenseAppnProcessingAction";
+        #endif
         /// <summary>
         /// Builds the request text for the search. The user and session IDs are read from the
         /// session on every call, so the text always reflects the session of the current request.

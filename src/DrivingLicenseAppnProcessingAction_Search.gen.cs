@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models {
             set { SP = value; }
         }
 
+        #if REPEAT // built in DrivingLicenseAppnProcessingAction_Search.cs
         public string Search() {
             return "EXEC "+ SysDataSP +" @UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "Invalid Session")  + 
             ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Invalid Session") + 
@@ -34,5 +35,6 @@ namespace ErpWeb.Services.Models {
             (IsRequired_1.HasValue ? ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true) : "") +
             "";
         }
+        #endif
     }//class
 }//ns

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
-    public class DrivingLicenseAppnProcessingException_Search
+    public partial class DrivingLicenseAppnProcessingException_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(800)]
         public string ResolutionNotes_2 { get; set; }
 
+        #if REPEAT // built in DrivingLicenseAppnProcessingException_Search.cs
         public string SysDataSP { private get; set; } = "sysDataMax";
         public string Search()
         {
@@ -69,6 +70,7 @@ namespace ErpWeb.Services.Models
                 (ResolutionNotes_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false)}'")}
             )";
         }
+        #endif
     }
 
 }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DrivingLicenseAppnProcessing_Search
+    public partial class DrivingLicenseAppnProcessing_Search
     {
         
         [Display(Name = "EntryID")]

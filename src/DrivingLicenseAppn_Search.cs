@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class DrivingLicenseAppn_Search
+    public partial class DrivingLicenseAppn_Search
 	{
 
         #region FIELDS
@@ -89,11 +89,15 @@ namespace ErpWeb.Services.Models
 	    public int? RoadTypeFK_2 {get; set;}
 	    #endregion
 
+	    #if REPEAT // built in DrivingLicenseAppn.cs
 	    public string SysDataSP { private get; set; } = "BENSsp_DrivingLicenseAppns_Select_BySysData";
+	    #endif
 
+	    #if REPEAT // built in DrivingLicenseAppn.cs
 	    public string Search()
 	    {
 	        return "EXEC " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_gte=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (ApplicantFK_1.HasValue ? ", @ApplicantFK=" + Utils.valNull(ApplicantFK_1.ToString(), true) : "") + (ApplicantFK_2.HasValue ? ", @ApplicantFK_gte=" + Utils.valNull(ApplicantFK_2.ToString(), true) : "") + (DateSubmitted_1.HasValue ? ", @DateSubmitted=" + Utils.valNull(Utils.ToDateString(DateSubmitted_1)) : "") + (DateSubmitted_2.HasValue ? ", @DateSubmitted_gte=" + Utils.valNull(Utils.ToDateString(DateSubmitted_2)) : "") + (DateCompleted_1.HasValue ? ", @DateCompleted=" + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") + (DateCompleted_2.HasValue ? ", @DateCompleted_gte=" + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") + (DrivingLicenseClassFK_1.HasValue ? ", @DrivingLicenseClassFK=" + Utils.valNull(DrivingLicenseClassFK_1.ToString(), true) : "") + (DrivingLicenseClassFK_2.HasValue ? ", @DrivingLicenseClassFK_gte=" + Utils.valNull(DrivingLicenseClassFK_2.ToString(), true) : "") + (DrivingSchoolFK_1.HasValue ? ", @DrivingSchoolFK=" + Utils.valNull(DrivingSchoolFK_1.ToString(), true) : "") + (DrivingSchoolFK_2.HasValue ? ", @DrivingSchoolFK_gte=" + Utils.valNull(DrivingSchoolFK_2.ToString(), true) : "") + (BillDetailsFK_1.HasValue ? ", @BillDetailsFK=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") + (BillDetailsFK_2.HasValue ? ", @BillDetailsFK_gte=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "") + (RoadTypeFK_1.HasValue ? ", @RoadTypeFK=" + Utils.valNull(RoadTypeFK_1.ToString(), true) : "") + (RoadTypeFK_2.HasValue ? ", @RoadTypeFK_gte=" + Utils.valNull(RoadTypeFK_2.ToString(), true) : "");
 	    }
+	    #endif
 	}
 }

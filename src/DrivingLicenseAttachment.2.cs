@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbDrivingLicenseAttachment", Schema = "dbo")]
-	public class DrivingLicenseAttachment
+	public partial class DrivingLicenseAttachment
 	{
 
 		private static string _sysDataSp = "sysDataSP_57_72";
@@ -80,14 +80,22 @@ namespace ErpWeb.Services.Models
 
 		public string Base64Data { get; set; }
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		public string _ModelName => "ErpEventsController";
+		#endif
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		public string _TableName => "ErpEventsRegisterUser";
+		#endif
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		public string _SelectSQL
 			=> @"select u.*, [a].* from [sample_codes].[dbo].[ErpEventsRegisterUser] u left join ErpEventsRegisterUser [a] on [a].[Id]=d.Id where d.deleted='N' and  u.[Id]=";
+		#endif
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		public override string ToString() => ToStringUrlParameters(false).Replace("?", "").Replace("&", "/").Replace("=", "");
+		#endif
 
 		public string ToStringJson(bool withParents = true)
 			=> ToStringUrlParameters(withParents)
@@ -124,20 +132,26 @@ namespace ErpWeb.Services.Models
 		///     .ToStringUrl()
 		///     Represent values of this class instance in URL format
 		/// </summary>
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		public string ToStringUrl()
 			=> ToStringUrlParameters(false).Replace("?", "").Replace("SysCodeNo=", "").Replace("&", "");
+		#endif
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		[InverseProperty("DrivingLicenseAttachmentDrivingLicenseFKs")]
 		[ForeignKey("DrivingLicenseFK")]
 		public virtual DrivingLicense DrivingLicenseDrivingLicenseFK
 			=> DrivingLicenseFK < 1 ? null : DrivingLicenseDrivingLicenseFKCache ?? (DrivingLicenseDrivingLicenseFKCache = DTO.DrivingLicense_X("SysEntryID=" + DrivingLicenseFK)[0]);
+		#endif
 		private DrivingLicense DrivingLicenseDrivingLicenseFKCache;
 
 
+		#if REPEAT // built in DrivingLicenseAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("DrivingLicenseAttachmentAttachmentTypes")]
 		public virtual DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentType
 			=> AttachmentType == null ? null : DrivingLicenseAttachmentTypeAttachmentTypeCache ?? (DrivingLicenseAttachmentTypeAttachmentTypeCache = DTO.DrivingLicenseAttachmentType_X("SysEntryID=" + AttachmentType)[0]);
+		#endif
 		private DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentTypeCache;
 
 		public static string SysDataSP { private get => _sysDataSp; set => _sysDataSp = value; }

@@ -3,7 +3,6 @@ namespace ErpWeb.Services.Models
     using System;
     using System.Runtime.CompilerServices;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Repository;
     using System.Net.Http;
     using System.Collections.Generic;
     using System.Xml.Serialization;

@@ -2,7 +2,6 @@ namespace ErpWeb.Services.Models
 {
     using System.Runtime.CompilerServices;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Repository;
     using System.Net.Http;
     using System.Xml.Serialization;
 

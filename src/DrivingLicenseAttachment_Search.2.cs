@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	public class DrivingLicenseAttachment_Search
+	public partial class DrivingLicenseAttachment_Search
 	 {
 
 		[Display(Name = "EntryID")]

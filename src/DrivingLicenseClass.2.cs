@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Table("tbDrivingLicenseClass", Schema = "dbo")]
-    public class DrivingLicenseClass
+    public partial class DrivingLicenseClass
     {
         [Key]
         [Display(Name = "Id")]
@@ -99,36 +99,46 @@ namespace ErpWeb.Services.Models
             return await DTO.DrivingLicenseAppn($"{_SelectSQL} where EntryID = {EntryID}{sqlFilter}  ");
         }
 
+        #if REPEAT // built in DrivingLicenseClass.cs
         public static string SysDataSP { private get; set; } = "sysDataMax";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                     , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})";
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.cs
         public static string RowFirst(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                     , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', eid-{id.ToString(CultureInfo.InvariantCulture)})";
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.cs
         public static string RowLast(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                     , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', eid+{id.ToString(CultureInfo.InvariantCulture)})";
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                     , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', pageNo-{id.ToString(CultureInfo.InvariantCulture)})";
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.cs
         public static string RowNext(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                     , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', pageNo+{id.ToString(CultureInfo.InvariantCulture)})";
         }
+        #endif
 
     } // end of DrivingLicenseClass Table/Class
 

@@ -8,32 +8,43 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DrivingLicenseClass.2.cs
     [Table("tbDrivingLicenseClass", Schema = "dbo")]
+    #endif
     public partial class DrivingLicenseClass
     {
         public DrivingLicenseClass() {}
 
         #region ModelName and TableName var(s)
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public string _ModelName => "DrivingLicenseClass";
         public string _TableName => "tbDrivingLicenseClass";
+        #endif
         #endregion
 
         #region Stored Procedure name vars
 
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public string _SelectSQL => "exec " + SysDataSP + " @processing=0, @desiredAction=1, @optionFilter=";
+        #endif
 
     #endregion
 
+    #if REPEAT // built in DrivingLicenseClass.2.cs
     public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", Chars._sysTilda).Replace("&", Chars._sysAmpersand).Replace("&", "");
         }
+    #endif
 
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("?", Chars._sysTilda).Replace("&", Chars._sysAmpersand).Replace("=", Chars._sysEqual).Replace("{", Chars._sysOpBraces).Replace("}", Chars._sysClBraces);
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 
@@ -48,26 +59,33 @@ namespace ErpWeb.Services.Models
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "/";
         }
+        #endif
 
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
         }
+        #endif
 
         #region Values NOT Inlcuded as Foreign key Data, rather these are lists of child records
         #region List of child records i.e DrivingLicense
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public async virtual Task<ICollection<DrivingLicense>> DrivingLicenseDrivingLicenseClassFKs(string sqlFilter = "")
         {
             return await DTO.DrivingLicense_X("DrivingLicenseClassFK=" + EntryID + sqlFilter);
         }
+        #endif
 
         #endregion
 
         #region List of child records i.e DrivingLicenseAppn
+        #if REPEAT // built in DrivingLicenseClass.2.cs
         public async virtual Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnDrivingLicenseClassFKs(string sqlFilter = "")
         {
             return await DTO.DrivingLicenseAppn_X("DrivingLicenseClassFK=" + EntryID + sqlFilter);
         }
+        #endif
 
         #endregion
 

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class DrivingLicense_Search
+    public partial class DrivingLicense_Search
     {
         #region Refer to Stored Procedures
         public string SysDataSP { private get; set; } = "DrivingLicense_Search";

@@ -1,4 +1,3 @@
-using BankCommon2023;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,14 +1,12 @@
 using ErpWeb.Services.MyCode;
 using System;
 using static A.OTWB;
-using ErpWeb.Services.HttpModule;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
-using cm = ErpWeb.Services.MyCode.MsSqlDal;
 using ds = ErpWeb.Services.MyCode.MsSqlAsyncDal;
 using util = ErpWeb.Services.MyCode.Utils;
 

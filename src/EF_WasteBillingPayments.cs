@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
                     + ", @i_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                     ;
         }
+        #if REPEAT // built in WasteBillingPayments.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
     }
@@ -222,6 +224,7 @@ namespace ErpWeb.Services.Models
 + "SysModelFieldTabOrder|SysModelFieldStyle|SysModelFieldClass|SysModelFieldGroup|SysModelFieldGroupLabel|SysModelFieldGroupLayoutTable|SysModelFieldGroupStyle|SysModelFieldGroupClass|SysKey|ParentKeyFK|ParentKey|"
 + "ParentKeyPropertyNameFK|ParentKeyPropertyName|SysLanguageFK|";
 
+        #if REPEAT // built in WasteBillingPayments_Search.cs
         public String Search()
         {
             return "exec " + SysDataSP
@@ -247,6 +250,7 @@ namespace ErpWeb.Services.Models
                     + ", @i_PaidBy_2=" + Utils.valNull(PaidBy_2.ToString(), true);
 
         }
+        #endif
 
     }
 

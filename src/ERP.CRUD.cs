@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using System.Web.UI;
-using ErpWeb.Services.MyCode.LornetixDataSetTableAdapters;
 using Newtonsoft.Json.Linq;
 using System.Data;
 using System.Data.SqlClient;
@@ -18,7 +17,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1114.cs
         public CRUD() { }
+        #endif
 
         public static async Task<List<UserDeviceToken>> Edit(UserDeviceToken UserDeviceToken)
         {

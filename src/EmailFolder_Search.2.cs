@@ -3,7 +3,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmailFolder_Search
+    public partial class EmailFolder_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -49,9 +49,11 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? NoncorporateFK_2 { get; set; }
 
+        #if REPEAT // built in EmailFolder_Search.cs
         public string Search()
         {
             return $"EXEC {SysDataSP} @_UserEntryID = {GetSessionValue(Sessions.UserEntryID, intVal: true)}, @_SessionID = {GetSessionValue(Sessions.SessionID, intVal: true)}{(EntryID_1.HasValue ? $", @_EntryID_1 = {valNull(EntryID_1.ToString(), true)}" : "")}{(!EntryID_2.HasValue ? "" : $", @_EntryID_2 = {valNull(EntryID_2.ToString(), true)}")}{(FolderName_1 == null ? "" : $", @_FolderName_1 = {valNull(FolderName_1)}")}{(!ParentFK_1.HasValue ? "" : $", @_ParentFK_1 = {valNull(ParentFK_1.ToString(), true)}")}{(!ParentFK_2.HasValue ? "" : $", @_ParentFK_2 = {valNull(ParentFK_2.ToString(), true)}")}{(!NoncorporateFK_1.HasValue ? "" : $", @_NoncorporateFK_1 = {valNull(NoncorporateFK_1.ToString(), true)}")}{(!NoncorporateFK_2.HasValue ? "" : $", @_NoncorporateFK_2 = {valNull(NoncorporateFK_2.ToString(), true)}")}";
         }
+        #endif
     }
 }

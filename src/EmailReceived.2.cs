@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEmailReceived", Schema="dbo")]
-    public class EmailReceived
+    public partial class EmailReceived
     {
 
         [Key]
@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
+        #if REPEAT // built in EmailReceived.cs
         public virtual async Task<ICollection<EmailReceivedAttachment>> EmailReceivedAttachmentEmailReceivedFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
@@ -146,6 +147,7 @@ namespace ErpWeb.Services.Models
             List<EmailReceivedAttachment> results = await DTO.EmailReceivedAttachment("emailreceivedfk=" + this.EntryID + sqlFilter + "");
             return results;
         }
+        #endif
 
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("EmailReceivedNoncorporateFKs")]

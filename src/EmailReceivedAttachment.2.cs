@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
   [Table("tbEmailReceivedAttachment", Schema="dbo")]
-  public class EmailReceivedAttachment
+  public partial class EmailReceivedAttachment
   {
     public static string SysDataSP { private get; set; } = "sp_DataList76";
 
@@ -162,9 +162,11 @@ namespace ErpWeb.Services.Models
 
     public string Base64Data { get; set; }
 
+    #if REPEAT // built in EmailReceivedAttachment.cs
     public string _ModelName { get { return A.OTWB.B(386935); } }
     public string _TableName { get { return A.OTWB.B(386982); } }
     public string _SelectSQL { get { return A.OTWB.B(387033); } }
+    #endif
 
     [InverseProperty("EmailReceivedAttachmentEmailReceivedFKs")]
     [ForeignKey("EmailReceivedFK")]
@@ -257,7 +259,7 @@ namespace ErpWeb.Services.Models
 
   }
 
-  public class EmailReceivedAttachment_Search
+  public partial class EmailReceivedAttachment_Search
   {
     public string SysDataSP { private get; set; } = "sp_DataList76";
 

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Base;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -10,7 +9,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EmailReceivedAttachment.2.cs
     [Table("tbEmailReceivedAttachment", Schema = "dbo")]
+    #endif
     public partial class EmailReceivedAttachment       
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -58,50 +59,67 @@ namespace ErpWeb.Services.Models
         { get {return ErpWeb.Services.Constants.SQL.SelectEmailReceivedAttachmentSQL;} }
         
         
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"?",@"&").Replace("Id=","").Replace("&","");
         }
+        #endif
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"?",@"&").Replace("Id=","").Replace("  "," ").Replace(" ,",",").Replace(", "," ");
         }
+        #endif
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 			return @"?" + ((EntryID >= 1) ? ("Id=" + EntryID.ToString() + "&") : "Id=null&") + (EmailReceivedFK < 1 ? "" : ( withParents ? (@"EmailReceived= @" + EmailReceivedEmailReceivedFK.ToStringUrlParameters(withParents) + @" ") : ("EmailReceived=" + EmailReceivedFK.ToString() + "&"))) + (string.IsNullOrEmpty(Filename) ? "Filename=N 'N'&" : @"Filename=""" + Filename + "&") + (!FileSize.HasValue ? "FileSize=null&" : "FileSize=" + FileSize.ToString() + "&") + (string.IsNullOrEmpty(MimeType) ? "MimeType=N 'N'&" : @"MimeType=""" + MimeType + "&") + (string.IsNullOrEmpty(Notes) ? "Notes=N 'N'&" : @"Notes=""" + Notes + "&") + (!AttachmentType.HasValue ? "" : ( withParents ? (@"AttachmentType= @" + EmailReceivedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + @" ") : ("AttachmentType=" + AttachmentType.ToString() + "&"))) + (!CreatedBy.HasValue ? "CreatedBy=null&" : ("CreatedBy=" + CreatedBy.ToString() + "&")) + (!CreatedOn.HasValue ? "CreatedOn=null&" : ("CreatedOn=" + CreatedOn.ToString() + "&")) + (!UpdatedBy.HasValue ? "UpdatedBy=null&" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + (!UpdatedOn.HasValue ? "UpdatedOn=null&" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=N 'N'&" : @"SysRef=""" + SysRef + "&") + @"";
         }
+        #endif
         
         
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"?",@"").Replace("&","").Replace("&","");
         }
+        #endif
         
 
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         [InverseProperty("EmailReceivedAttachmentEmailReceivedFKs")]
         [ForeignKey("EmailReceivedFK")]
         public virtual EmailReceived EmailReceivedEmailReceivedFK
         {
             get { return (EmailReceivedFK >= 1) ? (_EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = DTO.EmailReceived_X("  [EntryID] = "+EmailReceivedFK.ToString())[0])) : null; }
         }
+        #endif
         
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         private EmailReceived _EmailReceivedEmailReceivedFK;
+        #endif
 
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         [InverseProperty("EmailReceivedAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual EmailReceivedAttachmentType EmailReceivedAttachmentTypeAttachmentType
         {
             get { return (AttachmentType.HasValue) ? (_EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = DTO.EmailReceivedAttachmentType_X("  [EntryID] = "+AttachmentType.ToString())[0])) : null; }
         }
+        #endif
         
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         private EmailReceivedAttachmentType _EmailReceivedAttachmentTypeAttachmentType;
+        #endif
         
         #region StoreProcedures
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return " "+SysDataSP+@" 'EmailReceivedAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , " + pageNo.ToString(CultureInfo.InvariantCulture) + @" , " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -122,6 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return " "+SysDataSP+@" 'EmailReceivedAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Next' , " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

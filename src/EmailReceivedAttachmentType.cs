@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Models.Base;
 
 namespace ErpWeb.Services.Models
 {

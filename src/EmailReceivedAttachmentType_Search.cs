@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Base;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Base;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -43,9 +42,11 @@ namespace ErpWeb.Services.Models
         public EmailReceivedAttachment_Search () { }
 
 
+        #if REPEAT // built in EmailReceivedAttachment.2.cs
         public string Search()
         {
             return " "+SysDataSP+@" 'EmailReceivedAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ( EntryID_1.HasValue ? (" AND  [EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") : "" ) + (!EntryID_2.HasValue ? "" : (" AND  [EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(),true) + "")) + (!EmailReceivedFK_1.HasValue ? "" : (" AND  [EmailReceivedFK] >= " + MyCode.Utils.valNull(EmailReceivedFK_1.ToString(),true) + "")) + (!EmailReceivedFK_2.HasValue ? "" : (" AND  [EmailReceivedFK] <= " + MyCode.Utils.valNull(EmailReceivedFK_2.ToString(),true) + "")) + ((Filename_1 == null) ? "" : (" AND  [Filename] LIKE N'%" + MyCode.Utils.valNull(Filename_1,false))) + (!FileSize_1.HasValue ? "" : (" AND  [FileSize] >= " + MyCode.Utils.valNull(FileSize_1.ToString(),true) + "")) + (!FileSize_2.HasValue ? "" : (" AND  [FileSize] <= " + MyCode.Utils.valNull(FileSize_2.ToString(),true) + "")) + ((MimeType_1 == null) ? "" : (" AND  [MimeType] LIKE N'%" + MyCode.Utils.valNull(MimeType_1,false))) + ((Notes_1 == null) ? "" : (" AND  [Notes] LIKE N'%" + MyCode.Utils.valNull(Notes_1,false))) + (!AttachmentType_1.HasValue ? "" : (" AND  [AttachmentType] >= " + MyCode.Utils.valNull(AttachmentType_1.ToString(),true) + "")) + (!AttachmentType_2.HasValue ? "" : (" AND  [AttachmentType] <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(),true) + ""));
         }
+        #endif
     }
 }

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class EmailReceived_Search
+    public partial class EmailReceived_Search
     {
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
         public int? EmailFolderFK_1 { get; set; }
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
-        [Common.GenericCompare(CompareToPropertyName = nameof(EntryID_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = nameof(EntryID_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "NoncorporateFK")]
-        [Common.GenericCompare(CompareToPropertyName = nameof(NoncorporateFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = nameof(NoncorporateFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? NoncorporateFK_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.MaxLength(50)]
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Display(Name = "ReceivedOn")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
-        [Common.GenericCompare(CompareToPropertyName = nameof(ReceivedOn_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = nameof(ReceivedOn_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public System.DateTime? ReceivedOn_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "Subject")]
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EmailFolderFK")]
-        [Common.GenericCompare(CompareToPropertyName = nameof(EmailFolderFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = nameof(EmailFolderFK_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EmailFolderFK_2 { get; set; }
         public string Search()
         {

@@ -70,9 +70,11 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in EmailReceived_Search.2.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 == null ? "" : " " + Utils.valNull(EntryID_1.ToString(), withComma: true)) + "" + (EntryID_2 == null ? "" : " " + Utils.valNull(EntryID_2.ToString(), withComma: true)) + "" + (NoncorporateFK_1 == null ? "" : " " + Utils.valNull(NoncorporateFK_1.ToString(), withComma: true)) + "" + (NoncorporateFK_2 == null ? "" : " " + Utils.valNull(NoncorporateFK_2.ToString(), withComma: true)) + "" + (EmailID_1 == null ? "" : " " + Utils.valNull(EmailID_1, withComma: false)) + "" + (EmailTo_1 == null ? "" : " " + Utils.valNull(EmailTo_1, withComma: false)) + "" + (EmailFrom_1 == null ? "" : " " + Utils.valNull(EmailFrom_1, withComma: false)) + "" + (EmailCc_1 == null ? "" : " " + Utils.valNull(EmailCc_1, withComma: false)) + "" + (EmailBcc_1 == null ? "" : " " + Utils.valNull(EmailBcc_1, withComma: false)) + "" + (ReceivedOn_1 == null ? "" : " " + Utils.valNull(Utils.ToDateString(ReceivedOn_1))) + "" + (ReceivedOn_2 == null ? "" : " " + Utils.valNull(Utils.ToDateString(ReceivedOn_2))) + "" + (Subject_1 == null ? "" : " " + Utils.valNull(Subject_1, withComma: false)) + "" + (IsPlaintext_1 == null ? "" : " " + Utils.valNull(IsPlaintext_1.ToString(), withComma: true)) + "" + (IsOpened_1 == null ? "" : " " + Utils.valNull(IsOpened_1.ToString(), withComma: true)) + "" + (EmailFolderFK_1 == null ? "" : " " + Utils.valNull(EmailFolderFK_1.ToString(), withComma: true)) + "" + (EmailFolderFK_2 == null ? "" : " " + Utils.valNull(EmailFolderFK_2.ToString(), withComma: true)) + "";
 		}
+		#endif
 	}
 }

@@ -6,11 +6,14 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EmailReport.2.cs
     [Table("tbEmailReport", Schema = "dbo")]
-    public class EmailReport
+    #endif
+    public partial class EmailReport
     {
         #region "Model Properties"
 
+        #if REPEAT // built in EmailReport.2.cs
         [Column(TypeName = "int")]
         public int EntryID { get; set; }
         [Column(TypeName = "nvarchar(100)")]
@@ -28,8 +31,10 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         [Column(TypeName = "bigint")]
         public long SysRowVersion { get; set; }
+        #endif
         [Column(TypeName = "string")]
         public string SysRef { get; set; }
+        #if REPEAT // built in EmailReport.2.cs
         [Column(TypeName = "nvarchar(50)")]
         [StringLength(50, ErrorMessage = "The value exceeds 50 characters"), MaxLength(50), MinLength(0)]
         public string ClientName { get; set; }
@@ -47,6 +52,7 @@ namespace ErpWeb.Services.Models
         [Column(TypeName = "nvarchar(100)")]
         [StringLength(100, ErrorMessage = "The value exceeds 100 characters"), MaxLength(100), MinLength(0)]
         public string ClassMethod { get; set; }
+        #endif
 
         public string _ModelName
         {
@@ -74,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         #region "Repository Methods"
 
+        #if REPEAT // built in EmailReport.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("undefined", "null").Replace("?&", "?").Replace("null", "");
@@ -82,6 +89,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("undefined", "null").Replace("?&", "?").Replace("'", "\"").Replace("__@", "_").Replace("_@_", "'");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -101,6 +109,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(ClassMethod) ? "ClassMethod=&" : "ClassMethod=" + ClassMethod + "&") +
                 "";
         }
+        #if REPEAT // built in EmailReport.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("null", "");
@@ -113,13 +122,16 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.EmailReportSchedule_EmailReportFK_X(this.EntryID, sqlFilter, null);
         }
+        #endif
 
         #endregion
 
         #region "Customer Methods"
 
+        #if REPEAT // built in EmailReport.2.cs
         private static string _SysDataSP = "exec [dbo].[_App_EmailReport_Controller]";
         public static string SysDataSP { private get { return EmailReport._SysDataSP; } set { EmailReport._SysDataSP = value; } }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return EmailReport.SysDataSP + " @sys_op = N'ALL', @sys_user_id=" + MyCode.Utils

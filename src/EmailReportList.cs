@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.MyCode.A;
-using ErpWeb.Services.MyCode.Tables;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Summary description for EmailReportSchedule
     /// </summary>
-    public class EmailReportSchedule_Search
+    public partial class EmailReportSchedule_Search
     {
         #region Constructors
 
@@ -116,16 +116,19 @@ namespace ErpWeb.Services.Models
         #region Properties
 
         string _SysDataSP = ErpWeb.Services.MyCode.Query.SelectEmailReportSchedules();
+        #if REPEAT // built in EmailReportSchedule.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         #endregion
 
         #region Methods
 
+        #if REPEAT // built in EmailReportSchedule.cs
         public string Search()
         {
             string select = "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -151,6 +154,7 @@ namespace ErpWeb.Services.Models
 (OnlyOnceAtStartDate_1 == null ? "" : ",@OnlyOnceAtStartDate_1=" + Utils.valNull(OnlyOnceAtStartDate_1.ToString(), true));
             return select; ;
         }
+        #endif
         #endregion
 
     }

@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.MyCode.A;
-using ErpWeb.Services.MyCode.Tables;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
@@ -44,7 +42,9 @@ namespace ErpWeb.Services.Models
 
        private string sysDataSP = "SPs.";
 
+       #if REPEAT // built in EmailReport_Search.3.cs
        public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+       #endif
 
 		#endregion
 

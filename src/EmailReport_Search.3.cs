@@ -5,17 +5,19 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmailReport_Search
+    public partial class EmailReport_Search
     {
         private string _SysDataSP = OTWB.B(1432723);
         public string SysDataSP {
             private get { return _SysDataSP; }
             set { this._SysDataSP = value; }
         }
+        #if REPEAT // built in EmailReport_Search.2.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(),true)) + (!EntryID_2.HasValue ? "" : OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(),true)) + (ReportName_1 == null ? "" : OTWB.B(577228) + Utils.valNull(ReportName_1,false)) + (ClientName_1 == null ? "" : OTWB.B(229398) + Utils.valNull(ClientName_1,false)) + (SolutionProjectName_1 == null ? "" : OTWB.B(1432758) + Utils.valNull(SolutionProjectName_1,false)) + (ProjectNamespace_1 == null ? "" : OTWB.B(1432813) + Utils.valNull(ProjectNamespace_1,false)) + (ProjectClassName_1 == null ? "" : OTWB.B(1432862) + Utils.valNull(ProjectClassName_1,false)) + (ClassMethod_1 == null ? "" : OTWB.B(1432911) + Utils.valNull(ClassMethod_1,false));
         }
+        #endif
 
     	[RegularExpression("^\\d+$",ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

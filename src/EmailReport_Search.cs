@@ -10,8 +10,10 @@ namespace ErpWeb.Services.Models
     [Serializable]
     public partial class EmailReport_Search
     {
+        #if REPEAT // built in EmailReport_Search.3.cs
         private string _SysDataSP = "exec [dbo].[_App_EmailReport_Controller]";
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+        #endif
 
 
     }

@@ -195,36 +195,64 @@ namespace ErpWeb.Services.Models
     }
      
     [System.ComponentModel.DataAnnotations.Schema.Table("tbEmploymentApplicationAttachment", Schema="dbo")]
-    public class EmploymentApplicationAttachment 
+    public partial class EmploymentApplicationAttachment 
     {
 
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int EntryID { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int EmploymentApplicationFK { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public string Filename { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int? FileSize { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public string MimeType { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public string Notes { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int? AttachmentType { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int? CreatedBy { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public int? UpdatedBy { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public bool IsDeleted { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public long SysRowVersion { get; set; }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         public string SysRef { get; set; }
+        #endif
         
         public string RowColor { get; set; }
         
@@ -320,6 +348,7 @@ namespace ErpWeb.Services.Models
                     .Replace("}", "");
         }
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmploymentApplicationAttachmentEmploymentApplicationFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("EmploymentApplicationFK")]
         public virtual EmploymentApplication EmploymentApplicationEmploymentApplicationFK 
@@ -329,7 +358,9 @@ namespace ErpWeb.Services.Models
                 return EmploymentApplicationFK < 1 ? null : (_EmploymentApplicationEmploymentApplicationFK ?? (_EmploymentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("exec sp_EmploymentApplication_GetRow + @EntryID=" + EmploymentApplicationFK.ToString())[0]));
             } 
         }
+        #endif
         
+        #if REPEAT // built in EmploymentApplicationAttachment.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmploymentApplicationAttachmentAttachmentTypes")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         public virtual EmploymentApplicationAttachmentType EmploymentApplicationAttachmentTypeAttachmentType 
@@ -339,6 +370,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType == null ? null : (_EmploymentApplicationAttachmentTypeAttachmentType ?? (_EmploymentApplicationAttachmentTypeAttachmentType = DTO.EmploymentApplicationAttachmentType_X("exec sp_EmploymentApplicationAttachmentType_GetRow + @EntryID=" + AttachmentType.ToString())[0]));
             } 
         }
+        #endif
         
         public static string SysDataSP
         {

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbEmailSent", Schema="dbo")]
-	public class EmailSent
+	public partial class EmailSent
 	{
 		public EmailSent()
 		{
@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
 	
 		public string _SelectSQL { get { return "EXEC spEmailSent @Action='SELECT', @DBUserEntryID="; } }
 	
+		#if REPEAT // built in EmailSentModel.cs
 		public override string ToString() {
 	        return ToStringUrlParameters().Replace("±", "¦").Replace("ª", "Ä").Replace("±", "");
 	    }
@@ -162,6 +163,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {
 	        return ToStringUrlParameters().Replace("±", "").Replace("±", "").Replace("±", "");
 	    }
+		#endif
 	
 	
 		//ONE TO MANY
@@ -213,6 +215,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value;}
 		}
 
+		#if REPEAT // built in EmailSentModel.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return 
 				"EXEC " + SysDataSP + " @Action='ALL', @DBUserEntryID="+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
@@ -239,6 +242,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
 				+ ", @Value=1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 }

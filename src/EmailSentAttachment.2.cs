@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 
     [Table(name: "tbEmailSentAttachment", Schema = "dbo")]
-	public class EmailSentAttachment
+	public partial class EmailSentAttachment
 	{
         #region database columns
         [Key]
@@ -108,17 +108,22 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region ToString
+        #if REPEAT // built in EmailSentAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in EmailSentAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             var jsonStr = ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\"", "").Replace(":", ":\"").Replace(",", "\",");
             return jsonStr;
         }
+        #endif
 
+        #if REPEAT // built in EmailSentAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -139,6 +144,7 @@ namespace ErpWeb.Services.Models
             + $"{(string.IsNullOrEmpty(SysRef) ? "" : $"{nameof(SysRef)}:{SysRef},")}"
             + $"}}";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -148,6 +154,7 @@ namespace ErpWeb.Services.Models
 
         #region relationships
 
+        #if REPEAT // built in EmailSentAttachment.cs
         [ForeignKey("EmailSentFK")]
         [InverseProperty("EmailSentAttachmentEmailSentFKs")]
         public virtual EmailSent EmailSentEmailSentFK
@@ -155,7 +162,9 @@ namespace ErpWeb.Services.Models
             get { return EmailSentFK >= 1 ? _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X($"where {Utils.TestDeleted()} and [EntryId]={EmailSentFK}")[0]) : null; }
         }
         private EmailSent _EmailSentEmailSentFK;
+        #endif
 
+        #if REPEAT // built in EmailSentAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("EmailSentAttachmentAttachmentTypes")]
         public virtual EmailSentAttachmentType EmailSentAttachmentTypeAttachmentType
@@ -163,6 +172,7 @@ namespace ErpWeb.Services.Models
             get { return AttachmentType != null ? _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X($"where {Utils.TestDeleted()} and [EntryId]={AttachmentType}")[0]) : null; }
         }
         private EmailSentAttachmentType _EmailSentAttachmentTypeAttachmentType;
+        #endif
         #endregion
 
         #region SQLs
@@ -203,7 +213,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 			
-	public class EmailSentAttachment_Search
+	public partial class EmailSentAttachment_Search
 	{
 		#region db properties
 		[Display(Name = "EntryID")]
@@ -277,10 +287,12 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in EmailSentAttachment.cs
         public string Search()
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}" + (EntryID_1 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_2.ToString(), true)) + (EmailSentFK_1 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_1.ToString(), true)) + (EmailSentFK_2 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", 'Filename " + Utils.valNull(Filename_1)) + (FileSize_1 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", 'MimeType " + Utils.valNull(MimeType_1)) + (Notes_1 == null ? "" : ", 'Notes " + Utils.valNull(Notes_1)) + (AttachmentType_1 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
 
         #endregion
     }

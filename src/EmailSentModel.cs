@@ -10,7 +10,9 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     /// Email SENT
+    #if REPEAT // built in EmailSent.cs
     [Table("tbEmailSent", Schema = "dbo")]
+    #endif
     public partial class EmailSent
     {
         #region Properties
@@ -110,13 +112,17 @@ namespace ErpWeb.Services.Models
 #endregion Properties
 
         #region Model
+#if REPEAT // built in EmailSent.cs
 public string _ModelName => "EmailSent";
+#endif
         #endregion Model
 
         #region db Specific Schema
+#if REPEAT // built in EmailSent.cs
 private static string _SysDataSP = "EmailSent_DataSP";
 public string _TableName => "tbEmailSent";
 public string _SelectSQL => "SELECT * from " +_TableName;
+#endif
         #endregion db Specific Schema
 
         #region Extension Methods
@@ -188,10 +194,12 @@ public string ToStringUrl()
         /// EmailSentAttachment, Mail file attachment (SENT)
         /// </summary>
 
+        #if REPEAT // built in EmailSent.cs
         public virtual async Task<ICollection<EmailSentAttachment>> EmailSentAttachmentEmailSentFKs(string sqlFilter = "")
         {
             return (await DTO.EmailSentAttachment_X($@" EmailSentFK={EntryID} {sqlFilter}"));
         }
+        #endif
 
         #region Foreign Keys
 
@@ -199,6 +207,7 @@ public string ToStringUrl()
         /// <summary>
         ///  Noncorporate (Upline)
         /// </summary>
+        #if REPEAT // built in EmailSent.cs
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("EmailSentNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK {
@@ -207,10 +216,12 @@ public string ToStringUrl()
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
+        #endif
 
         /// <summary>
         ///  EmailFolder (MailBox)
         /// </summary>
+        #if REPEAT // built in EmailSent.cs
         [ForeignKey("EmailFolderFK")]
         [InverseProperty("EmailSentEmailFolderFKs")]
         public virtual EmailFolder EmailFolderEmailFolderFK {
@@ -219,6 +230,7 @@ public string ToStringUrl()
             }
         }
         private EmailFolder _EmailFolderEmailFolderFK;
+        #endif
     #endregion
 
         #region Pagination

@@ -1,11 +1,10 @@
 using System;
 using System.Web;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmailSent_Search
+    public partial class EmailSent_Search
     {
         private string sysDataSP = "[BusinessManager].[SearchEmailSent]";
 
@@ -94,6 +93,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in EmailSentModel.cs
         public string Search()
         {
             return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "String") + ",N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "String") + "'"
@@ -113,5 +113,6 @@ namespace ErpWeb.Services.Models
                 + (EmailFolderFK_1 == null ? "" : ",@EmailFolderFK=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_1.ToString(), true))
                 + (EmailFolderFK_2 == null ? "" : ",@EmailFolderFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -204,7 +204,9 @@ namespace ErpWeb.Services.Models {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _TemplateName_2;
         // Stored procedure used for data selection
+        #if REPEAT // built in EmailTemplate_Search.cs
         private string SysDataSP = "[webo].[ErpLibrary_vwEmailTemplate_Search]";
+        #endif
 
         // Default constructor
         public EmailTemplate_Search() {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -9,7 +8,7 @@ using System.Web.Configuration;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmailTemplate_Search
+    public partial class EmailTemplate_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -115,9 +114,11 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in EmailTemplate.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (NoncorporateFK_1.HasValue ? ",@NoncorporateFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true) : "") + (NoncorporateFK_2.HasValue ? ",@NoncorporateFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true) : "") + (EmailID_1 != null ? ",@EmailID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailID_1, false) : "") + (EmailTo_1 != null ? ",@EmailTo_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailTo_1, false) : "") + (EmailFrom_1 != null ? ",@EmailFrom_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFrom_1, false) : "") + (EmailCc_1 != null ? ",@EmailCc_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailCc_1, false) : "") + (EmailBcc_1 != null ? ",@EmailBcc_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailBcc_1, false) : "") + (Subject_1 != null ? ",@Subject_1=" + ErpWeb.Services.MyCode.Utils.valNull(Subject_1, false) : "") + (IsPlaintext_1.HasValue ? ",@IsPlaintext_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsPlaintext_1.ToString(), true) : "") + (EmailFolderFK_1.HasValue ? ",@EmailFolderFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_1.ToString(), true) : "") + (EmailFolderFK_2.HasValue ? ",@EmailFolderFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_2.ToString(), true) : "") + (TemplateName_1 != null ? ",@TemplateName_1=" + ErpWeb.Services.MyCode.Utils.valNull(TemplateName_1, false) : "");
         }
+        #endif
     }
 }

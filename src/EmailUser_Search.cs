@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.MyCode.A;
-using ErpWeb.Services.MyCode.Tables;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models

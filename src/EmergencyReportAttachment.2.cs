@@ -5,12 +5,11 @@ using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.Models.DataAccessLayer;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbEmergencyReportAttachment", Schema="dbo")]
-	public class EmergencyReportAttachment
+	public partial class EmergencyReportAttachment
     {
 		public EmergencyReportAttachment() {
 		}
@@ -119,6 +118,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&rs=rowNumber", "").Replace("=", ":").Replace("&", ",");
         }
 
+        #if REPEAT // built in EmergencyReportAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&rs=rowNumber"
@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
 				+ (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")  
 				+ "";  
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -145,6 +146,7 @@ namespace ErpWeb.Services.Models
         }
 
         EmergencyReport EmergencyReportEmergencyReportFK_ = null;
+        #if REPEAT // built in EmergencyReportAttachment.cs
         [InverseProperty("EmergencyReportAttachmentEmergencyReportFKs")]
         [ForeignKey("EmergencyReportFK")]
         public virtual EmergencyReport EmergencyReportEmergencyReportFK
@@ -154,8 +156,10 @@ namespace ErpWeb.Services.Models
                 return this.EmergencyReportFK <= 0 ? null : EmergencyReportEmergencyReportFK_ ?? (EmergencyReportEmergencyReportFK_ = DTO.EmergencyReport_X("EntryID=" + this.EmergencyReportFK.ToString())[0]) ;
             }
         }
+        #endif
 
         EmergencyReportAttachmentType EmergencyReportAttachmentTypeAttachmentType_ = null;
+        #if REPEAT // built in EmergencyReportAttachment.cs
         [InverseProperty("EmergencyReportAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual EmergencyReportAttachmentType EmergencyReportAttachmentTypeAttachmentType
@@ -165,6 +169,7 @@ namespace ErpWeb.Services.Models
                 return this.AttachmentType == null ? null : EmergencyReportAttachmentTypeAttachmentType_ ?? (EmergencyReportAttachmentTypeAttachmentType_ = DTO.EmergencyReportAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0]) ;
             }
         }
+        #endif
 
                 public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {         
@@ -225,7 +230,7 @@ namespace ErpWeb.Services.Models
    }
 
 
-    public class EmergencyReportAttachment_Search
+    public partial class EmergencyReportAttachment_Search
     {
 		public EmergencyReportAttachment_Search() {
 		}

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	///		Emergency Report Attachment Data Transfer Object (DTO).
 	/// </summary>
+	#if REPEAT // built in EmergencyReportAttachment.2.cs
 	[Table("tbEmergencyReportAttachment", Schema="dbo")]
+	#endif
 	public partial class EmergencyReportAttachment
 	{
 		#region IPrivateFields and IProperties
@@ -69,19 +71,23 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To String Function showing the Model with its main values.
 		/// </summary>
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","#").Replace("EmergencyReportAttachment","").Replace("&","");
 		}
+		#endif
 
 		/// <summary>
 		///		To String Function showing the Model with its main values formatted JSON.
 		/// </summary>
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?","#").Replace("EmergencyReportAttachment","")
 						.Replace("&","\","+ "\"" + "").Replace("=","\":\"").Replace("#", "\"}");
 		}
+		#endif
 
 		/// <summary>
 		///		To String Function showing the Model with its main values and its URL Format.
@@ -116,10 +122,12 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To String Function showing the Model with its main values and its API call format.
 		/// </summary>
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
 		}
+		#endif
 
 		[InverseProperty("EmergencyReportAttachmentEmergencyReportFKs")]
 		[ForeignKey("EmergencyReportFK")]
@@ -148,23 +156,30 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		Model name. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string _ModelName { get { return "EmergencyReportAttachment"; } }
+		#endif
 
 		/// <summary>
 		///		Table name in the database. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string _TableName { get { return "tbEmergencyReportAttachment"; } }
+		#endif
 
 		/// <summary>
 		///		SELECT 'blank' query for the table. 
 		///		This is a quick way to get all the columns for a table, 
 		///			so you don't have to type all the column names. Later you must edit and remove the columns not needed. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string _SelectSQL { get { return "SELECT * FROM tbEmergencyReportAttachment"; } }
+		#endif
 
 		/// <summary>
 		///		All records. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -174,10 +189,12 @@ namespace ErpWeb.Services.Models
 					", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 					", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		///		To get first record. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -185,10 +202,12 @@ namespace ErpWeb.Services.Models
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		///		To get last record. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -196,10 +215,12 @@ namespace ErpWeb.Services.Models
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		///		To get previous record. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -207,10 +228,12 @@ namespace ErpWeb.Services.Models
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		///		To get next record. 
 		/// </summary> 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -218,6 +241,7 @@ namespace ErpWeb.Services.Models
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 	}

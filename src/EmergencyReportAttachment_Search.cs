@@ -3,8 +3,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmergencyReportAttachment_Search 
+    public partial class EmergencyReportAttachment_Search 
     {
+        #if REPEAT // built in EmergencyReportAttachment.2.cs
         public string Search()
         {
             return $"EXEC [{SysDataSP?.Replace("]", "]]")}]" +
@@ -23,7 +24,9 @@ namespace ErpWeb.Services.Models
 				+ ((AttachmentType_2 != null) ? $" ,@AttachmentType_2={MyCode.Utils.valNull(AttachmentType_2.ToString(), true)}" : "")
 				;
         }
+        #endif
 		
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EmergencyReportFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -38,14 +41,17 @@ namespace ErpWeb.Services.Models
 		public string MimeType_2 { get; set; }
 		public string Notes_2 { get; set; }
  		public int? AttachmentType_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = $"{MyCode.SystemData.SqlProcPrefix}_Crud_EmergencyReportAttachment_All";
 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string SysDataSP
 		{
 			get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
     }
 }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
 
-	public class EmergencyReport_Search
+	public partial class EmergencyReport_Search
 	{
 		public EmergencyReport_Search()
 		{
@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get; set;  } = "EmergencyReport_GetMany";
 		
 		
+		#if REPEAT // built in EmergencyReport.cs
 		public  string  Search()
 		{
 			return  
@@ -103,5 +104,6 @@ namespace ErpWeb.Services.Models
 				(PoliceReportDate_1.HasValue==true?", @PoliceReportDate= "+Utils.valNull(Utils.ToDateString(PoliceReportDate_1)):"")+  
 				(PoliceReportDate_2.HasValue==true?", @PoliceReportDate_End= "+Utils.valNull(Utils.ToDateString(PoliceReportDate_2)):""); 
 		}
+		#endif
 	}
 }

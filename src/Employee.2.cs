@@ -1,6 +1,3 @@
-using ErpWeb.CommonHelpers;
-using ErpWeb.Models.Common;
-using ErpWeb.Models.Interfaces;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;

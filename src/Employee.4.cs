@@ -7,7 +7,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Employee.2.cs
     [Table("tbEmployee", Schema = "dbo")]
+    #endif
 
     public partial class Employee
     {

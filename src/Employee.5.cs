@@ -9,7 +9,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class Employee
     {
+        #if REPEAT // built in Employee.4.cs
         public async Task<ICollection<EmployeeGroupMembers>> EmployeeGroupMembers(string Filter){ if( Filter.Trim() != String.Empty && !Filter.Trim().ToLower().StartsWith( A.OTWB.B(1490789) ) ){ Filter = A.OTWB.B(1479106) + Filter; } var EmployeeGroupMembersData = await DTO.EmployeeGroupMembers( A.OTWB.B(4017970) + this.EntryID.ToString() + Filter + A.OTWB.B(1490921) ); return EmployeeGroupMembersData;}
+        #endif
 
         public async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantor(string Filter){ if( Filter.Trim() != String.Empty && !Filter.Trim().ToLower().StartsWith( A.OTWB.B(1490789) ) ){ Filter = A.OTWB.B(1479106) + Filter; } var EmployeeGuarantorData = await DTO.EmployeeGuarantor( A.OTWB.B(4018097) + this.EntryID.ToString() + Filter + A.OTWB.B(1490921) ); return EmployeeGuarantorData;}
 

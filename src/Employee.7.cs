@@ -1,5 +1,3 @@
-using ErpWeb.Helpers;
-using ErpWeb.Services.Requests;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

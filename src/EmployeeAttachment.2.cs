@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEmployeeAttachment",Schema = "dbo")]	
-    public class EmployeeAttachment
+    public partial class EmployeeAttachment
     {
         public EmployeeAttachment()
         {

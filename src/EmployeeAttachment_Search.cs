@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class EmployeeAttachment_Search
+	public partial class EmployeeAttachment_Search
 	{
 		string _SysDataSP = "Employee_SY";
 		public string SysDataSP
@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region search
+		#if REPEAT // built in EmployeeAttachment.cs
 		public string Search()
 		{
 			return "exec "+ SysDataSP + " @Procedure=2, @UserEntryID=" + Sessions.UserEntryID.GetSessionValue() + ", @SessionID=" + Sessions.SessionID.GetSessionValue()
@@ -171,6 +172,7 @@ namespace ErpWeb.Services.Models
 						 + (AttachmentType_2 == null   ? "" : ", @AttachmentType_2=" + AttachmentType_2.ToString().valNull(true))
 						;
 		}
+		#endif
 		#endregion
 	}
 }

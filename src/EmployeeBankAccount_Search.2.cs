@@ -1,11 +1,10 @@
 using ErpWeb.Services.MyCode;
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeBankAccount_Search
+    public partial class EmployeeBankAccount_Search
     {
         [Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeBankAccount_Search
     {
+        #if REPEAT // built in EmployeeBankAccount_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
         public int? BankNameFK_1 { get; set; }
@@ -30,10 +31,12 @@ namespace ErpWeb.Services.Models
         public string BVN_2 { get; set; }
         public string AccountID_2 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         private string _ModelName = "EmployeeBankAccount";
 
         public EmployeeBankAccount_Search() { }
 
+        #if REPEAT // built in EmployeeBankAccount_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
@@ -57,5 +60,6 @@ namespace ErpWeb.Services.Models
                    + (this.Notes_1 == null ? "" : ",@Notes_1 = " + Utils.valNull(this.Notes_1))
                 ;
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEmployeeCvAttachment", Schema = "dbo")]
-    public class EmployeeCvAttachment
+    public partial class EmployeeCvAttachment
     {
         public EmployeeCvAttachment() { }
 
@@ -87,12 +87,16 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in EmployeeCvAttachment.cs
         public string ToStringUrl() { return  ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        #endif
 
+        #if REPEAT // built in EmployeeCvAttachment.cs
         [InverseProperty("EmployeeCvAttachmentEmployeeCvFKs"), ForeignKey("EmployeeCvFK")]
         public virtual EmployeeCv EmployeeCvEmployeeCvFK { get { if (EmployeeCvFK > 0) { return _EmployeeCvEmployeeCvFK ?? (_EmployeeCvEmployeeCvFK = DTO.EmployeeCv_X("SELECT * FROM vwEmployeeCv WHERE EntryID = " + EmployeeCvFK + "")[0]); } else { return null; } } }
         [ForeignKey("AttachmentType"), InverseProperty("EmployeeCvAttachmentAttachmentTypes")]
         public virtual EmployeeCvAttachmentType EmployeeCvAttachmentTypeAttachmentType { get { if (AttachmentType != null) { return _EmployeeCvAttachmentTypeAttachmentType ?? (_EmployeeCvAttachmentTypeAttachmentType = DTO.EmployeeCvAttachmentType_X("SELECT * FROM vwEmployeeCvAttachmentType WHERE EntryID = " + AttachmentType + "")[0]); } else { return null; } } }
+        #endif
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
@@ -103,7 +107,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "EXEC " + _SysDataSP + ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchFor=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
-    public class EmployeeCvAttachment_Search
+    public partial class EmployeeCvAttachment_Search
     {
         public EmployeeCvAttachment_Search() { }
 
@@ -152,10 +156,12 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "EXEC st_ReadDataSet 'SQLServerName',1,@UserEntryID,@SessionID";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
+        #if REPEAT // built in EmployeeCvAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + _SysDataSP + ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                     (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (EmployeeCvFK_1 == null ? "" : ",@EmployeeCvFK_1=" + Utils.valNull(EmployeeCvFK_1.ToString(), true)) + (EmployeeCvFK_2 == null ? "" : ",@EmployeeCvFK_2=" + Utils.valNull(EmployeeCvFK_2.ToString(), true)) + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1, false)) + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) + "";
         }
+        #endif
     }
 }

@@ -1,7 +1,5 @@
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.DAL;
 using ErpWeb.Services.MyCode;
-using JSFormsWEB.Controllers;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -272,7 +270,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class EmployeeEquipment_Search
+    public partial class EmployeeEquipment_Search
     {
         #region Fields
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,11 +5,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		[System.ComponentModel.DataAnnotations.Schema.Table("tbEmployeeEquipment", Schema = "dbo")]
+		#endif
 
-	public class EmployeeEquipment
+	public partial class EmployeeEquipment
 	{
+		#if REPEAT // built in EmployeeEquipment.partial.cs
 		public EmployeeEquipment(){}
+		#endif
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		public int EntryID { get; set; }
 		public int EquipmentFK { get; set; }
 		public int EmployeeFK { get; set; }
@@ -22,9 +27,13 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
+		#if REPEAT // built in EmployeeEquipment.partial.cs
 		public string _ModelName { get { return "EmployeeEquipment"; } }
 		public string _TableName { get { return "tbEmployeeEquipment"; } }
 		public string _SelectSQL { get { return $"Select {this._TableName}.* From {this._TableName}"; } }
+		#endif
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("\r", "").Replace("|", "\r").Replace("&", "");
 		}
@@ -50,7 +59,9 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters().Replace("&", "").Replace("SysRef", "").Replace("|", "");
 		}		
+		#endif
 			
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		[ForeignKey("EquipmentFK")]
 		[InverseProperty("EmployeeEquipmentEquipmentFKs")]
 		public virtual Equipment EquipmentEquipmentFK
@@ -61,8 +72,10 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		private Equipment _EquipmentEquipmentFK;
+		#endif
 
 			
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("EmployeeEquipmentEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK
@@ -73,13 +86,17 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		private Employee _EmployeeEmployeeFK;
+		#endif
 
 
 		#region Display
 			private static String _SysDataSP = "dbo.SysData";
+			#if REPEAT // built in EmployeeEquipment.2.cs
 			public static String SysDataSP { private get { return EmployeeEquipment._SysDataSP; } set { EmployeeEquipment._SysDataSP = value; } }
+			#endif
 		#endregion
 		#region
+			#if REPEAT // built in EmployeeEquipment.2.cs
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_ALL" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
 			}
@@ -95,10 +112,12 @@ namespace ErpWeb.Services.Models
 			public static String RowNext(int id, string search = "") {
 				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Next" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
+			#endif
 		#endregion
 	}
-	public class EmployeeEquipment_Search
+	public partial class EmployeeEquipment_Search
 	{
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		public EmployeeEquipment_Search(){}	
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
@@ -110,8 +129,10 @@ namespace ErpWeb.Services.Models
 		public DateTime? StartDate_2 { get; set; }
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "dbo.SysData";
+		#if REPEAT // built in EmployeeEquipment.2.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
@@ -128,5 +149,6 @@ namespace ErpWeb.Services.Models
 					+ (!this.EndDate_1.HasValue ? "" : ",' ',' > '," + Utils.valNull(Utils.ToDateString(this.EndDate_1)))
 					+ (!this.EndDate_2.HasValue ? "" : ",' ',' < '," + Utils.valNull(Utils.ToDateString(this.EndDate_2)));
 		}
+		#endif
 	}
 }

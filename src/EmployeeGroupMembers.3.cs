@@ -51,9 +51,11 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")][MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public string _ModelName { get { return @"EmployeeGroupMembers"; } }
         public string _TableName { get { return @"tbEmployeeGroupMembers"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbEmployeeGroupMembers"; } }
+        #endif
 
         public override string ToString()
         {
@@ -89,10 +91,12 @@ namespace ErpWeb.Services.Models
                 + "&";
         }
 
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(@"?", "").Replace(@"&", "").Replace(@"&", "");
         }
+        #endif
 
         static string _SysDataSP = @"dbo.spGetEmployeeGroupMembersDynamic";
         public static string SysDataSP
@@ -101,29 +105,39 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, -1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, -2, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, 2, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -4,12 +4,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Globalization;
 
-using ErpWeb.Services.QueryModel;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in EmployeeGroupMembers.3.cs
 	[Table("tbEmployeeGroupMembers", Schema = "dbo")]
+	#endif
     public partial class EmployeeGroupMembers
     {
         public EmployeeGroupMembers()
@@ -59,16 +60,21 @@ namespace ErpWeb.Services.Models
             get { return "SELECT * FROM [dbo].[vwEmployeeGroupMembers] "; }
         }
 
+        #if REPEAT // built in EmployeeGroupMembers.3.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "&#38;").Replace("?", "&#63;").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGroupMembers.3.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "&#38;").Replace("?", "&#63;").Replace("\"", "&#34;").Replace("\'", "&#39;").Replace("\\", "&#92;");
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGroupMembers.3.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -84,6 +90,7 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "'")
                  + "'";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -95,31 +102,37 @@ namespace ErpWeb.Services.Models
 
 
         #region [Navigation Properties]
+        #if REPEAT // built in EmployeeGroupMembers.2.cs
         [ForeignKey("EmployeeFK")]
         [InverseProperty("EmployeeGroupMembersEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK
         {
             get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + EmployeeFK)[0]); }
         }
+        #endif
 
         /// <summary>
         /// Parent table: tbEmployeeGroup
         /// </summary>
+        #if REPEAT // built in EmployeeGroupMembers.2.cs
         [ForeignKey("EmployeeGroupFK")]
         [InverseProperty("EmployeeGroupMembersEmployeeGroupFKs")]
         public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK
         {
             get { return EmployeeGroupFK < 1 ? null : _EmployeeGroupEmployeeGroupFK ?? (_EmployeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("EntryID=" + EmployeeGroupFK)[0]); }
         }
+        #endif
         #endregion
 
         #region [Stored SP Name]
+        #if REPEAT // built in EmployeeGroupMembers.3.cs
         static string _SysDataSP = "vwEmployeeGroupMembers";
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         #endregion
         #region [Methods]
 

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeGroup_Search
+    public partial class EmployeeGroup_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -36,12 +36,12 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "ParentFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? ParentFK_2 { get; set; }
 
         [Display(Name = "EmployeeGroupName")][MaxLength(250)]
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "DepartmentFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "DepartmentFK_1", OperatorName = Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "DepartmentFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? DepartmentFK_2 { get; set; }
 
         [Display(Name = "MemberSql")][MaxLength(2000)]
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "UserdataFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "UserdataFK_1", OperatorName = Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "UserdataFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? UserdataFK_2 { get; set; }
 
         string sysDataSP = "dbo.spGetEmployeeGroupsDynamic";
@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in EmployeeGroup_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -88,5 +89,6 @@ namespace ErpWeb.Services.Models
                 + (UserdataFK_1.HasValue ? Utils.valNull(UserdataFK_1.ToString(), true) : "")
                 + (UserdataFK_2.HasValue ? Utils.valNull(UserdataFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

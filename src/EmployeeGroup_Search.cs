@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeGroup_Search
+    public partial class EmployeeGroup_Search
     {
+        #if REPEAT // built in EmployeeGroup_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? ParentFK_1 { get; set; }
         public string EmployeeGroupName_1 { get; set; }
@@ -16,8 +17,11 @@ namespace ErpWeb.Services.Models
         public int? ParentFK_2 { get; set; }
         public int? DepartmentFK_2 { get; set; }
         public int? UserdataFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in EmployeeGroup_Search.2.cs
         public string SysDataSP { private get; set; } = "ErpSys_Default";
+        #endif
 
 
         public string Search()

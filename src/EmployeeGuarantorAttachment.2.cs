@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// CRUD Model objects for table EmployeeGuarantorAttachment
 	/// </summary>
     [Table( "tbEmployeeGuarantorAttachment", Schema = "dbo" )]
-	public class EmployeeGuarantorAttachment 
+	public partial class EmployeeGuarantorAttachment 
 	{
 		//Primary key - Itentity
 		[Key]
@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 				.Replace("=","\"\" : \"\"").Replace("&","\"\" , \"\"").Replace("param [._.]","\"\"param_1[._.]");
 		}
 		
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"+(EntryID < 1 ? "" : "&entry_id=" + EntryID.ToString()+"") +
@@ -147,31 +148,38 @@ namespace ErpWeb.Services.Models
 			(string.IsNullOrEmpty(SysRef) ? "&sys_ref" : "&sys_ref=" + SysRef+"") +
 			"";
 		}   
+		#endif
         
+        #if REPEAT // built in EmployeeGuarantorAttachment.cs
         public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("?", "").Replace("&_=", "").Replace("&", "");
 		}        
+        #endif
     
 # region "Class Navigation Properties"
     
         private EmployeeGuarantor _EmployeeGuarantorEmployeeGuarantorFK;
         private EmployeeGuarantorAttachmentType _EmployeeGuarantorAttachmentTypeAttachmentType;
         
+        #if REPEAT // built in EmployeeGuarantorAttachment.cs
         [InverseProperty("EmployeeGuarantorAttachmentEmployeeGuarantorFKs")]
         [ForeignKey("EmployeeGuarantorFK")]
         public virtual EmployeeGuarantor EmployeeGuarantorEmployeeGuarantorFK
         {
             get { return EmployeeGuarantorFK < 1 ? null : _EmployeeGuarantorEmployeeGuarantorFK ?? (_EmployeeGuarantorEmployeeGuarantorFK = DTO.EmployeeGuarantor_X("&entry_1_1=" + EmployeeGuarantorFK.ToString())[0]); }
         }
+        #endif
         
 
+        #if REPEAT // built in EmployeeGuarantorAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("EmployeeGuarantorAttachmentAttachmentTypes")]
         public virtual EmployeeGuarantorAttachmentType EmployeeGuarantorAttachmentTypeAttachmentType
         {
             get { return AttachmentType == null ? null : _EmployeeGuarantorAttachmentTypeAttachmentType ?? (_EmployeeGuarantorAttachmentTypeAttachmentType = DTO.EmployeeGuarantorAttachmentType_X("&entry_1_1=" + AttachmentType.ToString())[0]); }
         }
+        #endif
         
 # endregion
 
@@ -185,39 +193,49 @@ namespace ErpWeb.Services.Models
     }
     
 		//Search results all
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
         
         //Search results first row
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
         //Search results last row
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return @"exec " + SysDataSP  + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//Search results previous row
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//Search results next row
+		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search) + ",5," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 # endregion
 	}
 }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
 
     [Table("tbEmployeeGuarantorAttachmentType", Schema = "dbo")]
-    public class EmployeeGuarantorAttachmentType
+    public partial class EmployeeGuarantorAttachmentType
     {
         public EmployeeGuarantorAttachmentType() { }
 
@@ -77,7 +77,9 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "EmployeeGuarantorAttachmentType"; } }
         public string _TableName { get { return "tbEmployeeGuarantorAttachmentType"; } }
+        #if REPEAT // built in PayrollDTO.cs
         public string _SelectSQL { get { return "EXEC EmployeeGuarantorAttachmentType_SelectRowById @RowId=-11111"; } }
+        #endif
 
         /// <summary>
         /// Convert the EmployeeGuarantorAttachmentType object to URL string.
@@ -137,12 +139,14 @@ namespace ErpWeb.Services.Models
         /// A list of all EmployeeGuarantorAttachment under EmployeeGuarantorAttachmentType
         /// </summary>
         /// <param name="sqlFilter">Additional SQL filter. It must start with \"AND ...\"</param>
+        #if REPEAT // built in PayrollDTO.cs
         public async virtual Task<ICollection<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachmentAttachmentTypes(string sqlFilter = "")
         {
             if ((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and")))
                 sqlFilter = "AND " + sqlFilter;
             return await DTO.EmployeeGuarantorAttachment("EXEC EmployeeGuarantorAttachment_SelectRowsByAttachmentType @AttachmentType=" + this.EntryID + sqlFilter + "");
         }
+        #endif
 
 
 

@@ -11,7 +11,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeGuarantorAttachment_Search
+    public partial class EmployeeGuarantorAttachment_Search
     {
 
         [Display(Name = "EntryID")]

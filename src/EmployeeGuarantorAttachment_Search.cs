@@ -7,8 +7,9 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeGuarantorAttachment_Search
+    public partial class EmployeeGuarantorAttachment_Search
     {
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeGuarantorFK_1 { get; set; }
@@ -20,14 +21,18 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
         private string sysDataSP = "SearchEmployeeGuarantorAttachment";
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         
         public EmployeeGuarantorAttachment_Search()
         {
         }
         
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
         public string Search()
         {
             return "[dbo].[" + SysDataSP + "]" +
@@ -46,5 +51,6 @@ namespace ErpWeb.Services.Models
             (!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), isNotString: true)) +
             "";
         }
+        #endif
     } // end EmployeeGuarantorAttachment_Search
 }

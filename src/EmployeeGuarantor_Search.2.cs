@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	//**********************************************************************************
 	//ADO .NET Stored Procedure Calls - Search 
 	//**********************************************************************************  
-	public class EmployeeGuarantor_Search
+	public partial class EmployeeGuarantor_Search
 	{
 
 		

@@ -8,8 +8,9 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeGuarantor_Search
+    public partial class EmployeeGuarantor_Search
     {
+        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -20,14 +21,20 @@ namespace ErpWeb.Services.Models
         public int? VerifiedBy_2 { get; set; }
         public DateTime? VerifiedOn_1 { get; set; }
         public DateTime? VerifiedOn_2 { get; set; }
+        #endif
 
         private string sysDataSP = "SearchEmployeeGuarantor";
+        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
         public EmployeeGuarantor_Search()
         {
         }
+        #endif
         
+        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
         public string Search()
         {
             return "[dbo].[" + SysDataSP + "]" +
@@ -45,5 +52,6 @@ namespace ErpWeb.Services.Models
             (!VerifiedOn_2.HasValue ? "" : ",@VerifiedOn_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(VerifiedOn_2))) +
             "";
         }
+        #endif
     }
 } // end EmployeeGuarantor_Search

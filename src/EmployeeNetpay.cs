@@ -1,13 +1,4 @@
-using ErpWeb.Services.ActionFilters;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Authentication;
-using ErpWeb.Services.MyCode.CloudinaryAPI;
-using ErpWeb.Services.MyCode.ConstantStrings;
-using ErpWeb.Services.MyCode.GlobalConfig;
-using ErpWeb.Services.MyCode.MemberShip;
-using ErpWeb.Services.MyCode.MyValidations;
-using ErpWeb.Services.MyCode.PayrollDB;
-using ErpWeb.Services.static_helpers;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

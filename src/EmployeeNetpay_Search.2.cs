@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// Generic Search Model for EmployeeNetpay
     /// </summary>
-    public class EmployeeNetpay_Search {
+    public partial class EmployeeNetpay_Search {
         public EmployeeNetpay_Search() { }
 
         [RegularExpression(@"^\d+$", ErrorMessage = @"Please enter only numbers")]

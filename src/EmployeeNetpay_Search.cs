@@ -10,10 +10,13 @@ namespace ErpWeb.Services.Models
 
     public partial class EmployeeNetpay_Search
     {
+        #if REPEAT // built in EmployeeNetpay_Search.2.cs
         public string SysDataSP { set; private get; } = "dbo.EmployeeNetpay_Search";
+        #endif
      
 
 
+        #if REPEAT // built in EmployeeNetpay_Search.2.cs
         public string Search()
         {
             var sql = 
@@ -48,6 +51,7 @@ namespace ErpWeb.Services.Models
                     + (JobFK_2.HasValue ? ", " + Utils.valNull(JobFK_2.ToString(), numeric: true) + "" : "");
             return sql;
         }
+        #endif
 
     }
 

@@ -1,7 +1,6 @@
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.EF;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
@@ -15,7 +14,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbEmployeePaypoint", Schema = "dbo")]
-	public class EmployeePaypoint
+	public partial class EmployeePaypoint
 	{
 
 		public EmployeePaypoint() { }
@@ -47,14 +46,17 @@ namespace ErpWeb.Services.Models
 		#endregion //--==--==--==-- Properties --==--==--==--
 
 		#region //--==--==--==-- Methods -==--==--==--
+		#if REPEAT // built in EmployeePaypoint.cs
 		public String _ModelName { get { return "EmployeePaypoint"; } }
 		public String _TableName { get { return "tbEmployeePaypoint"; } }
 		public String _SelectSQL { get { return "SELECT * FROM dbo.tbEmployeePaypoint"; } }
+		#endif
 
 		public override String ToString()
 		{
 			return ToStringUrlParameters().Replace("[And]", "&").Replace("[Equal]", "=").Replace("?", "");
 		}
+		#if REPEAT // built in EmployeePaypoint.cs
 		public String ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("[And]", "&").Replace("[Equal]", "=").Replace("\"", "[__quote]").Replace("'", "[__squote]").Replace("\r", "[__return]");
@@ -74,6 +76,7 @@ namespace ErpWeb.Services.Models
 					$"";
 			return strOut;
 		}
+		#endif
 		public String ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -111,6 +114,7 @@ namespace ErpWeb.Services.Models
 
 		#region //--==--==--==-- SQL (lists) methods -==--==--==--
 		public static String SysDataSP { private get; set; } = "UI_EmployeePaypoint";
+		#if REPEAT // built in EmployeePaypoint.cs
 		public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"EXECUTE {SysDataSP}   
@@ -152,6 +156,7 @@ namespace ErpWeb.Services.Models
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_NextRowFromId = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		#endregion //--==--==--==-- SQL (lists) methods -==--==--==--
 	}
 }

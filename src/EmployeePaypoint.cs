@@ -8,12 +8,16 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in EmployeePaypoint.2.cs
 	[Table("tbEmployeePaypoint", Schema = "dbo")]
+	#endif
 	public partial class EmployeePaypoint 
 	{
 		#region Set SysDataSP
 
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		static string SysDataSP = "COMP_sd_14_EmployeePaypoint";
+		#endif
 
 		#endregion Set SysDataSP
 
@@ -49,9 +53,13 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
 
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		private Employee _EmployeeEmployeeFK;
+		#endif
 
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		private Paypoint _PaypointPaypointFK;
+		#endif
 
 		#endregion Attributes
 
@@ -89,10 +97,12 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to JSON.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// Method for Conversion This to JSON.
@@ -130,15 +140,18 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to URL Parameters.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
 		#endregion Conversion
 
 		#region Navigation Properties
 
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		[InverseProperty("EmployeePaypointEmployeeFKs")]
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK 
@@ -149,7 +162,9 @@ namespace ErpWeb.Services.Models
 					(_EmployeeEmployeeFK = ErpWeb.Services.Models.DTO.Employee_X("@EntryID=" + EmployeeFK.ToString())[0]);
 			}
 		}
+		#endif
 
+		#if REPEAT // built in EmployeePaypoint.2.cs
 		[InverseProperty("EmployeePaypointPaypointFKs")]
 		[ForeignKey("PaypointFK")]
 		public virtual Paypoint PaypointPaypointFK 
@@ -160,6 +175,7 @@ namespace ErpWeb.Services.Models
 					(_PaypointPaypointFK = ErpWeb.Services.Models.DTO.Paypoint_X("@EntryID=" + PaypointFK.ToString())[0]);
 			}
 		}
+		#endif
 
 		#endregion Navigation Properties
 

@@ -2,11 +2,13 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePaypoint_Search
+    public partial class EmployeePaypoint_Search
     {
+        #if REPEAT // built in EmployeePaypoint.cs
         private System.Int32? _EntryID_1;
         private System.Int32? _EmployeeFK_1;
         private System.Int32? _PaypointFK_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public System.Int32? EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
@@ -20,9 +22,11 @@ namespace ErpWeb.Services.Models
         public System.Int32? PaypointFK_1 { get => _PaypointFK_1; set => _PaypointFK_1 = value; }
 
 
+        #if REPEAT // built in EmployeePaypoint.cs
         private System.Int32? _EntryID_2;
         private System.Int32? _EmployeeFK_2;
         private System.Int32? _PaypointFK_2;
+        #endif
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage =
             "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -43,8 +47,11 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "[spEmployeePaypointSelectAll]";
+        #if REPEAT // built in EmployeePaypoint.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in EmployeePaypoint.cs
         public string Search()
         {
             return "exec " +
@@ -58,5 +65,6 @@ namespace ErpWeb.Services.Models
                 (PaypointFK_1 == null ? "" : " and tbEmployeePaypoint.PaypointFK>=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointFK_1.ToString(), true)) +
                 (PaypointFK_2 == null ? "" : " and tbEmployeePaypoint.PaypointFK<=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointFK_2.ToString(), true));
         }
+        #endif
     }
 }

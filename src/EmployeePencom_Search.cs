@@ -1,15 +1,16 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.SPModels;
 using System.Web;
 using System.Web.SessionState;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePencom_Search
+    public partial class EmployeePencom_Search
     {
+        #if REPEAT // built in PayrollDTO.cs
         public EmployeePencom_Search(){}
+        #endif
 
         #region Simple & Complex Search
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

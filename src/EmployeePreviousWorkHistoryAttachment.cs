@@ -140,10 +140,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region DataManipulation 
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachment_Search.cs
         public string Search() 
         { 
 return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachment' , @pUserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 == null ? "" : ", @pEntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") + (EntryID_2 == null ? "" : ", @pEntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") + (EmployeePreviousWorkHistoryFK_1 == null ? "" : ", @pEmployeePreviousWorkHistoryFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeePreviousWorkHistoryFK_1.ToString(), true) + "") + (EmployeePreviousWorkHistoryFK_2 == null ? "" : ", @pEmployeePreviousWorkHistoryFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeePreviousWorkHistoryFK_2.ToString(), true) + "") + (Filename_1 == null ? "" : ", @pFilename_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1) + "") + (FileSize_1 == null ? "" : ", @pFileSize_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) + "") + (FileSize_2 == null ? "" : ", @pFileSize_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) + "") + (MimeType_1 == null ? "" : ", @pMimeType_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1) + "") + (Notes_1 == null ? "" : ", @pNotes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1) + "") + (AttachmentType_1 == null ? "" : ", @pAttachmentType_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) + "") + (AttachmentType_2 == null ? "" : ", @pAttachmentType_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) + "") + ""; 
         } 
+        #endif
         #endregion
     }
     #endregion

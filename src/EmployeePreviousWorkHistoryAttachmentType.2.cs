@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models {
 // Model
 
 	[Table("tbEmployeePreviousWorkHistoryAttachmentType", Schema = "dbo")]
-public class EmployeePreviousWorkHistoryAttachmentType {
+public partial class EmployeePreviousWorkHistoryAttachmentType {
 		[Display(Name="Id")]
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]

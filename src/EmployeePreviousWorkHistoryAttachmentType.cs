@@ -16,7 +16,9 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
     [Table("tbEmployeePreviousWorkHistoryAttachmentType", Schema = "dbo")]
+    #endif
     public partial class EmployeePreviousWorkHistoryAttachmentType 
     {
         #region Properties 
@@ -39,17 +41,21 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Int64 _SysRowVersion;
         private static string _SysDataSP = "EmployeePreviousWorkHistoryAttachmentType_SysDataSP";
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
         public string _ModelName { get { return "EmployeePreviousWorkHistoryAttachmentType"; } } 
         public string _TableName { get { return "tbEmployeePreviousWorkHistoryAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbEmployeePreviousWorkHistoryAttachmentType "; } }
+        #endif
         #endregion
 
         #region Overrides 
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\n", "<br />") .Replace("\r", "") .Replace("&", ""); } 
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\n", "<br />").Replace("\r", "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\\\\\\\"", "\\\""); }
         public string ToStringUrlParameters(bool withParents = false) 
         { return "&" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (string.IsNullOrEmpty(EmployeePreviousWorkHistoryAttachmentTypeName) ? "EmployeePreviousWorkHistoryAttachmentTypeName=" : ("EmployeePreviousWorkHistoryAttachmentTypeName=" + EmployeePreviousWorkHistoryAttachmentTypeName + "&")) + "IsRequired=" + IsRequired + "&" + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&" + ""; } 
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("&", ""); }
+        #endif
         #endregion
 
         #region Relations
@@ -58,15 +64,18 @@ namespace ErpWeb.Services.Models
 
         #region Children 
 
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
         public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.EmployeePreviousWorkHistoryAttachment_X((string.IsNullOrEmpty(sqlFilter) ? "" : "(" + sqlFilter + ") AND ") + "AttachmentType=" + EntryID));
         }
+        #endif
 
         #endregion
 
         #region DataManipulation 
 
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachmentType' , @pUserFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat) + ""; }
         public static string RowFirst(int id, string search = "")
@@ -77,6 +86,7 @@ namespace ErpWeb.Services.Models
         { return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachmentType' , @pUserFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pPreviousEquivalentTo = " + id.ToString(CultureInfo.InvariantCulture.NumberFormat) + ""; }
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachmentType' , @pUserFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pNextEquivalentTo = " + id.ToString(CultureInfo.InvariantCulture.NumberFormat) + ""; }
+        #endif
         #endregion
     }
 
@@ -100,10 +110,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region DataManipulation 
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType_Search.cs
         public string Search() 
         { 
 return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachmentType' , @pUserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 == null ? "" : ", @pEntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") + (EntryID_2 == null ? "" : ", @pEntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") + (EmployeePreviousWorkHistoryAttachmentTypeName_1 == null ? "" : ", @pEmployeePreviousWorkHistoryAttachmentTypeName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeePreviousWorkHistoryAttachmentTypeName_1) + "") + (IsRequired_1 == null ? "" : ", @pIsRequired_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) + "") + ""; 
         } 
+        #endif
         #endregion
     }
     #endregion

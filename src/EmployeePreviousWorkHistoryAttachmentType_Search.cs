@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     #region EmployeePreviousWorkHistoryAttachmentType_Search Class
 
-    public class EmployeePreviousWorkHistoryAttachmentType_Search
+    public partial class EmployeePreviousWorkHistoryAttachmentType_Search
     {
         private int? prEntryID_1;
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

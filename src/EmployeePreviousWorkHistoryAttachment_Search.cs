@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 
 namespace ErpWeb.Services.Models {
-public class EmployeePreviousWorkHistoryAttachment_Search {
+public partial class EmployeePreviousWorkHistoryAttachment_Search {
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name="EntryID")]
 	public int? EntryID_1 { get; set; }

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePreviousWorkHistory_Search
+    public partial class EmployeePreviousWorkHistory_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         public bool? IsEmployerReferenceAttached_2 { get; set; }
         public string SysDataSP { private get; set; } = "SysData";
 
+        #if REPEAT // built in EmployeePreviousWorkHistory_Search.cs
         public string Search()
         {
             return SysDataSP + " " +
@@ -99,5 +100,6 @@ namespace ErpWeb.Services.Models
                       (!IsEmployerReferenceAttached_1.HasValue ? "" : ",IsEmployerReferenceAttached Between ," + ErpWeb.Services.MyCode.Utils.valNull(IsEmployerReferenceAttached_1.ToString(), true)) 
                       ;
         }
+        #endif
     }
 }

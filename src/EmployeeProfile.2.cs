@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Plain data holder filled by GetEmployeeProfile; setters do no validation.
     /// </summary>
-    public class EmployeeProfile
+    public partial class EmployeeProfile
     {
         private int _employeeId;
         private UserData _user;

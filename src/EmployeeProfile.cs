@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeProfile
+    public partial class EmployeeProfile
     {
         public EmployeeProfile() { }
 

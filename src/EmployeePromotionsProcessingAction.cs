@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
     /// This is a simple search, too much more complex queries can be created using a
     /// stored procedure or defining another kind of search parameters.
     /// </summary>
-    public class EmployeePromotionsProcessingAction_Search
+    public partial class EmployeePromotionsProcessingAction_Search
     {
         #region Column Properties
 
@@ -324,97 +324,129 @@ namespace ErpWeb.Services.Models
             /// procedure to work, so if in a customer uses a new
             /// SP only changes here to apply all the SP
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public string SysDataSP { private get; set; } = "usp_EmployeePromotionsProcessingAction_SysData";
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "EntryID".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? EntryID_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "EntryID".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? EntryID_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ProcessingActionFK".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ProcessingActionFK_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ProcessingActionFK".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ProcessingActionFK_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ParentFK".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ParentFK_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ParentFK".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ParentFK_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ActionBy".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ActionBy_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ActionBy".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ActionBy_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ActionRequired".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public string ActionRequired_1 { private get; set; } = null; // Exactly Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ExpectedDuration".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ExpectedDuration_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "ExpectedDuration".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? ExpectedDuration_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "DurationUnit".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? DurationUnit_1 { private get; set; } = null; // From Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "DurationUnit".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public int? DurationUnit_2 { private get; set; } = null; // To Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "SortOrder".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public string SortOrder_1 { private get; set; } = null; // Exactly Value
+            #endif
             /// <summary>
             /// This parameter is used to filter the value of the table column "IsRequired".
             /// An "and-clause" will be added for the column if provided any value, if gets a NULL value
             /// the column will be ignored.
             /// </summary>
+            #if REPEAT // built in EmployeePromotionsProcessingAction_Search.cs
             public bool? IsRequired_1 { private get; set; } = null; // From Value
+            #endif
         #endregion Column Properties
 
 

@@ -1,13 +1,11 @@
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.GarnorenDB;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePromotionsProcessingAction_Search
+    public partial class EmployeePromotionsProcessingAction_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -91,6 +89,7 @@ namespace ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in EmployeePromotionsProcessingAction.cs
         public string Search()
         {
             return SysDataSP
@@ -111,5 +110,6 @@ namespace ErpWeb.Services.Models
             + (SortOrder_1 == null ? "" : ",@SortOrder_1=" + Utils.valNull(SortOrder_1, false))
             + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        #endif
     }
 }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         string sysData_SP = "EmployeePromotionsProcessingException_SYSData";
         public string SysDataSP { set { sysData_SP = value; } private get { return sysData_SP; } }
+        #if REPEAT // built in EmployeePromotionsProcessingException_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) +
@@ -132,5 +133,6 @@ namespace ErpWeb.Services.Models
                 (ExceptionNotes_1 != null ? ", @ExceptionNotes_1 = '" + Utils.valNull(ExceptionNotes_1 , false) : "" ) +
                 (ResolutionNotes_1 != null ? ", @ResolutionNotes_1 = '" + Utils.valNull(ResolutionNotes_1 , false) : "" );
         }
+        #endif
     }
 }

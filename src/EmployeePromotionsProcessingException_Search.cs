@@ -8,7 +8,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-public class EmployeePromotionsProcessingException_Search
+public partial class EmployeePromotionsProcessingException_Search
     {
 	[Display(Name = "EntryID")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -61,7 +61,9 @@ public class EmployeePromotionsProcessingException_Search
 	[Display(Name = "ResolutionNotes")]
 	[MaxLength(800)]
 	public string ResolutionNotes_2 { get; set; }
+    #if REPEAT // built in EmployeePromotionsProcessingException.cs
     public string SysDataSP { private get; set; } = "usp_EmployeePromotionsProcessingExceptions";
+    #endif
     public string Search()
         {
         return

@@ -1,5 +1,4 @@
 using System;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Web.Mvc;
@@ -7,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-public class EmployeePromotionsProcessing_Search {
+public partial class EmployeePromotionsProcessing_Search {
 
 
   public EmployeePromotionsProcessing_Search () {
@@ -66,7 +65,9 @@ public class EmployeePromotionsProcessing_Search {
   [MaxLengthAttribute(150)]
   public string Notes_2 { get; set; }
 
+  #if REPEAT // built in EmployeePromotionsProcessing_Search.cs
   public string SysDataSP { private get; set; } = "[Sp_EmployeePromotionsProcessing_Search]";
+  #endif
 
 public string Search ()
 {

@@ -5,8 +5,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePromotionsProcessing_Search
+    public partial class EmployeePromotionsProcessing_Search
     {
+        #if REPEAT // built in EmployeePromotionsProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeePromotionsFK_1 { get; set; }
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         string _SysDataSP = "System.dbo.SP_";
         public string SysDataSP
@@ -29,6 +31,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in EmployeePromotionsProcessing_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + "EmployeePromotionsProcessing_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
@@ -46,5 +49,6 @@ namespace ErpWeb.Services.Models
                (DateCompleted_2 == null ? "" : ",@DateCompleted_2 = " + Utils.valNull(Utils.ToDateString(DateCompleted_2))) +
                (Notes_1 == null ? "" : ",@Notes_1 = " + Utils.valNull(""+Notes_1, false));
         }
+        #endif
     }
 }

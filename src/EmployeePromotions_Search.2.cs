@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeePromotions_Search
+    public partial class EmployeePromotions_Search
     {
         string _SysDataSP = "spp_EmployeePromotions_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

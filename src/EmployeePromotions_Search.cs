@@ -6,10 +6,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class EmployeePromotions_Search
+	public partial class EmployeePromotions_Search
 	{
+		#if REPEAT // built in EmployeePromotions_Search.2.cs
 		private string SysDataSP = "SYS_DATA_SP_PLACEHOLDER";
+		#endif
 
+		#if REPEAT // built in EmployeePromotions_Search.2.cs
 		public System.Nullable<int>   EntryID_1 { get; set; }
 		public System.Nullable<int>   EntryID_2 { get; set; }
 		public System.Nullable<int>   EmployeeFK_1 { get; set; }
@@ -36,7 +39,9 @@ namespace ErpWeb.Services.Models
 		public System.Nullable<System.DateTime>   ApprovedOn_2 { get; set; }
 		public System.Nullable<byte>   ChangesCount_1 { get; set; }
 		public System.Nullable<byte>   ChangesCount_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in EmployeePromotions_Search.2.cs
 		public string Search()
 		{
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
@@ -68,5 +73,6 @@ namespace ErpWeb.Services.Models
               + (!ChangesCount_2.HasValue ? "" : ", @ChangesCount_2=" + Utils.valNull(ChangesCount_2.ToString(), true))
                 ;
         }
+		#endif
    }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-	public class EmployeeQueries_Search
+	public partial class EmployeeQueries_Search
 	{
 		public EmployeeQueries_Search()
 		{
@@ -60,9 +60,11 @@ namespace ErpWeb.Services.Models
 
 public string SysDataSP { private get; set; } = "ds.EmployeeQueries_Search_SelectDS";
 
+#if REPEAT // built in EmployeeQueries_Search.cs
 public string Search() 
 {
 return "exec "+ SysDataSP +" @SessionUserFK="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")  + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(),  true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(),  true) : "") + (EmployeeQueriedFK_1.HasValue ? ", @EmployeeQueriedFK_1=" + MyCode.Utils.valNull(EmployeeQueriedFK_1.ToString(), true) : "") + (EmployeeQueriedFK_2.HasValue ? ", @EmployeeQueriedFK_2=" + MyCode.Utils.valNull(EmployeeQueriedFK_2.ToString(), true) : "") + (QueriedByFK_1.HasValue ? ", @QueriedByFK_1=" + MyCode.Utils.valNull(QueriedByFK_1.ToString(), true) : "") + (QueriedByFK_2.HasValue ? ", @QueriedByFK_2=" + MyCode.Utils.valNull(QueriedByFK_2.ToString(), true) : "") + (QueriedOn_1.HasValue ? ", @QueriedOn_1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(QueriedOn_1)) : "") + (QueriedOn_2.HasValue ? ", @QueriedOn_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(QueriedOn_2)) : "") + (QueySubject_1 != null ? ", @QueySubject_1='" + MyCode.Utils.valNull(QueySubject_1, false) : "") ;
 }
+#endif
 }
 }

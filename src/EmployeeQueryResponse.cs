@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 		public EmployeeQueryResponse()
 		{
 		}
+		#if REPEAT // built in Generated_EmployeeQueryResponse.cs
 		public string _ModelName { get { return "EmployeeQueryResponse"; } }
 		public string _TableName { get { return "tbEmployeeQueryResponse"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbEmployeeQueryResponse"; } }
@@ -47,6 +48,7 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
 				"}";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -93,11 +95,13 @@ namespace ErpWeb.Services.Models
 		private EmployeeQueries m_EmployeeQueriesEmployeeQueriesFK;
 
 		static string m_SysDataSP = "Select ";
+        #if REPEAT // built in Generated_EmployeeQueryResponse.cs
         public static string SysDataSP
         {
             private get { return m_SysDataSP; }
             set { m_SysDataSP = value; }
         }
+        #endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

@@ -42,7 +42,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Public Properties
+        #if REPEAT // built in Generated_EmployeeQueryResponse.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
         #endregion
 
         public EmployeeQueryResponse_Search() { }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +10,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class EmployeeQuerySanction_Search
+    public partial class EmployeeQuerySanction_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

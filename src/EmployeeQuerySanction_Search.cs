@@ -37,12 +37,15 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Public Properties
+        #if REPEAT // built in EmployeeQuerySanction_Search.2.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
         #endregion
 
         public EmployeeQuerySanction_Search() { }
 
         #region Methods
+        #if REPEAT // built in EmployeeQuerySanction_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -62,6 +65,7 @@ namespace ErpWeb.Services.Models
                 + (!PayBalancePercent_2.HasValue ? "" : ", @PayBalancePercent_2 = " + Utils.valNull(PayBalancePercent_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion
     }
 }

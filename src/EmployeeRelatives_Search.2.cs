@@ -5,8 +5,6 @@ using System.Security.AccessControl;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Util;
-using ErpWeb.BriratorLibs;
-using Models;
 
 namespace ErpWeb.Services.Models
 {
@@ -14,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// Search form for employee relatives. Each filter comes as a pair: the _1 property is the
 	/// start of a range and the _2 property is its end.
 	/// </summary>
-	public class EmployeeRelatives_Search
+	public partial class EmployeeRelatives_Search
 	{
 		#region Fields
 

@@ -1,10 +1,10 @@
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Tools;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeRelatives_Search
+    public partial class EmployeeRelatives_Search
     {
+        #if REPEAT // built in EmployeeRelatives_Search.2.cs
         public string Search()
         {
             string criteria = SysDataSP + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
@@ -22,8 +22,10 @@ namespace ErpWeb.Services.Models
 
             return criteria;
         }
+        #endif
 
         string _M = "";
+        #if REPEAT // built in EmployeeRelatives_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -34,5 +36,6 @@ namespace ErpWeb.Services.Models
         public int? RelationTypeFK_2 { get; set; }
         public bool? IsDependentRelative_1 { get; set; }
         public bool? IsNextOfKin_1 { get; set; }
+        #endif
     }
 }

@@ -1,11 +1,7 @@
-using ErpWeb.Information;
-using Priteno.App.Constants;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Information.Models;
 
 namespace ErpWeb.Services.Models
 {

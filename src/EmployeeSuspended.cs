@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Tools;
 
 namespace ErpWeb.Services.Models
 {

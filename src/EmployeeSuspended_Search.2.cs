@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeSuspended_Search
+    public partial class EmployeeSuspended_Search
     {
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

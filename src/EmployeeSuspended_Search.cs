@@ -7,12 +7,12 @@ using Newtonsoft.Json.Linq;
 using System.Web.Hosting;
 using ErpWeb.Services.MyCode;
 using System.Linq.Expressions;
-using static ErpWeb.Services.MyCode.Tools;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeSuspended_Search
+    public partial class EmployeeSuspended_Search
     {
+        #if REPEAT // built in EmployeeSuspended_Search.2.cs
         public string Search()
         {
                    string criteria = SysDataSP + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
@@ -37,8 +37,10 @@ namespace ErpWeb.Services.Models
 
             return criteria;
         }
+        #endif
 
         string _M = @"'SearchMode=Custom;'";
+        #if REPEAT // built in EmployeeSuspended_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -56,5 +58,6 @@ namespace ErpWeb.Services.Models
         public decimal? PayBalancePercent_2 { get; set; }
         public int? PayItemFK_1 { get; set; }
         public int? PayItemFK_2 { get; set; }
+        #endif
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 
-using ErpWeb.Services.DataProvider;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

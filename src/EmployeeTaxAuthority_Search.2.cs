@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Security.Cryptography;
     using ErpWeb.Services.MyCode;
 
-    public class EmployeeTaxAuthority_Search
+    public partial class EmployeeTaxAuthority_Search
     {
         string _SysDataSP = "EmployeeTaxAuthority_Search";
 
@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value;  }
         }
 
+        #if REPEAT // built in EmployeeTaxAuthority_Search.cs
         public string Search()
         {
 string sSql = @"EXECUTE [" + SysDataSP +
@@ -209,5 +210,6 @@ string sSql = @"EXECUTE [" + SysDataSP +
                 ;
             return sSql;
         }
+        #endif
     }
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
     {
         private string strSearch = "";
 
+        #if REPEAT // built in EmployeeTaxAuthority_Search.2.cs
         public EmployeeTaxAuthority_Search() { }
+        #endif
 
         public string Search()
         {

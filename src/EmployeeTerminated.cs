@@ -152,25 +152,45 @@ namespace ErpWeb.Services.Models
 	{
         #region Variables search  
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? EmployeeFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? EmployeeFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public DateTime? DateTerminated_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public DateTime? DateTerminated_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? TerminationTypeFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public int? TerminationTypeFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public string Notes_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Employee_Terminated.Search.cs
 		public string Notes_2 { get; set; }
+		#endif
 
 		#endregion
 

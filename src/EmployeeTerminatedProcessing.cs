@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Configuration;
-using ErpModel;
 
 namespace ErpWeb.Services.Models
 {

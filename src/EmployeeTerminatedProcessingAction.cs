@@ -10,7 +10,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using System.Web.Configuration;
 using System.Data.Entity.Core.Objects;
-using ErpWeb.Services.MyClass;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Globalization;

@@ -3,8 +3,6 @@ using ErpWeb;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Controllers;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Data;
-using ErpWeb.Models;
 using A;
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.ErrorHandling;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEmployeeVehicleAttachment", Schema = "dbo")]
-    public class EmployeeVehicleAttachment
+    public partial class EmployeeVehicleAttachment
     {
         public EmployeeVehicleAttachment()
         {
@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?", "%26").Replace("&", "%3f").Replace("\"", "%22").Replace(@"/", @"%2f").Replace(@"\", @"%5c");
         }
 
+        #if REPEAT // built in EmployeeVehicleAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"+
@@ -134,6 +135,7 @@ namespace ErpWeb.Services.Models
 (string.IsNullOrEmpty(SysRef) ? "": @"SysRef=" + SysRef + @"&")+
 "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -169,11 +171,13 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "SysDataSP";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in EmployeeVehicleAttachment.cs
         public  static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
 @" EXEC "+ SysDataSP+@"_EmployeeVehicleAttachment_ALL "+Utils.GetSessionValue(Sessions.UserEntryID)+@","+Utils.GetSessionValue(Sessions.SessionID)+@","+Utils.valNull(search)+@"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
+        #endif
 
         public static string RowFirst(int id, string search = "") 
         {

@@ -8,7 +8,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 	[Table("tbEmployeeVehicleAttachment"  , Schema="dbo")]
+	#endif
 	public partial class EmployeeVehicleAttachment
 	{
 		int _EntryID ;
@@ -26,13 +28,18 @@ namespace ErpWeb.Services.Models
 		long _SysRowVersion ;
 		string _SysRef ;
 		string _Search;
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		EmployeeVehicle _EmployeeVehicleEmployeeVehicleFK ;
 		EmployeeVehicleAttachmentType _EmployeeVehicleAttachmentTypeAttachmentType ;
+		#endif
 
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		public string _ModelName { get{ return "EmployeeVehicleAttachment";} }
 		public string _TableName { get{ return "tbEmployeeVehicleAttachment";} }
 		public string _SelectSQL { get{ return "SELECT * FROM dbo.tbEmployeeVehicleAttachment";} }
+		#endif
 
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("?","").Replace("&","&&&&").Replace("=","");
@@ -41,6 +48,7 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters(withParents).Replace("?","").Replace("&","&&&&").Replace("=","==").Replace("&&&&","</br>").Replace("=='","='*****'");
 		}
+		#endif
 		public  string ToStringUrlParameters(bool withParents = false)
 		{
 			return 
@@ -61,11 +69,14 @@ namespace ErpWeb.Services.Models
 			+ (string.IsNullOrEmpty(this.SysRef) ? "'" : "&SysRef=" + SysRef + "" )
 			+ "'";
 		}
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("?","").Replace("'","").Replace("&","");
 		}
+		#endif
 
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		[ForeignKey("EmployeeVehicleFK")]
 		[InverseProperty("EmployeeVehicleAttachmentEmployeeVehicleFKs")]	
 		public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK
@@ -84,9 +95,12 @@ namespace ErpWeb.Services.Models
 				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(" where t.EntryID=" + this.AttachmentType.ToString())[0]);
 			}
 		}
+		#endif
 		//Stored Procedure Wrappers
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		static string _SysDataSP = "DESKTOP_DATA";
 		public static string SysDataSP { get {return _SysDataSP; }set { _SysDataSP = value;} }
+		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 	'tbEmployeeVehicleAttachment','MODEL','ALL', '" +Utils.valNull(search)+ "',		"
@@ -94,6 +108,7 @@ namespace ErpWeb.Services.Models
 										+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 										;
 		}
+		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_FIRST', '" +Utils.valNull(search)+ "',		"
@@ -114,6 +129,7 @@ namespace ErpWeb.Services.Models
 			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', '" +Utils.valNull(search)+ "',			"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 }

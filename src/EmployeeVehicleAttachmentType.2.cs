@@ -16,14 +16,16 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbEmployeeVehicleAttachmentType", Schema = "dbo")]
-	public class EmployeeVehicleAttachmentType
+	public partial class EmployeeVehicleAttachmentType
 	{
 	
+		#if REPEAT // built in EmployeeVehicleAttachmentType.cs
 		public virtual async Task<ICollection<EmployeeVehicleAttachment>> EmployeeVehicleAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			var x = new List<EmployeeVehicleAttachment>();
 			return await Task.FromResult(x);
 		}
+		#endif
 
 		private static string _SysDataSP = "dbEmployeeVehicleAttachmentType_Load";
 		public static string SysDataSP
@@ -57,8 +59,10 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Id"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 		public int EntryID { get; set; }
+		#if REPEAT // built in EmployeeVehicleAttachmentType.cs
 		[Display(Name = "Vehicle Attachment Type Name"), Required, MaxLength(150)]
 		public string VehicleAttachmentTypeName { get; set; }
+		#endif
 		[Display(Name = "Required?"), Required]
 		public bool IsRequired { get; set; }
 		[Display(Name = "Created By"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -80,6 +84,7 @@ namespace ErpWeb.Services.Models
 		public string _TableName {get{ return "[dbo].[tbEmployeeVehicleAttachmentType]"; }}
 		public string _SelectSQL { get {  return @"SELECT [EntryID], [VehicleAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbEmployeeVehicleAttachmentType]"; } }
 
+		#if REPEAT // built in EmployeeVehicleAttachmentType.cs
 		public override string ToString() { return this.ToStringUrlParameters(false).Replace("?", "").Replace("|", "&").Replace("=null", ""); }
 		public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("|", "&").Replace("=", ":").Replace("&", ", ").Replace(",","&#44"); }
 		public string ToStringUrlParameters(bool withParents = false)
@@ -92,6 +97,7 @@ namespace ErpWeb.Services.Models
 
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace("EntryID=", "").Replace("=null", "");
 		}
+		#endif
 
 
 

@@ -10,17 +10,20 @@ using System.Data.SqlClient;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Collections;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
     [Table("tbEmployeeVehicleAttachmentType", Schema = "dbo")]
-    public class EmployeeVehicleAttachmentType
+    #endif
+    public partial class EmployeeVehicleAttachmentType
     {
+		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
 		static string SysDataSP = "z_EmployeeVehicleAttachmentType";
+		#endif
 		
 		#region Properties
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -42,16 +45,21 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long sysRowVersion;
 
+        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public string _ModelName { get {return "EmployeeVehicleAttachmentType";} }
         public string _TableName { get {return "tbEmployeeVehicleAttachmentType";} }
         public string _SelectSQL { get {return "SELECT * FROM tbEmployeeVehicleAttachmentType";} }
+        #endif
 
+		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
 		[Key]
 		[JsonIgnore]
 		public int EntryID { get { return entryID; } set { if (value != entryID) { entryID = value; } } }
+		#endif
 		[Required]
 		[StringLength(50)]
 		public string VehicleAttachmentTypeName { get { return vehicleAttachmentTypeName; } set { if (value != vehicleAttachmentTypeName) { vehicleAttachmentTypeName = value; } } }
+		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
 		public bool IsRequired { get { return isRequired; } set { if (value != isRequired) { isRequired = value; } } }
 		[JsonIgnore]
 		public int? CreatedBy { get { return createdBy; } set { if (value != createdBy) { createdBy = value; } } }
@@ -65,6 +73,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get { return isDeleted; } set { if (value != isDeleted) { isDeleted = value; } } }
 		[JsonIgnore]
 		public long SysRowVersion { get { return sysRowVersion; } set { if (value != sysRowVersion) { sysRowVersion = value; } } }
+		#endif
 
 		#endregion
 
@@ -127,30 +136,40 @@ namespace ErpWeb.Services.Models
 	
 		#region Stored Procedures
 		
+		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize }";
 		}
+		#endif
 
+        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>={ id }";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowLast(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<={ id }";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<{ id }";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowNext(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>{ id }";
         }
+        #endif
 		#endregion
 	}		
 

@@ -10,7 +10,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class EmployeeVehicleAttachment_Search
+	public partial class EmployeeVehicleAttachment_Search
 	{
 
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -52,10 +52,12 @@ public int? AttachmentType_2 { get; set;}
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in EmployeeVehicleAttachment_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1!=null?" and t.EntryID = " + Utils.valNull(EntryID_1.ToString(), true):"" ) + (EntryID_2!=null?" and t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true):"" ) + (EmployeeVehicleFK_1!=null?" and t.EmployeeVehicleFK = " + Utils.valNull(EmployeeVehicleFK_1.ToString(), true):"" ) + (EmployeeVehicleFK_2!=null?" and t.EmployeeVehicleFK <= " + Utils.valNull(EmployeeVehicleFK_2.ToString(), true):"" ) + (Filename_1!=null?" and t.Filename like " + Utils.valNull(Filename_1, false):"" ) + (FileSize_1!=null?" and t.FileSize = " + Utils.valNull(FileSize_1.ToString(), true):"" ) + (FileSize_2!=null?" and t.FileSize <= " + Utils.valNull(FileSize_2.ToString(), true):"" ) + (MimeType_1!=null?" and t.MimeType like " + Utils.valNull(MimeType_1, false):"" ) + (Notes_1!=null?" and t.Notes like " + Utils.valNull(Notes_1, false):"" ) + (AttachmentType_1!=null?" and t.AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true):"" ) + (AttachmentType_2!=null?" and t.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true):"" );
 		}
+		#endif
 
 	
 	}

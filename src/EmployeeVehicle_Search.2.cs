@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class EmployeeVehicle_Search 
+    public partial class EmployeeVehicle_Search 
     {
         public EmployeeVehicle_Search()
         {

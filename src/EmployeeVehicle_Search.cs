@@ -22,11 +22,14 @@ namespace ErpWeb.Services.Models
 		DateTime? _EndDate_2 ;
 		string _Search ="";
 
+		#if REPEAT // built in EmployeeVehicle_Search.2.cs
 		public EmployeeVehicle_Search()
 		{
 
 		}
+		#endif
 
+		#if REPEAT // built in EmployeeVehicle_Search.2.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
@@ -41,6 +44,7 @@ namespace ErpWeb.Services.Models
 			+ ( EndDate_1.HasValue ? " and t.EndDate >= " + Utils.valNull(Utils.ToDateString(EndDate_1) ) : "")
 			+ ( EndDate_2.HasValue ? " and t.EndDate <= " + Utils.valNull(Utils.ToDateString(EndDate_2) ) : "");
 		}
+		#endif
 
 
 	}

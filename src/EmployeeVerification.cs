@@ -149,11 +149,14 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class EmployeeVerification_Search
+    public partial class EmployeeVerification_Search
     {
         #region - - - Properties - - -
+        #if REPEAT // built in EmployeeVerification_Search.cs
         public string SysDataSP { private get; set; } = "ErpSysData.dbo.SP";
+        #endif
 
+        #if REPEAT // built in EmployeeVerification_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -169,14 +172,17 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? VerificationRoleFK_1 { get; set; }
         public int? VerificationRoleFK_2 { get; set; }
+        #endif
         #endregion
 
         #region - - - Methods - - -
+        #if REPEAT // built in EmployeeVerification_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".EmployeeVerification_Search " + ""
                         + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + "" + (EntryID_1 == null ? "" : "" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") + "" + (EntryID_2 == null ? "" : "" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") + "" + (EmployeeFK_1 == null ? "" : "&EmployeeFK_1=" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true) + "") + "" + (EmployeeFK_2 == null ? "" : "&EmployeeFK_2=" + MyCode.Utils.valNull(EmployeeFK_2.ToString(), true) + "") + "" + (VerifiedByFK_1 == null ? "" : "&VerifiedByFK_1=" + MyCode.Utils.valNull(VerifiedByFK_1.ToString(), true) + "") + "" + (VerifiedByFK_2 == null ? "" : "&VerifiedByFK_2=" + MyCode.Utils.valNull(VerifiedByFK_2.ToString(), true) + "") + "" + (VerifiedOn_1 == null ? "" : "&VerifiedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_1)) + "") + "" + (VerifiedOn_2 == null ? "" : "&VerifiedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_2)) + "") + "" + (VerificationModeFK_1 == null ? "" : "&VerificationModeFK_1=" + MyCode.Utils.valNull(VerificationModeFK_1.ToString(), true) + "") + "" + (VerificationModeFK_2 == null ? "" : "&VerificationModeFK_2=" + MyCode.Utils.valNull(VerificationModeFK_2.ToString(), true) + "") + "" + (HashKey_1 == null ? "" : "&HashKey_1=" + MyCode.Utils.valNull(HashKey_1, false) + "") + "" + (IsVerifiedOk_1 == null ? "" : "&IsVerifiedOk_1=" + MyCode.Utils.valNull(IsVerifiedOk_1.ToString(), true) + "") + "" + (Notes_1 == null ? "" : "&Notes_1=" + MyCode.Utils.valNull(Notes_1, false) + "") + "" + (VerificationRoleFK_1 == null ? "" : "&VerificationRoleFK_1=" + MyCode.Utils.valNull(VerificationRoleFK_1.ToString(), true) + "") + "" + (VerificationRoleFK_2 == null ? "" : "&VerificationRoleFK_2=" + MyCode.Utils.valNull(VerificationRoleFK_2.ToString(), true) + "");
         }
+        #endif
         #endregion
     }
 }

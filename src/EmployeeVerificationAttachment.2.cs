@@ -8,12 +8,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
 using Newtonsoft.Json;
-using static ErpWeb.Services.Filters.Filters;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbEmployeeVerificationAttachment", Schema = "dbo")]
-    public class EmployeeVerificationAttachment 
+    public partial class EmployeeVerificationAttachment 
     {
  
 		/// <summary>
@@ -147,6 +146,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 		/// Returns Json string for this object
 		/// </summary>
 		/// <returns>String</returns>
+		#if REPEAT // built in EmployeeVerificationAttachment.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents)
@@ -154,11 +154,13 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 					.Replace("EmployeeVerificationAttachment", "")
 					.Replace("&", "}");
 		}
+		#endif
 
 		/// <summary>
 		/// Returns URL Parameter string for this object
 		/// </summary>
 		/// <returns>String</returns>
+		#if REPEAT // built in EmployeeVerificationAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return  "?" +
@@ -178,6 +180,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 					(String.IsNullOrEmpty(SysRef)?"": "SysRef="+ SysRef+"&") + 
 					"";
 		}
+		#endif
 
 		/// <summary>
 		/// Returns URL Parameter string for this object
@@ -334,7 +337,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 		}
     }
 
-    public class EmployeeVerificationAttachment_Search
+    public partial class EmployeeVerificationAttachment_Search
     {
 	
 

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-public  class EmployeeVerification_Search
+public  partial class EmployeeVerification_Search
 	{
 
 		[Display(Name = "EntryID")]

@@ -1,12 +1,11 @@
 using System;
 using System.Web;
-using ErpWeb.Services.Common; 
 using System.ComponentModel.DataAnnotations;
 using MyCode=ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-public class Employee_Search{	
+public partial class Employee_Search{	
 	public string SysDataSP{private get{return _SysDataSP;}set{_SysDataSP=value;}}
 	private string _SysDataSP="spSearchEx";
 

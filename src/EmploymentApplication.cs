@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Collections;

@@ -5,16 +5,22 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    #if REPEAT // built in EmailSendingTemplate.cs
     [Table("tbEmploymentApplicationAttachment", Schema = "dbo")]
-    public class EmploymentApplicationAttachment {
+    #endif
+    public partial class EmploymentApplicationAttachment {
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         private EmploymentApplication _EmploymentApplicationEmploymentApplicationFK = null;        
         private EmploymentApplicationAttachmentType _EmploymentApplicationAttachmentTypeAttachmentType = null;        
+        #endif
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         public EmploymentApplicationAttachment () { }
         public string _ModelName    { get { return "EmploymentApplicationAttachment"; } }
         public string _TableName    { get { return "EmploymentApplicationAttachment"; } }
         public string _SelectSQL    { get { return "SELECT * FROM [tbEmploymentApplicationAttachment]"; } }
+        #endif
 
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -68,20 +74,26 @@ namespace ErpWeb.Services.Models {
         public string SysRef { get; set; }
         public string Base64Data { get; set; }
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         public override string ToString () {
             return ToStringUrlParameters().Replace("?", "").Replace("&","&\n").Replace("=", ": ");
         }
+        #endif
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         public string ToStringJson(bool withParents=true) {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&","&\n").Replace("=", ": ").Replace("\"", "\\\"").Replace("\n", "\\n");
         }
+        #endif
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         public string ToStringUrlParameters(bool withParents=false) {
             return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") + (EmploymentApplicationFK < 1 ? "" : withParents ? "EmploymentApplicationFK=" + EmploymentApplicationEmploymentApplicationFK.ToStringUrlParameters(withParents) + "&" : "EmploymentApplicationFK=" + EmploymentApplicationFK.ToString() + "&") + (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&") + (!FileSize.HasValue ? "" : "FileSize=" + FileSize.ToString() + "&") + (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&") + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") + (!AttachmentType.HasValue ? "" : withParents ? "AttachmentType=" + EmploymentApplicationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + "";
         }
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
         #region FK
 
@@ -111,9 +123,12 @@ namespace ErpWeb.Services.Models {
 
         #region Dynamic sql functions
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         private static string _SysDataSP = Project.Config.SysDataSP;
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP=value; }
+        #endif
 
+        #if REPEAT // built in EmailSendingTemplate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC\t\t@return_value = [dbo]." + SysDataSP + " @RT = 500, @CallingUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = N'EmploymentApplicationAttachment', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -129,12 +144,13 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "EXEC\t\t@return_value = [dbo]." + SysDataSP + " @RT = 504, @CallingUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = N'EmploymentApplicationAttachment', @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         #endregion
 
     }
 
-    public class EmploymentApplicationAttachment_Search {
+    public partial class EmploymentApplicationAttachment_Search {
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -193,9 +209,11 @@ namespace ErpWeb.Services.Models {
         private string _SysDataSP = Project.Config.SysDataSP;
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in EmploymentApplicationAttachment_Search.cs
         public string Search() {
             return "EXEC\t\t@return_value = [dbo]." + SysDataSP + " @RT = 500, @CallingUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull((EntryID_1).ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull((EntryID_2).ToString(), true)) + (!EmploymentApplicationFK_1.HasValue ? "" : ", @EmploymentApplicationFK_1 = " + Utils.valNull((EmploymentApplicationFK_1).ToString(), true)) + (!EmploymentApplicationFK_2.HasValue ? "" : ", @EmploymentApplicationFK_2 = " + Utils.valNull((EmploymentApplicationFK_2).ToString(), true)) + (Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1)) + (!FileSize_1.HasValue ? "" : ", @FileSize_1 = " + Utils.valNull((FileSize_1).ToString(), true)) + (!FileSize_2.HasValue ? "" : ", @FileSize_2 = " + Utils.valNull((FileSize_2).ToString(), true)) + (MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1)) + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) + (!AttachmentType_1.HasValue ? "" : ", @AttachmentType_1 = " + Utils.valNull((AttachmentType_1).ToString(), true)) + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + Utils.valNull((AttachmentType_2).ToString(), true));
         }
+        #endif
 
     }
 }

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
     {
         public partial class EmploymentApplicationAttachment_Search
         {
+            #if REPEAT // built in EmploymentApplicationAttachment.cs
             public string SysDataSP { private get; set; } = "[dbo].[hrEmploymentApplicationAttachmentData]";
+            #endif
 
             public string Search()
                     {

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in EmploymentApplication_Search.2.cs
 		public string Search()
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -56,5 +57,6 @@ namespace ErpWeb.Services.Models
 				+ (!DateRejected_2.HasValue ? "" : ", @rDateRejected_2 " + Utils.valNull(Utils.ToDateString(DateRejected_2)))
 				+ (Notes_1 == null ? "" : ", @rNotes_1 " + Utils.valNull(Notes_1, false));
 		}
+		#endif
 	}
 }

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEngineType", Schema = "dbo")]
-    public class EngineType
+    public partial class EngineType
     {
         [Display(Name = "Id")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -78,7 +78,9 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         private static string _sysDataSP = "EngineType.FilterSys";
+        #if REPEAT // built in EngineType.cs
         public static string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return

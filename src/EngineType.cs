@@ -10,24 +10,31 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for the EngineType table.
     /// </summary>
+    #if REPEAT // built in EngineType.2.cs
     [Table("tbEngineType", Schema = "dbo")]
+    #endif
     public partial class EngineType
 	{
         public EngineType() { }
 
         #region Model
 
+        #if REPEAT // built in EngineType.2.cs
         public string _ModelName => "EngineType";
         public string _TableName => "tbEngineType";
         public string _SelectSQL => "SELECT EntryID, EngineTypeName, BuiltBy, YearBuilt, CapacityKwh, CylinderCount, StrokeLength, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbEngineType";
+        #endif
 
+        #if REPEAT // built in EngineType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("<br>", ",").Replace("&", "");
         }
+        #endif
 
         //Return comma separated object variables, to be used for PUT & POST parameters.
         //Include in models in POST operations. When Posting, use lists and not sets (Single objects).
+        #if REPEAT // built in EngineType.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
@@ -37,7 +44,9 @@ namespace ErpWeb.Services.Models
                 .Replace(@"'", @"\'")
                 .Replace("/r/n", @"");
         }
+        #endif
 
+        #if REPEAT // built in EngineType.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "EngineType/Save/?"
@@ -57,19 +66,25 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
                 + "";
         }
+        #endif
 
         //Return url string, to be used for HTTP request in razor views.
+        #if REPEAT // built in EngineType.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("", "").Replace("&", "");
         }
+        #endif
 
+		#if REPEAT // built in EngineType.2.cs
 		public virtual async Task<ICollection<VesselEngine>> VesselEngineEngineTypeFKs(string sqlFilter = "") {
             return await DataAccess.LoadListAsync<VesselEngine>(VesselEngine.SysObjectsSP(), 
                 SessionHelper.GetUserEntryID(), ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, SecurityToken.GenerateToken()),
                 "VesselEngine/GetVesselEngine_X/?EngineTypeFK=" + EntryID.ToString() +"&z"+SecurityToken.GenerateToken()+"&" + sqlFilter);
 		}
+		#endif
 
+		#if REPEAT // built in EngineType.2.cs
 		[ForeignKey("BuiltBy")]        
         [InverseProperty("EngineTypeBuiltBys")]
 		public virtual Corporate CorporateBuiltBy {
@@ -80,6 +95,7 @@ namespace ErpWeb.Services.Models
                    return _CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("Corporate/GetCorporate_X/?EntryID=" + BuiltBy.ToString())[0]);
             }
         }
+		#endif
         private Corporate _CorporateBuiltBy;
 
 		#endregion
@@ -96,34 +112,44 @@ namespace ErpWeb.Services.Models
         }
 
 		//SP_SelectAll
+		#if REPEAT // built in EngineType.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//SP_SelectFirst
+		#if REPEAT // built in EngineType.2.cs
 		public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//SP_SelectLast
+		#if REPEAT // built in EngineType.2.cs
 		public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//SP_SelectPrevious
+		#if REPEAT // built in EngineType.2.cs
 		public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		//SP_SelectNext
+		#if REPEAT // built in EngineType.2.cs
 		public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 	}

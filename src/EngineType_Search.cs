@@ -2,36 +2,64 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EngineType_Search
+    public partial class EngineType_Search
     {
 
+        #if REPEAT // built in MessagesModel.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public string EngineTypeName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public int? BuiltBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public short? YearBuilt_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public int? CapacityKwh_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public byte? CylinderCount_1 { get; set; }
+        #endif
         
+        #if REPEAT // built in MessagesModel.cs
         public int? StrokeLength_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public string EngineTypeName_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public int? BuiltBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public short? YearBuilt_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public int? CapacityKwh_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MessagesModel.cs
         public byte? CylinderCount_2 { get; set; }
+        #endif
         
+        #if REPEAT // built in MessagesModel.cs
         public int? StrokeLength_2 { get; set; }
+        #endif
         
         private string _SPName = "SPNAME";
         public string SysDataSP { private get { return _SPName; } set { _SPName = value; } }

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEnvironmentalNuisanceComplaintAttachmentType", Schema = "dbo")]
-    public class EnvironmentalNuisanceComplaintAttachmentType
+    public partial class EnvironmentalNuisanceComplaintAttachmentType
     {
         #region Field/Column Declarations
 
@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ToString Functions
 
+        #if REPEAT // built in Environmental_NuisanceComplaint_Attachment_Type.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false)
@@ -92,6 +93,7 @@ namespace ErpWeb.Services.Models
                     .Replace("environmentalNuisanceComplaintAttachmentType", "?")
                     .Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Gets a string of the model for ajax calls
@@ -130,10 +132,12 @@ namespace ErpWeb.Services.Models
         /// Returns URL QueryString Key EntryID with value
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in Environmental_NuisanceComplaint_Attachment_Type.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("EntryID=", "").Replace("&", "");
         }
+        #endif
 
         #endregion
         #region Associations
@@ -141,11 +145,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Belongs To: tbEnvironmentalNuisanceComplaintAttachmentType.EnvironmentalNuisanceComplaintAttachmentType -> tbEnvironmentalNuisanceComplaintAttachment.EnvironmentalNuisanceComplaintAttachmentType
         /// </summary>
+        #if REPEAT // built in Environmental_NuisanceComplaint_Attachment_Type.cs
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachmentAttachmentTypes(string sqlFilter = "")
         {
             List<EnvironmentalNuisanceComplaintAttachment> list = await Task.Run(() => ErpWeb.Services.Models.EnvironmentalNuisanceComplaintAttachment.SelectList("SELECT TOP (1000) * FROM tbEnvironmentalNuisanceComplaintAttachment WHERE AttachmentType = " + this.EntryID + ""));
             return list;
         }
+        #endif
         #endregion
         #region Stored Procedure Functions
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
@@ -8,7 +7,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class EnvironmentalNuisanceComplaintAttachment_Search
+    public partial class EnvironmentalNuisanceComplaintAttachment_Search
     {
         #region Field/Column Declarations
 
@@ -120,6 +119,7 @@ namespace ErpWeb.Services.Models
         /// <returns>
         /// The SQL statement with the user, the session and the search criteria
         /// </returns>
+        #if REPEAT // built in Environmental_NuisanceComplaint_Attachment.cs
         public string Search()
         {
             string sql = "";
@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
             return sql;
         }
+        #endif
 
         #endregion
     };

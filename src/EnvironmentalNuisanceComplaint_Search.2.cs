@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// The _1 names must also stay as they are, because GenericCompare finds each start by its name
     /// as a string.
     /// </summary>
-    public class EnvironmentalNuisanceComplaint_Search
+    public partial class EnvironmentalNuisanceComplaint_Search
     {
 
         //PROPERTIES

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in EnvironmentalNuisanceComplaint_Search.2.cs
 		public string Search()
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -70,5 +71,6 @@ namespace ErpWeb.Services.Models
 				+ (!BillDetailsFK_1.HasValue ? "" : ", @rBillDetailsFK_1 " + Utils.valNull(BillDetailsFK_1.ToString(), true))
 				+ (!BillDetailsFK_2.HasValue ? "" : ", @rBillDetailsFK_2 " + Utils.valNull(BillDetailsFK_2.ToString(), true));
 		}
+		#endif
 	}
 }

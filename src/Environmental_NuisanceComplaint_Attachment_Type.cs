@@ -24,7 +24,9 @@ namespace ErpWeb.Services.Models
     /// IsDeleted:  
     /// SysRowVersion:  
     /// </summary>
+    #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
     [Table("tbEnvironmentalNuisanceComplaintAttachmentType", Schema = "dbo")]
+    #endif
     public partial class EnvironmentalNuisanceComplaintAttachmentType
     {
         /// <summary>
@@ -75,11 +77,17 @@ namespace ErpWeb.Services.Models
         // Internal data, always assign static
         private static string _className = typeof(EnvironmentalNuisanceComplaintAttachmentType).FullName;
         // Internal data, always assign static
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public string _ModelName => "EnvironmentalNuisanceComplaintAttachmentType";
+        #endif
         // Internal data, always assign static
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public string _TableName => "tbEnvironmentalNuisanceComplaintAttachmentType";
+        #endif
         // Internal data, always assign static
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public string _SelectSQL => SELECT_SQL;
+        #endif
 
         public override string ToString()
         {
@@ -90,6 +98,7 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
@@ -99,7 +108,9 @@ namespace ErpWeb.Services.Models
                 .Replace("\n", "\\n")
                 .Replace("\r", "\\r");
         }
+        #endif
 
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -114,6 +125,7 @@ namespace ErpWeb.Services.Models
                 + "sysRowVersion=" + (SysRowVersion.ToString()) + "&"
                 + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -135,6 +147,7 @@ namespace ErpWeb.Services.Models
                 + EntryID.ToString() + " " + sqlFilter) : null);
         }
 
+        #if REPEAT // built in EnvironmentalNuisanceComplaintAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             var ret = "WHERE pkEntryID=" +
@@ -172,6 +185,7 @@ namespace ErpWeb.Services.Models
                     + " = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND pkSessionID"
                     + " = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND pkSearchString = " + Utils.valNull(search) + " AND pkFindNextRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     /// <summary>

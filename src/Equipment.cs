@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
 			set { _sysDataSP = value; }
 		}
 
+		#if REPEAT // built in Equipment_Search.cs
 		public string Search()
 		{
 			return "SELECT * FROM fnListFromQuery ('"
@@ -158,6 +159,7 @@ namespace ErpWeb.Services.Models
 				+ (GoodsReceivedNotesFK_2 == null ? "" : "&GoodsReceivedNotesFK_2=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true))
 				+ (SerialNumber_1 == null ? "" : "&SerialNumber_1=" + Utils.valNull(SerialNumber_1, false));
 		}
+		#endif
 
 	}
 

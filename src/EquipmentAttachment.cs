@@ -17,16 +17,23 @@ namespace ErpWeb.Services.Models
 		#region Init
 		public EquipmentAttachment() { }
 		#region _ModelName
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public string _ModelName { get { return "EquipmentAttachment"; } }
+		#endif
 		#endregion
 		#region _TableName
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public string _TableName { get { return "tbEquipmentAttachment"; } }
+		#endif
 		#endregion
 		#region _SelectSQL
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public string _SelectSQL { 
 			get { return "SELECT * FROM tbEquipmentAttachment"; }
 		}
+		#endif
 		#endregion
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public override string ToString() { return ToStringUrlParameters().Replace(@"""", "").Replace(@"""", "").Replace(",", "");} 
 		public string ToStringJson(bool withParents = true) {
 			return this.ToStringUrlParameters(withParents).Replace(@"""", "").Replace(@"""", "").Replace(":", @""":""").Replace(",", @""",""").Replace(" ", " ");
@@ -51,6 +58,7 @@ namespace ErpWeb.Services.Models
 			, String.IsNullOrEmpty(SysRef) ? ", \"__SysRef__isNull\": true" : ", \"SysRef\":\"" + SysRef + @""""
 			, @"""");
 	 	}
+		#endif
 		public string ToStringUrl()
 	 	{
 	 		return this.ToStringUrlParameters().Replace(", \"", "").Replace(@"""", "").Replace(",", "");
@@ -59,6 +67,7 @@ namespace ErpWeb.Services.Models
 		
 		#region EquipmentEquipmentFK
 		Equipment _EquipmentEquipmentFK;
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		[ForeignKey("EquipmentFK")]
 		[InverseProperty("EquipmentAttachmentEquipmentFKs")]
 		public virtual Equipment EquipmentEquipmentFK { 
@@ -71,10 +80,12 @@ namespace ErpWeb.Services.Models
 				return this._EquipmentEquipmentFK;
 			}
 		}
+		#endif
 		#endregion
 		
 		#region EquipmentAttachmentTypeAttachmentType
 		EquipmentAttachmentType _EquipmentAttachmentTypeAttachmentType;
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("EquipmentAttachmentAttachmentTypes")]
 		public virtual EquipmentAttachmentType EquipmentAttachmentTypeAttachmentType { 
@@ -87,15 +98,19 @@ namespace ErpWeb.Services.Models
 				return this._EquipmentAttachmentTypeAttachmentType;
 			}
 		}
+		#endif
 		#endregion
 
 		#endregion
 		#endregion
 		#region Static
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value;} }
+		#endif
 		private static string _SysDataSP = "SysAppEquipmentAttachment_Search2Json";
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
@@ -106,7 +121,9 @@ namespace ErpWeb.Services.Models
 				", @PageSize=", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
 		}
+		#endif
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string RowFirst(int id, string search = "") {
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
@@ -116,7 +133,9 @@ namespace ErpWeb.Services.Models
 				", @RowFirst=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
 		}
+		#endif
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string RowLast(int id, string search = "") {
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
@@ -126,7 +145,9 @@ namespace ErpWeb.Services.Models
 				", @RowLast=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
 		}
+		#endif
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string RowPrevious(int id, string search = "") {
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
@@ -136,7 +157,9 @@ namespace ErpWeb.Services.Models
 				", @RowPrevious=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
 		}
+		#endif
 
+		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public static string RowNext(int id, string search = "") {
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
@@ -146,6 +169,7 @@ namespace ErpWeb.Services.Models
 				", @RowNext=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
 		}
+		#endif
 		#endregion
 	} // end class EquipmentAttachment
 } // end namespace

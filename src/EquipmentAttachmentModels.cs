@@ -5,12 +5,13 @@ using System.IO;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Interface;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EquipmentAttachment.cs
     [Table("tbEquipmentAttachment", Schema = "dbo")]
-    public class EquipmentAttachment
+    #endif
+    public partial class EquipmentAttachment
     {
         private static string _sysDataSP = System.Configuration.ConfigurationManager.AppSettings["DB_SP_DataGeneric"].ToString();
         private Equipment _equipmentEquipmentFK;
@@ -145,10 +146,12 @@ namespace ErpWeb.Services.Models
                  "sysRef : " + (String.IsNullOrEmpty(SysRef) ? "undefined" : "\"" + SysRef + "\",") +
                  "}";
         }
+        #if REPEAT // built in EquipmentAttachment.cs
         public String ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\",", "");
         }
+        #endif
         #endregion
 
         #region Foreign Key Objects
@@ -259,7 +262,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class EquipmentAttachment_Search
+    public partial class EquipmentAttachment_Search
     {
         #region Properties
         private String _sysDataSP = System.Configuration.ConfigurationManager.AppSettings["DB_SP_DataGeneric"].ToString();
@@ -329,6 +332,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
        #region Methods
+        #if REPEAT // built in EquipmentAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP +
@@ -349,6 +353,7 @@ namespace ErpWeb.Services.Models
                    (!AttachmentType_1.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
                    (!AttachmentType_2.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
         #endregion
     }
 }

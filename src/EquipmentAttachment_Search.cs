@@ -9,12 +9,15 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  public class EquipmentAttachment_Search 
+  public partial class EquipmentAttachment_Search 
   {
 
+    #if REPEAT // built in EquipmentAttachmentModels.cs
     public string SysDataSP { private get; set; } = TABLE.ERP_SYS.Name + "." + TABLE.ERP_SYS.SP.ALL_tbEquipmentAttachment;
+    #endif
 
     public EquipmentAttachment_Search() { }
+    #if REPEAT // built in EquipmentAttachmentModels.cs
     public int? EntryID_1 { get; set; }
 	public int? EntryID_2 { get; set; } 
 	public int? EquipmentFK_1 { get; set; } 
@@ -29,6 +32,7 @@ namespace ErpWeb.Services.Models
 	public string Notes_2 { get; set; } 
 	public int? AttachmentType_1 { get; set; } 
 	public int? AttachmentType_2 { get; set; } 
+    #endif
 	
 
     public String Search()

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class Equipment_Search
+    public partial class Equipment_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -47,7 +47,9 @@ namespace ErpWeb.Services.Models
         public string SerialNumber_2 { get; set; }
 
         private string _SysDataSP = "USP_EquipmentSearch";
+        #if REPEAT // built in Equipment.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     #region WebServiceLogging
 
     [Table("tbWebServiceLogging", Schema = "dbo")]
-    public class WebServiceLogging
+    public partial class WebServiceLogging
     {
         #region Model properties
 
@@ -129,10 +129,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", ":");
         }
 
+        #if REPEAT // built in WebServiceLogging.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("'", @"\'").Replace("(", "{").Replace(")", "}");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -214,7 +216,7 @@ namespace ErpWeb.Services.Models
 
     #region WebServiceLogging_Search
 
-    public class WebServiceLogging_Search
+    public partial class WebServiceLogging_Search
     {
         #region Search properties
 
@@ -308,12 +310,15 @@ namespace ErpWeb.Services.Models
 
         #region Paging model properties
 
+        #if REPEAT // built in WebServiceLogging_Search.cs
         public string SysDataSP { private get; set; } = "exec sp_SysData 'WebServiceLogging'";
+        #endif
 
         #endregion Paging model properties
 
         #region Paging model methods
 
+        #if REPEAT // built in WebServiceLogging_Search.cs
         public string Search()
         {
             return SysDataSP +
@@ -327,6 +332,7 @@ namespace ErpWeb.Services.Models
                 (TimeSent_2 == null ? "" : " ,@TimeSent_2=" + Utils.valNull(Utils.ToDateString(TimeSent_2))) +
                 (Username_1 == null ? "" : " ,@Username=" + Utils.valNull(Username_1));
         }
+        #endif
 
         #endregion Paging model methods
     }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.FrameworkIS80;
 
 
 using Newtonsoft.Json;
@@ -124,8 +123,9 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class ScheduledPayments_Search
+	public partial class ScheduledPayments_Search
 	{
+		#if REPEAT // built in ScheduledPayments_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? AccountChartFK_1 { get; set; }
 		public decimal? Amount_1 { get; set; }
@@ -142,9 +142,11 @@ namespace ErpWeb.Services.Models
 		public bool? IsActive_2 { get; set; }
 		public int? PostingChartFK_2 { get; set; }
 		public string Notes_2 { get; set; }
+		#endif
 
 		string _StoredProcedure = "";
 		public ScheduledPayments_Search() {}
+		#if REPEAT // built in ScheduledPayments_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ""
@@ -165,5 +167,6 @@ namespace ErpWeb.Services.Models
 
 			;
 		}
+		#endif
 	}
 }

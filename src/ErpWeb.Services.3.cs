@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     #region Class
     
     [System.ComponentModel.DataAnnotations.Schema.TableAttribute("tbClassAwarded", Schema ="dbo")]
-    public  class ClassAwarded 
+    public  partial class ClassAwarded 
     {
         public ClassAwarded() { }
     
@@ -75,10 +75,12 @@ namespace ErpWeb.Services.Models
             get { return "[Models_Class_ClassAwarded_Select]"; }
         }
 
+        #if REPEAT // built in ClassAwarded.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&id=", "&EntryID_1=").Replace("&EntryID=", "&EntryID_1=").Replace("&","");
         }
+        #endif
         
         public string ToStringJson(bool withParents = true)
         {
@@ -90,6 +92,7 @@ namespace ErpWeb.Services.Models
                 .Replace("=", ":");
         }
 
+        #if REPEAT // built in ClassAwarded.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
@@ -104,11 +107,14 @@ namespace ErpWeb.Services.Models
                 "&SysRowVersion=" + SysRowVersion.ToString() +
                 "&";
         }
+        #endif
 
+        #if REPEAT // built in ClassAwarded.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&EntryID=", "").Replace("&", "");
         }
+        #endif
          
     
     //--BackChild_CFK_Begin
@@ -244,7 +250,7 @@ namespace ErpWeb.Services.Models
     
     #region Search Class
            
-    public class ClassAwarded_Search
+    public partial class ClassAwarded_Search
     {
 
         private string _sysDataSP = Common.Spname;
@@ -267,7 +273,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
     				
     [System.ComponentModel.DataAnnotations.Display( Name = "EntryID")]
-    				[ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "EntryID_1",  ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)] 
+    				[GenericCompare(CompareToPropertyName = "EntryID_1",  ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)] 
     public Nullable<int> EntryID_2 {get; set;}
     
     [System.ComponentModel.DataAnnotations.Display( Name = "ClassAwardedName")]

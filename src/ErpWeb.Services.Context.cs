@@ -186,9 +186,10 @@ namespace ErpWeb.Services.Models
 	
 
 #region Model Invoice Request Lpo_Search
-    public class InvoiceRequestLpo_Search
+    public partial class InvoiceRequestLpo_Search
     {
         // Search criteria
+        #if REPEAT // built in InvoiceRequestLpo_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceRequestFK_1 { get; set; }
@@ -213,6 +214,7 @@ namespace ErpWeb.Services.Models
         public DateTime? ApprovalDate_2 { get; set; }
         public string ApprovalCode_1 { get; set; }
         public string ApprovalCode_2 { get; set; }
+        #endif
 
         private string sysDataSP = "dbo.sp_Erp_Data ";
         public string SysDataSP

@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Search any field.
         /// </summary>
+        #if REPEAT // built in PayItemSchedule_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
@@ -211,6 +212,7 @@ namespace ErpWeb.Services.Models
                 + (DateStopped_2 == null ? "" : ", @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
                 ;
         }
+        #endif
     }
 
 }

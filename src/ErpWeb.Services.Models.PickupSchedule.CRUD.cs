@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.BLogic;
 using System.Net.Http;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Data;
 using System.Threading.Tasks;
-using ErpWeb.Services.MyClient;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

@@ -22,27 +22,35 @@ namespace ErpWeb.Services.Models
 	
 		#region ErpWeb_Model_Master
 
+		#if REPEAT // built in WsNibssppApi.cs
 		public string _ModelName
 		{
 			get { return "WsNibssppApi"; }
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		public string _TableName
 		{
 			get { return "tbWsNibssppApi"; }
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		public string _SelectSQL
 		{
 			get { return "Select * from tbWsNibssppApi"; }
 		}
+		#endif
 		
 		
+		#if REPEAT // built in WsNibssppApi.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(":null", ":\"\"").Replace("{&", "{").Replace("&", "");
 					   
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true)
 		{
@@ -95,10 +103,12 @@ namespace ErpWeb.Services.Models
 						   
 		}
 
+		#if REPEAT // built in WsNibssppApi.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("&}", "").Replace("&", "");
 		}
+		#endif
 
 		#endregion 
 
@@ -351,6 +361,7 @@ namespace ErpWeb.Services.Models
 		  }
 		}
 
+		#if REPEAT // built in WsNibssppApi.cs
 		static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP +
@@ -360,7 +371,9 @@ namespace ErpWeb.Services.Models
 				  ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		static public string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP +
@@ -369,7 +382,9 @@ namespace ErpWeb.Services.Models
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		static public string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP +
@@ -378,7 +393,9 @@ namespace ErpWeb.Services.Models
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		static public string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP +
@@ -387,7 +404,9 @@ namespace ErpWeb.Services.Models
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsNibssppApi.cs
 		static public string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP +
@@ -396,6 +415,7 @@ namespace ErpWeb.Services.Models
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 		#endregion

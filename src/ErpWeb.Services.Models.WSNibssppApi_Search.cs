@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 		  }
 		}
 
+		#if REPEAT // built in WsNibssppApi_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP +
@@ -48,6 +49,7 @@ namespace ErpWeb.Services.Models
 			  (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
 			  (HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1=" + ErpWeb.Services.MyCode.Utils.valNull(HttpResponseEndPoint_1, false)); 
 		}
+		#endif
 
 		#endregion
 

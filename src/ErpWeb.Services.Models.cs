@@ -10,21 +10,28 @@ namespace ErpWeb.Services.Models {
     {
         private Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdr;
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public WsRmtSinglePaymentReqStatusIn() { }
+        #endif
 
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public string _ModelName => "WsRmtSinglePaymentReqStatusIn";
         public string _TableName => "tbWsRmtSinglePaymentReqStatusIn";
         public string _SelectSQL => "SELECT * FROM vwWsRmtSinglePaymentReqStatusIn ";
         public static string SysDataSP { private get; set; } = "pWsRmtSinglePaymentReqStatusIn_X";
+        #endif
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "")
                 .Replace("RmtSinglePaymentReqStatusIn?", "")
                 .Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "")
@@ -33,6 +40,7 @@ namespace ErpWeb.Services.Models {
                 .Replace("=", " =" )
                 .Replace(" = <null> &\n", ":null,\n");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -56,17 +64,21 @@ namespace ErpWeb.Services.Models {
                 + (String.IsNullOrEmpty(TransactionId) ? "" : "&TransactionId=" + TransactionId + "")
                 + "";
         }
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "")
                 .Replace("", "")
                 .Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
            (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X(" EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -75,6 +87,7 @@ namespace ErpWeb.Services.Models {
                 + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
@@ -99,6 +112,7 @@ namespace ErpWeb.Services.Models {
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 
     public partial class WsRmtSinglePaymentReqStatusIn_Search
@@ -106,6 +120,7 @@ namespace ErpWeb.Services.Models {
         public WsRmtSinglePaymentReqStatusIn_Search() { }
 
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusIn_Search.cs
         public string SysDataSP { private get; set; } = "pWsRmtSinglePaymentReqStatusIn_X";
         public string Search()
         {
@@ -120,6 +135,7 @@ namespace ErpWeb.Services.Models {
               + (TransactionId_1 == null ? "" : ", @TransactionId_1=N" + MyCode.Utils.valNull(TransactionId_1, false))
             ;
         }
+        #endif
     }
 
     [Table("tbWsRmtSinglePaymentReqStatusOut", Schema = "dbo")]
@@ -190,10 +206,12 @@ namespace ErpWeb.Services.Models {
                 .Replace("&", "");
         }
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusOut.cs
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
            (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X(" EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

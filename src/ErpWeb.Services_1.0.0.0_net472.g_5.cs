@@ -54,7 +54,9 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _ApprovedBy_2;
 
+        #if REPEAT // built in BusinessRuleOverride_Search.cs
         private string _SysDataSP = "msp_Data_Fetch_CoreProjectApp";
+        #endif
 
         public string SysDataSP {
             private get {
@@ -65,6 +67,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in BusinessRuleOverride_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -85,6 +88,7 @@ namespace ErpWeb.Services.Models
                 + (ApprovedBy_2.HasValue ? ", @ApprovedBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(ApprovedBy_2.ToString(), true) : "")
                 + (ClientName_1 != null ? ", @ClientName_1=" + ErpWeb.Services.MyCode.Utils.valNull(ClientName_1, false) : "");
         }
+        #endif
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// summary for the e-mail recipients and sends a fixed text to the SMS numbers. Each channel
     /// runs only when its list is non-empty.
     /// </summary>
-    public class BusinessLogic
+    public partial class BusinessLogic
     {
         #region Legal Proceeding
         public static async Task NotifyAfterPost(LegalProceeding rec, MyCode.Utils.CrudAction pAction,

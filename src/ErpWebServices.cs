@@ -14,7 +14,6 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Models;
 	
 	public class SchoolCourseRegistration_Search
 	{

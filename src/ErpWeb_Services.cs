@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models {
 		public ShipmentAttachment_Search() {
 		}
 		
+		#if REPEAT // built in ShipmentAttachment_Search.cs
 		public string Search() {
 		    return _SearchSQL + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
@@ -76,6 +77,7 @@ namespace ErpWeb.Services.Models {
 		    (this.AttachmentType_1 == null ? "" : (" and (cb2.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.AttachmentType_1.ToString(), true))) +
 		    (this.AttachmentType_2 == null ? "" : (" and cb2.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.AttachmentType_2.ToString(), true)));
 		}
+		#endif
 		
 	}
 	
@@ -336,6 +338,7 @@ namespace ErpWeb.Services.Models {
 		private static string selectSQL = "Select " + DB.tbShipmentChargesPayment_Columns;
 
 		// ShipmentFK
+		#if REPEAT // built in ShipmentChargesPayment.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ShipmentFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentShipmentFKs")]
 		public virtual Shipment ShipmentShipmentFK {
@@ -345,8 +348,10 @@ namespace ErpWeb.Services.Models {
 				return shipmentShipmentFK;
 			}
 		}
+		#endif
 		
 		// CurrencyFK
+		#if REPEAT // built in ShipmentChargesPayment.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("CurrencyFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
@@ -356,8 +361,10 @@ namespace ErpWeb.Services.Models {
 				return currencyCurrencyFK;
 			}
 		}
+		#endif
 		
 		// DebitBankAccountFK
+		#if REPEAT // built in ShipmentChargesPayment.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("DebitBankAccountFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentDebitBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK {
@@ -367,8 +374,10 @@ namespace ErpWeb.Services.Models {
 				return customerBankAccountDebitBankAccountFK;
 			}
 		}
+		#endif
 		
 		// CreditBankAccountFK
+		#if REPEAT // built in ShipmentChargesPayment.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("CreditBankAccountFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentCreditBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK {
@@ -378,8 +387,10 @@ namespace ErpWeb.Services.Models {
 				return customerBankAccountCreditBankAccountFK;
 			}
 		}
+		#endif
 		
 		// PaidBy
+		#if REPEAT // built in ShipmentChargesPayment.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("PaidBy")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentPaidBys")]
 		public virtual Customer CustomerPaidBy {
@@ -389,6 +400,7 @@ namespace ErpWeb.Services.Models {
 				return customerPaidBy;
 			}
 		}
+		#endif
 		
 		#region Collections
 		#endregion

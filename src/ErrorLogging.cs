@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in ErrorLogging_Search.cs
         public string Search()
         {
             var s = "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +  "', '" + Utils.GetSessionValue(Sessions.SessionID, "");
@@ -124,5 +125,6 @@ namespace ErpWeb.Services.Models
             
             return s;
         }
+        #endif
     }
 }

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
-    public class ErrorLogging_Search
+    public partial class ErrorLogging_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Globalization;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Utility;
 
 
 namespace ErpWeb.Services.Models

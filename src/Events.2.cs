@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using ErpWeb.Services.ViewModels;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -10,7 +9,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEvents", Schema = "dbo")]
-    public class Events
+    public partial class Events
     {
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -78,8 +77,10 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
+        #if REPEAT // built in Events.cs
         public override string ToString()
         { return ToStringUrlParameters().Replace("\"", "'").Replace("{", "").Replace("}", ""); }
+        #endif
 
         #endregion
 
@@ -116,8 +117,10 @@ namespace ErpWeb.Services.Models
 
         #region ToStringUrl
 
+        #if REPEAT // built in Events.cs
         public string ToStringUrl()
         { return ToStringUrlParameters().Replace("{", "").Replace("&Deleted=True", "").Replace("}", ""); }
+        #endif
 
         #endregion
 

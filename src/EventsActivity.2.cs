@@ -12,7 +12,7 @@ using Newtonsoft.Json.Converters;
 namespace ErpWeb.Services.Models
 {
     [Table("tbEventsActivity", Schema = "dbo")]
-    public class EventsActivity
+    public partial class EventsActivity
     {
         public EventsActivity( )
         {
@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return A.OTWB.B(410957); } }
         public string _SelectSQL { get { return A.OTWB.B(410990); } }
 
+        #if REPEAT // built in EventsActivity.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
@@ -77,6 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -100,6 +102,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
         }
 
+        #if REPEAT // built in EventsActivity.cs
         public virtual async Task<ICollection<EventsTicket>> EventsTicketEventsActivityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(A.OTWB.B(1490789)))
@@ -109,7 +112,9 @@ namespace ErpWeb.Services.Models
             var records = await DTO.EventsTicket(A.OTWB.B(1490536) + EntryID + sqlFilter + A.OTWB.B(1490921));
             return records;
         }
+        #endif
 
+        #if REPEAT // built in EventsActivity.cs
         [InverseProperty("EventsActivityEventsFKs")]
         [ForeignKey("EventsFK")]
         public virtual Events EventsEventsFK
@@ -119,6 +124,7 @@ namespace ErpWeb.Services.Models
                 return EventsFK >= 1 ? _EventsEventsFK ?? (_EventsEventsFK = DTO.Events_X(A.OTWB.B(411175) + EventsFK)[0]) : null;
             }
         } Events _EventsEventsFK = null;
+        #endif
 
         private static string _SysDataSP = A.OTWB.B(411266);
         public static string SysDataSP
@@ -127,33 +133,43 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in EventsActivity.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in EventsActivity.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in EventsActivity.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in EventsActivity.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in EventsActivity.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class EventsActivity_Search
+    public partial class EventsActivity_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -192,6 +208,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in EventsActivity_Search.cs
         public string Search()
         {
             string search = A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
@@ -203,5 +220,6 @@ namespace ErpWeb.Services.Models
             + (EventDate_2.HasValue ? A.OTWB.B(411408) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EventDate_2)) : "");
             return search;
         }
+        #endif
     }
 }

@@ -9,7 +9,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EventsActivity.2.cs
     [Table("tbEventsActivity", Schema = "dbo")]
+    #endif
     public partial class EventsActivity
     {
         #region Public Member Variables
@@ -18,14 +20,18 @@ namespace ErpWeb.Services.Models
         private static string _modelName = "EventsActivity";
 
         // Constructor
+        #if REPEAT // built in EventsActivity.2.cs
         public EventsActivity()
         {
         }
+        #endif
 
         // Public Functions
+        #if REPEAT // built in EventsActivity.2.cs
         public string _ModelName { get { return "EventsActivity"; } }
         public string _TableName { get { return "tbEventsActivity"; } }
         public string _SelectSQL { get { return "select * from xEventsActivity"; } }
+        #endif
 
 
         public override string ToString()
@@ -45,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
 
         // Returns the object serialized as a URL Parameters
+        #if REPEAT // built in EventsActivity.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -60,12 +67,15 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")
             + "";
         }
+        #endif
 
         // Returns the URL to GET the object
+        #if REPEAT // built in EventsActivity.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "");
         }
+        #endif
 
         [InverseProperty("EventsActivityEventsFKs")]
         [ForeignKey("EventsFK")]

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class EventsTicket_Search
+    public partial class EventsTicket_Search
     {
         #region X_Selector Fields
 
@@ -234,10 +234,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// search
         /// </summary>
+        #if REPEAT // built in EventsTicket_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='EventsTicket_Search',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "', " + (!EntryID_1.HasValue ? "" : "@L_A_02252='" + Utils.valNull(EntryID_1.ToString(), true) + "' " ) + (!EntryID_2.HasValue ? "" : "@L_A_03252='" + Utils.valNull(EntryID_2.ToString(), true) + "' " ) + (DeviceID_1 == null ? "" : "@L_A_04252='" + Utils.valNull(DeviceID_1, false) + "' " ) + (TagId_1 == null ? "" : "@L_A_05252='" + Utils.valNull(TagId_1, false) + "' " ) + (!EventsActivityFK_1.HasValue ? "" : "@L_A_06252='" + Utils.valNull(EventsActivityFK_1.ToString(), true) + "' " ) + (!EventsActivityFK_2.HasValue ? "" : "@L_A_07252='" + Utils.valNull(EventsActivityFK_2.ToString(), true) + "' " ) + (!TicketTypeFK_1.HasValue ? "" : "@L_A_08252='" + Utils.valNull(TicketTypeFK_1.ToString(), true) + "' " ) + (!TicketTypeFK_2.HasValue ? "" : "@L_A_09252='" + Utils.valNull(TicketTypeFK_2.ToString(), true) + "' " ) + (!AmountPaid_1.HasValue ? "" : "@L_A_10252='" + Utils.valNull(AmountPaid_1.ToString(), true) + "' " ) + (!AmountPaid_2.HasValue ? "" : "@L_A_11252='" + Utils.valNull(AmountPaid_2.ToString(), true) + "' " ) + (!TransactionFee_1.HasValue ? "" : "@L_A_12252='" + Utils.valNull(TransactionFee_1.ToString(), true) + "' " ) + (!TransactionFee_2.HasValue ? "" : "@L_A_13252='" + Utils.valNull(TransactionFee_2.ToString(), true) + "' " ) + (TicketID_1 == null ? "" : "@L_A_14252='" + Utils.valNull(TicketID_1, false) + "' " );
         }
+        #endif
         #endregion
     }
 }

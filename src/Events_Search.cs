@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
-    public class Events_Search
+    public partial class Events_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -22,13 +22,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "EventName")]
         public string EventName_2 { get; set; }
 
+        #if REPEAT // built in Events.cs
         string _SysDataSP = A.OTWB.B(410868);
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in Events.cs
         public string Search()
         {
             string search = A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
@@ -37,5 +40,6 @@ namespace ErpWeb.Services.Models
             + (EventName_1 != null ? A.OTWB.B(410893) + ErpWeb.Services.MyCode.Utils.valNull(EventName_1, false) : "");
             return search;
         }
+        #endif
     }
 }

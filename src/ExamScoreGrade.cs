@@ -1,6 +1,3 @@
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Mapper;
-using ErpWeb.Services.Metadata;
 using System;
 using System.Linq;
 using System.Web;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// workflow's processing-exception table whose ExceptionTypeID equals this EntryID.
     /// </summary>
     [Table("tbExceptionType", Schema = "dbo")]
-    public class ExceptionType
+    public partial class ExceptionType
     {
 
         #region Model
@@ -291,6 +291,7 @@ namespace ErpWeb.Services.Models
         /// and the other ToString methods turn the |A| and |Q| markers into double and single
         /// quotes.
         /// </summary>
+        #if REPEAT // built in ExceptionType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             // An EntryID below 1 is written as |Q||Q|, which becomes an empty quoted value once
@@ -308,6 +309,7 @@ namespace ErpWeb.Services.Models
                     $@"SysRowVersion=|A|{SysRowVersion}|A|&" +
                 $@"&";
         }
+        #endif
 
         public string ToStringUrl()
         {

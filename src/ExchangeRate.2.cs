@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     /// members the upper bound. The GenericCompare attributes require each end to be greater than
     /// or equal to its start.
     /// </summary>
-    public class ExchangeRate_Search
+    public partial class ExchangeRate_Search
     {
         private int? _EntryID1;
         private int? _CurrencyFK1;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
     /// it.
     /// </summary>
     [Table("tbExpectedDuration", Schema = "dbo")]
-    public class ExpectedDuration
+    public partial class ExpectedDuration
     {
         private int _entryID;
         private string _expectedDurationName;
@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
         /// inside ExpectedDurationName or a formatted date is rewritten as well. "?EntryID=5&amp;"
         /// becomes "{EntryID:5,".
         /// </summary>
+        #if REPEAT // built in ExpectedDuration.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ":").Replace(":}", "").Replace(",}", "}"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -236,12 +237,15 @@ namespace ErpWeb.Services.Models
             "IsDeleted=" + IsDeleted.ToString() +
             "&SysRowVersion=" + SysRowVersion.ToString() + "&";
         }
+        #endif
 
         /// <summary>
         /// All separators are removed, so "?EntryID=5&amp;ExpectedHours=2&amp;" becomes
         /// "EntryID5ExpectedHours2".
         /// </summary>
+        #if REPEAT // built in ExpectedDuration.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        #endif
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingExpectedDurationFKs(string sqlFilter = "")
         {
             // Each '?' in sqlFilter becomes a single quote, so callers write text literals as

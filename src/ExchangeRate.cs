@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     [Table("tbExchangeRate", Schema = "dbo")]
     public partial class ExchangeRate
 	{
+        #if REPEAT // built in ExchangeRate.tabMap.cs
         public int EntryID { get; set; }
         public int CurrencyFK { get; set; }
         public decimal EquivalentPerUSD { get; set; }
@@ -25,12 +26,15 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
         public decimal? OpenMarketPerUSD { get; set; }
+        #endif
 
         private Currency _currencyCurrencyFK;
 
+        #if REPEAT // built in ExchangeRate.tabMap.cs
         public string _ModelName { get { return "ExchangeRate"; } }
         public string _TableName { get { return "tbExchangeRate"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbExchangeRate]"; } }
+        #endif
 
         public override string ToString()
         {
@@ -75,9 +79,11 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
         }
 
+		#if REPEAT // built in ExchangeRate.tabMap.cs
 		[ForeignKey("CurrencyFK")]
         [InverseProperty("ExchangeRateCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK < 1 ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("|:" + CurrencyFK.ToString())[0]); } }
+		#endif
 
         /// <summary>
         /// Every request carries the session user and session id. Page numbers use the invariant

@@ -7,8 +7,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ExchangeRate.cs
     [Table("tbExchangeRate", Schema = "dbo")]
-    public class ExchangeRate
+    #endif
+    public partial class ExchangeRate
     {
 
         #region L_74_46845_EntryID
@@ -259,40 +261,48 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns Url Parameters
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("|", "%7C").Replace("?", "%3F").Replace("&", "");
         }
+        #endif
         #endregion
 
         #region L_74_46845_ToStringJson
         /// <summary>
         /// Returns Url Parameters Encoded in Json
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("|", "%7C").Replace("?", "%3F").Replace("&", "%26").Replace(";", "%3B").Replace(",", ":");
         }
+        #endif
         #endregion
 
         #region L_74_46845_ToStringUrlParameters
         /// <summary>
         /// Returns Url Parameters
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "&" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=" + "&") + (CurrencyFK < 1 ? "" : (withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")) + (EquivalentPerUSD < 1 ? "EquivalentPerUSD=" + "&" : "EquivalentPerUSD=" + EquivalentPerUSD.ToString() + "&") + "ExchangeDate=" + ExchangeDate.ToString() + "&" + (!CreatedBy.HasValue ? "CreatedBy=" + "&" : "CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "CreatedOn=" + "&" : "CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "UpdatedBy=" + "&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "UpdatedOn=" + "&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=" + "&" : "SysRef=" + SysRef + "&") + (!OpenMarketPerUSD.HasValue ? "OpenMarketPerUSD=" + "&" : "OpenMarketPerUSD=" + OpenMarketPerUSD.ToString() + "&") + "" + "&";
         }
+        #endif
         #endregion
 
         #region L_74_46845_ToStringUrl
         /// <summary>
         /// Returns Url Parameters without separators
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "");
         }
+        #endif
         #endregion
 
         #region L_74_46845_CurrencyCurrencyFK
@@ -335,42 +345,52 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets records for static tables.
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_ALL',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         /// <summary>
         /// Returns First
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_First',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Returns last
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Last',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Returns Previous
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Previous',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Returns Next
         /// </summary>
+        #if REPEAT // built in ExchangeRate.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Next',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// applies no limit on that side. Dates are sent through ToDateString. Numbers are sent
         /// through valNull with true.
         /// </summary>
+        #if REPEAT // built in ExchangeRate.2.cs
         public string Search()
         {
             return
@@ -28,10 +29,12 @@ namespace ErpWeb.Services.Models
 		    (OpenMarketPerUSD_1 == null ? "" : "&OpenMarketPerUSD_1=" + Utils.valNull(OpenMarketPerUSD_1.ToString(), true))+
 		    (OpenMarketPerUSD_2 == null ? "" : "&OpenMarketPerUSD_2=" + Utils.valNull(OpenMarketPerUSD_2.ToString(), true));
         }
+        #endif
         /// <summary>
         /// The _1 and _2 properties form a pair of bounds for the same column. Either one may be
         /// set alone.
         /// </summary>
+        #if REPEAT // built in ExchangeRate.2.cs
         public int? EntryID_1 { get; set; }
         public int? CurrencyFK_1 { get; set; }
         public decimal? EquivalentPerUSD_1 { get; set; }
@@ -42,6 +45,7 @@ namespace ErpWeb.Services.Models
         public decimal? EquivalentPerUSD_2 { get; set; }
         public System.DateTime? ExchangeDate_2 { get; set; }
         public decimal? OpenMarketPerUSD_2 { get; set; }
+        #endif
 		
     }
 }

@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class ExpatriateQuota_Search
+    public partial class ExpatriateQuota_Search
     {
         public ExpatriateQuota_Search() { }
         [Display(Name = "EntryID")]

@@ -9,8 +9,9 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class ExpectedDeposit_Search
+    public partial class ExpectedDeposit_Search
     {
+        #if REPEAT // built in ExpectedDeposit_Search.generated.cs
         public string SysDataSP { private get; set; } = "dbo.Wss_ErpSys_Data";
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -51,6 +52,7 @@ namespace ErpWeb.Services.Models
         public string ClientName_1 { get; set; }
         public int? WsNqrRequestFK_1 { get; set; }
         public int? WsNqrRequestFK_2 { get; set; }
+        #endif
 
 
         public string Search()

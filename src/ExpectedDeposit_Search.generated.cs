@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ExpectedDeposit_Search 
+    public partial class ExpectedDeposit_Search 
     {
 		#region All Properties declaration
 		[Display(Name = "EntryID")]
@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in ExpectedDeposit_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP
@@ -281,6 +282,7 @@ namespace ErpWeb.Services.Models
 			+ (WsNqrRequestFK_2 == null ? "" : ", @WsNqrRequestFK_2=" + Utils.valNull(WsNqrRequestFK_2.ToString(), true))
 			+ "";
 		}
+		#endif
 		#endregion
 	}
 }

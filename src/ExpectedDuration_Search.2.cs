@@ -1,14 +1,13 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
-using ErpWeb.Services.MyModels;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
-	public class ExpectedDuration_Search
+	public partial class ExpectedDuration_Search
 	{
 		//Search หน้า ExpectedDuration
+		#if REPEAT // built in ExpectedDuration_Search.3.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public String ExpectedDurationName_1 { get; set; }
@@ -22,6 +21,7 @@ namespace ErpWeb.Services.Models
 		public int? ExpectedWeeks_2 { get; set; }
 		public int? ExpectedMonths_1 { get; set; }
 		public int? ExpectedMonths_2 { get; set; }
+		#endif
 
 		public string SysDataSP { get; set; } = "vbStdData";
 		public String Search()

@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
-    public class ExpectedDuration_Search
+    public partial class ExpectedDuration_Search
     {
         public ExpectedDuration_Search()
         {
@@ -79,12 +79,16 @@ namespace ErpWeb.Services.Models
         public Int32? ExpectedMonths_2 { get; set; }
 
 
+        #if REPEAT // built in ExpectedDuration_Search.2.cs
         public String SysDataSP { private get; set; } = "proc_ExpectedDurationEntryLogicalRead";
+        #endif
 
+        #if REPEAT // built in ExpectedDuration_Search.2.cs
         public String Search()
         {
             return @"exec " + SysDataSP + @" @UserEntryID_='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionEntryID_='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"' " + (EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString()) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString()) : "") + (ExpectedDurationName_1 != null ? ", @ExpectedDurationName_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedDurationName_1, false) : "") + (ExpectedMinutes_1.HasValue ? ", @ExpectedMinutes_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedMinutes_1.ToString()) : "") + (ExpectedMinutes_2.HasValue ? ", @ExpectedMinutes_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedMinutes_2.ToString()) : "") + (ExpectedHours_1.HasValue ? ", @ExpectedHours_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedHours_1.ToString()) : "") + (ExpectedHours_2.HasValue ? ", @ExpectedHours_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedHours_2.ToString()) : "") + (ExpectedDays_1.HasValue ? ", @ExpectedDays_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedDays_1.ToString()) : "") + (ExpectedDays_2.HasValue ? ", @ExpectedDays_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedDays_2.ToString()) : "") + (ExpectedWeeks_1.HasValue ? ", @ExpectedWeeks_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedWeeks_1.ToString()) : "") + (ExpectedWeeks_2.HasValue ? ", @ExpectedWeeks_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedWeeks_2.ToString()) : "") + (ExpectedMonths_1.HasValue ? ", @ExpectedMonths_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedMonths_1.ToString()) : "") + (ExpectedMonths_2.HasValue ? ", @ExpectedMonths_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExpectedMonths_2.ToString()) : "");
 
         }
+        #endif
     }
 }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
         /// Each filter is added only when it has a value, and unset fields send nothing. Zero is
         /// still sent for the duration parts. The name is filtered only when non-empty.
         /// </summary>
+        #if REPEAT // built in ExpectedDuration_Search.2.cs
         public string Search()
         {
             return
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
 		    (ExpectedWeeks == null ? "" : "&ExpectedWeeks=" + Utils.valNull(ExpectedWeeks.ToString(), true))+
 		    (ExpectedMonths == null ? "" : "&ExpectedMonths=" + Utils.valNull(ExpectedMonths.ToString(), true));
         }
+        #endif
         /// <summary>
         /// This can be set only inside the class, and Search does not read it.
         /// </summary>

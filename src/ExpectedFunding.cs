@@ -8,7 +8,6 @@ namespace ErpWeb.Services.Models
     using System.Diagnostics;	
 
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Attributes;
     
 	[Table("tbExpectedFunding", Schema = "dbo")]
 	public partial class ExpectedFunding

@@ -1,11 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataAccess;
 
 namespace ErpWeb.Services.Models
 {
-    public class ExpectedFunding_Search
+    public partial class ExpectedFunding_Search
     {
         public ExpectedFunding_Search()
         {

@@ -1,7 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
-using ErpWeb.Services.MyCode.Extensions;
-using ErpWeb.Services.MyModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

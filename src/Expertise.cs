@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Threading.Tasks;
 	using System.Web.Mvc;
-	using ErpWeb.Services.DTOs;
 	using ErpWeb.Services.MyCode;
 	
 	[Table("tbExpertise", Schema="dbo")]

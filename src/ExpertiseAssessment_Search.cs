@@ -4,10 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomAttributes;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.DBContexts;
-using ErpWeb.Services.Models.Interfaces;
 
 namespace ErpWeb.Services.Models
 {

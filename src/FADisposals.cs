@@ -286,110 +286,160 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// Fixed Asset Disposals Search
   /// </summary>
-  public class FADisposals_Search
+  public partial class FADisposals_Search
   {
     /// <summary>
     /// Entry ID
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? EntryID_1 { get; set; }
+    #endif
     /// <summary>
     /// Entry ID
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? EntryID_2 { get; set; }
+    #endif
     /// <summary>
     /// Date
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public DateTime? TransDate_1 { get; set; }
+    #endif
     /// <summary>
     /// Date
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public DateTime? TransDate_2 { get; set; }
+    #endif
     /// <summary>
     /// Reference
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public string TransRef_1 { get; set; }
+    #endif
     /// <summary>
     /// Reference
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public string TransRef_2 { get; set; }
+    #endif
     /// <summary>
     /// Amount
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public decimal? Amount_1 { get; set; }
+    #endif
     /// <summary>
     /// Amount
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public decimal? Amount_2 { get; set; }
+    #endif
     /// <summary>
     /// Currency
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? CurrencyFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Currency
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? CurrencyFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Received from Employee
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? EmployeeFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Received from Employee
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? EmployeeFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Goods Received Note
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? GoodsReceivedNotesFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Goods Received Note
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? GoodsReceivedNotesFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Sold to Customer
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? BuyerFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Sold to Customer
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? BuyerFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Date of Disposal
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public DateTime? DateDisposed_1 { get; set; }
+    #endif
     /// <summary>
     /// Date of Disposal
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public DateTime? DateDisposed_2 { get; set; }
+    #endif
     /// <summary>
     /// Profit on Sale
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? PostingChartProceedFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Profit on Sale
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? PostingChartProceedFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Loss on Sale
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? PostingChartDepnCostFK_1 { get; set; }
+    #endif
     /// <summary>
     /// Loss on Sale
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public int? PostingChartDepnCostFK_2 { get; set; }
+    #endif
     /// <summary>
     /// Notes
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public string Notes_1 { get; set; }
+    #endif
     /// <summary>
     /// Notes
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public string Notes_2 { get; set; }
     private string SysDataSP = "FADisposals";
+    #endif
 
     /// <summary>
     /// Build search SP call
     /// </summary>
+    #if REPEAT // built in FADisposals_Search.cs
     public string Search() { return "exec " + SysDataSP + "EditFADisposals_Trans @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ",@p_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ",@p_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (TransDate_1.HasValue ? ",@p_TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)) : "") + (TransDate_2.HasValue ? ",@p_TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2)) : "") + (TransRef_1 != null ? ",@p_TransRef_1=" + Utils.valNull(TransRef_1, false) : "") + (Amount_1.HasValue ? ",@p_Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "") + (Amount_2.HasValue ? ",@p_Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "") + (CurrencyFK_1.HasValue ? ",@p_CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2.HasValue ? ",@p_CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (EmployeeFK_1.HasValue ? ",@p_EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true) : "") + (EmployeeFK_2.HasValue ? ",@p_EmployeeFK_2=" + Utils.valNull(EmployeeFK_2.ToString(), true) : "") + (GoodsReceivedNotesFK_1.HasValue ? ",@p_GoodsReceivedNotesFK_1=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true) : "") + (GoodsReceivedNotesFK_2.HasValue ? ",@p_GoodsReceivedNotesFK_2=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true) : "") + (BuyerFK_1.HasValue ? ",@p_BuyerFK_1=" + Utils.valNull(BuyerFK_1.ToString(), true) : "") + (BuyerFK_2.HasValue ? ",@p_BuyerFK_2=" + Utils.valNull(BuyerFK_2.ToString(), true) : "") + (DateDisposed_1.HasValue ? ",@p_DateDisposed_1=" + Utils.valNull(Utils.ToDateString(DateDisposed_1)) : "") + (DateDisposed_2.HasValue ? ",@p_DateDisposed_2=" + Utils.valNull(Utils.ToDateString(DateDisposed_2)) : "") + (PostingChartProceedFK_1.HasValue ? ",@p_PostingChartProceedFK_1=" + Utils.valNull(PostingChartProceedFK_1.ToString(), true) : "") + (PostingChartProceedFK_2.HasValue ? ",@p_PostingChartProceedFK_2=" + Utils.valNull(PostingChartProceedFK_2.ToString(), true) : "") + (PostingChartDepnCostFK_1.HasValue ? ",@p_PostingChartDepnCostFK_1=" + Utils.valNull(PostingChartDepnCostFK_1.ToString(), true) : "") + (PostingChartDepnCostFK_2.HasValue ? ",@p_PostingChartDepnCostFK_2=" + Utils.valNull(PostingChartDepnCostFK_2.ToString(), true) : "") + (Notes_1 != null ? ",@p_Notes_1=" + Utils.valNull(Notes_1, false) : ""); }
+    #endif
   }
   #endregion
 }

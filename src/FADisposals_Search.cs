@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Common;
-using ErpWeb.Data;
 using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
-	public class FADisposals_Search 
+	public partial class FADisposals_Search 
 	{
         string _SysDataSP = ConfigurationManager.AppSettings["SysDataSP"];
 

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbFAQ", Schema = "dbo")]
-    public class FAQ
+    public partial class FAQ
     {
         
 
@@ -91,20 +91,26 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in FAQ.cs
         public string _ModelName { get { return "FAQ"; } }
         public string _TableName { get { return "vwFAQ"; } }
         public string _SelectSQL { get { return @"SELECT tbFAQ.EntryID, tbFAQ.Question, tbFAQ.Answer, tbFAQ.upVoteCount, tbFAQ.downVoteCount, tbFAQ.CategoryFK, tbFAQ.CreatedBy, tbFAQ.CreatedOn, tbFAQ.UpdatedBy, tbFAQ.UpdatedOn, tbFAQ.IsDeleted, tbFAQ.SysRowVersion, tbFAQ.SysRef, tbFAQ.ClientUrl, tbCategory.CategoryName, vwUsers.UserName FROM tbFAQ LEFT OUTER JOIN tbCategory On tbFAQ.CategoryFK = tbCategory.EntryID LEFT OUTER JOIN vwUsers On tbFAQ.CreatedBy = vwUsers.EntryID"; } }
+        #endif
 
 
+        #if REPEAT // built in FAQ.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace(@"&","^").Replace(@"$","|").Replace(@"?", "");
         } // method
+        #endif
 
+        #if REPEAT // built in FAQ.cs
         public string ToStringJson(bool withParents=true)
         {
             return this.ToStringUrlParameters(withParents).Replace(@"&", "^").Replace(@"$", "|").Replace(@"\", "").Replace(@"""","").Replace(@"&","");
         } // method
+        #endif
 
         public string ToStringUrlParameters(bool withParents=false)
         {
@@ -131,22 +137,26 @@ namespace ErpWeb.Services.Models
             return list;
         } // method
 
+        #if REPEAT // built in FAQ.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace(@"?", "").Replace(@"$", "").Replace(@"&", "");
         } // method
+        #endif
 
 
         #region Parents-Properties
 
         private Category CategoryCategoryFK_;
 
+        #if REPEAT // built in FAQ.cs
         [ForeignKey("CategoryFK")]
         [InverseProperty("FAQCategoryFKs")]
         public virtual Category CategoryCategoryFK
         {
             get { return (!CategoryFK.HasValue) ? null : (CategoryCategoryFK_ ?? (CategoryCategoryFK_ = DTO.Category_X("WHERE EntryID=" + CategoryFK.ToString())[0])); }
         }
+        #endif
 
     
         #endregion

@@ -10,7 +10,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in FAQ.2.cs
     [Table("tbFAQ", Schema = "dbo")]
+    #endif
     public partial class FAQ
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -105,6 +107,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in FAQ.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = OTWB.B(8419);
@@ -128,6 +131,7 @@ namespace ErpWeb.Services.Models
             s += OTWB.B(16224);
             return s;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -160,30 +164,40 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in FAQ.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FAQ.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FAQ.2.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FAQ.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FAQ.2.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class FAQ_Search

@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class FAQ_Search
+    public partial class FAQ_Search
     {
 
         #region Standard-Properties
@@ -85,10 +85,12 @@ namespace ErpWeb.Services.Models
         #region Instance-Methods
 
         
+        #if REPEAT // built in FAQ.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".SelectListFilteredByChanges @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + ((Question_1==null) ? "" : ", @pQuestion_1 = " + Utils.valNull(Question_1)) + (!upVoteCount_1.HasValue ? "" : ", @pupVoteCount_1 = " + Utils.valNull(upVoteCount_1.ToString(), true)) + (!upVoteCount_2.HasValue ? "" : ", @pupVoteCount_2 = " + Utils.valNull(upVoteCount_2.ToString(), true)) + (!downVoteCount_1.HasValue ? "" : ", @pdownVoteCount_1 = " + Utils.valNull(downVoteCount_1.ToString(), true)) + (!downVoteCount_2.HasValue ? "" : ", @pdownVoteCount_2 = " + Utils.valNull(downVoteCount_2.ToString(), true)) + (!CategoryFK_1.HasValue ? "" : ", @pCategoryFK_1 = " + Utils.valNull(CategoryFK_1.ToString(), true)) + (!CategoryFK_2.HasValue ? "" : ", @pCategoryFK_2 = " + Utils.valNull(CategoryFK_2.ToString(), true)) + ((ClientUrl_1==null) ? "" : ", @pClientUrl_1 = " + Utils.valNull(ClientUrl_1));
         }
+        #endif
         #endregion
         
 

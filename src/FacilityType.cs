@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Common;
+    using static Common;
     using MyCode;
     using System.Web.Mvc;
 

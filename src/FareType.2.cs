@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Extra;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
   [Table("tbFareType", Schema = "dbo")]
-  public class FareType
+  public partial class FareType
   {
     private static string _sysDataSP = global::A.OTWB.B(416936);
 
@@ -80,15 +79,19 @@ namespace ErpWeb.Services.Models
       }
     }
 
+    #if REPEAT // built in FareType.cs
     public override string ToString()
     {
       return this.ToStringUrlParameters(false).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
     }
+    #endif
 
+    #if REPEAT // built in FareType.cs
     public string ToStringJson(bool withParents = true)
     {
       return this.ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079));
     }
+    #endif
 
     public string ToStringUrlParameters(bool withParents = false)
     {
@@ -113,10 +116,12 @@ namespace ErpWeb.Services.Models
       return string.Concat(parts);
     }
 
+    #if REPEAT // built in FareType.cs
     public string ToStringUrl()
     {
       return this.ToStringUrlParameters(false).Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), "");
     }
+    #endif
 
     public virtual async Task<ICollection<RouteFare>> RouteFareFareTypeFKs(string sqlFilter = "")
     {

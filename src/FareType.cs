@@ -12,7 +12,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in FareType.2.cs
     [Table("tbFareType", Schema = "dbo")]
+    #endif
     public partial class FareType
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -41,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         static string _SysDataSP = OTWB.B(416936);
 
+        #if REPEAT // built in FareType.2.cs
         public string _ModelName
         {
             get
@@ -48,7 +51,9 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(416767);
             }
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public string _TableName
         {
             get
@@ -56,7 +61,9 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(416784);
             }
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public string _SelectSQL
         {
             get
@@ -64,6 +71,7 @@ namespace ErpWeb.Services.Models
                 return OTWB.B(416805);
             }
         }
+        #endif
 
         public override string ToString()
         {
@@ -87,6 +95,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in FareType.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = OTWB.B(8419);
@@ -103,6 +112,7 @@ namespace ErpWeb.Services.Models
             s += OTWB.B(24877);
             return s;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -114,40 +124,54 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in FareType.2.cs
         public virtual async Task<ICollection<RouteFare>> RouteFareFareTypeFKs(string sqlFilter = "")
         {
             return await DTO.RouteFare_Collection(sqlFilter + OTWB.B(379911) + _EntryID.ToString(), true, true, 1);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public virtual async Task<ICollection<TripTicket>> TripTicketFareTypeFKs(string sqlFilter = "")
         {
             return await DTO.TripTicket_Collection(sqlFilter + OTWB.B(380872) + _EntryID.ToString(), true, true, 1);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FareType.2.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class FareType_Search
@@ -170,9 +194,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in FareType_Search.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + ((EntryID_1 == null) ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "" : OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + ((FareTypeName_1 == null) ? "" : OTWB.B(416965) + Utils.valNull(FareTypeName_1, false));
         }
+        #endif
     }
 }

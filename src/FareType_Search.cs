@@ -1,16 +1,17 @@
-using ErpWeb.Services.Models.Extra;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class FareType_Search
+  public partial class FareType_Search
   {
     private string _sysDataSP = global::A.OTWB.B(416936);
 
+    #if REPEAT // built in FareType.cs
     public FareType_Search()
     {
     }
+    #endif
 
     [Display(Name = "EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

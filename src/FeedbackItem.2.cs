@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
   [Table("tbFeedbackItem", Schema = "dbo")]
-  public class FeedbackItem
+  public partial class FeedbackItem
   {
     private int _EntryID;
     private string _FeedbackItemName;
@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
     public string _SelectSQL { get { return "EXEC tbFeedbackItem_Select @mode=1"; } }
 
 
+    #if REPEAT // built in FeedbackItem.cs
     public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", "&amp;").Replace("+", ""); }
     public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&amp;").Replace("&", ", ").Replace("=", ": ").Replace("'", "&#39;"); }
     public string ToStringUrlParameters(bool withParents = false)
@@ -79,7 +80,9 @@ namespace ErpWeb.Services.Models
       List<VisitorFeedbackDetails> retValue = new List<VisitorFeedbackDetails>();
       return retValue;
     }
+    #endif
     public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+    #if REPEAT // built in FeedbackItem.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return SysDataSP +
@@ -117,6 +120,7 @@ namespace ErpWeb.Services.Models
         ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
         ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
   }
 }

@@ -11,7 +11,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbFeedbackItem", Schema = "dbo")]
-    public class FeedbackItem
+    public partial class FeedbackItem
     {
         public override string ToString()
         {
@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("'", "").Replace("}", "");
         }
 
+        #if REPEAT // built in FeedbackItem.2.cs
         [JsonConverter(converterType: typeof(SoftJsonConverter))]
         public int EntryID { get; set; }
         [JsonConverter(converterType: typeof(SoftJsonConverter))]
@@ -59,10 +60,13 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; } = false;
         [JsonConverter(converterType: typeof(SoftJsonConverter))]
         public Int64 SysRowVersion { get; set; } = 0;
+        #endif
 
+        #if REPEAT // built in FeedbackItem.2.cs
         public string _ModelName { get { return "FeedbackItem"; } }
         public string _TableName { get { return "dbo.tbFeedbackItem"; } }
         public string _SelectSQL { get { return @" select * from FeedbackItem "; } }
+        #endif
 
         public virtual async Task<ICollection<VisitorFeedbackDetails>> VisitorFeedbackDetailsFeedbackItemFKs(string sqlFilter = "")
         {
@@ -72,7 +76,9 @@ namespace ErpWeb.Services.Models
             return await FeedbackItemFK_search.SearchAsync();
         }
 
+        #if REPEAT // built in FeedbackItem.2.cs
         public static string SysDataSP { private get; set; } = "sp_SysData_353_FeedbackItem";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -7,7 +7,6 @@ namespace ErpWeb.Services.Models
     using System.Linq;
     using System.Threading.Tasks;
     using System.Web;
-    using ErpWeb.Services.Common;
     using ErpWeb.Services.MyCode;
 	using System.Web.Mvc;
 	using System.Globalization;

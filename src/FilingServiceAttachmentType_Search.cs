@@ -2,7 +2,6 @@ namespace ErpWeb.Services.Models
 {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using ErpWeb.Services.Common;
     using ErpWeb.Services.MyCode;
 	using System.Web.Mvc;
     /// <summary>

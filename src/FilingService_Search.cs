@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

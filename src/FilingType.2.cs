@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("'", "%27").Replace("#", "%23").Replace("\\", "\\\\").Replace("\"", "%22").Replace("\r\n", " ");
 		}
 
+		#if REPEAT // built in FilingType.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
@@ -137,6 +138,7 @@ namespace ErpWeb.Services.Models
 			    + "&IsDeleted=" + IsDeleted.ToString() + "&"
 			    + "&SysRowVersion=" + SysRowVersion.ToString() + "&";
 		}
+		#endif
 		
 		public string ToStringUrl()
 		{

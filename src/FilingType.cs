@@ -13,9 +13,12 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for table dbo.tbFilingType
     /// </summary>
+    #if REPEAT // built in FilingType.2.cs
     [Table("tbFilingType", Schema = "dbo")]
-    public class FilingType
+    #endif
+    public partial class FilingType
     {
+        #if REPEAT // built in FilingType.2.cs
         public int EntryID { get; set; }
         public string FilingTypeName { get; set; }
         public int? CreatedBy { get; set; }
@@ -24,26 +27,35 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
 
         private static string _SysDataSP = @"SELECT tbFilingType.EntryID, tbFilingType.FilingTypeName, tbFilingType.CreatedBy, tbFilingType.CreatedOn, tbFilingType.UpdatedBy, tbFilingType.UpdatedOn, tbFilingType.IsDeleted, tbFilingType.SysRowVersion 
 FROM tbFilingType";
 
+        #if REPEAT // built in FilingType.2.cs
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in FilingType.2.cs
         public string _ModelName { get { return "FilingType"; } }
         public string _TableName { get { return "tbFilingType"; } }
         public string _SelectSQL { get { return @"SELECT tbFilingType.EntryID, tbFilingType.FilingTypeName, tbFilingType.CreatedBy, tbFilingType.CreatedOn, tbFilingType.UpdatedBy, tbFilingType.UpdatedOn, tbFilingType.IsDeleted, tbFilingType.SysRowVersion 
 FROM tbFilingType"; } }
+        #endif
 
+        #if REPEAT // built in FilingType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in FilingType.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "&amp;").Replace("<", "&lt;").Replace("&apos;", "’").Replace("&quot;", "\"").Replace("\\", "\\\\");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -63,32 +75,41 @@ FROM tbFilingType"; } }
             return u;
         }
 
+        #if REPEAT // built in FilingType.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("", "");
         }
+        #endif
 
 
+        #if REPEAT // built in FilingType_DTO.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CourtFilingType>> CourtFilingTypeFilingTypeFKs(string sqlFilter = "")
         {
             CourtFilingType x = new CourtFilingType();
             return await x.CourtFilingTypeFilingTypeFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in FilingType_DTO.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.TaxFiling>> TaxFilingFilingTypeFKs(string sqlFilter = "")
         {
             TaxFiling x = new TaxFiling();
             return await x.TaxFilingFilingTypeFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
 
         // // For selects - used for [ALL](intPageNo, intPageSize)
+        #if REPEAT // built in FilingType_DTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         // // For selects - used for RowFirst, RowLast, RowPrevious, RowNext
+        #if REPEAT // built in FilingType_DTO.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -105,20 +126,25 @@ FROM tbFilingType"; } }
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
     }
 
-    public class FilingType_Search
+    public partial class FilingType_Search
     {
+        #if REPEAT // built in FilingType_Search.cs
         public int? EntryID_1 { get; set; }
         public string FilingTypeName_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FilingTypeName_2 { get; set; }
+        #endif
         private string _SysDataSP = @"SELECT tbFilingType.EntryID, tbFilingType.FilingTypeName, tbFilingType.CreatedBy, tbFilingType.CreatedOn, tbFilingType.UpdatedBy, tbFilingType.UpdatedOn, tbFilingType.IsDeleted, tbFilingType.SysRowVersion 
 FROM tbFilingType";
 
+        #if REPEAT // built in FilingType_Search.cs
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public FilingType_Search()
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// search criteria
 	/// </summary>
-	public class FilingType_Search
+	public partial class FilingType_Search
 	{
 		#region Main Columns
 
@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 		public string FilingTypeName_2 { get; set; }
 		#endregion
 
+		#if REPEAT // built in FilingType.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP
@@ -64,6 +65,7 @@ namespace ErpWeb.Services.Models
 			     + (FilingTypeName_1 == null ? "" : "&FilingTypeName_1=" + MyCode.Utils.valNull(FilingTypeName_1, false))
 			     ;
 		}
+		#endif
 
 	}
 

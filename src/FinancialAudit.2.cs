@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     #region Models
 
     [Table("tbFinancialAudit", Schema = "dbo")]
-    public class FinancialAudit
+    public partial class FinancialAudit
     {
         #region Properties 
 

@@ -1,5 +1,3 @@
-using Common;
-using ErpWeb.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -7,7 +5,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class FinancialAudit_Search
+    public partial class FinancialAudit_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -14,8 +14,9 @@ namespace ErpWeb.Services.Models
     /// Model for table dbo.tbFinancialItem
     /// </summary>
     [Table("tbFinancialItem", Schema = "dbo")]
-    public class FinancialItem
+    public partial class FinancialItem
     {
+        #if REPEAT // built in FinancialItem.2.cs
         public int EntryID { get; set; }
         public string FinancialItemName { get; set; }
         public int? CreatedBy { get; set; }
@@ -24,16 +25,21 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
 
         private static string _SysDataSP = @"SELECT tbFinancialItem.EntryID, tbFinancialItem.FinancialItemName, tbFinancialItem.CreatedBy, tbFinancialItem.CreatedOn, tbFinancialItem.UpdatedBy, tbFinancialItem.UpdatedOn, tbFinancialItem.IsDeleted, tbFinancialItem.SysRowVersion 
 FROM tbFinancialItem";
 
+        #if REPEAT // built in FinancialItem.2.cs
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in FinancialItem.2.cs
         public string _ModelName { get { return "FinancialItem"; } }
         public string _TableName { get { return "tbFinancialItem"; } }
         public string _SelectSQL { get { return @"SELECT tbFinancialItem.EntryID, tbFinancialItem.FinancialItemName, tbFinancialItem.CreatedBy, tbFinancialItem.CreatedOn, tbFinancialItem.UpdatedBy, tbFinancialItem.UpdatedOn, tbFinancialItem.IsDeleted, tbFinancialItem.SysRowVersion 
 FROM tbFinancialItem"; } }
+        #endif
 
         public override string ToString()
         {
@@ -69,26 +75,33 @@ FROM tbFinancialItem"; } }
         }
 
 
+        #if REPEAT // built in FinancialItem.2.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancialsFinancialItemFKs(string sqlFilter = "")
         {
             CacReturnsFinancials x = new CacReturnsFinancials();
             return await x.CacReturnsFinancialsFinancialItemFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in FinancialItem.2.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CorporateFinancialDetails>> CorporateFinancialDetailsFinancialItemFKs(string sqlFilter = "")
         {
             CorporateFinancialDetails x = new CorporateFinancialDetails();
             return await x.CorporateFinancialDetailsFinancialItemFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
 
         // // For selects - used for [ALL](intPageNo, intPageSize)
+        #if REPEAT // built in FinancialItem.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         // // For selects - used for RowFirst, RowLast, RowPrevious, RowNext
+        #if REPEAT // built in FinancialItem.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -105,16 +118,19 @@ FROM tbFinancialItem"; } }
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
     }
 
-    public class FinancialItem_Search
+    public partial class FinancialItem_Search
     {
+        #if REPEAT // built in FinancialItem_Search.cs
         public int? EntryID_1 { get; set; }
         public string FinancialItemName_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FinancialItemName_2 { get; set; }
+        #endif
         private string _SysDataSP = @"SELECT tbFinancialItem.EntryID, tbFinancialItem.FinancialItemName, tbFinancialItem.CreatedBy, tbFinancialItem.CreatedOn, tbFinancialItem.UpdatedBy, tbFinancialItem.UpdatedOn, tbFinancialItem.IsDeleted, tbFinancialItem.SysRowVersion 
 FROM tbFinancialItem";
 

@@ -8,7 +8,7 @@ using System.Globalization;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models {
   [Table("tbFormqAttachment", Schema="dbo")]
-  public class FormqAttachment {
+  public partial class FormqAttachment {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int entryID;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models {
     }
     public static string SysDataSP { private get { return sysDataSP;} set { sysDataSP=value;}
     }
+    #if REPEAT // built in FormqAttachment.cs
     public static string ALL(string search="", int pageNo=1, int pageSize=25) {
       return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16452)+pageNo.ToString(CultureInfo.InvariantCulture)+A.OTWB.B(16477)+pageSize.ToString(CultureInfo.InvariantCulture);
     }
@@ -232,15 +233,18 @@ namespace ErpWeb.Services.Models {
     public static string RowNext(int id, string search="") {
       return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16597)+id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
     public override string ToString() {
       return ToStringUrlParameters(false).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), A.OTWB.B(1525));
     }
     public string ToStringJson(bool withParents=true) {
       return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
     }
+    #if REPEAT // built in FormqAttachment.cs
     public string ToStringUrlParameters(bool withParents=false) {
       return A.OTWB.B(8419)+(EntryID >= 1?A.OTWB.B(15084)+EntryID.ToString()+A.OTWB.B(6461):A.OTWB.B(15109))+(FormqFK < 1?A.OTWB.B(1525):(withParents?A.OTWB.B(1236770)+FormqFormqFK.ToStringUrlParameters(withParents)+A.OTWB.B(3607):A.OTWB.B(1236745)+FormqFK.ToString()+A.OTWB.B(6461)))+(string.IsNullOrEmpty(Filename)?A.OTWB.B(23574):A.OTWB.B(23547)+Filename+A.OTWB.B(6461))+(!FileSize.HasValue?A.OTWB.B(23630):A.OTWB.B(23603)+FileSize.ToString()+A.OTWB.B(6461))+(string.IsNullOrEmpty(MimeType)?A.OTWB.B(23686):A.OTWB.B(23659)+MimeType+A.OTWB.B(6461))+(string.IsNullOrEmpty(Notes)?A.OTWB.B(15845):A.OTWB.B(15824)+Notes+A.OTWB.B(6461))+(!AttachmentType.HasValue?A.OTWB.B(1525):(withParents?A.OTWB.B(23754)+FormqAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)+A.OTWB.B(3607):A.OTWB.B(23715)+AttachmentType.ToString()+A.OTWB.B(6461)))+(!CreatedBy.HasValue?A.OTWB.B(15897):A.OTWB.B(15868)+CreatedBy.ToString()+A.OTWB.B(6461))+(!CreatedOn.HasValue?A.OTWB.B(15957):A.OTWB.B(15928)+CreatedOn.ToString()+A.OTWB.B(6461))+(!UpdatedBy.HasValue?A.OTWB.B(16017):A.OTWB.B(15988)+UpdatedBy.ToString()+A.OTWB.B(6461))+(!UpdatedOn.HasValue?A.OTWB.B(16077):A.OTWB.B(16048)+UpdatedOn.ToString()+A.OTWB.B(6461))+A.OTWB.B(16108)+IsDeleted.ToString()+A.OTWB.B(16137)+SysRowVersion.ToString()+A.OTWB.B(6461)+(string.IsNullOrEmpty(SysRef)?A.OTWB.B(16199):A.OTWB.B(16176)+SysRef+A.OTWB.B(6461))+A.OTWB.B(16224);
     }
+    #endif
     public string ToStringUrl() {
       return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), A.OTWB.B(1525)).Replace(A.OTWB.B(16224), A.OTWB.B(1525)).Replace(A.OTWB.B(6461), A.OTWB.B(1525));
     }

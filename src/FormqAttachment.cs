@@ -10,24 +10,30 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in FormqAttachment.2.cs
     [Table("tbFormqAttachment", Schema = "dbo")]
+    #endif
     public partial class FormqAttachment
     {
         private Formq _FormqFormqFK;
         private FormqAttachmentType _FormqAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in FormqAttachment.2.cs
         public FormqAttachment() { 
         }
         public string _ModelName { get => "Services.Models.FormqAttachment"; }
         public string _TableName { get => "FormqAttachment"; }
         public string _SelectSQL { get => "dbo.Services_Model_FormqAttachment"; }
+        #endif
 
+        #if REPEAT // built in FormqAttachment.2.cs
         public override string ToString() {
             return ToStringUrlParameters(false).Replace("ý", "&").Replace("×", "?").Replace("$", "");
             }
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("ý", "&").Replace("×", "?").Replace("42756310", "42726310").Replace("§", "%27").Replace("§§", "%27%27");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false) {
             return  
                 "×"
@@ -50,12 +56,15 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in FormqAttachment.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("&", "").Replace("$", "").Replace("×", "");
         }
+        #endif
 
 
 
+        #if REPEAT // built in FormqAttachment.2.cs
         [ForeignKey("FormqFK"),InverseProperty("FormqAttachmentFormqFKs")]
         public virtual Formq FormqFormqFK{
             get {
@@ -63,8 +72,10 @@ namespace ErpWeb.Services.Models
                 : _FormqFormqFK != null ? _FormqFormqFK : _FormqFormqFK = DTO.Formq_X("EntryID=" + FormqFK.ToString())[0];                
             }
         }
+        #endif
 
 
+        #if REPEAT // built in FormqAttachment.2.cs
         [ForeignKey("AttachmentType"),InverseProperty("FormqAttachmentAttachmentTypes")]
         public virtual FormqAttachmentType FormqAttachmentTypeAttachmentType{
             get {
@@ -72,9 +83,12 @@ namespace ErpWeb.Services.Models
                 : _FormqAttachmentTypeAttachmentType != null ? _FormqAttachmentTypeAttachmentType : _FormqAttachmentTypeAttachmentType = DTO.FormqAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];                
             }
         }
+        #endif
 
         private static string _SysDataSP = "[admp].[Entry_X]";
+        #if REPEAT // built in FormqAttachment.2.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP 
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"

@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.Util;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
-using ErpWeb.Services.Util;
 
 namespace ErpWeb.Services.Models
 {

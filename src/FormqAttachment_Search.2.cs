@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
-  public class FormqAttachment_Search {
+  public partial class FormqAttachment_Search {
     string sysDataSP = A.OTWB.B(1236949);
     [Display(Name="EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
@@ -95,8 +95,10 @@ namespace ErpWeb.Services.Models {
     }
     public string SysDataSP { private get{ return sysDataSP;} set{ sysDataSP=value;}
     }
+    #if REPEAT // built in FormqAttachment_Search.cs
     public string Search() {
       return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+(!EntryID_1.HasValue?A.OTWB.B(1525):A.OTWB.B(16669)+Utils.valNull(EntryID_1.ToString(), true))+(!EntryID_2.HasValue?A.OTWB.B(1525):A.OTWB.B(16700)+Utils.valNull(EntryID_2.ToString(), true))+(!FormqFK_1.HasValue?A.OTWB.B(1525):A.OTWB.B(1236992)+Utils.valNull(FormqFK_1.ToString(), true))+(!FormqFK_2.HasValue?A.OTWB.B(1525):A.OTWB.B(1237023)+Utils.valNull(FormqFK_2.ToString(), true))+(Filename_1 == null?A.OTWB.B(1525):A.OTWB.B(24225)+Utils.valNull(Filename_1, false))+(!FileSize_1.HasValue?A.OTWB.B(1525):A.OTWB.B(24258)+Utils.valNull(FileSize_1.ToString(), true))+(!FileSize_2.HasValue?A.OTWB.B(1525):A.OTWB.B(24291)+Utils.valNull(FileSize_2.ToString(), true))+(MimeType_1 == null?A.OTWB.B(1525):A.OTWB.B(24324)+Utils.valNull(MimeType_1, false))+(Notes_1 == null?A.OTWB.B(1525):A.OTWB.B(17503)+Utils.valNull(Notes_1, false))+(!AttachmentType_1.HasValue?A.OTWB.B(1525):A.OTWB.B(24357)+Utils.valNull(AttachmentType_1.ToString(), true))+(!AttachmentType_2.HasValue?A.OTWB.B(1525):A.OTWB.B(24402)+Utils.valNull(AttachmentType_2.ToString(), true));
     }
+    #endif
   }
 }

@@ -14,7 +14,9 @@ namespace ErpWeb.Services.Models
         
 
         private string _SysDataSP = "[admp].[Entry_X]";
+        #if REPEAT // built in FormqAttachment_Search.2.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search() {
 

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class FormqDutyAssessment_Search
+	public partial class FormqDutyAssessment_Search
 	{
 		private int? _EntryID_1;
 		private int? _FormqFK_1;

@@ -2,8 +2,9 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public   class FormqDutyAssessment_Search
+    public   partial class FormqDutyAssessment_Search
     {
+        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         public System.Nullable<int> EntryID_2 { get; set; }
         public System.Nullable<int> FormqFK_1 { get; set; }
@@ -21,19 +22,27 @@ namespace ErpWeb.Services.Models
         public System.Nullable<int> DestinationPortFK_2 { get; set; }
         public System.Nullable<System.DateTime> ExpectedPaymentDate_1 { get; set; }
         public System.Nullable<System.DateTime> ExpectedPaymentDate_2 { get; set; }
+        #endif
         
+        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
         public decimal? DutyAssessed_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
         private string _SysDataSP;
+        #endif
 
+        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
         public string SysDataSP
         {
             private get => _SysDataSP;
             set => _SysDataSP = value;
         }
+        #endif
 
+        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
         public string Search()
         {
             return
@@ -59,6 +68,7 @@ namespace ErpWeb.Services.Models
                 (!ExpectedPaymentDate_2.HasValue ? "" : ", @ExpectedPaymentDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpectedPaymentDate_2))) +
                 (Notes_1==null ? "" : ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1)) ;
         }
+        #endif
 
     }
 

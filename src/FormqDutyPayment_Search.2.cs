@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class FormqDutyPayment_Search
+    public partial class FormqDutyPayment_Search
     {
         public FormqDutyPayment_Search() { }
 		

@@ -1,7 +1,8 @@
 namespace ErpWeb.Services.Models
 {
-    public   class FormqDutyPayment_Search
+    public   partial class FormqDutyPayment_Search
     {
+        #if REPEAT // built in FormqDutyPayment_Search.2.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         public System.Nullable<int> EntryID_2 { get; set; }
         public System.Nullable<int> FormqDutyAssessmentFK_1 { get; set; }
@@ -14,9 +15,13 @@ namespace ErpWeb.Services.Models
         public System.Nullable<int> PayerBankAccountFK_2 { get; set; }
         public System.Nullable<int> PayeeBankAccountFK_1 { get; set; }
         public System.Nullable<int> PayeeBankAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in FormqDutyPayment_Search.2.cs
         public string SysDataSP { private get; set; } = "spFormqDutyPaymentSelect";
+        #endif
 
+        #if REPEAT // built in FormqDutyPayment_Search.2.cs
         public string Search()
         {
             return
@@ -35,6 +40,7 @@ namespace ErpWeb.Services.Models
                 (!PayeeBankAccountFK_1.HasValue ? "" : ", @PayeeBankAccountFK_1 = " + MyCode.Utils.valNull(PayeeBankAccountFK_1.ToString(), true)) +
                 (!PayeeBankAccountFK_2.HasValue ? "" : ", @PayeeBankAccountFK_2 = " + MyCode.Utils.valNull(PayeeBankAccountFK_2.ToString(), true)) ;
         }
+        #endif
 
     }
 

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
         /// procedure and session keys. The _1/_2 pairs are sent as separate keys for the same
         /// column.
         /// </summary>
+        #if REPEAT // built in FormqItems_Search.cs
         public string Search()
         {
             return "?SysDataSP=" + SysDataSP
@@ -201,6 +202,7 @@ namespace ErpWeb.Services.Models
                 ;
 
         }
+        #endif
 
 
     }

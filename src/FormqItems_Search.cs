@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class FormqItems_Search
+    public partial class FormqItems_Search
 	{
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -69,7 +69,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsDiscount")]
         public bool? IsDiscount_2 { get; set; }
 
+        #if REPEAT // built in FormqItems.cs
         public string SysDataSP { private get; set; } = "dbo.sysdata";
+        #endif
 
         public string Search()
         {

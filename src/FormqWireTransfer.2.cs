@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// Table FormqWireTransfer
 	/// </summary>
 	[Table("tbFormqWireTransfer", Schema = "dbo")]
-	public class FormqWireTransfer
+	public partial class FormqWireTransfer
 	{
 		private Formq _formqFormqFK;
         /// <summary>
@@ -102,9 +102,12 @@ namespace ErpWeb.Services.Models
 		public string _ModelName { get { return "FormqWireTransfer"; } }
 		public string _TableName { get { return "dbo.tbFormqWireTransfer"; } }
 		public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbFormqWireTransfer]"; } }
+		#if REPEAT // built in FormqWireTransfer.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("=", ":").Replace(", ", ",").Replace(";", ""); } // JSON-less string
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=", ":").Replace(", ", ",").Replace("'", "\"").Replace("True", "true").Replace("False", "false"); }
+		#endif
 
+		#if REPEAT // built in FormqWireTransfer.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ""
@@ -123,8 +126,11 @@ namespace ErpWeb.Services.Models
 				 + ""
 				 ;
 		}
+		#endif
 
+		#if REPEAT // built in FormqWireTransfer.cs
 		public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace(";", ""); }
+		#endif
 
 		[ForeignKey("FormqFK")]
 		[InverseProperty("FormqWireTransferFormqFKs")]

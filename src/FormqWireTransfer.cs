@@ -8,7 +8,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in FormqWireTransfer.2.cs
     [Table("tbFormqWireTransfer", Schema = "dbo")]
+    #endif
     public partial class FormqWireTransfer
     {
         /// <summary>
@@ -21,11 +23,15 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Static and shared by every FormqWireTransfer. Only this class can read it.
         /// </summary>
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static  string SysDataSP { private get; set; } = "spModelsFormqWireTransfer";
+        #endif
 
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public string _ModelName { get { return "Formqwiretransfer"; } }
         public string _TableName { get { return "tbFormqWireTransfer"; } }
         public string _SelectSQL { get { return @"select EntryID,FormqFK,TransferDate,Amount,TransferRef,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRef,SysRowVersion from tbFormqWireTransfer"; } }
+        #endif
 
         public override string ToString()
         {
@@ -77,6 +83,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", "");
         }
 
+        #if REPEAT // built in FormqWireTransfer.2.cs
         [ForeignKey("FormqFK")]
 		[InverseProperty("FormqWireTransferFormqFKs")]
 		public virtual Formq FormqFormqFK 
@@ -90,10 +97,12 @@ namespace ErpWeb.Services.Models
                 return _FormqFormqFK ?? (_FormqFormqFK = DTO.Formq_X("EntryID=" + FormqFK.ToString()) [0]); 
 			}
 		} 
+        #endif
 
         /// <summary>
         /// Same paging query as FormqItems.ALL, but built from this class's SysDataSP.
         /// </summary>
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?SysDataSP=" + SysDataSP
@@ -103,11 +112,13 @@ namespace ErpWeb.Services.Models
                 + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// The four row-navigation builders differ only in the last key; the id is formatted with
         /// the invariant culture.
         /// </summary>
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -116,7 +127,9 @@ namespace ErpWeb.Services.Models
                 + "&Search=" + Utils.valNull(search)
                 + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -125,7 +138,9 @@ namespace ErpWeb.Services.Models
                 + "&Search=" + Utils.valNull(search)
                 + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -134,7 +149,9 @@ namespace ErpWeb.Services.Models
                 + "&Search=" + Utils.valNull(search)
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FormqWireTransfer.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -143,6 +160,7 @@ namespace ErpWeb.Services.Models
                 + "&Search=" + Utils.valNull(search)
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 		
     }
 }

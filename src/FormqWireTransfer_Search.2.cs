@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class FormqWireTransfer_Search
+    public partial class FormqWireTransfer_Search
     {
         private int? entryID_1;
         private int? formqFK_1;
@@ -168,8 +168,11 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in FormqWireTransfer_Search.cs
         public string SysDataSP { private get { return this.sysDataSP; } set { this.sysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in FormqWireTransfer_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -183,6 +186,7 @@ namespace ErpWeb.Services.Models
                     (!Amount_2.HasValue ? "" : ",NULL,'" + Amount_2.ToString().valNull(true)) +
                     (TransferRef_1 == null ? "" : ",'" + TransferRef_1.valNull(false));
         }
+        #endif
         
     }
 }

@@ -8,9 +8,9 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.Web;
     using MyCode;
-    using Common;
+    using static Common;
     [Bind(Exclude = "SysDataSP")]
-    public class Formq_Search
+    public partial class Formq_Search
     {
         private Nullable<int> _EntryID_1;
         [Display(Name = "EntryID")]
@@ -437,6 +437,7 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in Formq_Search.cs
         public string Search()
         {
             return
@@ -470,5 +471,6 @@ namespace ErpWeb.Services.Models
                 (BillDetailsFK_1.HasValue ? " and BillDetailsFK >= " + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
                 (BillDetailsFK_2.HasValue ? " and BillDetailsFK <= " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

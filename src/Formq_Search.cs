@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in Formq_Search.2.cs
         private string _SysDataSP = "[admp].[Entry_X]";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search() {
 

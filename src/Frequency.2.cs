@@ -15,7 +15,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
     [Table("tbFrequency", Schema = "dbo")]
-    public class Frequency
+    public partial class Frequency
     {
 
             #region Primitive Properties
@@ -93,27 +93,36 @@ namespace ErpWeb.Services.Models
     
         public string _SelectSQL { get { return "Select * from vw_Frequency"; } }
 
+        #if REPEAT // built in Frequency.cs
         public override string ToString()
         {
             return  ToStringUrlParameters().Replace("EntryID=","EntryID==").Replace("FrequencyName=","FrequencyName==").Replace("&","");
         }
+        #endif
 
+        #if REPEAT // built in Frequency.cs
         public string ToStringJson(bool withParents = true)
         {
             return  ToStringUrlParameters(withParents).Replace("EntryID=","EntryID==").Replace("FrequencyName=","FrequencyName==").Replace("&","\",\"").Replace("=","\":\"").Replace("&&","=");
         }
+        #endif
 
+        #if REPEAT // built in Frequency.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return  "" + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "&":"") + (string.IsNullOrEmpty(FrequencyName) ? "": "FrequencyName=" + FrequencyName + "&") + (CreatedBy == null ? "": "CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? "": "CreatedOn=" + CreatedOn.ToString() + "&") + (UpdatedBy == null ? "": "UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? "": "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&";
         }
+        #endif
 
+        #if REPEAT // built in Frequency.cs
         public string ToStringUrl()
         {
             return  ToStringUrlParameters().Replace("&","").Replace("=","").Replace("&&","");
         }
+        #endif
 
 //ReverseFK: AdmissionApplicationProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionDurationUnits(string sqlFilter = "") // AdmissionApplicationProcessingAction
         {
 
@@ -122,8 +131,10 @@ namespace ErpWeb.Services.Models
 
             return AdmissionApplicationProcessingActionList;
         }
+        #endif
 
 //ReverseFK: AnniversaryProfileFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<AnniversaryProfile>> AnniversaryProfileFrequencyFKs(string sqlFilter = "") // AnniversaryProfile
         {
 
@@ -132,8 +143,10 @@ namespace ErpWeb.Services.Models
 
             return AnniversaryProfileList;
         }
+        #endif
 
 //ReverseFK: ApplicationProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionDurationUnits(string sqlFilter = "") // ApplicationProcessingAction
         {
 
@@ -142,8 +155,10 @@ namespace ErpWeb.Services.Models
 
             return ApplicationProcessingActionList;
         }
+        #endif
 
 //ReverseFK: AutoSweepSetupFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupFrequencyFKs(string sqlFilter = "") // AutoSweepSetup
         {
 
@@ -152,8 +167,10 @@ namespace ErpWeb.Services.Models
 
             return AutoSweepSetupList;
         }
+        #endif
 
 //ReverseFK: BailRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionDurationUnits(string sqlFilter = "") // BailRequestProcessingAction
         {
 
@@ -162,8 +179,10 @@ namespace ErpWeb.Services.Models
 
             return BailRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: BiometricFaceProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionDurationUnits(string sqlFilter = "") // BiometricFaceProcessingAction
         {
 
@@ -172,8 +191,10 @@ namespace ErpWeb.Services.Models
 
             return BiometricFaceProcessingActionList;
         }
+        #endif
 
 //ReverseFK: BiometricFingerProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionDurationUnits(string sqlFilter = "") // BiometricFingerProcessingAction
         {
 
@@ -182,8 +203,10 @@ namespace ErpWeb.Services.Models
 
             return BiometricFingerProcessingActionList;
         }
+        #endif
 
 //ReverseFK: BiometricIrisProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<BiometricIrisProcessingAction>> BiometricIrisProcessingActionDurationUnits(string sqlFilter = "") // BiometricIrisProcessingAction
         {
 
@@ -192,8 +215,10 @@ namespace ErpWeb.Services.Models
 
             return BiometricIrisProcessingActionList;
         }
+        #endif
 
 //ReverseFK: BroadcastMessagesFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesFrequencyFKs(string sqlFilter = "") // BroadcastMessages
         {
 
@@ -202,8 +227,10 @@ namespace ErpWeb.Services.Models
 
             return BroadcastMessagesList;
         }
+        #endif
 
 //ReverseFK: CacNameReservationAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<CacNameReservationAppnProcessingAction>> CacNameReservationAppnProcessingActionDurationUnits(string sqlFilter = "") // CacNameReservationAppnProcessingAction
         {
 
@@ -212,8 +239,10 @@ namespace ErpWeb.Services.Models
 
             return CacNameReservationAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: CacRegistrationAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionDurationUnits(string sqlFilter = "") // CacRegistrationAppnProcessingAction
         {
 
@@ -222,8 +251,10 @@ namespace ErpWeb.Services.Models
 
             return CacRegistrationAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: ContractRenewalFrequencys
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Contract>> ContractRenewalFrequencys(string sqlFilter = "") // Contract
         {
 
@@ -232,8 +263,10 @@ namespace ErpWeb.Services.Models
 
             return ContractList;
         }
+        #endif
 
 //ReverseFK: CourseFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Course>> CourseFrequencyFKs(string sqlFilter = "") // Course
         {
 
@@ -242,8 +275,10 @@ namespace ErpWeb.Services.Models
 
             return CourseList;
         }
+        #endif
 
 //ReverseFK: CourtFilingTypeFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeFeeFrequencyFKs(string sqlFilter = "") // CourtFilingType
         {
 
@@ -252,8 +287,10 @@ namespace ErpWeb.Services.Models
 
             return CourtFilingTypeList;
         }
+        #endif
 
 //ReverseFK: DataChangeRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionDurationUnits(string sqlFilter = "") // DataChangeRequestProcessingAction
         {
 
@@ -262,8 +299,10 @@ namespace ErpWeb.Services.Models
 
             return DataChangeRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: DepartmentKpiAssessmentFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<DepartmentKpi>> DepartmentKpiAssessmentFrequencyFKs(string sqlFilter = "") // DepartmentKpi
         {
 
@@ -272,8 +311,10 @@ namespace ErpWeb.Services.Models
 
             return DepartmentKpiList;
         }
+        #endif
 
 //ReverseFK: DetentionRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionDurationUnits(string sqlFilter = "") // DetentionRequestProcessingAction
         {
 
@@ -282,8 +323,10 @@ namespace ErpWeb.Services.Models
 
             return DetentionRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: DrivingLicenseAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionDurationUnits(string sqlFilter = "") // DrivingLicenseAppnProcessingAction
         {
 
@@ -292,8 +335,10 @@ namespace ErpWeb.Services.Models
 
             return DrivingLicenseAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: EmployeeKpiAssessmentFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<EmployeeKpi>> EmployeeKpiAssessmentFrequencyFKs(string sqlFilter = "") // EmployeeKpi
         {
 
@@ -302,8 +347,10 @@ namespace ErpWeb.Services.Models
 
             return EmployeeKpiList;
         }
+        #endif
 
 //ReverseFK: EmployeePromotionsProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionDurationUnits(string sqlFilter = "") // EmployeePromotionsProcessingAction
         {
 
@@ -312,8 +359,10 @@ namespace ErpWeb.Services.Models
 
             return EmployeePromotionsProcessingActionList;
         }
+        #endif
 
 //ReverseFK: EmployeeTerminatedProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionDurationUnits(string sqlFilter = "") // EmployeeTerminatedProcessingAction
         {
 
@@ -322,8 +371,10 @@ namespace ErpWeb.Services.Models
 
             return EmployeeTerminatedProcessingActionList;
         }
+        #endif
 
 //ReverseFK: GLTransRecurringFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<GLTransRecurring>> GLTransRecurringFrequencyFKs(string sqlFilter = "") // GLTransRecurring
         {
 
@@ -332,8 +383,10 @@ namespace ErpWeb.Services.Models
 
             return GLTransRecurringList;
         }
+        #endif
 
 //ReverseFK: TalviniaApplicationProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionDurationUnits(string sqlFilter = "") // TalviniaApplicationProcessingAction
         {
 
@@ -342,8 +395,10 @@ namespace ErpWeb.Services.Models
 
             return TalviniaApplicationProcessingActionList;
         }
+        #endif
 
 //ReverseFK: InspectionTypeFeesFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesFeeFrequencyFKs(string sqlFilter = "") // InspectionTypeFees
         {
 
@@ -352,8 +407,10 @@ namespace ErpWeb.Services.Models
 
             return InspectionTypeFeesList;
         }
+        #endif
 
 //ReverseFK: InvestmentReturnsFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Investment>> InvestmentReturnsFrequencyFKs(string sqlFilter = "") // Investment
         {
 
@@ -362,8 +419,10 @@ namespace ErpWeb.Services.Models
 
             return InvestmentList;
         }
+        #endif
 
 //ReverseFK: InvoiceRecurringFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Invoice>> InvoiceRecurringFrequencyFKs(string sqlFilter = "") // Invoice
         {
 
@@ -372,8 +431,10 @@ namespace ErpWeb.Services.Models
 
             return InvoiceList;
         }
+        #endif
 
 //ReverseFK: InvoiceProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionDurationUnits(string sqlFilter = "") // InvoiceProcessingAction
         {
 
@@ -382,8 +443,10 @@ namespace ErpWeb.Services.Models
 
             return InvoiceProcessingActionList;
         }
+        #endif
 
 //ReverseFK: InvoiceRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<InvoiceRequestProcessingAction>> InvoiceRequestProcessingActionDurationUnits(string sqlFilter = "") // InvoiceRequestProcessingAction
         {
 
@@ -392,8 +455,10 @@ namespace ErpWeb.Services.Models
 
             return InvoiceRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: InvoiceRequestQuotesProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionDurationUnits(string sqlFilter = "") // InvoiceRequestQuotesProcessingAction
         {
 
@@ -402,8 +467,10 @@ namespace ErpWeb.Services.Models
 
             return InvoiceRequestQuotesProcessingActionList;
         }
+        #endif
 
 //ReverseFK: JobAccountingTaxFeesBillingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesBillingFrequencyFKs(string sqlFilter = "") // JobAccountingTaxFees
         {
 
@@ -412,8 +479,10 @@ namespace ErpWeb.Services.Models
 
             return JobAccountingTaxFeesList;
         }
+        #endif
 
 //ReverseFK: JobAuditFeesBillingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesBillingFrequencyFKs(string sqlFilter = "") // JobAuditFees
         {
 
@@ -422,8 +491,10 @@ namespace ErpWeb.Services.Models
 
             return JobAuditFeesList;
         }
+        #endif
 
 //ReverseFK: JobLegalFeesBillingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesBillingFrequencyFKs(string sqlFilter = "") // JobLegalFees
         {
 
@@ -432,8 +503,10 @@ namespace ErpWeb.Services.Models
 
             return JobLegalFeesList;
         }
+        #endif
 
 //ReverseFK: JobSoftwareDevelopmentFeesBillingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesBillingFrequencyFKs(string sqlFilter = "") // JobSoftwareDevelopmentFees
         {
 
@@ -442,8 +515,10 @@ namespace ErpWeb.Services.Models
 
             return JobSoftwareDevelopmentFeesList;
         }
+        #endif
 
 //ReverseFK: LeaveScheduleProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionDurationUnits(string sqlFilter = "") // LeaveScheduleProcessingAction
         {
 
@@ -452,8 +527,10 @@ namespace ErpWeb.Services.Models
 
             return LeaveScheduleProcessingActionList;
         }
+        #endif
 
 //ReverseFK: LicenseApplicationProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<LicenseApplicationProcessingAction>> LicenseApplicationProcessingActionDurationUnits(string sqlFilter = "") // LicenseApplicationProcessingAction
         {
 
@@ -462,8 +539,10 @@ namespace ErpWeb.Services.Models
 
             return LicenseApplicationProcessingActionList;
         }
+        #endif
 
 //ReverseFK: LicensedActivityRateFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateFeeFrequencyFKs(string sqlFilter = "") // LicensedActivityRate
         {
 
@@ -472,8 +551,10 @@ namespace ErpWeb.Services.Models
 
             return LicensedActivityRateList;
         }
+        #endif
 
 //ReverseFK: LoanRepaymentFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Loan>> LoanRepaymentFrequencyFKs(string sqlFilter = "") // Loan
         {
 
@@ -482,8 +563,10 @@ namespace ErpWeb.Services.Models
 
             return LoanList;
         }
+        #endif
 
 //ReverseFK: LucRateFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<LucRate>> LucRateFrequencyFKs(string sqlFilter = "") // LucRate
         {
 
@@ -492,8 +575,10 @@ namespace ErpWeb.Services.Models
 
             return LucRateList;
         }
+        #endif
 
 //ReverseFK: MaintenanceScheduleMaintenanceFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceScheduleMaintenanceFrequencyFKs(string sqlFilter = "") // MaintenanceSchedule
         {
 
@@ -502,8 +587,10 @@ namespace ErpWeb.Services.Models
 
             return MaintenanceScheduleList;
         }
+        #endif
 
 //ReverseFK: MeetingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Meeting>> MeetingFrequencyFKs(string sqlFilter = "") // Meeting
         {
 
@@ -512,8 +599,10 @@ namespace ErpWeb.Services.Models
 
             return MeetingList;
         }
+        #endif
 
 //ReverseFK: MembershipCategoryMembershipFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryMembershipFeeFrequencyFKs(string sqlFilter = "") // MembershipCategory
         {
 
@@ -522,8 +611,10 @@ namespace ErpWeb.Services.Models
 
             return MembershipCategoryList;
         }
+        #endif
 
 //ReverseFK: NewsLetterFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<NewsLetter>> NewsLetterFrequencyFKs(string sqlFilter = "") // NewsLetter
         {
 
@@ -532,8 +623,10 @@ namespace ErpWeb.Services.Models
 
             return NewsLetterList;
         }
+        #endif
 
 //ReverseFK: OverTimeProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionDurationUnits(string sqlFilter = "") // OverTimeProcessingAction
         {
 
@@ -542,8 +635,10 @@ namespace ErpWeb.Services.Models
 
             return OverTimeProcessingActionList;
         }
+        #endif
 
 //ReverseFK: PayGradeEntitlementFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PayGradeEntitlement>> PayGradeEntitlementFrequencyFKs(string sqlFilter = "") // PayGradeEntitlement
         {
 
@@ -552,8 +647,10 @@ namespace ErpWeb.Services.Models
 
             return PayGradeEntitlementList;
         }
+        #endif
 
 //ReverseFK: PayItemFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PayItem>> PayItemFrequencyFKs(string sqlFilter = "") // PayItem
         {
 
@@ -562,8 +659,10 @@ namespace ErpWeb.Services.Models
 
             return PayItemList;
         }
+        #endif
 
 //ReverseFK: PayRollProcessProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionDurationUnits(string sqlFilter = "") // PayRollProcessProcessingAction
         {
 
@@ -572,8 +671,10 @@ namespace ErpWeb.Services.Models
 
             return PayRollProcessProcessingActionList;
         }
+        #endif
 
 //ReverseFK: PlotEncumberanceProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionDurationUnits(string sqlFilter = "") // PlotEncumberanceProcessingAction
         {
 
@@ -582,8 +683,10 @@ namespace ErpWeb.Services.Models
 
             return PlotEncumberanceProcessingActionList;
         }
+        #endif
 
 //ReverseFK: PlotOwnerShipChangeProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionDurationUnits(string sqlFilter = "") // PlotOwnerShipChangeProcessingAction
         {
 
@@ -592,8 +695,10 @@ namespace ErpWeb.Services.Models
 
             return PlotOwnerShipChangeProcessingActionList;
         }
+        #endif
 
 //ReverseFK: PlotOwnerShipProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionDurationUnits(string sqlFilter = "") // PlotOwnerShipProcessingAction
         {
 
@@ -602,8 +707,10 @@ namespace ErpWeb.Services.Models
 
             return PlotOwnerShipProcessingActionList;
         }
+        #endif
 
 //ReverseFK: ProjectBillingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<Project>> ProjectBillingFrequencyFKs(string sqlFilter = "") // Project
         {
 
@@ -612,8 +719,10 @@ namespace ErpWeb.Services.Models
 
             return ProjectList;
         }
+        #endif
 
 //ReverseFK: ProjectReportCCReportingFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ProjectReportCC>> ProjectReportCCReportingFrequencyFKs(string sqlFilter = "") // ProjectReportCC
         {
 
@@ -622,8 +731,10 @@ namespace ErpWeb.Services.Models
 
             return ProjectReportCCList;
         }
+        #endif
 
 //ReverseFK: PropertyOwnershipChangeProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingActionDurationUnits(string sqlFilter = "") // PropertyOwnershipChangeProcessingAction
         {
 
@@ -632,8 +743,10 @@ namespace ErpWeb.Services.Models
 
             return PropertyOwnershipChangeProcessingActionList;
         }
+        #endif
 
 //ReverseFK: PublicEventPermitProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionDurationUnits(string sqlFilter = "") // PublicEventPermitProcessingAction
         {
 
@@ -642,8 +755,10 @@ namespace ErpWeb.Services.Models
 
             return PublicEventPermitProcessingActionList;
         }
+        #endif
 
 //ReverseFK: ReversalRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionDurationUnits(string sqlFilter = "") // ReversalRequestProcessingAction
         {
 
@@ -652,8 +767,10 @@ namespace ErpWeb.Services.Models
 
             return ReversalRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: ScheduledPaymentsReminderFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsReminderFrequencyFKs(string sqlFilter = "") // ScheduledPayments
         {
 
@@ -662,8 +779,10 @@ namespace ErpWeb.Services.Models
 
             return ScheduledPaymentsList;
         }
+        #endif
 
 //ReverseFK: ScheduledReportFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ScheduledReport>> ScheduledReportFrequencyFKs(string sqlFilter = "") // ScheduledReport
         {
 
@@ -672,8 +791,10 @@ namespace ErpWeb.Services.Models
 
             return ScheduledReportList;
         }
+        #endif
 
 //ReverseFK: ScheduledTaskFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<ScheduledTask>> ScheduledTaskFrequencyFKs(string sqlFilter = "") // ScheduledTask
         {
 
@@ -682,8 +803,10 @@ namespace ErpWeb.Services.Models
 
             return ScheduledTaskList;
         }
+        #endif
 
 //ReverseFK: SearchWarrantProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionDurationUnits(string sqlFilter = "") // SearchWarrantProcessingAction
         {
 
@@ -692,8 +815,10 @@ namespace ErpWeb.Services.Models
 
             return SearchWarrantProcessingActionList;
         }
+        #endif
 
 //ReverseFK: StaffActivityReportFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<StaffActivityReport>> StaffActivityReportFrequencyFKs(string sqlFilter = "") // StaffActivityReport
         {
 
@@ -702,8 +827,10 @@ namespace ErpWeb.Services.Models
 
             return StaffActivityReportList;
         }
+        #endif
 
 //ReverseFK: StaffLoanDetailRepmtFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailRepmtFrequencyFKs(string sqlFilter = "") // StaffLoanDetail
         {
 
@@ -712,8 +839,10 @@ namespace ErpWeb.Services.Models
 
             return StaffLoanDetailList;
         }
+        #endif
 
 //ReverseFK: StaffLoanRequestRepmtFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestRepmtFrequencyFKs(string sqlFilter = "") // StaffLoanRequest
         {
 
@@ -722,8 +851,10 @@ namespace ErpWeb.Services.Models
 
             return StaffLoanRequestList;
         }
+        #endif
 
 //ReverseFK: StaffLoanRequestProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionDurationUnits(string sqlFilter = "") // StaffLoanRequestProcessingAction
         {
 
@@ -732,8 +863,10 @@ namespace ErpWeb.Services.Models
 
             return StaffLoanRequestProcessingActionList;
         }
+        #endif
 
 //ReverseFK: TaxAuditProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TaxAuditProcessingAction>> TaxAuditProcessingActionDurationUnits(string sqlFilter = "") // TaxAuditProcessingAction
         {
 
@@ -742,8 +875,10 @@ namespace ErpWeb.Services.Models
 
             return TaxAuditProcessingActionList;
         }
+        #endif
 
 //ReverseFK: TaxClearanceProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionDurationUnits(string sqlFilter = "") // TaxClearanceProcessingAction
         {
 
@@ -752,8 +887,10 @@ namespace ErpWeb.Services.Models
 
             return TaxClearanceProcessingActionList;
         }
+        #endif
 
 //ReverseFK: TaxFilingProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TaxFilingProcessingAction>> TaxFilingProcessingActionDurationUnits(string sqlFilter = "") // TaxFilingProcessingAction
         {
 
@@ -762,8 +899,10 @@ namespace ErpWeb.Services.Models
 
             return TaxFilingProcessingActionList;
         }
+        #endif
 
 //ReverseFK: TaxRegistrationProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionDurationUnits(string sqlFilter = "") // TaxRegistrationProcessingAction
         {
 
@@ -772,8 +911,10 @@ namespace ErpWeb.Services.Models
 
             return TaxRegistrationProcessingActionList;
         }
+        #endif
 
 //ReverseFK: TaxTypePaymentFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TaxType>> TaxTypePaymentFrequencyFKs(string sqlFilter = "") // TaxType
         {
 
@@ -782,8 +923,10 @@ namespace ErpWeb.Services.Models
 
             return TaxTypeList;
         }
+        #endif
 
 //ReverseFK: TitleDocValidationAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionDurationUnits(string sqlFilter = "") // TitleDocValidationAppnProcessingAction
         {
 
@@ -792,8 +935,10 @@ namespace ErpWeb.Services.Models
 
             return TitleDocValidationAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VacancyProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VacancyProcessingAction>> VacancyProcessingActionDurationUnits(string sqlFilter = "") // VacancyProcessingAction
         {
 
@@ -802,8 +947,10 @@ namespace ErpWeb.Services.Models
 
             return VacancyProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VehicleInspectionFrequencyFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VehicleInspectionFrequency>> VehicleInspectionFrequencyFrequencyFKs(string sqlFilter = "") // VehicleInspectionFrequency
         {
 
@@ -812,8 +959,10 @@ namespace ErpWeb.Services.Models
 
             return VehicleInspectionFrequencyList;
         }
+        #endif
 
 //ReverseFK: VehicleLicenseFeeFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeeFeeFrequencyFKs(string sqlFilter = "") // VehicleLicenseFee
         {
 
@@ -822,8 +971,10 @@ namespace ErpWeb.Services.Models
 
             return VehicleLicenseFeeList;
         }
+        #endif
 
 //ReverseFK: VehicleOwnershipChangeProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionDurationUnits(string sqlFilter = "") // VehicleOwnershipChangeProcessingAction
         {
 
@@ -832,8 +983,10 @@ namespace ErpWeb.Services.Models
 
             return VehicleOwnershipChangeProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VehiclePlateNumberAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionDurationUnits(string sqlFilter = "") // VehiclePlateNumberAppnProcessingAction
         {
 
@@ -842,8 +995,10 @@ namespace ErpWeb.Services.Models
 
             return VehiclePlateNumberAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VehicleRoadWorthinessFeeFeeFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeeFeeFrequencyFKs(string sqlFilter = "") // VehicleRoadWorthinessFee
         {
 
@@ -852,8 +1007,10 @@ namespace ErpWeb.Services.Models
 
             return VehicleRoadWorthinessFeeList;
         }
+        #endif
 
 //ReverseFK: VesselNameAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionDurationUnits(string sqlFilter = "") // VesselNameAppnProcessingAction
         {
 
@@ -862,8 +1019,10 @@ namespace ErpWeb.Services.Models
 
             return VesselNameAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VesselOwnershipAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingActionDurationUnits(string sqlFilter = "") // VesselOwnershipAppnProcessingAction
         {
 
@@ -872,8 +1031,10 @@ namespace ErpWeb.Services.Models
 
             return VesselOwnershipAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: VesselRegisterAppnProcessingActionDurationUnits
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingActionDurationUnits(string sqlFilter = "") // VesselRegisterAppnProcessingAction
         {
 
@@ -882,8 +1043,10 @@ namespace ErpWeb.Services.Models
 
             return VesselRegisterAppnProcessingActionList;
         }
+        #endif
 
 //ReverseFK: WasteBillingRateFrequencyFKs
+        #if REPEAT // built in Frequency.cs
         public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRateFrequencyFKs(string sqlFilter = "") // WasteBillingRate
         {
 
@@ -892,6 +1055,7 @@ namespace ErpWeb.Services.Models
 
             return WasteBillingRateList;
         }
+        #endif
 
         public static string SysDataSP
         {

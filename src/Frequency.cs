@@ -18,28 +18,36 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 { 
+	#if REPEAT // built in Frequency.2.cs
 	[Table("tbFrequency", Schema = "dbo")]
+	#endif
 	public partial class Frequency
 	{
        
         #region Entity Members
 
+        #if REPEAT // built in Frequency.2.cs
         public int EntryID { get; set; }
         public string FrequencyName { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        #endif
         /// <summary>
         /// A boolean rather than nullable, so it always appears in the URL text as "True" or
         /// "False".
         /// </summary>
+        #if REPEAT // built in Frequency.2.cs
         public bool IsDeleted { get; set; }
+        #endif
         /// <summary>
         /// Written as a plain number in the URL text. Any concurrency use of this column is outside
         /// this class.
         /// </summary>
+        #if REPEAT // built in Frequency.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
 		#endregion Entity Members
 
@@ -54,11 +62,17 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The three underscore-prefixed properties always return an empty string in this class.
         /// </summary>
+        #if REPEAT // built in Frequency.2.cs
         public string _ModelName { get { return ""; } }
+        #endif
 
+        #if REPEAT // built in Frequency.2.cs
         public string _TableName { get { return ""; } }
+        #endif
 
+        #if REPEAT // built in Frequency.2.cs
         public string _SelectSQL { get { return ""; } }
+        #endif
 
 
         /// <summary>
@@ -149,7 +163,9 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo">Given or current page.</param>
         /// <param name="pageSize">Number of rows on each page.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
+        #if REPEAT // built in Frequency.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", @Search = '" + Utils.valNull(search).Replace("'", "''") + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
 
         /// <summary>
@@ -158,7 +174,9 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
+        #if REPEAT // built in Frequency.2.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", @Search = '" + Utils.valNull(search).Replace("'", "''") + "', @WhichRow = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
 
         /// <summary>
@@ -167,7 +185,9 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
+        #if REPEAT // built in Frequency.2.cs
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", @Search = '" + Utils.valNull(search).Replace("'", "''") + "', @WhichRow = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
 
         /// <summary>
@@ -176,7 +196,9 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
+        #if REPEAT // built in Frequency.2.cs
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", @Search = '" + Utils.valNull(search).Replace("'", "''") + "', @WhichRow = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
 
         /// <summary>
@@ -185,7 +207,9 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
+        #if REPEAT // built in Frequency.2.cs
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", @Search = '" + Utils.valNull(search).Replace("'", "''") + "', @WhichRow = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
         #endregion Access to static methods in SysData procs.
 
         #region Class methods

@@ -70,8 +70,10 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "FrequencyPerDay"; } }
         public string _TableName { get { return "tbFrequencyPerDay"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [FrequencyName], [DaysInterval], [HourOfDay], [MinuteOfHour], [SecondOfMinute], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [tbFrequencyPerDay] "; } }
+        #if REPEAT // built in Web_FrequencyPerDay.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\"", "''").Replace("&", "").Replace("&amp;", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\"", "''").Replace("&", "").Replace("%", "*").Replace("+", "-").Replace("_", "="); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -89,7 +91,9 @@ namespace ErpWeb.Services.Models
                 + "&SysRowVersion=" + SysRowVersion.ToString()
                 ;
         }
+        #if REPEAT // built in Web_FrequencyPerDay.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("&amp;", ""); }
+        #endif
 
 
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerDayFKs(string sqlFilter = "")

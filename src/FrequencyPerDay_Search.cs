@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in Web_FrequencyPerDay.cs
         public string Search()
         {
             return
@@ -67,5 +68,6 @@ namespace ErpWeb.Services.Models
                 ""
             ;
         }
+        #endif
     }
 }

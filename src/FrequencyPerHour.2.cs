@@ -1,5 +1,4 @@
 using A;
-using Common;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -16,7 +15,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbFrequencyPerHour", Schema = "dbo")]
-	public class FrequencyPerHour
+	public partial class FrequencyPerHour
 	{
 		[Key]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -103,12 +102,16 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in FrequencyPerHour.cs
 		public static string SysDataSP { private get; set; } = OTWB.B(1440069);
+		#endif
 		
+		#if REPEAT // built in FrequencyPerHour.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		public static string RowFirst(int id, string search = "")
 		{
@@ -140,10 +143,12 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
 		}
 		
+		#if REPEAT // built in FrequencyPerHour.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return OTWB.B(8419) + ((EntryID >= 1) ? (OTWB.B(15084) + EntryID.ToString() + OTWB.B(6461)) : OTWB.B(15109)) + (string.IsNullOrEmpty(FrequencyName) ? OTWB.B(418265) : (OTWB.B(418228) + FrequencyName + OTWB.B(6461))) + ((HoursInterval < 1) ? OTWB.B(1440030) : (OTWB.B(1439993) + HoursInterval.ToString() + OTWB.B(6461))) + ((MinuteOfHour < 1) ? OTWB.B(1439364) : (OTWB.B(1439329) + MinuteOfHour.ToString() + OTWB.B(6461))) + ((SecondOfMinute < 1) ? OTWB.B(1439440) : (OTWB.B(1439401) + SecondOfMinute.ToString() + OTWB.B(6461))) + ((!CreatedBy.HasValue) ? OTWB.B(15897) : (OTWB.B(15868) + CreatedBy.ToString() + OTWB.B(6461))) + ((!CreatedOn.HasValue) ? OTWB.B(15957) : (OTWB.B(15928) + CreatedOn.ToString() + OTWB.B(6461))) + ((!UpdatedBy.HasValue) ? OTWB.B(16017) : (OTWB.B(15988) + UpdatedBy.ToString() + OTWB.B(6461))) + ((!UpdatedOn.HasValue) ? OTWB.B(16077) : (OTWB.B(16048) + UpdatedOn.ToString() + OTWB.B(6461))) + OTWB.B(16108) + IsDeleted.ToString() + OTWB.B(16137) + SysRowVersion.ToString() + OTWB.B(24877);
 		}
+		#endif
 		
 		public string ToStringUrl()
 		{
@@ -151,7 +156,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 	
-	public class FrequencyPerHour_Search
+	public partial class FrequencyPerHour_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -198,11 +203,15 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "SecondOfMinute")]
 		public Nullable<int> SecondOfMinute_2 { get; set; }
 
+		#if REPEAT // built in FrequencyPerHour_Search.cs
 		public string SysDataSP { private get; set; } = OTWB.B(1440069);
+		#endif
 		
+		#if REPEAT // built in FrequencyPerHour_Search.cs
 		public string Search()
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + ((EntryID_1.HasValue) ? (OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) : "") + ((!EntryID_2.HasValue) ? "" : (OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true))) + ((FrequencyName_1 == null) ? "" : (OTWB.B(418335) + Utils.valNull(FrequencyName_1, false))) + ((!HoursInterval_1.HasValue) ? "" : (OTWB.B(1440114) + Utils.valNull(HoursInterval_1.ToString(), true))) + ((!HoursInterval_2.HasValue) ? "" : (OTWB.B(1440157) + Utils.valNull(HoursInterval_2.ToString(), true))) + ((!MinuteOfHour_1.HasValue) ? "" : (OTWB.B(1439676) + Utils.valNull(MinuteOfHour_1.ToString(), true))) + ((!MinuteOfHour_2.HasValue) ? "" : (OTWB.B(1439717) + Utils.valNull(MinuteOfHour_2.ToString(), true))) + ((!SecondOfMinute_1.HasValue) ? "" : (OTWB.B(1439758) + Utils.valNull(SecondOfMinute_1.ToString(), true))) + ((!SecondOfMinute_2.HasValue) ? "" : (OTWB.B(1439803) + Utils.valNull(SecondOfMinute_2.ToString(), true)));
 		}
+		#endif
 	}
 }

@@ -9,7 +9,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in FrequencyPerHour.2.cs
     [Table("tbFrequencyPerHour", Schema = "dbo")]
+    #endif
     public partial class FrequencyPerHour
     {
         /// <summary>
@@ -64,11 +66,13 @@ namespace ErpWeb.Services.Models
         private Int64 _SysRowVersion;
 
 
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public string _ModelName { get { return "FrequencyPerHour"; } }
         public string _TableName { get { return "tbFrequencyPerHour"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [FrequencyName], [HoursInterval], [MinuteOfHour], [SecondOfMinute], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [tbFrequencyPerHour] "; } }
         public override string ToString() { return ToStringUrlParameters().Replace("\"", "''").Replace("&", "").Replace("&amp;", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\"", "''").Replace("&", "").Replace("%", "*").Replace("+", "-").Replace("_", "="); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -85,13 +89,17 @@ namespace ErpWeb.Services.Models
                 + "&SysRowVersion=" + SysRowVersion.ToString()
                 ;
         }
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("&amp;", ""); }
+        #endif
 
 
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerHourFKs(string sqlFilter = "")
         {
             return await Task.Run(() => EmailReportSchedule.SelectWhere(sqlFilter, "ORDER BY tbFrequencyPerHour.[EntryID] OFFSET " + 0 + " ROWS FETCH NEXT " + (25) + " ROWS ONLY", this.EntryID));
         }
+        #endif
         // CUSTOM CODE GOES BELOW THIS LINE ---------------------------------------------------------------------
 
         /// <summary>
@@ -121,33 +129,41 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Retrives First record in database by sorting it by Sort Order Decending.
         /// </summary>
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowFirst(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Retrives Last record in database by sorting it by Sort Order Decending.
         /// </summary>
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowLast(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Retrives Previoud record from database by sorting it by Sort Order Decending, and retriving the record before specified id (sID).
         /// </summary>
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowPrevious(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Retrives Next record from database by sorting it by Sort Order Decending, and retriving the record after specified id (sID).
         /// </summary>
+        #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowNext(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {   
     [Table("tbFrequencyPerMinute", Schema = "dbo")]
-    public class FrequencyPerMinute
+    public partial class FrequencyPerMinute
     {        
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("Last=", "").Replace("&", "");
         }
+        #if REPEAT // built in FrequencyPerMinute.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("Last=", "").Replace("&", ",").Replace("=", ": ").Replace(@"""", @"\""");
@@ -89,6 +90,7 @@ namespace ErpWeb.Services.Models
                 + "&" + "SysRowVersion=" + SysRowVersion
                 + "&";
         }       
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("Last=", "").Replace("&", "");
@@ -98,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         //aggregates
                
+        #if REPEAT // built in FrequencyPerMinute.cs
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerMinuteFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -106,6 +109,7 @@ namespace ErpWeb.Services.Models
             var fkEmailReportSchedule = await DTO.EmailReportSchedule(new EmailReportSchedule()._SelectSQL + " where FrequencyPerMinuteID = " + this.EntryID + sqlFilter + DTO.OrderBy);
             return fkEmailReportSchedule;
         }
+        #endif
                
         //lookups
         

@@ -8,19 +8,25 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 
+	#if REPEAT // built in FrequencyPerMinute.2.cs
 	[Table("tbFrequencyPerMinute", Schema = "dbo")]
+	#endif
 	public partial class FrequencyPerMinute
 	{
 
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public string _ModelName { get { return "FrequencyPerMinute"; } }
 		public string _TableName { get { return "tbFrequencyPerMinute"; } }
 		public string _SelectSQL { get { return "Select * from tbFrequencyPerMinute"; } }
+		#endif
 
 
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("^", "'").Replace("__", "/").Replace("&", "");
 		}
+		#endif
 
 		public string ToStringJson(
 			bool withParents = true)
@@ -50,10 +56,12 @@ namespace ErpWeb.Services.Models
 				+ "&_End=1";
 		}
 
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("_End=1", "").Replace("&", "");
 		}
+		#endif
 
 
 
@@ -65,11 +73,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// The stored procedure all function for this class name. 
 		/// </summary>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string SysDataSP
 		{
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 
 		/// <summary>
 		/// All.
@@ -78,6 +88,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNo">The page no.</param>
 		/// <param name="pageSize">Size of the page.</param>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string ALL
 			(string search = "",
 			int pageNo = 1, int pageSize = 25)
@@ -85,6 +96,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
 				"'" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 		#region navigation
@@ -95,12 +107,14 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string RowFirst
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
 				"'" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 		/// <summary>
@@ -109,12 +123,14 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string RowLast
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
 				"'" + MyCode.Utils.valNull(search) + "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 		/// <summary>
@@ -123,12 +139,14 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string RowPrevious
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
 				"'" + MyCode.Utils.valNull(search) + "', -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 
@@ -138,12 +156,14 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute.2.cs
 		public static string RowNext
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
 				"'" + MyCode.Utils.valNull(search) + "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion
 
 		#region related entities

@@ -10,16 +10,19 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// The stored procedure for this class name. 
 		/// </summary>
+		#if REPEAT // built in FrequencyPerMinute_Search.2.cs
 		public string SysDataSP
 		{
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 
 		/// <summary>
 		/// Search.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in FrequencyPerMinute_Search.2.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -32,5 +35,6 @@ namespace ErpWeb.Services.Models
 					(SecondOfMinute_2 == null ? "" : ", @SecondOfMinute_2 = " + MyCode.Utils.valNull(SecondOfMinute_2.ToString(), true))
 					;
 		}
+		#endif
 	}
 }

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbFrequencyPerMonth", Schema = "dbo")]
-	public class FrequencyPerMonth
+	public partial class FrequencyPerMonth
 	{
 		#region Model
 		[Key]
@@ -89,10 +89,15 @@ namespace ErpWeb.Services.Models
 			{ return $@"SELECT t0.EntryID, t0.FrequencyName, t0.MonthsInterval, t0.DayOfMonth, t0.HourOfDay, t0.MinuteOfHour, t0.SecondOfMinute, t0.CreatedBy, t0.CreatedOn, t0.UpdatedBy, t0.UpdatedOn, t0.IsDeleted, t0.SysRowVersion FROM { _TableName} t0"; }
 		}
 		
+		#if REPEAT // built in FrequencyPerMonth.cs
 		public override string ToString() { return this.ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace("\"", ""); }
+		#endif
 
+		#if REPEAT // built in FrequencyPerMonth.cs
 		public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "<br>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;").Replace("=", ": ").Replace("<br>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;DateFormat: dd/MM/yyyy", "").Replace("<br>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;UiFormat: dd/MM/yyyy", ""); }
+		#endif
 
+		#if REPEAT // built in FrequencyPerMonth.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -109,8 +114,11 @@ namespace ErpWeb.Services.Models
 				+ (UpdatedOn.HasValue ? $"UpdatedOn={UpdatedOn}&" : "UpdatedOn=&")
 				+ $"DateFormat=dd/MM/yyyy&UiFormat=dd/MM/yyyy&IsDeleted={IsDeleted}&SysRowVersion={SysRowVersion}";
 		}
+		#endif
 
+		#if REPEAT // built in FrequencyPerMonth.cs
 		public string ToStringUrl() { return this.ToStringUrlParameters().Replace("?", "").Replace("DateFormat=dd/MM/yyyy&", "").Replace("&", "/").Replace("=", "/"); }
+		#endif
 
 
 		public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerMonthFKs(string sqlFilter = "")
@@ -135,7 +143,9 @@ namespace ErpWeb.Services.Models
 
 		static string sysdataSP = "sp_FrequencyPerMonth";
 		
+		#if REPEAT // built in FrequencyPerMonth.cs
 		public static string SysDataSP { set { sysdataSP = value; } private get { return sysdataSP; } }
+		#endif
 		
 		/// <summary>
 		/// Prepare the query String--> [All]

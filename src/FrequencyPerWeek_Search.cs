@@ -1,7 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {

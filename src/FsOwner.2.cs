@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Data;
 
 
 
@@ -15,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
 
     [Table(name: "tbFsOwner", Schema = "dbo")]
-    public class FsOwner 
+    public partial class FsOwner 
     {
 		#region Properties
 
@@ -97,6 +96,7 @@ namespace ErpWeb.Services.Models
 
 		#region MVC GENERATED functions
 		public static string SysDataSP { private get; set; } = "SysData";
+		#if REPEAT // built in FsOwner.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
@@ -123,13 +123,17 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
 		@filter = " + Utils.valNull(search) + @", @rowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		public string _ModelName { get { return GetType().FullName; } }
 
 		public string _TableName { get { return "[dbo].[tbFsOwner]"; } }
 
+		#if REPEAT // built in FsOwner.cs
 		public string _SelectSQL { get { return @"SELECT TX.*, TX.[EntryID] _FK, Par_0.[Name] CustomerCustomerFK__Name FROM  [dbo].[vFsOwner] TX 
 LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  "; } }
+		#endif
 
+		#if REPEAT // built in FsOwner.cs
 		public override string ToString()
 		{ return ToStringUrlParameters().Replace("?", "").Replace("fsOwner.", "").Replace("&", ""); }
 		public string ToStringJson(bool withParents = true)
@@ -149,9 +153,12 @@ LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  ";
 				"fsOwner.SysRowVersion=" + SysRowVersion.ToString() + "&" +
 				"fsOwner.SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") +
 				"";}
+		#endif
 
+		#if REPEAT // built in FsOwner.cs
 		public string ToStringUrl()
 		{ return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+		#endif
 		#endregion
 
 		#region LINQ Foreign-Key functions
@@ -159,12 +166,16 @@ LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  ";
 		 /// <summary>
 		 /// FsOwnerFK:FsCard.FsOwnerFK
 		 /// </summary>
+		#if REPEAT // built in FsOwner.cs
 		public virtual async Task<ICollection<FsCard>>FsCardFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsCard(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
+		#endif
 
 		 /// <summary>
 		 /// FsOwnerFK:FsVehicle.FsOwnerFK
 		 /// </summary>
+		#if REPEAT // built in FsOwner.cs
 		public virtual async Task<ICollection<FsVehicle>>FsVehicleFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsVehicle(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
+		#endif
 
 
 		#endregion

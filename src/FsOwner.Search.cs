@@ -1,4 +1,3 @@
-using ErpWeb.Services.Data;
 using ErpWeb.Services.MyCode;
 
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class FsOwner_Search
+    public partial class FsOwner_Search
     {
 		#region Properties
 		/// <summary>
@@ -64,6 +63,7 @@ namespace ErpWeb.Services.Models
 
 		#region Search
 		public string SysDataSP { private get; set; } = "SysData";
+		#if REPEAT // built in FsOwner_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 				"";
 
 		}
+		#endif
 		#endregion
 	}//Cls
 

@@ -9,13 +9,17 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in FsOwner.2.cs
 	[Table("tbFsOwner", Schema ="dbo")] 
+	#endif
 	public partial class FsOwner
 	{
         private static string _sysDataSP = StaticValuesAndConstants.SP_FsOwner_Search;
 
+        #if REPEAT // built in FsOwner.2.cs
         public string _ModelName { get { return "FsOwner"; } }
         public string _TableName { get { return "tbFsOwner"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -90,8 +94,10 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Parents
 
+        #if REPEAT // built in FsOwner.2.cs
         [ForeignKey("CustomerFK"), InverseProperty("FsOwnerCustomerFKs")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("select * from [dbo].[vwCustomer] where EntryID=" + CustomerFK.ToString())[0]) : null; } }
+        #endif
         private Customer _CustomerCustomerFK;
 
         #endregion

@@ -6,7 +6,9 @@ namespace ErpWeb.Services.Models
     {
         public FsOwner_Search() { }
         private string _sysDataSP = StaticValuesAndConstants.SP_FsOwner_Search;
+        #if REPEAT // built in FsOwner.Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

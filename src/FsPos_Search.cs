@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DAL;
 namespace ErpWeb.Services.Models
 {
     //----------------------------------------------------------------------------------------------------

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq.Expressions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DAL;
 namespace ErpWeb.Services.Models
 {
     //----------------------------------------------------------------------------------------------------
@@ -14,10 +13,13 @@ namespace ErpWeb.Services.Models
     //----------------------------------------------------------------------------------------------------
 
     //----------------------------------------------------------------------------------------------------
+    #if REPEAT // built in FsRefund.2.cs
     [Table("tbFsRefund", Schema = "dbo")]
-    public class FsRefund
+    #endif
+    public partial class FsRefund
     {
         //- properties
+        #if REPEAT // built in FsRefund.2.cs
         public int EntryID { get; set; }
         public int FsTransFK { get; set; }
         public decimal RefundAmount { get; set; }
@@ -29,11 +31,14 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         //-----------------------------------------------------------------------------------------------
+        #if REPEAT // built in FsRefund.2.cs
         public string _ModelName { get { return "FsRefund";} }
         public string _TableName { get { return "dbo.tbFsRefund";} }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbFsRefund";} }
+        #endif
 
         //---------------------------------------------------------------------------
         public override string ToString()
@@ -75,7 +80,9 @@ namespace ErpWeb.Services.Models
         }
 
         //---------------------------------------------------------------------------
+        #if REPEAT // built in FsRefund.2.cs
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", ""); }
+        #endif
 
         //-----------------------------------------------------------------------------------------------
         private FsTrans _FsTransFsTransFK;

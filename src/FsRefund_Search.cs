@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DAL;
 namespace ErpWeb.Services.Models
 {
     //----------------------------------------------------------------------------------------------------
@@ -13,9 +12,10 @@ namespace ErpWeb.Services.Models
     //----------------------------------------------------------------------------------------------------
 
     //----------------------------------------------------------------------------------------------------
-    public class FsRefund_Search
+    public partial class FsRefund_Search
     {
         //- properties
+        #if REPEAT // built in FsRefund.2.cs
         public int? EntryID_1 { get; set; }
         public int? FsTransFK_1 { get; set; }
         public decimal? RefundAmount_1 { get; set; }
@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         public int? FsTransFK_2 { get; set; }
         public decimal? RefundAmount_2 { get; set; }
         public DateTime? RefundDate_2 { get; set; }
+        #endif
 
         //-----------------------------------------------------------------------------------------------
         private string _SysDataSP = "FsRefund_Select"; //- by default
@@ -39,7 +40,9 @@ namespace ErpWeb.Services.Models
 
 
         //- constructor
+        #if REPEAT // built in FsRefund.2.cs
         public FsRefund_Search() { }
+        #endif
 
         //- methods
         public string Search()

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// only from the field initializer or from code that sets the property.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = nameof(SysDataSP))]
-    public class FsTrans_Search
+    public partial class FsTrans_Search
     {
         /// <summary>
         /// The MVC default model binder needs a parameterless constructor to create this model.
@@ -122,7 +122,9 @@ namespace ErpWeb.Services.Models
         /// private, so inside this class only Search reads it.
         /// </summary>
         private string sysDataSP = (1427 + (2616 - 1355)).ToString();
+        #if REPEAT // built in FsTrans_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// Only builds and returns the EXEC text and runs nothing. The procedure name, user entry
@@ -130,6 +132,7 @@ namespace ErpWeb.Services.Models
         /// amount, vehicle, card, point of sale, latitude and longitude, in that fixed order. Dates
         /// go through ToDateString; every other value uses the two-argument valNull.
         /// </summary>
+        #if REPEAT // built in FsTrans_Search.cs
         public string Search()
         {
             // Each bracketed integer sum is evaluated and appended as decimal text ahead of its
@@ -151,5 +154,6 @@ namespace ErpWeb.Services.Models
                             (7392 - (706 + 1259)) + Utils.valNull(Lat_2.ToString(), true) : "")) + ((Lng_1.HasValue) ? (1371 - 683) + Utils.valNull(Lng_1.ToString(), true) : "")) + 
                             ((Lng_2.HasValue) ? (2618 - (202 + 682)) + Utils.valNull(Lng_2.ToString(), true) : ""));
         }
+        #endif
     }
 }

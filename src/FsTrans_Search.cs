@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     using System;
     using ErpWeb.Services.MyCode;
 
-    public class FsTrans_Search
+    public partial class FsTrans_Search
     {
         private string _SysDataSP = "sql_sys_data"; 
         public string SysDataSP
@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region Properties
+        #if REPEAT // built in FsTrans_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public DateTime? TransDate_1 { get; set; } = null;
@@ -54,6 +55,7 @@ namespace ErpWeb.Services.Models
         public decimal? Lat_2 { get; set; } = null;
         public decimal? Lng_1 { get; set; } = null;
         public decimal? Lng_2 { get; set; } = null;
+        #endif
         #endregion
     }
 }

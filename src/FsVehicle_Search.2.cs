@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -6,7 +6,7 @@ using static ErpWeb.Services.Models.FsVehicle;
 
 namespace ErpWeb.Services.Models
 {
-    public class FsVehicle_Search
+    public partial class FsVehicle_Search
     {
         private int? _EntryID1;
 

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Table variable [tbFsVehicle] declared easy replace object in dynamic sql in stored procedure; Leave empty if none: leave blank, if stored procedure is directly calling the tables.
         /// </summary>
+        #if REPEAT // built in FsVehicle_Search.2.cs
         public string SysDataSP { private get; set; } = "";
+        #endif
 
 		/// <summary>
 		/// Primary key
@@ -86,6 +88,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns SQL-Fields for selection
         /// </summary>
+        #if REPEAT // built in FsVehicle_Search.2.cs
         public string Search()
         {
 			return string.Concat($"EXEC {SysDataSP}dbo.FsVehicle_SEARCH '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'",
@@ -102,5 +105,6 @@ namespace ErpWeb.Services.Models
 				(VehicleModelFK_2!=null ? $", @VehicleModelFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleModelFK_2.ToString(), true) + "" : "")
 	);
 		}
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = nameof(FuelSupplierOutlet_Search.SysDataSP))]
-    public class FuelSupplierOutlet_Search
+    public partial class FuelSupplierOutlet_Search
     {
         public FuelSupplierOutlet_Search()
         {
@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in FuelSupplierOutlet_Search.cs
         public string Search()
         {
             return SysDataSP +
@@ -164,5 +165,6 @@ namespace ErpWeb.Services.Models
                (Outlet_2.HasValue ? " , @Outlet_2=" + Utils.valNull(Outlet_2.ToString(), true) : "") +
                (OutletName_1 != null ? " , @OutletName_1=" + Utils.valNull(OutletName_1, false) : "");
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class FuelSupplierOutlet_Search
+    public partial class FuelSupplierOutlet_Search
     {
         public string Search()
         {
@@ -23,9 +23,12 @@ namespace ErpWeb.Services.Models
             return rCon;
         }
 
+        #if REPEAT // built in FuelSupplierOutlet_Search.2.cs
         private string SysDataSP = "_Erp_SpringData";
+        #endif
 
         // Search Fields
+        #if REPEAT // built in FuelSupplierOutlet_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? FuelSupplierFK_1 { get; set; }
@@ -34,6 +37,7 @@ namespace ErpWeb.Services.Models
         public int? Outlet_2 { get; set; }
         public string OutletName_1 { get; set; }
         public string OutletName_2 { get; set; }
+        #endif
     }
 
 }

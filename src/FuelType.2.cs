@@ -1,5 +1,3 @@
-using ErpDTO;
-using ErpWeb.Common;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -10,13 +8,12 @@ using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using Common;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbFuelType", Schema = "dbo")]
-    public class FuelType
+    public partial class FuelType
    {
 
        [
@@ -77,15 +74,19 @@ namespace ErpWeb.Services.Models
     public string _SelectSQL { get { return "select * from [dbo].[tbFuelType]"; } } 
 
 
+      #if REPEAT // built in FuelType.cs
       public override string ToString()
       {
           return ToStringUrlParameters().Replace("\"", "\\\"").Replace("?", "?").Replace("&" , "");
       }
+      #endif
 
+      #if REPEAT // built in FuelType.cs
       public string ToStringJson(bool withParents = true)
       {
           return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("?", "?").Replace("remove1stateOfRecord&", "@").Replace("&" , "\", \"").Replace("=" , "\" : \"");
       }
+      #endif
 
       public string ToStringUrlParameters(bool withParents = false)
       {
@@ -111,10 +112,12 @@ namespace ErpWeb.Services.Models
       + "&remove1stateOfRecord=";
       }
 
+      #if REPEAT // built in FuelType.cs
       public string ToStringUrl()
       {
           return ToStringUrlParameters().Replace("?", "").Replace("remove1stateOfRecord=" , "").Replace("&" , "");
       }
+      #endif
 
       public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "")
        
@@ -190,34 +193,44 @@ namespace ErpWeb.Services.Models
        
         public static string SysDataSP { private get; set; } = "sp_SysData__select";
 
+        #if REPEAT // built in FuelType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in FuelType.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FuelType.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FuelType.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in FuelType.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
    }
 
 
-    public class FuelType_Search
+    public partial class FuelType_Search
    {
 
        
@@ -252,10 +265,12 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "sp_SysData__select";
    
+        #if REPEAT // built in FuelType_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N'" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
         }
+        #endif
 
    }
 }

@@ -1,12 +1,16 @@
 namespace ErpWeb.Services.Models;
 
-public class FuelType_Search {
+public partial class FuelType_Search {
+    #if REPEAT // built in FuelType.2.cs
     public string SysDataSP { private get; set; } = $"dbo.[spFuelTypeSearch]";
+    #endif
 
+    #if REPEAT // built in FuelType.2.cs
     public int? EntryID_1 { get; set; } = null;
     public int? EntryID_2 { get; set; } = null;
     public string FuelTypeName_1 { get; set; } = null;
     public string FuelTypeName_2 { get; set; } = null;
+    #endif
 
     public string Search() {
         var returnValue = $"exec {SysDataSP} " +

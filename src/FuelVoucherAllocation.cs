@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class FuelVoucherAllocation_Search
+    public partial class FuelVoucherAllocation_Search
     {
         public string Search()
         {
@@ -141,9 +141,12 @@ namespace ErpWeb.Services.Models
             return rCon;
         }
 
+        #if REPEAT // built in FuelVoucherAllocation_Search.cs
         private string SysDataSP = "_Erp_SpringData";
+        #endif
 
         // Search Fields
+        #if REPEAT // built in FuelVoucherAllocation_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeVehicleFK_1 { get; set; }
@@ -160,6 +163,7 @@ namespace ErpWeb.Services.Models
         public int? Mileage_2 { get; set; }
         public int? PostingChartFK_1 { get; set; }
         public int? PostingChartFK_2 { get; set; }
+        #endif
     }
 
 }

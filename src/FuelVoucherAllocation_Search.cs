@@ -5,7 +5,7 @@ using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace  ErpWeb.Services.Models {
-    public class FuelVoucherAllocation_Search
+    public partial class FuelVoucherAllocation_Search
     {
 		#region Properties
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -77,6 +77,7 @@ namespace  ErpWeb.Services.Models {
 			set { _SysDataSP = value; }
 		}
 		#endregion
+		#if REPEAT // built in FuelVoucherAllocation.cs
 		public string Search() {
         return " exec " +SysDataSP 
 		+ " @UserEntryID = " +  Utils.GetSessionValue(Sessions.UserEntryID, "valNull")
@@ -99,5 +100,6 @@ namespace  ErpWeb.Services.Models {
 		+ ((PostingChartFK_2.HasValue)?  " ,@PostingChartFK_2 = " + Utils.valNull(PostingChartFK_2.ToString(), true) : "" )
 ;
         }
+		#endif
     }
 }

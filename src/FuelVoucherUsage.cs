@@ -9,9 +9,11 @@ namespace ErpWeb.Services.Models
     public partial class FuelVoucherUsage
     {
     	  
+        #if REPEAT // built in FuelVoucherUsage.designer.cs
         public string _ModelName { get { return "FuelVoucherUsage" ; } }
         public string _TableName { get { return "tbFuelVoucherUsage" ; } }
         public string _SelectSQL { get { return "SELECT [Entry_ID],[FuelSupplierOutlet],[FuelVoucherAllocationFK],[UsageDate],[AmountConsumed],[EncryptedCardPIN],[Created_By],[Created_On],[Updated_By],[Updated_On],[Is_Deleted],[Sys_Row_Version],[Sys_Ref] FROM [dbo].[tbFuelVoucherUsage]"; } }
+        #endif
         ///<summary>
         ///This returns the object as string.
         ///</summary>
@@ -58,6 +60,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Additional Fields (mapped to the database)
         
+            #if REPEAT // built in FuelVoucherUsage.designer.cs
             [ForeignKey("FuelVoucherAllocationFK")]
             [InverseProperty("FuelVoucherUsageFuelVoucherAllocationFKs")]
             public virtual FuelVoucherAllocation FuelVoucherAllocationFuelVoucherAllocationFK
@@ -68,6 +71,7 @@ namespace ErpWeb.Services.Models
                     ErpWeb.Services.Models.DTO.FuelVoucherAllocation_X("Entry_ID=" + FuelVoucherAllocationFK.ToString())[0];
                 }
             }
+            #endif
         #endregion
     
         #region Services (All / Rows / RowsWithAddDefaults / RowFirst / RowLast / RowNext / RowPrevious /RowSelectOneDefaults)

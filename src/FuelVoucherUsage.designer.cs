@@ -5,8 +5,10 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
     using System.ComponentModel.DataAnnotations;
 
+    #if REPEAT // built in FuelVoucherUsage.cs
     [Table("tbFuelVoucherUsage", Schema = "dbo")]
-    public class FuelVoucherUsage
+    #endif
+    public partial class FuelVoucherUsage
     {
         public FuelVoucherUsage()
         {
@@ -179,6 +181,7 @@ namespace ErpWeb.Services.Models
                 return "SELECT * FROM [dbo].[tbFuelVoucherUsage] [FuelVoucherUsage]";
             }
         }
+        #if REPEAT // built in FuelVoucherUsage.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", "&amp;").Replace("<", "&lt;").Replace("=", "");
@@ -195,8 +198,10 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("=", "");
         }
+        #endif
         #region Action Methods
         public static string SysDataSP { private get; set; } = "pFuelVoucherUsage";
+        #if REPEAT // built in FuelVoucherUsage.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @_Action='SELECT', @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -217,6 +222,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_Action='SELECT', @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Parameter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
     using System.Web.UI;
     using System.ComponentModel.DataAnnotations;
 
-    public class FuelVoucherUsage_Search
+    public partial class FuelVoucherUsage_Search
     {
         public FuelVoucherUsage_Search()
         {
@@ -128,10 +128,12 @@ namespace ErpWeb.Services.Models
         }
         #region Action Methods
         public string SysDataSP { private get; set; } = "pFuelVoucherUsage";
+        #if REPEAT // built in FuelVoucherUsage_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @_Action='SELECT', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.FuelSupplierOutlet_1.HasValue ? "" : ", @FuelSupplierOutlet_1=" + MyCode.Utils.valNull(this.FuelSupplierOutlet_1.ToString(), true)) + (!this.FuelSupplierOutlet_2.HasValue ? "" : ", @FuelSupplierOutlet_2=" + MyCode.Utils.valNull(this.FuelSupplierOutlet_2.ToString(), true)) + (!this.FuelVoucherAllocationFK_1.HasValue ? "" : ", @FuelVoucherAllocationFK_1=" + MyCode.Utils.valNull(this.FuelVoucherAllocationFK_1.ToString(), true)) + (!this.FuelVoucherAllocationFK_2.HasValue ? "" : ", @FuelVoucherAllocationFK_2=" + MyCode.Utils.valNull(this.FuelVoucherAllocationFK_2.ToString(), true)) + (!this.UsageDate_1.HasValue ? "" : ", @UsageDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.UsageDate_1))) + (!this.UsageDate_2.HasValue ? "" : ", @UsageDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.UsageDate_2))) + (!this.AmountConsumed_1.HasValue ? "" : ", @AmountConsumed_1=" + MyCode.Utils.valNull(this.AmountConsumed_1.ToString(), true)) + (!this.AmountConsumed_2.HasValue ? "" : ", @AmountConsumed_2=" + MyCode.Utils.valNull(this.AmountConsumed_2.ToString(), true)) + ((object)this.EncryptedCardPIN_1 == null ? "" : ", @EncryptedCardPIN_1=" + MyCode.Utils.valNull(this.EncryptedCardPIN_1, false)) + "";
         }
+        #endif
         #endregion
     }
 }

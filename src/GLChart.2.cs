@@ -16,7 +16,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
     [Table("tbGLChart", Schema = "dbo")]
-    public class GLChart
+    public partial class GLChart
     {
         private GLChart _GLChartParentFK;
 
@@ -107,7 +107,9 @@ namespace ErpWeb.Services.Models
 
 		public string _ModelName { get { return "GLChart"; }}
 		public string _TableName { get { return "tbGLChart"; }}
+		#if REPEAT // built in GLChart.cs
 		public string _SelectSQL { get { return "[dbo].[sys_GLChart_Get]"; }}
+		#endif
 
 		public override string ToString()
         {

@@ -15,27 +15,36 @@ namespace ErpWeb.Services.Models
 {
     // This is a simple class that represents the GLChart entity data model.
 
+  	#if REPEAT // built in GLChart.2.cs
   	[Table("tbGLChart", Schema = "dbo")]
+  	#endif
     public partial class GLChart
     {
         #region Draw data objects
 
+        #if REPEAT // built in GLChart.2.cs
         private GLChart _GLChartParentFK;
+        #endif
         private static string _SysDataSP = "dbo.DataUser_Data_v1";
 
         // Define ToString function for record details
+        #if REPEAT // built in GLChart.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "; ").Replace("=", ": ");
         }
+        #endif
 
         // Define Json string for hiddle input data
+        #if REPEAT // built in GLChart.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "; ").Replace("=", ": ").Replace("- ", "-").Replace(": 2", ":2");
         }
+        #endif
 
         // Define string for Url function string
+        #if REPEAT // built in GLChart.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?EntryID=" + (EntryID < 1 ? "##" : EntryID.ToString()) + 
@@ -63,10 +72,13 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("EntryID=0&", "").Replace("&", "");
         }
+        #endif
         #endregion
 
+        #if REPEAT // built in GLChart.2.cs
         public string _ModelName => $"GL_Chart";
         public string _TableName => $"tbGLChart";
+        #endif
         public string _SelectSQL => "EXEC dbo.DataUser_Data_v1" +
                    "@UserEntryID = ##," +
                    "@SessionID = ##" +
@@ -82,167 +94,200 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.AccountChartBankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.AccountTax_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.BankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.Budget_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
         {
 
             return await DTO.GLChart_X("ParentFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
         {
 
             return await DTO.GLTrans_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
         {
 
             return await DTO.GLTrans_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.InvoiceRequest_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.PayItem_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
         {
 
             return await DTO.PostingChart_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
         {
 
             return await DTO.PostingChart_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.Revenue_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.ScheduledPayments_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.TaxType_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.TransTypeCredit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
         {
 
             return await DTO.TransTypeDebit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
+        #endif
 
 
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
+        #if REPEAT // built in GLChart.2.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("GLChartParentFKs")]
         public virtual GLChart GLChartParentFK
@@ -252,39 +297,50 @@ namespace ErpWeb.Services.Models
             return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("EntryID=" + this.ParentFK.ToString())[0])) : null;
         }
         }
+        #endif
 
         #region SQL Strings for Stored Procedures
 
+        #if REPEAT // built in GLChart.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
            ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in GLChart.2.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in GLChart.2.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_2 = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in GLChart.2.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_3 = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+              #if REPEAT // built in GLChart.2.cs
               public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_4 = " + id.ToString(CultureInfo.InvariantCulture);
+              #endif
               
         #endregion      
     }

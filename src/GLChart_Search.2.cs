@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class GLChart_Search
+    public partial class GLChart_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in GLChart_Search.cs
         public string Search()
         {
             string rtn = "EXEC " + SysDataSP + "   ";
@@ -151,6 +152,7 @@ namespace ErpWeb.Services.Models
             rtn += IsLiability_1.HasValue ? ", @IsLiability_1 =" + Utils.valNull(IsLiability_1.ToString(), true) : "";
             return rtn;
         }
+        #endif
         #endregion
     }
 }

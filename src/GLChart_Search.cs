@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Helper;
 using System.Web;
 
 
@@ -8,7 +7,9 @@ namespace ErpWeb.Services.Models
     // Service dynamic-search class for GLChart
     public partial class GLChart_Search
     {
+        #if REPEAT // built in GLChart_Search.2.cs
         private string SysDataSP = "";
+        #endif
         // Method SEARCH builds full search string for a view called: B_GLCharts
         public string Search()
         {

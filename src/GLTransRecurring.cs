@@ -12,8 +12,6 @@ namespace ErpWeb.Services.Models {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using ErpWeb.Data;
-    using ErpWeb.Models.MyModels;
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services.Models;
 

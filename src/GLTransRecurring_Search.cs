@@ -10,7 +10,6 @@ namespace ErpWeb.Services.Models {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using ErpWeb.Models.MyModels;
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services.Models;
 
@@ -58,6 +57,7 @@ namespace ErpWeb.Services.Models {
         public GLTransRecurring_Search() {
         }
         
+        #if REPEAT // built in GLTransRecurring_Search.2.cs
         public string Search() {
             return 
             " EXEC "+ SysDataSP + " @Model='GLTransRecurring'" +
@@ -78,5 +78,6 @@ namespace ErpWeb.Services.Models {
                 (!LastPostedDate_2.HasValue ? "" : ", @LastPostedDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastPostedDate_2)));
 
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Common;
 using ErpWeb.Services.Models;
 using System;
 namespace ErpWeb.Services.Models
@@ -6,7 +5,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Description of GLTrans_Search.
     /// </summary>
-    public class GLTrans_Search
+    public partial class GLTrans_Search
     {
 
         

@@ -14,7 +14,9 @@ namespace ErpWeb.Services.Models
     [Table("tbGalriniaClient", Schema = "dbo")]
     public partial class GalriniaClient
     {
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string SysDataSP { private get; set; } = "sp_GalriniaClient_Read_Data";
+        #endif
         public GalriniaClient()
         { }
 
@@ -51,6 +53,7 @@ namespace ErpWeb.Services.Models
                 .Replace(", ", "', '");
         }
 
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -66,44 +69,59 @@ namespace ErpWeb.Services.Models
                 + "SysRowVersion=" + SysRowVersion + "&"
                 + "";
         }
+        #endif
 
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public string ToStringUrl()
         {
             var x = ToStringUrlParameters(false).Replace("&", "");
             return x;
         }
+        #endif
 
         
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public virtual async Task<ICollection<GalriniaClientProject>> GalriniaClientProjectGalriniaClientFKs(string sqlFilter="")
         {
             return await GalriniaClientProject.Get(sqlFilter + " and GalriniaClientFK = " + this.ID.ToString());
         }
+        #endif
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string RowFirst(int id, string search = "")
         {
             return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'first', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string RowLast(int id, string search = "")
         {
             return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'last', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'previous', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in DTO.GalriniaClient.cs
         public static string RowNext(int id, string search = "")
         {
             return "$exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + Utils.valNull(search) + "', 'next', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

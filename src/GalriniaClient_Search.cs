@@ -9,8 +9,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class GalriniaClient_Search
     {
+        #if REPEAT // built in DTO.GalriniaClient_Search.cs
         public string SysDataSP { private get; set; } = "sp_GalriniaClient_Read_Data";
+        #endif
 
+        #if REPEAT // built in DTO.GalriniaClient_Search.cs
         public string Search()
         {
             return
@@ -21,5 +24,6 @@ namespace ErpWeb.Services.Models
                 + (OtherEmails_1 == null ? "" : ", @OtherEmails_1 = " + Utils.valNull(OtherEmails_1, false))
                 + (PhoneNumbers_1 == null ? "" : ", @PhoneNumbers_1 = " + Utils.valNull(PhoneNumbers_1, false));
         }
+        #endif
     }
 }

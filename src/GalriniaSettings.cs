@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Custom;
 
 namespace ErpWeb.Services.Models
 {

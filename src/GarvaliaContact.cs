@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -14,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
 
     [Table("tbGarvaliaContact", Schema = "dbo")]
-    public class GarvaliaContact
+    public partial class GarvaliaContact
     {
 
         // DTO Custom : Relationship Properties: Start
@@ -92,6 +91,7 @@ namespace ErpWeb.Services.Models
             string Js = ToStringUrlParameters(withParents).Replace(@"""", @"\""").Replace("&", @""",""").Replace("=", @""":""").Replace(@"{", @"").Replace(@"}", @"");
             return Js;
         }
+        #if REPEAT // built in GarvaliaContact.g.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string Url =
@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
                 @"}";
             return Url;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
@@ -119,6 +120,7 @@ namespace ErpWeb.Services.Models
                 .Replace(@"""", "");
         }
         // DTO Custom : Relationship Properties: Get, Start
+        #if REPEAT // built in GarvaliaContact.g.cs
         [ForeignKey("GarvaliaDeviceFK")]
         [InverseProperty("GarvaliaContactGarvaliaDeviceFKs")]
         public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK
@@ -127,6 +129,7 @@ namespace ErpWeb.Services.Models
                 return GarvaliaDeviceFK < 1 ? null : _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("where t.EntryID=" + GarvaliaDeviceFK.ToString())[0]);
             }
         }
+        #endif
         // DTO Custom : Relationship Properties: Get, End
         private static string _SysDataSP = "dboSys.spSysData ";
 public static string SysDataSP
@@ -169,7 +172,7 @@ public static string ALL
     /// EntryID, GarvaliaDeviceFK, ContactName, EmailAddress, Phone, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted,
     /// </summary>
 
-    public class GarvaliaContact_Search
+    public partial class GarvaliaContact_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -161,20 +161,24 @@ namespace ErpWeb.Services.Models
 
 
 	#region Relationship Properties 
+	#if REPEAT // built in GarvaliaDevice.cs
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaAppLock>> GarvaliaAppLockGarvaliaDeviceFKs(string sqlFilter = "")
 	{
 			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaAppLock>(
 				$"SELECT * FROM tbGarvaliaAppLock WHERE GarvaliaDeviceFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}
+	#endif
 	
 
+	#if REPEAT // built in GarvaliaDevice.cs
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaContact>> GarvaliaContactGarvaliaDeviceFKs(string sqlFilter = "")
 	{
 			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaContact>(
 				$"SELECT * FROM tbGarvaliaContact WHERE GarvaliaDeviceFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}
+	#endif
 	
 
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaPhone>> GarvaliaPhoneGarvaliaDeviceFKs(string sqlFilter = "")
@@ -186,19 +190,23 @@ namespace ErpWeb.Services.Models
 
 	
 
+	#if REPEAT // built in GarvaliaDevice.cs
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "")
 	{
 			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaQuery>(
 				$"SELECT * FROM tbGarvaliaQuery WHERE QueriedByFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}
+	#endif
 
+	#if REPEAT // built in GarvaliaDevice.cs
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaTracking>> GarvaliaTrackingGarvaliaDeviceFKs(string sqlFilter = "")
 	{
 			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaTracking>(
 				$"SELECT * FROM tbGarvaliaTracking WHERE GarvaliaDeviceFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}
+	#endif
 
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaVehicle>> GarvaliaVehicleGarvaliaDeviceFKs(string sqlFilter = "")
 	{

@@ -10,14 +10,18 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in GarvaliaDevice.auto.cs
     [Table("tbGarvaliaDevice", Schema = "dbo")]
-    public class GarvaliaDevice
+    #endif
+    public partial class GarvaliaDevice
     {
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public GarvaliaDevice()
         {
         }
         private static string _SysDataSP = "dbo.pWeb_GarvaliaDevice_SysData";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #region Properties
 
@@ -85,20 +89,27 @@ namespace ErpWeb.Services.Models
 
         #region Methods
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public string _ModelName { get { return "GarvaliaDevice"; } }
         public string _TableName { get { return "tbGarvaliaDevice"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.[tbGarvaliaDevice]"; } }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("GarvaliaDevice?", "").Replace("?GarvaliaDevice", "").Replace("&amp;", "");
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("GarvaliaDevice?", "").Replace("?GarvaliaDevice", "").Replace("'", "\"").Replace("{", "\\{").Replace("}", "\\}");
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?GarvaliaDevice" +
@@ -116,11 +127,14 @@ namespace ErpWeb.Services.Models
                 "&amp;SysRowVersion=" + this.SysRowVersion.ToString() +
                 "";
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?GarvaliaDevice", "").Replace("GarvaliaDevice?", "").Replace("&amp;", "");
         }
+        #endif
 
         #endregion Methods
 
@@ -140,12 +154,14 @@ namespace ErpWeb.Services.Models
 
             return await DTO.GarvaliaContact(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Code");
         }
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public virtual async Task<ICollection<GarvaliaPhone>> GarvaliaPhoneGarvaliaDeviceFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" where"))
                 sqlFilter = " WHERE " + sqlFilter;
             return await DTO.GarvaliaPhone(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Name");
         }
+        #endif
 
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "")
         {
@@ -162,41 +178,53 @@ namespace ErpWeb.Services.Models
 
             return await DTO.GarvaliaTracking(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY StartTime");
         }
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public virtual async Task<ICollection<GarvaliaVehicle>> GarvaliaVehicleGarvaliaDeviceFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" where"))
                 sqlFilter = " WHERE " + sqlFilter;
             return await DTO.GarvaliaVehicle(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Vehicle");
         }
+        #endif
 
         #endregion Table Foreign Keys
 
         #region Stored Procedure Exec Queries
         #region Public Function
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'all', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @sPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'first', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'last', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'previous', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'next', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion Public Function
         #endregion Stored Procedure Exec Queries
     }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class GarvaliaQuery_Search
+    public partial class GarvaliaQuery_Search
     {
         private int? entryID_1;
         private int? queriedBy_1;

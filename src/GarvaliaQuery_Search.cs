@@ -3,8 +3,9 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class GarvaliaQuery_Search
+    public partial class GarvaliaQuery_Search
     {
+        #if REPEAT // built in GarvaliaQuery_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? QueriedBy_1 { get; set; }
         public int? QueryFor_1 { get; set; }
@@ -19,10 +20,14 @@ namespace ErpWeb.Services.Models
         public decimal? Lat_2 { get; set; }
         public decimal? Lng_2 { get; set; }
         public string GoogleStreetName_2 { get; set; }
+        #endif
       
         private string _SysDataSP = "Search_tbGarvaliaQuery";
+        #if REPEAT // built in GarvaliaQuery_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
       
+        #if REPEAT // built in GarvaliaQuery_Search.2.cs
         public GarvaliaQuery_Search() { }
         public string Search()
         {
@@ -42,5 +47,6 @@ namespace ErpWeb.Services.Models
             (Lng_2 == null ? "" : ", @Lng_2=" + Utils.valNull(Lng_2.ToString(), true)) +
             (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false)) + "";
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class GarvaliaTracking_Search
+    public partial class GarvaliaTracking_Search
     {
         private string sysDataSP = "[erp].[SearchGarvaliaTracking]";
         [Display(Name = "EntryID")]
@@ -69,10 +69,12 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "PickupRequestScheduleFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PickupRequestScheduleFK_2 { get; set; }
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #if REPEAT // built in modelGarvaliaTracking.cs
         public string Search()
         {
             return "exec " + SysDataSP +
                   " @AuthenticationTicket = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @AuthenticationSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (TrackTime_1 == null ? "" : ", @TrackTime_1 = " + Utils.valNull(Utils.ToDateString(TrackTime_1))) + (TrackTime_2 == null ? "" : ", @TrackTime_2 = " + Utils.valNull(Utils.ToDateString(TrackTime_2))) + (Lat_1 == null ? "" : ", @Lat_1 = " + Utils.valNull(Lat_1.ToString(), true)) + (Lat_2 == null ? "" : ", @Lat_2 = " + Utils.valNull(Lat_2.ToString(), true)) + (Lng_1 == null ? "" : ", @Lng_1 = " + Utils.valNull(Lng_1.ToString(), true)) + (Lng_2 == null ? "" : ", @Lng_2 = " + Utils.valNull(Lng_2.ToString(), true)) + (IpAddress_1 == null ? "" : ", @IpAddress_1 = " + Utils.valNull(IpAddress_1, false)) + (GsnFK_1 == null ? "" : ", @GsnFK_1 = " + Utils.valNull(GsnFK_1.ToString(), true)) + (GsnFK_2 == null ? "" : ", @GsnFK_2 = " + Utils.valNull(GsnFK_2.ToString(), true)) + (CourierCustomerFK_1 == null ? "" : ", @CourierCustomerFK_1 = " + Utils.valNull(CourierCustomerFK_1.ToString(), true)) + (CourierCustomerFK_2 == null ? "" : ", @CourierCustomerFK_2 = " + Utils.valNull(CourierCustomerFK_2.ToString(), true)) + (PickupRequestScheduleFK_1 == null ? "" : ", @PickupRequestScheduleFK_1 = " + Utils.valNull(PickupRequestScheduleFK_1.ToString(), true)) + (PickupRequestScheduleFK_2 == null ? "" : ", @PickupRequestScheduleFK_2 = " + Utils.valNull(PickupRequestScheduleFK_2.ToString(), true));
         }
+        #endif
     }
 }

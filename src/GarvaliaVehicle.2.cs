@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     // Vehicle model defines a single row of GarvaliaVehicle data
     [Table("tbGarvaliaVehicle", Schema = "dbo")]
-    public class GarvaliaVehicle
+    public partial class GarvaliaVehicle
     {
         public GarvaliaVehicle() {
 
@@ -145,16 +145,19 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("&", "').Replace(\"").Replace("CorporateIssuedBy", "\"CorporateIssuedBy\"").Replace("GarvaliaDeviceGarvaliaDeviceFK", "\"GarvaliaDeviceGarvaliaDeviceFK\"").Replace("GarvaliaQueryQueryFors", "\"GarvaliaQueryQueryFors\"");
         }
 
+        #if REPEAT // built in GarvaliaVehicle.cs
         public string ToStringUrlParameters(bool withParents = false) 
         {
             return "&" + "EntryID=" + (EntryID >= 1?  this.EntryID.ToString() + "" : "") + "&" + "PlateNumberFull=" + (string.IsNullOrEmpty(this.PlateNumberFull)?  "" : this.PlateNumberFull + "") + (!IssuedBy.HasValue ? "" : (withParents? "&" + "IssuedBy=" + CorporateIssuedBy.ToStringUrlParameters(withParents) + "!" : "&" + "IssuedBy=" + this.IssuedBy.ToString() + "")) + (GarvaliaDeviceFK < 1 ? "" : (withParents? "&" + "GarvaliaDeviceFK=" + GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents) + "!" : "&" + "GarvaliaDeviceFK=" + this.GarvaliaDeviceFK.ToString() + "")) + "&" + "DateStopped=" + (!DateStopped.HasValue ? "null" : this.DateStopped.ToString() + "") + "&" + "CreatedBy=" + (!CreatedBy.HasValue ? "" : this.CreatedBy.ToString() + "") + "&" + "CreatedOn=" + (!CreatedOn.HasValue ? "" : this.CreatedOn.ToString() + "") + "&" + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString() + "") + "&" + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString() + "") + "&" + "IsDeleted=" + this.IsDeleted + "&" + "SysRowVersion=" + this.SysRowVersion + "" + "&" + "SysRef=" + (string.IsNullOrEmpty(this.SysRef)?  "null" : this.SysRef + "") + "";
         }
+        #endif
         public string ToStringUrl() 
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("", "");
         }
         // Methods to get data from related tables
 
+        #if REPEAT // built in GarvaliaVehicle.cs
         [ForeignKey("IssuedBy")]
         [InverseProperty("GarvaliaVehicleIssuedBys")]
         public virtual Corporate CorporateIssuedBy
@@ -164,7 +167,9 @@ namespace ErpWeb.Services.Models
                 return IssuedBy.HasValue ? _corporateIssuedBy ?? (_corporateIssuedBy =  DTO.Corporate_X("Entryid=" + this.IssuedBy.ToString())[0]) : null;
             }
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.cs
         [ForeignKey("GarvaliaDeviceFK")]
         [InverseProperty("GarvaliaVehicleGarvaliaDeviceFKs")]
         public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK
@@ -174,6 +179,7 @@ namespace ErpWeb.Services.Models
                 return GarvaliaDeviceFK >= 1 ? _garvaliaDeviceGarvaliaDeviceFK ?? (_garvaliaDeviceGarvaliaDeviceFK =  DTO.GarvaliaDevice_X("Entryid=" + this.GarvaliaDeviceFK.ToString())[0]) : null;
             }
         }
+        #endif
 
         ///<summary> Get all GarvaliaQueries which are children of this GarvaliaVehicle  </summary>
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueryFors(string sqlFilter = "")
@@ -198,25 +204,35 @@ namespace ErpWeb.Services.Models
         }
 
         // Select all GarvaliaVehicles
+        #if REPEAT // built in GarvaliaVehicle.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + GarvaliaVehicle.SysDataSP + " 1,'" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         // Select first GarvaliaVehicle
+        #if REPEAT // built in GarvaliaVehicle.cs
         public static string RowFirst(int id, string search = "") {
             return "exec " + GarvaliaVehicle.SysDataSP + " 2,'" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",0," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         // Select last GarvaliaVehicle
+        #if REPEAT // built in GarvaliaVehicle.cs
         public static string RowLast(int id, string search = "") {
             return "exec " + GarvaliaVehicle.SysDataSP + " 3,'" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",0," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         // Select previous GarvaliaVehicle
+        #if REPEAT // built in GarvaliaVehicle.cs
         public static string RowPrevious(int id, string search = "") {
             return "exec " + GarvaliaVehicle.SysDataSP + " 4,'" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",0," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         // Select next GarvaliaVehicle
+        #if REPEAT // built in GarvaliaVehicle.cs
         public static string RowNext(int id, string search = "") {
             return "exec " + GarvaliaVehicle.SysDataSP + " 5,'" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",0," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

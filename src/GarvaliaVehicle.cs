@@ -1,4 +1,3 @@
-using ErpWeb.Services.DatabaseMyDLL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -10,7 +9,9 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 
+	#if REPEAT // built in GarvaliaVehicle.2.cs
 	[Table(@"tbGarvaliaVehicle", Schema = @"dbo")]
+	#endif
     public partial class GarvaliaVehicle
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -41,34 +42,46 @@ namespace ErpWeb.Services.Models
 		private GarvaliaDevice pvtGarvaliaDevice_GarvaliaDeviceFK;
 
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public GarvaliaVehicle()
         {
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public string _ModelName
         {
             get { return @"GarvaliaVehicle"; }
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public string _TableName
         {
             get { return @"tbGarvaliaVehicle"; }
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public string _SelectSQL
         {
             get { return @"SELECT [EntryID], [PlateNumberFull], [IssuedBy], [GarvaliaDeviceFK], [DateStopped], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [dbo].[tbGarvaliaVehicle]"; }
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace(@"'null'", @"''").Replace(@"'NULL'", @"''").Replace(@"None", @"");
         }
+        #endif
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public string ToStringJson(bool withParents = true)
         {
 		    return ToStringUrlParameters(withParents).Replace(@"'null'",@"''").Replace(@"'NULL'",@"''").Replace(@"\'",@"ʼ").Replace("'",@"ʼ").Replace(@"\n","");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -94,14 +107,17 @@ namespace ErpWeb.Services.Models
 				@"";
         }
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("'", "");
         }
+        #endif
 
     #region Relationships
 
         // User Code Region [One_To_Many_GarvaliaQuery] Start
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueryFors(string sqlFilter = "")
         {
           var key = new GarvaliaQuery{EntryID = this.EntryID};
@@ -109,6 +125,7 @@ namespace ErpWeb.Services.Models
             return await GarvaliaQuery.ByFieldsOptimized(key, sqlFilter); 
           }
         }
+        #endif
         // User Code Region [One_To_Many_GarvaliaQuery] End
 
         [InverseProperty(@"GarvaliaVehicleIssuedBys")]
@@ -133,7 +150,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in GarvaliaVehicle.2.cs
         public static string SysDataSP { private get; set; } = "dboSysREST.SP_GarvaliaVehicle_X";
+        #endif
 
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
 		{
@@ -208,7 +227,9 @@ namespace ErpWeb.Services.Models
 		private int? pvtGarvaliaDeviceFK_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? pvtDateStopped_2;
+        #if REPEAT // built in GarvaliaVehicle_Search.cs
         public string SysDataSP { private get; set; } = "dboSysREST.SP_GarvaliaVehicle_X";
+        #endif
 
         public GarvaliaVehicle_Search()
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Maps to dbo.tbGatePass, the same table that _TableName and _SelectSQL name.
     /// </summary>
     [Table("tbGatePass", Schema = "dbo")]
-    public class GatePass // Database
+    public partial class GatePass // Database
     {
 
         /// <summary>

@@ -8,8 +8,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [Table("tbGatePass", Schema = "dbo")]
-public class GatePass
+public partial class GatePass
 {
+#if REPEAT // built in GatePass.2.cs
 private static string SysDataSP = "";
 public int EntryID { get; set; }
 public string GatePassID { get; set; }
@@ -50,10 +51,12 @@ public static string RowFirst(int id, string search = "") { return "EXEC " + Sys
 public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) +  ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+#endif
 }
 
-public class GatePass_Search {
+public partial class GatePass_Search {
     private string SysDataSP = "";
+#if REPEAT // built in GatePass_Search.cs
 public int? EntryID_1 { get; set; }
 public int? EntryID_2 { get; set; }
 public string GatePassID_1 { get; set; }
@@ -66,7 +69,9 @@ public DateTime? ExpectedDate_1 { get; set; }
 public DateTime? ExpectedDate_2 { get; set; }
 public bool? IsRevoked_1 { get; set; }
 public bool? IsRevoked_2 { get; set; }
+#endif
 
+        #if REPEAT // built in GatePass_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -79,5 +84,6 @@ public bool? IsRevoked_2 { get; set; }
              + (ExpectedDate_2.HasValue ? ", @ExpectedDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedDate_2)) : "")
              + (IsRevoked_1.HasValue ? ", @IsRevoked_1=" + Utils.valNull(IsRevoked_1.ToString(), true) : "");
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class GatePass_Search
+    public partial class GatePass_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -55,7 +55,9 @@ namespace ErpWeb.Services.Models
         public bool? IsRevoked_2 { get; set; }
 
 
+        #if REPEAT // built in GatePass.cs
         public string SysDataSP { private get; set; } = "ErpGate.pGatePass_Search";
+        #endif
         public string Search()
         {
             return SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "true") + "','" + Utils.GetSessionValue(Sessions.SessionID, "true") + "'" 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
     }
     [Table("tbMaritalStatus", Schema = "dbo")]
-    public class MaritalStatus
+    public partial class MaritalStatus
     {
         public string _ModelName
         {
@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in MaritalStatus.cs
         public int EntryID { get; set; }
         public string StatusName { get; set; }
         public int? CreatedBy { get; set; }
@@ -92,6 +93,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
 
         static string _sysDataSP = "[dbo].[spMaritalStatus]";
         public static string SysDataSP
@@ -196,7 +198,7 @@ namespace ErpWeb.Services.Models
 
 
     }
-    public class MaritalStatus_Search
+    public partial class MaritalStatus_Search
     {
         public MaritalStatus_Search() { }
         public string Search()
@@ -209,10 +211,12 @@ namespace ErpWeb.Services.Models
                    ;
         }
 
+        #if REPEAT // built in MaritalStatus_Search.cs
         public int? EntryID_1 { get; set; }
         public string StatusName_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string StatusName_2 { get; set; }
+        #endif
 
         string _sysDataSP = "[dbo].[spMaritalStatus]";
         public string SysDataSP

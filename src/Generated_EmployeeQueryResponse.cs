@@ -7,14 +7,18 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in EmployeeQueryResponse.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbEmployeeQueryResponse", Schema = "dbo")]
-    public	class EmployeeQueryResponse 
+	#endif
+    public	partial class EmployeeQueryResponse 
 	{
 		private EmployeeQueries _eMployeeQueriesEmployeeQueriesFK;
 
+		#if REPEAT // built in EmployeeQueryResponse.cs
 		public EmployeeQueryResponse()
 		{
 		} 
+		#endif
 		static string _sysDataSP = "eGenericData";
 		
 		
@@ -145,18 +149,22 @@ namespace ErpWeb.Services.Models
                 ;
         }
         
+        #if REPEAT // built in EmployeeQueryResponse.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("_|_","").Replace("_|_","").Replace("||","");
         }
+        #endif
         
         
 
+        #if REPEAT // built in EmployeeQueryResponse.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeQueryResponseEmployeeQueriesFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("EmployeeQueriesFK")]
         public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK {get{
                 return  this.EmployeeQueriesFK < 1 ? null :  (_eMployeeQueriesEmployeeQueriesFK ?? (_eMployeeQueriesEmployeeQueriesFK =  DTO.EmployeeQueries_X("WHERE EntryID=" + EmployeeQueriesFK.ToString())[0] )  );
             }
         }
+        #endif
         
 		
 		/// <summary>
@@ -176,45 +184,55 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <param name="pageNo">Page no</param>
 		/// <param name="pageSize">Page size</param>
+		#if REPEAT // built in EmployeeQueryResponse.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {            
             return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+		#endif
 		
         /// <summary>
 		/// Returns 'RowFirst' with SessionID, UserEntryID.
 		/// </summary>
 		/// <param name="id">EntryID</param>
+        #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowFirst(int id, string search = "") {            
             return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
+        #endif
 		
         /// <summary>
 		/// Returns 'RowLast' with SessionID, UserEntryID.
 		/// </summary>
 		/// <param name="id">EntryID</param>
+        #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowLast(int id, string search = "") {            
             return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
+        #endif
 		
         /// <summary>
 		/// Returns 'RowPrevious' with SessionID, UserEntryID.
 		/// </summary>
 		/// <param name="id">EntryID</param>
+        #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowPrevious(int id, string search = "") {            
             return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
+        #endif
 		
         /// <summary>
 		/// Returns 'RowNext' with SessionID, UserEntryID.
 		/// </summary>
 		/// <param name="id">EntryID</param>
+        #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowNext(int id, string search = "") {            
             return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
+        #endif
 		
 	}
 	
-	public class EmployeeQueryResponse_Search
+	public partial class EmployeeQueryResponse_Search
 	{
 
 
@@ -277,7 +295,9 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Display(Name = "MDNotes")]
 		[System.ComponentModel.DataAnnotations.MaxLength(1000)]		public string MDNotes_2 { get; set; }
 		
+		#if REPEAT // built in EmployeeQueryResponse_Search.cs
 		string _sysDataSP = "eGenericData";
+		#endif
 
 		public string SysDataSP {private get{
 				return _sysDataSP;
@@ -290,6 +310,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Search: Generates the SQL string to be sent to the DB.
 		/// </summary>
+		#if REPEAT // built in EmployeeQueryResponse_Search.cs
 		public string Search()
 		{        
 			return    "EXEC " + this.SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
@@ -303,6 +324,7 @@ namespace ErpWeb.Services.Models
 					+ (HRNotes_1==null ? "" : ", @HRNotes_1=" + Utils.valNull(HRNotes_1) )
 					+ (MDNotes_1==null ? "" : ", @MDNotes_1=" + Utils.valNull(MDNotes_1) );
 		}
+		#endif
 
 	}
 }

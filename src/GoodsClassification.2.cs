@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbGoodsClassification", Schema = "dbo")]
-    public class GoodsClassification 
+    public partial class GoodsClassification 
     {
         public GoodsClassification()
         {

@@ -11,8 +11,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [Table("tbGoodsClassification", Schema = "dbo")]
-public class GoodsClassification
+public partial class GoodsClassification
 {
+#if REPEAT // built in GoodsClassification.2.cs
 private GoodsClassification _goodsClassificationParentFK;
 private static string SysDataSP = "";
 public int EntryID { get; set; }
@@ -77,5 +78,6 @@ public static string RowFirst(int id, string search = "") { return "EXEC " + Sys
 public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) +  ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+#endif
 }
 }

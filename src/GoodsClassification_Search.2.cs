@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Web.Mvc;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class GoodsClassification_Search
+    public partial class GoodsClassification_Search
     {
         public string SysDataSP { private get; set; } = "Search_Goods_Classifications";
         [Display(Name = "EntryID")]
@@ -54,6 +53,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string CustomCode4_2 { get; set; }
 
+        #if REPEAT // built in GoodsClassification_Search.cs
         public string Search()
         {
             return @"
@@ -70,5 +70,6 @@ namespace ErpWeb.Services.Models
                     @CustomCode3_1 = N'" + Utils.valNull(CustomCode3_1, false)) + "" + (CustomCode4_1 == null ? "" : @",
                     @CustomCode4_1 = N'" + Utils.valNull(CustomCode4_1, false));
         }
+        #endif
     }
 }

@@ -118,7 +118,7 @@ _Notes_1 = value;
 private Nullable<int> _EntryID_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 public Nullable<int> EntryID_2 {
 get { return _EntryID_2; }
@@ -131,7 +131,7 @@ _EntryID_2 = value;
 private Nullable<int> _GoodsReceivedNotesFK_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "GoodsReceivedNotesFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "GoodsReceivedNotesFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "GoodsReceivedNotesFK")]
 public Nullable<int> GoodsReceivedNotesFK_2 {
 get { return _GoodsReceivedNotesFK_2; }
@@ -145,7 +145,7 @@ private Nullable<DateTime> _AuthorisationDate_2;
 
 [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
-[GenericCompare(CompareToPropertyName = "AuthorisationDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "AuthorisationDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "AuthorisationDate")]
 public Nullable<DateTime> AuthorisationDate_2 {
 get { return _AuthorisationDate_2; }
@@ -159,7 +159,7 @@ private Nullable<DateTime> _ExpectedReturnDate_2;
 
 [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
-[GenericCompare(CompareToPropertyName = "ExpectedReturnDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "ExpectedReturnDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "ExpectedReturnDate")]
 public Nullable<DateTime> ExpectedReturnDate_2 {
 get { return _ExpectedReturnDate_2; }
@@ -172,7 +172,7 @@ _ExpectedReturnDate_2 = value;
 private Nullable<int> _QuantityAuthorised_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "QuantityAuthorised_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "QuantityAuthorised_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "QuantityAuthorised")]
 public Nullable<int> QuantityAuthorised_2 {
 get { return _QuantityAuthorised_2; }
@@ -185,7 +185,7 @@ _QuantityAuthorised_2 = value;
 private Nullable<int> _AuthorisedTo_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "AuthorisedTo_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "AuthorisedTo_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "AuthorisedTo")]
 public Nullable<int> AuthorisedTo_2 {
 get { return _AuthorisedTo_2; }
@@ -198,7 +198,7 @@ _AuthorisedTo_2 = value;
 private Nullable<int> _AuthorisedBy_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "AuthorisedBy_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "AuthorisedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "AuthorisedBy")]
 public Nullable<int> AuthorisedBy_2 {
 get { return _AuthorisedBy_2; }
@@ -211,7 +211,7 @@ _AuthorisedBy_2 = value;
 private Nullable<int> _ApprovedBy_2;
 
 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-[GenericCompare(CompareToPropertyName = "ApprovedBy_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+[GenericCompare(CompareToPropertyName = "ApprovedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 [System.ComponentModel.DataAnnotations.Display(Name = "ApprovedBy")]
 public Nullable<int> ApprovedBy_2 {
 get { return _ApprovedBy_2; }

@@ -17,7 +17,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbGoodsReceivedNotes", Schema = "dbo")]
-	public class GoodsReceivedNotes
+	public partial class GoodsReceivedNotes
 	{
 		public GoodsReceivedNotes() { }
 		

@@ -8,9 +8,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in GoodsReceivedNotes.2.cs
     [Table("tbGoodsReceivedNotes", Schema = "dbo")]
+    #endif
     public partial class GoodsReceivedNotes
     {
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         private InvoiceDetails _InvoiceDetailsInvoiceDetailsFK;
         private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
         private Employee _EmployeeReceivedBy;
@@ -18,7 +21,9 @@ namespace ErpWeb.Services.Models
         private AssetType _AssetTypeAssetTypeFK;
         private PostingChart _PostingChartPostingChartCostFK;
         private PostingChart _PostingChartPostingChartDepnFK;
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public string _ModelName => "GoodsReceivedNotes";
         public string _TableName => "tbGoodsReceivedNotes";
         public string _SelectSQL => "SELECT * FROM tbGoodsReceivedNotes";
@@ -26,12 +31,16 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "&amp;").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "{\"").Replace("&", "\",\"").Replace("=", "\":\"").Replace("'", "\'").Replace("%20", " ");
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -71,77 +80,107 @@ namespace ErpWeb.Services.Models
         {
             return await Task.Run(() => DTO.BillDetails_BillDetailsSourceFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<Equipment>> EquipmentGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.Equipment_EquipmentGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<FADisposals>> FADisposalsGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.FADisposals_FADisposalsGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsIssuance_GoodsIssuanceGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsIssuanceAuthorisation_GoodsIssuanceAuthorisationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachmentGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsReceivedNotesAttachment_GoodsReceivedNotesAttachmentGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.InvoiceDetails_InvoiceDetailsGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.JobCustomsClearance_JobCustomsClearanceGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.JobSupplies_JobSuppliesGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceScheduleGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.MaintenanceSchedule_MaintenanceScheduleGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.PhysicalVerification_PhysicalVerificationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<PowerGenerator>> PowerGeneratorGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.PowerGenerator_PowerGeneratorGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedDeviceFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.SoftwareLicenseDeployed_SoftwareLicenseDeployedDeviceFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<SoftwareLicensePurchased>> SoftwareLicensePurchasedGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.SoftwareLicensePurchased_SoftwareLicensePurchasedGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.VehicleAllocation_VehicleAllocationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
+        #endif
 
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("InvoiceDetailsFK")]
         [InverseProperty("GoodsReceivedNotesInvoiceDetailsFKs")]
         public virtual InvoiceDetails InvoiceDetailsInvoiceDetailsFK => InvoiceDetailsFK.HasValue ? _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("EntryID = " + InvoiceDetailsFK.ToString())[0]) : null;
@@ -163,11 +202,14 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PostingChartDepnFK")]
         [InverseProperty("GoodsReceivedNotesPostingChartDepnFKs")]
         public virtual PostingChart PostingChartPostingChartDepnFK => PostingChartDepnFK.HasValue ? _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("EntryID = " + PostingChartDepnFK.ToString())[0]) : null;
+        #endif
         private static string SqlLiteralText(string value) => MyCode.Utils.valNull(value)?.ToString().Replace("'", "''");
+        #if REPEAT // built in GoodsReceivedNotes.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','All','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static string RowFirst(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','First','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static string RowLast(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','Last','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static string RowPrevious(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','Previous','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static string RowNext(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','Next','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        #endif
     }
 }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = @"IsRequired")]
         public bool? IsRequired_1 { get; set; }
 
-        [Display(Name = @"EntryID"), GenericCompare(CompareToPropertyName = @"EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual), RegularExpression(@"^\d+$", ErrorMessage = @"Please enter only numbers")]
+        [Display(Name = @"EntryID"), GenericCompare(CompareToPropertyName = @"EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), RegularExpression(@"^\d+$", ErrorMessage = @"Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = @"GoodsReceivedNotesAttachmentTypeName"), MaxLength(150)]

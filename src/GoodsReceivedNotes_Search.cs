@@ -3,11 +3,11 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class GoodsReceivedNotes_Search
+    public partial class GoodsReceivedNotes_Search
     {
 		
 		[Display(Name = "EntryID")]
@@ -181,9 +181,11 @@ namespace ErpWeb.Services.Models
 		
 		public string SysDataSP{private get;set;} = "dbo.dtp_GoodsReceivedNotes_SearchSysdata";
 
+        #if REPEAT // built in Models.cs
         public string Search()
         {
 			return "EXEC " + SysDataSP + " @CallerEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (!this.InvoiceDetailsFK_1.HasValue ? "" : ", @InvoiceDetailsFK_1 = " + Utils.valNull(InvoiceDetailsFK_1.ToString(), true)) + (!this.InvoiceDetailsFK_2.HasValue ? "" : ", @InvoiceDetailsFK_2 = " + Utils.valNull(InvoiceDetailsFK_2.ToString(), true)) + (!this.Quantity_1.HasValue ? "" : ", @Quantity_1 = " + Utils.valNull(Quantity_1.ToString(), true)) + (!this.Quantity_2.HasValue ? "" : ", @Quantity_2 = " + Utils.valNull(Quantity_2.ToString(), true)) + (!this.UnitsOfMeasureFK_1.HasValue ? "" : ", @UnitsOfMeasureFK_1 = " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true)) + (!this.UnitsOfMeasureFK_2.HasValue ? "" : ", @UnitsOfMeasureFK_2 = " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true)) + (!this.DateReceived_1.HasValue ? "" : ", @DateReceived_1 = " + Utils.valNull(DateReceived_1.ToDateString())) + (!this.DateReceived_2.HasValue ? "" : ", @DateReceived_2 = " + Utils.valNull(DateReceived_2.ToDateString())) + (!this.ReceivedBy_1.HasValue ? "" : ", @ReceivedBy_1 = " + Utils.valNull(ReceivedBy_1.ToString(), true)) + (!this.ReceivedBy_2.HasValue ? "" : ", @ReceivedBy_2 = " + Utils.valNull(ReceivedBy_2.ToString(), true)) + (!this.IsTestedOk_1.HasValue ? "" : ", @IsTestedOk_1 = " + Utils.valNull(IsTestedOk_1.ToString(), true)) + (!this.WarehouseFK_1.HasValue ? "" : ", @WarehouseFK_1 = " + Utils.valNull(WarehouseFK_1.ToString(), true)) + (!this.WarehouseFK_2.HasValue ? "" : ", @WarehouseFK_2 = " + Utils.valNull(WarehouseFK_2.ToString(), true)) + (this.ShelfLocation_1==null ? "" : ", @ShelfLocation_1 = " + Utils.valNull(ShelfLocation_1, false)) + (this.BatchNo_1==null ? "" : ", @BatchNo_1 = " + Utils.valNull(BatchNo_1, false)) + (!this.ExpiryDate_1.HasValue ? "" : ", @ExpiryDate_1 = " + Utils.valNull(ExpiryDate_1.ToDateString())) + (!this.ExpiryDate_2.HasValue ? "" : ", @ExpiryDate_2 = " + Utils.valNull(ExpiryDate_2.ToDateString())) + (this.AssetCode_1==null ? "" : ", @AssetCode_1 = " + Utils.valNull(AssetCode_1, false)) + (this.SerialNo_1==null ? "" : ", @SerialNo_1 = " + Utils.valNull(SerialNo_1, false)) + (!this.AssetTypeFK_1.HasValue ? "" : ", @AssetTypeFK_1 = " + Utils.valNull(AssetTypeFK_1.ToString(), true)) + (!this.AssetTypeFK_2.HasValue ? "" : ", @AssetTypeFK_2 = " + Utils.valNull(AssetTypeFK_2.ToString(), true)) + (!this.ExpectedLifeSpanMonths_1.HasValue ? "" : ", @ExpectedLifeSpanMonths_1 = " + Utils.valNull(ExpectedLifeSpanMonths_1.ToString(), true)) + (!this.ExpectedLifeSpanMonths_2.HasValue ? "" : ", @ExpectedLifeSpanMonths_2 = " + Utils.valNull(ExpectedLifeSpanMonths_2.ToString(), true)) + (!this.DepreciationRate_1.HasValue ? "" : ", @DepreciationRate_1 = " + Utils.valNull(DepreciationRate_1.ToString(), true)) + (!this.DepreciationRate_2.HasValue ? "" : ", @DepreciationRate_2 = " + Utils.valNull(DepreciationRate_2.ToString(), true)) + (!this.PostingChartCostFK_1.HasValue ? "" : ", @PostingChartCostFK_1 = " + Utils.valNull(PostingChartCostFK_1.ToString(), true)) + (!this.PostingChartCostFK_2.HasValue ? "" : ", @PostingChartCostFK_2 = " + Utils.valNull(PostingChartCostFK_2.ToString(), true)) + (!this.PostingChartDepnFK_1.HasValue ? "" : ", @PostingChartDepnFK_1 = " + Utils.valNull(PostingChartDepnFK_1.ToString(), true)) + (!this.PostingChartDepnFK_2.HasValue ? "" : ", @PostingChartDepnFK_2 = " + Utils.valNull(PostingChartDepnFK_2.ToString(), true)) + (this.Notes_1==null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

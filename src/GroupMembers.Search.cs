@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 
         public GroupMembers_Search() { }
 
+        #if REPEAT // built in GroupMembers.cs
         public string Search()
         {
             return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -27,5 +28,6 @@ namespace ErpWeb.Services.Models
                     + (Notes_1 == null ? "" : " and Notes = " + Utils.valNull(Notes_1, false))
             ;
         }
+        #endif
     }
 }

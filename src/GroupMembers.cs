@@ -4,14 +4,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web.Mvc;
 using Newtonsoft.Json;
-using SpApi.Data;
-using Sessions = ErpWeb.Services.MyCode.Sessions;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbGroupMembers", Schema = "dbo")]
-    public class GroupMembers
+    public partial class GroupMembers
     {
         private UserGroup _userGroupUserGroupFK;
         private UserData _userDataUserDataFK;
@@ -132,10 +130,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("&", "|").Replace("?", "~").Replace(":", ":{").Replace(",{", ",").Replace("\"~\"", "~");
         }
 
+        #if REPEAT // built in Models.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID >= 1 ? "EntryID=" + EntryID + "&" : "") + (UserGroupFK < 1 ? "" : withParents ? "UserGroupUserGroupFK=" + UserGroupUserGroupFK.ToStringUrlParameters(withParents) + "&" : "UserGroupFK=" + UserGroupFK + "&") + (UserDataFK < 1 ? "" : withParents ? "UserDataUserDataFK=" + UserDataUserDataFK.ToStringUrlParameters(withParents) + "&" : "UserDataFK=" + UserDataFK + "&") + "DateJoined=" + DateJoined + "&" + (!DateLeft.HasValue ? "" : "DateLeft=" + DateLeft + "&") + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class GroupMembers_Search
+    public partial class GroupMembers_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -259,7 +259,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string Notes_2 { get; set; }
 
+        #if REPEAT // built in GroupMembers.Search.cs
         public string SysDataSP { private get; set; } = "GroupMembers_SysData";
+        #endif
 
         public string Search()
         {

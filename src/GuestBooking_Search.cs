@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Data;
-using Common.ConstData;
 
 namespace ErpWeb.Services.Models
 {

@@ -6,7 +6,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [Table("tbGuestRating", Schema = "dbo")]
-    public class GuestRating
+    public partial class GuestRating
     {
         private int _EntryID;
         [Display(Name = "Id")]
@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ":").Replace(" ", "%20").Replace("+", "%2B").Replace("/", "%2F");
         }
 
+        #if REPEAT // built in GuestRating.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return  
@@ -229,6 +230,7 @@ namespace ErpWeb.Services.Models
                     + ""
                 ;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
@@ -236,6 +238,7 @@ namespace ErpWeb.Services.Models
         }
 
         private GuestStay _GuestStayGuestStayFK;
+        #if REPEAT // built in GuestRating.cs
         [ForeignKey("GuestStayFK")]
         [InverseProperty("GuestRatingGuestStayFKs")]
         public virtual GuestStay GuestStayGuestStayFK {
@@ -244,7 +247,9 @@ namespace ErpWeb.Services.Models
                 return (GuestStayFK<1) ? null : _GuestStayGuestStayFK ?? (_GuestStayGuestStayFK = DTO.GuestStay_X("EntryID=" + GuestStayFK.ToString())[0]);
             }
         }
+        #endif
         private GuestRatingItem _GuestRatingItemGuestRatingItemFK;
+        #if REPEAT // built in GuestRating.cs
         [ForeignKey("GuestRatingItemFK")]
         [InverseProperty("GuestRatingGuestRatingItemFKs")]
         public virtual GuestRatingItem GuestRatingItemGuestRatingItemFK {
@@ -253,6 +258,7 @@ namespace ErpWeb.Services.Models
                 return (GuestRatingItemFK<1) ? null : _GuestRatingItemGuestRatingItemFK ?? (_GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("EntryID=" + GuestRatingItemFK.ToString())[0]);
             }
         }
+        #endif
 
 
 

@@ -5,7 +5,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in GuestRating.2.cs
     [Table("tbGuestRating", Schema = "dbo")]
+    #endif
     public partial class GuestRating
     {
         public GuestRating()
@@ -14,25 +16,31 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in GuestRating.2.cs
         public string _ModelName { get { return "GuestRating"; } }
         public string _TableName { get { return "tbGuestRating"; } }
         public string _SelectSQL { get { return "EntryID, GuestStayFK, GuestRatingItemFK, Rating, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef"; } }
+        #endif
 
 
 
+        #if REPEAT // built in GuestRating.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("new GuestRating(", "").Replace("where=", "(").Replace("&", "");
         }
+        #endif
 
 
         /// <summary>
         /// Json as string.
         /// </summary>
+        #if REPEAT // built in GuestRating.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("new GuestRating(", "").Replace("where=", "(").Replace("id=", "").Replace(")", "").Replace("{json-old}", "{json-new}");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -68,10 +76,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in GuestRating.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("(", "").Replace(")", "").Replace("&", "");
         }
+        #endif
 
         [ForeignKey("GuestStayFK")]
         [InverseProperty("GuestRatingGuestStayFKs")]
@@ -83,7 +93,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in GuestRating.2.cs
         private GuestStay _GuestStayGuestStayFK;
+        #endif
 
         [ForeignKey("GuestRatingItemFK")]
         [InverseProperty("GuestRatingGuestRatingItemFKs")]
@@ -95,38 +107,50 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in GuestRating.2.cs
         private GuestRatingItem _GuestRatingItemGuestRatingItemFK;
+        #endif
 
 
 
         /// <summary>
         /// Gets or sets the stored procedure used to manage the data.
         /// </summary>
+        #if REPEAT // built in GuestRating.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         private static string _SysDataSP = "sysX_DataProcedure";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GuestRating.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CMD='First', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GuestRating.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CMD='Last', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GuestRating.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CMD='Previous', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in GuestRating.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CMD='Next', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -1,5 +1,4 @@
 using FluentData;
-using BelroBex;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,5 +1,4 @@
 using FluentData;
-using BelroBex;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services.MyCode;

@@ -9,8 +9,11 @@ namespace ErpWeb.Services.Models
     {
         string SysDataSP = "SysData_HealthInsurance";
 
+        #if REPEAT // built in HealthInsurance_Search.cs
         public HealthInsurance_Search() { }
+        #endif
 
+        #if REPEAT // built in HealthInsurance_Search.cs
         public string Search()
         {
             return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @JsonUser=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -33,5 +36,6 @@ namespace ErpWeb.Services.Models
                     + (!BillDetailsFK_2.HasValue ? "" : " and BillDetailsFK <= " + Utils.valNull(BillDetailsFK_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 #pragma warning disable CA1707, CS1591
 
     [Table("tbHealthInsurancePayments", Schema = "dbo")]
-    public class HealthInsurancePayments
+    public partial class HealthInsurancePayments
     {
         public HealthInsurancePayments()
         { }
@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HealthInsuranceHealthInsuranceFK")]
         public int HealthInsuranceFK { get; set; }
 
+        #if REPEAT // built in HealthInsurancePayments.cs
         [InverseProperty("HealthInsurancePaymentsHealthInsuranceFKs")]
         [ForeignKey("HealthInsuranceFK")]
         public virtual HealthInsurance HealthInsuranceHealthInsuranceFK
@@ -108,6 +109,7 @@ namespace ErpWeb.Services.Models
             // filter must match at least one record.
             get { return _HealthInsuranceHealthInsuranceFK ?? (_HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("HealthInsuranceFK eq " + HealthInsuranceFK).Result[0]); }
         }
+        #endif
         HealthInsurance _HealthInsuranceHealthInsuranceFK; //avoid multiple calls
         //Health Insurance - End
 
@@ -128,6 +130,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Bank Account")]
         public int BankAccountFK { get; set; }
 
+        #if REPEAT // built in HealthInsurancePayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("HealthInsurancePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -136,6 +139,7 @@ namespace ErpWeb.Services.Models
             // a new instance is created.
             get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID eq " + BankAccountFK).Result[0]); }
         }
+        #endif
         BankAccount _BankAccountBankAccountFK; //avoid multiple calls
         //Bank Account - End
 
@@ -159,6 +163,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Currency")]
         public int? CurrencyFK { get; set; }
 
+        #if REPEAT // built in HealthInsurancePayments.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("HealthInsurancePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -167,6 +172,7 @@ namespace ErpWeb.Services.Models
             // no value. The loaded currency is cached and is not refreshed if CurrencyFK changes.
             get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID eq " + CurrencyFK).Result[0]); }
         }
+        #endif
         Currency _CurrencyCurrencyFK; //avoid multiple calls
         //Currency - End
 
@@ -175,6 +181,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Paid By")]
         public int? PaidBy { get; set; }
 
+        #if REPEAT // built in HealthInsurancePayments.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("HealthInsurancePaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
@@ -183,6 +190,7 @@ namespace ErpWeb.Services.Models
             // The first loaded customer is kept for the life of this instance.
             get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID eq " + PaidBy).Result[0]); }
         }
+        #endif
         Customer _CustomerPaidBy; //avoid multiple calls
         //Relationship Customer - End
 

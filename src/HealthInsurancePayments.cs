@@ -5,13 +5,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in HealthInsurancePayments.2.cs
     [Table("tbHealthInsurancePayments", Schema = "dbo")]
+    #endif
     public partial class HealthInsurancePayments
     {
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         private HealthInsurance _HealthInsuranceHealthInsuranceFK;
         private BankAccount _BankAccountBankAccountFK;
         private Currency _CurrencyCurrencyFK;
         private Customer _CustomerPaidBy;
+        #endif
 
         [InverseProperty("HealthInsurancePaymentsHealthInsuranceFKs")]
         [ForeignKey(nameof(HealthInsuranceFK))]
@@ -61,6 +65,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
@@ -70,7 +75,9 @@ namespace ErpWeb.Services.Models
                 "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -79,7 +86,9 @@ namespace ErpWeb.Services.Models
                 "', '" + Utils.valNull(search) +
                 "', 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -88,7 +97,9 @@ namespace ErpWeb.Services.Models
                 "', '" + Utils.valNull(search) +
                 "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -97,7 +108,9 @@ namespace ErpWeb.Services.Models
                 "', '" + Utils.valNull(search) +
                 "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HealthInsurancePayments.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -106,6 +119,7 @@ namespace ErpWeb.Services.Models
                 "', '" + Utils.valNull(search) +
                 "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         [JsonIgnore]
         [NotMapped]

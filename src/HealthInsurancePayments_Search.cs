@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class HealthInsurancePayments_Search
+	public partial class HealthInsurancePayments_Search
 	{
 
 
@@ -125,10 +125,12 @@ namespace ErpWeb.Services.Models
 		private string _SysDataSP = "SysDataSelectSP";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		
+		#if REPEAT // built in HealthInsurancePayments.cs
 		public string Search()
 		{
 			return $" EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"0")}{ "," + Utils.GetSessionValue(Sessions.SessionID , "0")},{ "0" }{ "," + Utils.valNull(EntryID_1.ToString(),true) } {","+ Utils.valNull(EntryID_2.ToString(),true) }{ "," }{ "HealthInsurancePayments" }{ "," }{ "EntryID" }{ ",'" }{ "EntryID , HealthInsuranceFK , TransDate , ValueDate , InvoiceNo , Amount , PaymentRef , ReceiptRef , CurrencyFK , CompanyFK , PaidBy" }{ "','" }{ "" }{ "'," }{ "1" }{ "," }{ "50" }{ "," }{ "null" }{ "" }{ "','" }{ "null" }{ "" }{ "','HealthInsurancePayments.HealthInsuranceFK = '" }{ Utils.valNull(HealthInsuranceFK_1.ToString() ,true) }{ "' AND '" }{ Utils.valNull(HealthInsuranceFK_2.ToString(),true) }{ "','HealthInsurancePayments.TransDate = '" }{ Utils.valNull(Utils.ToDateString(TransDate_1)) }{ "' AND '" }{ Utils.valNull(Utils.ToDateString(TransDate_2)) }{ "','HealthInsurancePayments.ValueDate = '" }{ Utils.valNull(Utils.ToDateString(ValueDate_1)) }{ "' AND '" }{ Utils.valNull(Utils.ToDateString(ValueDate_2)) }{ "','HealthInsurancePayments.BankAccountFK = '" }{ Utils.valNull(BankAccountFK_1.ToString(),true) }{ "' AND '" }{ Utils.valNull(BankAccountFK_2.ToString() ,true) }{ "','HealthInsurancePayments.Amount = '" }{ Utils.valNull(Amount_1.ToString(),true) }{ "' AND '" }{ Utils.valNull(Amount_2.ToString(),true) }{ "','HealthInsurancePayments.PaymentRef = '" }{ Utils.valNull(PaymentRef_1 ,false) }{ "' AND '" }{ Utils.valNull(ReceiptRef_1,false) }{ "','HealthInsurancePayments.CurrencyFK = '" }{ Utils.valNull(CurrencyFK_1.ToString (),true) }{ "' AND '" }{ Utils.valNull(CurrencyFK_2.ToString(),true) }{ "','HealthInsurancePayments.PaidBy = '" }{ Utils.valNull(PaidBy_1.ToString (),true) }{ "' AND '" }{ Utils.valNull(PaidBy_2.ToString(),true) }";
 		}
+		#endif
 		
 	}
 }

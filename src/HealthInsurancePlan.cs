@@ -4,11 +4,9 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using static ErpWeb.Services.Common;
 using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.RemoteSubscription;
 using System.Linq.Expressions;
 
 

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using static ErpWeb.Services.Common;
 using static ErpWeb.Services.MyCode.Utils;
 
 

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Common;
 using System.Data.SqlClient;
 using System;
 

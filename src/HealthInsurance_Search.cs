@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class HealthInsurance_Search
+	public partial class HealthInsurance_Search
 	{
 		public HealthInsurance_Search()
 		{
@@ -42,43 +42,45 @@ namespace ErpWeb.Services.Models
 		public int? BillDetailsFK_1 { get; set; }
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? EntryID_2 { get; set; }
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "BeneficiaryFK")]
-		[GenericCompare(CompareToPropertyName = "BeneficiaryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "BeneficiaryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? BeneficiaryFK_2 { get; set; }
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "PayingCustomerFK")]
-		[GenericCompare(CompareToPropertyName = "PayingCustomerFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "PayingCustomerFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? PayingCustomerFK_2 { get; set; }
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "InsuranceCompany")]
-		[GenericCompare(CompareToPropertyName = "InsuranceCompany_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "InsuranceCompany_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? InsuranceCompany_2 { get; set; }
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "HealthInsuranceTypeFK")]
-		[GenericCompare(CompareToPropertyName = "HealthInsuranceTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "HealthInsuranceTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? HealthInsuranceTypeFK_2 { get; set; }
 		[Display(Name = "CoverageStartDate")]
 		[DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
 		[DataType(DataType.Date)]
-		[GenericCompare(CompareToPropertyName = "CoverageStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CoverageStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? CoverageStartDate_2 { get; set; }
 		[DataType(DataType.Date)]
 		[DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
 		[Display(Name = "CoverageExpiryDate")]
-		[GenericCompare(CompareToPropertyName = "CoverageExpiryDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CoverageExpiryDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? CoverageExpiryDate_2 { get; set; }
 		[MaxLength(50)]
 		[Display(Name = "InsuranceRef")]
 		public string InsuranceRef_2 { get; set; }
 		[Display(Name = "BillDetailsFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? BillDetailsFK_2 { get; set; }
 
+		#if REPEAT // built in HealthInsurance.Search.cs
 		public string SysDataSP { private get; set; } = "sysDataSP";
+		#endif
 		public string Search()
 		{
 			return " "

@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 
 using ErpWeb.Services.MyCode;
-using Common;
-using FormColors;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models

@@ -1,5 +1,4 @@
 using ErpWeb.Services;
-using ErpWebApp;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;

@@ -12,9 +12,6 @@ using System.Globalization;
 using System.Web;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
-using DAL = ErpWeb.Services.DAL;
-using Extensions = ErpWeb.Services.Models.Extensions;
 using DTO = ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace($"{System.Environment.NewLine}?", "?").Replace("&", $"{System.Environment.NewLine}&").Replace(" = ", "\": \"").Replace("?", "\"{'").Replace("&", "','");
         }
+        #if REPEAT // built in HospitalVisitsAttachment.2.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?" +
@@ -77,6 +78,7 @@ namespace ErpWeb.Services.Models
                         (String.IsNullOrEmpty(this.SysRef) ? "SysRef = null;" : "SysRef = " + this.SysRef + ";") +
                         "&";
         }
+        #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace(";", "");
@@ -100,7 +102,9 @@ namespace ErpWeb.Services.Models
                     return null;
              }
         }
+        #if REPEAT // built in HospitalVisitsAttachment.2.cs
         private HospitalVisits _HospitalVisitsHospitalVisitsFK;
+        #endif
 
         // 1 to 1 or * to 1
         [ForeignKey("AttachmentType")]
@@ -120,7 +124,9 @@ namespace ErpWeb.Services.Models
                     return null;
              }
         }
+        #if REPEAT // built in HospitalVisitsAttachment.2.cs
         private HospitalVisitsAttachmentType _HospitalVisitsAttachmentTypeAttachmentType;
+        #endif
         #endregion
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Only code can change it, and otherwise it keeps the default.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class HospitalVisits_Search
+    public partial class HospitalVisits_Search
     {
         //public properties
         [Display(Name = "EntryID")]

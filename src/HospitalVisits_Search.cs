@@ -7,15 +7,13 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
-using DAL = ErpWeb.Services.DAL;
-using Extensions = ErpWeb.Services.Models.Extensions;
 using DTO = ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
 	public partial class HospitalVisits_Search
 	{
+		#if REPEAT // built in HospitalVisits_Models.Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? HospitalFK_1 { get; set; }
 		public int? PatientFK_1 { get; set; }
@@ -34,6 +32,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateDischarged_2 { get; set; }
 		public int? BillDetailsFK_2 { get; set; }
 		public string Notes_2 { get; set; }
+		#endif
 
 		string orderBy = Schema.HospitalVisits.PrimaryKey;
 		
@@ -45,6 +44,7 @@ namespace ErpWeb.Services.Models
 		/// SP Search command.
 		/// ### This search command includes ALL strings and date columns!
 		/// </summary>
+		#if REPEAT // built in HospitalVisits_Models.Search.cs
 		public string Search()
 		{
 			return			
@@ -70,5 +70,6 @@ namespace ErpWeb.Services.Models
 				+ (!BillDetailsFK_2.HasValue ? "" : $", @BillDetailsFK_2={Utils.valNull(BillDetailsFK_2.ToString(), true)}")
 			;
 		}
+		#endif
 	}
 }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search filter for hospital records. Each filtered column has a _1 lower bound and a _2 upper
     /// bound, and any bound left null is left out of the procedure call.
     /// </summary>
-    public class Hospital_Search
+    public partial class Hospital_Search
     {
 
         [Display(Name = "EntryID")]

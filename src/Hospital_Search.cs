@@ -7,15 +7,13 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Properties;
-using DAL = ErpWeb.Services.DAL;
-using Extensions = ErpWeb.Services.Models.Extensions;
 using DTO = ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
 	public partial class Hospital_Search
 	{
+		#if REPEAT // built in Hospital_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? CorporateFK_1 { get; set; }
 		public int? AddressLocationFK_1 { get; set; }
@@ -30,6 +28,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsSuspended_2 { get; set; }
 		public decimal? AnnualRetainerShip_2 { get; set; }
 		public int? BillDetailsFK_2 { get; set; }
+		#endif
 
 		string orderBy = Schema.Hospital.PrimaryKey;
 		
@@ -41,6 +40,7 @@ namespace ErpWeb.Services.Models
 		/// SP Search command.
 		/// ### This search command includes ALL strings and date columns!
 		/// </summary>
+		#if REPEAT // built in Hospital_Search.2.cs
 		public string Search()
 		{
 			return			
@@ -63,5 +63,6 @@ namespace ErpWeb.Services.Models
 				+ (!BillDetailsFK_2.HasValue    ? "" : $", @BillDetailsFK_2={Utils.valNull(BillDetailsFK_2.ToString(), true)}")
 			;
 		}
+		#endif
 	}
 }

@@ -2,8 +2,6 @@ using ErpWeb.Services.Models;
 using System;
 using System.Data.Common;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.MyCode.Info;
-using ErpWeb.Services.MyCode.BL;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System.Data.SqlClient;

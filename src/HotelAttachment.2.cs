@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbHotelAttachment", Schema="dbo")]
-    public class HotelAttachment
+    public partial class HotelAttachment
     {
         private static string SP = "sp_select_tbHotelAttachment";
         public HotelAttachment()
@@ -117,27 +117,34 @@ namespace ErpWeb.Services.Models
 
         private Hotel x_Hotel_HotelFK; 
 
+        #if REPEAT // built in HotelAttachment.cs
         [ForeignKey("HotelFK")]
         [InverseProperty("HotelAttachmentHotelFKs")]
         public virtual Hotel HotelHotelFK
         {
             get { return (this.HotelFK<1) ? null : x_Hotel_HotelFK ?? (x_Hotel_HotelFK = DTO.Hotel_X("EntryID="+HotelFK.ToString())[0]); }
         }
+        #endif
 
         private HotelAttachmentType x_HotelAttachmentType_AttachmentType; 
 
+        #if REPEAT // built in HotelAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("HotelAttachmentAttachmentTypes")]
         public virtual HotelAttachmentType HotelAttachmentTypeAttachmentType
         {
             get { return (!this.AttachmentType.HasValue) ? null : x_HotelAttachmentType_AttachmentType ?? (x_HotelAttachmentType_AttachmentType = DTO.HotelAttachmentType_X("EntryID="+AttachmentType.ToString())[0]); }
         }
+        #endif
 
         #endregion
         #region ============================================================================ STATIC SP_Select GETTING DATA FROM SP
 
+        #if REPEAT // built in HotelAttachment.cs
         public static string SysDataSP { private get { return SP; } set { SP = value; } }
+        #endif
 
+        #if REPEAT // built in HotelAttachment.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25 )
         {
             return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -158,9 +165,10 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@next="+id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 }
-    public class HotelAttachment_Search
+    public partial class HotelAttachment_Search
     {
         private string SP = "sp_select_tbHotelAttachment";
         public HotelAttachment_Search()
@@ -217,6 +225,7 @@ namespace ErpWeb.Services.Models
         public Int32? AttachmentType_2 { get; set; }
         #endregion
         #region ============================================================================ SEARCH STRING
+        #if REPEAT // built in HotelAttachment_Search.cs
         public string SysDataSP { private get { return SP; } set { SP = value; } }
         public string Search()
         {
@@ -234,6 +243,7 @@ namespace ErpWeb.Services.Models
                 +  (this.AttachmentType_2.HasValue ? ",@attachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(),true) : "")
                 ;
         }
+        #endif
         #endregion
     }
 }

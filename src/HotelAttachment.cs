@@ -4,22 +4,29 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in HotelAttachment.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbHotelAttachment", Schema = "dbo")]
+    #endif
 public partial class HotelAttachment {
     private Hotel hotelHotelFK;
     private HotelAttachmentType hotelAttachmentTypeAttachmentType;
     private static string sysDataSP = "SYS_DataTSQL_ERP";
+    #if REPEAT // built in HotelAttachment.2.cs
     public string _ModelName { get { return "HotelAttachment"; } }
     public string _TableName { get { return "tbHotelAttachment"; } }
     public string _SelectSQL { get { return "SELECT * FROM vwHotelAttachment"; } }
     public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+    #endif
 //---------------------------------------------------------------//
 // ToJson
 //---------------------------------------------------------------//
+#if REPEAT // built in HotelAttachment.2.cs
 public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", "").Replace("&", ":").Replace("tb", "").Replace("vw", ""); }
+#endif
 //---------------------------------------------------------------//
 // ToStringUrlParameters
 //---------------------------------------------------------------//
+#if REPEAT // built in HotelAttachment.2.cs
 public string ToStringUrlParameters(bool withParents = false)
 {
     return "?"    + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
@@ -38,13 +45,16 @@ public string ToStringUrlParameters(bool withParents = false)
     + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
     + "";
 }
+#endif
 //---------------------------------------------------------------//
 // ToStringUrl
 //---------------------------------------------------------------//
+#if REPEAT // built in HotelAttachment.2.cs
 public string ToStringUrl()
 {
     return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 }
+#endif
 //---------------------------------------------------------------//
 // Parents and children
 //---------------------------------------------------------------//

@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbHotelExpense", Schema = "dbo")]
-    public class HotelExpense
+    public partial class HotelExpense
     {
         public HotelExpense()
         {
@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
         /// later change to GLTransFK does not reload it. The other linked records below follow the
         /// same rule.
         /// </summary>
+        #if REPEAT // built in HotelExpense.cs
         [InverseProperty("HotelExpenseGLTransFKs")]
         [ForeignKey("GLTransFK")]
         public virtual GLTrans GLTransGLTransFK
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
                 return HotelExpenseGLTransFKs;
             }
         }
+        #endif
 
         private Currency HotelExpenseCurrencyFKs;
         [InverseProperty("HotelExpenseCurrencyFKs")]
@@ -180,6 +182,7 @@ namespace ErpWeb.Services.Models
         }
 
         private Employee HotelExpenseEmployeeFKs;
+        #if REPEAT // built in HotelExpense.cs
         [InverseProperty("HotelExpenseEmployeeFKs")]
         [ForeignKey("EmployeeFK")]
         public virtual Employee EmployeeEmployeeFK
@@ -194,8 +197,10 @@ namespace ErpWeb.Services.Models
                 return HotelExpenseEmployeeFKs;
             }
         }
+        #endif
 
         private Customer HotelExpenseSupplierFKs;
+        #if REPEAT // built in HotelExpense.cs
         [InverseProperty("HotelExpenseSupplierFKs")]
         [ForeignKey("SupplierFK")]
         public virtual Customer CustomerSupplierFK
@@ -210,8 +215,10 @@ namespace ErpWeb.Services.Models
                 return HotelExpenseSupplierFKs;
             }
         }
+        #endif
 
         private Job HotelExpenseJobFKs;
+        #if REPEAT // built in HotelExpense.cs
         [InverseProperty("HotelExpenseJobFKs")]
         [ForeignKey("JobFK")]
         public virtual Job JobJobFK
@@ -226,6 +233,7 @@ namespace ErpWeb.Services.Models
                 return HotelExpenseJobFKs;
             }
         }
+        #endif
 
         #endregion ~~~~~~~~~~~~~~~~~~  One-to-Many  ~~~~~~~~~~~~~~~~~~  
 
@@ -243,6 +251,7 @@ namespace ErpWeb.Services.Models
         /// text as quoted Unicode literals, then page number and size. A missing session value is
         /// sent as '0'.
         /// </summary>
+        #if REPEAT // built in HotelExpense.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP 
@@ -250,12 +259,14 @@ namespace ErpWeb.Services.Models
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Reuses the ALL argument layout, but the -1, -1 pair takes the page number and page size
         /// positions and the current id follows. The four navigation methods differ only in this
         /// pair (-1 first, -2 last, -3 previous, -4 next), so the codes must stay distinct.
         /// </summary>
+        #if REPEAT // built in HotelExpense.cs
         public static string RowFirst(int id, String search = "")
         {
             return "SELECT * FROM " + SysDataSP
@@ -263,7 +274,9 @@ namespace ErpWeb.Services.Models
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-1, -1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HotelExpense.cs
         public static string RowLast(int id, String search = "")
         {
             return "SELECT * FROM " + SysDataSP
@@ -271,7 +284,9 @@ namespace ErpWeb.Services.Models
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-2, -2, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HotelExpense.cs
         public static string RowPrevious(int id, String search = "")
         {
             return "SELECT * FROM " + SysDataSP
@@ -279,7 +294,9 @@ namespace ErpWeb.Services.Models
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-3, -3, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in HotelExpense.cs
         public static string RowNext(int id, String search = "")
         {
             return "SELECT * FROM " + SysDataSP
@@ -287,5 +304,6 @@ namespace ErpWeb.Services.Models
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-4, -4, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -6,15 +6,19 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in HotelExpense.2.cs
     [Table("tbHotelExpense", Schema = "dbo")]
+    #endif
     public partial class HotelExpense
     {
 
         #region ModelMetadata
 
+        #if REPEAT // built in HotelExpense.2.cs
         public string _ModelName { get { return "HotelExpense"; } }
         public string _TableName { get { return "tbHotelExpense"; } }
         public string _SelectSQL { get { return "SELECT *, CONVERT(BIT,0) AS _DataSync_IsLocalChanged, CONVERT(BIT,0) AS _DataSync_IsMarkDeleted, CONVERT(BIT,0) AS _DataSync_IsMarkSynced FROM " + _TableName; } }
+        #endif
 
         #endregion
 
@@ -38,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         private  GLTrans _GLTransGLTransFK;
 
+        #if REPEAT // built in HotelExpense.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("HotelExpenseCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -53,6 +58,7 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK;
             }
         }
+        #endif
         private  Currency _CurrencyCurrencyFK;
 
         [ForeignKey("EmployeeFK")]

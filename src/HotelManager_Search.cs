@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// Search class for HotelManager
-	public class HotelManager_Search
+	public partial class HotelManager_Search
 	{
     [Display(Name = "EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -45,11 +45,13 @@ namespace ErpWeb.Services.Models
 
     // usp_Search_FinEPS_EonHotelManager
     string sysDataSP = "EXEC usp_Search_FinEPS_EonHotelManager";
+    #if REPEAT // built in Models.6.cs
     public string SysDataSP
     {
       private get { return sysDataSP; }
       set { sysDataSP = value; }
     }
+    #endif
 
     // get search code for each single property
     public string Search()

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DTO;
 using ErpWeb.Services.MyCode;
 using System.Collections;
 using System.ComponentModel.DataAnnotations;

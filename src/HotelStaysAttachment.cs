@@ -7,12 +7,15 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbHotelStaysAttachment", Schema = "dbo")]
-    public class HotelStaysAttachment
+    public partial class HotelStaysAttachment
     {
+        #if REPEAT // built in HotelStaysAttachment.2.cs
         public string _ModelName { get { return "HotelStaysAttachment"; } }
         public string _TableName { get { return "tbHotelStaysAttachment"; } }
         public string _SelectSQL { get { return "Select * from [dbo].[vwHotelStaysAttachment]"; } }
+        #endif
 
+        #if REPEAT // built in HotelStaysAttachment.2.cs
         public int EntryID { get; set; }
         public int HotelStaysFK { get; set; }
         public string Filename { get; set; }
@@ -27,6 +30,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         public override string ToString()
         {
@@ -83,22 +87,28 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in HotelStaysAttachment.2.cs
         [ForeignKey("HotelStaysFK"), InverseProperty("HotelStaysAttachmentHotelStaysFKs")]
         public virtual HotelStays HotelStaysHotelStaysFK
         {
             get { return HotelStaysFK < 1 ? null : _HotelStaysHotelStaysFK ?? (_HotelStaysHotelStaysFK = DTO.HotelStays_X("EntryID=" + HotelStaysFK)[0]); }
         }
         private HotelStays _HotelStaysHotelStaysFK;
+        #endif
 
+        #if REPEAT // built in HotelStaysAttachment.2.cs
         [InverseProperty("HotelStaysAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual HotelStaysAttachmentType HotelStaysAttachmentTypeAttachmentType
         {
             get { return AttachmentType == null ? null : _HotelStaysAttachmentTypeAttachmentType ?? (_HotelStaysAttachmentTypeAttachmentType = DTO.HotelStaysAttachmentType_X("EntryID=" + AttachmentType)[0]); }
         }
         private HotelStaysAttachmentType _HotelStaysAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in HotelStaysAttachment.2.cs
         private static string _SysDataSP = "[RenraTraAuth]";
         public static string SysDataSP { get { return _SysDataSP; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -140,7 +150,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class HotelStaysAttachment_Search
+    public partial class HotelStaysAttachment_Search
     {
         public string Search()
         {
@@ -159,8 +169,11 @@ namespace ErpWeb.Services.Models
             + (AttachmentType_2 == null ? "" : " And AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
 
+        #if REPEAT // built in HotelStaysAttachment_Search.cs
         public HotelStaysAttachment_Search() { }
+        #endif
 
+        #if REPEAT // built in HotelStaysAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? HotelStaysFK_1 { get; set; }
@@ -176,6 +189,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
         public string SysDataSP = "[RenraTraAuth]";
+        #endif
 
     }
 }

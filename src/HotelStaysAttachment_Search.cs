@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	using Newtonsoft.Json;
 	using ErpWeb.Services.MyCode;
 
-	public class HotelStaysAttachment_Search
+	public partial class HotelStaysAttachment_Search
 	{
 
 		public HotelStaysAttachment_Search()
@@ -44,12 +44,12 @@ namespace ErpWeb.Services.Models
 
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? EntryID_2 { get; set; }
 
 		[Display(Name = "HotelStaysFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "HotelStaysFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "HotelStaysFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? HotelStaysFK_2 { get; set; }
 
 		[Display(Name = "Filename")]
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
 		[Display(Name = "FileSize")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? FileSize_2 { get; set; }
 
 		[Display(Name = "MimeType")]
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
 		[Display(Name = "AttachmentType")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? AttachmentType_2 { get; set; }
 
 		string _SysDataSP = A.OTWB.B(434991);
@@ -85,11 +85,13 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in HotelStaysAttachment.cs
 		public string Search()
 		{
 			return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)
 				+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1.HasValue ? A.OTWB.B(16669)+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")+ (EntryID_2.HasValue ? A.OTWB.B(16700)+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (HotelStaysFK_1.HasValue ? A.OTWB.B(435044)+ErpWeb.Services.MyCode.Utils.valNull(HotelStaysFK_1.ToString(), true) : "") + (HotelStaysFK_2.HasValue ? A.OTWB.B(435085)+ErpWeb.Services.MyCode.Utils.valNull(HotelStaysFK_2.ToString(), true) : "") + (Filename_1 == null ? "":A.OTWB.B(24225)+ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false))
 				+ (FileSize_1.HasValue ? A.OTWB.B(24258)+ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? A.OTWB.B(24291)+ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") + (MimeType_1 == null ? "":A.OTWB.B(24324)+ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "":A.OTWB.B(17503)+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + (AttachmentType_1.HasValue ? A.OTWB.B(24357)+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? A.OTWB.B(24402)+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
 		}
+		#endif
 	}
 }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     // Model for searching
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class HotelStays_Search
+    public partial class HotelStays_Search
     {
         /// <summary>
         /// Each _1 property is the lower bound of a search range. A null value leaves that bound
@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
         // Build search string
+        #if REPEAT // built in HotelStays_Search.cs
         public string Search()
         {
             // Each bound is appended only when it has a value, so an empty form yields just the
@@ -58,5 +59,6 @@ namespace ErpWeb.Services.Models
             string Search = global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : (global::A.OTWB.B(16669) + MyCode.Utils.valNull(EntryID_1.ToString(), true))) + (!EntryID_2.HasValue ? "" : (global::A.OTWB.B(16700) + MyCode.Utils.valNull(EntryID_2.ToString(), true))) + (!Hotel_1.HasValue ? "" : (global::A.OTWB.B(434252) + MyCode.Utils.valNull(Hotel_1.ToString(), true))) + (!Hotel_2.HasValue ? "" : (global::A.OTWB.B(434279) + MyCode.Utils.valNull(Hotel_2.ToString(), true))) + (!Guest_1.HasValue ? "" : (global::A.OTWB.B(434306) + MyCode.Utils.valNull(Guest_1.ToString(), true))) + (!Guest_2.HasValue ? "" : (global::A.OTWB.B(434333) + MyCode.Utils.valNull(Guest_2.ToString(), true))) + (!Checkin_1.HasValue ? "" : (global::A.OTWB.B(434360) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(Checkin_1)))) + (!Checkin_2.HasValue ? "" : (global::A.OTWB.B(434391) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(Checkin_2)))) + (!Checkout_1.HasValue ? "" : (global::A.OTWB.B(434422) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(Checkout_1)))) + (!Checkout_2.HasValue ? "" : (global::A.OTWB.B(434455) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(Checkout_2)))) + (!Identification_1.HasValue ? "" : (global::A.OTWB.B(434488) + MyCode.Utils.valNull(Identification_1.ToString(), true))) + (!Identification_2.HasValue ? "" : (global::A.OTWB.B(434533) + MyCode.Utils.valNull(Identification_2.ToString(), true)));
             return Search;
         }
+        #endif
     }
 }

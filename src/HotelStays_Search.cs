@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class HotelStays_Search
+    public partial class HotelStays_Search
     {
         public string Search()
         {
@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public HotelStays_Search() { }
 
+        #if REPEAT // built in HotelStays_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? Hotel_1 { get; set; }
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
         public int? Identification_1 { get; set; }
         public int? Identification_2 { get; set; }
         public string SysDataSP = "[RenraTraAuth]";
+        #endif
 
     }
 

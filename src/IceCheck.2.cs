@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 
 	[Table("tbIceCheck", Schema = "dbo")]
-	public class IceCheck
+	public partial class IceCheck
 	{
 		public IceCheck()
 		{
@@ -277,16 +277,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in IceCheck.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("~", "%7E").Replace("|", "%7C").Replace("¬", "");
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("~", "%7E").Replace("|", "%7C").Replace("{", "%7B").Replace("}", "%7D").Replace("<", "%3C").Replace(">", "%3E");
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return
@@ -326,11 +331,14 @@ namespace ErpWeb.Services.Models
 				 + "¬"
 			;
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("~", "").Replace("¬", "").Replace("¬", "");
 		}
+		#endif
 
 		public virtual async System.Threading.Tasks.Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsIceCheckFKs(string sqlFilter = "")
 		{
@@ -472,6 +480,7 @@ namespace ErpWeb.Services.Models
 			return WsWrittenPaymentIceCheckFKs;
 		}
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("PaymentModeFK")]
 		[InverseProperty("IceCheckPaymentModeFKs")]
 		public virtual PaymentChannel PaymentChannelPaymentModeFK
@@ -481,8 +490,10 @@ namespace ErpWeb.Services.Models
 				return (PaymentModeFK < 1 ? null : (_PaymentModeFK ?? (_PaymentModeFK = DTO.PaymentChannel_X("EntryID=" + PaymentModeFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private PaymentChannel _PaymentModeFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("IceCheckCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
@@ -492,8 +503,10 @@ namespace ErpWeb.Services.Models
 				return (!CurrencyFK.HasValue ? null : (_CurrencyFK ?? (_CurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private Currency _CurrencyFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("BankPaidIntoFK")]
 		[InverseProperty("IceCheckBankPaidIntoFKs")]
 		public virtual Bank BankBankPaidIntoFK
@@ -503,8 +516,10 @@ namespace ErpWeb.Services.Models
 				return (BankPaidIntoFK < 1 ? null : (_BankPaidIntoFK ?? (_BankPaidIntoFK = DTO.Bank_X("EntryID=" + BankPaidIntoFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private Bank _BankPaidIntoFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("PayerAccountFK")]
 		[InverseProperty("IceCheckPayerAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountPayerAccountFK
@@ -514,8 +529,10 @@ namespace ErpWeb.Services.Models
 				return (!PayerAccountFK.HasValue ? null : (_PayerAccountFK ?? (_PayerAccountFK = DTO.CustomerBankAccount_X("EntryID=" + PayerAccountFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private CustomerBankAccount _PayerAccountFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("PayerFK")]
 		[InverseProperty("IceCheckPayerFKs")]
 		public virtual Customer CustomerPayerFK
@@ -525,8 +542,10 @@ namespace ErpWeb.Services.Models
 				return (!PayerFK.HasValue ? null : (_PayerFK ?? (_PayerFK = DTO.Customer_X("EntryID=" + PayerFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private Customer _PayerFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("AccountPaidIntoFK")]
 		[InverseProperty("IceCheckAccountPaidIntoFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountAccountPaidIntoFK
@@ -536,8 +555,10 @@ namespace ErpWeb.Services.Models
 				return (AccountPaidIntoFK < 1 ? null : (_AccountPaidIntoFK ?? (_AccountPaidIntoFK = DTO.CustomerBankAccount_X("EntryID=" + AccountPaidIntoFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private CustomerBankAccount _AccountPaidIntoFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("ObjectsFK")]
 		[InverseProperty("IceCheckObjectsFKs")]
 		public virtual Objects ObjectsObjectsFK
@@ -547,8 +568,10 @@ namespace ErpWeb.Services.Models
 				return (ObjectsFK < 1 ? null : (_ObjectsFK ?? (_ObjectsFK = DTO.Objects_X("EntryID=" + ObjectsFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private Objects _ObjectsFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("IppFundingAccountFK")]
 		[InverseProperty("IceCheckIppFundingAccountFKs")]
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
@@ -558,8 +581,10 @@ namespace ErpWeb.Services.Models
 				return (!IppFundingAccountFK.HasValue ? null : (_IppFundingAccountFK ?? (_IppFundingAccountFK = DTO.IppFundingAccount_X("EntryID=" + IppFundingAccountFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private IppFundingAccount _IppFundingAccountFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("IcePaymentFK")]
 		[InverseProperty("IceCheckIcePaymentFKs")]
 		public virtual IcePayment IcePaymentIcePaymentFK
@@ -569,8 +594,10 @@ namespace ErpWeb.Services.Models
 				return (!IcePaymentFK.HasValue ? null : (_IcePaymentFK ?? (_IcePaymentFK = DTO.IcePayment_X("EntryID=" + IcePaymentFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private IcePayment _IcePaymentFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("CustomerMandateFK")]
 		[InverseProperty("IceCheckCustomerMandateFKs")]
 		public virtual CustomerMandate CustomerMandateCustomerMandateFK
@@ -580,8 +607,10 @@ namespace ErpWeb.Services.Models
 				return (!CustomerMandateFK.HasValue ? null : (_CustomerMandateFK ?? (_CustomerMandateFK = DTO.CustomerMandate_X("EntryID=" + CustomerMandateFK.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private CustomerMandate _CustomerMandateFK;
 
+		#if REPEAT // built in IceCheck.cs
 		[ForeignKey("PostedBy")]
 		[InverseProperty("IceCheckPostedBys")]
 		public virtual Noncorporate NoncorporatePostedBy
@@ -591,6 +620,7 @@ namespace ErpWeb.Services.Models
 				return (!PostedBy.HasValue ? null : (_PostedBy ?? (_PostedBy = DTO.Noncorporate_X("EntryID=" + PostedBy.ToString() + "")[0])));
 			}
 		}
+		#endif
 		private Noncorporate _PostedBy;
 
 		static string _SysDataSP = "SysDataSP";
@@ -606,29 +636,39 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in IceCheck.cs
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", " + pageNo.ToString(CultureInfo.InvariantCulture)  + ", " + pageSize.ToString(CultureInfo.InvariantCulture) ;
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public static string RowFirst (int id, string search = "")
 		{
 			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", FIRST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public static string RowLast (int id, string search = "")
 		{
 			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", LAST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public static string RowPrevious (int id, string search = "")
 		{
 			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", PREVIOUS" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
+		#endif
 
+		#if REPEAT // built in IceCheck.cs
 		public static string RowNext (int id, string search = "")
 		{
 			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", NEXT" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
+		#endif
 	}
 }

@@ -11,10 +11,13 @@ using System.Collections;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in IceCheck.2.cs
     [Table("tbIceCheck", Schema = "dbo")]
-    public class IceCheck
+    #endif
+    public partial class IceCheck
     {
         #region Properties
+        #if REPEAT // built in IceCheck.2.cs
         public int EntryID { get; set; }
         public int PaymentModeFK { get; set; }
         public DateTime PaymentDate { get; set; }
@@ -46,6 +49,7 @@ namespace ErpWeb.Services.Models
         public string ipAddress { get; set; }
         public decimal? BalanceFromBank { get; set; }
         public string Clientname { get; set; }
+        #endif
 
         private PaymentChannel _PaymentChannelPaymentModeFK;
         private Currency _CurrencyCurrencyFK;
@@ -61,13 +65,17 @@ namespace ErpWeb.Services.Models
         #endregion
 
         //Empty Constructor.
+        #if REPEAT // built in IceCheck.2.cs
         public IceCheck()
         {
         }
+        #endif
 
+        #if REPEAT // built in IceCheck.2.cs
         public string _ModelName { get => "IceCheck"; }
         public string _TableName { get => "tbIceCheck"; }
         public string _SelectSQL { get => "Select * from tbIceCheck"; }
+        #endif
 
         public override string ToString()
         {
@@ -331,6 +339,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Child Object(s)  
+        #if REPEAT // built in IceCheck.2.cs
         public virtual async Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsIceCheckFKs(string sqlFilter = "")
         {
             if (EntryID <= 0) return new List<AgentBankingTransactions>();
@@ -401,11 +410,14 @@ namespace ErpWeb.Services.Models
             if (EntryID <= 0) return new List<WsWrittenPayment>();
             return await WsWrittenPayment.X("where " + nameof(WsWrittenPayment.IceCheckFK) + " = " + EntryID.ToString() + sqlFilter);
         }
+        #endif
         #endregion
 
 
         #region Sys
+        #if REPEAT // built in IceCheck.2.cs
         public static string SysDataSP { private get; set; } = "spa_SysData";
+        #endif
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return @" exec " + SysDataSP + " " 

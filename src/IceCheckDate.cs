@@ -118,7 +118,9 @@ namespace ErpWeb.Services.Models
 	}
     public partial class IceCheckDate_Search
     {
+        #if REPEAT // built in IceCheckDate_Search.cs
         public IceCheckDate_Search() { }
+        #endif
         string _SysDataSP = "[scmIceCheckDate]"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -157,6 +159,7 @@ namespace ErpWeb.Services.Models
 	 	private DateTime? _ApprovedOn_1;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	 	private DateTime? _ApprovedOn_2;
+        #if REPEAT // built in IceCheckDate_Search.cs
         public string Search() {
         return "EXEC "+SysDataSP
 			//SYS
@@ -180,5 +183,6 @@ namespace ErpWeb.Services.Models
             +(!ApprovedOn_1.HasValue ? "" : ",@ApprovedOn_1="+ApprovedOn_1.ToDateString().valNull())
             +(!ApprovedOn_2.HasValue ? "" : ",@ApprovedOn_2="+ApprovedOn_2.ToDateString().valNull())
 		; }
+        #endif
     }
 }

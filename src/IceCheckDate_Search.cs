@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for reviewing payment date changes. Each field is a pair of optional start
     /// and end bounds, and Search turns the filled ones into one procedure call string.
     /// </summary>
-    public class IceCheckDate_Search
+    public partial class IceCheckDate_Search
     {
         /// <summary>
         /// Parameterless constructor that MVC model binding uses to create the form model.
@@ -122,7 +122,9 @@ namespace ErpWeb.Services.Models
         /// replacement name needs one too. The getter is private, so callers can change the
         /// procedure but can read it only through Search.
         /// </summary>
+        #if REPEAT // built in IceCheckDate.cs
         public string SysDataSP { private get; set; } = "Ope_PrePayment_IceCheckDate_QRY_SearchResult ";
+        #endif
         public string Search()
         {
             // Each range bound is appended only when set, so an empty field drops its parameter

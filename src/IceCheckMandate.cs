@@ -231,15 +231,18 @@ namespace ErpWeb.Services.Models {
         #region SysDataSP
 
         private string _SysDataSP = "sp_Select_IceCheckMandate_WHR";
+        #if REPEAT // built in IceCheckMandate_Search.cs
         public string SysDataSP {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         #endregion SysDataSP
 
         #region SQLClient
 
+        #if REPEAT // built in IceCheckMandate_Search.cs
         public string Search() {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
@@ -257,6 +260,7 @@ namespace ErpWeb.Services.Models {
                 (!RequestedAmount_1.HasValue ? "" : ", @RequestedAmount_1 = " + MyCode.Utils.valNull(RequestedAmount_1.ToString(), true)) +
                 (!RequestedAmount_2.HasValue ? "" : ", @RequestedAmount_2 = " + MyCode.Utils.valNull(RequestedAmount_2.ToString(), true));
         }
+        #endif
 
         #endregion SQLClient
 

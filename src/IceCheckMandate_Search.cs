@@ -10,10 +10,12 @@ namespace ErpWeb.Services.Models
     /// matching _2 member is its end. A null member is left out of the procedure call, so that
     /// bound is not passed.
     /// </summary>
-    public class IceCheckMandate_Search
+    public partial class IceCheckMandate_Search
     {
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _EntryID_1;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 {
@@ -21,7 +23,9 @@ namespace ErpWeb.Services.Models
 			set { _EntryID_1 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _IceCheckFK_1;
+        #endif
         [Display(Name = "IceCheckFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? IceCheckFK_1 {
@@ -29,7 +33,9 @@ namespace ErpWeb.Services.Models
 			set { _IceCheckFK_1 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _CustomerMandateFK_1;
+        #endif
         [Display(Name = "CustomerMandateFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CustomerMandateFK_1 {
@@ -37,7 +43,9 @@ namespace ErpWeb.Services.Models
 			set { _CustomerMandateFK_1 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private DateTime? _DateConfirmed_1;
+        #endif
         [Display(Name = "DateConfirmed")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
@@ -46,7 +54,9 @@ namespace ErpWeb.Services.Models
 			set { _DateConfirmed_1 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _IcePaymentLastEid_1;
+        #endif
         [Display(Name = "IcePaymentLastEid")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? IcePaymentLastEid_1 {
@@ -54,7 +64,9 @@ namespace ErpWeb.Services.Models
 			set { _IcePaymentLastEid_1 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private decimal? _RequestedAmount_1;
+        #endif
         [Display(Name= "RequestedAmount")]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Currency)]
@@ -67,7 +79,9 @@ namespace ErpWeb.Services.Models
         /// Each _2 member is checked against its _1 partner, and a start greater than the end is
         /// rejected with the message below.
         /// </summary>
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _EntryID_2;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -76,7 +90,9 @@ namespace ErpWeb.Services.Models
 			set { _EntryID_2 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _IceCheckFK_2;
+        #endif
         [Display(Name = "IceCheckFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "IceCheckFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -85,7 +101,9 @@ namespace ErpWeb.Services.Models
 			set { _IceCheckFK_2 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _CustomerMandateFK_2;
+        #endif
         [Display(Name = "CustomerMandateFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "CustomerMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -94,7 +112,9 @@ namespace ErpWeb.Services.Models
 			set { _CustomerMandateFK_2 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private DateTime? _DateConfirmed_2;
+        #endif
         [Display(Name = "DateConfirmed")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
@@ -104,7 +124,9 @@ namespace ErpWeb.Services.Models
 			set { _DateConfirmed_2 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private int? _IcePaymentLastEid_2;
+        #endif
         [Display(Name = "IcePaymentLastEid")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "IcePaymentLastEid_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -113,7 +135,9 @@ namespace ErpWeb.Services.Models
 			set { _IcePaymentLastEid_2 = value;}
 		}
 
+        #if REPEAT // built in IceCheckMandate.cs
         private decimal? _RequestedAmount_2;
+        #endif
         [Display(Name = "RequestedAmount")]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Currency)]
@@ -138,7 +162,9 @@ namespace ErpWeb.Services.Models
         /// This name is concatenated straight into the exec text built by Search, so the default
         /// and any assigned value must keep the identifier form that ProcedureNamePattern accepts.
         /// </summary>
+        #if REPEAT // built in IceCheckMandate.cs
         private string _SysDataSP = "[IceCheckMandate_SearchSP]";
+        #endif
         public string SysDataSP {
             // Only Search reads the name; callers can replace it but not read it back.
             private get { return _SysDataSP; }

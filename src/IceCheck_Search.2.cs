@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class IceCheck_Search
+    public partial class IceCheck_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in IceCheck_Search.cs
         public string Search()
         {
             return "EXEC "
@@ -286,6 +287,7 @@ namespace ErpWeb.Services.Models
                 + (this.Clientname_1 != null ? ", @E_Clientname=" + Utils.valNull(this.Clientname_1, false) : "")
                 ;
         }
+        #endif
 
  
     }

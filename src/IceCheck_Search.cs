@@ -3,8 +3,9 @@ using System;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-   public class IceCheck_Search  
+   public partial class IceCheck_Search  
     {
+        #if REPEAT // built in IceCheck_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? PaymentModeFK_1 { get; set; }
         public DateTime? PaymentDate_1 { get; set; }
@@ -29,7 +30,9 @@ namespace ErpWeb.Services.Models
         public string ipAddress_1 { get; set; }
         public decimal? BalanceFromBank_1 { get; set; }
         public string Clientname_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in IceCheck_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? PaymentModeFK_2 { get; set; }
         public DateTime? PaymentDate_2 { get; set; }
@@ -54,8 +57,11 @@ namespace ErpWeb.Services.Models
         public string ipAddress_2 { get; set; }
         public decimal? BalanceFromBank_2 { get; set; }
         public string Clientname_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in IceCheck_Search.2.cs
         public string SysDataSP { private get; set; } = "sp_web_IceCheck_Search "; 
+        #endif
 
         public string Search()
         {

@@ -4,7 +4,6 @@ namespace ErpWeb.Services.Models
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
     using System.ComponentModel.DataAnnotations.Schema;
-    using ErpDTO;
     using ErpWeb.Services.MyCode;
 
     [Table("tbIcePaymentDate", Schema = "dbo")]
@@ -128,7 +127,9 @@ namespace ErpWeb.Services.Models
         }
     
         private string _sysDataSP = "sp_tbIcePaymentDate";
+        #if REPEAT // built in IcePaymentDate_Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
         public string Search() { return " EXEC " + this.SysDataSP 
              + " @pUserID=" + Utils.GetSessionValue( Sessions.UserEntryID ) 
              + ",@pCacheID=" + Utils.GetSessionValue( Sessions.SessionID )  

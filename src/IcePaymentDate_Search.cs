@@ -4,11 +4,13 @@ namespace ErpWeb.Services.Models
 	using System.Web;
 
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class IcePaymentDate_Search
+	public partial class IcePaymentDate_Search
 	{
+		#if REPEAT // built in IcePaymentDate.cs
 		public IcePaymentDate_Search()
 		{
 		}
+		#endif
 		private int? _entryID_1;
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -170,7 +172,9 @@ namespace ErpWeb.Services.Models
 			get { return _approvedOn_2; }
 			set { _approvedOn_2 = value; }
 		}
+		#if REPEAT // built in IcePaymentDate.cs
 		private string _sysDataSP = "usp_IcePaymentDate_SysData";
+		#endif
 
 		public string SysDataSP
 		{
@@ -178,11 +182,13 @@ namespace ErpWeb.Services.Models
 			set { _sysDataSP = value; }
 		}
 
+		#if REPEAT // built in IcePaymentDate.cs
 		public string Search()
 		{
 			string where = SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!(this.EntryID_1.HasValue) ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) + (!(this.EntryID_2.HasValue) ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + (!(this.IcePaymentFK_1.HasValue) ? "" : ", @IcePaymentFK_1=" + MyCode.Utils.valNull(this.IcePaymentFK_1.ToString(), true)) + (!(this.IcePaymentFK_2.HasValue) ? "" : ", @IcePaymentFK_2=" + MyCode.Utils.valNull(this.IcePaymentFK_2.ToString(), true)) + (!(this.CurrentPaymentDate_1.HasValue) ? "" : ", @CurrentPaymentDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.CurrentPaymentDate_1))) + (!(this.CurrentPaymentDate_2.HasValue) ? "" : ", @CurrentPaymentDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.CurrentPaymentDate_2))) + (!(this.NewPaymentDate_1.HasValue) ? "" : ", @NewPaymentDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.NewPaymentDate_1))) + (!(this.NewPaymentDate_2.HasValue) ? "" : ", @NewPaymentDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.NewPaymentDate_2))) + (!(this.Notes_1.HasValue) ? "" : ", @Notes_1=" + MyCode.Utils.valNull(this.Notes_1.ToString(), true)) + (!(this.Notes_2.HasValue) ? "" : ", @Notes_2=" + MyCode.Utils.valNull(this.Notes_2.ToString(), true)) + (!(this.ReviewedBy_1.HasValue) ? "" : ", @ReviewedBy_1=" + MyCode.Utils.valNull(this.ReviewedBy_1.ToString(), true)) + (!(this.ReviewedBy_2.HasValue) ? "" : ", @ReviewedBy_2=" + MyCode.Utils.valNull(this.ReviewedBy_2.ToString(), true)) + (!(this.ReviewedOn_1.HasValue) ? "" : ", @ReviewedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ReviewedOn_1))) + (!(this.ReviewedOn_2.HasValue) ? "" : ", @ReviewedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ReviewedOn_2))) + (!(this.ApprovedBy_1.HasValue) ? "" : ", @ApprovedBy_1=" + MyCode.Utils.valNull(this.ApprovedBy_1.ToString(), true)) + (!(this.ApprovedBy_2.HasValue) ? "" : ", @ApprovedBy_2=" + MyCode.Utils.valNull(this.ApprovedBy_2.ToString(), true)) + (!(this.ApprovedOn_1.HasValue) ? "" : ", @ApprovedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovedOn_1))) + (!(this.ApprovedOn_2.HasValue) ? "" : ", @ApprovedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovedOn_2)));
 			return where;
 		}
+		#endif
 
 	}
 

@@ -172,8 +172,9 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class IcePaymentEscrow_Search
+	public partial class IcePaymentEscrow_Search
 	{
+		#if REPEAT // built in IcePaymentEscrow_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? IcePaymentFK_1 { get; set; }
 		public int? BeneficiaryFK_1 { get; set; }
@@ -194,6 +195,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? ActualDisbursementDate_2 { get; set; }
 		public int? IceCheckFK_2 { get; set; }
 		public bool? IsDisputed_2 { get; set; }
+		#endif
 		
 		private string sysDataSP = "sp_data";
 		public string SysDataSP

@@ -67,19 +67,23 @@ namespace ErpWeb.Services.Models
 
         #region "Parents"
 
+        #if REPEAT // built in Models.11.cs
         [ForeignKey("IcePaymentEscrowFK")]
         [InverseProperty("IcePaymentEscrowAttachmentIcePaymentEscrowFKs")]
         public virtual IcePaymentEscrow IcePaymentEscrowIcePaymentEscrowFK
         {
             get { return ((this.IcePaymentEscrowFK < 1) ? null : (this._icePaymentEscrow ?? (this._icePaymentEscrow = DTO.IcePaymentEscrow_X("WHERE [tbIcePaymentEscrow].[EntryID] = " + this.IcePaymentEscrowFK.ToString())[0]))); }
         }
+        #endif
 
+        #if REPEAT // built in Models.11.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("IcePaymentEscrowAttachmentAttachmentTypes")]
         public virtual IcePaymentEscrowAttachmentType IcePaymentEscrowAttachmentTypeAttachmentType
         {
             get { return ((!this.AttachmentType.HasValue) ? null : (this._attachmentType ?? (this._attachmentType = DTO.IcePaymentEscrowAttachmentType_X("WHERE [tbIcePaymentEscrowAttachmentType].[EntryID] = " + this.AttachmentType.ToString())[0]))); }
         }
+        #endif
         #endregion
 
 		#region "Stored Procedures"

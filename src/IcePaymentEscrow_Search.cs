@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class IcePaymentEscrow_Search
+    public partial class IcePaymentEscrow_Search
     {
         private int? _EntryID_1;
 
@@ -196,8 +196,11 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SysDataSP = "edge.usp_IcePaymentEscrow_Search(";
+        #if REPEAT // built in IcePaymentEscrow.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in IcePaymentEscrow.cs
         public string Search()
         {
             string r = SysDataSP;
@@ -222,5 +225,6 @@ namespace ErpWeb.Services.Models
             r += (IsDisputed_1.HasValue ? ",IsDisputed=" + Utils.valNull(IsDisputed_1.ToString(), true) : "");
             return r;
         }
+        #endif
     }
 }

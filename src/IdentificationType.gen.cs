@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 		///Parent of this IdentificationType
 		/// </summary>
 		private AddressCountry _AddressCountryIssueCountryFK;
+		#if REPEAT // built in Identification_Type.cs
 		[ForeignKey("IssueCountryFK")]
 		[InverseProperty("IdentificationTypeIssueCountryFKs")]
 		public virtual AddressCountry AddressCountryIssueCountryFK
@@ -57,10 +58,12 @@ namespace ErpWeb.Services.Models
 				(_AddressCountryIssueCountryFK = DTO.AddressCountry_X("WHERE EntryID=" + IssueCountryFK.ToString())[0]) : null;
 			}
 		}
+		#endif
 		/// <summary>
 		///Parent of this IdentificationType
 		/// </summary>
 		private Customer _CustomerIssuerFK;
+		#if REPEAT // built in Identification_Type.cs
 		[ForeignKey("IssuerFK")]
 		[InverseProperty("IdentificationTypeIssuerFKs")]
 		public virtual Customer CustomerIssuerFK
@@ -72,6 +75,7 @@ namespace ErpWeb.Services.Models
 				(_CustomerIssuerFK = DTO.Customer_X("WHERE EntryID=" + IssuerFK.ToString())[0]) : null;
 			}
 		}
+		#endif
 		#endregion
 
 		#region Db
@@ -81,18 +85,24 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets model Name
 		/// </summary>
+		#if REPEAT // built in Identification_Type.cs
 		public string _ModelName => nameof(IdentificationType);
+		#endif
 
 
 		/// <summary>
 		/// Gets table name 
 		/// </summary>
+		#if REPEAT // built in Identification_Type.cs
 		public string _TableName => "tbIdentificationType";
+		#endif
 
 		/// <summary>
 		/// Gets the SELECT TOP 1000 SQL command for this table.
 		/// </summary>
+		#if REPEAT // built in Identification_Type.cs
 		public string _SelectSQL => $@"SELECT TOP 1000 * FROM [{_Schema}].[{_TableName}]";
+		#endif
 
 
 		#endregion
@@ -162,10 +172,12 @@ namespace ErpWeb.Services.Models
 		///		Set to the string inside the WHERE part of a SQL query:
 		///		For example: SELECT * FROM table WHERE "&lt;sqlFilter&gt;".
 		///</param>
+		#if REPEAT // built in Identification_Type.cs
 		public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationIdentificationTypeFKs(string sqlFilter="")
 		{
 			return null;
 }
+		#endif
 		/// <summary>
 		/// Gets the collection of CustomerIdentification  where IdentificationTypeFK equals this.EntryID.
 		/// <para>Optionally it takes a string argument to add more command to the SQL query used to create the collection.
@@ -175,10 +187,12 @@ namespace ErpWeb.Services.Models
 		///		Set to the string inside the WHERE part of a SQL query:
 		///		For example: SELECT * FROM table WHERE "&lt;sqlFilter&gt;".
 		///</param>
+		#if REPEAT // built in Identification_Type.cs
 		public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationIdentificationTypeFKs(string sqlFilter="")
 		{
 			return null;
 }
+		#endif
 		/// <summary>
 		/// Gets the collection of NoncorporateIdentification  where IdentificationTypeFK equals this.EntryID.
 		/// <para>Optionally it takes a string argument to add more command to the SQL query used to create the collection.
@@ -188,10 +202,12 @@ namespace ErpWeb.Services.Models
 		///		Set to the string inside the WHERE part of a SQL query:
 		///		For example: SELECT * FROM table WHERE "&lt;sqlFilter&gt;".
 		///</param>
+		#if REPEAT // built in Identification_Type.cs
 		public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationIdentificationTypeFKs(string sqlFilter="")
 		{
 			return null;
 }
+		#endif
 		#endregion
 
 		#region SP Calls

@@ -40,35 +40,51 @@ namespace ErpWeb.Services.Models
 		/// Retrieve records When EntryID is Bigger than this value
 		/// </summary>
 		/// <value>The EntryID_1</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? EntryID_1 {get;set;}
+		#endif
 		/// <summary>
 		/// Retrieve records When EntryID is Smaller than this value
 		/// </summary>
 		/// <value>The EntryID_2</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? EntryID_2 {get;set;}
+		#endif
 		/// <summary>
 		/// Gets or sets the IdentificationTypeName search value. To filter the results if this field matches this value.
 		/// </summary>
 		/// <value>The IdentificationTypeName_1 search value.</value>
+		#if REPEAT // built in Identification_Type.cs
 		public string IdentificationTypeName_1 { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the IdentificationTypeName search value. To filter the results if this field matches this value.
 		/// </summary>
 		/// <value>The IdentificationTypeName_2 search value.</value>
 		/// <remarks>The Search will retrieve records when 'IdentificationTypeName' begins with this value an is the smallest word in the column.</remarks>
+		#if REPEAT // built in Identification_Type.cs
 		public string IdentificationTypeName_2 { get; set; }
+		#endif
 
 		/// <value>The IssueCountryFK_1</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? IssueCountryFK_1 {get;set;}
+		#endif
 
 		/// <value>The IssueCountryFK_2</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? IssueCountryFK_2 {get;set;}
+		#endif
 
 		/// <value>The IssuerFK_1</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? IssuerFK_1 {get;set;}
+		#endif
 
 		/// <value>The IssuerFK_2</value>
+		#if REPEAT // built in Identification_Type.cs
 		public int? IssuerFK_2 {get;set;}
+		#endif
 
 		#endregion custom search options
 

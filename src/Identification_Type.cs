@@ -11,8 +11,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in IdentificationType.gen.cs
     [Table("tbIdentificationType", Schema = "dbo")]
-    public class IdentificationType 
+    #endif
+    public partial class IdentificationType 
     {
         public IdentificationType()
         {
@@ -116,7 +118,9 @@ namespace ErpWeb.Services.Models
 
         #region Generated Foreign Key Properties 
 
+        #if REPEAT // built in IdentificationType.gen.cs
         private AddressCountry _AddressCountryIssueCountryFK;
+        #endif
 
         [InverseProperty(nameof(AddressCountry.IdentificationTypeIssueCountryFKs))]
         [ForeignKey(nameof(IssueCountryFK))]
@@ -132,7 +136,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in IdentificationType.gen.cs
         private Customer _CustomerIssuerFK;
+        #endif
 
         [InverseProperty(nameof(Customer.IdentificationTypeIssuerFKs))]
         [ForeignKey(nameof(IssuerFK))]
@@ -181,6 +187,7 @@ namespace ErpWeb.Services.Models
         #endregion Generated Reverse Navigation Methods 
 
         #region Generated ToString Methods 
+        #if REPEAT // built in IdentificationType.gen.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "&amp;").Replace("\"", "");
@@ -205,18 +212,24 @@ namespace ErpWeb.Services.Models
                 ((String.IsNullOrEmpty(SysRef)) ? "&SysRef=" : "&SysRef=" + SysRef + "") + 
 			"";
         }
+        #endif
 
+        #if REPEAT // built in IdentificationType.gen.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
         #endregion Generated ToString Methods 
 
 		public static string SysDataSP { private get; set; } = "SysDataGetObj";
+		#if REPEAT // built in IdentificationType.gen.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+		#endif
 
+        #if REPEAT // built in IdentificationType.gen.cs
         public static string RowFirst(int id, string search = "") {
             return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText='" + MyCode.Utils.valNull(search) + "', @SortNavLinkName='First', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -229,9 +242,10 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText='" + MyCode.Utils.valNull(search) + "', @SortNavLinkName='Next', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class IdentificationType_Search
+    public partial class IdentificationType_Search
     {
         public string SysDataSP { private get; set; } = "SysDataGetObj";
 
@@ -274,6 +288,7 @@ namespace ErpWeb.Services.Models
 
         #endregion Generated Search Properties 
 
+        #if REPEAT // built in IdentificationType_Search.gen.cs
         public string Search() {
 			return "EXECUTE " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
 (EntryID_1 == null ? "" : ", @searchE_=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))+ 
@@ -285,5 +300,6 @@ namespace ErpWeb.Services.Models
 (IssuerFK_2 == null ? "" : ", @SearchI2=" + MyCode.Utils.valNull(IssuerFK_2.ToString(), true)) 
 			 + "";
 		}
+        #endif
     }
 }

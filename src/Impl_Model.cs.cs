@@ -10,29 +10,39 @@ namespace ErpWeb.Services.Models {
 		private PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFKV;
 		private PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentTypeV;
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public PropertyOwnershipChangeAttachment() {
 		}
+		#endif
 
 
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string _ModelName {
 			get { return "PropertyOwnershipChangeAttachment"; }
 		}
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string _TableName {
 			get { return "tbPropertyOwnershipChangeAttachment"; }
 		}
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string _SelectSQL {
 			get { return "SELECT * FROM tbPropertyOwnershipChangeAttachment"; }
 		}
+		#endif
 
 
 
 		/*** ToString(0) - JSON Variables ***/
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("'null'","null").Replace("'',", "null,").Replace("&", "");
 		}
+		#endif
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("'null'", "null")
 			.Replace("'',", "null,")
@@ -43,6 +53,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Returns Var:Value added with comma at the end
 		/// </summary>
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			string sURL ="";
 			sURL += "";
@@ -66,7 +77,9 @@ namespace ErpWeb.Services.Models {
 		public string ToStringUrl() {
 			return ToStringUrlParameters().Replace("'", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 //parents and children
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		[InverseProperty("PropertyOwnershipChangeAttachmentPropertyOwnershipChangeFKs")]
 		[ForeignKey("PropertyOwnershipChangeFK")]
 		public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK {
@@ -74,7 +87,9 @@ namespace ErpWeb.Services.Models {
 				return PropertyOwnershipChangeFK < 1 ? null : PropertyOwnershipChangePropertyOwnershipChangeFKV ?? (PropertyOwnershipChangePropertyOwnershipChangeFKV = DTO.PropertyOwnershipChange_X("LookupID=" + PropertyOwnershipChangeFK.ToString())[0]);
 			}
 		}
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		[InverseProperty("PropertyOwnershipChangeAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentType {
@@ -82,6 +97,7 @@ namespace ErpWeb.Services.Models {
 				return AttachmentType == null ? null : PropertyOwnershipChangeAttachmentTypeAttachmentTypeV ?? (PropertyOwnershipChangeAttachmentTypeAttachmentTypeV = DTO.PropertyOwnershipChangeAttachmentType_X("LookupID=" + AttachmentType.ToString())[0]);
 			}
 		}
+		#endif
 
 	}
 }

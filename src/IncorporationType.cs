@@ -106,9 +106,11 @@ namespace ErpWeb.Services.Models
 
 		}
 
+		#if REPEAT // built in IncorporationType_Search.cs
 		public string Search()
 		{
 			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncorporationTypeName_1) ? (",	@IncorporationTypeName_1=" + Utils.TwoPipes + Utils.valNull(IncorporationTypeName_1, addQuotes: false)) : "") + ((null != CacPrefix_1) ? (",	@CacPrefix_1=" + Utils.TwoPipes + Utils.valNull(CacPrefix_1, addQuotes: false)) : "") + "";
 		}
+		#endif
 	}
 }

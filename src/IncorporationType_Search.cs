@@ -2,13 +2,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.DBMFactory;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.All;
 
 namespace ErpWeb.Services.Models
 {
-    public class IncorporationType_Search
+    public partial class IncorporationType_Search
     {
 
         [Display(Name = "EntryID")]

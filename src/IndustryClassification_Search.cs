@@ -3,7 +3,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-   public class IndustryClassification_Search
+   public partial class IndustryClassification_Search
   {
     public IndustryClassification_Search()
     { 
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     
 	 [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
     [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-	[GenericCompare( CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]    
+	[GenericCompare( CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]    
     public int? EntryID_2 { get; set; }
 	  
       
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
     
 	 [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[System.ComponentModel.DataAnnotations.Display(Name = "ParentFK")]
-	[GenericCompare( CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]    
+	[GenericCompare( CompareToPropertyName = "ParentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]    
     public int? ParentFK_2 { get; set; }
 	  
       

@@ -10,18 +10,23 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInspection", Schema = "dbo")]
-    public class Inspection
+    public partial class Inspection
     {
+        #if REPEAT // built in Inspection.2.cs
         static string SysDataSP = "webcore.spDataActionQuery";
+        #endif
 
+        #if REPEAT // built in Inspection.2.cs
         public string _ModelName { get => "Inspection"; }
         public string _TableName { get => "tbInspection"; }
         public string _SelectSQL { get => "SELECT EntryID, CustomerFK, AddressLocationFK, InspectionTypeFK, DateCoveredStart, DateCoveredEnd, AssignedBy, DateInspectionStarted, DateInspectionEnded, DateReportSubmitted, Notes, BillDetailsFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM dbo.tbInspection"; }
+        #endif
 
         #region Attributes
         /// <summary>
         /// Primary Key
         /// </summary>
+        #if REPEAT // built in Inspection.2.cs
         public int EntryID { get; set; }
         public int CustomerFK { get; set; }
         public int AddressLocationFK { get; set; }
@@ -41,39 +46,50 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public Int64 SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion Attributes
 
         #region Parents
 
+        #if REPEAT // built in Inspection.2.cs
         Customer _CustomerCustomerFK;
+        #endif
 
         [ForeignKey("CustomerFK"), InverseProperty("InspectionCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
             get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("where EntryID = " + CustomerFK.ToString())[0]);
         }
+        #if REPEAT // built in Inspection.2.cs
         AddressLocation _AddressLocationAddressLocationFK;
+        #endif
 
         [ForeignKey("AddressLocationFK"), InverseProperty("InspectionAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
             get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("where EntryID = " + AddressLocationFK.ToString())[0]);
         }
+        #if REPEAT // built in Inspection.2.cs
         InspectionType _InspectionTypeInspectionTypeFK;
+        #endif
 
         [ForeignKey("InspectionTypeFK"), InverseProperty("InspectionInspectionTypeFKs")]
         public virtual InspectionType InspectionTypeInspectionTypeFK
         {
             get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("where EntryID = " + InspectionTypeFK.ToString())[0]);
         }
+        #if REPEAT // built in Inspection.2.cs
         Employee _EmployeeAssignedBy;
+        #endif
 
         [ForeignKey("AssignedBy"), InverseProperty("InspectionAssignedBys")]
         public virtual Employee EmployeeAssignedBy
         {
             get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("where EntryID = " + AssignedBy.ToString())[0]);
         }
+        #if REPEAT // built in Inspection.2.cs
         BillDetails _BillDetailsBillDetailsFK;
+        #endif
 
         [ForeignKey("BillDetailsFK"), InverseProperty("InspectionBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
@@ -132,34 +148,45 @@ namespace ErpWeb.Services.Models
 
         #region Children
 
+        #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.CorporateLocation_X("where LastInspectionFK = " + EntryID.ToString() + sqlFilter));
         }
+        #endif
 
+        #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionAttachment_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
+        #endif
 
+        #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionTeamAgent>> InspectionTeamAgentInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionTeamAgent_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
+        #endif
 
+        #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionTeamStaff_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
+        #endif
 
+        #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.NoncorporateLocation_X("where LastInspectionFK = " + EntryID.ToString() + sqlFilter));
         }
+        #endif
         #endregion Children
 
 
         #region Static methods
+        #if REPEAT // built in InspectionDTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -180,11 +207,13 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + " and EntryID>" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion Static methods
     }
 
-    public class Inspection_Search
+    public partial class Inspection_Search
     {
+        #if REPEAT // built in Inspection_Search.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerFK_1 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
@@ -209,8 +238,11 @@ namespace ErpWeb.Services.Models
         public DateTime? DateReportSubmitted_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Inspection_Search.cs
         string SysDataSP = "webcore.spDataActionQuery";
+        #endif
 
         public string Search()
         {

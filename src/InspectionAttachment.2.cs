@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     [Table(@"tbInspectionAttachment", Schema = "dbo")]
-    public class InspectionAttachment
+    public partial class InspectionAttachment
     {
         public InspectionAttachment()
         {
@@ -116,22 +116,29 @@ namespace ErpWeb.Services.Models
             "amp;";
 
 
+        #if REPEAT // built in InspectionAttachment.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("amp;", "").Replace("&", "");
+        #endif
 
 
+        #if REPEAT // built in InspectionAttachment.cs
         [InverseProperty("InspectionAttachmentInspectionFKs")]
         [ForeignKey("InspectionFK")]
         public virtual Inspection InspectionInspectionFK { get => InspectionFK < 1 ? null : _Inspection != null ? _Inspection : _Inspection = DTO.Inspection_X($"@EntryID={InspectionFK}")[0]; }
+        #endif
 
         private Inspection _Inspection { get; set; }
 
 
+        #if REPEAT // built in InspectionAttachment.cs
         [InverseProperty("InspectionAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual InspectionAttachmentType InspectionAttachmentTypeAttachmentType { get => AttachmentType == null ? null : _InspectionAttachmentType != null ? _InspectionAttachmentType : _InspectionAttachmentType = DTO.InspectionAttachmentType_X($"@EntryID={AttachmentType}")[0]; }
+        #endif
 
         private InspectionAttachmentType _InspectionAttachmentType { get; set; }
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #if REPEAT // built in InspectionAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowFirst(int id, string search = "") =>
@@ -142,5 +149,6 @@ namespace ErpWeb.Services.Models
             "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID DESC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowNext(int id, string search = "") =>
             "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID ASC',@Next=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+        #endif
     }
 }

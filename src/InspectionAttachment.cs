@@ -1,5 +1,3 @@
-using ErpWeb.Services.DTO;
-using ErpWeb.Services.DTS;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -10,7 +8,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in InspectionAttachment.2.cs
     [Table(@"tbInspectionAttachment", Schema = "dbo")]
+    #endif
     public partial class InspectionAttachment
     {
 
@@ -50,16 +50,20 @@ namespace ErpWeb.Services.Models
 
         #region Model Structure
 
+        #if REPEAT // built in InspectionAttachment.2.cs
         public string _ModelName { get { return @"InspectionAttachment"; } }
         public string _TableName { get { return @"tbInspectionAttachment"; } }
         public string _SelectSQL { get { return @"SELECT EntryID,InspectionFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion FROM dbo.tbInspectionAttachment "; } }
+        #endif
 
+        #if REPEAT // built in InspectionAttachment.2.cs
         public override string ToString() { return this.ToStringUrlParameters(false).Replace(@"'",@"`").Replace(@"&",@""+@";").Replace(@"= NULL",@""); }
         public string ToStringJson(bool withParents=true) { return this.ToStringUrlParameters(withParents).Replace(@"'",@"`").Replace(@"&",@""+@";").Replace(@"= NULL",@"IS NULL").Replace(@":[SPACE]-1,",@":null,").Replace(@"&",@", ").Replace(@"=",@":"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "EntryID="+(EntryID<1?@"null":@""+EntryID.ToString()+@"")+(InspectionFK<1? "":(withParents?(@"&InspectionFK="+InspectionInspectionFK.ToStringUrlParameters(withParents)+@""):(@"&InspectionFK="+InspectionFK.ToString()+@"")))+"&Filename="+(String.IsNullOrEmpty(Filename)?@"null":@""+Filename+@"")+"&FileSize="+((FileSize == null) ?@"null":@""+FileSize.ToString()+@"")+"&MimeType="+(String.IsNullOrEmpty(MimeType)?@"null":@""+MimeType+@"")+"&Notes="+(String.IsNullOrEmpty(Notes)?@"null":@""+Notes+@"")+(AttachmentType==null?"":(withParents?(@"&AttachmentType="+InspectionAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)+@""):(@"&AttachmentType="+AttachmentType.ToString()+@"")))+"&CreatedBy="+((CreatedBy == null) ?@"null":@""+CreatedBy.ToString()+@"")+"&CreatedOn="+((CreatedOn == null) ?@"null":@""+CreatedOn.ToString()+@"")+"&UpdatedBy="+((UpdatedBy == null) ?@"null":@""+UpdatedBy.ToString()+@"")+"&UpdatedOn="+((UpdatedOn == null) ?@"null":@""+UpdatedOn.ToString()+@"")+"&IsDeleted="+IsDeleted+"&SysRowVersion="+SysRowVersion+"&SysRef="+(String.IsNullOrEmpty(SysRef)?@"null":@""+SysRef+@"")+"";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -178,10 +182,12 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
+        #if REPEAT // built in InspectionAttachment_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + (InspectionFK_1.HasValue ? @", @InspectionFK_1=" + Utils.valNull(this.InspectionFK_1.ToString(), true) : "") + (InspectionFK_2.HasValue ? @", @InspectionFK_2=" + Utils.valNull(this.InspectionFK_2.ToString(), true) : "") + (this.Filename_1 != null ? @", @Filename_1=" + Utils.valNull(this.Filename_1, false) : "") + (FileSize_1.HasValue ? @", @FileSize_1=" + Utils.valNull(this.FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? @", @FileSize_2=" + Utils.valNull(this.FileSize_2.ToString(), true) : "") + (this.MimeType_1 != null ? @", @MimeType_1=" + Utils.valNull(this.MimeType_1, false) : "") + (this.Notes_1 != null ? @", @Notes_1=" + Utils.valNull(this.Notes_1, false) : "") + (AttachmentType_1.HasValue ? @", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? @", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "");
         }
+        #endif
 
         #endregion
 

@@ -1,5 +1,3 @@
-using ErpWeb.Services.DTO;
-using ErpWeb.Services.DTS;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

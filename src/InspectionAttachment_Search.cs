@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Security.Claims;
     using System.Web;
 
-    public class InspectionAttachment_Search
+    public partial class InspectionAttachment_Search
     {
         public InspectionAttachment_Search()
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
   //-----------------------------------------------------------------
   [Table("tbInspectionTeamAgent", Schema = "dbo")]
-  public class InspectionTeamAgent
+  public partial class InspectionTeamAgent
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     int _EntryID;
@@ -108,15 +108,19 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// UI Display
     /// </summary>
+     #if REPEAT // built in InspectionTeamAgent.cs
      public override string ToString()
     {
       return ToStringUrlParameters().Replace("[", "(").Replace("]", ")").Replace(",", "");
     }
+     #endif
 
+    #if REPEAT // built in InspectionTeamAgent.cs
     public string ToStringJson(bool withParents = true)
     {
       return ToStringUrlParameters(withParents).Replace("[", "(").Replace("]", ")").Replace("'", "@#@").Replace(",", "%&%").Replace("?", "<");
     }
+    #endif
 
     public string ToStringUrlParameters(bool withParents = false)
     {
@@ -137,10 +141,12 @@ namespace ErpWeb.Services.Models
        "]";
     }
 
+    #if REPEAT // built in InspectionTeamAgent.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace(",", "");
     }
+    #endif
 
 
     [InverseProperty("InspectionTeamAgentInspectionFKs")]
@@ -159,6 +165,7 @@ namespace ErpWeb.Services.Models
 
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+    #if REPEAT // built in InspectionTeamAgent.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return SysDataSP +
@@ -168,6 +175,7 @@ namespace ErpWeb.Services.Models
           pageNo.ToString(CultureInfo.InvariantCulture) + "," +
           pageSize.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 
     public static string RowFirst(int id, string search = "")
     {

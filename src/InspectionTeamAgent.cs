@@ -6,12 +6,16 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in InspectionTeamAgent.2.cs
     [Table("tbInspectionTeamAgent", Schema = "dbo")]
+    #endif
     public partial class InspectionTeamAgent    // A.K.A. InspectionTeamAgentModel
     {
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public string _ModelName      { get { return "Services.Models.InspectionTeamAgentModel"; } }
         public string _TableName      { get { return "tbInspectionTeamAgent"; } }
         public string _SelectSQL      { get { return "tbInspectionTeamAgents.* "; } }
+        #endif
 
         public override string ToString()
         {
@@ -33,6 +37,7 @@ namespace ErpWeb.Services.Models
         /// "InspectionInspectionFK.", which loads that record from the database. A missing SysRef
         /// adds no ampersand of its own, so the string always ends with one or two ampersands.
         /// </summary>
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -50,6 +55,7 @@ namespace ErpWeb.Services.Models
                 "SysRowVersion=" + SysRowVersion + "&" +
                 (string.IsNullOrEmpty(SysRef) ? "SysRef=<null>" : "SysRef=" + SysRef + "&") + "&";
         }
+        #endif
         public string ToStringUrl()
         {
             // Removes "?", "&" and "=", so "?EntryID=5&IsDeleted=False&" turns into
@@ -62,19 +68,23 @@ namespace ErpWeb.Services.Models
         /// gives null without a query. Indexing [0] throws when the query returns no rows, and the
         /// cache is kept even if InspectionFK changes later.
         /// </summary>
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         [InverseProperty("InspectionTeamAgentInspectionFKs")]
         [ForeignKey("InspectionFK")]
         public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK)[0]); } }
         private Inspection _InspectionInspectionFK;
+        #endif
 
         /// <summary>
         /// Same lazy load and cache as the inspection, keyed on CustomerFK; an empty result throws
         /// on [0].
         /// </summary>
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         [InverseProperty("InspectionTeamAgentCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Customer.cSelectSql + CustomerFK)[0]); } }
         private Customer _CustomerCustomerFK;
+        #endif
 
         /// <summary>
         /// Builds the argument list for the data stored procedure, scoped to the current session
@@ -96,6 +106,7 @@ namespace ErpWeb.Services.Models
         /// Each of the four row-stepping builders passes the current record id under its own
         /// parameter name, which tells the procedure which way to move within the filtered set.
         /// </summary>
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return
@@ -105,7 +116,9 @@ namespace ErpWeb.Services.Models
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public static string RowLast(int id, string search = "")
         {
             return
@@ -115,7 +128,9 @@ namespace ErpWeb.Services.Models
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return
@@ -125,7 +140,9 @@ namespace ErpWeb.Services.Models
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InspectionTeamAgent.2.cs
         public static string RowNext(int id, string search = "")
         {
             return
@@ -135,6 +152,7 @@ namespace ErpWeb.Services.Models
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
     public partial class InspectionTeamAgent_Search
     {

@@ -9,7 +9,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
   //-----------------------------------------------------------------
-  public class InspectionTeamAgent_Search
+  public partial class InspectionTeamAgent_Search
   {
     //SEARHC-START
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Builds the SQL needed to perform a search
     /// </summary>
+    #if REPEAT // built in InspectionTeamAgent.cs
     public string Search()
     {
       return SysDataSP +
@@ -120,5 +121,6 @@ namespace ErpWeb.Services.Models
           (!IsTeamLeader_1.HasValue ? "" : "," + Utils.valNull(IsTeamLeader_1.ToString(), true)) +
           "";
     }
+    #endif
   }
 }

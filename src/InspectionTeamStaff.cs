@@ -9,9 +9,11 @@ namespace ErpWeb.Services.Models
     [Table("tbInspectionTeamStaff", Schema = "dbo")]
     public partial class InspectionTeamStaff    // A.K.A. InspectionTeamStaffModel
     {
+        #if REPEAT // built in InspectionTeamStaff.2.cs
         public string _ModelName      { get { return "Services.Models.InspectionTeamStaffModel"; } }
         public string _TableName      { get { return "tbInspectionTeamStaff"; } }
         public string _SelectSQL      { get { return "tbInspectionTeamStaffs.* "; } }
+        #endif
 
         public override string ToString()
         {
@@ -32,6 +34,7 @@ namespace ErpWeb.Services.Models
         /// withParents triggers database loads for the inspection and the employee, and the string
         /// ends in one or two ampersands, depending on SysRef.
         /// </summary>
+        #if REPEAT // built in InspectionTeamStaff.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -53,16 +56,21 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in InspectionTeamStaff.2.cs
         [ForeignKey("InspectionFK")]
         [InverseProperty("InspectionTeamStaffInspectionFKs")]
         public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK)[0]); } }
         private Inspection _InspectionInspectionFK;
+        #endif
 
+        #if REPEAT // built in InspectionTeamStaff.2.cs
         [InverseProperty("InspectionTeamStaffEmployeeFKs")]
         [ForeignKey("EmployeeFK")]
         public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(Employee.cSelectSql + EmployeeFK)[0]); } }
         private Employee _EmployeeEmployeeFK;
+        #endif
 
         /// <summary>
         /// Paging arguments are formatted with the invariant culture; the search text is passed

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region *** InspectionTeamStaff_Search ***
-    public class InspectionTeamStaff_Search
+    public partial class InspectionTeamStaff_Search
     {
         #region *** Properties ***        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return sysdataSP; } set { sysdataSP = value; } }
         #endregion
         #region *** Search SP ***
+        #if REPEAT // built in InspectionTeamStaff_Search.cs
         public string Search()
         {
             return  "EXEC "+SysDataSP
@@ -99,6 +100,7 @@ namespace ErpWeb.Services.Models
                     + ((!IsTeamLeader_1.HasValue) ? "" : ",@IsTeamLeader_1=" + Utils.valNull(IsTeamLeader_1.ToString(), true))
                     ;
         }
+        #endif
         #endregion
     }
     #endregion

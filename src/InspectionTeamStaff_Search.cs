@@ -8,8 +8,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class InspectionTeamStaff_Search
+	public partial class InspectionTeamStaff_Search
 	{
+        #if REPEAT // built in InspectionTeamStaff_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? InspectionFK_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -22,9 +23,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateEnded_2 { get; set; }
         public Boolean? IsTeamLeader_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "";
+        #if REPEAT // built in InspectionTeamStaff_Search.2.cs
         private string SysDataSP { get { return _SysDataSP; } }
+        #endif
 
         public InspectionTeamStaff_Search() { }
 

@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInspectionType", Schema = "dbo")]
-    public class InspectionType
+    public partial class InspectionType
     {
         [Key]
         [Display(Name = "Id")]
@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace(@"""{", @"{").Replace(@"}""", @"}").Replace(@"[", @"""[").Replace(@"]", @"]""").Replace(@"""""", @"""");
         }
+        #if REPEAT // built in InspectionType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return (@"{" +
@@ -77,6 +78,7 @@ namespace ErpWeb.Services.Models
             @"""SysRowVersion"":" + (@"""" + SysRowVersion.ToString() + @"""") + @"" +
             "}"); ;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"{", @"").Replace(@"""", @"").Replace(@"?", @"");
@@ -117,6 +119,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static string SysDataSP { private get; set; } = "sp2_InspectionType";
+        #if REPEAT // built in InspectionType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + @" 'ALL', " + 
@@ -158,5 +161,6 @@ namespace ErpWeb.Services.Models
                         @"@SearchString = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                         @"@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

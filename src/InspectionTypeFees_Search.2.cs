@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class InspectionTypeFees_Search
+	public partial class InspectionTypeFees_Search
 	{		
 		public InspectionTypeFees_Search() { }
 		#region Properties

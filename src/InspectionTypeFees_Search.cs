@@ -4,8 +4,9 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class InspectionTypeFees_Search
+  public partial class InspectionTypeFees_Search
   {
+    #if REPEAT // built in InspectionTypeFees_Search.2.cs
     public int? EntryID_1 { get; set; }
     public int? InspectionTypeFK_1 { get; set; }
     public decimal? InspectionFee_1 { get; set; }
@@ -24,9 +25,13 @@ namespace ErpWeb.Services.Models
     public DateTime? EndDate_2 { get; set; }
     public int? RevenueFK_2 { get; set; }
     public int? PostingChartFK_2 { get; set; }
+    #endif
 
+    #if REPEAT // built in InspectionTypeFees_Search.2.cs
     private string SysDataSP = "tbInspectionTypeFees";
+    #endif
 
+    #if REPEAT // built in InspectionTypeFees_Search.2.cs
     public string Search()
     {
       return ""
@@ -52,5 +57,6 @@ namespace ErpWeb.Services.Models
   + (!PostingChartFK_2.HasValue ? "" : ", @PostingChartFK_2 = " + Utils.valNull(PostingChartFK_2.ToString(), true))
   + @"";
     }
+    #endif
   }
 }

@@ -6,10 +6,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InspectionType_Search
+    public partial class InspectionType_Search
     {
         public string SysDataSP { private get; set; } = "sp2_InspectionType";
         public InspectionType_Search () { }
+        #if REPEAT // built in InspectionType_Search.cs
         public string Search ()
         {
             return @"exec " + SysDataSP + @" 'SEARCH', " + 
@@ -19,6 +20,7 @@ namespace ErpWeb.Services.Models
                         (EntryID_2.HasValue ? @", @EntryIDEnd = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), raw: true) : @"") +
                         (InspectionTypeName_1 != null ? @", @InspectionTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(InspectionTypeName_1, raw: false) : @"");
         }
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }

@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Inspection_Search
+    public partial class Inspection_Search
     {
 		[Display(Name = "EntryID"),RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         	public Int32? EntryID_1 { get; set; }
@@ -95,10 +95,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+		#if REPEAT // built in Inspection.cs
 		public string Search()
 		{
 			return @"
 " + (SysDataSP) + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + @"" + (!(EntryID_1 == null) ? @",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "") + @"" + (!(EntryID_2 == null) ? @",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)  : "") + @"" + (!(CustomerFK_1 == null) ? @",@CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(),true)  : "") + @"" + (!(CustomerFK_2 == null) ? @",@CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(),true)  : "") + @"" + (!(AddressLocationFK_1 == null) ? @",@AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString(),true)  : "") + @"" + (!(AddressLocationFK_2 == null) ? @",@AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(),true)  : "") + @"" + (!(InspectionTypeFK_1 == null) ? @",@InspectionTypeFK_1=" + Utils.valNull(InspectionTypeFK_1.ToString(),true)  : "") + @"" + (!(InspectionTypeFK_2 == null) ? @",@InspectionTypeFK_2=" + Utils.valNull(InspectionTypeFK_2.ToString(),true)  : "") + @"" + (!(DateCoveredStart_1 == null) ? @",@DateCoveredStart_1=" + Utils.valNull(Utils.ToDateString(DateCoveredStart_1))  : "") + @"" + (!(DateCoveredStart_2 == null) ? @",@DateCoveredStart_2=" + Utils.valNull(Utils.ToDateString(DateCoveredStart_2))  : "") + @"" + (!(DateCoveredEnd_1 == null) ? @",@DateCoveredEnd_1=" + Utils.valNull(Utils.ToDateString(DateCoveredEnd_1))  : "") + @"" + (!(DateCoveredEnd_2 == null) ? @",@DateCoveredEnd_2=" + Utils.valNull(Utils.ToDateString(DateCoveredEnd_2))  : "") + @"" + (!(AssignedBy_1 == null) ? @",@AssignedBy_1=" + Utils.valNull(AssignedBy_1.ToString(),true)  : "") + @"" + (!(AssignedBy_2 == null) ? @",@AssignedBy_2=" + Utils.valNull(AssignedBy_2.ToString(),true)  : "") + @"" + (!(DateInspectionStarted_1 == null) ? @",@DateInspectionStarted_1=" + Utils.valNull(Utils.ToDateString(DateInspectionStarted_1))  : "") + @"" + (!(DateInspectionStarted_2 == null) ? @",@DateInspectionStarted_2=" + Utils.valNull(Utils.ToDateString(DateInspectionStarted_2))  : "") + @"" + (!(DateInspectionEnded_1 == null) ? @",@DateInspectionEnded_1=" + Utils.valNull(Utils.ToDateString(DateInspectionEnded_1))  : "") + @"" + (!(DateInspectionEnded_2 == null) ? @",@DateInspectionEnded_2=" + Utils.valNull(Utils.ToDateString(DateInspectionEnded_2))  : "") + @"" + (!(DateReportSubmitted_1 == null) ? @",@DateReportSubmitted_1=" + Utils.valNull(Utils.ToDateString(DateReportSubmitted_1))  : "") + @"" + (!(DateReportSubmitted_2 == null) ? @",@DateReportSubmitted_2=" + Utils.valNull(Utils.ToDateString(DateReportSubmitted_2))  : "") + @"" + ((Notes_1 == null) ? @"" : @",@Notes_1=" + Utils.valNull(Notes_1,false))  + @"" + (!(BillDetailsFK_1 == null) ? @",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(),true)  : "") + @""  + (!(BillDetailsFK_2 == null) ? @",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(),true) : "");
 		}
+		#endif
     }
 }

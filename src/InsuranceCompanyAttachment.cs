@@ -4,8 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.RESTClient;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {

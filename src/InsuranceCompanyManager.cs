@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -27,32 +27,32 @@ namespace ErpWeb.Services.Models
         public int? Rating_1 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceCompanyFK")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsuranceCompanyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "InsuranceCompanyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? InsuranceCompanyFK_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "InsurancePlanFK")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsurancePlanFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "InsurancePlanFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? InsurancePlanFK_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "InsuranceRatingItemFK")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "InsuranceRatingItemFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "InsuranceRatingItemFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? InsuranceRatingItemFK_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "RatedBy")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "RatedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "RatedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? RatedBy_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "Rating")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "Rating_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "Rating_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? Rating_2 { get; set; }
         public string SysDataSP { private get; set; } = ("InsurerQuoteDataGet");

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using ErpWeb.Services.MyCode;
-using ErpBis.Common;
 namespace ErpWeb.Services.Models
 {
 	public class InsurancePlanPremium_Search

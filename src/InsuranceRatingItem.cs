@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using ErpWeb.Services.MyCode;
-using ErpBis.Common;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbInsuranceRatingItem", Schema = "dbo")]

@@ -1,5 +1,4 @@
 namespace ErpWeb.Services.Models {
-    using ErpWeb.Services.EfCore;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;

@@ -229,6 +229,7 @@ namespace ErpWeb.Services.Models
 
 		#region Queries
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			// The string starts with "&" so it can be appended to an existing query string. A
@@ -240,7 +241,9 @@ namespace ErpWeb.Services.Models
 				"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			// The row-stepping builders differ only in the final key: FirstID, LastID, PreviousID
@@ -251,7 +254,9 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&FirstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -260,7 +265,9 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -269,7 +276,9 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -278,6 +287,7 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion Queries
 	}
@@ -285,7 +295,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// For Searching
 	/// </summary>
-	public class InsuranceType_Search
+	public partial class InsuranceType_Search
 	{
         /// <summary>
         /// An instance property, separate from the static InsuranceType.SysDataSP.

@@ -17,8 +17,9 @@ namespace ErpWeb.Services.Models
 	///</Summary>
 	
 	[Table("tbInsuranceType", Schema = "dbo")]
-	public class InsuranceType
+	public partial class InsuranceType
 	{
+		#if REPEAT // built in InsuranceType.2.cs
 		public int EntryID { get; set; }
 		public string InsuranceTypeName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -27,14 +28,20 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in InsuranceType.2.cs
 		private static string _SysDataSP = "";
 		public static string SysDataSP { get { return _SysDataSP; } }
+		#endif
 
+		#if REPEAT // built in InsuranceType.2.cs
 		public string _ModelName { get { return "InsuranceType"; } }
 		public string _TableName { get { return "tbInsuranceType"; } }
 		public string _SelectSQL { get { return "SELECT * FROM viInsuranceType"; } }
+		#endif
 	
+		#if REPEAT // built in InsuranceType.2.cs
 		public override string ToString(){ return ToStringUrlParameters(false).Replace("+", " ").Replace("%0A", "\n").Replace("&", "\r\n"); }
 		public string ToStringJson(bool withParents = true){ return ToStringUrlParameters(withParents).Replace("+", " ").Replace("%0A", "\n").Replace("=", " :").Replace("\r\n", ",\r\n").Replace("_x003C_BR_x003E_", "\\n"); }
 		public string ToStringUrlParameters(bool withParents = false)
@@ -53,31 +60,38 @@ namespace ErpWeb.Services.Models
             ;
 			return param;
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("_ = _&", "").Replace("&IsDeleted = False", "").Replace("&", "");
 		}
+		#endif
 
 	
 		///<Summary>
 		/// 1:M VehicleInsuranceInsuranceTypeFKs Model.Where(InsuranceTypeFK = EntryID).ToList()
 		///</Summary>
+		#if REPEAT // built in InsuranceType.2.cs
 		public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
                 .QuerySQL<VehicleInsurance>(new VehicleInsurance()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InsuranceTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
+		#endif
 		///<Summary>
 		/// 1:M VesselInsuranceInsuranceTypeFKs Model.Where(InsuranceTypeFK = EntryID).ToList()
 		///</Summary>
+		#if REPEAT // built in InsuranceType.2.cs
 		public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
                 .QuerySQL<VesselInsurance>(new VesselInsurance()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InsuranceTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
+		#endif
 
 		#region static string 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -8,18 +8,23 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class InsuranceType_Search
+	public partial class InsuranceType_Search
 	{
+        #if REPEAT // built in InsuranceType.2.cs
         public int? EntryID_1 { get; set; }
         public string InsuranceTypeName_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string InsuranceTypeName_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "";
+        #if REPEAT // built in InsuranceType.2.cs
         private string SysDataSP { get { return _SysDataSP; } }
+        #endif
 
         public InsuranceType_Search() { }
 
+        #if REPEAT // built in InsuranceType.2.cs
         public string Search()
         {
             string sql = ""
@@ -32,6 +37,7 @@ namespace ErpWeb.Services.Models
             ;
             return sql;
         }
+        #endif
 		
 	}
 }

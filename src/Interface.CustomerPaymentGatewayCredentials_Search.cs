@@ -60,7 +60,9 @@ namespace ErpWeb.Services.Models
         private string _PasswordNotes_2;
 
         private string __SysDataSP = "DTO.Session_X";
+        #if REPEAT // built in CustomerPaymentGatewayCredentials_Search.cs
         public CustomerPaymentGatewayCredentials_Search() { }
+        #endif
 
         public string SysDataSP
         {
@@ -78,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in CustomerPaymentGatewayCredentials_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @DataAction = 'ALL'"
@@ -99,6 +102,7 @@ namespace ErpWeb.Services.Models
                 + (PasswordNotes_1 == null ? "" : ", @PasswordNotes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PasswordNotes_1))
                 + "";
         }
+        #endif
 
     }
 }

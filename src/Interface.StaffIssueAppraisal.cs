@@ -42,7 +42,9 @@ namespace ErpWeb.Services.Models
         private string _Notes_2;
 
         private string __SysDataSP = "DTO.Session_X";
+        #if REPEAT // built in StaffIssueAppraisal_Search.cs
         public StaffIssueAppraisal_Search() { }
+        #endif
 
         public string SysDataSP
         {

@@ -6,7 +6,6 @@ using System.Web;
 
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using static ErpWeb.Services.MyCode.Filter_Visibilities;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;

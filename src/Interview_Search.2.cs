@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Interview_Search
+    public partial class Interview_Search
     {
         string UseSPName = nameof(ErpWeb);
         public string SysDataSP { private get { return UseSPName; } set { UseSPName = value; } }

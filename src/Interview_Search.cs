@@ -6,7 +6,6 @@ using System.Web;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Filter_Visibilities;
 using System.ComponentModel.DataAnnotations;
 using System.Net.Http.Headers;
 
@@ -57,6 +56,7 @@ namespace ErpWeb.Services.Models
         public Interview_Search() {
         }
 
+        #if REPEAT // built in Interview_Search.2.cs
         public string Search() {
 
             return "EXEC dbo.SR_Get_Interview" + SysDataSP +
@@ -75,5 +75,6 @@ namespace ErpWeb.Services.Models
           (HRNotes_1 == null ? "" : ",HRNotes_1='" + Utils.valNull(HRNotes_1, false)) +
           (MDNotes_1 == null ? "" : ",MDNotes_1='" + Utils.valNull(MDNotes_1, false)) + "";
         }//Search()
+        #endif
     }//Class
 }

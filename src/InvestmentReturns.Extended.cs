@@ -5,12 +5,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Enums;
 
 namespace ErpWeb.Services.Models
 {
-    public class Investment_Search
+    public partial class Investment_Search
     {
+        #if REPEAT // built in Investment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? BankFK_1 { get; set; }
         public int? DebtorFK_1 { get; set; }
@@ -43,9 +43,13 @@ namespace ErpWeb.Services.Models
         public int? InvestmentReturnsPostingFK_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? InvestorFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Investment_Search.cs
         private string SysDataSP = "INVESTMENT_SEARCH_SP";
+        #endif
 
+        #if REPEAT // built in Investment_Search.cs
         public string Search()
         {
             return SysDataSP + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -81,5 +85,6 @@ namespace ErpWeb.Services.Models
                              + (InvestorFK_1.HasValue ? (" @InvestorFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestorFK_1.ToString(),true)) : (""))
                              + (InvestorFK_2.HasValue ? (" @InvestorFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestorFK_2.ToString(),true)) : (""));
         }
+        #endif
     }
 }

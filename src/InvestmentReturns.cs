@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Enums;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInvestmentReturns", Schema = "dbo")]

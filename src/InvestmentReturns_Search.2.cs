@@ -2,11 +2,10 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvestmentReturns_Search
+    public partial class InvestmentReturns_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -80,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public String SysDataSP { private get; set; } = "SET ANSI_NULLS ON;SET ANSI_WARNINGS OFF;";
 
+        #if REPEAT // built in InvestmentReturns_Search.cs
         public String Search()
         {
             return SysDataSP
@@ -105,5 +105,6 @@ namespace ErpWeb.Services.Models
             + (Notes_1 == null ? "" : " and Notes like N'" + Notes_1.Replace("'", "''") + "'")
             ; 
         }
+        #endif
     }
 }

@@ -1,12 +1,11 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Investment_Search
+    public partial class Investment_Search
     {
 		[Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -131,8 +131,9 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceAdvancePayment_Search
+    public partial class InvoiceAdvancePayment_Search
     {
+        #if REPEAT // built in InvoiceAdvancePayment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceRequestFK_1 { get; set; }
@@ -157,10 +158,14 @@ namespace ErpWeb.Services.Models
         public string PaymentRef_2 { get; set; }
         public DateTime? DatePaid_1 { get; set; }
         public DateTime? DatePaid_2 { get; set; }
+        #endif
 
         private string _sysDataSP = Utils.SysDataSP;
+        #if REPEAT // built in InvoiceAdvancePayment_Search.cs
         public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in InvoiceAdvancePayment_Search.cs
         public string Search()
         {
             return @"USE [" + SysDataSP + @"]; " +
@@ -190,6 +195,7 @@ namespace ErpWeb.Services.Models
             (DatePaid_1 == null ? "" : ", @DatePaid_1 = " + Utils.valNull(Utils.ToDateString(DatePaid_1))) +
             (DatePaid_2 == null ? "" : ", @DatePaid_2 = " + Utils.valNull(Utils.ToDateString(DatePaid_2)));
         }
+        #endif
 
     }
 }

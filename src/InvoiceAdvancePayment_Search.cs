@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// InvoiceAdvancePayment_Search - search class for InvoiceAdvancePayment table
     /// </summary>
-    public class InvoiceAdvancePayment_Search
+    public partial class InvoiceAdvancePayment_Search
     {
         private string sysDataSP = "";
 

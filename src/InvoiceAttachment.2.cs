@@ -13,10 +13,11 @@ namespace ErpWeb.Services.Models
     /// search calls.
     /// </summary>
     [Table("tbInvoiceAttachment", Schema = "dbo")]
-    public class InvoiceAttachment
+    public partial class InvoiceAttachment
     {
         #region Model
         #region Members
+		#if REPEAT // built in InvoiceAttachment.cs
 		private int _EntryID;
 		private int _InvoiceFK;
 		private string _Filename;
@@ -31,6 +32,7 @@ namespace ErpWeb.Services.Models
 		private bool _IsDeleted;
 		private long _SysRowVersion;
 		private string _SysRef;
+		#endif
         private string _Base64Data;
 
         #endregion
@@ -255,6 +257,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
         #endregion
 
         #region "Relationship Methods"
+		#if REPEAT // built in InvoiceAttachment.cs
 		[InverseProperty("InvoiceAttachmentInvoiceFKs")]
 		[ForeignKey("InvoiceFK")]
         public virtual Invoice InvoiceInvoiceFK
@@ -267,7 +270,9 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
 				return ((InvoiceFK < 1) ? null : _InvoiceFK_1_n == null ? (_InvoiceFK_1_n = DTO.Invoice_X("?EntryID=" + this.InvoiceFK.ToString())[0]) : _InvoiceFK_1_n);
 			}
 		}
+		#endif
 		
+		#if REPEAT // built in InvoiceAttachment.cs
 		[InverseProperty("InvoiceAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
         public virtual InvoiceAttachmentType InvoiceAttachmentTypeAttachmentType
@@ -279,6 +284,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
 				return ((AttachmentType == null) ? null : _AttachmentType_2_n == null ? (_AttachmentType_2_n = DTO.InvoiceAttachmentType_X("?EntryID=" + this.AttachmentType.ToString())[0]) : _AttachmentType_2_n);
 			}
 		}
+		#endif
         
 		#endregion
 
@@ -370,7 +376,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
     /// Range search criteria: each _1 property is the start value and each _2 property is the end
     /// value.
     /// </summary>
-    public class InvoiceAttachment_Search
+    public partial class InvoiceAttachment_Search
     {
         #region Search
 

@@ -2,10 +2,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceAttachment_Search
+    public partial class InvoiceAttachment_Search
     {
         public InvoiceAttachment_Search() { }
 
+        #if REPEAT // built in InvoiceAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_1 { get; set; }
@@ -20,10 +21,14 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
         string _sysDataSP = "SysDataSP";
+        #if REPEAT // built in InvoiceAttachment.2.cs
         public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in InvoiceAttachment.2.cs
         public string Search()
         {
             return "[" + SysDataSP + "]UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&" +
@@ -40,6 +45,7 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1 == null ? "" : "&AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : "&AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 
 }

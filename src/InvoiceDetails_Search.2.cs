@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Holds optional from/to bounds for searching invoice detail rows. Model validation and
     /// Search() both use the properties in the same _1/_2 pairs.
     /// </summary>
-    public class InvoiceDetails_Search
+    public partial class InvoiceDetails_Search
     {
         /// <summary>
         /// This default bypasses CheckSqlName because it is assigned to the field directly, not
@@ -137,7 +137,9 @@ namespace ErpWeb.Services.Models
         /// is joined straight into the query text. The getter is private, so outside code can
         /// replace the function name but never read it back.
         /// </summary>
+        #if REPEAT // built in InvoiceDetails_Search.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = CheckSqlName(value); } }
+        #endif
 
         /// <summary>
         /// This accepts one identifier or several joined by dots, each starting with a letter or
@@ -161,6 +163,7 @@ namespace ErpWeb.Services.Models
         /// Returns the query text without running it. The current user entry ID and session ID are
         /// always the first two arguments to the selection function.
         /// </summary>
+        #if REPEAT // built in InvoiceDetails_Search.cs
         public string Search()
         {
             // Each bound that is null adds nothing to the text, so the argument list holds the
@@ -200,5 +203,6 @@ namespace ErpWeb.Services.Models
 
             return sp;
         }
+        #endif
     }
 }

@@ -8,23 +8,28 @@ namespace ErpWeb.Services.Models
     /// Each field has an optional _1 and _2 bound. A bound left null adds no value of its own to
     /// the call text.
     /// </summary>
-    public class InvoiceDetails_Search
+    public partial class InvoiceDetails_Search
     {
+        #if REPEAT // built in InvoiceDetails_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? InvoiceFK_1 { get; set; }
         public int? InvoiceItemFK_1 { get; set; }
+        #endif
         /// <summary>
         /// UnitPrice_1 and UnitPrice_2 are turned into text with the current culture. A culture
         /// with a comma decimal separator writes 12.5 as "12,5".
         /// </summary>
+        #if REPEAT // built in InvoiceDetails_Search.2.cs
         public decimal? UnitPrice_1 { get; set; }
         public int? Quantity_1 { get; set; }
         public int? UnitsOfMeasureFK_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
+        #endif
         /// <summary>
         /// The telephone number is held as an int, so it keeps no leading zeros and is limited to
         /// int range.
         /// </summary>
+        #if REPEAT // built in InvoiceDetails_Search.2.cs
         public int? TelephoneNumber_1 { get; set; }
         public int? FuelTypeFK_1 { get; set; }
         public int? GoodsReceivedNotesFK_1 { get; set; }
@@ -32,7 +37,9 @@ namespace ErpWeb.Services.Models
         public int? Durationdays_1 { get; set; }
         public int? PostingChartFK_1 { get; set; }
         public int? JobFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in InvoiceDetails_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_2 { get; set; }
         public int? InvoiceItemFK_2 { get; set; }
@@ -47,6 +54,7 @@ namespace ErpWeb.Services.Models
         public int? Durationdays_2 { get; set; }
         public int? PostingChartFK_2 { get; set; }
         public int? JobFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Starts out empty, so the stored-procedure name must be set before Search is called.

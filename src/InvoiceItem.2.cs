@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
     [Table("tbInvoiceItem", Schema ="dbo")]
-    public class InvoiceItem
+    public partial class InvoiceItem
     {
         [Key]
         [Display(Name = "Id")]
@@ -228,6 +228,7 @@ namespace ErpWeb.Services.Models
         // Navigation properties
         private Revenue InvoiceItemRevenueFK;
 
+        #if REPEAT // built in InvoiceItem.cs
         [InverseProperty("InvoiceItemRevenueFKs")]
         [ForeignKey("RevenueFK")]
         public virtual Revenue RevenueRevenueFK
@@ -239,9 +240,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemRevenueFK ?? (InvoiceItemRevenueFK = DTO.Revenue_X("EntryID=" + RevenueFK.ToString())[0]);
             }
         }
+        #endif
 
         private UnitsOfMeasure InvoiceItemUnitsOfMeasureFK;
 
+        #if REPEAT // built in InvoiceItem.cs
         [InverseProperty("InvoiceItemUnitsOfMeasureFKs")]
         [ForeignKey("UnitsOfMeasureFK")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
@@ -253,9 +256,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemUnitsOfMeasureFK ?? (InvoiceItemUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("EntryID=" + UnitsOfMeasureFK.ToString())[0]);
             }
         }
+        #endif
 
         private InvoiceItemCategory InvoiceItemInvoiceItemCategoryFK;
 
+        #if REPEAT // built in InvoiceItem.cs
         [ForeignKey("InvoiceItemCategoryFK")]
         [InverseProperty("InvoiceItemInvoiceItemCategoryFKs")]
         public virtual InvoiceItemCategory InvoiceItemCategoryInvoiceItemCategoryFK
@@ -267,9 +272,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemInvoiceItemCategoryFK ?? (InvoiceItemInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("EntryID=" + InvoiceItemCategoryFK.ToString())[0]);
             }
         }
+        #endif
 
         private PostingChart InvoiceItemPostingChartFK;
 
+        #if REPEAT // built in InvoiceItem.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("InvoiceItemPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
@@ -281,9 +288,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemPostingChartFK ?? (InvoiceItemPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]);
             }
         }
+        #endif
 
         private InvoiceItem InvoiceItemParent;
 
+        #if REPEAT // built in InvoiceItem.cs
         [InverseProperty("InvoiceItemParentFKs")]
         [ForeignKey("ParentFK")]
         public virtual InvoiceItem InvoiceItemParentFK
@@ -295,9 +304,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemParent ?? (InvoiceItemParent = DTO.InvoiceItem_X("EntryID=" + ParentFK.ToString())[0]);
             }
         }
+        #endif
 
         private Department InvoiceItemDepartmentFK;
 
+        #if REPEAT // built in InvoiceItem.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("InvoiceItemDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK
@@ -309,9 +320,11 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemDepartmentFK ?? (InvoiceItemDepartmentFK = DTO.Department_X("EntryID=" + DepartmentFK.ToString())[0]);
             }
         }
+        #endif
 
         private Noncorporate InvoiceItemBelongsTo;
 
+        #if REPEAT // built in InvoiceItem.cs
         [InverseProperty("InvoiceItemBelongsTos")]
         [ForeignKey("BelongsTo")]
         public virtual Noncorporate NoncorporateBelongsTo
@@ -323,6 +336,7 @@ namespace ErpWeb.Services.Models
                        : InvoiceItemBelongsTo ?? (InvoiceItemBelongsTo = DTO.Noncorporate_X("EntryID=" + BelongsTo.ToString())[0]);
             }
         }
+        #endif
 
 
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemInvoiceItemFKs(string sqlFilter = "")

@@ -11,7 +11,9 @@ using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in InvoiceItem.2.cs
 	[Table("tbInvoiceItem", Schema = "dbo")]
+	#endif
 	public partial class InvoiceItem
 	{
 	#region HiddenFields
@@ -97,20 +99,27 @@ namespace ErpWeb.Services.Models
 		#endregion lookups
 				
 		private static string ModelDefinition = "{\"SortExpression\":\"\",\"SearchExpression\":\"InvoiceItemName LIKE '%####%'\",\"SearchFieldNames\":\"\",\"IncludeRules\":[{\"Name\":\"SchoolFeesScheInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesYeaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesMainInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesCouInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesClaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"RevenueRevenueFK\",\"CustomWhere\":\"\"},{\"Name\":\"UnitsOfMeasureUnitsOfMeasureFK\",\"CustomWhere\":\"\"},{\"Name\":\"BilledStockItemInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServiceItemBillItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServicePaymentInstructionInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServiceRecurringMembersBillItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceDetailsInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemInvoiceItemCategoryFK\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemParentFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemAttachmentInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemDeductionBeneficiaryInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemsWitNoBiddInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoicePaymentInstruInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceRequestDetaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceRequestQuotInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PostingChartPostingChartFK\",\"CustomWhere\":\"\"},{\"Name\":\"PatientTreatmentDrugFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PatientCarePharmacyDrugFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PriceCatalogMerchandiseFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemParentFK\",\"CustomWhere\":\"\"},{\"Name\":\"DepartmentDepartmentFK\",\"CustomWhere\":\"\"},{\"Name\":\"NoncorporateBelongsTo\",\"CustomWhere\":\"\"}],\"CustomInclude\":\"\",\"CustomJoin\":\"\",\"DataPagerPageSize\":25,\"GridPageSize\":25,\"MasterKeys\":\"\",\"SelectParameters\":[],\"UpdateParameters\":[],\"DatabaseTableName\":\"tbInvoiceItem\",\"DbContextName\":\"DB_HR\",\"Model1Name\":\"InvoiceItem\",\"Model2Name\":\"InvoiceItem\",\"Action\":\"BC\",\"CreatedOn\":\"2024-02-11 by Super Admin dalnovan\",\"ModifiedOn\":\"2024-02-11 by Super Admin dalnovan\"}";
+		#if REPEAT // built in InvoiceItem.2.cs
 		public string _ModelName { get { return "InvoiceItem"; } }
 		public string _TableName { get { return "tbInvoiceItem"; } }
 		public string _SelectSQL { get { return "SELECT tbInvoiceItem.* FROM dbo.tbInvoiceItem"; } }
+		#endif
 
+		#if REPEAT // built in InvoiceItem.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("\"null\"", "").Replace("?&", "?").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in InvoiceItem.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("\"null\"", "").Replace("?&", "?").Replace("\"", "'").Replace("&", ",\"").Replace("=", "\":");
 		}
+		#endif
 
+		#if REPEAT // built in InvoiceItem.2.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "?" 
@@ -142,7 +151,9 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(false).Replace("?", "").Replace("_ModelName=InvoiceItem", "").Replace("&","");
 		}
+		#endif
 
+		#if REPEAT // built in InvoiceItem.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',1,'','" + (pageNo).ToString(CultureInfo.InvariantCulture) + @"','" + (pageSize).ToString(CultureInfo.InvariantCulture);
@@ -243,6 +254,7 @@ namespace ErpWeb.Services.Models
 		{
 			return await SchoolFeesYear.SearchAsync(sqlFilter, "", 0, 0, "SchoolFeesYear.BillItemFK=" + this.EntryID.ToString() + "");
 		}
+		#endif
 		[InverseProperty("InvoiceItemRevenueFKs")]
 		[ForeignKey("RevenueFK")]		
 		public virtual Revenue RevenueRevenueFK

@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using static Common;
 
 namespace ErpWeb.Services.Models
 {

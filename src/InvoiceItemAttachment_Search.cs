@@ -4,8 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
 
-using ErpWeb.Services.MyCode.Validators;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 
 namespace ErpWeb.Services.Models

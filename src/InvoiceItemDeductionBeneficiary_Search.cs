@@ -94,16 +94,21 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _Notes_2;
 
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
 		private string _SysDataSP = __c.B(1134275);
+		#endif
 
 		#endregion
 
 		#region Sys
 
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
 		#endregion
 
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
 		public string Search()
 		{
 			return __c.B(5722) + SysDataSP + __c.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, __c.B(1525)) + __c.B(16392)
@@ -131,5 +136,6 @@ namespace ErpWeb.Services.Models
 					+ (ParentInvoiceItemFK_2 == null ? __c.B(1132367) : __c.B(1134444) + Utils.valNull(ParentInvoiceItemFK_2.ToString(), true))
 					+ (Notes_1 == null ? __c.B(1132367) : __c.B(17503) + Utils.valNull(Notes_1, false));
 		}
+		#endif
 	}
 }

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class InvoiceItemDeduction_Search
+    public partial class InvoiceItemDeduction_Search
     {
         
 		
@@ -219,7 +219,9 @@ namespace ErpWeb.Services.Models
 
 
         private string mySysDataSP = "S_InvoiceItemDeduction_Search";
+        #if REPEAT // built in InvoiceItemDeduction_Search.cs
         public string SysDataSP { private get { return mySysDataSP; } set { mySysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 { 
-	public class InvoiceItemDeduction_Search
+	public partial class InvoiceItemDeduction_Search
 	{
 		public InvoiceItemDeduction_Search() { } 
 		string _SysDataSP = "sp_InvoiceItemDeduction";
@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in InvoiceItemDeduction_Search.2.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -40,8 +41,10 @@ namespace ErpWeb.Services.Models
 				+ (this.Notes_1 == null ? "" : ",@Notes=N'" + Utils.valNull(this.Notes_1, false))
 			;
 		}
+		#endif
 		
 		#region==============================================================Properties
+		#if REPEAT // built in InvoiceItemDeduction_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }		
 		public int? InvoiceItemFK_1 { get; set; }
@@ -64,6 +67,7 @@ namespace ErpWeb.Services.Models
 		public int? ParentInvoiceItem_2 { get; set; }		
 		public string Notes_1 { get; set; }		
 		public string Notes_2 { get; set; }		
+		#endif
 		#endregion
 	}
 }

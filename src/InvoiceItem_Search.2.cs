@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceItem_Search
+    public partial class InvoiceItem_Search
     {
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

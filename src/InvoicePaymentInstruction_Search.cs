@@ -1,8 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Erp.Schema;
-using Erp.Schema.Models;
-using Erp.Schema.Models.Generated;
-using Erp.Schema.MyCode;
 using System;
 using System.Web;
 using System.Data.SqlClient;

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceProcessingAction_Search
+    public partial class InvoiceProcessingAction_Search
     {
         public InvoiceProcessingAction_Search()
         {

@@ -7,8 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceProcessingAction_Search
+    public partial class InvoiceProcessingAction_Search
     {
+        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -27,9 +28,13 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public bool? IsRequired_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
         public string SysDataSP { get; set; } = "tbInvoiceProcessingActionDropdown";
+        #endif
 
+        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
         public string Search()
         {
             return 	"EXEC " + QuoteProcedureName(SysDataSP) + 
@@ -51,6 +56,7 @@ namespace ErpWeb.Services.Models
                     (SortOrder_1 == null? "": ",@p_SortOrder_1 = " + Utils.valNull(SortOrder_1, false)) +
                     (IsRequired_1 == null? "": ",@p_IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(),true));
         }               
+        #endif
 
         private static string QuoteProcedureName(string name)
         {

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceProcessing_Search
+    public partial class InvoiceProcessing_Search
     {
 
         #region "Properties"
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
         private Int32? _EntryID2;
         [Display(Name = "EntryID")]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int32? EntryID_2
         {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         private Int32? _InvoiceFK2;
         [Display(Name = "InvoiceFK")]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int32? InvoiceFK_2
         {
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
         private Int32? _InvoiceProcessingActionFK2;
         [Display(Name = "InvoiceProcessingActionFK")]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceProcessingActionFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceProcessingActionFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int32? InvoiceProcessingActionFK_2
         {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         private Int32? _ActionBy2;
         [Display(Name = "ActionBy")]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int32? ActionBy_2
         {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
         private DateTime? _DateStarted2;
         [Display(Name = "DateStarted"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), DataType(DataType.Date)]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? DateStarted_2
         {
             get { return _DateStarted2; }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         private DateTime? _DateCompleted2;
         [Display(Name = "DateCompleted"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), DataType(DataType.Date)]
-        [GenericCompare(OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? DateCompleted_2
         {
             get { return _DateCompleted2; }
@@ -147,10 +147,12 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in InvoiceProcessing_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " USER_ENTRY_ID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", SESSION_ID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID) + (EntryID_1.HasValue ? ", EntryID#1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID#2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (InvoiceFK_1.HasValue ? ", InvoiceFK#1=" + Utils.valNull(InvoiceFK_1.ToString(), true) : "") + (InvoiceFK_2.HasValue ? ", InvoiceFK#2=" + Utils.valNull(InvoiceFK_2.ToString(), true) : "") + (InvoiceProcessingActionFK_1.HasValue ? ", InvoiceProcessingActionFK#1=" + Utils.valNull(InvoiceProcessingActionFK_1.ToString(), true) : "") + (InvoiceProcessingActionFK_2.HasValue ? ", InvoiceProcessingActionFK#2=" + Utils.valNull(InvoiceProcessingActionFK_2.ToString(), true) : "") + (ActionBy_1.HasValue ? ", ActionBy#1=" + Utils.valNull(ActionBy_1.ToString(), true) : "") + (ActionBy_2.HasValue ? ", ActionBy#2=" + Utils.valNull(ActionBy_2.ToString(), true) : "") + (DateStarted_1.HasValue ? ", DateStarted#1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") + (DateStarted_2.HasValue ? ", DateStarted#2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") + (DateCompleted_1.HasValue ? ", DateCompleted#1=" + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") + (DateCompleted_2.HasValue ? ", DateCompleted#2=" + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") + (Notes_1 != null ? ", Notes#1=" + Utils.valNull(Notes_1, false) : "");
         }
+        #endif
 
     }
 

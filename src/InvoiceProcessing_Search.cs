@@ -8,8 +8,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceProcessing_Search
+    public partial class InvoiceProcessing_Search
     {
+        #if REPEAT // built in InvoiceProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_1 { get; set; }
@@ -24,8 +25,11 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in InvoiceProcessing_Search.2.cs
         public string SysDataSP { get; set; } = "tbInvoiceProcessingActionSelectAll";
+        #endif
 
         public string Search()
         {

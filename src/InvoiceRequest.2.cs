@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInvoiceRequest", Schema = "dbo")]
-    public class InvoiceRequest
+    public partial class InvoiceRequest
     {
         public InvoiceRequest() {}
 
@@ -144,21 +144,28 @@ namespace ErpWeb.Services.Models
                     $"@_PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        #if REPEAT // built in InvoiceRequest.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__FirstID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequest.cs
         public static string RowLast(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__LastID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequest.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__PreviousID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequest.cs
         public static string RowNext(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__NextID = {id.ToString(CultureInfo.InvariantCulture)}";
@@ -171,6 +178,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace(", ", ",").Replace("\"", "#-").Replace("'", "#_").Replace("\\", "#/");
         }
+        #endif
         
         public string ToStringUrlParameters(bool withParents = false)
         {

@@ -8,9 +8,12 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in InvoiceRequest.2.cs
     [Table("tbInvoiceRequest" ,Schema = "dbo")]
-    public class InvoiceRequest
+    #endif
+    public partial class InvoiceRequest
     {
+        #if REPEAT // built in InvoiceRequest.2.cs
         public Int32 EntryID { get; set; }
         public Boolean IsForEmployee { get; set; }
         public String RequestRef { get; set; }
@@ -29,6 +32,7 @@ namespace ErpWeb.Services.Models
         public Int64 SysRowVersion { get; set; }
         public String SysRef { get; set; }
         public DateTime? ExpectedSettlementDate { get; set; }
+        #endif
 
         private Currency _CurrencyCurrencyFK;
         private GLChart _GLChartAccountChartFK;
@@ -38,10 +42,13 @@ namespace ErpWeb.Services.Models
 
         #region Model
 
+        #if REPEAT // built in InvoiceRequest.2.cs
         public string _ModelName { get { return "InvoiceRequest"; } }
         public string _TableName { get { return "tbInvoiceRequest"; } }
         public string _SelectSQL { get { return "spInvoiceRequest_Select"; } }
+        #endif
                 
+        #if REPEAT // built in InvoiceRequest.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("InvoiceRequestCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) : null; } }
@@ -54,6 +61,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RequestedBy")]
         [InverseProperty("InvoiceRequestRequestedBys")]
         public virtual Employee EmployeeRequestedBy { get { return RequestedBy >= 1 ? _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("EntryID=" + RequestedBy.ToString())[0]) : null; } }
+        #endif
 
         #endregion
 
@@ -82,6 +90,7 @@ namespace ErpWeb.Services.Models
             Replace("''", "'");
         }
 
+        #if REPEAT // built in InvoiceRequest.2.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return ""
@@ -105,15 +114,18 @@ namespace ErpWeb.Services.Models
             + "&ExpectedSettlementDate=" + (ExpectedSettlementDate == null ? "" : ExpectedSettlementDate + "")
             + "";
         }
+        #endif
 
         /// <summary>
         /// Returns URL parameters but without '&' at the start
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in InvoiceRequest.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("''", "").Replace("\"", "");
         }
+        #endif
 
         #endregion
 
@@ -124,100 +136,120 @@ namespace ErpWeb.Services.Models
         /// Collection of [::BankPayment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<BankPayment>> BankPaymentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.BankPayment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::BankTransaction::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<BankTransaction>> BankTransactionInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.BankTransaction_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::Invoice::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<Invoice>> InvoiceInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.Invoice_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceAdvancePayment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceAdvancePayment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestAttachment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestAttachment>> InvoiceRequestAttachmentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestAttachment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestDetails::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestDetails_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestLpo::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestLpo_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestProcessing::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestProcessing_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestProcessingException::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestProcessingException>> InvoiceRequestProcessingExceptionInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestProcessingException_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
 
         /// <summary>
         /// Don't use in loops, use DTO version instead!
         /// Collection of [::InvoiceRequestQuotes::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
+    #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestQuotes_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
+    #endif
    
         #endregion
 
@@ -231,11 +263,13 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         /// <param name="pageNo">Currently selected page no</param>
         /// <param name="pageSize">Limit the page no query</param>
+        #if REPEAT // built in InvoiceRequest.2.cs
         public static String ALL(String search="",Int32 pageNo=1 ,Int32 pageSize=25)
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Use only for single row returns like [::ExecuteScalar::]. For others returns use DTO.Query()!
@@ -292,8 +326,9 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class InvoiceRequest_Search
+    public partial class InvoiceRequest_Search
     {
+        #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
         public Int32? EntryID_1 { get; set; }
         public Boolean? IsForEmployee_1 { get; set; }
         public String RequestRef_1 { get; set; }
@@ -316,6 +351,7 @@ namespace ErpWeb.Services.Models
         public Int32? RequestedBy_2 { get; set; }
         public String Purpose_2 { get; set; }
         public DateTime? ExpectedSettlementDate_2 { get; set; }
+        #endif
         private string _ModelName = "InvoiceRequest_Search";
         
         #region Search
@@ -342,6 +378,7 @@ namespace ErpWeb.Services.Models
         /// <param name="Purpose_1">Default: NULL</param>
         /// <param name="ExpectedSettlementDate_1">Default: NULL</param>
         /// <param name="ExpectedSettlementDate_2">Default: NULL</param>
+        #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" 
@@ -365,6 +402,7 @@ namespace ErpWeb.Services.Models
             +""+ (ExpectedSettlementDate_1 == null ? "" : " AND ExpectedSettlementDate >= "+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpectedSettlementDate_1)) +"") 
             +""+ (ExpectedSettlementDate_2 == null ? "" : " AND ExpectedSettlementDate <= "+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpectedSettlementDate_2)) +"");
         }
+        #endif
         
         #endregion
     }

@@ -332,6 +332,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?EntryID=", "").Replace("&amp;InvoiceRequestFK=", "/").Replace("/&IsDeleted=", "/IsDeleted=").Replace("&UpdatedBy=","/UpdatedBy=").Replace("&UpdatedOn=","/UpdatedOn");
         }
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?EntryID=" + (EntryID >= 1 ? EntryID + "&" : "") +
@@ -350,6 +351,7 @@ namespace ErpWeb.Services.Models
                 "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + 
                 "OtherInfo=";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -370,6 +372,7 @@ namespace ErpWeb.Services.Models
         }
         public static string SysDataSP { private get; set; } = "usp__tbInvoiceRequestAttachment";
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -378,7 +381,9 @@ namespace ErpWeb.Services.Models
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -386,7 +391,9 @@ namespace ErpWeb.Services.Models
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowFirstInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -394,7 +401,9 @@ namespace ErpWeb.Services.Models
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowLastInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -402,7 +411,9 @@ namespace ErpWeb.Services.Models
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowPreviousInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -410,6 +421,7 @@ namespace ErpWeb.Services.Models
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowNextInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion Static Database Functions
 
     }

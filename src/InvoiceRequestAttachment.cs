@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// 1005 - Faturalar - Faturalar Talebi - Belgeler
     /// </summary>
+    #if REPEAT // built in InvoiceRequestAttachment.3.cs
     [Table("tbInvoiceRequestAttachment", Schema = "dbo")]
+    #endif
     public partial class InvoiceRequestAttachment
     {
         #region - Fields -
@@ -23,25 +25,31 @@ namespace ErpWeb.Services.Models
 
         #region - Properties -
 
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         public string _ModelName { get { return "InvoiceRequestAttachment"; } }
         public string _TableName { get { return "tbInvoiceRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT 'InvoiceRequestAttachment' [_ModelName], 'tbInvoiceRequestAttachment' [_TableName], [EntryID], [InvoiceRequestFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] "; } }
+        #endif
         #endregion
 
         #region - Serialize -
 
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         public override string ToString()
         {
             return ToStringUrlParameters(/*withParents*/ false).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "{").Replace("[{", "{[").Replace(";", "");
         }
+        #endif
 
         /// <summary>
         /// For JSON
         /// </summary>
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "{").Replace("[{", "{[").Replace("{\"_ModelName\"", "{\"__type\":\"InvoiceRequestAttachment:#ErpWeb.Services.Models\",\"_ModelName\"").Replace("\"_TableName\"", "\"EntryID\"").Replace("\"_SelectSQL\":null,", "");
         }
+        #endif
 
         /// <summary>
         /// For URL
@@ -69,16 +77,19 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Only For URL
         /// </summary>
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(/*withParents*/ false).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "").Replace("[{", "").Replace(";", "");
         }
+        #endif
         #endregion
 
         #region - Relations ManyToOne -
         /// <summary>
         /// Parent: [InvoiceRequestFK]-[EntryID] '1005 - Faturalar - Faturalar Talebi' 
         /// </summary>
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         [InverseProperty("InvoiceRequestAttachmentInvoiceRequestFKs")]
         [ForeignKey("InvoiceRequestFK")]
         public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
@@ -91,9 +102,11 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
         /// <summary>
         /// Parent: [AttachmentType]-[EntryID] '9005 - Faturalar - Fatura Talebi Ekleri - Tipleri' 
         /// </summary>
+        #if REPEAT // built in InvoiceRequestAttachment.3.cs
         [InverseProperty("InvoiceRequestAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual InvoiceRequestAttachmentType InvoiceRequestAttachmentTypeAttachmentType
@@ -106,6 +119,7 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
         #endregion
 
         #region - Method SP List -

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestAttachment_Search
+    public partial class InvoiceRequestAttachment_Search
     {
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "usp__tbInvoiceRequestAttachment";
 
+        #if REPEAT // built in InvoiceRequestAttachment.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
@@ -83,6 +84,7 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1 == null ? "" : ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
 
 
 

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models {
 /// field initializer or server code assigning the setter decides it.
 /// </summary>
 [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-public class InvoiceRequestDetails_Search {
+public partial class InvoiceRequestDetails_Search {
 public InvoiceRequestDetails_Search(){
 }
 [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -73,7 +73,9 @@ public string SysDataSP{ private get { return _SysDataSP; }set { _SysDataSP=valu
 /// field. For example, EntryID_1 = 5 with EntryID_2 null adds only the EntryID start fragment
 /// followed by "5".
 /// </summary>
+#if REPEAT // built in InvoiceRequestDetails_Search.cs
 public string Search(){ return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373) +Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : A.OTWB.B(16669)+Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : A.OTWB.B(16700)+Utils.valNull(EntryID_2.ToString(), true)) + (!InvoiceRequestFK_1.HasValue ? "" : A.OTWB.B(22282)+Utils.valNull(InvoiceRequestFK_1.ToString(), true)) + (!InvoiceRequestFK_2.HasValue ? "" : A.OTWB.B(22331)+Utils.valNull(InvoiceRequestFK_2.ToString(), true)) + (!InvoiceItemFK_1.HasValue ? "" : A.OTWB.B(229505)+Utils.valNull(InvoiceItemFK_1.ToString(), true)) + (!InvoiceItemFK_2.HasValue ? "" : A.OTWB.B(229548)+Utils.valNull(InvoiceItemFK_2.ToString(), true)) + (!UnitPrice_1.HasValue ? "" : A.OTWB.B(451694)+Utils.valNull(UnitPrice_1.ToString(), true)) + (!UnitPrice_2.HasValue ? "" : A.OTWB.B(451729)+Utils.valNull(UnitPrice_2.ToString(), true)) + (!Quantity_1.HasValue ? "" : A.OTWB.B(280628)+Utils.valNull(Quantity_1.ToString(), true)) + (!Quantity_2.HasValue ? "" : A.OTWB.B(280661)+Utils.valNull(Quantity_2.ToString(), true)) + (!UnitsOfMeasureFK_1.HasValue ? "" : A.OTWB.B(280694)+Utils.valNull(UnitsOfMeasureFK_1.ToString(), true)) + (!UnitsOfMeasureFK_2.HasValue ? "" : A.OTWB.B(280743)+Utils.valNull(UnitsOfMeasureFK_2.ToString(), true));
 }
+#endif
 }
 }

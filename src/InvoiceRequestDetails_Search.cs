@@ -34,7 +34,9 @@ namespace ErpWeb.Services.Models
 
         private string _ModelName = "InvoiceRequestDetails";
 
+        #if REPEAT // built in InvoiceRequestDetails_Search.2.cs
         public InvoiceRequestDetails_Search() { }
+        #endif
 
         public string Search()
         {

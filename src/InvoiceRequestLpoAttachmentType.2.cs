@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
-using ErpWeb.Services.Core;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 
@@ -14,7 +13,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInvoiceRequestLpoAttachmentType", Schema = "dbo")]
-    public class InvoiceRequestLpoAttachmentType
+    public partial class InvoiceRequestLpoAttachmentType
     {
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -42,19 +41,25 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return @"InvoiceRequestLpoAttachmentType"; } }
         public string _TableName { get { return @"tbInvoiceRequestLpoAttachmentType"; } }
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.cs
         public string _SelectSQL { get { return @"SELECT * FROM tbInvoiceRequestLpoAttachmentType WHERE COALESCE(IsDeleted,0) = 0"; } }
+        #endif
         private static string _sysDataSP = "dbo.SYSDataSP";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.cs
         public override string ToString()
         {
             return ToStringUrlParameters(withParents: false).Replace("&InvoiceRequestLpoAttachmentType_1.", "&").Replace("InvoiceRequestLpoAttachmentType.", "?").Replace("?", "");
         }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&InvoiceRequestLpoAttachmentType_1.", "&").Replace("InvoiceRequestLpoAttachmentType.", "?").Replace("&", ",\"").Replace("EntryID=", "EntryID\":").Replace("=", ":");
         }
+        #endif
         
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -71,10 +76,12 @@ namespace ErpWeb.Services.Models
 			"";
         }
 
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("InvoiceRequestLpoAttachmentType.", "").Replace("&", "");
         }
+        #endif
 
         public async virtual Task<ICollection<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachmentAttachmentTypes(string sqlFilter = "")
         {

@@ -5,11 +5,15 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbInvoiceRequestLpoAttachmentType", Schema = "dbo")]
+    #endif
     public partial class InvoiceRequestLpoAttachmentType
     {
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
         public string _ModelName => "InvoiceRequestLpoAttachmentType";
         public string _TableName => "tbInvoiceRequestLpoAttachmentType";
+        #endif
 
         public string _SelectSQL => @"SELECT 
         dbo.tbInvoiceRequestLpoAttachmentType.EntryID
@@ -67,6 +71,7 @@ namespace ErpWeb.Services.Models
                 ;
 
         }
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
@@ -81,6 +86,7 @@ namespace ErpWeb.Services.Models
             +"Sys Row Version=" + SysRowVersion.ToString() + "&"
             ;
         }
+        #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters()
@@ -98,6 +104,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region class + grid
 
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + " -1," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + @"',"
@@ -123,6 +130,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + " -1," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + @"',0,"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

@@ -1,14 +1,13 @@
 #region using
 
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Core;
 using ErpWeb.Services.MyCode;
 
 #endregion
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestLpoAttachment_Search
+    public partial class InvoiceRequestLpoAttachment_Search
     {
         		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]		public int? EntryID_1 { get; set; }
@@ -25,21 +24,23 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[System.ComponentModel.DataAnnotations.Display(Name = "AttachmentType")]		public int? AttachmentType_1 { get; set; }
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]		public int? EntryID_2 { get; set; }
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]		public int? EntryID_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "InvoiceRequestLpoFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "InvoiceRequestLpoFK")]		public int? InvoiceRequestLpoFK_2 { get; set; }
+		[GenericCompare(CompareToPropertyName = "InvoiceRequestLpoFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "InvoiceRequestLpoFK")]		public int? InvoiceRequestLpoFK_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.MaxLength(250)]
 		[System.ComponentModel.DataAnnotations.Display(Name = "Filename")]		public string Filename_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "FileSize")]		public int? FileSize_2 { get; set; }
+		[GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "FileSize")]		public int? FileSize_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.MaxLength(150)]
 		[System.ComponentModel.DataAnnotations.Display(Name = "MimeType")]		public string MimeType_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.MaxLength(50)]
 		[System.ComponentModel.DataAnnotations.Display(Name = "Notes")]		public string Notes_2 { get; set; }
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "AttachmentType")]		public int? AttachmentType_2 { get; set; }
+		[GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)][System.ComponentModel.DataAnnotations.Display(Name = "AttachmentType")]		public int? AttachmentType_2 { get; set; }
 		        private string _sysDataSP = "dbo.SYSDataSP";
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

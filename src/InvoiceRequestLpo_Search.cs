@@ -1,7 +1,7 @@
 using System;
 
 namespace ErpWeb.Services.Models {
-   public class InvoiceRequestLpo_Search
+   public partial class InvoiceRequestLpo_Search
    {
       public InvoiceRequestLpo_Search()
       {
@@ -194,15 +194,19 @@ namespace ErpWeb.Services.Models {
          get { return this.approvalCode_2; }set { this.approvalCode_2 = value; }
       }
 
+      #if REPEAT // built in ErpWeb.Services.Context.cs
       private string sysDataSP = A.OTWB.B(22235);
       public string SysDataSP
       {
          private get { return this.sysDataSP; }set { this.sysDataSP = value; }
       }
+      #endif
 
+      #if REPEAT // built in ErpWeb.Services.Context.cs
       public string Search()
       {
           return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1.HasValue ? A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (InvoiceRequestFK_1.HasValue ? A.OTWB.B(22282) + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestFK_1.ToString(), true) : "") + (InvoiceRequestFK_2.HasValue ? A.OTWB.B(22331) + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestFK_2.ToString(), true) : "") + (InvoiceRequestQuotesFK_1.HasValue ? A.OTWB.B(22380) + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true) : "") + (InvoiceRequestQuotesFK_2.HasValue ? A.OTWB.B(22441) + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), true) : "") + (ApprovedAmount_1.HasValue ? A.OTWB.B(22502) + ErpWeb.Services.MyCode.Utils.valNull(ApprovedAmount_1.ToString(), true) : "") + (ApprovedAmount_2.HasValue ? A.OTWB.B(22547) + ErpWeb.Services.MyCode.Utils.valNull(ApprovedAmount_2.ToString(), true) : "") + (ExpectedDeliveryDate_1.HasValue ? A.OTWB.B(22592) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpectedDeliveryDate_1)) : "") + (ExpectedDeliveryDate_2.HasValue ? A.OTWB.B(22649) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpectedDeliveryDate_2)) : "") + (CustomerBankAccountFK_1.HasValue ? A.OTWB.B(22706) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "") + (CustomerBankAccountFK_2.HasValue ? A.OTWB.B(22765) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "") + (AuthorisedBy_1.HasValue ? A.OTWB.B(22824) + ErpWeb.Services.MyCode.Utils.valNull(AuthorisedBy_1.ToString(), true) : "") + (AuthorisedBy_2.HasValue ? A.OTWB.B(22865) + ErpWeb.Services.MyCode.Utils.valNull(AuthorisedBy_2.ToString(), true) : "") + (AuthorisedDate_1.HasValue ? A.OTWB.B(22906) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(AuthorisedDate_1)) : "") + (AuthorisedDate_2.HasValue ? A.OTWB.B(22951) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(AuthorisedDate_2)) : "") + (AuthorisedCode_1 != null ? A.OTWB.B(22996) + ErpWeb.Services.MyCode.Utils.valNull(AuthorisedCode_1, false) : "") + (ApprovedBy_1.HasValue ? A.OTWB.B(23041) + ErpWeb.Services.MyCode.Utils.valNull(ApprovedBy_1.ToString(), true) : "") + (ApprovedBy_2.HasValue ? A.OTWB.B(23078) + ErpWeb.Services.MyCode.Utils.valNull(ApprovedBy_2.ToString(), true) : "") + (ApprovalDate_1.HasValue ? A.OTWB.B(23115) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ApprovalDate_1)) : "") + (ApprovalDate_2.HasValue ? A.OTWB.B(23156) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ApprovalDate_2)) : "") + (ApprovalCode_1 != null ? A.OTWB.B(23197) + ErpWeb.Services.MyCode.Utils.valNull(ApprovalCode_1, false) : "");
       }
+      #endif
    }
 }

@@ -10,7 +10,6 @@ using System.Net.Http;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.HotData;
 
 namespace ErpWeb.Services.Models
 {

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class InvoiceRequestProcessingAction_Search {
+	public partial class InvoiceRequestProcessingAction_Search {
 		private string _sysDataSP = A.OTWB.B(456395);
 
 		[Display(Name = "EntryID")]
@@ -115,8 +115,10 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in InvoiceRequestProcessingAction_Search.cs
 		public string Search() {
 			return "select * from [" + SysDataSP + "] where CompFK = " + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + " and [RowID] in (select [RowID] from [dbo_InvoiceRequestProcessingAction_WithFilter]('" + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +
 			((EntryID_1 != null) ? " Where (@EntryID >= "+ Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " and @EntryID <= "+ Utils.valNull(EntryID_2.ToString(), true)) + (!ProcessingActionFK_1.HasValue ? "" : " and (@ProcessingActionFK >= "+  Utils.valNull(ProcessingActionFK_1.ToString(), true))+ (!ProcessingActionFK_2.HasValue ? "" : " and @ProcessingActionFK <= "+  Utils.valNull(ProcessingActionFK_2.ToString(), true)) + (!ParentFK_1.HasValue ? "" : " and (@ParentFK >= "+  Utils.valNull(ParentFK_1.ToString(), true))+ (!ParentFK_2.HasValue ? "" : " and @ParentFK <= "+  Utils.valNull(ParentFK_2.ToString(), true)) + (!ActionBy_1.HasValue ? "" : " and (@ActionBy >= "+  Utils.valNull(ActionBy_1.ToString(), true))+ (!ActionBy_2.HasValue ? "" : " and @ActionBy <= "+  Utils.valNull(ActionBy_2.ToString(), true)) + ((ActionRequired_1 != null) ? " and (@ActionRequired >= '"+ Utils.valNull(ActionRequired_1, false) : "") + (!ExpectedDuration_1.HasValue ? "" : " and (@ExpectedDuration >= "+  Utils.valNull(ExpectedDuration_1.ToString(), true))+ (!ExpectedDuration_2.HasValue ? "" : " and @ExpectedDuration <= "+  Utils.valNull(ExpectedDuration_2.ToString(), true)) + (!DurationUnit_1.HasValue ? "" : " and (@DurationUnit >= "+  Utils.valNull(DurationUnit_1.ToString(), true))+ (!DurationUnit_2.HasValue ? "" : " and @DurationUnit <= "+  Utils.valNull(DurationUnit_2.ToString(), true)) + ((SortOrder_1 != null) ? " and (@SortOrder >= '"+ Utils.valNull(SortOrder_1, false) : "") + (!IsRequired_1.HasValue ? "" : " and (@IsRequired >= "+  Utils.valNull(IsRequired_1.ToString(), true)); }
+		#endif
 }
 }

@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.Web.UI;
 using ErpWeb.Services;
 using System.Net.Http;
-using static ErpWeb.Services.HotData;
 
 namespace ErpWeb.Services.Models
 {    

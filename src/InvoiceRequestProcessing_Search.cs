@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Web.Configuration;
 using ErpWeb.Services.MyCode;
-using SysDBConn;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -11,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestProcessing_Search
+    public partial class InvoiceRequestProcessing_Search
     {
         public InvoiceRequestProcessing_Search() { }
 
@@ -83,7 +82,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]        
         public string Notes_2 { get; set; }
 
+        #if REPEAT // built in InvoiceRequestProcessing.cs
         private string _SysDataSP = "BRAVIRA_InvoiceRequestProcessing_Search";
+        #endif
         public string SysDataSP //for data connection
         {
             private get
@@ -98,6 +99,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in InvoiceRequestProcessing.cs
         public string Search()
         {
             string criteria = "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -111,6 +113,7 @@ namespace ErpWeb.Services.Models
 				+ (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false));
             return criteria;
         }
+        #endif
 	}
 
 }

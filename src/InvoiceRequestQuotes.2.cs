@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
 
     [Table("tbInvoiceRequestQuotes", Schema = "dbo")]
-    public class InvoiceRequestQuotes
+    public partial class InvoiceRequestQuotes
     {
         public InvoiceRequestQuotes()
         {

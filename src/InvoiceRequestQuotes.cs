@@ -10,7 +10,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in InvoiceRequestQuotes.2.cs
 [Table("tbInvoiceRequestQuotes", Schema="dbo")]
+#endif
 public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 {
 	private int _EntryID;
@@ -34,20 +36,27 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	private string _SysRef = null;
 	private static string Search_Table = "tbInvoiceRequestQuotes";
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public string _ModelName => "InvoiceRequestQuotes";
 	public string _TableName => "tbInvoiceRequestQuotes";
 	public string _SelectSQL => "SELECT * FROM dbo.tbInvoiceRequestQuotes";
+	#endif
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public override string ToString()
 	{
 		return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
 	}
+	#endif
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public string ToStringJson(bool withParents = true)
 	{
 		return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("?", "").Replace("=", ":").Replace("&", ",");
 	}
+	#endif
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public string ToStringUrlParameters(bool withParents = false)
 	{
     	return "{" +
@@ -72,46 +81,60 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 			(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
 			"}";
 	}
+	#endif
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public string ToStringUrl()
 	{
 		return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
 	}
+	#endif
 
 	// Child Tables
 
 	// tbInvoiceRequestLpo - InvoiceRequestLpoInvoiceRequestQuotesFKs
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestLpo_X($@"SELECT * FROM dbo.tbInvoiceRequestLpo WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
     }
+	#endif
 
 	// tbInvoiceRequestQuotesAttachment - InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesAttachment_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesAttachment WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
     }
+	#endif
 
 	// tbInvoiceRequestQuotesDetails - InvoiceRequestQuotesDetailsInvoiceRequestQuotesFKs
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesDetails_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesDetails WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
     }
+	#endif
 
 	// tbInvoiceRequestQuotesProcessing - InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesProcessing_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesProcessing WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
     }
+	#endif
 
 	// tbInvoiceRequestQuotesRanking - InvoiceRequestQuotesRankingInvoiceRequestQuotesFKs
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRankingInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesRanking_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesRanking WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
     }
+	#endif
 
 	// Master Tables
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	private InvoiceRequest _InvoiceRequestInvoiceRequestFK;
 	[ForeignKey("InvoiceRequestFK"), InverseProperty("InvoiceRequestQuotesInvoiceRequestFKs")]
 	public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
@@ -148,9 +171,11 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 			return (ApprovedBy == null) ? null : _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X($"SELECT * FROM dbo.tbEmployee WHERE EntryID = {ApprovedBy.ToString()}")[0]);
 		}
 	}
+	#endif
 
 	// DTO Methods: ALL, RowFirst, RowLast, RowPrevious, RowNext
 
+	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
 		return $@"SELECT * FROM {SysDataSP}.{ Utils.GetSessionValue(Sessions.UserEntryID, "1")}.{ Utils.GetSessionValue(Sessions.SessionID, "1")}.{Utils.valNull(search)}.tbInvoiceRequestQuotes ORDER BY EntryID DESC OFFSET {pageNo.ToString(CultureInfo.InvariantCulture)} ROWS FETCH NEXT {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -171,5 +196,6 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	{
 		return $"SELECT * FROM {SysDataSP}.{ Utils.GetSessionValue(Sessions.UserEntryID, "1")}.{ Utils.GetSessionValue(Sessions.SessionID, "1")}.{Utils.valNull(search)}.tbInvoiceRequestQuotes WHERE EntryID > {id.ToString(CultureInfo.InvariantCulture)}";
     }
+	#endif
 }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     
     [Table("tbInvoiceRequestQuotesAttachment", Schema="dbo")]
-    public class InvoiceRequestQuotesAttachment
+    public partial class InvoiceRequestQuotesAttachment
     {
         #region *** Define Properties ***
                 
@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class InvoiceRequestQuotesAttachment_Search
+    public partial class InvoiceRequestQuotesAttachment_Search
     {
         #region *** Define Properties ***
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

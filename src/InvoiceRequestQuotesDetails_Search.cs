@@ -1,12 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestQuotesDetails_Search
+    public partial class InvoiceRequestQuotesDetails_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -96,6 +95,7 @@ namespace ErpWeb.Services.Models
             set {  _SysDataSP = value; }
         }
 
+        #if REPEAT // built in InvoiceRequestQuotesDetails.cs
         public string Search()
         {
 
@@ -121,5 +121,6 @@ namespace ErpWeb.Services.Models
                 (IsApprovalComplete_1 == null ? "" :  " , @x_IsApprovalComplete_1="  + Utils.valNull(IsApprovalComplete_1.ToString(), true) )
                 ;
         }
+        #endif
     }
 }

@@ -346,16 +346,22 @@ namespace ErpWeb.Services.Models
         public int? EntryID_1 { get; set; }
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Processing Action")]
         public int? ProcessingActionFK_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Parent")]
         public int? ParentFK_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Action By")]
         public int? ActionBy_1 { get; set; }
+        #endif
 
 
         [Display(Name = "Action Required")]
@@ -369,8 +375,10 @@ namespace ErpWeb.Services.Models
         public int? ExpectedDuration_1 { get; set; }
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Duration Unit")]
         public int? DurationUnit_1 { get; set; }
+        #endif
 
 
         [Display(Name = "Sort Order")]
@@ -383,21 +391,29 @@ namespace ErpWeb.Services.Models
         public bool? IsRequired_1 { get; set; }
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "EntryID")]
         [Range(0.000000, 999999999.000000)]
         public int? EntryID_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Processing Action")]
         public int? ProcessingActionFK_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Parent")]
         public int? ParentFK_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Action By")]
         public int? ActionBy_2 { get; set; }
+        #endif
 
 
         [Display(Name = "Action Required")]
@@ -406,13 +422,17 @@ namespace ErpWeb.Services.Models
         public string ActionRequired_2 { get; set; }
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "ExpectedDuration")]
         [Range(0.000000, 999999.000000)]
         public int? ExpectedDuration_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessingAction_Search.cs
         [Display(Name = "Duration Unit")]
         public int? DurationUnit_2 { get; set; }
+        #endif
 
 
         [Display(Name = "Sort Order")]

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestQuotesProcessing_Search
+    public partial class InvoiceRequestQuotesProcessing_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

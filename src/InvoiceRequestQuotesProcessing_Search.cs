@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in InvoiceRequestQuotesProcessing_Search.2.cs
         public string Search()
         {
 
@@ -30,6 +31,7 @@ namespace ErpWeb.Services.Models
               + (Notes_1 == null ? "" : ",Notes_1=" + MyCode.Utils.valNull(Notes_1));
 
         }
+        #endif
 
 
         #endregion

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestQuotesRanking_Search
+    public partial class InvoiceRequestQuotesRanking_Search
     {
         public InvoiceRequestQuotesRanking_Search() {}
         
@@ -187,12 +187,16 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SorDataSP = "usp_InvoiceRequestQuotesRanking_Search";
+        #if REPEAT // built in InvoiceRequestQuotesRanking_Search.cs
         public string SysDataSP { private get { return _SorDataSP; } set { _SorDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in InvoiceRequestQuotesRanking_Search.cs
         public string Search()
         {
             return String.Concat("exec ",SysDataSP," @User_EntryID=",Utils.GetSessionValue(Sessions.UserEntryID, "-1")," ,@SessionID=",Utils.GetSessionValue(Sessions.SessionID, "-1")
             ,EntryID_1==null?"":" ,@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true),EntryID_2==null?"":" ,@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true),InvoiceRequestQuotesFK_1==null?"":" ,@InvoiceRequestQuotesFK_1="+Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true),InvoiceRequestQuotesFK_2==null?"":" ,@InvoiceRequestQuotesFK_2="+Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), true),PriceRank_1==null?"":" ,@PriceRank_1="+Utils.valNull(PriceRank_1.ToString(), true),PriceRank_2==null?"":" ,@PriceRank_2="+Utils.valNull(PriceRank_2.ToString(), true),QualityRank_1==null?"":" ,@QualityRank_1="+Utils.valNull(QualityRank_1.ToString(), true),QualityRank_2==null?"":" ,@QualityRank_2="+Utils.valNull(QualityRank_2.ToString(), true),RelationshipRank_1==null?"":" ,@RelationshipRank_1="+Utils.valNull(RelationshipRank_1.ToString(), true),RelationshipRank_2==null?"":" ,@RelationshipRank_2="+Utils.valNull(RelationshipRank_2.ToString(), true),OtherRank_1==null?"":" ,@OtherRank_1="+Utils.valNull(OtherRank_1.ToString(), true),OtherRank_2==null?"":" ,@OtherRank_2="+Utils.valNull(OtherRank_2.ToString(), true),RankedBy_1==null?"":" ,@RankedBy_1="+Utils.valNull(RankedBy_1.ToString(), true),RankedBy_2==null?"":" ,@RankedBy_2="+Utils.valNull(RankedBy_2.ToString(), true),DateRanked_1==null?"":" ,@DateRanked_1="+Utils.valNull(Utils.ToDateString(DateRanked_1)),DateRanked_2==null?"":" ,@DateRanked_2="+Utils.valNull(Utils.ToDateString(DateRanked_2)),Notes_1==null?"":" ,@Notes_1="+Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

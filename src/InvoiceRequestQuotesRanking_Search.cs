@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a search object for the data model InvoiceRequestQuotesRanking.
     /// </summary>
-    public class InvoiceRequestQuotesRanking_Search
+    public partial class InvoiceRequestQuotesRanking_Search
     {		
         private string sysDataSP = "dbo.sp_SysData_";
 
@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
         
+        #if REPEAT // built in InvoiceRequestQuotesRanking_Search.2.cs
         public int? EntryID_1 {
             get;
             set;
@@ -95,6 +96,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
+        #endif
 		
         public string Search()
         {	

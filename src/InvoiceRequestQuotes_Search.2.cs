@@ -1,14 +1,11 @@
-using ErpWeb.Extensions;
-using ErpWeb.Extensions.Utilities;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Models;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequestQuotes_Search
+    public partial class InvoiceRequestQuotes_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -51,15 +48,15 @@ namespace ErpWeb.Services.Models
         public bool? IsApprovalComplete_1 { get; set; }
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
         [Display(Name = "InvoiceRequestFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "InvoiceRequestFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "InvoiceRequestFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? InvoiceRequestFK_2 { get; set; }
         [Display(Name = "FromCustomerFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FromCustomerFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "FromCustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? FromCustomerFK_2 { get; set; }
         [Display(Name = "QuoteRef")]
         [MaxLength(50)]
@@ -67,16 +64,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "QuoteDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "QuoteDate_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "QuoteDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? QuoteDate_2 { get; set; }
         [Display(Name = "QuoteAmount")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "QuoteAmount_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "QuoteAmount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? QuoteAmount_2 { get; set; }
         [Display(Name = "CurrencyFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CurrencyFK_2 { get; set; }
         [Display(Name = "Notes")]
         [MaxLength(100)]
@@ -84,16 +81,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ApprovedAmount")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "ApprovedAmount_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ApprovedAmount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? ApprovedAmount_2 { get; set; }
         [Display(Name = "ApprovedBy")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ApprovedBy_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ApprovedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? ApprovedBy_2 { get; set; }
         [Display(Name = "DateApproved")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateApproved_1", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "DateApproved_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? DateApproved_2 { get; set; }
         [Display(Name = "IsApprovalComplete")]
         public bool? IsApprovalComplete_2 { get; set; }

@@ -35,6 +35,7 @@ public partial class InvoiceRequestQuotes_Search // InvoiceRequestQuotes
 	private bool? _IsApprovalComplete_2 = null;
 	private string Search_Table = "tbInvoiceRequestQuotes";
 
+	#if REPEAT // built in InvoiceRequestQuotes_Search.2.cs
 	public string Search()
 	{
 		return $@"SELECT * FROM { SysDataSP }.{ Utils.GetSessionValue(Sessions.UserEntryID, "1") }.{ Utils.GetSessionValue(Sessions.SessionID, "1") }{(EntryID_1.HasValue? "." + Utils.valNull(EntryID_1.ToString(), true) : "")}"
@@ -59,5 +60,6 @@ public partial class InvoiceRequestQuotes_Search // InvoiceRequestQuotes
 			+ (DateApproved_2==null? "" : $"{Utils.valNull(Utils.ToDateString(DateApproved_2))}")
 			+ (IsApprovalComplete_1==null? "" : $"{Utils.valNull(IsApprovalComplete_1.ToString(), true)}");
 	}
+	#endif
 }
 }

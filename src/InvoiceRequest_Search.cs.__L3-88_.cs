@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceRequest_Search
+    public partial class InvoiceRequest_Search
     {
         public string SysDataSP { private get; set; } = global::A.OTWB.B(454000);
 

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInvoiceSettlement", Schema = "dbo")]
-    public class InvoiceSettlement
+    public partial class InvoiceSettlement
     {
         private Invoice _InvoiceInvoiceFK;
         private SettlementType _SettlementTypeSettlementTypeFK;
@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref"), MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in Invoice_Settlement.cs
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceSettlementInvoiceFKs")]
         public virtual Invoice InvoiceInvoiceFK
@@ -130,6 +131,7 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK == null ? _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0] : _BankAccountBankAccountFK;
             }
         }
+        #endif
 
         #region api
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
      /// Invoice Settlement Vat record stored in the database.
      /// </summary>
     [Table("tbInvoiceSettlementVat", Schema = "dbo")]
-    public class InvoiceSettlementVat
+    public partial class InvoiceSettlementVat
     {
         // Default constructor for the InvoiceSettlementVat class, used for creating a new instance of the invoice settlement VAT entity with default values.
         public InvoiceSettlementVat() {
@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
          /// <summary>
          /// Gets the invoice record associated with the current invoice settlement VAT record.
          /// </summary>
+        #if REPEAT // built in InvoiceSettlementVat.cs
         [InverseProperty("InvoiceSettlementVatInvoiceFKs")]
         [ForeignKey("InvoiceFK")]
         public virtual Invoice InvoiceInvoiceFK{
@@ -44,6 +45,7 @@ namespace ErpWeb.Services.Models
             return _InvoiceInvoiceFK??(_InvoiceInvoiceFK=DTO.Invoice("WHERE tbInvoice.EntryID=" + InvoiceFK).Result[0]);
             }
         }
+        #endif
         
         Invoice _InvoiceInvoiceFK=null;
 
@@ -84,6 +86,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the settlement type that was used for the current invoice settlement VAT transaction.
         /// </summary>
+        #if REPEAT // built in InvoiceSettlementVat.cs
         [InverseProperty("InvoiceSettlementVatSettlementTypeFKs")]
         [ForeignKey("SettlementTypeFK")]
         public virtual SettlementType SettlementTypeSettlementTypeFK{
@@ -92,6 +95,7 @@ namespace ErpWeb.Services.Models
             return _SettlementTypeSettlementTypeFK??(_SettlementTypeSettlementTypeFK=DTO.SettlementType("WHERE tbSettlementType.EntryID=" + SettlementTypeFK).Result[0]);
             }
         }
+        #endif
         
         SettlementType _SettlementTypeSettlementTypeFK=null;
 
@@ -103,6 +107,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the bank account of the tax authority.
         /// </summary>
+        #if REPEAT // built in InvoiceSettlementVat.cs
         [InverseProperty("InvoiceSettlementVatTaxAuthorityBankAccountFKs")]
         [ForeignKey("TaxAuthorityBankAccountFK")]
         public virtual CustomerBankAccount CustomerBankAccountTaxAuthorityBankAccountFK{
@@ -111,6 +116,7 @@ namespace ErpWeb.Services.Models
             return _CustomerBankAccountTaxAuthorityBankAccountFK??(_CustomerBankAccountTaxAuthorityBankAccountFK=DTO.CustomerBankAccount("WHERE tbCustomerBankAccount.EntryID=" + TaxAuthorityBankAccountFK).Result[0]);
             }
         }
+        #endif
         
         CustomerBankAccount _CustomerBankAccountTaxAuthorityBankAccountFK=null;
 
@@ -122,6 +128,7 @@ namespace ErpWeb.Services.Models
          /// <summary>
          /// Bank Payment associated with the current invoice settlement VAT record.
          /// </summary>
+        #if REPEAT // built in InvoiceSettlementVat.cs
         [InverseProperty("InvoiceSettlementVatBankPaymentFKs")]
         [ForeignKey("BankPaymentFK")]
         public virtual BankPayment BankPaymentBankPaymentFK{
@@ -130,6 +137,7 @@ namespace ErpWeb.Services.Models
             return _BankPaymentBankPaymentFK??(_BankPaymentBankPaymentFK=DTO.BankPayment("WHERE tbBankPayment.EntryID=" + BankPaymentFK).Result[0]);
             }
         }
+        #endif
         
         BankPayment _BankPaymentBankPaymentFK=null;
 
@@ -147,6 +155,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the bank account associated with the current invoice settlement VAT record.
         /// </summary>
+        #if REPEAT // built in InvoiceSettlementVat.cs
         [InverseProperty("InvoiceSettlementVatBankAccountFKs")]
         [ForeignKey("BankAccountFK")]
         public virtual BankAccount BankAccountBankAccountFK{
@@ -155,6 +164,7 @@ namespace ErpWeb.Services.Models
             return _BankAccountBankAccountFK??(_BankAccountBankAccountFK=DTO.BankAccount("WHERE tbBankAccount.EntryID=" + BankAccountFK).Result[0]);
             }
         }
+        #endif
         
         BankAccount _BankAccountBankAccountFK=null;
 

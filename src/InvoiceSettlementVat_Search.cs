@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
-using EntityFramework;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceSettlementVat_Search
+    public partial class InvoiceSettlementVat_Search
     {
         public InvoiceSettlementVat_Search() { }
 
@@ -120,9 +118,11 @@ namespace ErpWeb.Services.Models
         private string sysDataSP = "InvoiceSettlementVat_Search";
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+        #if REPEAT // built in InvoiceSettlementVat.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @nvUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @nvSessionId = " + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true) + ", @InvoiceFK_1 = " + Utils.valNull(InvoiceFK_1.ToString(),true) + ", @InvoiceFK_2 = " + Utils.valNull(InvoiceFK_2.ToString(),true) + ", @Date_1 = " + Utils.valNull(Utils.ToDateString(Date_1)) + ", @Date_2 = " + Utils.valNull(Utils.ToDateString(Date_2)) + ", @VatAmountSettled_1 = " + Utils.valNull(VatAmountSettled_1.ToString(),true) + ", @VatAmountSettled_2 = " + Utils.valNull(VatAmountSettled_2.ToString(),true) + ", @Ref_1 = " + Utils.valNull(Ref_1,false) + ", @BalanceUnsettled_1 = " + Utils.valNull(BalanceUnsettled_1.ToString(),true) + ", @BalanceUnsettled_2 = " + Utils.valNull(BalanceUnsettled_2.ToString(),true) + ", @SettlementTypeFK_1 = " + Utils.valNull(SettlementTypeFK_1.ToString(),true) + ", @SettlementTypeFK_2 = " + Utils.valNull(SettlementTypeFK_2.ToString(),true) + ", @TaxAuthorityBankAccountFK_1 = " + Utils.valNull(TaxAuthorityBankAccountFK_1.ToString(),true) + ", @TaxAuthorityBankAccountFK_2 = " + Utils.valNull(TaxAuthorityBankAccountFK_2.ToString(),true) + ", @BankPaymentFK_1 = " + Utils.valNull(BankPaymentFK_1.ToString(),true) + ", @BankPaymentFK_2 = " + Utils.valNull(BankPaymentFK_2.ToString(),true) + ", @BankTransferDate_1 = " + Utils.valNull(Utils.ToDateString(BankTransferDate_1)) + ", @BankTransferDate_2 = " + Utils.valNull(Utils.ToDateString(BankTransferDate_2)) + ", @BankAccountFK_1 = " + Utils.valNull(BankAccountFK_1.ToString(),true) + ", @BankAccountFK_2 = " + Utils.valNull(BankAccountFK_2.ToString(),true);
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
 
     [Table("tbInvoiceSettlementWht", Schema = "dbo")]
-    public class InvoiceSettlementWht
+    public partial class InvoiceSettlementWht
     {
         public InvoiceSettlementWht()
         {
@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in InvoiceSettlementWht.cs
         [InverseProperty("InvoiceSettlementWhtInvoiceSettlementFKs")]
         [ForeignKey("InvoiceSettlementFK")]
         public virtual Invoice InvoiceInvoiceFK
@@ -112,9 +113,11 @@ namespace ErpWeb.Services.Models
                 return _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice(A.OTWB.B(227363) + InvoiceFK.ToString()).Result[0]);
             }
         }
+        #endif
         private Invoice _InvoiceInvoiceFK;
 
 
+        #if REPEAT // built in InvoiceSettlementWht.cs
         [InverseProperty("InvoiceSettlementWhtSettlementTypeFKs")]
         [ForeignKey("SettlementTypeFK")]
         public virtual SettlementType SettlementTypeSettlementTypeFK
@@ -124,8 +127,10 @@ namespace ErpWeb.Services.Models
                 return _SettlementTypeSettlementTypeFK ?? (_SettlementTypeSettlementTypeFK = DTO.SettlementType(A.OTWB.B(459734) + SettlementTypeFK.ToString()).Result[0]);
             }
         }
+        #endif
         private SettlementType _SettlementTypeSettlementTypeFK;
 
+        #if REPEAT // built in InvoiceSettlementWht.cs
         [ForeignKey("TaxAuthorityBankAccountFK")]
         [InverseProperty("InvoiceSettlementWhtTaxAuthorityBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTaxAuthorityBankAccountFK
@@ -135,9 +140,11 @@ namespace ErpWeb.Services.Models
                 return _CustomerBankAccountTaxAuthorityBankAccountFK ?? (_CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount(A.OTWB.B(459841) + TaxAuthorityBankAccountFK.ToString()).Result[0]);
             }
         }
+        #endif
         private CustomerBankAccount _CustomerBankAccountTaxAuthorityBankAccountFK;
 
 
+        #if REPEAT // built in InvoiceSettlementWht.cs
         [InverseProperty("InvoiceSettlementWhtBankPaymentFKs")]
         [ForeignKey("BankPaymentFK")]
         public virtual BankPayment BankPaymentBankPaymentFK
@@ -147,8 +154,10 @@ namespace ErpWeb.Services.Models
                 return _BankPaymentBankPaymentFK ?? (_BankPaymentBankPaymentFK = DTO.BankPayment(A.OTWB.B(180871) + BankPaymentFK.ToString()).Result[0]);
             }
         }
+        #endif
         private BankPayment _BankPaymentBankPaymentFK;
 
+        #if REPEAT // built in InvoiceSettlementWht.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("InvoiceSettlementWhtBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -158,6 +167,7 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(A.OTWB.B(28819) + BankAccountFK.ToString()).Result[0]);
             }
         }
+        #endif
         private BankAccount _BankAccountBankAccountFK;
 
 

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in InvoiceSettlementWht_Search.cs
         public string Search()
         {
             return "DECLARE @" + SysDataSP + " varchar(50) = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SysDataSP_ varchar(30) = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -35,5 +36,6 @@ namespace ErpWeb.Services.Models
                     ", @BankAccountFK_2 = " + Utils.valNull(BankAccountFK_2.ToString(), isNumber: true) +
                     "";
         }
+        #endif
     }
 }

@@ -9,7 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in InvoiceSettlementWht.2.cs
     [Table("tbInvoiceSettlementWht" , Schema = "dbo")]
+    #endif
     public partial class InvoiceSettlementWht
     {
 
@@ -56,7 +58,9 @@ namespace ErpWeb.Services.Models
 
 
         #region  _DB_Relations
+    #if REPEAT // built in InvoiceSettlementWht.2.cs
     private Invoice _InvoiceInvoiceFK;
+    #endif
         [ForeignKey("InvoiceSettlementFK")]
         [InverseProperty("InvoiceSettlementWhtInvoiceSettlementFKs")]
         public virtual Invoice InvoiceInvoiceFK
@@ -73,7 +77,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in InvoiceSettlementWht.2.cs
         private SettlementType _SettlementTypeSettlementTypeFK;
+        #endif
         [ForeignKey("SettlementTypeFK")]
         [InverseProperty("InvoiceSettlementWhtSettlementTypeFKs")]
         public virtual SettlementType SettlementTypeSettlementTypeFK
@@ -90,7 +96,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in InvoiceSettlementWht.2.cs
         private CustomerBankAccount _CustomerBankAccountTaxAuthorityBankAccountFK;
+        #endif
         [ForeignKey("TaxAuthorityBankAccountFK")]
         [InverseProperty("InvoiceSettlementWhtTaxAuthorityBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTaxAuthorityBankAccountFK
@@ -107,7 +115,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in InvoiceSettlementWht.2.cs
         private BankPayment _BankPaymentBankPaymentFK;
+        #endif
         [ForeignKey("BankPaymentFK")]
         [InverseProperty("InvoiceSettlementWhtBankPaymentFKs")]
         public virtual BankPayment BankPaymentBankPaymentFK
@@ -124,7 +134,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in InvoiceSettlementWht.2.cs
         private BankAccount _BankAccountBankAccountFK;
+        #endif
         [ForeignKey("BankAccountFK")]
         [InverseProperty("InvoiceSettlementWhtBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -147,6 +159,7 @@ namespace ErpWeb.Services.Models
         
         #region  ✅Table_Read
         static string XSql = " ";
+        #if REPEAT // built in InvoiceSettlementWht.2.cs
         public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {
             return " EXEC   " + SysDataSP + "          "
@@ -188,6 +201,7 @@ namespace ErpWeb.Services.Models
             + ",@Search = " + Utils.valNull(search)
             + ",@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

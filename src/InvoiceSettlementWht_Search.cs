@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class InvoiceSettlementWht_Search
+    public partial class InvoiceSettlementWht_Search
     {
         private string SearchSPName = "InvoiceSettlementWht_Search";
 

@@ -1,15 +1,15 @@
 using System;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class Invoice_Search
+	public partial class Invoice_Search
 	{
+		#if REPEAT // built in Invoice_Search.cs
 		private int? _EntryID_1;
 		private bool? _IsPayable_1;
 		private int? _InvoiceRequestFK_1;
@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 		private string _PaymentRef_2;
 		private int? _IssuedBy_2;
 		private int? _PayableBy_2;
+		#endif
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1
 		{
@@ -818,10 +819,12 @@ namespace ErpWeb.Services.Models
 		}
 		
 		
+		#if REPEAT // built in Invoice_Search.cs
 		public string Search()
 		{
 			return " exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1.HasValue ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "") + (IsPayable_1.HasValue ? ",@IsPayable_1=N'" + Utils.valNull(IsPayable_1.ToString(), true) : "") + (InvoiceRequestFK_1.HasValue ? ",@InvoiceRequestFK_1=N'" + Utils.valNull(InvoiceRequestFK_1.ToString(), true) : "") + (InvoiceRequestFK_2.HasValue ? ",@InvoiceRequestFK_2=N'" + Utils.valNull(InvoiceRequestFK_2.ToString(), true) : "") + (ToFromEmployeeFK_1.HasValue ? ",@ToFromEmployeeFK_1=N'" + Utils.valNull(ToFromEmployeeFK_1.ToString(), true) : "") + (ToFromEmployeeFK_2.HasValue ? ",@ToFromEmployeeFK_2=N'" + Utils.valNull(ToFromEmployeeFK_2.ToString(), true) : "") + (ToFromCustomerFK_1.HasValue ? ",@ToFromCustomerFK_1=N'" + Utils.valNull(ToFromCustomerFK_1.ToString(), true) : "") + (ToFromCustomerFK_2.HasValue ? ",@ToFromCustomerFK_2=N'" + Utils.valNull(ToFromCustomerFK_2.ToString(), true) : "") + (InvoiceRef_1 != null ? ",@InvoiceRef_1=N'" + Utils.valNull(InvoiceRef_1, false) : "") + (InvoiceDate_1.HasValue ? ",@InvoiceDate_1=N'" + Utils.valNull(Utils.ToDateString(InvoiceDate_1)) : "") + (InvoiceDate_2.HasValue ? ",@InvoiceDate_2=N'" + Utils.valNull(Utils.ToDateString(InvoiceDate_2)) : "") + (DateReceived_1.HasValue ? ",@DateReceived_1=N'" + Utils.valNull(Utils.ToDateString(DateReceived_1)) : "") + (DateReceived_2.HasValue ? ",@DateReceived_2=N'" + Utils.valNull(Utils.ToDateString(DateReceived_2)) : "") + (GrossInvoiceAmount_1.HasValue ? ",@GrossInvoiceAmount_1=N'" + Utils.valNull(GrossInvoiceAmount_1.ToString(), true) : "") + (GrossInvoiceAmount_2.HasValue ? ",@GrossInvoiceAmount_2=N'" + Utils.valNull(GrossInvoiceAmount_2.ToString(), true) : "") + (TaxIncluded_1.HasValue ? ",@TaxIncluded_1=N'" + Utils.valNull(TaxIncluded_1.ToString(), true) : "") + (TaxIncluded_2.HasValue ? ",@TaxIncluded_2=N'" + Utils.valNull(TaxIncluded_2.ToString(), true) : "") + (TaxDeducted_1.HasValue ? ",@TaxDeducted_1=N'" + Utils.valNull(TaxDeducted_1.ToString(), true) : "") + (TaxDeducted_2.HasValue ? ",@TaxDeducted_2=N'" + Utils.valNull(TaxDeducted_2.ToString(), true) : "") + (CustomerRecipientAccountFK_1.HasValue ? ",@CustomerRecipientAccountFK_1=N'" + Utils.valNull(CustomerRecipientAccountFK_1.ToString(), true) : "") + (CustomerRecipientAccountFK_2.HasValue ? ",@CustomerRecipientAccountFK_2=N'" + Utils.valNull(CustomerRecipientAccountFK_2.ToString(), true) : "") + (EmployeeRecipientAccountFK_1.HasValue ? ",@EmployeeRecipientAccountFK_1=N'" + Utils.valNull(EmployeeRecipientAccountFK_1.ToString(), true) : "") + (EmployeeRecipientAccountFK_2.HasValue ? ",@EmployeeRecipientAccountFK_2=N'" + Utils.valNull(EmployeeRecipientAccountFK_2.ToString(), true) : "") + (CurrencyFK_1.HasValue ? ",@CurrencyFK_1=N'" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2.HasValue ? ",@CurrencyFK_2=N'" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (JobFK_1.HasValue ? ",@JobFK_1=N'" + Utils.valNull(JobFK_1.ToString(), true) : "") + (JobFK_2.HasValue ? ",@JobFK_2=N'" + Utils.valNull(JobFK_2.ToString(), true) : "") + (IsCancelled_1.HasValue ? ",@IsCancelled_1=N'" + Utils.valNull(IsCancelled_1.ToString(), true) : "") + (IsApprovalComplete_1.HasValue ? ",@IsApprovalComplete_1=N'" + Utils.valNull(IsApprovalComplete_1.ToString(), true) : "") + (DueDays_1.HasValue ? ",@DueDays_1=N'" + Utils.valNull(DueDays_1.ToString(), true) : "") + (DueDays_2.HasValue ? ",@DueDays_2=N'" + Utils.valNull(DueDays_2.ToString(), true) : "") + (DueDate_1.HasValue ? ",@DueDate_1=N'" + Utils.valNull(Utils.ToDateString(DueDate_1)) : "") + (DueDate_2.HasValue ? ",@DueDate_2=N'" + Utils.valNull(Utils.ToDateString(DueDate_2)) : "") + (IsRecurring_1.HasValue ? ",@IsRecurring_1=N'" + Utils.valNull(IsRecurring_1.ToString(), true) : "") + (RecurringFrequencyFK_1.HasValue ? ",@RecurringFrequencyFK_1=N'" + Utils.valNull(RecurringFrequencyFK_1.ToString(), true) : "") + (RecurringFrequencyFK_2.HasValue ? ",@RecurringFrequencyFK_2=N'" + Utils.valNull(RecurringFrequencyFK_2.ToString(), true) : "") + (RecurringStartMonth_1.HasValue ? ",@RecurringStartMonth_1=N'" + Utils.valNull(RecurringStartMonth_1.ToString(), true) : "") + (RecurringStartMonth_2.HasValue ? ",@RecurringStartMonth_2=N'" + Utils.valNull(RecurringStartMonth_2.ToString(), true) : "") + (RecurringStartYear_1.HasValue ? ",@RecurringStartYear_1=N'" + Utils.valNull(RecurringStartYear_1.ToString(), true) : "") + (RecurringStartYear_2.HasValue ? ",@RecurringStartYear_2=N'" + Utils.valNull(RecurringStartYear_2.ToString(), true) : "") + (PostingChartFK_1.HasValue ? ",@PostingChartFK_1=N'" + Utils.valNull(PostingChartFK_1.ToString(), true) : "") + (PostingChartFK_2.HasValue ? ",@PostingChartFK_2=N'" + Utils.valNull(PostingChartFK_2.ToString(), true) : "") + (Notes_1 != null ? ",@Notes_1=N'" + Utils.valNull(Notes_1, false) : "") + (PaymentRef_1 != null ? ",@PaymentRef_1=N'" + Utils.valNull(PaymentRef_1, false) : "") + (IssuedBy_1.HasValue ? ",@IssuedBy_1=N'" + Utils.valNull(IssuedBy_1.ToString(), true) : "") + (IssuedBy_2.HasValue ? ",@IssuedBy_2=N'" + Utils.valNull(IssuedBy_2.ToString(), true) : "") + (PayableBy_1.HasValue ? ",@PayableBy_1=N'" + Utils.valNull(PayableBy_1.ToString(), true) : "") + (PayableBy_2.HasValue ? ",@PayableBy_2=N'" + Utils.valNull(PayableBy_2.ToString(), true) : "") + "";
 		}
+		#endif
 		
 	}
 }

@@ -186,7 +186,9 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private Nullable<int> _PayableBy_2;
 
+		#if REPEAT // built in Invoice_Search.2.cs
 		private string _SysDataSP = "[Invoice_SelectSP]";
+		#endif
 		 
 		
         #endregion

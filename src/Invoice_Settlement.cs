@@ -16,11 +16,13 @@ namespace ErpWeb.Services.Models
         /// Each backing field caches one related row so the lookup behind its property runs at most
         /// once per instance; a null field means "not loaded yet".
         /// </summary>
+        #if REPEAT // built in InvoiceSettlement.cs
         private Invoice _InvoiceInvoiceFK;
         private SettlementType _SettlementTypeSettlementTypeFK;
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
         private BankPayment _BankPaymentBankPaymentFK;
         private BankAccount _BankAccountBankAccountFK;
+        #endif
 
         // A 4 Invoice (Many To One)
         [ForeignKey("InvoiceFK")]
@@ -115,34 +117,44 @@ namespace ErpWeb.Services.Models
         /// use the invariant culture so page values never pick up locale grouping; for example
         /// pageNo 2 and pageSize 25 give ",pageNo : 2,pageSize : 25".
         /// </summary>
+        #if REPEAT // built in InvoiceSettlement.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",pageNo : " + pageNo.ToString(CultureInfo.InvariantCulture) + ",pageSize : " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Same request header as ALL, but with a row position key instead of paging; the id is
         /// written in the invariant culture.
         /// </summary>
+        #if REPEAT // built in InvoiceSettlement.cs
         public static string RowFirst(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowFirst : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceSettlement.cs
         public static string RowLast(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowLast : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceSettlement.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowPrevious : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in InvoiceSettlement.cs
         public static string RowNext(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowNext : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     } // InvoiceSettlement
 
     public partial class InvoiceSettlement_Search
@@ -153,9 +165,11 @@ namespace ErpWeb.Services.Models
         /// while dates are first turned into text by ToDateString and then pass through valNull
         /// without it, so the two kinds are handled differently.
         /// </summary>
+        #if REPEAT // built in InvoiceSettlement_Search.cs
         public String Search()
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : {" + "EntryID_1 : " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",EntryID_2 : " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",InvoiceFK_1 : " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_1.ToString(), true) + ",InvoiceFK_2 : " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_2.ToString(), true) + ",Date_1 : " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(Date_1)) + ",Date_2 : " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(Date_2)) + ",AmountSettled_1 : " + ErpWeb.Services.MyCode.Utils.valNull(AmountSettled_1.ToString(), true) + ",AmountSettled_2 : " + ErpWeb.Services.MyCode.Utils.valNull(AmountSettled_2.ToString(), true) + ",WhtDeducted_1 : " + ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_1.ToString(), true) + ",WhtDeducted_2 : " + ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_2.ToString(), true) + ",Ref_1 : " + ErpWeb.Services.MyCode.Utils.valNull(Ref_1) + ",BalanceUnsettled_1 : " + ErpWeb.Services.MyCode.Utils.valNull(BalanceUnsettled_1.ToString(), true) + ",BalanceUnsettled_2 : " + ErpWeb.Services.MyCode.Utils.valNull(BalanceUnsettled_2.ToString(), true) + ",SettlementTypeFK_1 : " + ErpWeb.Services.MyCode.Utils.valNull(SettlementTypeFK_1.ToString(), true) + ",SettlementTypeFK_2 : " + ErpWeb.Services.MyCode.Utils.valNull(SettlementTypeFK_2.ToString(), true) + ",CustomerBankAccountFK_1 : " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true) + ",CustomerBankAccountFK_2 : " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true) + ",BankPaymentFK_1 : " + ErpWeb.Services.MyCode.Utils.valNull(BankPaymentFK_1.ToString(), true) + ",BankPaymentFK_2 : " + ErpWeb.Services.MyCode.Utils.valNull(BankPaymentFK_2.ToString(), true) + ",BankTransferDate_1 : " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BankTransferDate_1)) + ",BankTransferDate_2 : " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BankTransferDate_2)) + ",BankAccountFK_1 : " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",BankAccountFK_2 : " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true);
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbipList", Schema = "dbo")]
-	public class IpList
+	public partial class IpList
     {
         /* Custom Header Properties Start */
 
@@ -135,9 +135,11 @@ namespace ErpWeb.Services.Models
         /***************[Calculated PropertiesEnd]*******************/
 
         /***************[ToString, ToStringJson, ToUrlParameters]*******************/
+        #if REPEAT // built in ipLists.cs
         public string _ModelName { get { return "IpList"; } }
         public string _TableName { get { return "tbipList"; } }
         public string _SelectSQL { get { return "Select EntryID, Email, ipAddress, AccessDate, AccessCount, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, IsBlocked, IsPrivacyAccepted from tbipList"; } } 
+        #endif
 
         public override string ToString()
         {
@@ -179,10 +181,12 @@ namespace ErpWeb.Services.Models
 			return SQL;
         }
 
+        #if REPEAT // built in ipLists.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("~null", "");
         }
+        #endif
         /***************[ToStringOverrides]*******************/
 
         /***************[ToStringOverridesEnd]*******************/
@@ -251,7 +255,7 @@ namespace ErpWeb.Services.Models
 		/***************[GetterMethodsEnd]*******************/
 
 	}
-    public class IpList_Search
+    public partial class IpList_Search
     {
         private int? _entryID1;
         [Display(Name = "EntryID")]
@@ -312,9 +316,11 @@ namespace ErpWeb.Services.Models
         public bool? IsPrivacyAccepted_2 { get { return _isPrivacyAccepted2; } set { _isPrivacyAccepted2 = value; } }
         private string _sysDataSP = "BRALEVAN_LicenseRegistration.dbo.spGenericSelectUserRight_SysData";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in IpList_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (Email_1 == null ? "" : " and Email like " + Utils.valNull(Email_1, false)) + "" + (ipAddress_1 == null ? "" : " and ipAddress like " + Utils.valNull(ipAddress_1, false)) + "" + (AccessDate_1 == null ? "" : " and AccessDate >= " + Utils.valNull(Utils.ToDateString(AccessDate_1))) + "" + (AccessDate_2 == null ? "" : " and AccessDate <= " + Utils.valNull(Utils.ToDateString(AccessDate_2))) + "" + (AccessCount_1 == null ? "" : " and AccessCount >= " + Utils.valNull(AccessCount_1.ToString(), true)) + "" + (AccessCount_2 == null ? "" : " and AccessCount <= " + Utils.valNull(AccessCount_2.ToString(), true)) + "" + (IsBlocked_1 == null ? "" : " and IsBlocked >= " + Utils.valNull(IsBlocked_1.ToString(), true)) + "" + (IsPrivacyAccepted_1 == null ? "" : " and IsPrivacyAccepted >= " + Utils.valNull(IsPrivacyAccepted_1.ToString(), true)) + "";
         }
+        #endif
     }
 }

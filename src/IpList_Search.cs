@@ -8,8 +8,9 @@ namespace ErpWeb.Services.Models
     /// Holds optional filter bounds for a visitor-address search. Only non-null properties are
     /// added to the query string, so null means "no filter on this field".
     /// </summary>
-    public class IpList_Search
+    public partial class IpList_Search
     {
+        #if REPEAT // built in IpList.cs
         public Int32? EntryID_1 { get; set; }
         public String Email_1 { get; set; }
         public String ipAddress_1 { get; set; }
@@ -24,9 +25,12 @@ namespace ErpWeb.Services.Models
         public Nullable<Int32> AccessCount_2 { get; set; }
         public Nullable<bool> IsBlocked_2 { get; set; }
         public Nullable<bool> IsPrivacyAccepted_2 { get; set; }
+        #endif
 
         private String _SysDataSP = "";
+        #if REPEAT // built in IpList.cs
         public String SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public IpList_Search() { }
 

@@ -1,20 +1,13 @@
 namespace ErpWeb.Services.Models
 {
-    using Common;
-    using Enums;
-    using ErpWeb.Models.Generic;
-    using ErpWeb.Models.DataClasses;
+    using static Common;
     using ErpWeb.Services.MyCode;
     using System.Web;
     using ErpWeb.Services.Controllers;
-    using Common.DatabaseAccessLayer;
-    using ErpWeb.Data.Generic;
     using Newtonsoft.Json;
-    using ErpWeb.Generic.ServicesLayer;
-    using ErpWeb.Business.Logic;
     using System.ComponentModel.DataAnnotations;
     
-    public class IppFundingAccount_Search{
+    public partial class IppFundingAccount_Search{
 
         [Display(Name="EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Resources.Views.V3FormQualificationLib;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 // --------------------------------------
 
 [Table("tbJob", Schema="dbo")]
-  public class Job
+  public partial class Job
   {
 
 

@@ -11,10 +11,13 @@ namespace ErpWeb.Services.Models
     [Table("tbJob", Schema = "dbo")]
     public partial class Job
     {
+        #if REPEAT // built in Job.2.cs
         public String _ModelName { get { return "Job"; } }
         public String _TableName { get { return "tbJob"; } }
         public String _SelectSQL { get { return "SELECT * FROM tbJob "; } }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public override string ToString() => ToStringUrlParameters().Replace(@"""", "'").Replace("&", "&amp;").Replace("?", "");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@"""", "'").Replace("&", "&amp;").Replace("'-1'", "null").Replace("'true'", "1").Replace("'false'", "0");
         public string ToStringUrlParameters(bool withParents = false)
@@ -38,7 +41,9 @@ namespace ErpWeb.Services.Models
                 "";
         }
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(@"""", "");
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("JobParentFKs")]
         public virtual Job JobParentFK { get { return (this.ParentFK.HasValue ? _JobParentFK ?? (_JobParentFK = DTO.Job_X("EntryID=" + this.ParentFK.ToString())[0]) : null); } } private Job _JobParentFK;
@@ -54,227 +59,317 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ContractAwardFK")]
         [InverseProperty("JobContractAwardFKs")]
         public virtual ContractAward ContractAwardContractAwardFK { get { return (this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("EntryID=" + this.ContractAwardFK.ToString())[0]) : null); } } private ContractAward _ContractAwardContractAwardFK;
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<BankDeposit>> BankDepositJobFKs(string sqlFilter = "")
         {
             return (ICollection<BankDeposit>)(await DTO.BankDeposit_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<BankTransaction>> BankTransactionJobFKs(string sqlFilter = "")
         {
             return (ICollection<BankTransaction>)(await DTO.BankTransaction_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<Budget>> BudgetJobFKs(string sqlFilter = "")
         {
             return (ICollection<Budget>)(await DTO.Budget_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionJobFKs(string sqlFilter = "")
         {
             return (ICollection<CreditNotesTransaction>)(await DTO.CreditNotesTransaction_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<GLTrans>> GLTransJobFKs(string sqlFilter = "")
         {
             return (ICollection<GLTrans>)(await DTO.GLTrans_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<GoodsIssuance>> GoodsIssuanceJobFKs(string sqlFilter = "")
         {
             return (ICollection<GoodsIssuance>)(await DTO.GoodsIssuance_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<Invoice>> InvoiceJobFKs(string sqlFilter = "")
         {
             return (ICollection<Invoice>)(await DTO.Invoice_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<InvoiceDetails>> InvoiceDetailsJobFKs(string sqlFilter = "")
         {
             return (ICollection<InvoiceDetails>)(await DTO.InvoiceDetails_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<InvoiceRequest>> InvoiceRequestJobFKs(string sqlFilter = "")
         {
             return (ICollection<InvoiceRequest>)(await DTO.InvoiceRequest_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<Job>> JobParentFKs(string sqlFilter = "")
         {
             return (ICollection<Job>)(await DTO.Job_X($"ParentFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAccountingTaxFees>)(await DTO.JobAccountingTaxFees_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAdvancePayment>> JobAdvancePaymentJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAdvancePayment>)(await DTO.JobAdvancePayment_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAdvancePayment>> JobAdvancePaymentSettlementJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAdvancePayment>)(await DTO.JobAdvancePayment_X($"JobSettlementFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAdvert>> JobAdvertJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAdvert>)(await DTO.JobAdvert_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAirfare>> JobAirfareJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAirfare>)(await DTO.JobAirfare_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAllowance>> JobAllowanceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAllowance>)(await DTO.JobAllowance_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobAuditFees>> JobAuditFeesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobAuditFees>)(await DTO.JobAuditFees_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobBandwidth>> JobBandwidthJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobBandwidth>)(await DTO.JobBandwidth_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobBuildingInsurance>)(await DTO.JobBuildingInsurance_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobBuildingMtce>> JobBuildingMtceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobBuildingMtce>)(await DTO.JobBuildingMtce_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobContractPayment>> JobContractPaymentJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobContractPayment>)(await DTO.JobContractPayment_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobCustomsClearance>> JobCustomsClearanceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobCustomsClearance>)(await DTO.JobCustomsClearance_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobDrivingLicense>> JobDrivingLicenseJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobDrivingLicense>)(await DTO.JobDrivingLicense_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobElectricty>> JobElectrictyJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobElectricty>)(await DTO.JobElectricty_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobEntertainement>> JobEntertainementJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobEntertainement>)(await DTO.JobEntertainement_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobEquipmentMtce>)(await DTO.JobEquipmentMtce_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobFuelSupply>> JobFuelSupplyJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobFuelSupply>)(await DTO.JobFuelSupply_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobGenFuel>> JobGenFuelJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobGenFuel>)(await DTO.JobGenFuel_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobGenMtce>> JobGenMtceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobGenMtce>)(await DTO.JobGenMtce_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobHotelStay>> JobHotelStayJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobHotelStay>)(await DTO.JobHotelStay_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobLegalFees>> JobLegalFeesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobLegalFees>)(await DTO.JobLegalFees_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobMedical>> JobMedicalJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobMedical>)(await DTO.JobMedical_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobSoftwareDevelopmentFees>)(await DTO.JobSoftwareDevelopmentFees_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobSoftwareLicenseFees>)(await DTO.JobSoftwareLicenseFees_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobSupplies>> JobSuppliesJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobSupplies>)(await DTO.JobSupplies_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobTax>> JobTaxJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobTax>)(await DTO.JobTax_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobTelephone>> JobTelephoneJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobTelephone>)(await DTO.JobTelephone_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobTradingLicensePermits>)(await DTO.JobTradingLicensePermits_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobTraining>> JobTrainingJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobTraining>)(await DTO.JobTraining_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobTransportFare>> JobTransportFareJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobTransportFare>)(await DTO.JobTransportFare_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobVehicleFuel>> JobVehicleFuelJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobVehicleFuel>)(await DTO.JobVehicleFuel_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobVehicleInsurance>)(await DTO.JobVehicleInsurance_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobVehicleLicense>> JobVehicleLicenseJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobVehicleLicense>)(await DTO.JobVehicleLicense_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public async virtual Task<ICollection<JobVehicleMtce>> JobVehicleMtceJobFKs(string sqlFilter = "")
         {
             return (ICollection<JobVehicleMtce>)(await DTO.JobVehicleMtce_X($"JobFK={EntryID}{(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)}"));
         }
+        #endif
 
+        #if REPEAT // built in Job.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + Job.SysDataSP + " @Act='all'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -306,5 +401,6 @@ namespace ErpWeb.Services.Models
                     ", @Search = " + Utils.valNull(search) +
                     ", @ID = " + id.ToString(CultureInfo.InvariantCulture) +
                     "";
+        #endif
     }
 }

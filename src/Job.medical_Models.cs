@@ -10,10 +10,12 @@ namespace ErpWeb.Services.Models
 {
     #region Search_PMedicalPayments (2145)
    
-    public class JobMedical_Search
+    public partial class JobMedical_Search
     {
         private string _SysDataSP = A.OTWB.B(1166583);
+        #if REPEAT // built in JobMedical_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #region Properties
 

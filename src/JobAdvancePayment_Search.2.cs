@@ -4,11 +4,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.SqlClient;
 using ErpWeb.Services.Models;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobAdvancePayment_Search
+    public partial class JobAdvancePayment_Search
     {
         public JobAdvancePayment_Search()
         {
@@ -17,11 +16,13 @@ namespace ErpWeb.Services.Models
         #region ' ---------- Properties ---------- '
 
         string _SysDataSP = "spGetERPSearch__JobAdvancePayment";
+        #if REPEAT // built in JobAdvancePayment_Search.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         #endregion
 

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobAdvert_Search
+    public partial class JobAdvert_Search
     {
         public JobAdvert_Search() { }
 

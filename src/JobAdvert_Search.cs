@@ -10,9 +10,13 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class JobAdvert_Search
     {
+        #if REPEAT // built in JobAdvert_Search.2.cs
         public JobAdvert_Search() { }
+        #endif
 
+        #if REPEAT // built in JobAdvert_Search.2.cs
         public string SysDataSP { private get; set; } = "JobAdvert_Search";
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? entryID_1 = null;
@@ -74,6 +78,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the EXEC statement with every assigned value passed as a parameter.
         /// </summary>
+        #if REPEAT // built in JobAdvert_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -105,6 +110,7 @@ namespace ErpWeb.Services.Models
                 + (!ItemCount_2.HasValue ? "" : ", @ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true))
                 ;
         }
+        #endif
 
     }
 }

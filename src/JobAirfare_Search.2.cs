@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class JobAirfare_Search
+	public partial class JobAirfare_Search
 	{
 		public JobAirfare_Search ()
 		{
@@ -132,7 +132,9 @@ namespace ErpWeb.Services.Models
         public int? ItemCount_2 { get; set; }
 
 
+		#if REPEAT // built in JobAirfare_Search.cs
 		public string SysDataSP{ private get; set;} = Globals.GetStoredProcedureName ("JobAirfare");
+		#endif
 
 		public string Search ()
 		{

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListSearch]
 		/// </summary>
+		#if REPEAT // built in JobAirfare_Search.2.cs
 		public string Search()
 		{ 
 			return $"exec { SysDataSP } 'ListSearch', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}" +  
@@ -47,5 +48,6 @@ namespace ErpWeb.Services.Models
         			(ItemCount_2.HasValue? $", {MyCode.Utils.valNull(ItemCount_2.ToString(), true)}":"") +
         			"";
 		}
+		#endif
 	}
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
@@ -18,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// end value (suffix _2), and Search turns the filled-in ones into a request string for
     /// SysDataSP.
     /// </summary>
-    public class JobAllowance_Search
+    public partial class JobAllowance_Search
     {
         #region properties
 

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {    
     [Table("tbJobApplicant", Schema = "dbo")]
-    public class JobApplicant
+    public partial class JobApplicant
     {
         public JobApplicant()
         {
@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
 		/// <param name="withParents">true include parents, false no parents</param>
         /// <returns>{param=value|param=value...}</returns>
+        #if REPEAT // built in JobApplicant.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -259,6 +260,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef.ToString() + "|") +
                 "";
         }
+        #endif
         
         /// <summary>
         /// Url of this data
@@ -420,6 +422,7 @@ namespace ErpWeb.Services.Models
 			set { _sysDataSP = value; }
 		}
 
+        #if REPEAT // built in JobApplicant.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "exec " + _sysDataSP + " a, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
@@ -456,5 +459,6 @@ namespace ErpWeb.Services.Models
             +  "@row_search='"+ Utils.valNull(search) + "', "
             +  "@row_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -62,7 +62,9 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// ErpWeb.Services.Models.JobApplicant POCO (Plain Old CLR Object).
 	/// </summary>
+	#if REPEAT // built in JobApplicant.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbJobApplicant", Schema = "dbo")]
+	#endif
 	public partial class JobApplicant
 	{
 		private int _EntryID;
@@ -84,21 +86,27 @@ namespace ErpWeb.Services.Models
 		private bool _IsDeleted;
 		private long _SysRowVersion;
 		private string _SysRef;
+		#if REPEAT // built in JobApplicant.2.cs
 		public string _ModelName { get { return "JobApplicant"; } }
 		public string _TableName { get { return "tbJobApplicant"; } }
 		public string _SelectSQL { get { return "vwJobApplicant"; } }
+		#endif
 
 		private static string SP = "sysDataSP";
 
+		#if REPEAT // built in JobApplicant.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "&amp;").Replace("&", "&amp;").Replace("\"", "");
 		}
+		#endif
 
+		#if REPEAT // built in JobApplicant.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "&amp;").Replace("&", "&amp;").Replace("ExternalID", "externalID").Replace("IsEdit", "isEdit").Replace("WhereParam", "whereParam");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -130,10 +138,12 @@ namespace ErpWeb.Services.Models
 				+ "";
 		}
 
+		#if REPEAT // built in JobApplicant.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("\"", "");
 		}
+		#endif
 
 
 
@@ -141,82 +151,102 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<EmploymentApplication>> EmploymentApplicationJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.EmploymentApplication_X("vwEmploymentApplication where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<Expertise>> ExpertiseJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.Expertise_X("vwExpertise where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantAttachment>> JobApplicantAttachmentJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantAttachment_X("vwJobApplicantAttachment where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantEmail>> JobApplicantEmailJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantEmail_X("vwJobApplicantEmail where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantPhone>> JobApplicantPhoneJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantPhone_X("vwJobApplicantPhone where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.NoncorporateWorkHistory_X("vwNoncorporateWorkHistory where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<Qualification>> QualificationJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.Qualification_X("vwQualification where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
+		#endif
 
 		/// <summary>
 		/// Returns Title
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("TitleFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantTitleFKs")]
 		public virtual Title TitleTitleFK
 		{
 			get { return TitleFK == null ? null : _TitleTitleFK ?? (_TitleTitleFK = DTO.Title_X("vwTitle where EntryID=" + TitleFK.ToString())[0]); }
 		}
+		#endif
 		private Title _TitleTitleFK;
 		/// <summary>
 		/// Returns AddressCountry
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("Nationality")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNationalitys")]
 		public virtual AddressCountry AddressCountryNationality
 		{
 			get { return Nationality == null ? null : _AddressCountryNationality ?? (_AddressCountryNationality = DTO.AddressCountry_X("vwAddressCountry where EntryID=" + Nationality.ToString())[0]); }
 		}
+		#endif
 		private AddressCountry _AddressCountryNationality;
 		/// <summary>
 		/// Returns Noncorporate
 		/// </summary>
+		#if REPEAT // built in JobApplicant.2.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK
 		{
 			get { return NoncorporateFK == null ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("vwNoncorporate where EntryID=" + NoncorporateFK.ToString())[0]); }
 		}
+		#endif
 		private Noncorporate _NoncorporateNoncorporateFK;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

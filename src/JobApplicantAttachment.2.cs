@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	using System.Xml.Serialization;
 
 	[Table("tbJobApplicantAttachment", Schema = "dbo")]
-	public class JobApplicantAttachment
+	public partial class JobApplicantAttachment
 	{
 		
 		public JobApplicantAttachment()
@@ -219,67 +219,95 @@ namespace ErpWeb.Services.Models
 
     } // end of class JobApplicantAttachment
 
-    public class JobApplicantAttachment_Search
+    public partial class JobApplicantAttachment_Search
     {
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "JobApplicantFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? JobApplicantFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "MimeType")]
         [MaxLength(150)]
         public string MimeType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "Notes")]
         [MaxLength(50)]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AttachmentType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "JobApplicantFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "JobApplicantFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? JobApplicantFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? FileSize_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "MimeType")]
         [MaxLength(150)]
         public string MimeType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "Notes")]
         [MaxLength(50)]
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         [Display(Name = "AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AttachmentType_2 { get; set; }
+        #endif
 
         private String _SysDataSP = A.OTWB.B(463423);
 
@@ -289,6 +317,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in JobApplicantAttachment.cs
         public String Search()
         {
             return A.OTWB.B(5722) + SysDataSP
@@ -306,6 +335,7 @@ namespace ErpWeb.Services.Models
             + ((AttachmentType_1 != null) ? (A.OTWB.B(24357) + Utils.valNull(AttachmentType_1.ToString(), true)) : "")
             + ((AttachmentType_2 != null) ? (A.OTWB.B(24402) + Utils.valNull(AttachmentType_2.ToString(), true)) : "");
         }
+        #endif
         
     } // end of JobApplicantAttachment_Search
     

@@ -13,13 +13,16 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     #region JobApplicantAttachment
+    #if REPEAT // built in JobApplicantAttachment.2.cs
     [Table("tbJobApplicantAttachment", Schema = "dbo")]
+    #endif
     public partial class JobApplicantAttachment
     {
         private JobApplicant _JobApplicantJobApplicantFK;
         private JobApplicantAttachmentType _JobApplicantAttachmentTypeAttachmentType;
         private static string _sysKey = "";
 
+        #if REPEAT // built in JobApplicantAttachment.2.cs
         public string _ModelName { get { return "JobApplicantAttachment"; } }
         public string _TableName { get { return "tbJobApplicantAttachment"; } }
         public string _SelectSQL { get { return "SELECT T.[EntryID], T.[JobApplicantFK], T.[Filename], T.[FileSize], T.[MimeType], T.[Notes], T.[FileData], T.[AttachmentType], T.[CreatedBy], T.[CreatedOn], T.[UpdatedBy], T.[UpdatedOn], T.[IsDeleted], T.[SysRowVersion], T.[SysRef] FROM dbo.[tbJobApplicantAttachment] AS T"; } }
@@ -43,8 +46,10 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("&EntryID=", "").Replace("&[JSON]", "").Replace("&", "");
         }
+        #endif
         #region ParentsFKs
 
+        #if REPEAT // built in JobApplicantAttachment.2.cs
         [InverseProperty("JobApplicantAttachmentJobApplicantFKs")]
         [ForeignKey(nameof(JobApplicantFK))]
         public virtual JobApplicant JobApplicantJobApplicantFK
@@ -57,10 +62,12 @@ namespace ErpWeb.Services.Models
         {
             get { return !this.AttachmentType.HasValue ? null : _JobApplicantAttachmentTypeAttachmentType ?? (_JobApplicantAttachmentTypeAttachmentType = DTO.JobApplicantAttachmentType_X("WHERE EntryID = " + (this.AttachmentType).ToString())[0]); }
         }
+        #endif
         #endregion ParentsFKs
 
         #region ChildrenFKs
         #endregion ChildrenFKs
+        #if REPEAT // built in JobApplicantAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC [dbo].spSysData" + SysDataSP + @"
@@ -107,6 +114,7 @@ namespace ErpWeb.Services.Models
             @Search = " + Utils.valNull(search) + @",
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
+        #endif
     }
     #endregion JobApplicantAttachment
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region JobApplicant_Search
 
-    public class JobApplicant_Search
+    public partial class JobApplicant_Search
     {
         private string _SysDataSP = "Pr_Sys_Get_Data";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
@@ -21,76 +21,110 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "ApplicantFullName")]
         [MaxLength(250)]
         public string ApplicantFullName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "FirstName")]
         [MaxLength(150)]
         public string FirstName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "LastName")]
         [MaxLength(150)]
         public string LastName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "TitleFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TitleFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "BirthDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? BirthDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Sex")]
         [MaxLength(1)]
         public string Sex_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "PlacefBirth")]
         [MaxLength(150)]
         public string PlacefBirth_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Nationality")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? Nationality_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "ContactAddress")]
         [MaxLength(250)]
         public string ContactAddress_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(1000)]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "NoncorporateFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? NoncorporateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "ApplicantFullName")]
         [MaxLength(250)]
         public string ApplicantFullName_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "FirstName")]
         [MaxLength(150)]
         public string FirstName_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "LastName")]
         [MaxLength(150)]
         public string LastName_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "TitleFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "TitleFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? TitleFK_2 { get; set; }
+        #endif
 
         [Display(Name = "BirthDate")]
         [DataType(DataType.Date)]
@@ -98,35 +132,48 @@ namespace ErpWeb.Services.Models
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "BirthDate_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? BirthDate_2 { get; set; }
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Sex")]
         [MaxLength(1)]
         public string Sex_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "PlacefBirth")]
         [MaxLength(150)]
         public string PlacefBirth_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Nationality")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "Nationality_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? Nationality_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "ContactAddress")]
         [MaxLength(250)]
         public string ContactAddress_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(1000)]
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in JobApplicant_Search.cs
         [Display(Name = "NoncorporateFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "NoncorporateFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? NoncorporateFK_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Search
+        #if REPEAT // built in JobApplicant_Search.cs
         public string Search()
         {
             return
@@ -152,6 +199,7 @@ namespace ErpWeb.Services.Models
                             + (NoncorporateFK_2 == null ? "" : ", 'NoncorporateFK_2*=" + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true))
             ;
         }
+        #endif
 
         #endregion
     }

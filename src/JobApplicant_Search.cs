@@ -206,11 +206,13 @@ namespace ErpWeb.Services.Models
             set { this._BirthDate_1 = value; }
         }
 
+        #if REPEAT // built in JobApplicant_Search.2.cs
         public Nullable<DateTime> BirthDate_2
         {
             get { return _BirthDate_2; }
             set { this._BirthDate_2 = value; }
         }
+        #endif
         #endregion BirthDate
 
         #region Sex

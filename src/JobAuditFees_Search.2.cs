@@ -1,6 +1,6 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.ComponentModel.DataAnnotations; using System.ComponentModel.DataAnnotations.Schema; using System.Text.RegularExpressions; using System.Net; using System.Net.Http; using System.Threading.Tasks; using ErpWeb.Services.MyCode;  namespace ErpWeb.Services.Models { 
 
-public class JobAuditFees_Search{ 
+public partial class JobAuditFees_Search{ 
 
 [Display(Name = "EntryID")]
 [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -158,7 +158,9 @@ public int? CostAllocation_2 {get;set;}
 [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value",CompareToPropertyName ="ItemCount_1",OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public int? ItemCount_2 {get;set;}
+#if REPEAT // built in JobAuditFees_Search.cs
 private string _SysDataSP="Pms.Proc_JobAuditFees_SEL";public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+#endif
 
 
 public string Search()

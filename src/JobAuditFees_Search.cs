@@ -6,12 +6,15 @@ namespace ErpWeb.Services.Models {
 	{
 		public JobAuditFees_Search() {}
 		
+        #if REPEAT // built in JobAuditFees_Search.2.cs
         private string _SysDataSP = @"sysdata_s";
+        #endif
 		public string SysDataSP {
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
 		
+		#if REPEAT // built in JobAuditFees_Search.2.cs
 		public string Search() {
 			return 
 				$@"EXEC {SysDataSP} 18, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}'" + 
@@ -43,6 +46,7 @@ namespace ErpWeb.Services.Models {
 				$@"{(!this.ItemCount_2.HasValue ? "" : @", @ItemCount_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.ItemCount_2.ToString(), true))}" + 
 				"";
 		}
+		#endif
 		
 	}
 }

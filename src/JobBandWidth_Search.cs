@@ -1,13 +1,11 @@
-using ErpWeb.Services.Helper;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobBandwidth_Search
+    public partial class JobBandwidth_Search
     {
 
         string _sysDataSP = "erp_Search_Job_Bandwidth";
@@ -151,6 +149,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? ItemCount_2 { get; set; }
 
+        #if REPEAT // built in JobBandwidth_.cs
         public string Search()
         {
             return (""
@@ -187,5 +186,6 @@ namespace ErpWeb.Services.Models
             + (ItemCount_2 == null ? "" : ", @pItemCount2 = " + Utils.valNull(ItemCount_2.ToString(), true))
             );
         }
+        #endif
     }
 }

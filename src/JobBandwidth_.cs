@@ -204,7 +204,9 @@ namespace ErpWeb.Services.Models
 
     public partial class JobBandwidth_Search
     {
+        #if REPEAT // built in JobBandWidth_Search.cs
         public string SysDataSP { private get; set; } = "wxbvvtwio9vuzc5z5x0nkmlj";
+        #endif
         public string Search()
         {
             return "Exec "

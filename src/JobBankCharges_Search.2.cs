@@ -1,5 +1,4 @@
 using System;
-using ErpWeb.Models.Shared;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
@@ -7,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class JobBankCharges_Search
+	public partial class JobBankCharges_Search
 	{
 
 		#region Fields
@@ -145,7 +144,9 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Display(Name = "ItemCount")]
 		public int? ItemCount_2 { get { return _itemCount2; } set { _itemCount2 = value; } }
 
+		#if REPEAT // built in JobBankCharges_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 		#endregion
 
 

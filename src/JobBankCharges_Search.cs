@@ -66,7 +66,9 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _ItemCount_2;
  
+		#if REPEAT // built in JobBankCharges_Search.2.cs
 		string _SysDataSP = "SysDataSP";
+		#endif
  
 		public string SysDataSP
 		{
@@ -75,6 +77,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in JobBankCharges_Search.2.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -99,5 +102,6 @@ namespace ErpWeb.Services.Models
 				+ (!ItemCount_1.HasValue ? "" : ",@ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true))
 				+ (!ItemCount_2.HasValue ? "" : ",@ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class JobBuildingInsurance_Search
+  public partial class JobBuildingInsurance_Search
   {
     [Display(Name = "EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

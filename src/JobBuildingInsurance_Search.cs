@@ -176,8 +176,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Stored procedure used for data access.
 		/// </summary>
+		#if REPEAT // built in JobBuildingInsurance_Search.2.cs
 		private string _SysDataSP = @"sysJobBuildingInsurance_DTO";
+		#endif
 
+		#if REPEAT // built in JobBuildingInsurance_Search.2.cs
 		public string SysDataSP
 		{
 			set { _SysDataSP = value; }
@@ -187,5 +190,6 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID,"1")}','{Utils.GetSessionValue(Sessions.SessionID,"1")}'{(EntryID_1.HasValue ? ","+ Utils.valNull(EntryID_1.ToString(), true) :"")}{(EntryID_2.HasValue ? ","+ Utils.valNull(EntryID_2.ToString(), true) :"")}{(JobFK_1.HasValue ? ","+ Utils.valNull(JobFK_1.ToString(), true) :"")}{(JobFK_2.HasValue ? ","+ Utils.valNull(JobFK_2.ToString(), true) :"")}{(PropertyInsuranceFK_1.HasValue ? ","+ Utils.valNull(PropertyInsuranceFK_1.ToString(), true) :"")}{(PropertyInsuranceFK_2.HasValue ? ","+ Utils.valNull(PropertyInsuranceFK_2.ToString(), true) :"")}{(Amount_1.HasValue ? ","+ Utils.valNull(Amount_1.ToString(), true) :"")}{(Amount_2.HasValue ? ","+ Utils.valNull(Amount_2.ToString(), true) :"")}{(CurrencyFK_1.HasValue ? ","+ Utils.valNull(CurrencyFK_1.ToString(), true) :"")}{(CurrencyFK_2.HasValue ? ","+ Utils.valNull(CurrencyFK_2.ToString(), true) :"")}{(TransDate_1.HasValue ? ","+ Utils.valNull(Utils.ToDateString(TransDate_1)) :"")}{(TransDate_2.HasValue ? ","+ Utils.valNull(Utils.ToDateString(TransDate_2)) :"")}{(Reference_1 != null ? ","+ Utils.valNull(Reference_1, false) :"")}{(Notes_1 != null ? ","+ Utils.valNull(Notes_1, false) :"")}{(CostAllocation_1.HasValue ? ","+ Utils.valNull(CostAllocation_1.ToString(), true) :"")}{(CostAllocation_2.HasValue ? ","+ Utils.valNull(CostAllocation_2.ToString(), true) :"")}{(ItemCount_1.HasValue ? ","+ Utils.valNull(ItemCount_1.ToString(), true) :"")}{(ItemCount_2.HasValue ? ","+ Utils.valNull(ItemCount_2.ToString(), true) :"")}";
 		}
+		#endif
 	} // End Class
 } // End Namespace

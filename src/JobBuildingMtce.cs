@@ -131,9 +131,10 @@ namespace ErpWeb.Services.Models
     }
 
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class JobBuildingMtce_Search
+    public partial class JobBuildingMtce_Search
     {
         # region Attributes
+        #if REPEAT // built in JobBuildingMtce_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? JobFK_1 { get; set; }
@@ -158,9 +159,12 @@ namespace ErpWeb.Services.Models
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_1 { get; set; }
         public int? ItemCount_2 { get; set; }
+        #endif
 
         private string __SysDataSP = "DC.Erp_JobBuildingMtce";
+        #if REPEAT // built in JobBuildingMtce_Search.cs
         public string SysDataSP { private get { return __SysDataSP; } set { __SysDataSP = value; } }
+        #endif
         # endregion // Attributes
 
         # region SP

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Globalization;
-using ErpDB;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -172,6 +171,7 @@ namespace ErpWeb.Services.Models
 	{
 		public JobContractPayment_Search() { }
 		public string SysDataSP { private get; set; } = "jsp_Data_Manager_Select";
+		#if REPEAT // built in JobContractPayment_Search.cs
 		public string Search()
 		{
 			return 
@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
 			 + (ItemCount_2.HasValue ?	", @ItemCount_2=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCount_2.ToString(), true) : "")
 	;
 		}
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

@@ -3,12 +3,11 @@ using System.Web;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobContractPayment_Search
+	public partial class JobContractPayment_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? S_EntryID_1;
@@ -224,7 +223,9 @@ namespace ErpWeb.Services.Models
 		}
 		
 		private string S_SysDataSP = "ope_proc_CRUD_JobContractPayment_Search";
+		#if REPEAT // built in JobContractPayment.cs
 		public string SysDataSP { private get { return S_SysDataSP; } set { S_SysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// and the matching _2 property is its end. Any bound left null is left out of the command
     /// text.
     /// </summary>
-    public class JobCustomsClearance_Search
+    public partial class JobCustomsClearance_Search
     {
         /// <summary>
         /// Prefix placed in front of the header in Search(). Callers can replace it but not read it

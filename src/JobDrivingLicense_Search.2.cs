@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class JobDrivingLicense_Search
+    public partial class JobDrivingLicense_Search
     {
         private int? _EntryID_1;
 
@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
         /// Generates a procedure to be executed for record(s) search.
         /// </summary>
         /// <returns>generated procedure</returns>
+        #if REPEAT // built in JobDrivingLicense_Search.cs
         public string Search()
         {
             return
@@ -256,5 +257,6 @@ namespace ErpWeb.Services.Models
                 (ItemCount_2.HasValue ? ", @ItemCount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ItemCount_2.ToString(), true) : "") +
                 "";
         }
+        #endif
     }
 }

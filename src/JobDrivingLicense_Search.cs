@@ -5,12 +5,15 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-   public   class JobDrivingLicense_Search
+   public   partial class JobDrivingLicense_Search
     {
         #region Properties
+        #if REPEAT // built in JobDrivingLicense_Search.2.cs
         public string SysDataSP { private get; set; } = "ErpDb.SysData";
+        #endif
 
         #region Comment 
+        #if REPEAT // built in JobDrivingLicense_Search.2.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? EntryID_2 { get; set; }
         public Int32? JobFK_1 { get; set; }
@@ -31,6 +34,7 @@ namespace ErpWeb.Services.Models
         public Int32? CostAllocation_2 { get; set; }
         public Int32? ItemCount_1 { get; set; }
         public Int32? ItemCount_2 { get; set; }
+        #endif
         #endregion
 
         #endregion Properties       

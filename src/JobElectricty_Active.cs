@@ -168,12 +168,16 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _costAllocation2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _itemCount2;
 
+        #if REPEAT // built in JobElectricty_Search.cs
         public string Search()
         {
           return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue ? OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) : "") + (!JobFK_1.HasValue ? "" : OTWB.B(229591) + Utils.valNull(JobFK_1.ToString(), true)) + (!JobFK_2.HasValue ? "" : OTWB.B(229618) + Utils.valNull(JobFK_2.ToString(), true)) + (!AddressLocationFK_1.HasValue ? "" : OTWB.B(243792) + Utils.valNull(AddressLocationFK_1.ToString(), true)) + (!AddressLocationFK_2.HasValue ? "" : OTWB.B(243843) + Utils.valNull(AddressLocationFK_2.ToString(), true)) + (!MetreReading_1.HasValue ? "" : OTWB.B(1164543) + Utils.valNull(MetreReading_1.ToString(), true)) + (!MetreReading_2.HasValue ? "" : OTWB.B(1164584) + Utils.valNull(MetreReading_2.ToString(), true)) + (!ServiceProviderFK_1.HasValue ? "" : OTWB.B(741166) + Utils.valNull(ServiceProviderFK_1.ToString(), true)) + (!ServiceProviderFK_2.HasValue ? "" : OTWB.B(741217) + Utils.valNull(ServiceProviderFK_2.ToString(), true)) + (!Amount_1.HasValue ? "" : OTWB.B(26928) + Utils.valNull(Amount_1.ToString(), true)) + (!Amount_2.HasValue ? "" : OTWB.B(26957) + Utils.valNull(Amount_2.ToString(), true)) + (!CurrencyFK_1.HasValue ? "" : OTWB.B(190519) + Utils.valNull(CurrencyFK_1.ToString(), true)) + (!CurrencyFK_2.HasValue ? "" : OTWB.B(190556) + Utils.valNull(CurrencyFK_2.ToString(), true)) + (!TransDate_1.HasValue ? "" : OTWB.B(184220) + Utils.valNull(Utils.ToDateString(TransDate_1))) + (!TransDate_2.HasValue ? "" : OTWB.B(184255) + Utils.valNull(Utils.ToDateString(TransDate_2))) + (Reference_1 == null ? "" : OTWB.B(353255) + Utils.valNull(Reference_1, false)) + (Notes_1 == null ? "" : OTWB.B(17503) + Utils.valNull(Notes_1, false)) + (!CostAllocation_1.HasValue ? "" : OTWB.B(1163963) + Utils.valNull(CostAllocation_1.ToString(), true)) + (!CostAllocation_2.HasValue ? "" : OTWB.B(1164008) + Utils.valNull(CostAllocation_2.ToString(), true)) + (!ItemCount_1.HasValue ? "" : OTWB.B(1164053) + Utils.valNull(ItemCount_1.ToString(), true)) + (!ItemCount_2.HasValue ? "" : OTWB.B(1164088) + Utils.valNull(ItemCount_2.ToString(), true));
         }
+        #endif
 
+        #if REPEAT // built in JobElectricty_Search.cs
         public string SysDataSP { set; private get; } = OTWB.B(1164504);
+        #endif
 
     }
 

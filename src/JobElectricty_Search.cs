@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobElectricty_Search
+    public partial class JobElectricty_Search
     {
         public JobElectricty_Search()
         {

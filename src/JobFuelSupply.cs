@@ -178,8 +178,9 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class JobFuelSupply_Search
+    public partial class JobFuelSupply_Search
     {
+        #if REPEAT // built in JobFuelSupply_Search.cs
         public int? EntryID_1 { get; set; }
         public int? JobFK_1 { get; set; }
         public int? FuelTypeFK_1 { get; set; }
@@ -208,9 +209,11 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_2 { get; set; }
+        #endif
 
 
         private String _SysDataSP = "dbo.usp_sys_GetEntityList"; public String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in JobFuelSupply_Search.cs
         public String Search()
         {
             return "exec " + this.SysDataSP + " @EntryUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -243,5 +246,6 @@ namespace ErpWeb.Services.Models
                     + (!this.ItemCount_2.HasValue ? "" : ", @ItemCount_2 = " + Utils.valNull(this.ItemCount_2.ToString(), true))
                     + "";
         }
+        #endif
     }
 }

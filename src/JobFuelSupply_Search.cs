@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobFuelSupply_Search
+    public partial class JobFuelSupply_Search
     {
         public JobFuelSupply_Search()
         {
@@ -113,8 +113,10 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? ItemCount_2 { get; set; }
 
+        #if REPEAT // built in JobFuelSupply.cs
         private string _SysDataSP = "spSRchJobFuelSupply";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {

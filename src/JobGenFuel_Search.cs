@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobGenFuel_Search
+    public partial class JobGenFuel_Search
     {
         private int? _EntryID_1;
         private int? _JobFK_1;
@@ -241,10 +241,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the stored procedure that returns the sysdata for this module
         /// </summary>
+        #if REPEAT // built in JobGenFuel.Search.cs
         public string SysDataSP {private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         /// <summary>
         /// Generate search string from bound properties
         /// </summary>
+        #if REPEAT // built in JobGenFuel.Search.cs
         public string Search() 
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
@@ -274,5 +277,6 @@ namespace ErpWeb.Services.Models
                 + (ItemCount_2.HasValue ? ",@ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(),true) : "")
                 ;
         }
+        #endif
     }
 }

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
         private string _sysDataSP = "sysDataSp_Mtce";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in JobGenMtce_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
@@ -211,5 +212,6 @@ namespace ErpWeb.Services.Models
                     (!ItemCount_1.HasValue ? "" : ",@ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true)) +
                     (!ItemCount_2.HasValue ? "" : ",@ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System.Web;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-        public class JobGenMtce_Search
+        public partial class JobGenMtce_Search
         {
 
 
@@ -323,7 +322,9 @@ namespace ErpWeb.Services.Models
 
 
 
+    #if REPEAT // built in JobGenMtce.cs
     public string SysDataSP { private get { return fSysDataSP; } set { fSysDataSP = value; } }
+    #endif
 
     public string Search()
     {

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Interfaces;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -263,6 +262,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in JobLegalFees_Search.cs
         public string Search()
         {
             return $"exec {SysDataSP} "
@@ -296,5 +296,6 @@ namespace ErpWeb.Services.Models
             + (ItemCount_2.HasValue ? ", @ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true) : "")
             + "";
         }
+        #endif
     }
 }

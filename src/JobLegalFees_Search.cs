@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -12,7 +11,7 @@ using ErpWeb.Services.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobLegalFees_Search
+    public partial class JobLegalFees_Search
     {
         private string _sysDataSP = global::A.OTWB.B(1181607);
 
@@ -146,11 +145,13 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? ItemCount_2 { get; set; }
 
+        #if REPEAT // built in JobLegalFees.cs
         public string SysDataSP
         {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #endif
 
         private static string NumberFilter(string prefix, object value)
         {

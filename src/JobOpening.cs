@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models {
     [Table("tbJobOpening", Schema = "dbo")]
-    public class JobOpening {
+    public partial class JobOpening {
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
         [Key]
@@ -79,13 +79,17 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
+        #if REPEAT // built in JobOpeningModel.cs
         public override string ToString() {
             return ToStringUrlParameters(false).Replace("[", "").Replace("]", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in JobOpeningModel.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("[", "").Replace("]", "").Replace("%5B", "[").Replace("%5D", "]").Replace("{ID}", "");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
             return ""
@@ -104,9 +108,11 @@ namespace ErpWeb.Services.Models {
             ;
         }
 
+        #if REPEAT // built in JobOpeningModel.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("&", "").Replace("EntryID=&", "").Replace("[", "");
         }
+        #endif
 
         public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
@@ -164,7 +170,7 @@ namespace ErpWeb.Services.Models {
         }
     }
 
-    public class JobOpening_Search {
+    public partial class JobOpening_Search {
 
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -210,6 +216,7 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in JobOpening_SearchModel.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
                          + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
@@ -221,5 +228,6 @@ namespace ErpWeb.Services.Models {
                          + (Location_1 == null ? "" : ",@Location_1=" + Utils.valNull(Location_1, false))
                          + "";
         }
+        #endif
     }
 }

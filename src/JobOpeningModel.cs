@@ -21,9 +21,11 @@ namespace ErpWeb.Services.Models
 		#region FetchFK_ Methods
 		#endregion
 		#region Table Properties
+		#if REPEAT // built in JobOpening.cs
 		public string _ModelName => @"JobOpening";
 		public string _TableName => @"[dbo].[tbJobOpening]";
 		public string _SelectSQL => @"tbJobOpening.EntryID, tbJobOpening.JobName, tbJobOpening.Summary, tbJobOpening.Description, tbJobOpening.Location, tbJobOpening.CreatedBy, tbJobOpening.CreatedOn, tbJobOpening.UpdatedBy, tbJobOpening.UpdatedOn, tbJobOpening.IsDeleted, tbJobOpening.SysRowVersion";
+		#endif
 		#endregion Table Properties.
 
 		#region ToString Methods
@@ -46,6 +48,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Return URL Query format string
 		/// </summary>
+		#if REPEAT // built in JobOpening.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return @"&" +
@@ -61,6 +64,7 @@ namespace ErpWeb.Services.Models
 @"IsDeleted=" + this.IsDeleted.ToString() + @"&" +  
 @"SysRowVersion=" + this.SysRowVersion.ToString() + @""; 
 		}
+		#endif
 
 		/// <summary>
 		/// Return parameters only
@@ -77,10 +81,12 @@ namespace ErpWeb.Services.Models
 /// <summary>
 /// Get child JobApplicantJobOpeningFK by table tbJobApplicant, this Model.EntryID = JobApplicant.JobOpeningID
 /// </summary>
+#if REPEAT // built in JobOpening.cs
 public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(string sqlFilter = "")
  { 
 	return await new JobApplicant_ViewModel().JobApplicantJobOpeningFKs(this, sqlFilter);		
 }
+#endif
 
 #endregion
 
@@ -90,11 +96,14 @@ public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(s
 
 		#region Basic CRUD.		
 		#region StoreProcedure.
+		#if REPEAT // built in JobOpening.cs
 		public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25)
 		{
 			return @"exec " + SysDataSP + @"_JobOpening_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in JobOpening.cs
 		public static string RowFirst(int id, string search = @"")
 		{
 			return @"exec " + SysDataSP + @"_JobOpening_RowFirst " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
@@ -111,6 +120,7 @@ public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(s
 		{
 			return @"exec " + SysDataSP + @"_JobOpening_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion StoreProcedure.
 		#endregion Basic CRUD.
 		#endregion Methods

@@ -188,7 +188,9 @@ namespace ErpWeb.Services.Models
 
     public partial class JobProfessionalFees_Search
     {
+        #if REPEAT // built in JobProfessionalFees_Search.cs
         public JobProfessionalFees_Search() { }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _EntryID_1;
@@ -254,6 +256,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "dbo.SP_FB_ALL";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in JobProfessionalFees_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'DataSearch', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
@@ -288,5 +291,6 @@ namespace ErpWeb.Services.Models
                 + ""
             ;
         }
+        #endif
     }
 }

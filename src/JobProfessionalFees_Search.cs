@@ -4,7 +4,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobProfessionalFees_Search
+	public partial class JobProfessionalFees_Search
 	{
 
 				public JobProfessionalFees_Search()
@@ -153,7 +153,9 @@ namespace ErpWeb.Services.Models
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Int32? ItemCount_2 { get; set; }
 
+		#if REPEAT // built in JobProfessionalFees.cs
 		public string SysDataSP { private get; set; } = "pjobProfForSearch";
+		#endif
 
 		
 		public string Search()

@@ -196,10 +196,11 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class JobSoftwareDevelopmentFees_Search
+    public partial class JobSoftwareDevelopmentFees_Search
     {
         public string SysDataSP { private get; set; } = "[dbo].[par_tbJobSoftwareDevelopmentFees]";
 
+        #if REPEAT // built in JobSoftwareDevelopmentFees_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? JobFK_1 { get; set; }
@@ -226,6 +227,7 @@ namespace ErpWeb.Services.Models
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_1 { get; set; }
         public int? ItemCount_2 { get; set; }
+        #endif
 
         public string Search()
         {

@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobSoftwareDevelopmentFees_Search
+    public partial class JobSoftwareDevelopmentFees_Search
     {
         public JobSoftwareDevelopmentFees_Search()
         {
@@ -135,6 +134,7 @@ namespace ErpWeb.Services.Models
 		public Int32? ItemCount_2 { get; set; }
 		#endregion properties
 
+		#if REPEAT // built in JobSoftwareDevelopmentFees.cs
 		public string SysDataSP { private get; set; }
         public string Search()
         {
@@ -166,5 +166,6 @@ namespace ErpWeb.Services.Models
 			+ (ItemCount_2 == null ? "" : ", @ItemCount_2 = " + Utils.valNull(ItemCount_2.ToString(), true))
 			;
         }
+		#endif
     }
 }

@@ -123,8 +123,9 @@ namespace ErpWeb.Services.Models
 		}
 	}
 	
-    public class JobSoftwareLicenseFees_Search
+    public partial class JobSoftwareLicenseFees_Search
 	{
+        #if REPEAT // built in JobSoftwareLicenseFees_Search.OTWB.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? JobFK_1 { get; set; }
@@ -139,12 +140,15 @@ namespace ErpWeb.Services.Models
         public DateTime? TransDate_2 { get; set; }
         public string Reference_1 { get; set; }
         public string Notes_1 { get; set; }
+        #endif
         public string SysRef_1 { get; set; }
         public string SysRef_2 { get; set; }
+        #if REPEAT // built in JobSoftwareLicenseFees_Search.OTWB.cs
         public int? CostAllocation_1 { get; set; }
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_1 { get; set; }
         public int? ItemCount_2 { get; set; }
+        #endif
 
 		private string _SysDataSP = A.OTWB.B(1182289);
 		public string SysDataSP

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobSoftwareLicenseFees_Search
+    public partial class JobSoftwareLicenseFees_Search
     {
 
     [Display(Name = "EntryID")]
@@ -82,17 +82,21 @@ namespace ErpWeb.Services.Models
     [GenericCompare(CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public int? ItemCount_2 { get; set; }
 
+        #if REPEAT // built in JobSoftwareLicenseFees.cs
         private string _SysDataSP = "Proposal_Five.dbo.JobSoftwareLicenseFeesSel";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in JobSoftwareLicenseFees.cs
         public string Search()
         {
             return " exec " + SysDataSP + " 'Search', @SessionUserEntryFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + 
                 (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (JobFK_1 != null ? ", @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true) : "") + (JobFK_2 != null ? ", @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true) : "") + (SoftwareFK_1 != null ? ", @SoftwareFK_1 = " + Utils.valNull(SoftwareFK_1.ToString(), true) : "") + (SoftwareFK_2 != null ? ", @SoftwareFK_2 = " + Utils.valNull(SoftwareFK_2.ToString(), true) : "") + (Amount_1 != null ? ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) : "") + (Amount_2 != null ? ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) : "") + (CurrencyFK_1 != null ? ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2 != null ? ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (TransDate_1 != null ? ", @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) : "") + (TransDate_2 != null ? ", @TransDate_2 = " + Utils.valNull(Utils.ToDateString(TransDate_2)) : "") + (Reference_1 != null ? ", @Reference_1 = " + Utils.valNull(Reference_1, false) : "") + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, false) : "") + (CostAllocation_1 != null ? ", @CostAllocation_1 = " + Utils.valNull(CostAllocation_1.ToString(), true) : "") + (CostAllocation_2 != null ? ", @CostAllocation_2 = " + Utils.valNull(CostAllocation_2.ToString(), true) : "") + (ItemCount_1 != null ? ", @ItemCount_1 = " + Utils.valNull(ItemCount_1.ToString(), true) : "") + (ItemCount_2 != null ? ", @ItemCount_2 = " + Utils.valNull(ItemCount_2.ToString(), true) : "");
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobSupplies_Search				
+	public partial class JobSupplies_Search				
 	{
 		[Display(Name="EntryID")]
 		[RegularExpression("^\\d+$",ErrorMessage = "Please enter only numbers")]
@@ -172,7 +172,9 @@ namespace ErpWeb.Services.Models
 		public int? ItemCount_2 { get; set; }	
 
 		string _SysDataSP = "CReplus_JobSupplies_S";
+		#if REPEAT // built in JobSupplies_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; }set { _SysDataSP = value; } }
+		#endif
 
 
 		public string Search()

@@ -344,7 +344,9 @@ namespace ErpWeb.Services.Models
 
 		#region Properties
 
+		#if REPEAT // built in JobTax_Search.cs
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+		#endif
 		#endregion Properties
 
 		#region Methods

@@ -5,13 +5,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
 using ErpWeb;
-using ErpWeb.Common;
-using ErpWeb.Services.Common;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobTax_Search
+	public partial class JobTax_Search
 	{    
 		
 		//EntryID
@@ -323,6 +321,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>
 		/// Stored procedure call for search criteria
 		/// </returns>
+		#if REPEAT // built in JobTax.cs
 		public string Search()
 		{
 			string _sp = " EXEC " + QuoteProcedureName(this.SysDataSP);
@@ -356,6 +355,7 @@ namespace ErpWeb.Services.Models
 			_sp = _sp + ((this.ItemCount_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.ItemCount_2.ToString(), true) );
 			return _sp;
 		}
+		#endif
 
 		private static string QuoteProcedureName(string name)
 		{

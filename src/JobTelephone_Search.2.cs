@@ -1,17 +1,14 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Email_Notification;
-using ErpWeb.Services.Core.Validations;
 using System.Web;
 using System.Web.Mvc;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;
-using ErpWeb.Services.Core;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobTelephone_Search
+	public partial class JobTelephone_Search
 	{
 		#region Members
 		[Display(Name = "EntryID")]

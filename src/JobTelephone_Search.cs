@@ -3,10 +3,8 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Web.Configuration;
-using A117B0D4424F54D46;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Utils.Paging;
 
 namespace ErpWeb.Services.Models
 {
@@ -80,18 +78,23 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _ItemCount_2;
 
+        #if REPEAT // built in JobTelephone_Search.2.cs
         private string _SysDataSP = WebConfigurationManager.AppSettings[Wrf("_DB_CurrentERP_Active")];
+        #endif
 
         #endregion
 
+        #if REPEAT // built in JobTelephone_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         #region Search & Paging
 
+        #if REPEAT // built in JobTelephone_Search.2.cs
         public string Search()
         {
             string Search = _SysDataSP + ".[ixdatro_" + "Search_Job" + "Tel" + "eph" + "one]" + " '" + GetSessionValue(Sessions.UserEntryID) + "', '" + GetSessionValue(Sessions.SessionID) + "'"
@@ -118,6 +121,7 @@ namespace ErpWeb.Services.Models
             ;
             return Search;
         }
+        #endif
 
         #endregion
     }

@@ -173,7 +173,9 @@ namespace ErpWeb.Services.Models
     {
         /* ---- Stored Procedures ---- */
         private string _sysDataSP = "spJobTradingLicensePermits_Select";
+        #if REPEAT // built in JobTradingLicensePermits_Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         /* ---- Search Functions ---- */
         public string Search()

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class JobTradingLicensePermits_Search
+	public partial class JobTradingLicensePermits_Search
 	{
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public JobTradingLicensePermits_Search() { }
 
+		#if REPEAT // built in JobTradingLicensePermits_.cs
 		public string Search()
 		{
             return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
@@ -123,5 +124,6 @@ namespace ErpWeb.Services.Models
 				+ (this.ItemCount_2!=null ? ", @ItemCount_2=" + Utils.valNull(this.ItemCount_2.ToString(), true) : "")
 			;
 		}
+		#endif
 	}
 }

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-    public class JobTraining_Search
+    public partial class JobTraining_Search
     {
         public JobTraining_Search()
         {
@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in JobTraining_Search.cs
         public string Search()
         {
             string sSQL = SysDataSP + ".ap.JobTraining where UserEntry=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID);
@@ -132,5 +133,6 @@ namespace ErpWeb.Services.Models
             sSQL += (ItemCount_2 == null ? "" : " and ItemCount <= " + MyCode.Utils.valNull(ItemCount_2.ToString(), true));
             return sSQL;
         }
+        #endif
     }
 }

@@ -5,7 +5,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class JobTraining_Search
     {
+        #if REPEAT // built in JobTraining_Search.2.cs
         public string SysDataSP { private get; set; } = "Trn.pJobTraining";
+        #endif
         public string Search()
         {
             return "exec " + SysDataSP

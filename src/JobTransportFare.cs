@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using A117B0D4424F54D46;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-public class JobTransportFare_Search
+public partial class JobTransportFare_Search
 {
     private string sysDataSP = "JobTransportFare_Search";
     [Display(Name = "EntryID")]
@@ -112,10 +112,12 @@ public class JobTransportFare_Search
             sysDataSP = value;
         }
     }
+    #if REPEAT // built in JobTransportFare_Search.cs
     public string Search()
     {
         return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
                 (this.EntryID_1 != null ? ",EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (this.EntryID_2 != null ? ",EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + (this.JobFK_1 != null ? ",JobFK_1=" + Utils.valNull(this.JobFK_1.ToString(), true) : "") + (this.JobFK_2 != null ? ",JobFK_2=" + Utils.valNull(this.JobFK_2.ToString(), true) : "") + (this.NoncorporateFK_1 != null ? ",NoncorporateFK_1=" + Utils.valNull(this.NoncorporateFK_1.ToString(), true) : "") + (this.NoncorporateFK_2 != null ? ",NoncorporateFK_2=" + Utils.valNull(this.NoncorporateFK_2.ToString(), true) : "") + (this.TransportModeFK_1 != null ? ",TransportModeFK_1=" + Utils.valNull(this.TransportModeFK_1.ToString(), true) : "") + (this.TransportModeFK_2 != null ? ",TransportModeFK_2=" + Utils.valNull(this.TransportModeFK_2.ToString(), true) : "") + (this.StartLocationFK_1 != null ? ",StartLocationFK_1=" + Utils.valNull(this.StartLocationFK_1.ToString(), true) : "") + (this.StartLocationFK_2 != null ? ",StartLocationFK_2=" + Utils.valNull(this.StartLocationFK_2.ToString(), true) : "") + (this.EndLocationFK_1 != null ? ",EndLocationFK_1=" + Utils.valNull(this.EndLocationFK_1.ToString(), true) : "") + (this.EndLocationFK_2 != null ? ",EndLocationFK_2=" + Utils.valNull(this.EndLocationFK_2.ToString(), true) : "") + (this.Amount_1 != null ? ",Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true) : "") + (this.Amount_2 != null ? ",Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true) : "") + (this.CurrencyFK_1 != null ? ",CurrencyFK_1=" + Utils.valNull(this.CurrencyFK_1.ToString(), true) : "") + (this.CurrencyFK_2 != null ? ",CurrencyFK_2=" + Utils.valNull(this.CurrencyFK_2.ToString(), true) : "") + (this.TransDate_1 != null ? ",TransDate_1=" + Utils.valNull(this.TransDate_1.ToDateString()) : "") + (this.TransDate_2 != null ? ",TransDate_2=" + Utils.valNull(this.TransDate_2.ToDateString()) : "") + (this.Reference_1 != null ? ",Reference_1=" + Utils.valNull(this.Reference_1, false) : "") + (this.Notes_1 != null ? ",Notes_1=" + Utils.valNull(this.Notes_1, false) : "") + (this.CostAllocation_1 != null ? ",CostAllocation_1=" + Utils.valNull(this.CostAllocation_1.ToString(), true) : "") + (this.CostAllocation_2 != null ? ",CostAllocation_2=" + Utils.valNull(this.CostAllocation_2.ToString(), true) : "") + (this.ItemCount_1 != null ? ",ItemCount_1=" + Utils.valNull(this.ItemCount_1.ToString(), true) : "") + (this.ItemCount_2 != null ? ",ItemCount_2=" + Utils.valNull(this.ItemCount_2.ToString(), true) : "");
     }
+    #endif
 }
 }

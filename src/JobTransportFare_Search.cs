@@ -6,12 +6,15 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobTransportFare_Search
+    public partial class JobTransportFare_Search
     {
         public JobTransportFare_Search() { }
+            #if REPEAT // built in JobTransportFare_Search.2.cs
             public string SysDataSP { private get; set; } = "sp_dbJobTransportFare_All";
+            #endif
 
         #region scalar properties
+        #if REPEAT // built in JobTransportFare_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? JobFK_1 { get; set; }
         public int? NoncorporateFK_1 { get; set; }
@@ -38,6 +41,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_2 { get; set; }
+        #endif
         #endregion
 
         #region Search = " SearchString" ;

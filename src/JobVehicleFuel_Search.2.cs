@@ -1,14 +1,11 @@
-using Common;
-using Data;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using ErpWeb.Services.ModelCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobVehicleFuel_Search
+    public partial class JobVehicleFuel_Search
     {
         private string _SysDataSP = AA.DataLibrary;
         public JobVehicleFuel_Search() { } //Parameterless constructor is required for Session serialization.

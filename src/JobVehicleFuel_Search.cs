@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  public class JobVehicleFuel_Search
+  public partial class JobVehicleFuel_Search
   {
+    #if REPEAT // built in JobVehicleFuel_Search.2.cs
     public int? EntryID_1 { get; set; }
     public int? JobFK_1 { get; set; }
     public int? VehicleFK_1 { get; set; }
@@ -20,7 +21,9 @@ namespace ErpWeb.Services.Models
     public string Notes_1 { get; set; }
     public int? CostAllocation_1 { get; set; }
     public int? ItemCount_1 { get; set; }
+    #endif
 
+    #if REPEAT // built in JobVehicleFuel_Search.2.cs
     public int? EntryID_2 { get; set; }
     public int? JobFK_2 { get; set; }
     public int? VehicleFK_2 { get; set; }
@@ -34,9 +37,13 @@ namespace ErpWeb.Services.Models
     public string Notes_2 { get; set; }
     public int? CostAllocation_2 { get; set; }
     public int? ItemCount_2 { get; set; }
+    #endif
 
+    #if REPEAT // built in JobVehicleFuel_Search.2.cs
     public string SysDataSP { private get; set; } = "JobVehicleFuel";
+    #endif
 
+    #if REPEAT // built in JobVehicleFuel_Search.2.cs
     public string Search()
     {
       return "EXEC " + SysDataSP
@@ -68,5 +75,6 @@ namespace ErpWeb.Services.Models
       + (               ItemCount_2.HasValue         ? ", ItemCount_2 = " + Utils.valNull(ItemCount_2.ToString())         : "")
       ;
     }
+    #endif
   }
 }

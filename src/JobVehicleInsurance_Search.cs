@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobVehicleInsurance_Search
+    public partial class JobVehicleInsurance_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -99,7 +98,9 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> ItemCount_2 { get; set; }
+        #if REPEAT // built in JobVehicleInsurance.cs
         public string SysDataSP { private get; set; } = ErpWeb.Areas.JRC.Models.Sys.DataSP;
+        #endif
         public string Search()
         {
             return $@" EXEC {SysDataSP}

@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Security;
 
 using System.Data.Common;
 using System.Net.Http;
@@ -15,7 +14,7 @@ using System.Security.Principal;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobVehicleLicense_Search
+    public partial class JobVehicleLicense_Search
     {
         private int? _EntryID_1;
         private int? _JobFK_1;

@@ -9,10 +9,11 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobVehicleLicense_Search
+    public partial class JobVehicleLicense_Search
     {
         public JobVehicleLicense_Search() {}
 		
+        #if REPEAT // built in JobVehicleLicense_Search.2.cs
         string _SysDataSP = "spMasterFile";
         public string SysDataSP
         {
@@ -25,7 +26,9 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #endif
         
+        #if REPEAT // built in JobVehicleLicense_Search.2.cs
         public int? EntryID_1 {get; set;}
         public int? EntryID_2 {get; set;}
         public int? JobFK_1 {get; set;}
@@ -70,5 +73,6 @@ namespace ErpWeb.Services.Models
                 + (ItemCount_1 == null ? "" : ", " + valNull(ItemCount_1.ToString(), true))
                 + (ItemCount_2 == null ? "" : ", " + valNull(ItemCount_2.ToString(), true));
         }
+        #endif
     }
 }

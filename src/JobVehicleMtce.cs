@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Web;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.SessionSpace;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class JobVehicleMtce_Search
+    public partial class JobVehicleMtce_Search
     {
 
         public JobVehicleMtce_Search()

@@ -12,15 +12,18 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "Sys_Data";
 
+        #if REPEAT // built in JobVehicleMtce_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         #endregion
 
         #region Search
+        #if REPEAT // built in JobVehicleMtce_Search.2.cs
         public string Search()
         {
             String JSon = "EXEC " + SysDataSP + " @FormId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1");
@@ -51,6 +54,7 @@ namespace ErpWeb.Services.Models
             JSon += (ItemCount_2.HasValue) ? ",@ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true) : "";
             return JSon;
         }
+        #endif
         #endregion
 
     }

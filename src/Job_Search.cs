@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Job_Search
+    public partial class Job_Search
     {
 
 
@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
             private get { return this.sysDataSP; }
         }
 
+        #if REPEAT // built in JobApplicant.cs
         public string Search()
         {
             string query = "execute " + SysDataSP
@@ -102,6 +103,7 @@ namespace ErpWeb.Services.Models
             ;
             return query;
         }
+        #endif
 
     }
 }

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompareAttribute(CompareToPropertyName = "EntryID_1", 
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, 
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, 
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
         
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AddressLocationFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompareAttribute(CompareToPropertyName = "AddressLocationFK_1", 
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, 
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, 
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AddressLocationFK_2 { get; set; }
         
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DepartmentFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompareAttribute(CompareToPropertyName = "DepartmentFK_1", 
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, 
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, 
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? DepartmentFK_2 { get; set; }
         

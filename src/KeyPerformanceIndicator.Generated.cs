@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in KeyPerformanceIndicator.cs
     [Table("tbKeyPerformanceIndicator", Schema = "dbo")]
+    #endif
     public partial class KeyPerformanceIndicator
     {
         #region Model
@@ -172,15 +174,19 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
+        #if REPEAT // built in KeyPerformanceIndicator.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("<br>", "&#013;").Replace("#", "$").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in KeyPerformanceIndicator.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("<br>", "&#013;").Replace("#", "$").Replace("\t", " ").Replace("\"", @"\\""");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -210,17 +216,21 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DepartmentKpi(s) related to the current model using the property DepartmentKpi.KeyPerformanceIndicatorFK.
         /// </summary>    
+        #if REPEAT // built in KeyPerformanceIndicator.cs
         public virtual async Task<ICollection<DepartmentKpi>> DepartmentKpiKeyPerformanceIndicatorFKs(string sqlFilter = "")
         {
             return await DTO.DepartmentKpi.DepartmentKpi_LoadByKeyPerformanceIndicatorFK(EntryID, sqlFilter);
         }
+        #endif
         /// <summary>
         /// EmployeeKpi(s) related to the current model using the property EmployeeKpi.KeyPerformanceIndicatorFK.
         /// </summary>    
+        #if REPEAT // built in KeyPerformanceIndicator.cs
         public virtual async Task<ICollection<EmployeeKpi>> EmployeeKpiKeyPerformanceIndicatorFKs(string sqlFilter = "")
         {
             return await DTO.EmployeeKpi.EmployeeKpi_LoadByKeyPerformanceIndicatorFK(EntryID, sqlFilter);
         }
+        #endif
         #endregion
         #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Web.Mvc;
@@ -14,9 +13,10 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     [Table("tbKeyPerformanceIndicator", Schema = "dbo")]
-    public class KeyPerformanceIndicator
+    public partial class KeyPerformanceIndicator
     {
         //Primary Key
+        #if REPEAT // built in KeyPerformanceIndicator.Generated.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
         [Display(Name = "Id")]
@@ -48,11 +48,14 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Row Version")]
         [HiddenInput]
         public Int64 SysRowVersion { get; set; }
+        #endif
 
 
+        #if REPEAT // built in KeyPerformanceIndicator.Generated.cs
         public string _ModelName { get { return ModelConfig.GV.a("9624>C€_7;{517234649=C"); } }
         public string _TableName { get { return ModelConfig.GV.a("9624>b8=6@p€_7;{517234649=b8"); } }
         public string _SelectSQL { get { return ModelConfig.GV.a("<2863z2>:76=0y€_3469B:386<F4232:?1~52€_22625z526;?5~66;73€_k:6í_€_£ººº£¡_€ƒìíì~46àââãĀĞĽ~4:5íï~26:7623=0àìíî€àìíì€ĿĿ€àìíï€ĿĿ~38;;<269546=à€ĿĿ=:=€‰"); } }
+        #endif
 
         public override string ToString()
         {
@@ -64,6 +67,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(ModelConfig.GV.a("z€‰€_àİ~€_àİº"), ModelConfig.GV.a("€_%à~á"))
                     .Replace(ModelConfig.GV.a("£€_à~"), ModelConfig.GV.a("%@3ºÀá~")).Replace(ModelConfig.GV.a("ºá"), ModelConfig.GV.a("§3à=á")).Replace(ModelConfig.GV.a("£ºà~"), ModelConfig.GV.a("3à=á_€_")).Replace(ModelConfig.GV.a("€_à="), ModelConfig.GV.a("130>à~"));
         }
+        #if REPEAT // built in KeyPerformanceIndicator.Generated.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return ModelConfig.GV.a("€_àİ")
@@ -82,6 +86,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace(ModelConfig.GV.a("z€_"), "").Replace(ModelConfig.GV.a("z?í_€_€_"), "").Replace(ModelConfig.GV.a("€_à="), "");
         }
+        #endif
 
         //Children methods.
         public virtual async Task<ICollection<DepartmentKpi>> DepartmentKpiKeyPerformanceIndicatorFKs(string sqlFilter = "")
@@ -112,6 +117,7 @@ namespace ErpWeb.Services.Models
         set { sysDataSP = value; }
     }
 
+    #if REPEAT // built in KeyPerformanceIndicator.Generated.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return ModelConfig.GV.a("æè՜(à") + SysDataSP + ModelConfig.GV.a("Ĝ( €_(à") + Utils.GetSessionValue(Sessions.UserEntryID, ModelConfig.GV.a("8X4162:W7=")) + ModelConfig.GV.a("Ŝ( €_(£_à") + Utils.GetSessionValue(Sessions.SessionID, ModelConfig.GV.a("8X4162:W7=")) + ModelConfig.GV.a("Ɯ( €_(£_à") + Utils.valNull(search) + ModelConfig.GV.a("Ǝ( €_(£_à") + pageNo.ToString(CultureInfo.InvariantCulture) + ModelConfig.GV.a("Ơ( €_(£_à") + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -132,6 +138,7 @@ namespace ErpWeb.Services.Models
     {
         return ModelConfig.GV.a("æè՜(à") + SysDataSP + ModelConfig.GV.a("Ĝ( €_(à") + Utils.GetSessionValue(Sessions.UserEntryID, ModelConfig.GV.a("8X4162:W7=")) + ModelConfig.GV.a("Ŝ( €_(£_à") + Utils.GetSessionValue(Sessions.SessionID, ModelConfig.GV.a("8X4162:W7=")) + ModelConfig.GV.a("Ɯ( €_(£_à") + Utils.valNull(search) + ModelConfig.GV.a("ɢ( €_(£_à") + id.ToString(CultureInfo.InvariantCulture) + "";
     }
+    #endif
 
 
 }

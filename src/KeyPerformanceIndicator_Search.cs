@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,10 +8,11 @@ namespace ErpWeb.Services.Models
     /// these properties are used only when we need to dispaly search form to the user so we can filter our data
     /// and if we don't need to show search form so dont't use this class
     /// </summary>
-    public class KeyPerformanceIndicator_Search
+    public partial class KeyPerformanceIndicator_Search
     {
 
         //Primary Key
+        #if REPEAT // built in KeyPerformanceIndicator.Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public Int32? EntryID_1 { get; set; }
@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public Int32? EntryID_2 { get; set; }
+        #endif
         [Display(Name = "IndicatorName")]
         [MaxLength(500)]
         public String IndicatorName_2 { get; set; }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class LandFeeHeader_Search
+    public partial class LandFeeHeader_Search
     {
         public LandFeeHeader_Search()
         {
@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         #region search props 
 
+        #if REPEAT // built in LandFeeHeader_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string LandFeeRef_1 { get; set; }
@@ -130,13 +131,16 @@ namespace ErpWeb.Services.Models
         public int? CustomerFK_2 { get; set; }
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
         public string SearchSQLProcName { get; set; }
+        #if REPEAT // built in LandFeeHeader_Search.cs
         public string SysDataSP { get; set; } = "SysData_Tables";
         public string Search()
         {
             string output = "exec " + SysDataSP + " 'tbLandFeeHeader" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "") + (EntryID_2 == null ? "" : " @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") + (LandFeeRef_1 == null ? "" : " @LandFeeRef_1 = " + Utils.valNull(LandFeeRef_1, false)) + (BillDate_1 == null ? "" : " @BillDate_1 = " + Utils.valNull(Utils.ToDateString(BillDate_1))) + (BillDate_2 == null ? "" : " @BillDate_2 = " + Utils.valNull(Utils.ToDateString(BillDate_2))) + (PlotFK_1 == null ? "" : " @PlotFK_1 = " + Utils.valNull(PlotFK_1.ToString(), true)) + (PlotFK_2 == null ? "" : " @PlotFK_2 = " + Utils.valNull(PlotFK_2.ToString(), true)) + (CustomerFK_1 == null ? "" : " @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true)) + (CustomerFK_2 == null ? "" : " @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true)) + (BillDetailsFK_1 == null ? "" : " @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true)) + (BillDetailsFK_2 == null ? "" : " @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true));
             return output;
         }
+        #endif
 
         #endregion 
 

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    public class LandFeeHeader_Search
+    public partial class LandFeeHeader_Search
     {
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -4,7 +4,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbLandLayout", Schema = "dbo")]
-    public class LandLayout
+    public partial class LandLayout
     {
 
         [System.ComponentModel.DataAnnotations.Display(Name="Id")]

@@ -13,11 +13,14 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in LandLayout.2.cs
     [Table("tbLandLayout", Schema = "dbo")]
-    public class LandLayout
+    #endif
+    public partial class LandLayout
     {
         #region Properties 
 
+        #if REPEAT // built in LandLayout.2.cs
         public virtual int EntryID { get; set; }
         public virtual string LayoutName { get; set; }
         public virtual decimal? PlotAreaSqFt { get; set; }
@@ -35,11 +38,16 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL => "LandLayout_Load";
         public static string SysDataSP = "SysData_Tables";
         public override string ToString() => ToStringUrlParameters().Replace("{{root}}", "?").Replace("{{q}}", "").Replace("{", "");
+        #endif
 
+        #if REPEAT // built in LandLayout.2.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("{{root}}", "?").Replace("{{q}}", "").Replace("\'", "\"").Replace("False", "false").Replace("True", "true");
+        #endif
 
+        #if REPEAT // built in LandLayout.2.cs
         public string ToStringUrlParameters(bool withParents = false) => "{{root}}" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "{{q}}" + "") + (string.IsNullOrEmpty(LayoutName) ? "LayoutName=" : "LayoutName=" + LayoutName + "{{q}}") + (PlotAreaSqFt == null ? "PlotAreaSqFt=" : "PlotAreaSqFt=" + PlotAreaSqFt + "{{q}}") + (PlotAreaSqM == null ? "PlotAreaSqM=" : "PlotAreaSqM=" + PlotAreaSqM + "{{q}}") + (string.IsNullOrEmpty(FileRef) ? "FileRef=" : "FileRef=" + FileRef + "{{q}}") + (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "{{q}}") + (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "{{q}}") + (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn + "{{q}}") + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "{{q}}") + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn + "{{q}}") + "" + "IsDeleted=" + IsDeleted + "{{q}}" + "" + "SysRowVersion=" + SysRowVersion + "{{end}}";
         public string ToStringUrl() => ToStringUrlParameters().Replace("{{root}}", "").Replace("{{end}}", "").Replace("{{q}}", "");
+        #endif
 
         #endregion 
 
@@ -50,10 +58,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in LandLayout.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ",  " + Utils.valNull(search) + ",  " + pageNo.ToString(CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ",  " + Utils.valNull(search) + ",  null,  null, 'first', " + id.ToString(CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ",  " + Utils.valNull(search) + ",  null,  null, 'last', " + id.ToString(CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ",  " + Utils.valNull(search) + ",  null,  null, 'prev', " + id.ToString(CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ",  " + Utils.valNull(search) + ",  null,  null, 'next', " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Generated Model for 
     /// </summary> 
     /// <returns>A LandLayout class</returns>
-    public  class LandLayout_Search
+    public  partial class LandLayout_Search
     {
         public LandLayout_Search()
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Land Size Unit
     /// </summary>
     [Table("tbLandSizeUnit", Schema = "dbo")]
-    public class LandSizeUnit
+    public partial class LandSizeUnit
     {
         private static string _SysDataSP = @"spLandSizeUnit ";
         public static string SysDataSP
@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
         /// URL parameters representation of this instance 
         /// </summary> 
         /// <returns>String representation of this instance</returns>
+        #if REPEAT // built in Model.t4d.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -188,6 +189,7 @@ namespace ErpWeb.Services.Models
                         + "IsDeleted=" + IsDeleted.ToString() + "&"
                         + "SysRowVersion=" + SysRowVersion.ToString() + "&";
         }
+        #endif
 
         /// <summary>
         /// URL encoded parameters representation of this instance 

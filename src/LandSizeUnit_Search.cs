@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -8,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Generated Model for 
     /// </summary> 
     /// <returns>A LandSizeUnit class</returns>
-    public  class LandSizeUnit_Search
+    public  partial class LandSizeUnit_Search
     {
         public LandSizeUnit_Search()
         {

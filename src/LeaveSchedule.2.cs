@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
 
 [Table("tbLeaveSchedule", Schema = "dbo")]
-public class LeaveSchedule
+public partial class LeaveSchedule
 {
 	public LeaveSchedule() { }
 
@@ -153,6 +153,7 @@ public class LeaveSchedule
 
 
 #region sys_drill_down
+#if REPEAT // built in LeaveSchedule.cs
 [InverseProperty("LeaveScheduleEmployeeFKs")]
 [ForeignKey("EmployeeFK")]
 public virtual Employee EmployeeEmployeeFK
@@ -162,6 +163,7 @@ public virtual Employee EmployeeEmployeeFK
 		return (EmployeeFK < 1 ? null : _Employee ?? (_Employee = DTO.Employee_X("Q.EntryID = " + EmployeeFK)[0]));
 	}
 }
+#endif
 	[NonSerialized]
 	private Employee _Employee;
 
@@ -210,6 +212,7 @@ public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveSc
 }
 
 
+#if REPEAT // built in LeaveSchedule.cs
 [ForeignKey("LeaveTypeFK")]
 [InverseProperty("LeaveScheduleLeaveTypeFKs")]
 public virtual LeaveType LeaveTypeLeaveTypeFK
@@ -219,10 +222,12 @@ public virtual LeaveType LeaveTypeLeaveTypeFK
 		return (LeaveTypeFK < 1 ? null : _LeaveType ?? (_LeaveType = DTO.LeaveType_X("Q.EntryID = " + LeaveTypeFK)[0]));
 	}
 }
+#endif
 	[NonSerialized]
 	private LeaveType _LeaveType;
 
 			
+#if REPEAT // built in LeaveSchedule.cs
 [InverseProperty("LeaveScheduleProposedReliefStaffs")]
 [ForeignKey("ProposedReliefStaff")]
 public virtual Employee EmployeeProposedReliefStaff
@@ -232,6 +237,7 @@ public virtual Employee EmployeeProposedReliefStaff
 		return (!ProposedReliefStaff.HasValue ? null : _Employee2 ?? (_Employee2 = DTO.Employee_X("Q.EntryID = " + ProposedReliefStaff)[0]));
 	}
 }
+#endif
 	[NonSerialized]
 	private Employee _Employee2;
 
@@ -245,30 +251,40 @@ static public string SysDataSP
 	set { _SysDataSP = value; }
 }
 
+#if REPEAT // built in LeaveSchedule.cs
 static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
 	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 }
+#endif
 
+#if REPEAT // built in LeaveSchedule.cs
 static public string RowFirst(int id, string search = "")
 {
 	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
 }
+#endif
 
+#if REPEAT // built in LeaveSchedule.cs
 static public string RowLast(int id, string search = "")
 {
 	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 }
+#endif
 
+#if REPEAT // built in LeaveSchedule.cs
 static public string RowPrevious(int id, string search = "")
 {
 	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 }
+#endif
 
+#if REPEAT // built in LeaveSchedule.cs
 static public string RowNext(int id, string search = "")
 {
 	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 }
+#endif
 #endregion
 #endregion
 

@@ -11,22 +11,29 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Maps to dbo.tbLeaveSchedule; one row is a block of leave one employee has scheduled.
 	/// </summary>
+	#if REPEAT // built in LeaveSchedule.2.cs
 	[Table("tbLeaveSchedule", Schema="dbo")]
-	public class LeaveSchedule
+	#endif
+	public partial class LeaveSchedule
 	{
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public int EntryID { get; set; }
 		public int EmployeeFK { get; set; }
 		public int LeaveTypeFK { get; set; }
 		public DateTime ScheduledDate { get; set; }
 		public short RelatedYear { get; set; }
+		#endif
 		/// <summary>
 		/// A byte, so one schedule entry can cover at most 255 leave days.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public byte LeaveDays { get; set; }
+		#endif
 		/// <summary>
 		/// Optional; when null no relief staff is loaded and nothing is written for it in the
 		/// parameter string.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public int? ProposedReliefStaff { get; set; }
 		public string Notes { get; set; }
 		public bool IsApprovalComplete { get; set; }
@@ -37,6 +44,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 
 		// Parents
 		private Employee _EmployeeEmployeeFK = null;
@@ -46,33 +54,44 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Static, so changing SysDataSP redirects every LeaveSchedule query in the process.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule.2.cs
 		private static string _SysDataSP = "spLeaveSchedule";
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public static string SysDataSP
 		{
 			get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public string _ModelName { get { return @"LeaveSchedule"; } }
 		public string _TableName { get { return @"tbLeaveSchedule"; } }
 		public string _SelectSQL { get { return @"SELECT tbLeaveSchedule.* FROM tbLeaveSchedule"; } }
+		#endif
 		
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public override string ToString() 
 		{ 
 			return ToStringUrlParameters().Replace("\r", "").Replace("\n", "").Replace("&", ""); 
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("\r", "").Replace("\n", "").Replace("&amp;", "").Replace("&", "<br>").Replace("\"", "'");
 		}
+		#endif
 
 		/// <summary>
 		/// Same layout as the entitlement model: unset fields add "Name=" with no trailing "&amp;".
 		/// ScheduledDate and IsApprovalComplete are always written with their separator.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
@@ -94,35 +113,46 @@ namespace ErpWeb.Services.Models
 				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : ("SysRef=" + SysRef) + "&")
 				+ "";
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// These four child loaders ignore sqlFilter and always give a null collection, so callers
 		/// must check for null before use.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAttachmentLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public virtual async Task<ICollection<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
+		#endif
 
+		#if REPEAT // built in LeaveSchedule.2.cs
 		public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
+		#endif
 
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("LeaveScheduleEmployeeFKs")]

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
     // LeaveScheduleAttachment
     [Table(@"tbLeaveScheduleAttachment", Schema = @"dbo")]
-    public class LeaveScheduleAttachment
+    public partial class LeaveScheduleAttachment
     {
         public LeaveScheduleAttachment()
         {
@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
         public string Base64Data { get; set; }
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in LeaveScheduleAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -187,9 +188,10 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='next',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class LeaveScheduleAttachment_Search
+    public partial class LeaveScheduleAttachment_Search
     {
         public LeaveScheduleAttachment_Search()
         {
@@ -229,12 +231,12 @@ namespace ErpWeb.Services.Models
 
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; } //EntryID
 
 		[Display(Name = "LeaveScheduleFK")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "LeaveScheduleFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "LeaveScheduleFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? LeaveScheduleFK_2 { get; set; } //LeaveScheduleFK
 
         [MaxLength(250)]
@@ -242,7 +244,7 @@ namespace ErpWeb.Services.Models
         public string Filename_2 { get; set; } //Filename (length: 250)
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "FileSize")]
         public int? FileSize_2 { get; set; } //FileSize
 
@@ -255,7 +257,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; } //Notes (length: 150)
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "AttachmentType")]
         public int? AttachmentType_2 { get; set; } //AttachmentType
 

@@ -8,35 +8,46 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in LeaveScheduleAttachment.2.cs
 [Table("tbLeaveScheduleAttachment", Schema = "dbo")]
+#endif
 	public partial class LeaveScheduleAttachment
 	{
 		/*== PRIVATE VARIABLE ================================================================================================*/
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		private LeaveSchedule _LeaveScheduleLeaveScheduleFK;
 		private LeaveScheduleAttachmentType _LeaveScheduleAttachmentTypeAttachmentType;
+		#endif
 		private static string _ParentEntryIDs = SYSConst.KeyAll;
 
 		/*== ATTRIBUTE/MODEL ==================================================================================================*/
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string _ModelName { get { return "LeaveScheduleAttachment"; } }
 		public string _TableName { get { return "tbLeaveScheduleAttachment"; } } 
 		public string _SelectSQL { get { return "SELECT 'LeaveScheduleAttachment' _TableName, COALESCE(EntryID,0) EntryID, COALESCE(LeaveScheduleFK,0) LeaveScheduleFK, COALESCE(Filename,'') Filename, COALESCE(FileSize,0) FileSize, COALESCE(MimeType,'') MimeType, COALESCE(Notes,'') Notes, COALESCE(AttachmentType,0) AttachmentType, COALESCE(CreatedBy,0) CreatedBy, CreatedOn, COALESCE(UpdatedBy,0) UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, COALESCE(SysRef,CONVERT(varchar(20), EntryID)) SysRef, (SELECT COUNT(*) FROM tbFileUpload WHERE tbFileUpload.LeaveScheduleAttachmentFK = tbLeaveScheduleAttachment.EntryID )AS UploadCnt  FROM tbLeaveScheduleAttachment"; } }
+		#endif
 
 
 		/*== METHOD ================================================================================================*/
 		
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public override string ToString()
 		{
 			 return ToStringUrlParameters(withParents: false).Replace("'", "\"").Replace("§", ":").Replace(",", "");
 		}
+		#endif
 
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			 return ToStringUrlParameters(withParents).Replace("'", "\"").Replace("§", ":").Replace("null,", "\"\",").Replace("\"\t\"", "\"").Replace("\"t\"", "\"true\"");
 		}
+		#endif
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		 {
 			 return  "," + (EntryID < 1 ?"": "'EntryID§" 				+ EntryID.ToString() 				+ ",")
@@ -55,15 +66,19 @@ namespace ErpWeb.Services.Models
 							+ (string.IsNullOrEmpty(SysRef) ?"": "'SysRef§" 			+ SysRef 			+ ",")
 							+ ",";
 		}
+		#endif
 
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string ToStringUrl()
 		{
 			 return ToStringUrlParameters(withParents: false).Replace("'", "").Replace(",", "").Replace(",", "");
 		}
+		#endif
 
 
 		/*== PARENT EDMX MODEL ================================================================================================*/
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		[ForeignKey("LeaveScheduleFK")]
 		[InverseProperty("LeaveScheduleAttachmentLeaveScheduleFKs")]
 		public virtual LeaveSchedule LeaveScheduleLeaveScheduleFK { 
@@ -80,6 +95,7 @@ namespace ErpWeb.Services.Models
 				return AttachmentType == null ? null : _LeaveScheduleAttachmentTypeAttachmentType ?? (_LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X(" AND a.EntryID = " + AttachmentType.ToString())[0]);
 			}	
 		}
+		#endif
 
 
 

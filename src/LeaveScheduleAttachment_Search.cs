@@ -10,12 +10,15 @@ namespace ErpWeb.Services.Models
 		/*== PRIVATE VARIABLE ================================================================*/
 		private string _Search = SYSConst.KeyAll;
 
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public LeaveScheduleAttachment_Search()
 		{}
+		#endif
 
 		
 
 		/*=== METHOD: Search ========================================================================*/
+		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 						
@@ -32,5 +35,6 @@ namespace ErpWeb.Services.Models
 						(AttachmentType_2==null			?"" : ",' AND a.AttachmentType NOT IN "			+ ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), noQuote:true))
 						;
 		}
+		#endif
 	}
 }

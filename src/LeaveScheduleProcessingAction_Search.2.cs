@@ -1,10 +1,10 @@
+using System.ComponentModel;
 using System.Web;
-using ErpWeb.Services.Areas.ReportDesigner.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class LeaveScheduleProcessingAction_Search
+    public partial class LeaveScheduleProcessingAction_Search
     {
 #pragma warning disable 1591
 [DataAnnotations.Display(Name = "EntryID"), DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -5,8 +5,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class LeaveScheduleProcessingAction_Search
+    public partial class LeaveScheduleProcessingAction_Search
     {
+        #if REPEAT // built in LeaveScheduleProcessingAction_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -26,7 +27,9 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsRequired_2 { get; set; }
         public string SysDataSP { get; set; }
+        #endif
 
+        #if REPEAT // built in LeaveScheduleProcessingAction_Search.2.cs
         public string Search()
         {
             return "exec spRecord_Search 'LeaveScheduleProcessingAction', '" + SysDataSP?.Replace("'", "''") + "',"
@@ -49,6 +52,7 @@ namespace ErpWeb.Services.Models
                  + ((IsRequired_1 != null) ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "")
                  ;
         }
+        #endif
     }
 
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 namespace ErpWeb.Services.Models
 {
     public class LeaveScheduleProcessingException_Search

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class LeaveScheduleProcessing_Search
+    public partial class LeaveScheduleProcessing_Search
     {
         private int? _EntryID;
         private int? _LeaveScheduleFK;

@@ -6,8 +6,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class LeaveScheduleProcessing_Search
+    public partial class LeaveScheduleProcessing_Search
     {
+        #if REPEAT // built in LeaveScheduleProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? LeaveScheduleFK_1 { get; set; }
         public int? LeaveScheduleProcessingActionFK_1 { get; set; }
@@ -23,7 +24,9 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_2 { get; set; }
         public string SysDataSP { get; set; }
+        #endif
 
+        #if REPEAT // built in LeaveScheduleProcessing_Search.2.cs
         public string Search()
         {
             return "exec spRecord_Search 'LeaveScheduleProcessing', '" + SysDataSP?.Replace("'", "''") + "',"
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
                  + ((Notes_1 != null) ? "," + Utils.valNull(Notes_1, false) : "")
                  ;
         }
+        #endif
     }
 
 }

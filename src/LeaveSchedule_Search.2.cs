@@ -5,11 +5,10 @@ using System.Web;
 using ErpWeb.Services;
 using System;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-	public class LeaveSchedule_Search
+	public partial class LeaveSchedule_Search
 	{
 
 		#region "Properties"
@@ -172,20 +171,24 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Sql SP that lists Employee Leave Schedules for the logged on user
         /// </summary>
+        #if REPEAT // built in LeaveSchedule_Search.cs
         public string SysDataSP {
             set { _SysDataSP = value; }
             private get { return _SysDataSP; }
         }
+        #endif
 
 		#endregion
 		
 		#region Custom Code
 
+        #if REPEAT // built in LeaveSchedule_Search_1_LeaveSchedule.cs
         public string Search()
         {
 
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + ((!EntryID_1.HasValue) ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + ((!EmployeeFK_1.HasValue) ? "" : OTWB.B(203252) + Utils.valNull(EmployeeFK_1.ToString(), true)) + ((!EmployeeFK_2.HasValue) ? "" : OTWB.B(203289) + Utils.valNull(EmployeeFK_2.ToString(), true)) + ((!LeaveTypeFK_1.HasValue) ? "" : OTWB.B(467478) + Utils.valNull(LeaveTypeFK_1.ToString(), true)) + ((!LeaveTypeFK_2.HasValue) ? "" : OTWB.B(467517) + Utils.valNull(LeaveTypeFK_2.ToString(), true)) + ((!ScheduledDate_1.HasValue) ? "" : OTWB.B(468141) + Utils.valNull(Utils.ToDateString(ScheduledDate_1))) + ((!ScheduledDate_2.HasValue) ? "" : OTWB.B(468184) + Utils.valNull(Utils.ToDateString(ScheduledDate_2))) + ((!RelatedYear_1.HasValue) ? "" : OTWB.B(468227) + Utils.valNull(RelatedYear_1.ToString(), true)) + ((!RelatedYear_2.HasValue) ? "" : OTWB.B(468266) + Utils.valNull(RelatedYear_2.ToString(), true)) + ((!LeaveDays_1.HasValue) ? "" : OTWB.B(468305) + Utils.valNull(LeaveDays_1.ToString(), true)) + ((!LeaveDays_2.HasValue) ? "" : OTWB.B(468340) + Utils.valNull(LeaveDays_2.ToString(), true)) + ((!ProposedReliefStaff_1.HasValue) ? "" : OTWB.B(468375) + Utils.valNull(ProposedReliefStaff_1.ToString(), true)) + ((!ProposedReliefStaff_2.HasValue) ? "" : OTWB.B(468430) + Utils.valNull(ProposedReliefStaff_2.ToString(), true)) + ((!(Notes_1 == null)) ? OTWB.B(17503) + Utils.valNull(Notes_1, false) : "") + ((!IsApprovalComplete_1.HasValue) ? "" : OTWB.B(448605) + Utils.valNull(IsApprovalComplete_1.ToString(), true));
         }
+        #endif
         #endregion
 
     }

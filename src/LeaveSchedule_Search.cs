@@ -9,8 +9,9 @@ namespace ErpWeb.Services.Models
 	/// Search for leave schedules; each "_1"/"_2" pair gives two values of one field, and
 	/// IsApprovalComplete has only one.
 	/// </summary>
-	public class LeaveSchedule_Search
+	public partial class LeaveSchedule_Search
 	{
+		#if REPEAT // built in LeaveSchedule_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? EmployeeFK_1 { get; set; }
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
 		public byte? LeaveDays_2 { get; set; }
 		public int? ProposedReliefStaff_1 { get; set; }
 		public int? ProposedReliefStaff_2 { get; set; }
+		#endif
 		/// <summary>
 		/// Nullable, so leaving it null drops the approval filter, while false asks only for
 		/// entries not yet approved.
@@ -33,7 +35,9 @@ namespace ErpWeb.Services.Models
 		/// Instance field, so unlike the model's static one a change here stays with this search
 		/// object.
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule_Search.2.cs
 		private string _SysDataSP = "spLeaveSchedule";
+		#endif
 
 		public string SysDataSP
 		{
@@ -50,6 +54,7 @@ namespace ErpWeb.Services.Models
 		/// Each non-null filter adds "&amp;Name=value" through Utils.valNull with true; null
 		/// filters are left out. E.g. LeaveDays_1 = 5 only adds "&amp;LeaveDays_1=5".
 		/// </summary>
+		#if REPEAT // built in LeaveSchedule_Search_1_LeaveSchedule.cs
 		public string Search()
 		{
 			return "&DataSP=" + SysDataSP 
@@ -70,5 +75,6 @@ namespace ErpWeb.Services.Models
 			+ (this.IsApprovalComplete == null ? "" : ("&IsApprovalComplete=" + Utils.valNull(IsApprovalComplete.ToString(), true) ))
 			+ "";
 		}
+		#endif
 	}
 }

@@ -10,8 +10,10 @@ namespace ErpWeb.Services.Models
 		/*== PRIVATE VARIABLE ================================================================*/
 		private string _Search = SYSConst.DataSPSpecialSearch;
 
+		#if REPEAT // built in LeaveSchedule_Search.cs
 		public LeaveSchedule_Search()
 		{}
+		#endif
 
 		
 

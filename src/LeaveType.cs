@@ -80,21 +80,18 @@ namespace ErpWeb.Services.Models {
             return parameters.Replace("&", "");
         }
 
-        [InverseProperty("LeaveTypeLeaveTypeFK")]
         public async virtual Task<ICollection<LeaveEntitlement>> LeaveEntitlementLeaveTypeFKs(
             String sqlFilter = "")
         {
             return (await DTO.LeaveEntitlement_XAsync(
                 "LWHERELeaveEntitlement.LeaveTypeFK=" + EntryID.ToString() + sqlFilter));
         }
-        [InverseProperty("LeaveTypeLeaveTypeFK")]
         public async virtual Task<ICollection<LeaveSchedule>> LeaveScheduleLeaveTypeFKs(
             String sqlFilter = "")
         {
             return (await DTO.LeaveSchedule_XAsync(
                 "LWHERELeaveSchedule.LeaveTypeFK=" + EntryID.ToString() + sqlFilter));
         }
-        [InverseProperty("LeaveTypeLeaveTypeFK")]
         public async virtual Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveTypeFKs(
             String sqlFilter = "")
         {

@@ -7,8 +7,11 @@ namespace ErpWeb.Services.Models
         string __SearchTable = "tvLeave_Entry";
 
 		
+        #if REPEAT // built in LeaveUtilization_Search.2.cs
         public LeaveUtilization_Search() { }
+        #endif
 	
+        #if REPEAT // built in LeaveUtilization_Search.2.cs
         public string Search()
         {
             string qsrch = "select * from " + SysDataSP + "Search"
@@ -37,6 +40,7 @@ namespace ErpWeb.Services.Models
 
             return qsrch;
         }
+        #endif
 
         }
     }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
     /// <summary>Class that represents the Entity LegalProceedingAttachment</summary>
     [Table("tbLegalProceedingAttachment", Schema = "dbo")]
-    public class LegalProceedingAttachment
+    public partial class LegalProceedingAttachment
     {
         int entryID;
         int legalProceedingFK;
@@ -158,13 +158,17 @@ namespace ErpWeb.Services.Models
         LegalProceeding legalProceeding;
         LegalProceedingAttachmentType legalProceedingAttachmentType;
 
+        #if REPEAT // built in LegalProceedingAttachment.cs
         [InverseProperty("LegalProceedingAttachmentLegalProceedingFKs")]
         [ForeignKey("LegalProceedingFK")]
         public virtual LegalProceeding LegalProceedingLegalProceedingFK { get { return LegalProceedingFK >= 1 ? legalProceeding ?? (legalProceeding = DTO.LegalProceeding_X(global::A.OTWB.B(361016) + LegalProceedingFK.ToString())[0]) : null; } }
+        #endif
 
+        #if REPEAT // built in LegalProceedingAttachment.cs
         [InverseProperty("LegalProceedingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual LegalProceedingAttachmentType LegalProceedingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? legalProceedingAttachmentType ?? (legalProceedingAttachmentType = DTO.LegalProceedingAttachmentType_X(global::A.OTWB.B(472521) + AttachmentType.ToString())[0]) : null; } }
+        #endif
 
         public static string SysDataSP
         {
@@ -255,7 +259,7 @@ namespace ErpWeb.Services.Models
     #region Search Class
 
     /// <summary>Search class for Entity LegalProceedingAttachment</summary>
-    public class LegalProceedingAttachment_Search
+    public partial class LegalProceedingAttachment_Search
     {
         int? entryID1;
         int? legalProceedingFK1;

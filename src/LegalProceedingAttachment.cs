@@ -7,36 +7,48 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
     using System.Web.WebPages;
 
+    #if REPEAT // built in LegalProceedingAttachment.2.cs
     [Table("tbLegalProceedingAttachment", Schema="dbo")]
+    #endif
     public partial class LegalProceedingAttachment
     {
         private LegalProceeding _legalProceeding;
         private LegalProceedingAttachmentType _attachmentType;
 
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public string _ModelName { get { return "LegalProceedingAttachment"; } }
         public string _TableName { get { return "tbLegalProceedingAttachment"; } }
         public string _SelectSQL { get { return "exec spztbLegalProceedingAttachment @db = {db}, @sessionid = {sessionid}, @id = {id}"; }  }
+        #endif
 
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", ", ").Replace("=",": ").Replace("&", "");
         }
+        #endif
         
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             // null values are converted to blank strings for Json
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=",": ").Replace(", :",", ").Replace(": ,",": ").Replace("{, ","{");
         }
+        #endif
         
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" + ((EntryID >= 1) ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") + ((LegalProceedingFK >= 1) ? (withParents ? "LegalProceedingLegalProceedingFK=" + LegalProceedingLegalProceedingFK.ToStringUrlParameters(withParents) + "&" : "LegalProceedingFK=" + LegalProceedingFK.ToString() + "&") : "") + ((string.IsNullOrEmpty(Filename)) ? "" : "Filename=" + Filename + "&") + ((!FileSize.HasValue) ? "" : "FileSize=" + FileSize.ToString() + "&") + ((string.IsNullOrEmpty(MimeType)) ? "" : "MimeType=" + MimeType + "&") + ((string.IsNullOrEmpty(Notes)) ? "" : "Notes=" + Notes + "&") + ((!AttachmentType.HasValue) ? "" : (withParents ? "LegalProceedingAttachmentTypeAttachmentType=" + LegalProceedingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&")) + ((!CreatedBy.HasValue) ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + ((!CreatedOn.HasValue) ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + ((!UpdatedBy.HasValue) ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + ((!UpdatedOn.HasValue) ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&" + ((string.IsNullOrEmpty(SysRef)== true) ? "" : "SysRef=" + SysRef + "&") + "?";
         }
+        #endif
 
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&","").Replace("?","").Replace("&","");
         }
+        #endif
         
         [InverseProperty("LegalProceedingAttachmentLegalProceedingFKs")]
         [ForeignKey("LegalProceedingFK")]
@@ -58,29 +70,39 @@ namespace ErpWeb.Services.Models
             }
         }
                         
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @first = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @last = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @previous = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @next = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

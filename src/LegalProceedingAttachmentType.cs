@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using MyLogging = ErpWeb.Services.MyCode.Logging;
 using System;
 using System.Linq.Expressions;
 using System.Net.Http;
@@ -8,10 +7,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using ErpWeb.Services.Models;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyCode.Filters;
-using static ErpWeb.Services.MyCode.Filters.CFilters;
-using MyNoSQLDB;
-using System.Web.Http.Cors;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

@@ -1,19 +1,13 @@
 using ErpWeb.Services.MyCode;
-using MyLogging = ErpWeb.Services.MyCode.Logging;
 using System;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Web.Http;
-using System.Web.Http.Cors;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Filters;
 using System.ComponentModel.DataAnnotations.Schema;
-using static ErpWeb.Services.MyCode.Filters.CFilters;
-using ErpWeb.Services.MyCode.Request;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using System.Dynamic;
-using MyNoSQLDB;
 using Newtonsoft.Json.Linq;
 using System.Data.Entity;
 

@@ -9,11 +9,14 @@ using System.ComponentModel.Design;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in LegalProceedingDetails.cs
     [Table("tbLegalProceedingDetails", Schema = "dbo")]
-    public class LegalProceedingDetails
+    #endif
+    public partial class LegalProceedingDetails
     {
 
         public static string SysDataSP { private get; set; } = "spCasesLegalProceedingDetails_All";
+        #if REPEAT // built in LegalProceedingDetails.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -34,6 +37,7 @@ namespace ErpWeb.Services.Models
         {
             return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',2,{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         /// <summary>
         /// To send values into server [url parameters with no null]
@@ -53,6 +57,7 @@ namespace ErpWeb.Services.Models
         /// To send values into server [url parameters with no null]
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in LegalProceedingDetails.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -71,6 +76,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=|np&" : "SysRef=" + SysRef + "&")
                 + "";
         }
+        #endif
         /// <summary>
         /// To send values into server [url parameters with no null] without "?/=/&/" so you can use it in the url line
         /// </summary>
@@ -84,15 +90,18 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entry generated Id
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         public int EntryID { get; set; }
+        #endif
 
         /// <summary>
         /// LegalProceedingLegalProceedingFK
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Legal Proceeding")]
         [Required]
@@ -111,95 +120,120 @@ namespace ErpWeb.Services.Models
                                                                                  LegalProceedingFK.ToString())[0];
             }
         }
+        #endif
         private LegalProceeding _LegalProceedingLegalProceedingFK;
 
         /// <summary>
         /// HearingDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Hearing Date")]
         [Required]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime HearingDate { get; set; }
+        #endif
 
         /// <summary>
         /// NextAdjournedDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Next Adjourned Date")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? NextAdjournedDate { get; set; }
+        #endif
 
         /// <summary>
         /// IsConcluded
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Concluded?")]
         [Required]
         public bool IsConcluded { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [AllowHtml]
         [DataType(DataType.MultilineText)]
         [MaxLength(2000)]
         [Display(Name = "Notes")]
         public string Notes { get; set; }
+        #endif
 
         /// <summary>
         /// CreatedBy
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Created By")]
         public int? CreatedBy { get; set; }
+        #endif
 
         /// <summary>
         /// CreatedOn
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Created On")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
         /// <summary>
         /// UpdatedBy
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get; set; }
+        #endif
 
         /// <summary>
         /// UpdatedOn
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Updated On")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
         /// <summary>
         /// IsDeleted
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Deleted?")]
         [Required]
         public bool IsDeleted { get; set; }
+        #endif
 
         /// <summary>
         /// SysRowVersion
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Sys Row Version")]
         [HiddenInput]
         public long SysRowVersion { get; set; }
+        #endif
 
         /// <summary>
         /// SysRef
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails.cs
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
+        #endif
 
 
+        #if REPEAT // built in LegalProceedingDetails.cs
         public string _ModelName { get { return "LegalProceedingDetails"; } }
         public string _TableName { get { return "tbLegalProceedingDetails"; } }
+        #endif
         public string _SelectSQL
         {
             get

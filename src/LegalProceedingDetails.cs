@@ -1,15 +1,10 @@
 using ErpWeb.Services.MyCode;
-using MyLogging = ErpWeb.Services.MyCode.Logging;
 using System;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Web.Http;
 using ErpWeb.Services.Models;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyCode.Filters;
-using static ErpWeb.Services.MyCode.Filters.CFilters;
-using MyNoSQLDB;
-using System.Web.Http.Cors;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
@@ -220,20 +215,26 @@ namespace ErpWeb.Services.Models
 			get { return "tbLegalProceedingDetails";}
 		}
 			
+		#if REPEAT // built in LegalProceedingDetails.2.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT EntryID, LegalProceedingFK, HearingDate, NextAdjournedDate, IsConcluded, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM dbo.tbLegalProceedingDetails";}
 		}
+		#endif
 
+		#if REPEAT // built in LegalProceedingDetails.2.cs
 		public override string ToString()
 		{
             return ToStringUrlParameters().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace(")~+~(", "");
 		}
+		#endif
 
+        #if REPEAT // built in LegalProceedingDetails.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("''", "'").Replace("'", "\\'").Replace("{", "");
         }
+        #endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -255,10 +256,12 @@ namespace ErpWeb.Services.Models
 				;
 		}
 		
+		#if REPEAT // built in LegalProceedingDetails.2.cs
 		public string ToStringUrl()
 		{
             return ToStringUrlParameters().Replace(")~+~(", "").Replace("~+~(", "").Replace("''", "");
 		}
+		#endif
 
 
 
@@ -284,7 +287,9 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
+		#if REPEAT // built in LegalProceedingDetails.2.cs
 		private LegalProceeding _LegalProceedingLegalProceedingFK;
+		#endif
 
         #endregion
 

@@ -4,10 +4,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class LegalProceedingDetails_Search
+    public partial class LegalProceedingDetails_Search
     {
         public string SysDataSP { private get; set; } = "spCasesLegalProceedingDetails_All";
 
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         public string Search()
         {
             return $"execute {SysDataSP} '{Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
@@ -23,95 +24,120 @@ namespace ErpWeb.Services.Models
             ""
             ;
         }
+        #endif
 
         /// <summary>
         /// EntryID
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }
+        #endif
 
         /// <summary>
         /// LegalProceedingFK
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "LegalProceedingFK")]
         public int? LegalProceedingFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// HearingDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "HearingDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? HearingDate_1 { get; set; }
+        #endif
 
         /// <summary>
         /// NextAdjournedDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "NextAdjournedDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? NextAdjournedDate_1 { get; set; }
+        #endif
 
         /// <summary>
         /// IsConcluded
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "IsConcluded")]
         public bool? IsConcluded_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(2000)]
         public string Notes_1 { get; set; }
+        #endif
 
         /// <summary>
         /// EntryID
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
+        #endif
 
         /// <summary>
         /// LegalProceedingFK
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "LegalProceedingFK")]
         [GenericCompare(CompareToPropertyName = "LegalProceedingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? LegalProceedingFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// HearingDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [GenericCompare(CompareToPropertyName = "HearingDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "HearingDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? HearingDate_2 { get; set; }
+        #endif
 
         /// <summary>
         /// NextAdjournedDate
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [GenericCompare(CompareToPropertyName = "NextAdjournedDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "NextAdjournedDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? NextAdjournedDate_2 { get; set; }
+        #endif
 
         /// <summary>
         /// IsConcluded
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "IsConcluded")]
         public bool? IsConcluded_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in LegalProceedingDetails_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(2000)]
         public string Notes_2 { get; set; }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class LegalProceeding_Search
+    public partial class LegalProceeding_Search
     {
         string sysDataSP = A.OTWB.B(471948);
 

@@ -20,7 +20,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 		[Table("tbLicenseApplication", Schema = "dbo")]
-		public class LicenseApplication
+		public partial class LicenseApplication
 		{		
 			public LicenseApplication()
 			{
@@ -235,24 +235,31 @@ namespace ErpWeb.Services.Models
 				get { return "tbLicenseApplication"; }
 			}
 			
+			#if REPEAT // built in LicenseApplication.cs
 			public string _SelectSQL
 			{
 				get { return "SELECT * FROM tbLicenseApplication"; }
 			}
+			#endif
 			
 	
+			#if REPEAT // built in LicenseApplication.cs
 			public override string ToString()
 			{
 				var s = ToStringUrlParameters().Replace("?", "").Replace("=", ":").Replace("&", "");
 				return s;
 			}
+			#endif
 
+			#if REPEAT // built in LicenseApplication.cs
 			public string ToStringJson(bool withParents = true)
 			{
 				var s = ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("{","{{").Replace("}","}}").Replace("\r\n","<br />");
 				return s;
 			}
+			#endif
 			
+			#if REPEAT // built in LicenseApplication.cs
 			public string ToStringUrlParameters(bool withParents = false)
 			{
 				var s = "?" +
@@ -279,12 +286,15 @@ namespace ErpWeb.Services.Models
 "=";
 				return s;
 			}
+			#endif
 
+			#if REPEAT // built in LicenseApplication.cs
 			public string ToStringUrl()
 			{
 				var s = ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
 				return s;
 			}
+			#endif
 			
 			
 		public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsPrimaryDoctorFKs(string sqlFilter = "")
@@ -372,6 +382,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in LicenseApplication.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
@@ -402,6 +413,7 @@ namespace ErpWeb.Services.Models
 			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) + "'" +
 			  ", @RowNextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 	}
 }

@@ -7,13 +7,19 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in LicenseApplication.2.cs
     [Table("tbLicenseApplication", Schema = "dbo")]
+    #endif
     public partial class LicenseApplication
     {
+        #if REPEAT // built in LicenseApplication.2.cs
         private static string _SysDataSP = "";
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public string _ModelName { get { return "LicenseApplication"; } }
         public string _TableName { get { return "tbLicenseApplication"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -132,6 +138,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsPrimaryDoctorFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/HospitalVisits?$filter=PrimaryDoctorFK eq " + EntryID + sqlFilter;
@@ -142,7 +149,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.HospitalVisits>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseApplicationAddress>> LicenseApplicationAddressLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationAddress?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -153,7 +162,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseApplicationAddress>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseApplicationAttachment>> LicenseApplicationAttachmentLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationAttachment?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -164,7 +175,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseApplicationAttachment>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseApplicationOfficers>> LicenseApplicationOfficersLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationOfficers?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -175,7 +188,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseApplicationOfficers>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationProcessing?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -186,7 +201,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseApplicationProcessing>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseApplicationProcessingException>> LicenseApplicationProcessingExceptionLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationProcessingException?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -197,7 +214,9 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseApplicationProcessingException>>(serialized);
             return deserialized;
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplication.2.cs
         public virtual async Task<ICollection<LicenseRevocation>> LicenseRevocationLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseRevocation?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -208,6 +227,7 @@ namespace ErpWeb.Services.Models
             var deserialized = JsonConvert.DeserializeObject<ICollection<Models.LicenseRevocation>>(serialized);
             return deserialized;
         }
+        #endif
 
         private int _EntryID;
         private int _LicensedCustomerFK;
@@ -233,6 +253,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.LicensedCustomer __LicensedCustomerLicensedCustomerFK;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationLicensedCustomerFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("LicensedCustomerFK")]
         public virtual ErpWeb.Services.Models.LicensedCustomer LicensedCustomerLicensedCustomerFK
@@ -247,9 +268,11 @@ namespace ErpWeb.Services.Models
                 return this.__LicensedCustomerLicensedCustomerFK;
             }
         }
+        #endif
 
     private ErpWeb.Services.Models.Employee __EmployeeApprovedBy;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationApprovedBys")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ApprovedBy")]
         public virtual ErpWeb.Services.Models.Employee EmployeeApprovedBy
@@ -264,9 +287,11 @@ namespace ErpWeb.Services.Models
                 return this.__EmployeeApprovedBy;
             }
         }
+        #endif
 
     private ErpWeb.Services.Models.MembershipCorporate __MembershipCorporateProfessionalMembershipCorporateFK;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ProfessionalMembershipCorporateFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationProfessionalMembershipCorporateFKs")]
         public virtual ErpWeb.Services.Models.MembershipCorporate MembershipCorporateProfessionalMembershipCorporateFK
@@ -281,9 +306,11 @@ namespace ErpWeb.Services.Models
                 return this.__MembershipCorporateProfessionalMembershipCorporateFK;
             }
         }
+        #endif
 
     private ErpWeb.Services.Models.MembershipNoncorporate __MembershipNoncorporateProfessionalMembershipNoncorporateFK;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationProfessionalMembershipNoncorporateFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ProfessionalMembershipNoncorporateFK")]
         public virtual ErpWeb.Services.Models.MembershipNoncorporate MembershipNoncorporateProfessionalMembershipNoncorporateFK
@@ -298,9 +325,11 @@ namespace ErpWeb.Services.Models
                 return this.__MembershipNoncorporateProfessionalMembershipNoncorporateFK;
             }
         }
+        #endif
 
     private ErpWeb.Services.Models.BillDetails __BillDetailsBillDetailsFK;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationBillDetailsFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillDetailsFK")]
         public virtual ErpWeb.Services.Models.BillDetails BillDetailsBillDetailsFK
@@ -315,9 +344,11 @@ namespace ErpWeb.Services.Models
                 return this.__BillDetailsBillDetailsFK;
             }
         }
+        #endif
 
     private ErpWeb.Services.Models.Customer __CustomerApplicantFK;
 
+        #if REPEAT // built in LicenseApplication.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ApplicantFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationApplicantFKs")]
         public virtual ErpWeb.Services.Models.Customer CustomerApplicantFK
@@ -332,5 +363,6 @@ namespace ErpWeb.Services.Models
                 return this.__CustomerApplicantFK;
             }
         }
+        #endif
     }
 }

@@ -3,13 +3,12 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbLicenseApplicationAttachment", Schema = "dbo")]
-    public class LicenseApplicationAttachment
+    public partial class LicenseApplicationAttachment
     {
         public LicenseApplicationAttachment() { }
 
@@ -87,11 +86,13 @@ namespace ErpWeb.Services.Models
         #region reference properties
 		public string _ModelName { get { return "LicenseApplicationAttachment"; } }
         public string _TableName { get { return "LicenseApplicationAttachment"; } }
+		#if REPEAT // built in LicenseApplicationAttachment.cs
 		public string _SelectSQL {
 			get {				
 				return "SELECT LicenseApplicationAttachment.EntryID, dbo.LicenseApplicationAttachment.LicenseApplicationFK, dbo.LicenseApplicationAttachment.Filename, dbo.LicenseApplicationAttachment.FileSize, dbo.LicenseApplicationAttachment.MimeType, dbo.LicenseApplicationAttachment.Notes, dbo.LicenseApplicationAttachment.AttachmentType, dbo.LicenseApplicationAttachment.CreatedBy, dbo.LicenseApplicationAttachment.CreatedOn, dbo.LicenseApplicationAttachment.UpdatedBy, dbo.LicenseApplicationAttachment.UpdatedOn, dbo.LicenseApplicationAttachment.IsDeleted, dbo.LicenseApplicationAttachment.SysRowVersion, dbo.LicenseApplicationAttachment.SysRef";
 			}
 		}
+		#endif
 		#endregion
 		
 		
@@ -115,6 +116,7 @@ namespace ErpWeb.Services.Models
 			);
         }
 		
+		#if REPEAT // built in LicenseApplicationAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false) { 
 			return "?"  
 				+ (EntryID < 1 ? "" : "&EntryID" + "=" + EntryID.ToString() + "%7C")
@@ -134,6 +136,7 @@ namespace ErpWeb.Services.Models
 				+ "&"
 			;
 		}
+		#endif
 		
         public string ToStringUrl() { 
 			return (ToStringUrlParameters()
@@ -170,12 +173,15 @@ namespace ErpWeb.Services.Models
 		#endregion
 		
 		#region ALL/PAGED/FIRST/LAST/NEXT/PREVIOUS
+		#if REPEAT // built in LicenseApplicationAttachment.cs
 		static string _SysDataSP = "LicenseApplicationAttachment_X";
+		#endif
 		public static string SysDataSP {
             set { _SysDataSP = value; }
             private get { return _SysDataSP; }
         }
 		
+		#if REPEAT // built in LicenseApplicationAttachment.cs
 		public static string ALL ( string search = "", int pageNo = 1, int pageSize = 25) {	
 			    	 
 			return
@@ -218,10 +224,11 @@ namespace ErpWeb.Services.Models
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion
     }
 	
-	public class LicenseApplicationAttachment_Search  {
+	public partial class LicenseApplicationAttachment_Search  {
 		
 		public LicenseApplicationAttachment_Search(){
 
@@ -299,6 +306,7 @@ namespace ErpWeb.Services.Models
 		
 		#region Search
 		
+		#if REPEAT // built in LicenseApplicationAttachment.cs
 		public string Search(){
 		
 			return
@@ -318,6 +326,7 @@ namespace ErpWeb.Services.Models
 			 + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true))
 			;
 		}
+		#endif
 		#endregion
 		
 	}

@@ -7,7 +7,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	#region LicenseApplicationAttachment
+	#if REPEAT // built in LicenseApplicationAttachment.2.cs
 	[Table("tbLicenseApplicationAttachment", Schema = "dbo")]
+	#endif
 
 	public partial class LicenseApplicationAttachment
 	{
@@ -45,8 +47,10 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Model
+		#if REPEAT // built in LicenseApplicationAttachment.2.cs
 		public string _ModelName { get { return "LicenseApplicationAttachment"; } }
 		public string _TableName { get { return "tbLicenseApplicationAttachment"; } }
+		#endif
 		#endregion
 
 		#region Fields
@@ -81,15 +85,19 @@ namespace ErpWeb.Services.Models
 		#endregion
 
         #region ToString()
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -112,16 +120,21 @@ namespace ErpWeb.Services.Models
                 $"";
         }
 
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "").Replace("=", "");
         }
+        #endif
 
         #endregion
 
         #region Declared Field Getter
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         private LicenseApplication _LicenseApplicationLicenseApplicationFK;
+        #endif
 
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         [ForeignKey("LicenseApplicationFK")]
         [InverseProperty("LicenseApplicationAttachmentLicenseApplicationFKs")]
         public virtual LicenseApplication LicenseApplicationLicenseApplicationFK
@@ -129,13 +142,16 @@ namespace ErpWeb.Services.Models
             get { return LicenseApplicationFK >= 1 ? _LicenseApplicationLicenseApplicationFK ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X($@"AND EntryID = {LicenseApplicationFK}")[0]) : null; }
         }
         private LicenseApplicationAttachmentType _LicenseApplicationAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("LicenseApplicationAttachmentAttachmentTypes")]
         public virtual LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeAttachmentType
         {
             get { return AttachmentType != null ? _LicenseApplicationAttachmentTypeAttachmentType ?? (_LicenseApplicationAttachmentTypeAttachmentType = DTO.LicenseApplicationAttachmentType_X($@"AND EntryID = {AttachmentType}")[0]) : null; }
         }
+        #endif
 
         #endregion
 
@@ -238,13 +254,17 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _AttachmentType_2;
 
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         private string _SysDataSP = "LicenseApplicationAttachment_SP";
+        #endif
         #endregion
 
         #region Constructor
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         public LicenseApplicationAttachment_Search()
         {
         }
+        #endif
         #endregion
 
         #region Search SQL

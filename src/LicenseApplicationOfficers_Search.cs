@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for officers on licence applications. Each filter is a pair: "_1" is the
     /// start of the range and "_2" is the end.
     /// </summary>
-    public class LicenseApplicationOfficers_Search
+    public partial class LicenseApplicationOfficers_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
         /// come first and are always present. A filter whose value is null is left out entirely, so
         /// the procedure applies its own default for that parameter.
         /// </summary>
+        #if REPEAT // built in LicenseApplicationOfficers.cs
         public string Search()
         {
             return
@@ -166,5 +167,6 @@ namespace ErpWeb.Services.Models
                 (IsCoySec_1 == null ? "" : "@IsCoySec_1 = " + MyCode.Utils.valNull(IsCoySec_1.ToString(), true)) +
             "";
         }
+        #endif
     }
 }

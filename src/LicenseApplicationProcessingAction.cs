@@ -222,29 +222,47 @@ namespace ErpWeb.Services.Models
 	{
 		string S_ = "Api_Query_LicenseApplicationProcessingAction";
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? ProcessingActionFK_1 { get; set; }
 		public int? ProcessingActionFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? ParentFK_1 { get; set; }
 		public int? ParentFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? ActionBy_1 { get; set; }
 		public int? ActionBy_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public string ActionRequired_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? ExpectedDuration_1 { get; set; }
 		public int? ExpectedDuration_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public int? DurationUnit_1 { get; set; }
 		public int? DurationUnit_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public string SortOrder_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in LicenseApplicationProcessingAction_Search.cs
 		public bool? IsRequired_1 { get; set; }
+		#endif
 		public LicenseApplicationProcessingAction_Search()
 		{}
 		public string Search()

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicenseApplicationProcessingAction_Search
+    public partial class LicenseApplicationProcessingAction_Search
     {
         // int?
         [Display(Name = "EntryID")]
@@ -103,9 +103,11 @@ namespace ErpWeb.Services.Models
         // string
         public string SysDataSP { private get; set; } = OTWB.B(480009);
 
+        #if REPEAT // built in LicenseApplicationProcessingAction.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : (OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true))) + (!EntryID_2.HasValue ? "" : (OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true))) + (!ProcessingActionFK_1.HasValue ? "" : (OTWB.B(258966) + Utils.valNull(ProcessingActionFK_1.ToString(), true))) + (!ProcessingActionFK_2.HasValue ? "" : (OTWB.B(259019) + Utils.valNull(ProcessingActionFK_2.ToString(), true))) + (!ParentFK_1.HasValue ? "" : (OTWB.B(197817) + Utils.valNull(ParentFK_1.ToString(), true))) + (!ParentFK_2.HasValue ? "" : (OTWB.B(197850) + Utils.valNull(ParentFK_2.ToString(), true))) + (!ActionBy_1.HasValue ? "" : (OTWB.B(210667) + Utils.valNull(ActionBy_1.ToString(), true))) + (!ActionBy_2.HasValue ? "" : (OTWB.B(210700) + Utils.valNull(ActionBy_2.ToString(), true))) + (ActionRequired_1 == null ? "" : (OTWB.B(259072) + Utils.valNull(ActionRequired_1, false))) + (!ExpectedDuration_1.HasValue ? "" : (OTWB.B(259117) + Utils.valNull(ExpectedDuration_1.ToString(), true))) + (!ExpectedDuration_2.HasValue ? "" : (OTWB.B(259166) + Utils.valNull(ExpectedDuration_2.ToString(), true))) + (!DurationUnit_1.HasValue ? "" : (OTWB.B(259215) + Utils.valNull(DurationUnit_1.ToString(), true))) + (!DurationUnit_2.HasValue ? "" : (OTWB.B(259256) + Utils.valNull(DurationUnit_2.ToString(), true))) + (SortOrder_1 == null ? "" : (OTWB.B(259297) + Utils.valNull(SortOrder_1, false))) + (!IsRequired_1.HasValue ? "" : (OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), true)));
         }
+        #endif
     }
 }

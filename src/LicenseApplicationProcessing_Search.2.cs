@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DBHelper;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicenseApplicationProcessing_Search
+    public partial class LicenseApplicationProcessing_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -69,8 +68,11 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         string _sd = SysData.sp_New_LicenseApplicationProcessingSearch;
+        #if REPEAT // built in LicenseApplicationProcessing_Search.cs
         public string SysDataSP { private get { return _sd; } set { _sd = value; } }
+        #endif
 
+        #if REPEAT // built in LicenseApplicationProcessing_Search.cs
         public string Search()
         {
             var res = "exec " + SysDataSP;
@@ -113,6 +115,7 @@ namespace ErpWeb.Services.Models
             ;
             return res;
         }
+        #endif
     }
 
 }

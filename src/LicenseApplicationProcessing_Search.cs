@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicenseApplicationProcessing_Search
+    public partial class LicenseApplicationProcessing_Search
     {
         private string _sysDataSP = global::A.OTWB.B(479509);
 
@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in LicenseApplicationProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? LicenseApplicationFK_1 { get; set; }
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_1 { get; set; }
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
+        #endif
 
         public string Search()
         {

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicenseApplication_Search
+    public partial class LicenseApplication_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "System_LicenseApplication_Search";
 
+        #if REPEAT // built in LicenseApplication_Search.cs
         public string Search()
         {
             return (
@@ -168,5 +169,6 @@ namespace ErpWeb.Services.Models
                 $"{(this.ApplicantFK_2 == null ? "" : $",@ApplicantFK_2 = {Utils.valNull(ApplicantFK_2.ToString(), true)}")}"
             );
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using ErpWeb.Services.MyCode;
 	// ---------------------------------------------------------------------------------------
-	public class LicenseApplication_Search
+	public partial class LicenseApplication_Search
 	{
 		// ---------------------------------------------------------------------------------------
 		public string Search()
@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 			return s;
 		}
 		// ---------------------------------------------------------------------------------------
+		#if REPEAT // built in LicenseApplication_Search.2.cs
 		private int? EntryID_1 { get; set; }
 		private int? EntryID_2 { get; set; }
 		private int? LicensedCustomerFK_1 { get; set; }
@@ -74,6 +75,7 @@ namespace ErpWeb.Services.Models
 		private string Notes_2 { get; set; }
 		private int? ApplicantFK_1 { get; set; }
 		private int? ApplicantFK_2 { get; set; }
+		#endif
 	}
 	// ---------------------------------------------------------------------------------------
 }

@@ -70,26 +70,32 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// one_to_many - LicenseFeePayments 
         /// </summary>
+        #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<LicenseFeePayments>> LicenseFeePaymentsLicenseFeeFKs(string sqlFilter = "")
         {
             return await DTO.LicenseFeePayments(@"LicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
+        #endif
 
         /// <summary>
         /// one_to_many - VehicleLicenseFeeAttachment 
         /// </summary>
+        #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs(string sqlFilter = "")
         {
             return await DTO.VehicleLicenseFeeAttachment(@"VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
+        #endif
 
         /// <summary>
         /// one_to_many - VehicleLicenseFeePayments 
         /// </summary>
+        #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<VehicleLicenseFeePayments>> VehicleLicenseFeePaymentsVehicleLicenseFeeFKs(string sqlFilter = "")
         {
             return await DTO.VehicleLicenseFeePayments(@"VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
+        #endif
         #endregion
 
         #region Generated SP

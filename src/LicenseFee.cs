@@ -8,8 +8,10 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in LicenseFee.Generated.cs
     [Table("tbLicenseFee",Schema="dbo")]
-    public class LicenseFee 
+    #endif
+    public partial class LicenseFee 
     {
 		[Display(Name = "Id")]
 		[Key]
@@ -101,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         private LicensedCustomer _licensedCustomerLicensedCustomerFK; 
         
+        #if REPEAT // built in LicenseFee.Generated.cs
         [ForeignKey("LicensedCustomerFK")]
         [InverseProperty("LicenseFeeLicensedCustomerFKs")]
         public virtual LicensedCustomer LicensedCustomerLicensedCustomerFK {
@@ -109,6 +112,7 @@ namespace ErpWeb.Services.Models
 				return _licensedCustomerLicensedCustomerFK ?? (_licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(" and EntryID = " + LicensedCustomerFK.ToString()).Result[0]);
             }
         }
+        #endif
         
         
         private static string _sysDataSP = "LicenseFee_SysDataSP";
@@ -125,6 +129,7 @@ namespace ErpWeb.Services.Models
             }
         }
       
+        #if REPEAT // built in LicenseFee.Generated.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " +
@@ -135,7 +140,9 @@ namespace ErpWeb.Services.Models
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseFee.Generated.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " +
@@ -145,7 +152,9 @@ namespace ErpWeb.Services.Models
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseFee.Generated.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " +
@@ -155,7 +164,9 @@ namespace ErpWeb.Services.Models
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDMax=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseFee.Generated.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " +
@@ -165,7 +176,9 @@ namespace ErpWeb.Services.Models
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicenseFee.Generated.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " +
@@ -175,13 +188,14 @@ namespace ErpWeb.Services.Models
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
 
         
     }
 
-	public class LicenseFee_Search
+	public partial class LicenseFee_Search
 	{
 
 		[Display(Name = "EntryID")]
@@ -252,6 +266,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in LicenseFee.Generated.cs
         public string Search()
         {
             return "EXEC " +
@@ -266,5 +281,6 @@ namespace ErpWeb.Services.Models
 	  ",@IsFullyPaid_1=" +  Utils.valNull(IsFullyPaid_1.ToString(), true) 
 	   ;
         }
+        #endif
     }
 }

@@ -11,8 +11,10 @@ namespace ErpWeb.Services.Models
 
     using ErpWeb.Services.MyCode;
     
+    #if REPEAT // built in LicenseFeePayments.Generated.cs
     [Table("tbLicenseFeePayments", Schema = "dbo")]
-    public class LicenseFeePayments
+    #endif
+    public partial class LicenseFeePayments
     {
         private LicenseFee _licenseFeeLicenseFeeFK;
         private BankAccount _bankAccountBankAccountFK;
@@ -89,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         #region "Navigable Objects"
 
+        #if REPEAT // built in LicenseFeePayments.Generated.cs
         [InverseProperty("LicenseFeePaymentsLicenseFeeFKs")]
         [ForeignKey("LicenseFeeFK")]
         public virtual LicenseFee LicenseFeeLicenseFeeFK
@@ -99,7 +102,9 @@ namespace ErpWeb.Services.Models
                 return _licenseFeeLicenseFeeFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in LicenseFeePayments.Generated.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("LicenseFeePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -110,7 +115,9 @@ namespace ErpWeb.Services.Models
                 return _bankAccountBankAccountFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in LicenseFeePayments.Generated.cs
         [InverseProperty("LicenseFeePaymentsCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
@@ -121,7 +128,9 @@ namespace ErpWeb.Services.Models
                 return _currencyCurrencyFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in LicenseFeePayments.Generated.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("LicenseFeePaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
@@ -132,6 +141,7 @@ namespace ErpWeb.Services.Models
                 return _customerPaidBy;
             }
         }
+        #endif
 
         #endregion
         #region "substitutable queries"
@@ -141,11 +151,13 @@ namespace ErpWeb.Services.Models
 
         private static string SearchLiteral(string search) => (Convert.ToString(Utils.valNull(search)) ?? string.Empty).Replace("'", "''");
 
+        #if REPEAT // built in LicenseFeePayments.Generated.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => SysDataSP + ".LicenseFeePayments_ALL " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id,string search = "") => SysDataSP + ".LicenseFeePayments_ROW_FIRST " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id,string search = "") => SysDataSP + ".LicenseFeePayments_ROW_LAST " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id,string search = "") => SysDataSP + ".LicenseFeePayments_ROW_PREVIOUS " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id,string search = "") => SysDataSP + ".LicenseFeePayments_ROW_NEXT " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
         #endregion
     }
 }

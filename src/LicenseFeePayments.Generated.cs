@@ -260,6 +260,7 @@ namespace ErpWeb.Services.Models
         private string _WebGUID_1 = "";
         #endregion
 
+    #if REPEAT // built in LicenseFeePayments_Search.cs
     public string Search()
     {
         return @"exec " + SysDataSP + @" @Fld='Search_LicenseFeePayments'" +
@@ -285,5 +286,6 @@ namespace ErpWeb.Services.Models
                                         @" , @PaidBy_2=" + valNull(PaidBy_2.ToString(), true)
                                         ;
                     }
+    #endif
     }
 }

@@ -1,12 +1,12 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
 	#region LicenseFeePayments_Search Model
-	public class LicenseFeePayments_Search
+	public partial class LicenseFeePayments_Search
 	{
 		private string _SysDataSP = "dbo.SPappDataLicenseFeePaymentsSyncFusion_SEL";
 

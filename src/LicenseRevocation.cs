@@ -8,8 +8,10 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Base_123_LicenseRevocation.cs
     [Table("tbLicenseRevocation", Schema = "dbo")]
-    public class LicenseRevocation 
+    #endif
+    public partial class LicenseRevocation 
     {
 
         [Key]
@@ -72,9 +74,11 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
 
+        #if REPEAT // built in Base_123_LicenseRevocation.cs
         public string _ModelName => "LicenseRevocation";
         public string _TableName => "tbLicenseRevocation";
         public string _SelectSQL => "SELECT * FROM tbLicenseRevocation";
+        #endif
 
         public override string ToString()
         {
@@ -93,6 +97,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+        #if REPEAT // built in Base_123_LicenseRevocation.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string urlAppend =
@@ -116,17 +121,22 @@ namespace ErpWeb.Services.Models
 
             return urlAppend;
         }
+        #endif
 
+        #if REPEAT // built in Base_123_LicenseRevocation.cs
         public string ToStringUrl()
         {
             string urlAppend = this.ToStringUrlParameters(false);
             urlAppend = urlAppend.Replace("LicenseRevocation?", "").Replace("SysRow=default", "").Replace("&", "");
             return urlAppend;
         }
+        #endif
 
+        #if REPEAT // built in Base_123_LicenseRevocation.cs
         [InverseProperty("LicenseRevocationLicenseApplicationFKs")]
         [ForeignKey("LicenseApplicationFK")]
         public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("LicenseApplication?EntryID=" + LicenseApplicationFK)[0]) : null;
+        #endif
         LicenseApplication _LicenseApplicationFK;
  
      

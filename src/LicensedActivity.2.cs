@@ -20,7 +20,7 @@ using static System.Net.Mime.MediaTypeNames;
 namespace ErpWeb.Services.Models
 {
     [Table("tbLicensedActivity", Schema = "dbo")]
-    public class LicensedActivity
+    public partial class LicensedActivity
     {
         public LicensedActivity() { }
 
@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
         }
 
+        #if REPEAT // built in LicensedActivity.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419) +
@@ -136,11 +137,14 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461)) +
             OTWB.B(16224);
         }
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
         }
+        #endif
 
         public virtual async Task<ICollection<LicensedActivityAttachment>> LicensedActivityAttachmentLicensedActivityFKs(string sqlFilter = "")
         {
@@ -151,48 +155,62 @@ namespace ErpWeb.Services.Models
             return rows;
         }
 
+        #if REPEAT // built in LicensedActivity.cs
         [ForeignKey("LicensedActivityTypeFK")]
         [InverseProperty("LicensedActivityLicensedActivityTypeFKs")]
         public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK => this.LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK
         ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X(OTWB.B(372755) + this.LicensedActivityTypeFK.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         [ForeignKey("LicensedCustomerFK")]
         [InverseProperty("LicensedActivityLicensedCustomerFKs")]
         public virtual LicensedCustomer LicensedCustomerLicensedCustomerFK => this.LicensedCustomerFK == null ? null : _LicensedCustomerLicensedCustomerFK
         ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X(OTWB.B(251252) + this.LicensedCustomerFK.ToString())[0]);
+        #endif
 
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in LicensedActivity.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in LicensedActivity.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
     }
 
 
-    public class LicensedActivity_Search
+    public partial class LicensedActivity_Search
     {
         public LicensedActivity_Search() { }
 
@@ -253,6 +271,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in LicensedActivity_SearchExt.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) +
@@ -264,5 +283,6 @@ namespace ErpWeb.Services.Models
             (!LicensedCustomerFK_2.HasValue ? "" : OTWB.B(476026) + Utils.valNull(LicensedCustomerFK_2.ToString(), true)) +
             (ActivitySummary_1 == null ? "" : OTWB.B(481559) + Utils.valNull(ActivitySummary_1, false));
         }
+        #endif
     }
 }

@@ -15,25 +15,35 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Contextual Base Model for LicensedActivity
 	/// </summary>
+    #if REPEAT // built in LicensedActivity.2.cs
     [Table("tbLicensedActivity", Schema = "dbo")]
+    #endif
 	public partial class LicensedActivity
 	{
+		#if REPEAT // built in LicensedActivity.2.cs
 		private LicensedActivityType _LicensedActivityTypeLicensedActivityTypeFK;
 		private LicensedCustomer _LicensedCustomerLicensedCustomerFK;
+		#endif
 
+		#if REPEAT // built in LicensedActivity.2.cs
 		public  String _ModelName    { get {   return "LicensedActivity" ;}}
 		public  String _TableName    { get {   return "tbLicensedActivity";} }
 		public  String _SelectSQL    { get {   return "SELECT * FROM tbLicensedActivity";}}
+		#endif
 
+		#if REPEAT // built in LicensedActivity.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace(", ", "&").Replace(" = ", "=").Replace(";", "");
 		}
+		#endif
 		
+		#if REPEAT // built in LicensedActivity.2.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return ToStringUrlParameters(withParents).Replace(", ", "&").Replace(" = ", "=").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "");
 		}	
+		#endif
 		
 		/// <summary>
 		/// Create a URL-like string of parameters and values, not including the table name
@@ -84,12 +94,14 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Navigational properties to children entities
 		/// </summary>
+		#if REPEAT // built in LicensedActivity.2.cs
 		public virtual async Task<ICollection<LicensedActivityAttachment>> LicensedActivityAttachmentLicensedActivityFKs(string sqlFilter = "")
 		{
 		    if (string.IsNullOrEmpty(sqlFilter)) 
 		    	sqlFilter = "LicensedActivityFK = " + EntryID.ToString();
 			return await DTO.LicensedActivityAttachment_List(sqlFilter);
 		}
+		#endif
 
 		/// <summary>
 		/// Navigational properties to parent entities

@@ -12,7 +12,7 @@ using A;
 namespace ErpWeb.Services.Models
 {
     [Table("tbLicensedCustomer", Schema = "dbo")]
-    public class LicensedCustomer
+    public partial class LicensedCustomer
     {
         private int _EntryID;
         private int _CustomerFK;
@@ -156,9 +156,11 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        #if REPEAT // built in LicensedCustomer.cs
         public string _ModelName { get { return OTWB.B(482013); } }
         public string _TableName { get { return OTWB.B(482046); } }
         public string _SelectSQL { get { return OTWB.B(482083); } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(6461), "");
@@ -167,10 +169,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
         }
+        #if REPEAT // built in LicensedCustomer.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419) + (EntryID < 1 ? OTWB.B(15109) : OTWB.B(15084) + EntryID.ToString() + OTWB.B(6461)) + (CustomerFK < 1 ? "" : withParents ? OTWB.B(182231) + CustomerCustomerFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(182200) + CustomerFK.ToString() + OTWB.B(6461)) + (LicensedActivityTypeFK < 1 ? "" : withParents ? OTWB.B(481169) + LicensedActivityTypeLicensedActivityTypeFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(481114) + LicensedActivityTypeFK.ToString() + OTWB.B(6461)) + (!ActivityLocationFK.HasValue ? "" : withParents ? OTWB.B(482205) + AddressTownActivityLocationFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(482158) + ActivityLocationFK.ToString() + OTWB.B(6461)) + (string.IsNullOrEmpty(LicenseID) ? OTWB.B(482281) : OTWB.B(482252) + LicenseID + OTWB.B(6461)) + (string.IsNullOrEmpty(Notes) ? OTWB.B(15845) : OTWB.B(15824) + Notes + OTWB.B(6461)) + (!CreatedBy.HasValue ? OTWB.B(15897) : OTWB.B(15868) + CreatedBy.ToString() + OTWB.B(6461)) + (!CreatedOn.HasValue ? OTWB.B(15957) : OTWB.B(15928) + CreatedOn.ToString() + OTWB.B(6461)) + (!UpdatedBy.HasValue ? OTWB.B(16017) : OTWB.B(15988) + UpdatedBy.ToString() + OTWB.B(6461)) + (!UpdatedOn.HasValue ? OTWB.B(16077) : OTWB.B(16048) + UpdatedOn.ToString() + OTWB.B(6461)) + OTWB.B(16108) + IsDeleted + OTWB.B(16137) + SysRowVersion + OTWB.B(6461) + (string.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461)) + OTWB.B(194863) + StartDate + OTWB.B(6461) + (!EndDate.HasValue ? OTWB.B(194917) : OTWB.B(194892) + EndDate + OTWB.B(6461)) + OTWB.B(16224);
         }
+        #endif
 
         public string ToStringUrl()
         {

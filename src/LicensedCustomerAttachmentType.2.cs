@@ -7,13 +7,12 @@ using System.Globalization;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
-using ErpWeb.Services.Common;
 using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbLicensedCustomerAttachmentType", Schema = "dbo")]
-    public class LicensedCustomerAttachmentType
+    public partial class LicensedCustomerAttachmentType
     {
 
         #region [Public Properties] 
@@ -136,7 +135,7 @@ namespace ErpWeb.Services.Models
         #endregion [Static SQL Generators]
     }
 
-    public class LicensedCustomerAttachmentType_Search
+    public partial class LicensedCustomerAttachmentType_Search
     {
         #region [Public Properties]
 

@@ -10,7 +10,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 	[Table("tbLicensedCustomerAttachmentType", Schema = "dbo")]
+	#endif
 	public partial class LicensedCustomerAttachmentType
 	{
 		
@@ -22,10 +24,12 @@ namespace ErpWeb.Services.Models
 		/// is wrapped in parentheses, so an Or inside it cannot escape the type condition. For
 		/// example, "A Or B" becomes "AttachmentType = 7 And (A Or B)".
 		/// </summary>
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public virtual async Task<ICollection<LicensedCustomerAttachment>> LicensedCustomerAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			return (await DTO.LicensedCustomerAttachment("AttachmentType = " + this.LicensedCustomerAttachmentTypeId.ToString() + " And (" + sqlFilter + ")")).ToList();
 		}
+		#endif
 
 
 
@@ -33,10 +37,12 @@ namespace ErpWeb.Services.Models
 		/// Builds a paged call for the type list. The defaults give the first page of 25 rows with
 		/// no search text.
 		/// </summary>
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public static  string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", pageNo:" + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize:" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 
@@ -44,30 +50,38 @@ namespace ErpWeb.Services.Models
 		/// The navigation calls pass the current id and the same search text, so moving stays
 		/// inside the filtered set. Only the last key changes: first, last, previous or next.
 		/// </summary>
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public static  string RowFirst(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", first:" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public static  string RowLast(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", last:" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public static  string RowPrevious(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", previous:" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
 
+		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public static  string RowNext(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", next:" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

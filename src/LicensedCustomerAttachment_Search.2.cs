@@ -3,12 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
 using System.Data.SqlClient;
-using ErpWeb.Services.Common;
 using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicensedCustomerAttachment_Search
+    public partial class LicensedCustomerAttachment_Search
     {
         #region [Public Properties]
 

@@ -12,7 +12,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class LinkBook_Search
+    public partial class LinkBook_Search
     {
         
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]        

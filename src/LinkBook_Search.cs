@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	public partial class LinkBook_Search
 	{
 
+		#if REPEAT // built in LinkBook_Search.2.cs
 		public string Search()
 		{
 		    return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateVerificationCodeSent_2 { get; set; }
 		public DateTime? DateCodeVerified_2 { get; set; }
 		public int? CodeVerifiedBy_2 { get; set; }
+		#endif
 
 	}
 }

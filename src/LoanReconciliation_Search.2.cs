@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class LoanReconciliation_Search
+    public partial class LoanReconciliation_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -80,8 +80,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(50)]
         public string ClientName_2 { get; set; }
 
+        #if REPEAT // built in LoanReconciliation_Search.cs
         public string SysDataSP { private get; set; } = "LoanReconciliation_Search";
+        #endif
 
+        #if REPEAT // built in LoanReconciliation_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -95,6 +98,7 @@ namespace ErpWeb.Services.Models
                 + (ClientName_1 == null ? "" : ", @ClientName_1 = " + Utils.valNull(ClientName_1))
                 ;
         }
+        #endif
 
     }
 

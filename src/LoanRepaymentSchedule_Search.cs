@@ -1,4 +1,3 @@
-using ErpWeb.Services.DataModelClasses;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class LoanRepaymentSchedule_Search
+    public partial class LoanRepaymentSchedule_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -3,13 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Modules;
-using ErpWeb.Services.MyCode.Utility;
-using ErpWeb.Services.Security.Modules.Module;
 
 namespace ErpWeb.Services.Models
 {
-    public class Loan_Search
+    public partial class Loan_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

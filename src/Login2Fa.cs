@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Services.DbContexts;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.ViewModels;

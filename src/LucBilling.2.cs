@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbLucBilling", Schema = "dbo")]
-	public class LucBilling
+	public partial class LucBilling
 	{
 		// Primary Key
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 	// To Search the object - Searches a range between the Start and End values, Inclusive
 	// Range Fields are given by two properties. Reference <field>_1 and <field>_2
 
-	public class LucBilling_Search
+	public partial class LucBilling_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
 		private string _SysDataSP = ConfigurationManager.AppSettings["SysDataSP"].Split('|')[15];
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+		#if REPEAT // built in LucBilling_Search.cs
 		public string Search()
 		{
 			return SysDataSP + "spGet" + typeof(LucBilling).Name + "_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -198,5 +199,6 @@ namespace ErpWeb.Services.Models
 			", " + Utils.valNull(WebGUID_1) + ", " + Utils.valNull(IsFullyPaid_1.ToString(), isNum: true) 
 			;
 		}
+		#endif
 	} // Class End
 }

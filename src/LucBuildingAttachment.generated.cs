@@ -6,7 +6,9 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in LucBuildingAttachment.cs
     [Table("tbLucBuildingAttachment", Schema = "dbo")]
+    #endif
     public partial class LucBuildingAttachment
     {
         private LucBuilding _lucBuilding;
@@ -24,10 +26,12 @@ namespace ErpWeb.Services.Models
             get { return "dbo.vwLucBuildingAttachment"; }
         }
 
+        #if REPEAT // built in LucBuildingAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", "&amp;").Replace(" ", "%20").Replace("+", "");
         } // ToString
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -36,6 +40,7 @@ namespace ErpWeb.Services.Models
                 .Replace("_FormView%20Flex", "_FormView");
         } // ToStringJson
 
+        #if REPEAT // built in LucBuildingAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "%20" +
@@ -55,12 +60,16 @@ namespace ErpWeb.Services.Models
               (String.IsNullOrEmpty(SysRef) ? "" : ("&SysRef=" + SysRef + "+")) +
               "&";
         } // ToStringUrlParameters
+        #endif
 
+        #if REPEAT // built in LucBuildingAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("%20", "").Replace("&", "").Replace("+", "");
         } // ToStringUrl
+        #endif
 
+        #if REPEAT // built in LucBuildingAttachment.cs
         [ForeignKey("LucBuildingFK")]
         [InverseProperty("LucBuildingAttachmentLucBuildingFKs")]
         public virtual LucBuilding LucBuildingLucBuildingFK
@@ -69,7 +78,9 @@ namespace ErpWeb.Services.Models
                 return LucBuildingFK < 1 ? null : (_lucBuilding == null ? (_lucBuilding = DTO.LucBuilding_X("where EntryID = " + LucBuildingFK.ToString())[0]) : _lucBuilding);
            }
         }
+        #endif
 
+        #if REPEAT // built in LucBuildingAttachment.cs
         [InverseProperty("LucBuildingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual LucBuildingAttachmentType LucBuildingAttachmentTypeAttachmentType
@@ -78,6 +89,7 @@ namespace ErpWeb.Services.Models
                 return !AttachmentType.HasValue ? null : (_attachmentType == null ? (_attachmentType = DTO.LucBuildingAttachmentType_X("where EntryID = " + AttachmentType.ToString())[0]) : _attachmentType);
            }
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -15,7 +15,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbLucBuildingAttachmentType", Schema="dbo")]
-    public class LucBuildingAttachmentType
+    public partial class LucBuildingAttachmentType
     {
         public LucBuildingAttachmentType() {
         }

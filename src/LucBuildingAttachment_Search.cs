@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class LucBuildingAttachment_Search
+    public partial class LucBuildingAttachment_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         public String SysDataSP { private get; set; } = 
             ConfigurationManager.AppSettings["SysDataSP"];
         
+        #if REPEAT // built in LucBuildingAttachment_Search.generated.cs
         public String Search()
         {
             return "exec " + SysDataSP +
@@ -92,5 +93,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

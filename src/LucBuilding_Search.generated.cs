@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class LucBuilding_Search
     {
+        #if REPEAT // built in LucBuilding_Search.cs
         public string Search()
         {
             string SearchWhereClause = "" +
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
 
             return SearchWhereClause;
         } // Search()
+        #endif
 
     } // class LucBuilding_Search
 

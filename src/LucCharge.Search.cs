@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class LucCharge_Search
+	public partial class LucCharge_Search
 	{
 		public LucCharge_Search() { }
 
@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         //==Properties for searching
         //=============================
         #region Properties for searching
+        #if REPEAT // built in LucCharge_Search.cs
         [Display(Name = "EntryID")][RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
         [Display(Name = "LucBuildingFK")][RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -63,6 +64,7 @@ namespace ErpWeb.Services.Models
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? BillDetailsFK_2 { get; set; }
+        #endif
 		private string _SysDataSP = "LucCharge_Search";
 		public string SysDataSP
 		{

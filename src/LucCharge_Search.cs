@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in LucCharge.Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " "
@@ -211,5 +212,6 @@ namespace ErpWeb.Services.Models
 				+ (BillDetailsFK_1.HasValue ? "," + Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
 				+ (BillDetailsFK_2.HasValue ? "," + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
 		}
+		#endif
 	}
 }

@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// My LucPayments class of  Model.
     /// </summary>
+    #if REPEAT // built in LucPayments.cs
     [Table("tbLucPayments", Schema = "dbo")]
-    public class LucPayments
+    #endif
+    public partial class LucPayments
     {
         /// <summary>
         /// Instantiates a new instance of the <see cref="LucPayments" /> class.
@@ -27,21 +29,25 @@ namespace ErpWeb.Services.Models
         /// Gets or sets the entry identifier.
         /// </summary>
         /// <value>The entry identifier.</value>
+        #if REPEAT // built in LucPayments.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
         [Key]
         public int EntryID { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the luc billing fk.
         /// </summary>
         /// <value>The luc billing fk.</value>
+        #if REPEAT // built in LucPayments.cs
         [Required]
         [ForeignKey("LucBillingLucBillingFK")]
         [Display(Name = "Luc Billing")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int LucBillingFK { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the trans date.
@@ -57,10 +63,12 @@ namespace ErpWeb.Services.Models
         /// Gets or sets the value date.
         /// </summary>
         /// <value>The value date.</value>
+        #if REPEAT // built in LucPayments.cs
         [DataType(DataType.Date)]
         [Display(Name = "Value Date")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? ValueDate { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the bank account fk.
@@ -75,43 +83,53 @@ namespace ErpWeb.Services.Models
         /// Gets or sets the amount.
         /// </summary>
         /// <value>The amount.</value>
+        #if REPEAT // built in LucPayments.cs
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
         [Required]
         public decimal Amount { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the payment ref.
         /// </summary>
         /// <value>The payment ref.</value>
+        #if REPEAT // built in LucPayments.cs
         [MaxLength(50)]
         [Required]
         [Display(Name = "Payment Ref")]
         public string PaymentRef { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the receipt ref.
         /// </summary>
         /// <value>The receipt ref.</value>
+        #if REPEAT // built in LucPayments.cs
         [MaxLength(50)]
         [Display(Name = "Receipt Ref")]
         public string ReceiptRef { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the currency fk.
         /// </summary>
         /// <value>The currency fk.</value>
+        #if REPEAT // built in LucPayments.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Currency")]
         public int? CurrencyFK { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the paid by.
         /// </summary>
         /// <value>The paid by.</value>
+        #if REPEAT // built in LucPayments.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Paid By")]
         public int? PaidBy { get; set; }
+        #endif
 
         /// <summary>
         /// Gets or sets the created by.
@@ -175,6 +193,7 @@ namespace ErpWeb.Services.Models
         /// Gets the luc billing luc billing fk.
         /// </summary>
         /// <value>The luc billing luc billing fk.</value>
+        #if REPEAT // built in LucPayments.cs
         [ForeignKey("LucBillingFK")]
         [InverseProperty("LucPaymentsLucBillingFKs")]
         public virtual LucBilling LucBillingLucBillingFK
@@ -184,12 +203,14 @@ namespace ErpWeb.Services.Models
                 return this.lucBillingLucBillingFK ?? (this.lucBillingLucBillingFK = DTO.LucBilling(" and ru1.EntryID = " + LucBillingFK).Result[0]); ;
             }
         }
+        #endif
         private LucBilling lucBillingLucBillingFK;
 
         /// <summary>
         /// Gets the bank account bank account fk.
         /// </summary>
         /// <value>The bank account bank account fk.</value>
+        #if REPEAT // built in LucPayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("LucPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -199,12 +220,14 @@ namespace ErpWeb.Services.Models
                 return this.bankAccountBankAccountFK ?? (this.bankAccountBankAccountFK = DTO.BankAccount(" and ru1.EntryID = " + BankAccountFK).Result[0]); ;
             }
         }
+        #endif
         private BankAccount bankAccountBankAccountFK;
 
         /// <summary>
         /// Gets the currency currency fk.
         /// </summary>
         /// <value>The currency currency fk.</value>
+        #if REPEAT // built in LucPayments.cs
         [InverseProperty("LucPaymentsCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
@@ -214,12 +237,14 @@ namespace ErpWeb.Services.Models
                 return this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency(" and ru1.EntryID = " + CurrencyFK).Result[0]); ;
             }
         }
+        #endif
         private Currency currencyCurrencyFK;
 
         /// <summary>
         /// Gets the customer paid by.
         /// </summary>
         /// <value>The customer paid by.</value>
+        #if REPEAT // built in LucPayments.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("LucPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
@@ -229,6 +254,7 @@ namespace ErpWeb.Services.Models
                 return this.customerPaidBy ?? (this.customerPaidBy = DTO.Customer(" and ru1.EntryID = " + PaidBy).Result[0]); ;
             }
         }
+        #endif
         private Customer customerPaidBy;
 
 
@@ -312,6 +338,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">The identifier.</param>
         /// <param name="search">The search</param>
         /// <returns>System.String.</returns>
+        #if REPEAT // built in LucPayments.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + "Select "
@@ -321,5 +348,6 @@ namespace ErpWeb.Services.Models
                 + " ,@UpperRowID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
+        #endif
     }
 }

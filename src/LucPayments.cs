@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in LucPayments.2.cs
 		DateTime _CreatedOn;
 		public DateTime CreatedOn
 		{
@@ -48,6 +49,7 @@ namespace ErpWeb.Services.Models
 				this._CreatedOn = value;
 			}
 		}
+		#endif
 
 		DateTime? _LastEdited;
 		public DateTime? LastEdited
@@ -114,6 +116,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in LucPayments.2.cs
 		int? _BankAccountFK;
 		public int? BankAccountFK
 		{
@@ -126,6 +129,7 @@ namespace ErpWeb.Services.Models
 				this._BankAccountFK = value;
 			}
 		}
+		#endif
 
 		int? _CurrencyFK;
 		public int? CurrencyFK
@@ -140,6 +144,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in LucPayments.2.cs
 		DateTime? _TransDate;
 		public DateTime? TransDate
 		{
@@ -152,6 +157,7 @@ namespace ErpWeb.Services.Models
 				this._TransDate = value;
 			}
 		}
+		#endif
 
 		int? _PaidBy;
 		public int? PaidBy
@@ -279,6 +285,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in LucPayments.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " "
@@ -289,7 +296,9 @@ namespace ErpWeb.Services.Models
 				+ "," + pageNo.ToString(CultureInfo.InvariantCulture) + ""
 				+ "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in LucPayments.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "
@@ -299,7 +308,9 @@ namespace ErpWeb.Services.Models
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in LucPayments.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "
@@ -309,7 +320,9 @@ namespace ErpWeb.Services.Models
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in LucPayments.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "
@@ -319,6 +332,7 @@ namespace ErpWeb.Services.Models
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		public static string RowNext(int id, string search = "")
 		{

@@ -4,13 +4,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.ErpConstants;
 
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class LucPayments_Search
+    public partial class LucPayments_Search
     {
         private int? entryid_1;
         private int? lucbillingfk_1;
@@ -33,6 +32,7 @@ namespace ErpWeb.Services.Models
         private int? currencyfk_2;
         private int? paidby_2;
 
+        #if REPEAT // built in LucPayments_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             get { return paidby_1; }
             set { paidby_1 = value; }
         }
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get { return entryid_2; }
             set { entryid_2 = value; }
         }
-        [GenericCompare(CompareToPropertyName = "LucBillingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "LucBillingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "LucBillingFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? LucBillingFK_2
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             set { lucbillingfk_2 = value; }
         }
         [DataType(DataType.Date)]
-        [GenericCompare(CompareToPropertyName = "TransDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "TransDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "TransDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? TransDate_2
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             set { transdate_2 = value; }
         }
         [DataType(DataType.Date)]
-        [GenericCompare(CompareToPropertyName = "ValueDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ValueDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "ValueDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? ValueDate_2
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             get { return valuedate_2; }
             set { valuedate_2 = value; }
         }
-        [GenericCompare(CompareToPropertyName = "BankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "BankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "BankAccountFK")]
         public int? BankAccountFK_2
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             get { return bankaccountfk_2; }
             set { bankaccountfk_2 = value; }
         }
-        [GenericCompare(CompareToPropertyName = "Amount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "Amount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
         public decimal? Amount_2
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             get { return receiptref_2; }
             set { receiptref_2 = value; }
         }
-        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "CurrencyFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CurrencyFK_2
@@ -179,12 +179,13 @@ namespace ErpWeb.Services.Models
         }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "PaidBy")]
-        [GenericCompare(CompareToPropertyName = "PaidBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PaidBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? PaidBy_2
         {
             get { return paidby_2; }
             set { paidby_2 = value; }
         }
+        #endif
 
         private string _sysDataSP = "SP_SearchLucPayments";
         public string SysDataSP
@@ -194,12 +195,14 @@ namespace ErpWeb.Services.Models
         }
 
         #region "SP Methods."
+        #if REPEAT // built in LucPayments_Search.cs
         public string Search()
         {
             return " Execute " + SysDataSP + "AND UserEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "AND SessionID ='" + Convert.ToString(MyCode.Utils.GetSessionValue(Sessions.SessionID))?.Replace("'", "''") + "'"
             + " ,@EntryID_From ='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" + " ,@EntryID_To ='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" + " ,@LucBillingFK_From ='" + MyCode.Utils.valNull(LucBillingFK_1.ToString(), true) + "'" + " ,@LucBillingFK_To ='" + MyCode.Utils.valNull(LucBillingFK_2.ToString(), true) + "'" + " ,@TransDate_From ='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + "'" + " ,@TransDate_To ='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + "'" + " ,@ValueDate_From ='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + "'" + " ,@ValueDate_To ='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + "'" + " ,@BankAccountFK_From ='" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + "'" + " ,@BankAccountFK_To ='" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + "'" + " ,@Amount_From ='" + MyCode.Utils.valNull(Amount_1.ToString(), true) + "'" + " ,@Amount_To ='" + MyCode.Utils.valNull(Amount_2.ToString(), true) + "'" + " ,@PaymentRef = '" + MyCode.Utils.valNull(PaymentRef_1?.Replace("'", "''"), false) + "'" + " ,@ReceiptRef = '" + MyCode.Utils.valNull(ReceiptRef_1?.Replace("'", "''"), false) + "'" + " ,@CurrencyFK_From ='" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + "'" + " ,@CurrencyFK_To ='" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + "'" + " ,@PaidBy_From ='" + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + "'" + " ,@PaidBy_To ='" + MyCode.Utils.valNull(PaidBy_2.ToString(), true) + "'"
 ;
         }
+        #endif
         #endregion
     }
 

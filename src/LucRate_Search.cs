@@ -6,9 +6,11 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	 public class LucRate_Search 
+	 public partial class LucRate_Search 
     {
+		 #if REPEAT // built in LucRate.cs
 		 string _SysDataSP = "SP_LUCRATE";
+		 #endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
  [Display(Name = "EntryID")]
@@ -68,6 +70,7 @@ namespace ErpWeb.Services.Models
 
 public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+		#if REPEAT // built in LucRate.cs
 		public string Search()
         {
             string sQL =
@@ -93,5 +96,6 @@ public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; 
 
             return sQL;
         } 
+		#endif
     }
 }

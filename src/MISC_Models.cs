@@ -134,7 +134,9 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	#if REPEAT // built in Approvals.cs
 	[Table("tbApprovals", Schema = "dbo")]
+	#endif
 	public partial class Approvals
 	{
 		private static string sysDataSP = "SysData.dbo.";
@@ -195,10 +197,12 @@ namespace ErpWeb.Services.Models
                    + "{";
 		}
 
+		#if REPEAT // built in Approvals.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 		}
+		#endif
 
 		#region OBJECT Child/Foreign Reference 
 		// --- GENERATED SPECIFIC FOR THIS CLASS ------- BEGIN 
@@ -228,36 +232,46 @@ namespace ErpWeb.Services.Models
 		#region DTO Static methods
 
 
+		#if REPEAT // built in Approvals.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return
 				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 
+		#if REPEAT // built in Approvals.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return
 				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in Approvals.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return
 				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in Approvals.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return
 				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in Approvals.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return
 				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 		#endregion
 	}
@@ -271,11 +285,13 @@ namespace ErpWeb.Services.Models
 
 		private string sysDataSP = "SysData.dbo.";
 
+		#if REPEAT // built in Approvals_Search.cs
 		public string SysDataSP
 		{
 			private get { return sysDataSP; }
 			set { sysDataSP = value; }
 		}
+		#endif
 
 
 

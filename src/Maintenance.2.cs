@@ -9,15 +9,21 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in Maintenance.cs
 	[Table(name: "tbMaintenance", Schema = "dbo")]
+	#endif
 	public partial class Maintenance
 	{
 		// DEFAULT NON-SYSTEM CONSTRUCTOR
+		#if REPEAT // built in Maintenance.cs
 		public Maintenance() {}
+		#endif
 		// SYSTEM
+		#if REPEAT // built in Maintenance.cs
 		public string _ModelName { get => "Maintenance"; }
 		public string _TableName { get => "tbMaintenance"; }
 		public string _SelectSQL { get => "SELECT * FROM tbMaintenance";}
+		#endif
 		// FIELDS
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _ChatUserFK;
@@ -40,6 +46,7 @@ namespace ErpWeb.Services.Models
 		private MaintenanceType _MaintenanceTypeMaintenanceTypeFK;
 		private Urgency _UrgencyUrgencyFK;
 		// TO STRING
+		#if REPEAT // built in Maintenance.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&", "?").Replace("EntryID=", "?").Replace("&", "");
 		}
@@ -72,6 +79,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {
 			return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
 		}
+		#endif
 		// EXACT MATCH FOREIGN KEY ARRAYS
 		public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentMaintenanceFKs(string sqlFilter = "") {
 			return MaintenanceAttachment.ParseX(await DTO.MaintenanceAttachment_RowsWhereAsync("MaintenanceFK="+EntryID +" "+ sqlFilter));
@@ -93,6 +101,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("MaintenanceUrgencyFKs")]
 		public virtual Urgency UrgencyUrgencyFK { get => !UrgencyFK.HasValue ? null : _UrgencyUrgencyFK = _UrgencyUrgencyFK ?? DTO.Urgency_X("EntryID=" + UrgencyFK)[0]; }
 		// ALL ROWS
+		#if REPEAT // built in Maintenance.cs
 		public static string SysDataSP { private get; set; } = "rtbMaintenance_S";
 		public static string ALL(string search="", int pageNo = 1, int pageSize=25) {
 			return "exec " + SysDataSP + " @RoleFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + " "+Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@RowsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -109,5 +118,6 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search="") {
 			return "exec " + SysDataSP + " @RoleFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + " "+Utils.valNull(search) + ", @NextFromRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

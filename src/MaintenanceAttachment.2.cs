@@ -1,4 +1,3 @@
-using ErpWeb.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-	public class MaintenanceAttachment_Search
+	public partial class MaintenanceAttachment_Search
 	{
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 
@@ -179,7 +178,7 @@ namespace ErpWeb.Services.Models
 
 
 	[Table("tbMaintenanceAttachmentType", Schema = "dbo")]
-	public class MaintenanceAttachmentType
+	public partial class MaintenanceAttachmentType
 	{
 
 		[Key]
@@ -245,9 +244,13 @@ namespace ErpWeb.Services.Models
 		{
 			get { return "SELECT * FROM dbo.tbMaintenanceAttachmentType"; }
 		}
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public override string ToString() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace(", ", ""); }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", @"\""").Replace("; ", @""", """).Replace("{1", @"{""1"); }
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -265,7 +268,9 @@ namespace ErpWeb.Services.Models
 				"";
 		}
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&EntryID", "").Replace("&", ""); }
+		#endif
 
 		public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentAttachmentTypes(string sqlFilter = "")
 		{
@@ -286,14 +291,24 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static string SysDataSP { private get; set; } = "spMaintenanceAttachmentTypeRequest";
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -2" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 0" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachmentType.cs
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 	}
 }

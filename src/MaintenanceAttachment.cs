@@ -144,8 +144,9 @@ namespace ErpWeb.Services.Models
 	}
 
 	#region Search
-	public class MaintenanceAttachment_Search
+	public partial class MaintenanceAttachment_Search
 	{
+		#if REPEAT // built in MaintenanceAttachment.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? MaintenanceFK_1 { get; set; }
@@ -157,10 +158,14 @@ namespace ErpWeb.Services.Models
 		public string Notes_1 { get; set; }
 		public int? AttachmentType_1 { get; set; }
 		public int? AttachmentType_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "SysData";
+		#if REPEAT // built in MaintenanceAttachment.2.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
+		#if REPEAT // built in MaintenanceAttachment.2.cs
 		public string Search()
 		{
 			return
@@ -178,6 +183,7 @@ namespace ErpWeb.Services.Models
 				+ (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))
 				;
 		}
+		#endif
 	}
 	#endregion
 };

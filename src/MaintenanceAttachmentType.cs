@@ -11,7 +11,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in MaintenanceAttachment.2.cs
     [Table("tbMaintenanceAttachmentType", Schema = "dbo")]
+    #endif
     public partial class MaintenanceAttachmentType
     {
         #region Instance
@@ -45,9 +47,11 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "spddwf163";
         
+        #if REPEAT // built in MaintenanceAttachment.2.cs
         public string _ModelName { get { return "MaintenanceAttachmentType"; } }
         public string _TableName { get { return "dbo.tbMaintenanceAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [MaintenanceAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbMaintenanceAttachmentType]"; } }
+        #endif
 
         #endregion
 
@@ -63,10 +67,12 @@ namespace ErpWeb.Services.Models
         {
 			return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("?", "").Replace("=", ":").Replace("&", ",").Replace("[true]", "true");
         }
+        #if REPEAT // built in MaintenanceAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (string.IsNullOrEmpty(MaintenanceAttachmentTypeName) ? "" : "MaintenanceAttachmentTypeName=" + MaintenanceAttachmentTypeName + "&") + "IsRequired=" + IsRequired + "&" + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
@@ -75,10 +81,12 @@ namespace ErpWeb.Services.Models
 
         #region Models
         /* SELECT : [dbo].[tbMaintenanceAttachment].[MaintenanceAttachmentTypeFK] */
+        #if REPEAT // built in MaintenanceAttachment.2.cs
         public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await MaintenanceAttachment.MaintenanceAttachmentTypeMaintenanceAttachmentTypeFKs(this.EntryID, sqlFilter);
         }
+        #endif
 
         #endregion
 
@@ -107,7 +115,9 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-NEXT', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in MaintenanceAttachment.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         #endregion
         #endregion
 

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MaintenanceProgress_Search
+    public partial class MaintenanceProgress_Search
     {
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)] private int? _EntryID_1;
 
@@ -119,9 +119,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in MaintenanceProgress_Search.cs
         public string Search()
         {
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (MaintenanceFK_1.HasValue ? ", @MaintenanceFK_1= " + Utils.valNull(MaintenanceFK_1.ToString(), true) : "") + (MaintenanceFK_2.HasValue ? ", @MaintenanceFK_2= " + Utils.valNull(MaintenanceFK_2.ToString(), true) : "") + (MaintenanceActionFK_1.HasValue ? ", @MaintenanceActionFK_1= " + Utils.valNull(MaintenanceActionFK_1.ToString(), true) : "") + (MaintenanceActionFK_2.HasValue ? ", @MaintenanceActionFK_2= " + Utils.valNull(MaintenanceActionFK_2.ToString(), true) : "") + (ActionOn_1.HasValue ? ", @ActionOn_1= " + Utils.valNull(Utils.ToDateString(ActionOn_1)) : "") + (ActionOn_2.HasValue ? ", @ActionOn_2= " + Utils.valNull(Utils.ToDateString(ActionOn_2)) : "") + (Notes_1 != null ? ", @Notes_1= " + Utils.valNull(Notes_1, false) : "") + (ActionBy_1.HasValue ? ", @ActionBy_1= " + Utils.valNull(ActionBy_1.ToString(), true) : "") + (ActionBy_2.HasValue ? ", @ActionBy_2= " + Utils.valNull(ActionBy_2.ToString(), true) : "") + (CompletedOn_1.HasValue ? ", @CompletedOn_1= " + Utils.valNull(Utils.ToDateString(CompletedOn_1)) : "") + (CompletedOn_2.HasValue ? ", @CompletedOn_2= " + Utils.valNull(Utils.ToDateString(CompletedOn_2)) : "") + (CompletedBy_1.HasValue ? ", @CompletedBy_1= " + Utils.valNull(CompletedBy_1.ToString(), true) : "") + (CompletedBy_2.HasValue ? ", @CompletedBy_2= " + Utils.valNull(CompletedBy_2.ToString(), true) : "");
         }
+        #endif
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Transactions;
-using DataAccessLayer.ErpModels;
 using ErpWeb.Services.MyCode;
 
 
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Controls the search.
 	/// </summary>
-	public class MaintenanceProgress_Search
+	public partial class MaintenanceProgress_Search
 	{
 		private string sysDataSP = Startup.SysData;
 
@@ -19,10 +18,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Set the Name of the Database SP that handles this model.
 		/// </summary>
+		#if REPEAT // built in MaintenanceProgress_Search.2.cs
 		public string SysDataSP { private get { return sysDataSP; }  set { sysDataSP = value;  } }
+		#endif
 
 		private static string QuoteName(string name) { return "[" + (name ?? "").Replace("]", "]]") + "]"; }
 
+		#if REPEAT // built in MaintenanceProgress_Search.2.cs
 		public System.Int32? EntryID_1 { get; set; }
 		public System.Int32? EntryID_2 { get; set; }
 		public System.Int32? MaintenanceFK_1 { get; set; }
@@ -38,6 +40,7 @@ namespace ErpWeb.Services.Models
 		public System.DateTime? CompletedOn_2 { get; set; }
 		public System.Int32? CompletedBy_1 { get; set; }
 		public System.Int32? CompletedBy_2 { get; set; }
+		#endif
 		public string Search() 
 		{
 			return @" exec [ErpWeb.Services.dbo]." + QuoteName(SysDataSP)

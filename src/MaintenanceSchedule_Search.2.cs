@@ -3,93 +3,129 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class MaintenanceSchedule_Search
+    public partial class MaintenanceSchedule_Search
     {
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "GoodsReceivedNotesFK")]
         public int? GoodsReceivedNotesFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "MaintenanceTypeFK")]
         public int? MaintenanceTypeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "MaintenanceFrequencyFK")]
         public int? MaintenanceFrequencyFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "PreferredMaintenanceProvider")]
         public int? PreferredMaintenanceProvider_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "MaintenanceStartDate")]
         [DataType(DataType.Date)]
         public DateTime? MaintenanceStartDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "WarrantyStartDate")]
         [DataType(DataType.Date)]
         public DateTime? WarrantyStartDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [DataType(DataType.Date)]
         [Display(Name = "WarrantyEndDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? WarrantyEndDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [MaxLength(250)]
         [Display(Name = "Notes")]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "GoodsReceivedNotesFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "GoodsReceivedNotesFK")]
         public int? GoodsReceivedNotesFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [GenericCompare(CompareToPropertyName = "MaintenanceTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "MaintenanceTypeFK")]
         public int? MaintenanceTypeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [GenericCompare(CompareToPropertyName = "MaintenanceFrequencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "MaintenanceFrequencyFK")]
         public int? MaintenanceFrequencyFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "PreferredMaintenanceProvider")]
         [GenericCompare(CompareToPropertyName = "PreferredMaintenanceProvider_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? PreferredMaintenanceProvider_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [DataType(DataType.Date)]
         [Display(Name = "MaintenanceStartDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "MaintenanceStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? MaintenanceStartDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [Display(Name = "WarrantyStartDate")]
         [GenericCompare(CompareToPropertyName = "WarrantyStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? WarrantyStartDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [DataType(DataType.Date)]
         [Display(Name = "WarrantyEndDate")]
         [GenericCompare(CompareToPropertyName = "WarrantyEndDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? WarrantyEndDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MaintenanceSchedule_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(250)]
         public string Notes_2 { get; set; }
+        #endif
 
         public string SysDataSP { private get; set; }
 

@@ -6,7 +6,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
 	/*range search - begin - only if there are range fields */
-	public class MaintenanceSchedule_Search
+	public partial class MaintenanceSchedule_Search
 	{
 		/// <summary>
 		/// Range search form for maintenance schedules. Each field has a start (_1) and end (_2)

@@ -10,7 +10,6 @@ using System.Linq.Dynamic;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Models;
 
 namespace ErpWeb.Services.Models
 {

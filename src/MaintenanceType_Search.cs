@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using System.Linq.Dynamic;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Models;
 
 namespace ErpWeb.Services.Models
 {

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 		public Maintenance_Search() {}
 		// SEARCH FUNCTION
 		public string SysDataSP { private get; set; } = "rtbMaintenance_S";
+		#if REPEAT // built in Models_Maintenance.cs
 		public string Search() {
 			return "exec " + SysDataSP + " @RoleFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID)
 				+(EntryID_1==null?"":" EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))
@@ -45,5 +46,6 @@ namespace ErpWeb.Services.Models
 				+ (UrgencyFK_2==null?"":",UrgencyFK_2="+Utils.valNull(UrgencyFK_2.ToString(),true))
 			;
 		}
+		#endif
 	}
 }

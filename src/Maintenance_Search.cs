@@ -6,19 +6,23 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     /*range search - begin - only if there are range fields */
-    public class Maintenance_Search
+    public partial class Maintenance_Search
     {
         /// <summary>
         /// Range search form for maintenance jobs. Each field has a start (_1) and end (_2) value,
         /// and the attributes mirror Maintenance.
         /// </summary>
+        #if REPEAT // built in Maintenance_Search.2.cs
         public Maintenance_Search() { }
+        #endif
 
         /*search fields - begin */
+        #if REPEAT // built in Models_Maintenance.cs
         [Display(Name = "Id")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1
         { get; set; }
+        #endif
         /// <summary>
         /// Foreign-key start bounds accept digits only.
         /// </summary>
@@ -99,11 +103,13 @@ namespace ErpWeb.Services.Models
         /// The end id must be greater than or equal to EntryID_1. For example, 3..8 passes and 8..3
         /// fails.
         /// </summary>
+        #if REPEAT // built in Models_Maintenance.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "Id")]
         public int? EntryID_2
         { get; set; }
+        #endif
 
         /// <summary>
         /// Same start/end rule for the schedule key range.

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Net.Http;
 using System.Globalization;
-using Common;
 using Newtonsoft.Json;
 using System.Diagnostics;
 
@@ -17,12 +16,16 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in GeneratedModels.cs
     [Table("tbMaritalStatus", Schema = "dbo")]
-    public class MaritalStatus
+    #endif
+    public partial class MaritalStatus
     {
         public MaritalStatus() { }  
         
+        #if REPEAT // built in GeneratedModels.cs
         public static string SysDataSP { private get; set; } = "wsGet_MaritalStatus";
+        #endif
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID; 
@@ -126,33 +129,44 @@ namespace ErpWeb.Services.Models
           
         
         /// <summary> Name of the Model, used for getting properties/fields from code outside the object.</summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string _ModelName { get
             {   return nameof(MaritalStatus);
             }
         }
+        #endif
         /// <summary> Table used on server for select and update </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string _TableName { get
             {   return "tbMaritalStatus";
             }
         }
+        #endif
         /// <summary> Select method used on server that returns DataReader </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string _SelectSQL { get
             {   return "wsSet_MaritalStatus";
             }
         }
+        #endif
         
         
         /// <summary> Convert this object's property plus another inner object's property to URL parameters. </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public override string ToString()
         {   return ToStringUrlParameters().Replace("\"", "").Replace("'", "").Replace("&", "");
         }
+        #endif
         /// <summary> Convert this object's property plus another inner object's property to a valid object string from where parameters come from the Client's controls such : $('#control'), but instead, here we use variables. </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string ToStringJson(bool withParents = true)
         {   return ToStringUrlParameters(withParents).Replace("\"", "").Replace("'", "").Replace("{", "{\"").Replace(":", "\":\"").Replace("&", "\",\"");
         }
+        #endif
         /// <summary> 
         /// Convert this object's property plus another inner object's property to URL parameters. 
         /// </summary> 
+        #if REPEAT // built in GeneratedModels.cs
         public string ToStringUrlParameters(bool withParents = false)
         {   return ""
             + "&EntryID="   +  (this.EntryID   <  1 ? ""  :  this.EntryID.ToString()   ) + "" + ""
@@ -164,57 +178,74 @@ namespace ErpWeb.Services.Models
             + "&IsDeleted="  +            this.IsDeleted.ToString() + ""
             + "&SysRowVersion="  +        this.SysRowVersion.ToString() + "";
         }
+        #endif
         /// <summary> Convert only this object's property to URL. </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string ToStringUrl()
         {   return this.ToStringUrlParameters().Replace("&","").Replace("\"","").Replace("%","");
         }
+        #endif
         
         
         
         /// <summary> Select list of MaritalProfileMaritalStatusFKs using a foreign key for this object. </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public virtual async Task<ICollection<MaritalProfile>> MaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
             return await DTO.MaritalProfile("; exec wsGet_MaritalProfile "+this.EntryID  + sqlFilter);
         }
+        #endif
         
         
         /// <summary> Select list of NoncorporateMaritalProfileMaritalStatusFKs using a foreign key for this object. </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
             return await DTO.NoncorporateMaritalProfile("; exec wsGet_NoncorporateMaritalProfile "+this.EntryID  + sqlFilter);
         }
+        #endif
         
         /// <summary>
         /// Return SQL Execute string of SysDataSP with list parameters. 
         /// </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
         
         /// <summary>
         /// Return SQL Execute string of SysDataSP for the first row
         /// </summary> 
+        #if REPEAT // built in GeneratedModels.cs
         public static string RowFirst(int id, string search = "")
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@filterID="+id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Return SQL Execute string of SysDataSP for the last row
         /// </summary> 
+        #if REPEAT // built in GeneratedModels.cs
         public static string RowLast(int id, string search = "")
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Return SQL Execute string of SysDataSP for the previous row
         /// </summary> 
+        #if REPEAT // built in GeneratedModels.cs
         public static string RowPrevious(int id, string search = "")
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Return SQL Execute string of SysDataSP for the next row
         /// </summary> 
+        #if REPEAT // built in GeneratedModels.cs
         public static string RowNext(int id, string search = "")
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
  }
 }

@@ -3,11 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {   
-    public class MaritalStatus_Search
+    public partial class MaritalStatus_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_1;
@@ -59,11 +58,14 @@ namespace ErpWeb.Services.Models
         }
           
         
+        #if REPEAT // built in GeneratedModels.cs
         public string SysDataSP { private get; set; } = "wsGet_MaritalStatus";
+        #endif
         
         /// <summary>
         /// Return SQL Execute string of SysDataSP with search parameters
         /// </summary>
+        #if REPEAT // built in GeneratedModels.cs
         public string Search()
         {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") 
             + "" + (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -71,5 +73,6 @@ namespace ErpWeb.Services.Models
             + "" + (StatusName_1 == null ? "" : ",@StatusName_1=" + ErpWeb.Services.MyCode.Utils.valNull(StatusName_1))
             + "";
         }
+        #endif
     }
 }

@@ -1,6 +1,3 @@
-using ErpWeb.Classes;
-using ErpWeb.Controllers;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

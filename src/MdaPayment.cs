@@ -1,4 +1,3 @@
-using ErpWeb.Data;
 using System;
 using System.Globalization;
 using System.Collections.Generic;
@@ -215,9 +214,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// MdaPayment_Search is a POCO Entity used as parameter in SearchASync, used by DataSource on Search Page
     /// </summary>
-    public class MdaPayment_Search
+    public partial class MdaPayment_Search
     {
         #region Public Properties
+		#if REPEAT // built in MdaPayment_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; } 
 		public int? MdaFK_1 { get; set; }
@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
 		public string FileNo_1 {get; set; }
 		public int? MdaOfficerFK_1 { get; set; }
 		public int? MdaOfficerFK_2 { get; set; } 
+		#endif
 		
 		/// <summary>
 		/// Name of the Sql Server data procedure used by the search request
@@ -249,6 +250,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
         /// Serializes the filtered query selection output of the SearchAsync
         /// </summary>
+		#if REPEAT // built in MdaPayment_Search.cs
 		public string Search()
 		{
 			return ($"&{SysDataSP}&{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" +
@@ -274,6 +276,7 @@ namespace ErpWeb.Services.Models
 					$"{(!MdaOfficerFK_1.HasValue ? "" : $"&MdaOfficerFK=MdaOfficerFK and MdaOfficerFK>={ErpWeb.Services.MyCode.Utils.valNull(MdaOfficerFK_1.ToString(), true)}")}" +
 					$"{(!MdaOfficerFK_2.HasValue ? "" : $"&MdaOfficerFK=MdaOfficerFK and MdaOfficerFK<={ErpWeb.Services.MyCode.Utils.valNull(MdaOfficerFK_2.ToString(), true)}")}");
 		}
+		#endif
 	}
 
 }

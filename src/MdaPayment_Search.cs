@@ -7,11 +7,9 @@ using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 
-using Common;
-using MD;
 namespace ErpWeb.Services.Models
 {
-    public class MdaPayment_Search
+    public partial class MdaPayment_Search
     {
 
 		[Display(Name = "EntryID")]
@@ -157,7 +155,9 @@ namespace ErpWeb.Services.Models
 		public int? MdaOfficerFK_2 { set; get; }
 
 
+        #if REPEAT // built in MdaPayment.cs
         public string SysDataSP { private get; set; } = "";
+        #endif
         public string Search()
         {
 

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbMedicalHospital", Schema = "dbo")]
-    public class MedicalHospital
+    public partial class MedicalHospital
     {
         static string SysDataSP_ = "_API_Comp_Security_GetData";
         private AddressLocation AddressLocationAddressLocationFK_;

@@ -1,5 +1,3 @@
-using FluentData;
-using BelroBex;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;

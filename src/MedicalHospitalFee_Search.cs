@@ -9,11 +9,14 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MedicalHospitalFee_Search
+    public partial class MedicalHospitalFee_Search
     {
 
+        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
         public MedicalHospitalFee_Search() { }
+        #endif
 
+        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? MedicalHospitalFK_1 { get; set; }
         public int? InvoiceItemFK_1 { get; set; }
@@ -23,7 +26,9 @@ namespace ErpWeb.Services.Models
         public int? CurrencyFK_1 { get; set; }
         public DateTime? DateStarted_1 { get; set; }
         public DateTime? DateStopped_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? MedicalHospitalFK_2 { get; set; }
         public int? InvoiceItemFK_2 { get; set; }
@@ -33,10 +38,14 @@ namespace ErpWeb.Services.Models
         public int? CurrencyFK_2 { get; set; }
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
         private string sysDataSP = "sp_MedicalHospitalFee_Search";
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
         public string Search()
         {
             return
@@ -62,6 +71,7 @@ namespace ErpWeb.Services.Models
 
             ;
         }
+        #endif
 
     }
 

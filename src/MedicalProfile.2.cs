@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table(name: "tbMedicalProfile", Schema = "dbo")]
-    public class MedicalProfile
+    public partial class MedicalProfile
     {
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -68,7 +68,9 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "MedicalProfile"; } }
         public string _TableName { get { return "tbMedicalProfile"; } }
+        #if REPEAT // built in MedicalProfile.cs
         public string _SelectSQL { get { return "spTbForPhyProfHttp"; } }
+        #endif
 
         public override string ToString()
         {
@@ -106,14 +108,18 @@ namespace ErpWeb.Services.Models
         private Noncorporate _NoncorporateNoncorporateFK;
         private MedicalItem _MedicalItemMedicalItemFK;
 
+        #if REPEAT // built in MedicalProfile.cs
         [ForeignKey("NoncorporateFK")]
 		[InverseProperty("MedicalProfileNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null :	_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK.ToString())[0]); } }
+        #endif
 
 
+        #if REPEAT // built in MedicalProfile.cs
         [ForeignKey("MedicalItemFK")]
 		[InverseProperty("MedicalProfileMedicalItemFKs")]
 		public virtual MedicalItem MedicalItemMedicalItemFK { get { return MedicalItemFK < 1 ? null :	_MedicalItemMedicalItemFK ?? (_MedicalItemMedicalItemFK = DTO.MedicalItem_X("EntryID=" + MedicalItemFK.ToString())[0]); } }
+        #endif
 
 
         public static string SysDataSP { private get; set; } = "MedicalProfileLMTAX";

@@ -3,14 +3,19 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
+  #if REPEAT // built in MedicalProfile.2.cs
   [Table("tbMedicalProfile", Schema = "dbo")]
+  #endif
   public partial class MedicalProfile {
     #region Properties
+    #if REPEAT // built in MedicalProfile.2.cs
     public string _ModelName { get { return "MedicalProfile"; } }
     public string _TableName { get { return "tbMedicalProfile"; } }
+    #endif
     public string _SelectSQL { get { return $"" +
       $"" +
       ""; } }
+    #if REPEAT // built in MedicalProfile.2.cs
     public override string ToString() { return ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", ""); }
     public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\"", "\\\""); }
     public string ToStringUrlParameters(bool withParents = false) { return $"{{" +
@@ -28,10 +33,13 @@ namespace ErpWeb.Services.Models {
     $"SysRef={SysRef}&" +
     $"}}"; }
     public string ToStringUrl() { return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", ""); }
+    #endif
     #endregion
     #region Includes
+    #if REPEAT // built in MedicalProfile.2.cs
     private Noncorporate _NoncorporateNoncorporateFK;
     private MedicalItem _MedicalItemMedicalItemFK;
+    #endif
     [InverseProperty("MedicalProfileNoncorporateFKs"), ForeignKey("NoncorporateFK")]
     public virtual Noncorporate NoncorporateNoncorporateFK { get {
         Noncorporate valRet;
@@ -46,6 +54,7 @@ namespace ErpWeb.Services.Models {
       } }
     #endregion
     #region UI Access
+    #if REPEAT // built in MedicalProfile.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
@@ -82,6 +91,7 @@ namespace ErpWeb.Services.Models {
         $" , @Search = {Utils.valNull(search)}" +
         $" ,@NextRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
     #endregion
   }
 }

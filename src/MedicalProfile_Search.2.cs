@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class MedicalProfile_Search
+    public partial class MedicalProfile_Search
     {
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]

@@ -1,12 +1,11 @@
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Medical_Search
+    public partial class Medical_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -119,6 +118,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", parts);
         }
 
+        #if REPEAT // built in Medical_Search.cs
         public string Search()
         {
             return
@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
                 (ActualVisitDate_2 == null ? "" : ", @ActualVisitDate1 = " + Utils.valNull(Utils.ToDateString(ActualVisitDate_2))) +
                 (PatientFK_1 == null ? "" : ", @PatientFK = " + Utils.valNull(PatientFK_1.ToString(), true)) +
                 (PatientFK_2 == null ? "" : ", @PatientFK1 = " + Utils.valNull(PatientFK_2.ToString(), true));        }
+        #endif
 
     }
 }

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
   public partial class Medical_Search {
     #region Properties
+    #if REPEAT // built in Medical_Search.2.cs
     public int? EntryID_1 { get; set; }
     public int? EntryID_2 { get; set; }
     public int? EmployeeFK_1 { get; set; }
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models {
     public DateTime? ActualVisitDate_2 { get; set; }
     public int? PatientFK_1 { get; set; }
     public int? PatientFK_2 { get; set; }
+    #endif
     #endregion
     #region Methods
     #endregion

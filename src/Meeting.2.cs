@@ -13,7 +13,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbMeeting", Schema = "dbo")]
-    public class Meeting { public Meeting() { }
+    public partial class Meeting { public Meeting() { }
 
         private static string _SysDataSP = "erpWeb_SysDatas";
 
@@ -302,7 +302,9 @@ namespace ErpWeb.Services.Models
 
         public string _TableName { get { return "tbMeeting"; } }
 
+        #if REPEAT // built in Meeting.cs
         public string _SelectSQL { get { return "SELECT [EntryID],[CorporateFK],[ParentFK],[MeetingVenueFK],[MeetingObjective],[MeetingDate],[ConvenedBy],[AuthorisedBy],[ExpectedDurationMinutes],[RemindParticipants],[PriorReminderHours],[PriorVenueReservationHours],[FrequencyFK],[ActualCommencement],[ActualDurationMinutes],[Cancellation],[CancellationReason],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM [dbo].[tbMeeting]"; } }
+        #endif
         #endregion
 
 
@@ -310,20 +312,24 @@ namespace ErpWeb.Services.Models
         /// Convert Model To String.
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in Meeting.cs
         public override string ToString()
         {
              return ToStringUrlParameters().Replace("'","&apos;").Replace("\"","&quot;").Replace("&","");
         }
+        #endif
 
 
         /// <summary>
         /// Convert Model To StringJson, field '&' & '"' equal apos & quot.
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in Meeting.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("'", "&apos;").Replace("\"", "&quot;").Replace("&", "and").Replace(" ", "&nbsp;").Replace("\r\n", "<br>");
         }
+        #endif
 
 
         /// <summary>
@@ -568,50 +574,60 @@ namespace ErpWeb.Services.Models
         /// <param name="search">WHERE format eg: EntryID=1</param>
         /// <param name="pageNo">Pagination : page to return</param>
         /// <param name="pageSize">Pagination : how many entries to return per page</param>
+        #if REPEAT // built in Meeting.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + MyCode.Utils.valNull(search) + "', '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// First Id for: [tbMeeting]
         /// </summary>
         /// <param name="id">EntryId of the current result</param>
         /// <param name="search">WHERE format eg: EntryID=1</param>
+        #if REPEAT // built in Meeting.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + MyCode.Utils.valNull(search) + "', 'FIRST', '" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Last Id for: [tbMeeting]
         /// </summary>
         /// <param name="id">EntryId of the current result</param>
         /// <param name="search">WHERE format eg: EntryID=1</param>
+        #if REPEAT // built in Meeting.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + MyCode.Utils.valNull(search) + "', 'LAST', '" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Previous Id for: [tbMeeting]
         /// </summary>
         /// <param name="id">EntryId of the current result</param>
         /// <param name="search">WHERE format eg: EntryID=1</param>
+        #if REPEAT // built in Meeting.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + MyCode.Utils.valNull(search) + "', 'PREVIOUS', '" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Next Id for: [tbMeeting]
         /// </summary>
         /// <param name="id">EntryId of the current result</param>
         /// <param name="search">WHERE format eg: EntryID=1</param>
+        #if REPEAT // built in Meeting.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + MyCode.Utils.valNull(search) + "', 'NEXT', '" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

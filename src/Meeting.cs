@@ -20,7 +20,9 @@ namespace ErpWeb.Services.Models
     ///     - &quot;(optional) &quot;Noncorporate&quot; MeetingAuthorisedByFK&quot; via property: NoncorporateAuthorisedBy/AuthorisedBy/EntryID&quot;&lt;br/&gt;
     ///     - &quot;(optional) &quot;Frequency&quot; MeetingFrequencyFK&quot; via property: FrequencyFrequencyFK/FrequencyFK/EntryID&quot;
     /// </summary>
+    #if REPEAT // built in Meeting.2.cs
     [Table("tbMeeting", Schema = "dbo")]
+    #endif
     public partial class Meeting {
 
         private Corporate _cCorporateFK;
@@ -30,8 +32,10 @@ namespace ErpWeb.Services.Models
         private Noncorporate _cAuthorisedBy;
         private Frequency _cFrequencyFK;
 
+        #if REPEAT // built in Meeting.2.cs
         public string _ModelName => "Meeting";
         public string _TableName => "tbMeeting";
+        #endif
         public string _SelectSQL {
             get {
                 return "" +
@@ -42,182 +46,252 @@ namespace ErpWeb.Services.Models
 
         #region Schema (* generated class - not to be modified *)
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("CorporateFK"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int CorporateFK { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("EntryID"), Required]
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("ParentFK")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? ParentFK { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("MeetingVenueFK"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int MeetingVenueFK { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("MeetingObjective"), StringLength(255)]
 
         public string MeetingObjective { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("MeetingDate", TypeName = "date"), Required]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime MeetingDate { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("ConvenedBy"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int ConvenedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("AuthorisedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? AuthorisedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("ExpectedDurationMinutes"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public short? ExpectedDurationMinutes { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("RemindParticipants"), Required]
 
         [JsonConverter(typeof(JsonConverterBOOL))]
         public bool RemindParticipants { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("PriorReminderHours")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public byte? PriorReminderHours { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("PriorVenueReservationHours")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public byte? PriorVenueReservationHours { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("FrequencyFK")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? FrequencyFK { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("ActualCommencement", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? ActualCommencement { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("ActualDurationMinutes")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public short? ActualDurationMinutes { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("Cancellation", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? Cancellation { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("CancellationReason"), StringLength(255)]
 
         public string CancellationReason { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("CreatedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("CreatedOn", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("UpdatedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("UpdatedOn", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("IsDeleted"), Required]
 
         [JsonConverter(typeof(JsonConverterBOOL))]
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("SysRowVersion"), Required]
         [Timestamp]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         [Column("SysRef"), StringLength(25)]
 
         public string SysRef { get; set; }
+        #endif
         #endregion
 
         #region Parent Referential Integrity
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("CorporateFK"), InverseProperty("MeetingCorporateFKs")]
         public virtual Corporate CorporateCorporateFK => ((CorporateFK < 1)
             ? null
             : _cCorporateFK ?? (_cCorporateFK = DTO.Corporate_X("" + Corporate.SelectSQLSearch + " AND EntryID = " + CorporateFK.ToString())[0]));
+        #endif
 
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("ParentFK"), InverseProperty("MeetingParentFKs")]
         public virtual Meeting MeetingParentFK => ((ParentFK == null)
             ? null
             : _cMeetingParentFK ?? (_cMeetingParentFK = DTO.Meeting_X("" + Meeting.SelectSQLSearch + " AND EntryID = " + ParentFK.ToString())[0]));
+        #endif
 
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("MeetingVenueFK"), InverseProperty("MeetingMeetingVenueFKs")]
         public virtual CourseVenue CourseVenueMeetingVenueFK => ((MeetingVenueFK < 1)
             ? null
             : _cMeetingVenueFK ?? (_cMeetingVenueFK = DTO.CourseVenue_X("" + CourseVenue.SelectSQLSearch + " AND EntryID = " + MeetingVenueFK.ToString())[0]));
+        #endif
 
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("ConvenedBy"), InverseProperty("MeetingConvenedBys")]
         public virtual Noncorporate NoncorporateConvenedBy => ((ConvenedBy < 1)
             ? null
             : _cConvenedBy ?? (_cConvenedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + ConvenedBy.ToString())[0]));
+        #endif
 
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("AuthorisedBy"), InverseProperty("MeetingAuthorisedBys")]
         public virtual Noncorporate NoncorporateAuthorisedBy => ((AuthorisedBy == null)
             ? null
             : _cAuthorisedBy ?? (_cAuthorisedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + AuthorisedBy.ToString())[0]));
+        #endif
 
 
+        #if REPEAT // built in Meeting.2.cs
         [ForeignKey("FrequencyFK"), InverseProperty("MeetingFrequencyFKs")]
         public virtual Frequency FrequencyFrequencyFK => ((FrequencyFK == null)
             ? null
             : _cFrequencyFK ?? (_cFrequencyFK = DTO.Frequency_X("" + Frequency.SelectSQLSearch + " AND EntryID = " + FrequencyFK.ToString())[0]));
+        #endif
 
         #endregion
 
         #region Child Referential Integrity
 
+        #if REPEAT // built in Meeting.2.cs
         public virtual async Task<ICollection<Meeting>> MeetingParentFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<Meeting>() : (await DTO.Meeting_X(Meeting.SelectSQLSearch + " AND ParentFK IN(" + EntryID + ") " + sqlFilter, true));
         }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         public virtual async Task<ICollection<MeetingAgenda>> MeetingAgendaMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingAgenda>() : (await DTO.MeetingAgenda_X(MeetingAgenda.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         public virtual async Task<ICollection<MeetingAttachment>> MeetingAttachmentMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingAttachment>() : (await DTO.MeetingAttachment_X(MeetingAttachment.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingParticipant>() : (await DTO.MeetingParticipant_X(MeetingParticipant.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
+        #endif
 
+        #if REPEAT // built in Meeting.2.cs
         public virtual async Task<ICollection<MeetingResource>> MeetingResourceMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingResource>() : (await DTO.MeetingResource_X(MeetingResource.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
+        #endif
         #endregion
 
         /// <summary>
@@ -242,6 +316,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", ", ")
                 .Replace("=", ": ");
         }
+        #if REPEAT // built in Meeting.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
 
             return "" +
@@ -272,14 +347,17 @@ namespace ErpWeb.Services.Models
                 "&" + ((string.IsNullOrEmpty(SysRef)) ? ("") : ("SysRef=" + SysRef + "")) +
                 "";
         }
+        #endif
         /// <summary>
         ///  Æ Table &quot;Meeting&quot; Entire row fields Url Parameter serialization without the class name, nor row id
         /// </summary>
         /// <returns>All fields Parameters without name or id</returns>
+        #if REPEAT // built in Meeting.2.cs
         public string ToStringUrl() {
 
             return ToStringUrlParameters(false).Replace("?EntryID=", "").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         ///  Æ Get all  of EntryID (1..n)

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models;
 
-public class MeetingAgenda_Search()
+public partial class MeetingAgenda_Search()
 {
     [Display(Name = "EntryID")]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -77,6 +77,7 @@ public class MeetingAgenda_Search()
         set => SPName = value;
     }
 
+    #if REPEAT // built in MeetingAgenda_Search.cs
     public string Search()
     {
         return $"exec {SysDataSP} null, " +
@@ -96,4 +97,5 @@ public class MeetingAgenda_Search()
                 $"{(FollowUpResult_1 == null ? "" : ", @FollowUpResult_1 = " + Utils.valNull(FollowUpResult_1, false))}" +
                 "";
     }
+    #endif
 }

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models;
 
 [Table(name: "tbMeetingAttachment", Schema = "dbo")]
-public class MeetingAttachment()
+public partial class MeetingAttachment()
 {
     [Key]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -178,6 +178,7 @@ public class MeetingAttachment()
 
     #region ALL BaseDTO
 
+    #if REPEAT // built in MeetingAttachment.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return $"exec {SysDataSP} null, " +
@@ -187,7 +188,9 @@ public class MeetingAttachment()
                 $"{pageNo.ToString(CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in MeetingAttachment.cs
     public static string RowFirst(int id, string search = "")
     {
         return $"exec {SysDataSP} null, " +
@@ -196,7 +199,9 @@ public class MeetingAttachment()
                 $"'{Utils.valNull(search)}', " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in MeetingAttachment.cs
     public static string RowLast(int id, string search = "")
     {
         return $"exec {SysDataSP} null, " +
@@ -205,7 +210,9 @@ public class MeetingAttachment()
                 $"'{Utils.valNull(search)}', " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in MeetingAttachment.cs
     public static string RowPrevious(int id, string search = "")
     {
         return $"exec {SysDataSP} null, " +
@@ -214,7 +221,9 @@ public class MeetingAttachment()
                 $"'{Utils.valNull(search)}', " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in MeetingAttachment.cs
     public static string RowNext(int id, string search = "")
     {
         return $"exec {SysDataSP} null, " +
@@ -223,6 +232,7 @@ public class MeetingAttachment()
                 $"'{Utils.valNull(search)}', " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
+    #endif
 
     #endregion
 }

@@ -9,7 +9,9 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+		#if REPEAT // built in MeetingAttachment.2.cs
 		[Table("tbMeetingAttachment", Schema = "dbo")]
+		#endif
 		public partial class MeetingAttachment
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -46,20 +48,27 @@ namespace ErpWeb.Services.Models
 			private Meeting _MyMeetingMeetingFK;
 			private MeetingAttachmentType _MyMeetingAttachmentTypeAttachmentType;
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public string _ModelName { get { return "MeetingAttachment"; } }
 			public string _TableName { get { return "tbMeetingAttachment"; } }
 			public string _SelectSQL { get { return "SELECT * FROM tbMeetingAttachment WITH (NOLOCK)"; } }
+			#endif
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public override string ToString()
 			{
 				return this.ToStringUrlParameters(false).Replace("Model=MeetingAttachment&", "MeetingAttachment =new MeetingAttachment{ ").Replace("&", ",").Replace("&", "");
 			}
+			#endif
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public string ToStringJson(bool withParents = true)
 			{
 				return this.ToStringUrlParameters(withParents).Replace("Model=MeetingAttachment&", "MeetingAttachment =new MeetingAttachment{ ").Replace("&", ",").Replace("=", " = ").Replace("Prop: ", "Prop: \"").Replace("<BR>", " ,");
 			}
+			#endif
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public string ToStringUrlParameters(bool withParents = false)
 			{
 				return
@@ -83,13 +92,17 @@ namespace ErpWeb.Services.Models
 					((string.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef) + "&" +
 					"";
 			}
+			#endif
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public string ToStringUrl()
 			{
 				return this.ToStringUrlParameters(false).Replace("Model=MeetingAttachment&", "").Replace("&", "");
 			}
+			#endif
 
 
+			#if REPEAT // built in MeetingAttachment.2.cs
 			[ForeignKey("MeetingFK")]
 			[InverseProperty("MeetingAttachmentMeetingFKs")]
 			public virtual Meeting MeetingMeetingFK{
@@ -104,11 +117,14 @@ namespace ErpWeb.Services.Models
 					return !this.AttachmentType.HasValue ? null : (_MyMeetingAttachmentTypeAttachmentType ?? (_MyMeetingAttachmentTypeAttachmentType = DTO.MeetingAttachmentType_X("EntryID=" + this.AttachmentType)[0]));
 					}
 			}
+			#endif
 
 
 
 			private static string _SysDataSP = "API_SYS_Load_Data"; // name of sp
+			#if REPEAT // built in MeetingAttachment.2.cs
 			public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+			#endif
 
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
 			{

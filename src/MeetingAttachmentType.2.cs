@@ -6,13 +6,12 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbMeetingAttachmentType", Schema = "dbo")]
-    public class MeetingAttachmentType
+    public partial class MeetingAttachmentType
     {
 
 
@@ -108,16 +107,20 @@ namespace ErpWeb.Services.Models
             set { _SysRowVersion = value; }
         }
 
+		#if REPEAT // built in MeetingAttachmentType.cs
 		public string _ModelName
 		{
 			get { return "MeetingAttachmentType"; }
 		}
+		#endif
 
 
+		#if REPEAT // built in MeetingAttachmentType.cs
 		public string _TableName
 		{
 			get { return "dbo.tbMeetingAttachmentType"; }
 		}
+		#endif
 
         public string _SelectSQL
         {
@@ -127,15 +130,19 @@ namespace ErpWeb.Services.Models
             }
         }
 
+		#if REPEAT // built in MeetingAttachmentType.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("http://tempuri.org/", "").Replace("MeetingAttachmentType", "/MeetingAttachmentType?").Replace("&amp;", "");
 		}
+		#endif
 
+		#if REPEAT // built in MeetingAttachmentType.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("http://tempuri.org/", "").Replace("MeetingAttachmentType", "/MeetingAttachmentType?").Replace("DateTime", "").Replace("xmlns", System.Environment.NewLine + "xlmns").Replace("&amp;", ",");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -152,10 +159,12 @@ namespace ErpWeb.Services.Models
 			;
 		}
 
+		#if REPEAT // built in MeetingAttachmentType.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("/MeetingAttachmentType?","").Replace("&amp;","").Replace("DateTime","");
 		}
+		#endif
 
 
 	#region collections

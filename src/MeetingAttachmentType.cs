@@ -8,9 +8,13 @@ using System.Net.Http;
 using System.Web;
 namespace ErpWeb.Services.Models {
     /// <summary>MeetingAttachmentType stores information about MeetingAttachmentType</summary>
+    #if REPEAT // built in MeetingAttachmentType.2.cs
     [Table("tbMeetingAttachmentType", Schema = "dbo")]
-    public class MeetingAttachmentType {
+    #endif
+    public partial class MeetingAttachmentType {
+        #if REPEAT // built in MeetingAttachmentType.2.cs
         public MeetingAttachmentType() { }
+        #endif
 
         public   string _ModelName {
                      get {
@@ -22,6 +26,7 @@ namespace ErpWeb.Services.Models {
                              return "[dbo].[tbMeetingAttachmentType]";
                          }
                  }
+        #if REPEAT // built in MeetingAttachmentType.2.cs
         public   string _SelectSQL {
                      get {
                              return "SELECT tbMeetingAttachmentType.* FROM [dbo].[tbMeetingAttachmentType]";
@@ -36,6 +41,7 @@ namespace ErpWeb.Services.Models {
         public   DateTime? UpdatedOn   { get; set; }
         public   bool IsDeleted   { get; set; }
         public   long SysRowVersion   { get; set; }
+        #endif
 
         public override string ToString() {
                    // Only "&", "/" and "+" are changed here. "+" is deleted rather than encoded,
@@ -47,6 +53,7 @@ namespace ErpWeb.Services.Models {
                    // "++" as "%2B%2B". A single "+" is left as it is.
                    return ToStringUrlParameters(withParents).Replace("&", "%26").Replace("/", "%2F").Replace("?", "%3F").Replace("=", "%3D").Replace("++","%2B%2B");
                }
+        #if REPEAT // built in MeetingAttachmentType.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
                         // Fields are joined with "/" in column order, and the consumer must read
                         // them in the same order. EntryID below 1 is sent as 0. Strings and dates
@@ -55,6 +62,7 @@ namespace ErpWeb.Services.Models {
                         // on the server's culture. withParents is not used in the body.
                         return "/" + (EntryID < 1 ? "0" : EntryID.ToString()+"") + (string.IsNullOrEmpty(MeetingAttachmentTypeName) ? "/null" : "/'"+MeetingAttachmentTypeName+"'")+ "/" + IsRequired.ToString() + "" + (CreatedBy!=null ? "/"+CreatedBy.ToString()+"" : "/null") + (CreatedOn == null ? "/null" : "/'" + CreatedOn.ToString()           + "'")+ (UpdatedBy==null ? "/null" : "/"+UpdatedBy.ToString()         +"" ) + (UpdatedOn == null ? "/null" : "/'" + UpdatedOn.ToString()           + "'")+ "/" + IsDeleted.ToString() + "/" + SysRowVersion.ToString() + "" ;
                     }
+        #endif
         public   string ToStringUrl() {
                          // This removes every "/", quote and "&", so field boundaries are lost.
                          // For EntryID 5 and name 'A', "/5/'A'/True..." becomes "5ATrue...".
@@ -65,12 +73,15 @@ namespace ErpWeb.Services.Models {
         /// This is static, so a change affects every caller of ALL and the Row methods on this
         /// type.
         /// </summary>
+        #if REPEAT // built in MeetingAttachmentType.2.cs
         public   static string SysDataSP { private get; set; } = "[dbo].[sysdata_dev]";
+        #endif
 
         /// <summary>
         /// The page numbers are formatted with the invariant culture, so the digits do not depend
         /// on the server's culture. An empty search is passed through valNull.
         /// </summary>
+        #if REPEAT // built in MeetingAttachmentType.2.cs
         public   static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
                          return "@SysDataSP=" + SysDataSP
                                 + "&@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -107,5 +118,6 @@ namespace ErpWeb.Services.Models {
                                 + "&@Search=" + search.valNull()
                                 + "&@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
                      }
+        #endif
     }
 }

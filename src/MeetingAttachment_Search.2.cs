@@ -1,11 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MeetingAttachment_Search 
+    public partial class MeetingAttachment_Search 
     {
         string _SysDataSP = "spMeeting";
         public MeetingAttachment_Search()

@@ -5,13 +5,10 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Subjects;
 using System.Security.Claims;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Data.Common;
 using Newtonsoft.Json;
-using ErpWeb.Services.Models.Repository;
-using ErpWeb.Services.MyCode.Securables;
 
 namespace ErpWeb.Services.Models
 {

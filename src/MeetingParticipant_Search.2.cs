@@ -1,9 +1,8 @@
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class MeetingParticipant_Search
+    public partial class MeetingParticipant_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -116,6 +115,7 @@ namespace ErpWeb.Services.Models
             set { siteItemSP = value; }
         }
 
+        #if REPEAT // built in MeetingParticipant_Search.cs
         public string Search()
         {
             string s = " Exec " + SysDataSP + " @intUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "");
@@ -143,5 +143,6 @@ namespace ErpWeb.Services.Models
                 + (ExitTime_2.HasValue ? " ,@dtmExitTime_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExitTime_2)) : "");
             return s;
         }
+        #endif
     }
 }

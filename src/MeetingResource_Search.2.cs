@@ -1,7 +1,7 @@
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    public class MeetingResource_Search {
+    public partial class MeetingResource_Search {
         
         private string sysDataSP;
         
@@ -90,9 +90,11 @@ namespace ErpWeb.Services.Models {
                         }
         }
         
+        #if REPEAT // built in MeetingResource_Search.cs
         public string Search() {
             string sql = string.Concat(new string[] {"EXEC ", this.SysDataSP, " @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), ", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "NULL"), (this.EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : ""), (this.EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : ""), (this.MeetingFK_1.HasValue ? ", @MeetingFK_1=" + Utils.valNull(this.MeetingFK_1.ToString(), true) : ""), (this.MeetingFK_2.HasValue ? ", @MeetingFK_2=" + Utils.valNull(this.MeetingFK_2.ToString(), true) : ""), (this.ResourceTypeFK_1.HasValue ? ", @ResourceTypeFK_1=" + Utils.valNull(this.ResourceTypeFK_1.ToString(), true) : ""), (this.ResourceTypeFK_2.HasValue ? ", @ResourceTypeFK_2=" + Utils.valNull(this.ResourceTypeFK_2.ToString(), true) : ""), (this.Quantity_1.HasValue ? ", @Quantity_1=" + Utils.valNull(this.Quantity_1.ToString(), true) : ""), (this.Quantity_2.HasValue ? ", @Quantity_2=" + Utils.valNull(this.Quantity_2.ToString(), true) : ""), (this.UnitsOfMeasureFK_1.HasValue ? ", @UnitsOfMeasureFK_1=" + Utils.valNull(this.UnitsOfMeasureFK_1.ToString(), true) : ""), (this.UnitsOfMeasureFK_2.HasValue ? ", @UnitsOfMeasureFK_2=" + Utils.valNull(this.UnitsOfMeasureFK_2.ToString(), true) : ""), (this.PriorReservationHours_1.HasValue ? ", @PriorReservationHours_1=" + Utils.valNull(this.PriorReservationHours_1.ToString(), true) : ""), (this.PriorReservationHours_2.HasValue ? ", @PriorReservationHours_2=" + Utils.valNull(this.PriorReservationHours_2.ToString(), true) : ""), (this.PriorArrivalHours_1.HasValue ? ", @PriorArrivalHours_1=" + Utils.valNull(this.PriorArrivalHours_1.ToString(), true) : ""), (this.PriorArrivalHours_2.HasValue ? ", @PriorArrivalHours_2=" + Utils.valNull(this.PriorArrivalHours_2.ToString(), true) : ""), (this.ProvidedBy_1.HasValue ? ", @ProvidedBy_1=" + Utils.valNull(this.ProvidedBy_1.ToString(), true) : ""), (this.ProvidedBy_2.HasValue ? ", @ProvidedBy_2=" + Utils.valNull(this.ProvidedBy_2.ToString(), true) : "")});
             return sql;
         }
+        #endif
     }
 }

@@ -9,12 +9,16 @@ namespace ErpWeb.Services.Models
     public partial class MeetingResource_Search
     {
         #region Constructors
+        #if REPEAT // built in MeetingResource_Search.2.cs
         public MeetingResource_Search() { }
+        #endif
         #endregion
 
         #region Search Specifics
         private string _SysDataSP = Constants.SP_KEYWORD_PREFIX + "SysData";
+        #if REPEAT // built in MeetingResource_Search.2.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {

@@ -214,7 +214,9 @@ public partial class MeetingRoles_Search
     private int? _AddressLocationFK_2;
     private string _SysDataSP = "SysDataSP";
     #endregion //Fields
+    #if REPEAT // built in MeetingRoles_Search.cs
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    #endif
     public string Search()
     {
         return (""

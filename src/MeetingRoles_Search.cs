@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
@@ -11,18 +10,18 @@ using System.Web.Mvc;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
-using static ErpWeb.Services.MyCode.Models.Enums;
 using Newtonsoft.Json.Serialization;
 using System.Net.Http;
 using System.Web.Http;
-using ErpWeb.Services.MyCode.Objects;
 using System.Net.Http.Headers;
 
 namespace ErpWeb.Services.Models
 {
-	public class MeetingRoles_Search
+	public partial class MeetingRoles_Search
 	{
+		#if REPEAT // built in MeetingRoles.cs
 		private string _SysDataSP = @"RequestMeetingRoles_FetchAll_SearchNew";
+		#endif
 
 		public string SysDataSP
 		{
@@ -77,6 +76,7 @@ namespace ErpWeb.Services.Models
 		public Nullable<int> AddressLocationFK_2 { get; set; }
 		#endregion
 
+		#if REPEAT // built in MeetingRoles.cs
 		public string Search()
 		{
 			return ""
@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
             + ((AddressLocationFK_2 == null) ? "" : ",@AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(), true) + "")
             + "";
 	    }
+		#endif
 
 
 	}

@@ -9,7 +9,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     [Table("tbMeetingToDos", Schema = "dbo")]
-    public class MeetingToDos
+    public partial class MeetingToDos
     {
         public MeetingToDos()
         {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class MeetingToDos_Search
+    public partial class MeetingToDos_Search
     {
         private string _sysDataSP = "sp_Account_Test_Model";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }

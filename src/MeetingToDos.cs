@@ -5,12 +5,16 @@ using ErpWeb.Services.MyCode;
 using System.Diagnostics;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in MeetingToDos.2.cs
 	[Table("tbMeetingToDos", Schema="dbo")]
+	#endif
 	public partial class MeetingToDos {
 	
+		#if REPEAT // built in MeetingToDos.2.cs
 		public string _ModelName    { get { return "MeetingToDos"; } }
 		public string _TableName    { get { return "tbMeetingToDos"; } }		
 		public string _SelectSQL    { get { return "SELECT * FROM dbo.tbMeetingToDos "; } }
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _EntryID;
@@ -42,14 +46,19 @@ namespace ErpWeb.Services.Models {
 		Employee _EmployeeEmployeeFK;
 		static string constr = "fubar0";
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public override string ToString () {
 			return "" + this.ToStringUrlParameters(false).Replace("&","?").Replace("fubar0","").Replace(";",""); 
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public string ToStringJson (bool withParents = true) {
 			return "" + this.ToStringUrlParameters(withParents).Replace("&","?").Replace("fubar0","").Replace(" ","%20").Replace(",",",").Replace("'","\"") + ""; 
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public string ToStringUrlParameters (bool withParents = false) {
 			return "fubar0"
 					+ ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() +";")
@@ -67,13 +76,17 @@ namespace ErpWeb.Services.Models {
 					+ "="
 				;
 		}
+		#endif
 
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public string ToStringUrl () {
 			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";","").Replace("=",""); 
 		}		
+		#endif
 
 		#region Parent Records											
+		#if REPEAT // built in MeetingToDos.2.cs
 		[ForeignKey("MeetingFK")]
 		[InverseProperty("MeetingToDosMeetingFKs")]
 		public virtual Meeting MeetingMeetingFK {
@@ -81,7 +94,9 @@ namespace ErpWeb.Services.Models {
 				return (MeetingFK >= 1) ? _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT TOP 1 * FROM tbMeetings WHERE EntryID = " + MeetingFK.ToString())[0]) : null;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("MeetingToDosEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
@@ -89,10 +104,12 @@ namespace ErpWeb.Services.Models {
 				return (EmployeeFK >= 1) ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT TOP 1 * FROM tbEmployees WHERE EntryID = " + EmployeeFK.ToString())[0]) : null;
 			}
 		}
+		#endif
 		#endregion
 
 		#region SQL Functions																																		
 					
+		#if REPEAT // built in MeetingToDos.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -101,7 +118,9 @@ namespace ErpWeb.Services.Models {
 					+ ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 					+ ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -109,7 +128,9 @@ namespace ErpWeb.Services.Models {
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -117,7 +138,9 @@ namespace ErpWeb.Services.Models {
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -125,7 +148,9 @@ namespace ErpWeb.Services.Models {
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in MeetingToDos.2.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -133,6 +158,7 @@ namespace ErpWeb.Services.Models {
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion
 
 	}

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class MeetingToDos_Search
     {
+        #if REPEAT // built in MeetingToDos.2.cs
         public string Search()
         {
             var search= $@" SELECT @Select *
@@ -19,7 +20,9 @@ namespace ErpWeb.Services.Models
   + (ToDo_1==null?"":" AND ToDo LIKE "+ErpWeb.Services.MyCode.Utils.valNull(ToDo_1,false));
             return search;
         }
+        #endif
 
+        #if REPEAT // built in MeetingToDos.2.cs
         public int? EntryID_1 { get; set; }
         public int? MeetingFK_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -30,5 +33,6 @@ namespace ErpWeb.Services.Models
         public int? EmployeeFK_2 { get; set; }
         public DateTime? Deadline_2 { get; set; }
         public string ToDo_2 { get; set; }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     
     
-        public class MeetingVehiclePass_Search
+        public partial class MeetingVehiclePass_Search
         {
             [Display(Name = "EntryID")]
 			[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

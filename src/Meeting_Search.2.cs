@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Meeting_Search
+    public partial class Meeting_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

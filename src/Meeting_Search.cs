@@ -3,8 +3,11 @@ using System.Web.UI.WebControls;
 namespace ErpWeb.Services.Models {
 	public partial class Meeting_Search {
 
+		#if REPEAT // built in Meeting_Search.2.cs
 		private string _SysDataSP = "";
+		#endif
 
+		#if REPEAT // built in Meeting_Search.2.cs
 		public string Search() {
 			string t = SysDataSP + "dbo.sp_Meeting_SearchResults "
 			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
@@ -42,5 +45,6 @@ namespace ErpWeb.Services.Models {
 			;
 			return t;
 		}
+		#endif
 	}
 }

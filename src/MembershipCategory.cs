@@ -1,6 +1,5 @@
 namespace ErpWeb.Services.Models
 {
-    using Microsoft.EntityFrameworkCore;
 
     /// <summary>
     /// Model Class for the Table tbMembershipCategory

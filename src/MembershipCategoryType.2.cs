@@ -7,11 +7,10 @@ namespace ErpWeb.Services.Models {
 	
 	using Newtonsoft.Json;
 	
-	using ErpWeb.Services.MyCode.DTO;
 	using ErpWeb.Services.MyCode;
 
     [Table("tbMembershipCategoryType", Schema = "dbo")]
-	public class MembershipCategoryType {
+	public partial class MembershipCategoryType {
 		#region Constructor
 		public MembershipCategoryType() {
 		}

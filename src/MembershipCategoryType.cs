@@ -17,7 +17,9 @@ using System.Net.NetworkInformation;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in MembershipCategoryType.2.cs
     [Table("tbMembershipCategoryType", Schema = "dbo")]
+    #endif
     public partial class MembershipCategoryType
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -38,6 +40,7 @@ namespace ErpWeb.Services.Models
         private long _SysRowVersion;
         private static String _SysData = "";
 
+        #if REPEAT // built in MembershipCategoryType.2.cs
         public String _ModelName => "MembershipCategoryType";
         public String _TableName => "tbMembershipCategoryType";
         public String _SelectSQL => $"SELECT * FROM tbMembershipCategoryType";
@@ -54,21 +57,26 @@ namespace ErpWeb.Services.Models
             + $",SysRowVersion={SysRowVersion}"
             + $")";
         public String ToStringUrl() => ToStringUrlParameters().Replace("MembershipCategoryType(", "").Replace(")", "").Replace("'", "");
+        #endif
 
 
+        #if REPEAT // built in MembershipCategoryType.2.cs
         public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryMembershipCategoryTypeFKs(string sqlFilter = "")
         {
             String sql = $"{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(sqlFilter)}" +
                          $"SELECT * FROM tbMembershipCategory WHERE MembershipCategoryTypeFK = {EntryID} ORDER BY MembershipCategoryName";
             return await DTO.MembershipCategory_X(sql);
         }
+        #endif
 
 
+        #if REPEAT // built in MembershipCategoryType.2.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) => $"SELECT * FROM fsMembershipCategoryType{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         public static String RowFirst(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowFirst{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowLast(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowLast{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowPrevious(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowPrevious{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowNext(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowNext{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
     }
 
 

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models {
     
     using ErpWeb.Services.MyCode;
 
-	public class MembershipCategory_Search {
+	public partial class MembershipCategory_Search {
 		private string sysDataSP = "SysData_sp";
 		public string SysDataSP {
 			private get { return sysDataSP; }

@@ -54,10 +54,12 @@ namespace ErpWeb.Services.Models
         {
         }//Ctor
 
+        #if REPEAT // built in MembershipCategory_Search.2.cs
         public string Search()
         {
             return "EXECUTE " + this.SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + (!this.EntryID_1.HasValue ? "" : (", @EntryID_1= "+MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) + (!this.EntryID_2.HasValue ? "" : (", @EntryID_2= "+MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) + (!this.MembershipCategoryTypeFK_1.HasValue ? "" : (", @MembershipCategoryTypeFK_1= "+MyCode.Utils.valNull(this.MembershipCategoryTypeFK_1.ToString(), true))) + (!this.MembershipCategoryTypeFK_2.HasValue ? "" : (", @MembershipCategoryTypeFK_2= "+MyCode.Utils.valNull(this.MembershipCategoryTypeFK_2.ToString(), true))) + (!this.MembershipFee_1.HasValue ? "" : (", @MembershipFee_1= "+MyCode.Utils.valNull(this.MembershipFee_1.ToString(), true))) + (!this.MembershipFee_2.HasValue ? "" : (", @MembershipFee_2= "+MyCode.Utils.valNull(this.MembershipFee_2.ToString(), true))) + (!this.CurrencyFK_1.HasValue ? "" : (", @CurrencyFK_1= "+MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true))) + (!this.CurrencyFK_2.HasValue ? "" : (", @CurrencyFK_2= "+MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true))) + (!this.MembershipFeeFrequencyFK_1.HasValue ? "" : (", @MembershipFeeFrequencyFK_1= "+MyCode.Utils.valNull(this.MembershipFeeFrequencyFK_1.ToString(), true))) + (!this.MembershipFeeFrequencyFK_2.HasValue ? "" : (", @MembershipFeeFrequencyFK_2= "+MyCode.Utils.valNull(this.MembershipFeeFrequencyFK_2.ToString(), true))) + (!this.StartDate_1.HasValue ? "" : (", @StartDate_1='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.StartDate_1)))) + (!this.StartDate_2.HasValue ? "" : (", @StartDate_2='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.StartDate_2)))) + (!this.EndDate_1.HasValue ? "" : (", @EndDate_1='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.EndDate_1)))) + (!this.EndDate_2.HasValue ? "" : (", @EndDate_2='"+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.EndDate_2))))
             ;
         }
+        #endif
     } //MembershipCategory_Search
 } // ErpWeb.Services.Models

@@ -8,8 +8,10 @@ using ErpWeb.Services.MyCode;
 
  namespace ErpWeb.Services.Models
  {
+    #if REPEAT // built in MembershipCorporateBillingPayments.cs
     [Table("tbMembershipCorporateBillingPayments", Schema = "dbo")]
-     public class MembershipCorporateBillingPayments
+    #endif
+     public partial class MembershipCorporateBillingPayments
      {
         static string sysDataSP = "[sys].pMembershipCorporateBillingPayments";
 
@@ -100,49 +102,60 @@ using ErpWeb.Services.MyCode;
 
         //Get List
 
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
                     ", @Search = " + Utils.valNull(search) + 
                     ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         //Get Row First
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
                     ", @Search = " + Utils.valNull(search) + 
                     ", @Where_EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         //Get Row Last
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
                     ", @Search = " + Utils.valNull(search) + 
                     ", @Where_EntryID_Reversed = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         //Get Row Previous
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
                     ", @Search = " + Utils.valNull(search) + 
                     ", @Where_EntryID_Before = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         //Get Row Next
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
                     ", @Search = " + Utils.valNull(search) + 
                     ", @Where_EntryID_After = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
 
         //Foreign Keys
+        #if REPEAT // built in MembershipCorporateBillingPayments.cs
         [InverseProperty("MembershipCorporateBillingPaymentsMembershipCorporateBillingFKs")]
         [ForeignKey("MembershipCorporateBillingFK")]
         public virtual MembershipCorporateBilling MembershipCorporateBillingMembershipCorporateBillingFK
@@ -179,6 +192,7 @@ using ErpWeb.Services.MyCode;
                 return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT TOP 1 * FROM vwCustomers WHERE EntryId = " + PaidBy.ToString()).Result[0]);
             }
         }
+        #endif
 
         private MembershipCorporateBilling _MembershipCorporateBillingMembershipCorporateBillingFK;
 

@@ -55,7 +55,9 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "";
 
         // FK_tbMembershipCorporateBillingPayments_tbMembershipCorporateBilling
+        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
         private MembershipCorporateBilling _MembershipCorporateBillingMembershipCorporateBillingFK = null;
+        #endif
         [ForeignKey("MembershipCorporateBillingFK")]
         [InverseProperty("MembershipCorporateBillingPaymentsMembershipCorporateBillingFKs")]
         public virtual MembershipCorporateBilling MembershipCorporateBillingMembershipCorporateBillingFK
@@ -72,7 +74,9 @@ namespace ErpWeb.Services.Models
 
 
         // FK_tbMembershipCorporateBillingPayments_tbBankAccount
+        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
         private BankAccount _BankAccountBankAccountFK = null;
+        #endif
         [ForeignKey("BankAccountFK")]
         [InverseProperty("MembershipCorporateBillingPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -89,7 +93,9 @@ namespace ErpWeb.Services.Models
 
 
         // FK_tbMembershipCorporateBillingPayments_tbCurrency
+        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
         private Currency _CurrencyCurrencyFK = null;
+        #endif
         [ForeignKey("CurrencyFK")]
         [InverseProperty("MembershipCorporateBillingPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -107,7 +113,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
         private Customer _CustomerPaidBy = null;
+        #endif
         [ForeignKey("PaidBy")]
         [InverseProperty("MembershipCorporateBillingPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class MembershipCorporateBillingPayments_Search
+    public partial class MembershipCorporateBillingPayments_Search
     {
         #region Start
         private int? _EntryID_1;
@@ -99,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "[MembershipCorporateBillingPayments_Srch]";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in MembershipCorporateBillingPayments_Search.cs
         public string Search()
         {
             return @"Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + @",
@@ -121,5 +121,6 @@ namespace ErpWeb.Services.Models
 " + Utils.valNull(this.PaidBy_1.ToString(), true) + @",
 " + Utils.valNull(this.PaidBy_2.ToString(), true) + @"";
         }
+        #endif
     }
 }

@@ -10,8 +10,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// 'MembershipCorporateBillingPayments_Search' table object.
     /// </summary>
-    public class MembershipCorporateBillingPayments_Search
+    public partial class MembershipCorporateBillingPayments_Search
     {
+        #if REPEAT // built in MembershipCorporateBillingPayments_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? MembershipCorporateBillingFK_1 { get; set; }
         public DateTime? TransDate_1 { get; set; }
@@ -33,6 +34,7 @@ namespace ErpWeb.Services.Models
         public int? CurrencyFK_2 { get; set; }
         public int? PaidBy_2 { get; set; }
         string SysDataSP = "BRAROTEC_Service_Membership";
+        #endif
 
         /// <summary>
         /// Search. Returns the SQL scripts. Use it on db.Database.SqlQuery 

@@ -6,9 +6,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MembershipCorporateBilling_Search
+    public partial class MembershipCorporateBilling_Search
     {
+        #if REPEAT // built in MembershipCorporateBilling_Search.cs
         public MembershipCorporateBilling_Search() { }
+        #endif
 
         //Fields Properties
         [Display(Name = "EntryID")]
@@ -72,6 +74,7 @@ namespace ErpWeb.Services.Models
         //Search
         string sysDataSP = "[sys].pMembershipCorporateBilling_Search";
 
+        #if REPEAT // built in MembershipCorporateBilling_Search.cs
         public string Search()
         {
             return  "EXEC " + SysDataSP + " @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") +
@@ -89,6 +92,7 @@ namespace ErpWeb.Services.Models
                     (BillDetailsFK_2 != null ? ", @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "") +
                     "";
         }
+        #endif
 
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
     }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,7 +6,7 @@ using System.Web;
 using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models {
-	public class MembershipCorporate_Search {
+	public partial class MembershipCorporate_Search {
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }
@@ -63,6 +62,7 @@ namespace ErpWeb.Services.Models {
 			set { _sysDataSP = value; }
 		}
 
+		#if REPEAT // built in MembershipCorporate.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue( Sessions.UserEntryID, "" ) + ", " + Utils.GetSessionValue( Sessions.SessionID, "" ) + ", "
 				+ (EntryID_1 != null ? "[EntryIDStart]=" + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -79,5 +79,6 @@ namespace ErpWeb.Services.Models {
 				+ (DateLeft_2 != null ? ",[DateLeftEnd]=" + Utils.valNull(Utils.ToDateString(DateLeft_2)) : "")
 				;
 		}
+		#endif
 	}
 }

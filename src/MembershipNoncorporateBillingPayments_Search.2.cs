@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class MembershipNoncorporateBillingPayments_Search
+    public partial class MembershipNoncorporateBillingPayments_Search
     {
         private string _SysDataSP = "[GetPostMembershipsArea]";
         public MembershipNoncorporateBillingPayments_Search()
@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in MembershipNoncorporateBillingPayments_Search.cs
         public string Search()
         {
             return
@@ -128,5 +129,6 @@ namespace ErpWeb.Services.Models
                 "@PaidBy_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(PaidBy_2.ToString(),true) + "'"				
                 ;
         }
+        #endif
     }
 }

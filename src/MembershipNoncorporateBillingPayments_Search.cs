@@ -7,43 +7,65 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Data helper: Search conditions encapsulation for 'MembershipNoncorporateBillingPayments' model.
 	/// </summary>
-	public class MembershipNoncorporateBillingPayments_Search
+	public partial class MembershipNoncorporateBillingPayments_Search
 	{	
 		#region Main columns
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public int? MembershipNoncorporateBillingFK_1 { get; set; }
 		public int? MembershipNoncorporateBillingFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public DateTime? TransDate_1 { get; set; }
 		public DateTime? TransDate_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public DateTime? ValueDate_1 { get; set; }
 		public DateTime? ValueDate_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public int? BankAccountFK_1 { get; set; }
 		public int? BankAccountFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public decimal? Amount_1 { get; set; }
 		public decimal? Amount_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public string PaymentRef_1 { get; set; }
 		public string PaymentRef_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public string ReceiptRef_1 { get; set; }
 		public string ReceiptRef_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public int? CurrencyFK_1 { get; set; }
 		public int? CurrencyFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		public int? PaidBy_1 { get; set; }
 		public int? PaidBy_2 { get; set; }
+		#endif
 
 		#endregion
 
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
 		private string SysDataSP = "spSysData_MembershipNoncorporateBillingPayments";
+		#endif
 
 		#region Search
 

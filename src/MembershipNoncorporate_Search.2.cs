@@ -1,15 +1,13 @@
 using System;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using VELMEVO_Security;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class MembershipNoncorporate_Search
+    public partial class MembershipNoncorporate_Search
     {
         string _SysDataSP = "EXEC sp_MembershipNoncorporateSearch_Get ";
 

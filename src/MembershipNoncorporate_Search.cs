@@ -10,8 +10,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// 'MembershipNoncorporate_Search' table object.
     /// </summary>
-    public class MembershipNoncorporate_Search
+    public partial class MembershipNoncorporate_Search
     {
+        #if REPEAT // built in MembershipNoncorporate_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? MemberNoncorporateFK_1 { get; set; }
         public int? AssociationFK_1 { get; set; }
@@ -25,11 +26,13 @@ namespace ErpWeb.Services.Models
         public int? MembershipCategoryFK_2 { get; set; }
         public DateTime? DateLeft_2 { get; set; }
         string SysDataSP = "BRAROTEC_Service_Membership";
+        #endif
 
         /// <summary>
         /// Search. Returns the SQL scripts. Use it on db.Database.SqlQuery 
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in MembershipNoncorporate_Search.2.cs
         public string Search()
         {
             string s;
@@ -51,5 +54,6 @@ namespace ErpWeb.Services.Models
 
             return s;
         }
+        #endif
     }
 }

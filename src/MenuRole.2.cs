@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbMenuRole", Schema = "dbo")]
-    public class MenuRole
+    public partial class MenuRole
     {
         public MenuRole()
         {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
     }
     
     
-    public class MenuRole_Search
+    public partial class MenuRole_Search
     {
         public MenuRole_Search()
         {
@@ -116,9 +116,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "spSysDataMenuRoles";
 
+        #if REPEAT // built in MenuRole_Search.cs
         public string Search()
         {
             return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", @MenuRoleName_1 = " + Utils.valNull(MenuRoleName_1, false);
         }
+        #endif
     }
 }

@@ -8,28 +8,37 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in MenuRole.2.cs
 	[Table("tbMenuRole", Schema = "dbo")]
-	public class MenuRole
+	#endif
+	public partial class MenuRole
 	{
 		#region Main columns
 
+		#if REPEAT // built in MenuRole.2.cs
 		public int EntryID { get; set; }
 		public string MenuRoleName { get; set; }
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
 		// sys
+		#if REPEAT // built in MenuRole.2.cs
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
+		#endif
 
 		#endregion
 
 		#region Collection Relationships
 
 		// ICollection
+		#if REPEAT // built in MenuRole.2.cs
 		public virtual async Task<ICollection<MenuAssign>> MenuAssignMenuRoleFKs(string sqlFilter = "")
 		{
 			return await Models.MenuAssign.FromSqlAsync($@"EXEC {SysDataSP} " +
@@ -39,12 +48,15 @@ namespace ErpWeb.Services.Models
 			$", @MenuRoleFK_1 = {EntryID} " +
 			(string.IsNullOrEmpty(sqlFilter) ? "" : $", _sqlFilter_ = '{sqlFilter.Replace("'", "''")}' "));
 		}
+		#endif
 
 		#endregion
 
 		#region Model properties
 
+		#if REPEAT // built in MenuRole.2.cs
 		private static string SysDataSP = "spSysData_MenuRole";
+		#endif
 
 		public string _ModelName { get { return "MenuRole"; } }
 		public string _TableName { get { return "Base_tbMenuRole"; } }
@@ -54,30 +66,40 @@ namespace ErpWeb.Services.Models
 
 		#region SearchAll
 
+		#if REPEAT // built in MenuRole.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N'{Utils.valNull(search)}', @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N'{Utils.valNull(search)}', @ForceRowFK = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N'{Utils.valNull(search)}', @LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N'{Utils.valNull(search)}', @PreviousRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N'{Utils.valNull(search)}', @NextRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 		#endregion
 	}

@@ -6,15 +6,21 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Data helper: Search conditions encapsulation for 'MenuRole' model.
 	/// </summary>
-	public class MenuRole_Search
+	public partial class MenuRole_Search
 	{	
+		#if REPEAT // built in MenuRole.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		public string MenuRoleName_1 { get; set; }
 		public string MenuRoleName_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in MenuRole.2.cs
 		private string SysDataSP = "spSysData_MenuRole";
+		#endif
 
 		public string Search() 
 		{

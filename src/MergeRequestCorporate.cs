@@ -428,7 +428,7 @@ namespace ErpWeb.Services.Models
 
     #region MergeRequestCorporate_Search
 
-    public class MergeRequestCorporate_Search
+    public partial class MergeRequestCorporate_Search
     {
         #region Properties
 
@@ -742,6 +742,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion Static Functions
 
+        #if REPEAT // built in MergeRequestCorporate_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Action=N'MergeRequestCorporate', @Sessions=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID=N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -766,6 +767,7 @@ namespace ErpWeb.Services.Models
                 (EmployeeQueriesFK_2 == null ? "" : "', @EmployeeQueriesFK_2=N'" + MyCode.Utils.valNull(EmployeeQueriesFK_2.ToString(), true)) +
                 "";
         }
+        #endif
     }
     #endregion MergeRequestCorporate_Search
 }

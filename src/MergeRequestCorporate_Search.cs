@@ -4,64 +4,88 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class MergeRequestCorporate_Search
+    public partial class MergeRequestCorporate_Search
     {
         #region "Search1"
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "OldCorporateFullName")]
         [MaxLength(550)]
         public string OldCorporateFullName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "NewCorporateFullName")]
         [MaxLength(550)]
         public string NewCorporateFullName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "OldEntryId")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? OldEntryId_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "NewEntryId")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? NewEntryId_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ReasonForMerge")]
         [MaxLength(500)]
         public string ReasonForMerge_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ReviewedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? ReviewedBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ReviewedOn")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? ReviewedOn_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ApprovedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? ApprovedBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ApprovedOn")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? ApprovedOn_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "EmployeeQueriesFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EmployeeQueriesFK_1 { get; set; }
+        #endif
 
         #endregion
 
         #region "Search2"
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
+        #endif
 
         [Display(Name = "OldCorporateFullName")]
         [MaxLength(550)]
@@ -71,50 +95,66 @@ namespace ErpWeb.Services.Models
         [MaxLength(550)]
         public string NewCorporateFullName_2 { get; set; }
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "OldEntryId")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "OldEntryId_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? OldEntryId_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "NewEntryId")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "NewEntryId_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? NewEntryId_2 { get; set; }
+        #endif
 
         [Display(Name = "ReasonForMerge")]
         [MaxLength(500)]
         public string ReasonForMerge_2 { get; set; }
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ReviewedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "ReviewedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? ReviewedBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ReviewedOn")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "ReviewedOn_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ReviewedOn_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ApprovedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "ApprovedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? ApprovedBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "ApprovedOn")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "ApprovedOn_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ApprovedOn_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         [Display(Name = "EmployeeQueriesFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EmployeeQueriesFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EmployeeQueriesFK_2 { get; set; }
+        #endif
 
         #endregion
 
+        #if REPEAT // built in MergeRequestCorporate.cs
         public string SysDataSP { private get; set; } = "uspSearchmergerequestcorporate";
+        #endif
 
         public string Search()
         {

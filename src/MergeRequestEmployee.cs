@@ -99,15 +99,19 @@ namespace ErpWeb.Services.Models
 
     public partial class MergeRequestEmployee_Search
     {
+        #if REPEAT // built in MergeRequestEmployee_Search.cs
         public MergeRequestEmployee_Search(){}
+        #endif
 
         private string _SysDataSP = "staffing.Proc_CRUD_MergeRequestEmployee";
 
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in MergeRequestEmployee_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Op='Search',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((EntryID_1 == null) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), addComma: true)) + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), addComma: true)) + ((OldEmployeeFullName_1 == null) ? "" : ",@OldEmployeeFullName_1=" + Utils.valNull(OldEmployeeFullName_1, addComma: false)) + ((NewEmployeeFullName_1 == null) ? "" : ",@NewEmployeeFullName_1=" + Utils.valNull(NewEmployeeFullName_1, addComma: false)) + ((OldEntryId_1 == null) ? "" : ",@OldEntryId_1=" + Utils.valNull(OldEntryId_1.ToString(), addComma: true)) + ((OldEntryId_2 == null) ? "" : ",@OldEntryId_2=" + Utils.valNull(OldEntryId_2.ToString(), addComma: true)) + ((NewEntryId_1 == null) ? "" : ",@NewEntryId_1=" + Utils.valNull(NewEntryId_1.ToString(), addComma: true)) + ((NewEntryId_2 == null) ? "" : ",@NewEntryId_2=" + Utils.valNull(NewEntryId_2.ToString(), addComma: true)) + ((ReasonForMerge_1 == null) ? "" : ",@ReasonForMerge_1=" + Utils.valNull(ReasonForMerge_1, addComma: false)) + ((ReviewedBy_1 == null) ? "" : ",@ReviewedBy_1=" + Utils.valNull(ReviewedBy_1.ToString(), addComma: true)) + ((ReviewedBy_2 == null) ? "" : ",@ReviewedBy_2=" + Utils.valNull(ReviewedBy_2.ToString(), addComma: true)) + ((ReviewedOn_1 == null) ? "" : ",@ReviewedOn_1=" + Utils.valNull(Utils.ToDateString(ReviewedOn_1))) + ((ReviewedOn_2 == null) ? "" : ",@ReviewedOn_2=" + Utils.valNull(Utils.ToDateString(ReviewedOn_2))) + ((ApprovedBy_1 == null) ? "" : ",@ApprovedBy_1=" + Utils.valNull(ApprovedBy_1.ToString(), addComma: true)) + ((ApprovedBy_2 == null) ? "" : ",@ApprovedBy_2=" + Utils.valNull(ApprovedBy_2.ToString(), addComma: true)) + ((ApprovedOn_1 == null) ? "" : ",@ApprovedOn_1=" + Utils.valNull(Utils.ToDateString(ApprovedOn_1))) + ((ApprovedOn_2 == null) ? "" : ",@ApprovedOn_2=" + Utils.valNull(Utils.ToDateString(ApprovedOn_2))) + ((EmployeeQueriesFK_1 == null) ? "" : ",@EmployeeQueriesFK_1=" + Utils.valNull(EmployeeQueriesFK_1.ToString(), addComma: true)) + ((EmployeeQueriesFK_2 == null) ? "" : ",@EmployeeQueriesFK_2=" + Utils.valNull(EmployeeQueriesFK_2.ToString(), addComma: true))+"";
         }
+        #endif
 	}
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class MergeRequestEmployee_Search
+    public partial class MergeRequestEmployee_Search
     {
         public MergeRequestEmployee_Search()
         {
@@ -137,7 +137,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "EmployeeQueriesFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EmployeeQueriesFK_2 { get; set; }
 
+        #if REPEAT // built in MergeRequestEmployee.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
 
         public string Search()
         {

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
 
-    public class MergeRequestNoncorporate_Search
+    public partial class MergeRequestNoncorporate_Search
     {
 
         public MergeRequestNoncorporate_Search() { }

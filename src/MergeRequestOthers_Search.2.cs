@@ -8,7 +8,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class MergeRequestOthers_Search
+	public partial class MergeRequestOthers_Search
 	{
 
 			[Display(Name = "EntryID")]

@@ -4,11 +4,14 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class MergeRequestOthers_Search
+    public partial class MergeRequestOthers_Search
     {
+        #if REPEAT // built in MergeRequestOthers_Search.2.cs
         public string SysDataSP { private get; set; } = "prSelectMergeRequestOthersJSON";
+        #endif
 
 
+        #if REPEAT // built in MergeRequestOthers_Search.2.cs
         public string Search()
         {
             return "Exec "
@@ -38,7 +41,9 @@ namespace ErpWeb.Services.Models
                 + (!EmployeeQueriesFK_2.HasValue ? "" : " ,@EmployeeQueriesFK_2 = " + Utils.valNull(EmployeeQueriesFK_2.ToString(), true) + "")
             + "";
         }
+        #endif
 
+        #if REPEAT // built in MergeRequestOthers_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }
@@ -60,6 +65,7 @@ namespace ErpWeb.Services.Models
         public DateTime? ApprovedOn_2 { get; set; }
         public int? EmployeeQueriesFK_1 { get; set; }
         public int? EmployeeQueriesFK_2 { get; set; }
+        #endif
 
 
 

@@ -1,4 +1,3 @@
-using DraraRex.Attributes;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -10,7 +9,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class EngineType_Search
+    public partial class EngineType_Search
     {
         public EngineType_Search()
         { }
@@ -120,8 +119,11 @@ namespace ErpWeb.Services.Models
         public Nullable<Int32> StrokeLength_2 { get; set; }
 
         private string _SysDataSP = "Args.SysData2";
+        #if REPEAT // built in EngineType_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in EngineType_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -142,16 +144,19 @@ namespace ErpWeb.Services.Models
                 + (StrokeLength_2.HasValue ? ", StrokeLength_2=" + Utils.valNull(StrokeLength_2.ToString(), true) : "")
                 ;
         }
+        #endif
     }
 
     /// <summary>
     /// Operational Area
     /// </summary>
     [Table("tbOperationalArea", Schema = "dbo")]
-    public class OperationalArea
+    public partial class OperationalArea
     {
+        #if REPEAT // built in OperationalArea.cs
         public OperationalArea()
         { }
+        #endif
 
         /// <summary>
         /// BigInt
@@ -215,12 +220,18 @@ namespace ErpWeb.Services.Models
 
 
         /// <summary>Returns the class' name</summary>
+        #if REPEAT // built in OperationalArea.cs
         public string _ModelName { get { return "OperationalArea"; } }
+        #endif
 
         /// <summary>Name of the table/view of this class in the datasource</summary>
+        #if REPEAT // built in OperationalArea.cs
         public string _TableName { get { return "operationalarea"; } }
+        #endif
 
+        #if REPEAT // built in OperationalArea.cs
         public string _SelectSQL { get { return "exec Args.SysData2 Proc='operationalarea.SelectCombo'"; } }
+        #endif
 
 
         public override string ToString()
@@ -235,6 +246,7 @@ namespace ErpWeb.Services.Models
             return Result;
         }
 
+        #if REPEAT // built in OperationalArea.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string Result = "{"
@@ -250,6 +262,7 @@ namespace ErpWeb.Services.Models
 
             return Result;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -268,6 +281,7 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "Args.SysData2";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in OperationalArea.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
@@ -277,7 +291,9 @@ namespace ErpWeb.Services.Models
                 + ", PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in OperationalArea.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -286,7 +302,9 @@ namespace ErpWeb.Services.Models
                 + ", Search=" + Utils.valNull(search)
                 + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in OperationalArea.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -295,7 +313,9 @@ namespace ErpWeb.Services.Models
                 + ", Search=" + Utils.valNull(search)
                 + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in OperationalArea.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -304,7 +324,9 @@ namespace ErpWeb.Services.Models
                 + ", Search=" + Utils.valNull(search)
                 + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in OperationalArea.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -313,6 +335,7 @@ namespace ErpWeb.Services.Models
                 + ", Search=" + Utils.valNull(search)
                 + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbMethodOfBirth", Schema = "dbo")]
-    public class MethodOfBirth
+    public partial class MethodOfBirth
     {
         public MethodOfBirth()
         {
@@ -53,9 +53,13 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         
         //MODEL ToString override
+        #if REPEAT // built in MethodOfBirth.cs
         public string _ModelName { get { return "MethodOfBirth"; } }
+        #endif
         
+        #if REPEAT // built in MethodOfBirth.cs
         public string _TableName { get { return "tbMethodOfBirth"; } }
+        #endif
         
         public string _SelectSQL
         {
@@ -75,10 +79,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace("~", "=").Replace("`","&")  .Replace("\"", "\\\"") .Replace("'", "\\\"") .Replace("*!*", "}");
         }
         
+        #if REPEAT // built in MethodOfBirth.cs
         public string ToStringUrlParameters(bool withParents = false)
         {            
             return "{" + (this.EntryID >= 1 ? "EntryID~" + this.EntryID.ToString() + "`" : "EntryID~`") + (string.IsNullOrEmpty(this.MethodOfBirthName) ? "MethodOfBirthName~`" : "MethodOfBirthName~" + this.MethodOfBirthName + "`") + (this.CreatedBy.HasValue ? "CreatedBy~" + this.CreatedBy.ToString() + "`" : "CreatedBy~`") + (this.CreatedOn.HasValue ? "CreatedOn~" + this.CreatedOn.ToString() + "`" : "CreatedOn~`") + (this.UpdatedBy.HasValue ? "UpdatedBy~" + this.UpdatedBy.ToString() + "`" : "UpdatedBy~`") + (this.UpdatedOn.HasValue ? "UpdatedOn~" + this.UpdatedOn.ToString() + "`" : "UpdatedOn~`") + "IsDeleted~" + this.IsDeleted + "`" + "SysRowVersion~" + this.SysRowVersion + "}";
         }
+        #endif
         
         public string ToStringUrl()
         {
@@ -123,7 +129,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class MethodOfBirth_Search
+    public partial class MethodOfBirth_Search
     {
         public MethodOfBirth_Search()
         {
@@ -148,9 +154,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "spSysDataMethodOfBirths";
 
+        #if REPEAT // built in MethodOfBirth.cs
         public string Search()
         {
             return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", @MethodOfBirthName_1 = " + Utils.valNull(MethodOfBirthName_1);
         }
+        #endif
     }
 }

@@ -10,7 +10,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in MethodOfBirth.2.cs
     [Table("tbMethodOfBirth", Schema = "dbo")]
+    #endif
     public partial class MethodOfBirth
     {
 
@@ -58,6 +60,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public string _SelectSQL
         {
             get
@@ -65,19 +68,24 @@ namespace ErpWeb.Services.Models
                 return "SELECT * FROM tbMethodOfBirth WITH (NOLOCK)";
             }
         }
+        #endif
         #endregion
 
         #region Method
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", ",").Replace("=", ":").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ",").Replace("=", ":").Replace("\\", "").Replace("C#", "String").Replace("Nothing", "null");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -97,42 +105,56 @@ namespace ErpWeb.Services.Models
             return string.Concat(x);
         }
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public async virtual Task<ICollection<Births>> BirthsMethodOfBirthFKs(string sqlFilter = "")
         {
             return await Births.SelectAsync(Births._SelectSQL + " inner join [tbMethodOfBirth] on [tbMethodOfBirth].[EntryID] = [tbBirths].[MethodOfBirthFK] where [tbMethodOfBirth].[EntryID] = " + EntryID.ToString() + " " + sqlFilter);
         }
+        #endif
 
         #endregion
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowFirstWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowLastWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowPreviousWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowNextWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
 

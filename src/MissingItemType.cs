@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Web;
 using System.Web.Mvc;
-using Common = ErpWeb.Services.MyCode.Common;
 
 
 namespace ErpWeb.Services.Models

@@ -262,12 +262,14 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Method
+        #if REPEAT // built in MissingPersonReport_Search.cs
         public string Search()
         {
             string[] x = new string[20];
             x[0] = "exec " + SysDataSP + " @ModelName='MissingPersonReport'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!(EntryID_1.HasValue) ? "" : ",@Search_EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : ",@Search_EntryID_Max=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!(NonCorporateFK_1.HasValue) ? "" : ",@Search_NonCorporateFK=" + MyCode.Utils.valNull(NonCorporateFK_1.ToString(), true)) + (!(NonCorporateFK_2.HasValue) ? "" : ",@Search_NonCorporateFK_Max=" + MyCode.Utils.valNull(NonCorporateFK_2.ToString(), true)) + (!(ReportedBy_1.HasValue) ? "" : ",@Search_ReportedBy=" + MyCode.Utils.valNull(ReportedBy_1.ToString(), true)) + (!(ReportedBy_2.HasValue) ? "" : ",@Search_ReportedBy_Max=" + MyCode.Utils.valNull(ReportedBy_2.ToString(), true)) + (!(MissingDate_1.HasValue) ? "" : ",@Search_MissingDate_Min=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(MissingDate_1))) + (!(MissingDate_2.HasValue) ? "" : ",@Search_MissingDate_Max=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(MissingDate_2))) + (!(MissingLocation_1.HasValue) ? "" : ",@Search_MissingLocation=" + MyCode.Utils.valNull(MissingLocation_1.ToString(), true)) + (!(MissingLocation_2.HasValue) ? "" : ",@Search_MissingLocation_Max=" + MyCode.Utils.valNull(MissingLocation_2.ToString(), true)) + (!(PoliceReportDate_1.HasValue) ? "" : ",@Search_PoliceReportDate_Min=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PoliceReportDate_1))) + (!(PoliceReportDate_2.HasValue) ? "" : ",@Search_PoliceReportDate_Max=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PoliceReportDate_2))) + (!(FoundDate_1.HasValue) ? "" : ",@Search_FoundDate_Min=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(FoundDate_1))) + (!(FoundDate_2.HasValue) ? "" : ",@Search_FoundDate_Max=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(FoundDate_2)));
             return string.Concat(x);
         }
+        #endif
         #endregion
 
     }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Query;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -10,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 [Table("tbMissingPersonReportAttachment", Schema = "dbo")]
-public class MissingPersonReportAttachment
+public partial class MissingPersonReportAttachment
 {
 	public MissingPersonReportAttachment() 
 	{
@@ -183,6 +182,7 @@ public class MissingPersonReportAttachment
 	/// <summary>
 	/// Navigational Property
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachmentExtCS.cs
 	[ForeignKey("MissingPersonReportFK")]
 	[InverseProperty("MissingPersonReportAttachmentMissingPersonReportFKs")]
 	public virtual MissingPersonReport MissingPersonReportMissingPersonReportFK
@@ -192,11 +192,13 @@ public class MissingPersonReportAttachment
 			return MissingPersonReportFK < 1 ? null : _MissingPersonReportMissingPersonReportFK ?? (_MissingPersonReportMissingPersonReportFK = DTO.MissingPersonReport_X("SELECT * FROM tbMissingPersonReport WITH (nolock) WHERE EntryID=" + MissingPersonReportFK)[0]);
 		}
 	}
+	#endif
 	private MissingPersonReport _MissingPersonReportMissingPersonReportFK;
 
 	/// <summary>
 	/// Navigational Property
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachmentExtCS.cs
 	[ForeignKey("AttachmentType")]
 	[InverseProperty("MissingPersonReportAttachmentAttachmentTypes")]
 	public virtual MissingPersonReportAttachmentType MissingPersonReportAttachmentTypeAttachmentType
@@ -206,47 +208,58 @@ public class MissingPersonReportAttachment
 			return !AttachmentType.HasValue ? null : _MissingPersonReportAttachmentTypeAttachmentType ?? (_MissingPersonReportAttachmentTypeAttachmentType = DTO.MissingPersonReportAttachmentType_X("SELECT * FROM tbMissingPersonReportAttachmentType WHERE EntryID=" + AttachmentType)[0]);
 		}
 	}
+	#endif
 	private MissingPersonReportAttachmentType _MissingPersonReportAttachmentTypeAttachmentType;
 
 	/// <summary>
 	/// Gets Full Query String for *_ALL
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@pageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) +",@pageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
 	}
+	#endif
 
 	/// <summary>
 	/// Gets Full Query String for *_RowFirst
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowFirst(int id, string search = "")
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@find="+ id.ToString(CultureInfo.InvariantCulture);
 	}
+	#endif
 
 	/// <summary>
 	/// Gets Full Query String for *_RowLast
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowLast(int id, string search = "")
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@last="+ id.ToString(CultureInfo.InvariantCulture);
 	}
+	#endif
 
 	/// <summary>
 	/// Gets Full Query String for *_RowPrevious
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowPrevious(int id, string search = "")
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@previous="+ id.ToString(CultureInfo.InvariantCulture);
 	}
+	#endif
 
 	/// <summary>
 	/// Gets Full Query String for *_RowNext
 	/// </summary>
+	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowNext(int id, string search = "")
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@next="+ id.ToString(CultureInfo.InvariantCulture);
 	}
+	#endif
 }
 
 }

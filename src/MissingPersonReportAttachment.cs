@@ -5,12 +5,17 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in MissingPersonReportAttachment.2.cs
     [Table("tbMissingPersonReportAttachment", Schema = "dbo")]
+    #endif
     public partial class MissingPersonReportAttachment
     {
         private static string sysDataSP = "spGridSearch_MissingPersonReportAttachment";
+        #if REPEAT // built in MissingPersonReportAttachment.2.cs
         public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in MissingPersonReportAttachment.2.cs
         public int EntryID { get; set; }
         public int MissingPersonReportFK { get; set; }
         public string Filename { get; set; }
@@ -25,8 +30,10 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         public string FileContent { get; set; }
 
+        #if REPEAT // built in MissingPersonReportAttachment.2.cs
         public string _ModelName { get { return "MissingPersonReportAttachment"; } }
         public string _TableName { get { return "tbMissingPersonReportAttachment"; } }
         public string _SelectSQL { get { return "[dbo].[spGridSearch_MissingPersonReportAttachment]"; } }
@@ -55,6 +62,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("&", "").Replace("''", "").Replace("=", "");
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Common;
-using ErpWeb.Services.MyCode.Query;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-public class MissingPersonReportAttachment_Search
+public partial class MissingPersonReportAttachment_Search
 {
 	public MissingPersonReportAttachment_Search() 
 	{
@@ -122,9 +120,11 @@ public class MissingPersonReportAttachment_Search
 	[Display(Name = "AttachmentType")]
 	public int?	AttachmentType_2 { get; set; }
 
+	#if REPEAT // built in MissingPersonReportAttachment_Search.cs
 	public string Search()
 	{
 		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ( EntryID_1 == null ? "":",@EntryID_1="+ Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "":",@EntryID_2="+ Utils.valNull(EntryID_2.ToString(),true)) + (MissingPersonReportFK_1 == null ? "":",@MissingPersonReportFK_1="+ Utils.valNull(MissingPersonReportFK_1.ToString(),true)) + (MissingPersonReportFK_2 == null ? "":",@MissingPersonReportFK_2="+ Utils.valNull(MissingPersonReportFK_2.ToString(),true)) + (Filename_1 == null ? "":",@Filename_1="+ Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "":",@FileSize_1="+ Utils.valNull(FileSize_1.ToString(),true)) + (FileSize_2 == null ? "":",@FileSize_2="+ Utils.valNull(FileSize_2.ToString(),true)) + (MimeType_1 == null ? "":",@MimeType_1="+ Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "":",@Notes_1="+ Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "":",@AttachmentType_1="+ Utils.valNull(AttachmentType_1.ToString(),true)) + (AttachmentType_2 == null ? "":",@AttachmentType_2="+ Utils.valNull(AttachmentType_2.ToString(),true));    }
+	#endif
 
 
 }

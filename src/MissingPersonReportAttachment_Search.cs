@@ -4,10 +4,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MissingPersonReportAttachment_Search
+    public partial class MissingPersonReportAttachment_Search
     {
         private string sysDataSP = "spGridSearch_MissingPersonReportAttachment";
 
+        #if REPEAT // built in MissingPersonReportAttachment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? MissingPersonReportFK_1 { get; set; }
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         public MissingPersonReportAttachment_Search()
         {
         }
+        #endif
 
         public string Search()
         {

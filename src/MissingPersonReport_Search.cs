@@ -14,7 +14,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 
 {
-	public class MissingPersonReport_Search
+	public partial class MissingPersonReport_Search
 
 	{
 		public MissingPersonReport_Search()

@@ -11,8 +11,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in MissingVehicleReport_Attachments.cs
     [Table("tbMissingVehicleReportAttachment", Schema = "dbo")]
-    public class MissingVehicleReportAttachment
+    #endif
+    public partial class MissingVehicleReportAttachment
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
@@ -79,11 +81,14 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         public string Base64Data { get; set; }
+        #if REPEAT // built in MissingVehicleReport_Attachments.cs
         private MissingVehicleReport _MissingVehicleReportFK;
         private MissingVehicleReportAttachmentType _AttachmentType;
+        #endif
         public string _ModelName { get { return GetType().Name; } }
         public string _TableName { get { return "tbMissingVehicleReportAttachment"; } }
         public string _SelectSQL { get { return "select * from " + _TableName + "" + (_ModelName == _TableName ? "1 " : " "); } }
+        #if REPEAT // built in MissingVehicleReport_Attachments.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "'").Replace("{", "(").Replace(",", "");
@@ -92,6 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "(").Replace(",", "@").Replace(":", "=").Replace(" ", "~");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{"
@@ -111,15 +117,18 @@ namespace ErpWeb.Services.Models
                 + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef='" + SysRef + "',")
                 + "}";
         }
+        #if REPEAT // built in MissingVehicleReport_Attachments.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
         public static string SysDataSP { private get; set; }
         static MissingVehicleReportAttachment()
         {
             SysDataSP = "SP_GetUserHostPlus";
         }
+        #if REPEAT // built in MissingVehicleReport_Attachments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -152,5 +161,6 @@ namespace ErpWeb.Services.Models
         {
             get { return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = DTO.MissingVehicleReportAttachmentType_X("tbMissingVehicleReportAttachmentType.EntryID=" + AttachmentType.ToString())[0])); }
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class MissingVehicleReportAttachment_Search
+    public partial class MissingVehicleReportAttachment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -70,9 +70,11 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
         public string SysDataSP { private get; set; } = "SP_GetUserHostPlus";
+        #if REPEAT // built in MissingVehicleReport_Attachments.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1 == null ? "" : ";" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ";" + Utils.valNull(EntryID_2.ToString(), true)) + (MissingVehicleReportFK_1 == null ? "" : ";" + Utils.valNull(MissingVehicleReportFK_1.ToString(), true)) + (MissingVehicleReportFK_2 == null ? "" : ";" + Utils.valNull(MissingVehicleReportFK_2.ToString(), true)) + (Filename_1 == null ? "" : ";" + Utils.valNull(Filename_1, false)) + (FileSize_1 == null ? "" : ";" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ";" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ";" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ";" + Utils.valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" : ";" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ";" + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -61,9 +61,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private String _FileContent;
 
+        #if REPEAT // built in MissingVehicleReportAttachment.Model.cs
         public string _ModelName { get { return "MissingVehicleReportAttachment"; } }
         public string _TableName { get { return "tbMissingVehicleReportAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbMissingVehicleReportAttachment"; } }
+        #endif
 
         #endregion Model
 
@@ -81,6 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&", "\",\"").Replace(@"""null""", "null").Replace("%2f","/").Replace("\\/","/");
         }
+        #if REPEAT // built in MissingVehicleReportAttachment.Model.cs
         [SuppressMessage("Microsoft.Globalization", "CA1307:SpecifyStringComparison")]
         [SuppressMessage("Usage", "CA2225:Operator overloads have named alternates")]
         public string ToStringUrlParameters(bool withParents = false)
@@ -100,6 +103,7 @@ namespace ErpWeb.Services.Models
                 "&SysRowVersion=", SysRowVersion.ToString(),
                 "&SysRef=", string.IsNullOrEmpty(SysRef) ? "null" : SysRef);
         }
+        #endif
         [SuppressMessage("Microsoft.Globalization", "CA1307:SpecifyStringComparison")]
         public string ToStringUrl()
         {

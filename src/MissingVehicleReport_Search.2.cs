@@ -1,5 +1,4 @@
 using System;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -9,7 +8,7 @@ using ErpWeb.Services.MyCode;
 /// Search criteria for missing-vehicle reports, bound from the search form and turned into one
 /// stored-procedure call by Search.
 /// </summary>
-public class MissingVehicleReport_Search 
+public partial class MissingVehicleReport_Search 
 {
 		 /// <summary>
 		 /// The "_1" properties are range starts. All are nullable, so a field left blank adds no

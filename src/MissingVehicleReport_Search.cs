@@ -43,11 +43,14 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _RecoveryDate_2;
 
+        #if REPEAT // built in MissingVehicleReport_Search.2.cs
         private string _SysDataSP = "spMissingVehicleReport";
+        #endif
 
         #endregion
         #region Supporting Members
 
+        #if REPEAT // built in MissingVehicleReport_Search.2.cs
         public string Search()
         {
             return SysDataSP + " '*','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -66,6 +69,7 @@ namespace ErpWeb.Services.Models
             (!RecoveryDate_1.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(RecoveryDate_1))) +
             (!RecoveryDate_2.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(RecoveryDate_2)));
         }
+        #endif
         #endregion
     }
 }

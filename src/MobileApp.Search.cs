@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	public class MobileApp_Search
+	public partial class MobileApp_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

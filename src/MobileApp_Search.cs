@@ -6,8 +6,9 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class MobileApp_Search
+    public partial class MobileApp_Search
     {
+        #if REPEAT // built in MobileApp.Search.cs
         public int? EntryID_1 { get; set; }
         public string MobileAppName_1 { get; set; }
         public string OsVersion_1 { get; set; }
@@ -24,9 +25,13 @@ namespace ErpWeb.Services.Models
         public string ReleaseNotes_2 { get; set; }
         public string UrlMarket_2 { get; set; }
         public string UrlSite_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in MobileApp.Search.cs
         public string SysDataSP { private get; set; } = "dbo.spMobileApp_ALL";   // Table's *_ALL stored procedure
+        #endif
 
+        #if REPEAT // built in MobileApp.Search.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP +
@@ -43,5 +48,6 @@ namespace ErpWeb.Services.Models
                     (UrlMarket_1 != null ? ", @UrlMarket_1=" + Utils.valNull(UrlMarket_1, false) : "") +
                     (UrlSite_1 != null ? ", @UrlSite_1=" + Utils.valNull(UrlSite_1, false) : "") + "";
         }
+        #endif
     }
 }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 	#region tbLandLayout
 	public partial class LandLayout_Search
     {
+        #if REPEAT // built in LandLayout_Search.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public string LayoutName_1 { get; set; } = null;
@@ -27,7 +28,9 @@ namespace ErpWeb.Services.Models
         public string FileRef_2 { get; set; } = null;
         public string Notes_1 { get; set; } = null;
         public string Notes_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in LandLayout_Search.cs
         public string Search()
         {
             string s = "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\"";
@@ -44,14 +47,18 @@ namespace ErpWeb.Services.Models
                    s += Notes_1 == null ? "" : ",\"Notes_1\":" + G.valNull(Notes_1);
             return s;
         }
+        #endif
     }
     #endregion tbLandLayout
 
 	#region tbLandSizeUnit
 
+	#if REPEAT // built in LandSizeUnit.cs
 	[Table("tbLandSizeUnit",Schema="dbo")]
+	#endif
 	public partial class LandSizeUnit
 	{
+		#if REPEAT // built in LandSizeUnit.cs
 		public int EntryID { get; set; }
 		public string LandSizeUnitName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -60,18 +67,27 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public string _ModelName { get { return "LandSizeUnit"; } }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public string _TableName { get { return "tbLandSizeUnit"; } }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public string _SelectSQL { get { return "SELECT x.EntryID, x.LandSizeUnitName, x.CreatedBy, x.CreatedOn, x.UpdatedBy, x.UpdatedOn, x.IsDeleted, x.SysRowVersion" +
 			", SysClearScript='TRUNCATE TABLE tbLandSizeUnit; DBCC CHECKIDENT (\"tbLandSizeUnit\", RESEED, 0);'" +
 			", SysResetEntryIDScript='DBCC CHECKIDENT (\"tbLandSizeUnit\", RESEED, " + 1 + ");'" +
 			" FROM tbLandSizeUnit x where IsDeleted=0"; } }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("\":","\"=").Replace(",\"",",").Replace("{",""); }
 		public string ToStringJson(bool withParents=true) { return ToStringUrlParameters(withParents).Replace("\":","\":\"").Replace(",\"",",").Replace("{","").Replace(",", "'; ").Replace(": ", " = '");}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents=false)
 		{
@@ -87,11 +103,14 @@ namespace ErpWeb.Services.Models
 				 +"}";
 		}
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
 		}
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public virtual async Task<ICollection<PlotSurvey>> PlotSurveyLandSizeUnitFKs(string sqlFilter = "")
 		{
 			using (Entities db = new Entities())
@@ -100,17 +119,28 @@ namespace ErpWeb.Services.Models
 				return await db.Database.SqlQuery<PlotSurvey>(PlotSurvey.SelectSQL + " where " + sqlFilter).ToListAsync();
 			}
 		}
+		#endif
 
 		// ALL records
+		#if REPEAT // built in LandSizeUnit.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RowsPerPage\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public static string RowFirst(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public static string RowLast(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_2\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_3\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in LandSizeUnit.cs
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
 	}
 	#endregion LandSizeUnit
@@ -119,11 +149,14 @@ namespace ErpWeb.Services.Models
 
 	public partial class LandSizeUnit_Search
     {
+        #if REPEAT // built in LandSizeUnit_Search.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public string LandSizeUnitName_1 { get; set; } = null;
         public string LandSizeUnitName_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in LandSizeUnit_Search.cs
         public string Search()
         {
             string s = "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\"";
@@ -134,6 +167,7 @@ namespace ErpWeb.Services.Models
                    s += LandSizeUnitName_1 == null ? "" : ",\"LandSizeUnitName_1\":" + G.valNull(LandSizeUnitName_1);
             return s;
         }
+        #endif
     }
     #endregion LandSizeUnit
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Custom Search Template
 	/// </summary>
-	public class JobCustomsClearance_Search
+	public partial class JobCustomsClearance_Search
 	{
 		#region
 		private int? _EntryID_1;
@@ -50,15 +50,19 @@ namespace ErpWeb.Services.Models
 
 		#region Properties for Validation and Data Binding
 
+		#if REPEAT // built in JobCustomsClearance_Search.cs
 		private string _SysDataSP = "spJobCustomsClearance";
+		#endif
 		/// <summary>
 		/// SP Used to Fetch Data
 		/// </summary>
+		#if REPEAT // built in JobCustomsClearance_Search.cs
 		public string SysDataSP
 		{
 			private get { return QuoteName(_SysDataSP); }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		private static string QuoteName(string name)
 		{
@@ -74,6 +78,7 @@ namespace ErpWeb.Services.Models
 			return string.Join(".", parts);
 		}
 
+		#if REPEAT // built in JobCustomsClearance_Search.cs
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 		public int? JobFK_1 { get { return _JobFK_1; } set { _JobFK_1 = value; } }
@@ -106,6 +111,7 @@ namespace ErpWeb.Services.Models
 		public int? CostAllocation_2 { get { return _CostAllocation_2; } set { _CostAllocation_2 = value; } }
 		public int? ItemCount_1 { get { return _ItemCount_1; } set { _ItemCount_1 = value; } }
 		public int? ItemCount_2 { get { return _ItemCount_2; } set { _ItemCount_2 = value; } }
+		#endif
 		#endregion
 
 		#region Methods
@@ -113,6 +119,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Search Statement
 		/// </summary>
+		#if REPEAT // built in JobCustomsClearance_Search.cs
 		public string Search()
 		{
 			return "exec " + this.SysDataSP + " @UserId="+Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId="+ Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -148,6 +155,7 @@ namespace ErpWeb.Services.Models
 				+ (this.ItemCount_2 == null ? "" : ", @ItemCount_2=" + Utils.valNull(this.ItemCount_2.ToString(), true))
 			;
 		}
+		#endif
 		#endregion
 	}
 	[Table("tbJobDrivingLicense", Schema = "dbo")]

@@ -7,15 +7,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Web.Mvc;
-using ErpWeb.Services.Logic;
 using ErpWeb.Services.Models;
 using System.IO;
-using ErpWeb.Services.Generated;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbVesselOwnershipAppnAttachment", Schema = "dbo")]
-    public class VesselOwnershipAppnAttachment
+    public partial class VesselOwnershipAppnAttachment
     {
         //EntryID: Primary Key,Not Null:False
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -90,6 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("+","%2B").Replace("&", "%26").Replace("?", "");
         }
+        #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("+","%2B").Replace("&", "%26").Replace("&", ",").Replace("=", ":").Replace("'", "\"");
@@ -98,6 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "?" + (EntryID < 1 ? "&EntryID=GUID" : "&EntryID=" + EntryID + "") + (VesselOwnershipAppnFK < 1 ? "" : !withParents ? "&VesselOwnershipAppnFK=" + VesselOwnershipAppnFK + "" : "&VesselOwnershipAppnVesselOwnershipAppnFK=" + VesselOwnershipAppnVesselOwnershipAppnFK.ToStringUrlParameters(withParents) + "") + (string.IsNullOrEmpty(Filename) ? "" : "&Filename=" + Filename + "") + (!FileSize.HasValue ? "" : "&FileSize=" + FileSize + "") + (string.IsNullOrEmpty(MimeType) ? "" : "&MimeType=" + MimeType + "") + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "") + (!AttachmentType.HasValue ? "" : withParents ? "&VesselOwnershipAppnAttachmentTypeAttachmentType=" + VesselOwnershipAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "" : "&AttachmentType=" + AttachmentType + "") + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy + "") + (!CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn + "") + (!UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy + "") + (!UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn + "") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "" + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") + "";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("?", "");
@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         public string _SelectSQL {  get { return "select * from [tbVesselOwnershipAppnAttachment] where EntryID=";} }
 
+        #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         [InverseProperty("VesselOwnershipAppnAttachmentVesselOwnershipAppnFKs"), ForeignKey("VesselOwnershipAppnFK")]
         public virtual VesselOwnershipAppn VesselOwnershipAppnVesselOwnershipAppnFK
         {
@@ -118,7 +119,9 @@ namespace ErpWeb.Services.Models
                 { return _VesselOwnershipAppnVesselOwnershipAppnFK == null ? _VesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("select * from [tbVesselOwnershipAppn] where EntryID=" + VesselOwnershipAppnFK)[0] : _VesselOwnershipAppnVesselOwnershipAppnFK; }
                 else { return null; }            }
         }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         [InverseProperty("VesselOwnershipAppnAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual VesselOwnershipAppnAttachmentType VesselOwnershipAppnAttachmentTypeAttachmentType
         {
@@ -128,6 +131,7 @@ namespace ErpWeb.Services.Models
                 { return _VesselOwnershipAppnAttachmentTypeAttachmentType == null ? _VesselOwnershipAppnAttachmentTypeAttachmentType = DTO.VesselOwnershipAppnAttachmentType_X("select * from [tbVesselOwnershipAppnAttachmentType] where EntryID=" + AttachmentType)[0] : _VesselOwnershipAppnAttachmentTypeAttachmentType; }
                 else { return null; }    }
         }
+        #endif
 
         private static string _sysDataSP = "[system.VesselOwnershipAppnAttachment_data]";
 
@@ -159,7 +163,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class VesselOwnershipAppnAttachment_Search
+    public partial class VesselOwnershipAppnAttachment_Search
     {
         //EntryID: , DataType:int, Not Null:False
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -239,10 +243,12 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1==null ? "" : ", @xEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + ( EntryID_2==null ? "" : ", @xEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (VesselOwnershipAppnFK_1==null ? "" : ", @xVesselOwnershipAppnFK_1=" + Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true)) + (VesselOwnershipAppnFK_2==null ? "" : ", @xVesselOwnershipAppnFK_2=" + Utils.valNull(VesselOwnershipAppnFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", @xFilename_1=" + Utils.valNull(Filename_1, false)) + (FileSize_1==null ? "" : ", @xFileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2==null ? "" : ", @xFileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", @xMimeType_1=" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ", @xNotes_1=" + Utils.valNull(Notes_1, false)) + (AttachmentType_1==null ? "" : ", @xAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2==null ? "" : ", @xAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) + "";
         }
+        #endif
     }
 
 }

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
     public partial class MeetingVehiclePass_Search
     {
+        #if REPEAT // built in MeetingVehiclePass_Search.cs
         public string SysDataSP { private get; set; } = "SPxYourTable_SysData";
         public string Search()
         {
@@ -117,6 +118,7 @@ namespace ErpWeb.Services.Models
                 (ParkingLocation_1 == null ? "" : ",@ParkingLocation_1=" + Utils.valNull(ParkingLocation_1, false) + "") +
                 "";
         }
+        #endif
     }
     #endregion
 

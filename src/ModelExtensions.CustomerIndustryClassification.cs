@@ -1,49 +1,63 @@
 namespace ErpWeb.Services.Models{
 
+    #if REPEAT // built in CustomerIndustryClassification.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCustomerIndustryClassification",Schema="dbo")]
+    #endif
     public partial class CustomerIndustryClassification{
 
         //n==1
+        #if REPEAT // built in CustomerIndustryClassification.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CustomerIndustryClassificationCustomerFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         { 
             get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(" WHERE CustomerRef = " + CustomerFK.ToString())[0]) : null; }
         }
+        #endif
         //n==1
+        #if REPEAT // built in CustomerIndustryClassification.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CustomerIndustryClassificationIndustryClassificationFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IndustryClassificationFK")]
         public virtual IndustryClassification IndustryClassificationIndustryClassificationFK
         { 
             get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X(" WHERE IndustryClassificationInternalRef = " + IndustryClassificationFK.ToString())[0]) : null; }
         }
+        #endif
 
         #region Properties
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public string _ModelName { get { return "CustomerIndustryClassification"; } }
         public string _TableName { get { return "tbCustomerIndustryClassification"; } }
         public string _SelectSQL { get { return "SELECT * FROM  [dbo].[tbCustomerIndustryClassification]"; } }
         private static string _SysDataSP = "sp_Main";//Static
+        #endif
 
         #region Navigation Properties
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         Customer _CustomerCustomerFK;
         IndustryClassification _IndustryClassificationIndustryClassificationFK;
+        #endif
         #endregion
 
         #endregion
 
         #region Methods
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\"EntryID\":","\"KeyValue\":").Replace("\"SearchText\":","\"Text\":").Replace("&","");
         }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\"EntryID\":", "\"KeyValue\":").Replace("\"SearchText\":", "\"Text\":").Replace("{", "{name:'Added rabge',").Replace(",", ",").Replace(":", ":");
         }
+        #endif
 
         /// <summary>
         /// Return a string with all fields of the record separated by parameters of GET. So we can use it in url
@@ -83,30 +97,40 @@ namespace ErpWeb.Services.Models{
             set{ _SysDataSP = value; }
         }
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {            
             return "EXEC " + SysDataSP + " 'select-All'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowFirst(int id, string search = "")
         {            
             return "EXEC " + SysDataSP + " 'select-RowFirst'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowLast(int id, string search = "")
         {            
             return "EXEC " + SysDataSP + " 'select-RowLast'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowPrevious(int id, string search = "")
         {            
             return "EXEC " + SysDataSP + " 'select-RowPrevious'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
+        #endif
 
+        #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowNext(int id, string search = "")
         {            
             return "EXEC " + SysDataSP + " 'select-RowNext'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
+        #endif
 
         #endregion
     }

@@ -154,17 +154,17 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
-        public static async Task<List<CacCapitalChange>> ALLAsync()
+        public static async Task<List<CacCapitalChange>> CacCapitalChange()
         {
             return DTO.CacCapitalChange(await Utils.V(ErpWeb.Services.Models.CacCapitalChange.ALL("", 1, 25)));
         }
 
-        public static async Task<List<CacCapitalChange>> ALLAsync(string Filter, int pageIndex, int pageSize)
+        public static async Task<List<CacCapitalChange>> CacCapitalChange(string Filter, int pageIndex, int pageSize)
         {
             return DTO.CacCapitalChange(await Utils.V(ErpWeb.Services.Models.CacCapitalChange.ALL(Filter, pageIndex, pageSize)));
         }
 
-        public static async Task<List<CacCapitalChange>> ALLAsync(
+        public static async Task<List<CacCapitalChange>> CacCapitalChange(
             string CompanyFilter,
             string ShareholdersMeetingFilter,
             string ShareTypeFilter)

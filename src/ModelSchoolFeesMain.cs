@@ -139,7 +139,9 @@ namespace ErpWeb.Services.Models
 		public SchoolFeesMain_Search(){}	
 		private string sysDataSP = @"spSchoolFeesMain_";				
 
+		#if REPEAT // built in SchoolFeesMain_Search.cs
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+		#endif
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? entryID_1;

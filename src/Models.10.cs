@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class LicensedCustomer_Search
+    public partial class LicensedCustomer_Search
     {
 
         public string SysDataSP { private get; set; } = "[dbo].[ufnLicensedCustomer_Search]";
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
     }
     [Table("tbLicensedCustomerAttachment", Schema = "dbo")]
-    public class LicensedCustomerAttachment
+    public partial class LicensedCustomerAttachment
     {
 
         public static string SysDataSP { private get; set; } = "[dbo].[ufnLicensedCustomerAttachment_LoadingData]";
@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         private LicensedCustomer licensedCustomerLicensedCustomerFK;
         private LicensedCustomerAttachmentType licensedCustomerAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in LicensedCustomerAttachment.cs
         [InverseProperty("LicensedCustomerAttachmentLicensedCustomerFKs")]
         [ForeignKey("LicensedCustomerFK")]
         public virtual LicensedCustomer LicensedCustomerLicensedCustomerFK
@@ -183,7 +184,9 @@ namespace ErpWeb.Services.Models
                 return licensedCustomerLicensedCustomerFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in LicensedCustomerAttachment.cs
         [InverseProperty("LicensedCustomerAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual LicensedCustomerAttachmentType LicensedCustomerAttachmentTypeAttachmentType
@@ -197,6 +200,7 @@ namespace ErpWeb.Services.Models
                 return licensedCustomerAttachmentTypeAttachmentType;
             }
         }
+        #endif
 
 
         #endregion

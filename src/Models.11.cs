@@ -11,8 +11,10 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
     [Table("tbIcePaymentEscrowAttachment", Schema = "dbo")]
-    public class IcePaymentEscrowAttachment
+    #endif
+    public partial class IcePaymentEscrowAttachment
     {
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -103,6 +105,7 @@ namespace ErpWeb.Services.Models
 
 
         #region HelperFunctions
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -126,6 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("culture="+ CultureInfo.CurrentCulture.TwoLetterISOLanguageName, "").Replace("&","");
         }
+        #endif
         #endregion
 
 
@@ -158,18 +162,23 @@ namespace ErpWeb.Services.Models
 
 
         #region DataSource
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public static string SysDataSP { private get; set; } = "select * from tbIcePaymentEscrowAttachment";
+        #endif
         #endregion
 
 
         #region HelperFunctions
 
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public string _ModelName { get { return "IcePaymentEscrowAttachment"; } }
         public string _TableName { get { return "tbIcePaymentEscrowAttachment"; }  }
         public string _SelectSQL { get { return "select * from tbIcePaymentEscrowAttachment"; } }
         public override string ToString() { return this.ToStringUrlParameters().Replace("?","").Replace("culture=" + CultureInfo.CurrentCulture.TwoLetterISOLanguageName, "").Replace("&",""); }
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?","").Replace("culture=" + CultureInfo.CurrentCulture.TwoLetterISOLanguageName, "").Replace("{","(").Replace("}",")").Replace("\"","\"\""); }
+        #endif
 
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
@@ -201,10 +210,11 @@ namespace ErpWeb.Services.Models
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
                 " @search = N'" + valNull(search) + "', " +
                 " @next = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
         #endregion
     }
 
-    public class IcePaymentEscrowAttachment_Search
+    public partial class IcePaymentEscrowAttachment_Search
     {
 
         #region Fields
@@ -271,9 +281,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region DataSource
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public string SysDataSP { private get; set; } = "select * from tbIcePaymentEscrowAttachment";
+        #endif
         #endregion
 
+        #if REPEAT // built in IcePaymentEscrowAttachment.General.cs
         public string Search()
         {
             return
@@ -292,5 +305,6 @@ namespace ErpWeb.Services.Models
                 (!AttachmentType_1.HasValue ? "": $", @filterAttachmentType_1 = {valNull(AttachmentType_1.ToString(), true)}" ) +
                 (!AttachmentType_2.HasValue ? "": $", @filterAttachmentType_2 = {valNull(AttachmentType_2.ToString(), true)}" );
         }
+        #endif
     }
 }

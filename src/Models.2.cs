@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 		/// Implements Search
 		/// </summary>
 		/// <returns>SQL command that runs the search with the given criteria</returns>
+		#if REPEAT // built in NfcCard_Search.cs
 		public string Search()
 		{
 			return 
@@ -161,6 +162,7 @@ namespace ErpWeb.Services.Models
 			""
 ;
 		}
+		#endif
 
 		#endregion UI_SearchHandling
 	} // END class NfcCard_Search
@@ -192,8 +194,10 @@ namespace ErpWeb.Services.Models
 
 		#region _Constructors
 
+		#if REPEAT // built in NfcCardAttachment.cs
 		public string _ModelName { get { return "NfcCardAttachment"; } }
 		public string _TableName { get { return "tbNfcCardAttachment"; } }
+		#endif
 		public string _SelectSQL { get { return @"
 				SELECT EntryID, NfcCardFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef
 				FROM tbNfcCardAttachment
@@ -202,15 +206,19 @@ namespace ErpWeb.Services.Models
 #endregion _Constructors
 #region _JSON
 
+		#if REPEAT // built in NfcCardAttachment.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("^", "&").Replace("~", "=").Replace(@"""", "");
 		}
+		#endif
 
+		#if REPEAT // built in NfcCardAttachment.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("^", "&").Replace("~", "=").Replace(@"""", "'").Replace(@"\", "/").Replace(@"\/", @"\\");
 		}
+		#endif
 
 		/// <summary>
 		/// Renders the entity as a url, which can be placed after an http get.
@@ -237,30 +245,36 @@ namespace ErpWeb.Services.Models
 ;
 		}
 
+		#if REPEAT // built in NfcCardAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("^", "").Replace("~", "");
 		}
+		#endif
 		#endregion _JSON
 		#region _Navigational_Properties
 
 		/// <summary>
 		/// NfcCardNfcCardFK
 		/// </summary>
+		#if REPEAT // built in NfcCardAttachment.cs
 		[InverseProperty("NfcCardAttachmentNfcCardFKs")]	
 		[ForeignKey("NfcCardFK")]	
 		public virtual NfcCard NfcCardNfcCardFK {
 			get { return (NfcCardFK < 1) ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("[EntryID]=" + NfcCardFK.ToString())[0]); }
 		}
+		#endif
 
 		/// <summary>
 		/// NfcCardAttachmentTypeAttachmentType
 		/// </summary>
+		#if REPEAT // built in NfcCardAttachment.cs
 		[InverseProperty("NfcCardAttachmentAttachmentTypes")]	
 		[ForeignKey("AttachmentType")]	
 		public virtual NfcCardAttachmentType NfcCardAttachmentTypeAttachmentType {
 			get { return (AttachmentType == null) ? null : _NfcCardAttachmentTypeAttachmentType ?? (_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("[EntryID]=" + AttachmentType.ToString())[0]); }
 		}
+		#endif
 		#endregion _Navigational_Properties
 
 #region UI_CRUDHandling
@@ -272,10 +286,12 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNo">current page</param>
 		/// <param name="pageSize">size of page</param>
 		/// <returns>SQL command that fetches the requested page of NfcCardAttachment</returns>
+		#if REPEAT // built in NfcCardAttachment.cs
 		static public string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return 
 				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
 
 		/// <summary>
@@ -283,40 +299,48 @@ namespace ErpWeb.Services.Models
 		/// </summary> 
 		/// <param name="search">Search parameters as url</param>
 		/// <returns>SQL command that fetches the first row matching the search criteria</returns>
+		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowFirst(int id, string search = "") {
 			return 
 				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
+		#endif
 
 		/// <summary>
 		/// Collects the row with row #
 		/// </summary> 
 		/// <param name="search">Search parameters as url</param>
 		/// <returns>SQL command that fetches the last row matching the search criteria</returns>
+		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowLast(int id, string search = "") {
 			return 
 				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
+		#endif
 
 		/// <summary>
 		/// Collects the row with row #
 		/// </summary> 
 		/// <param name="search">Search parameters as url</param>
 		/// <returns>SQL command that fetches the previous row matching the search criteria</returns>
+		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowPrevious(int id, string search = "") {
 			return 
 				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
+		#endif
 
 		/// <summary>
 		/// Collects the row with row #
 		/// </summary> 
 		/// <param name="search">Search parameters as url</param>
 		/// <returns>SQL command that fetches the next row matching the search criteria</returns>
+		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowNext(int id, string search = "") {
 			return 
 				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
+		#endif
 		#endregion UI_CRUDDHandling
 	} // END: NfcCardAttachment
 

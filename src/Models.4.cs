@@ -1,4 +1,3 @@
-using AdminExtensions;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -65,6 +64,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in WsRmtBankEnquiryOut_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
                         + (Status == null ? "" : ",@Status= " + Utils.valNull(Status, false))
                         + (ResponseDescription == null ? "" : ",@ResponseDescription= " + Utils.valNull(ResponseDescription, false));
         }
+        #endif
 
         #endregion SearchWhere [sX]
 

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         #region "search_fields" 
         private string sysDataSP = A.OTWB.B(996404);
         public WsRmtSinglePaymentReqHdr_Search() { } 
+        #if REPEAT // built in WsRmtSinglePaymentReqHdr_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public string Search()
         {
@@ -43,6 +44,7 @@ namespace ErpWeb.Services.Models
                 (IppFundingAccountFK_2 == null ? "" : A.OTWB.B(230439) + Utils.valNull(IppFundingAccountFK_2.ToString(), true))
                 ;
         }
+        #endif
         #endregion
     }
 

@@ -10,10 +10,12 @@ namespace ErpWeb.Services.Models
     {
         private String _sysDataSP = "WsJalraviaApi_Search";
 
+        #if REPEAT // built in 9PSEG.cs
         public WsJalraviaApi_Search()
         {
 
         }
+        #endif
 
         public String SysDataSP
         {
@@ -27,6 +29,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in 9PSEG.cs
         public String Search()
         {
            return "exec " + SysDataSP
@@ -45,11 +48,14 @@ namespace ErpWeb.Services.Models
                 + (HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1=" + Utils.valNull(HttpResponseEndPoint_1));
 
         }
+        #endif
 
     }
 
 
+    #if REPEAT // built in 9PSEG.cs
     [Table("tbHotelManager", Schema = "dbo")]
+    #endif
     public partial class HotelManager
     {
         private Hotel _hotelHotelFK;
@@ -78,6 +84,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in 9PSEG.cs
         public string _SelectSQL
         {
             get
@@ -85,19 +92,25 @@ namespace ErpWeb.Services.Models
                 return "SELECT [EntryID], [HotelFK], [NoncorporateFK], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM tbHotelManager";
             }
         }
+        #endif
 
 
 
+        #if REPEAT // built in 9PSEG.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", ", ").Replace("?", "").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "").Replace("\"", "\\\"").Replace("\r", " ").Replace("\n", " ");
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -113,11 +126,14 @@ namespace ErpWeb.Services.Models
               + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=N'" + SysRef + "'")
               + "";
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("N'", "").Replace("'", "");
         }
+        #endif
 
 
 
@@ -175,6 +191,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in 9PSEG.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -184,7 +201,9 @@ namespace ErpWeb.Services.Models
                          + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                          + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -193,7 +212,9 @@ namespace ErpWeb.Services.Models
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -202,7 +223,9 @@ namespace ErpWeb.Services.Models
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -211,7 +234,9 @@ namespace ErpWeb.Services.Models
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in 9PSEG.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -220,6 +245,7 @@ namespace ErpWeb.Services.Models
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         #endregion
 
@@ -246,6 +272,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in HotelManager_Search.cs
         public String Search()
         {
            return "exec " + SysDataSP
@@ -259,6 +286,7 @@ namespace ErpWeb.Services.Models
                 + (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true));
 
         }
+        #endif
 
     }
 

@@ -163,10 +163,12 @@ namespace ErpWeb.Services.Models
                     return "?NqrApplication_Q_Records?";
                 }
             }
+            #if REPEAT // built in NqrApplication.cs
             public override String ToString()
             {
                 return ToStringUrlParameters().Replace("?c"+_TableName,"{id:").Replace("~","?c"+_TableName+"?").Replace("`?","");
             }
+            #endif
             public string ToStringJson(bool withParents = true)
             {
                 string vstrResult = ToStringUrlParameters(withParents).Replace("?c"+_TableName,"{id:").Replace("~","?c"+_TableName+"?").Replace("`","e");
@@ -175,6 +177,7 @@ namespace ErpWeb.Services.Models
                 return vstrResult;
             }
            
+            #if REPEAT // built in NqrApplication.cs
             public string ToStringUrlParameters(bool withParents = false)
             {
                         return "?c"+_TableName+"?"+
@@ -196,12 +199,16 @@ namespace ErpWeb.Services.Models
             {
                 return ToStringUrlParameters().Replace("?c"+_TableName+"?","").Replace("~","").Replace("`?","");
             }
+            #endif
         
+		#if REPEAT // built in NqrApplication.cs
 		public async virtual Task<ICollection<NqrIssued>> NqrIssuedNqrApplicationFKs(string sqlFilter = "")
 		{
 			return await DTO.NqrIssued_X(0, sqlFilter);
 		}
+		#endif
 
+            #if REPEAT // built in NqrApplication.cs
             [InverseProperty("NqrApplicationCustomerFKs")]
             [ForeignKey("CustomerFK")]
 			public virtual Customer CustomerCustomerFK
@@ -212,6 +219,7 @@ namespace ErpWeb.Services.Models
                            (_Customer ?? (_Customer = DTO.Customer_X("?SPs???EntryID6362" + CustomerFK.ToString())[0]));
                 }
 			}
+            #endif
 			
             
                  
@@ -227,6 +235,7 @@ namespace ErpWeb.Services.Models
                 }
             }
             private static string _SysDataSP = "NqrApplication_Q_Records";
+			#if REPEAT // built in NqrApplication.cs
 			public static string  ALL(string search ="",int  pageNo = 1, int pageSize = 25)
 			{
 					return "?"+SysDataSP+"?"+ Utils.GetSessionValue(Sessions.UserEntryID,"MinusOne") +
@@ -263,6 +272,7 @@ namespace ErpWeb.Services.Models
 					                         "?"+Utils.valNull(search) +
                     "?" + id.ToString(CultureInfo.InvariantCulture);
 			}			  
+			#endif
         }
 
         public partial class NqrApplication_Search

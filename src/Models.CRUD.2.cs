@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
 
         public static async Task<List<BackupContact>> CreateBackupContact(string sCellPhone, string sEmail, string sSqlSuffix)

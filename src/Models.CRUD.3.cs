@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Service;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -133,7 +132,7 @@ namespace ErpWeb.Services.Models
             #endregion
             return oldObj;
         }
-        public static async Task<List<BillComplaints>> ALL()
+        public static async Task<List<BillComplaints>> BillComplaints()
         {
             return DTO.BillComplaints(await V(ErpWeb.Services.Models.BillComplaints.ALL("", 1, 25)));
         }
@@ -164,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BillComplaints(await V(ErpWeb.Services.Models.BillComplaints.ALL(strPhrase, PageNo, RowsPerPage)));
         }
-        public static async Task<List<BillComplaints>> ByFK(string strPhrase, string strFKName, int intFKValue, int PageNo, int RowsPerPage)
+        public static async Task<List<BillComplaints>> BillComplaints(string strPhrase, string strFKName, int intFKValue, int PageNo, int RowsPerPage)
         {
             if (!string.IsNullOrEmpty(strFKName) && !Regex.IsMatch(strFKName, @"^\w+$")) throw new Exception(@"Invalid Field Name");
             return DTO.BillComplaints(await V(ErpWeb.Services.Models.BillComplaints.ALL(strPhrase, PageNo, RowsPerPage) + @", @" + strFKName + @"=" + intFKValue.ToString(CultureInfo.InvariantCulture)));

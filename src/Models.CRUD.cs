@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Controllers;
 using Microsoft.SqlServer.Server;
 
 

@@ -9,18 +9,24 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
   [Table("tbChangeOfNameCorporateAttachment", Schema = "dbo")]
+  #endif
   public partial class ChangeOfNameCorporateAttachment
   {
     #region Parent Fields
     private ChangeOfNameCorporate _ChangeOfNameCorporateChangeOfNameCorporateFK;
     private ChangeOfNameCorporateAttachmentType _ChangeOfNameCorporateAttachmentTypeAttachmentType;
     #endregion
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     private static string SysDataSP = "ERP_ChangeOfNameCorporateAttachment_SysData";
+    #endif
 
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     public string _ModelName { get { return "ChangeOfNameCorporateAttachment"; } }
     public string _TableName { get { return "tbChangeOfNameCorporateAttachment"; } }
     public string _SelectSQL { get { return "SELECT * FROM [tbChangeOfNameCorporateAttachment]"; } }
+    #endif
     public override string ToString()
     {
       return this.ToStringUrlParameters()
@@ -41,6 +47,7 @@ namespace ErpWeb.Services.Models
         ;
     }
 
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
       return "&"
@@ -60,6 +67,7 @@ namespace ErpWeb.Services.Models
         + (string.IsNullOrEmpty(SysRef) ? "" : "_SysRef=" + SysRef + "&") + "&"
                        ;
     }
+    #endif
 
     public string ToStringUrl()
     {
@@ -72,6 +80,7 @@ namespace ErpWeb.Services.Models
 
     #region Parent Methods
 
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     [ForeignKey("ChangeOfNameCorporateFK"), InverseProperty("ChangeOfNameCorporateAttachmentChangeOfNameCorporateFKs")]
     public virtual ChangeOfNameCorporate ChangeOfNameCorporateChangeOfNameCorporateFK
     {
@@ -81,7 +90,9 @@ namespace ErpWeb.Services.Models
         return _ChangeOfNameCorporateChangeOfNameCorporateFK ?? (_ChangeOfNameCorporateChangeOfNameCorporateFK = Services.DTO.ChangeOfNameCorporate_X("EntryID=" + ChangeOfNameCorporateFK.ToString())[0]);
       }
     }
+    #endif
 
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     [ForeignKey("AttachmentType"), InverseProperty("ChangeOfNameCorporateAttachmentAttachmentTypes")]
     public virtual ChangeOfNameCorporateAttachmentType ChangeOfNameCorporateAttachmentTypeAttachmentType
     {
@@ -91,6 +102,7 @@ namespace ErpWeb.Services.Models
         return _ChangeOfNameCorporateAttachmentTypeAttachmentType ?? (_ChangeOfNameCorporateAttachmentTypeAttachmentType = Services.DTO.ChangeOfNameCorporateAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
       }
     }
+    #endif
     #endregion
 
     #region SP Mapper
@@ -149,7 +161,9 @@ namespace ErpWeb.Services.Models
 
   public partial class ChangeOfNameCorporateAttachment_Search
   {
+    #if REPEAT // built in ChangeOfNameCorporateAttachment.cs
     private string SysDataSP = "ERP_ChangeOfNameCorporateAttachment_SysData";
+    #endif
 
     public ChangeOfNameCorporateAttachment_Search()
     {

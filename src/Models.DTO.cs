@@ -296,10 +296,12 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<MobileNetwork>> MobileNetwork(string sql)
         {
             return MobileNetwork(await Utils.S(sql));
         }
+        #endif
 
         public static List<MobileNetwork> MobileNetwork_X(string sql)
         {
@@ -342,10 +344,12 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeAPI>> WsRechargeAPI(string sql)
         {
             return WsRechargeAPI(await Utils.S(sql));
         }
+        #endif
 
         public static List<WsRechargeAPI> WsRechargeAPI_X(string sql)
         {
@@ -391,10 +395,12 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(string sql)
         {
             return WsRechargeRequest(await Utils.S(sql));
         }
+        #endif
 
         public static List<WsRechargeRequest> WsRechargeRequest_X(string sql)
         {
@@ -436,10 +442,12 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeTrans>> WsRechargeTrans(string sql)
         {
             return WsRechargeTrans(await Utils.S(sql));
         }
+        #endif
 
         public static List<WsRechargeTrans> WsRechargeTrans_X(string sql)
         {
@@ -496,10 +504,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader that hands the reader from Utils.S to the MeetingRole reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.261.cs
         public static async Task<List<MeetingRole>> MeetingRole(string sql)
         {
             return MeetingRole(await Utils.S(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous form that uses Utils.W.

@@ -110,9 +110,10 @@ namespace ErpWeb.Services.Models
   
   
   // This is used for Search queries only
-  public class PropertyOwnershipChangeProcessingException_Search     
+  public partial class PropertyOwnershipChangeProcessingException_Search     
   {
   	public string SysDataSP { private get; set; } = "spPropertyOwnershipChangeProcessingException_Selects"; // Stored Procedure to use
+  	#if REPEAT // built in PropertyOwnershipChangeProcessingException.Search.cs
   	public int? EntryID_1 { get; set; }  
     public int? EntryID_2 { get; set; }  
   	public int? PropertyOwnershipChangeFK_1 { get; set; }  
@@ -125,7 +126,9 @@ namespace ErpWeb.Services.Models
     public DateTime? DateResolved_2 { get; set; }  
   	public string ExceptionNotes_1 { get; set; }  
   	public string ResolutionNotes_1 { get; set; }  
+  	#endif
   
+    #if REPEAT // built in PropertyOwnershipChangeProcessingException.Search.cs
     public string Search()
     {
       return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
@@ -142,18 +145,22 @@ namespace ErpWeb.Services.Models
       (ExceptionNotes_1 != null ? ", @ExceptionNotes=\"" + MyCode.Utils.valNull(ExceptionNotes_1, false) : "") + 
       (ResolutionNotes_1 != null ? ", @ResolutionNotes=\"" + MyCode.Utils.valNull(ResolutionNotes_1, false) : "");
     }
+    #endif
   }
   
   [Table("tbPayrollManager", Schema="dbo")]
-  public class PayrollManager  
+  public partial class PayrollManager  
   {
   	public PayrollManager() { }
   
+    #if REPEAT // built in PayrollManager.cs
     public string _ModelName { get { return "PayrollManager"; } }
     public string _TableName { get { return "tbPayrollManager"; } }
     public string _SelectSQL { get { return "[spPayrollManager_Selects]"; } }
+    #endif
   
     #region Properties
+  	#if REPEAT // built in PayrollManager.cs
   	public int EntryID { get; set; }  
   	public int UserDataFK { get; set; }  
   	public int DepartmentFK { get; set; }  
@@ -166,11 +173,14 @@ namespace ErpWeb.Services.Models
   	public bool IsDeleted { get; set; }  
   	public long SysRowVersion { get; set; }  
   	public string SysRef { get; set; }  
+  	#endif
     #endregion
   
     #region ViewModel
+    #if REPEAT // built in PayrollManager.cs
     public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ""); }
     public string ToStringJson(bool withParents=true) { return ToStringUrlParameters(withParents).Replace("?","{").Replace("&",",").Replace("=",":").Replace("[","{").Replace("]","}"); }
+    #endif
     public string ToStringUrlParameters(bool withParents=false)
     {
       string urlStr = "?";
@@ -189,10 +199,13 @@ namespace ErpWeb.Services.Models
       urlStr += ""; 
       return urlStr;
     }
+    #if REPEAT // built in PayrollManager.cs
     public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", ""); }
+    #endif
     #endregion
     #region LinkedModels
     private UserData _UserDataUserDataFK;
+    #if REPEAT // built in PayrollManager.cs
     [ForeignKey("UserDataFK")]
     [InverseProperty("PayrollManagerUserDataFKs")]
     public virtual UserData UserDataUserDataFK 
@@ -206,8 +219,10 @@ namespace ErpWeb.Services.Models
     		return _UserDataUserDataFK;
     	} 
     }
+    #endif
   
     private Department _DepartmentDepartmentFK;
+    #if REPEAT // built in PayrollManager.cs
     [InverseProperty("PayrollManagerDepartmentFKs")]
     [ForeignKey("DepartmentFK")]
     public virtual Department DepartmentDepartmentFK 
@@ -221,21 +236,32 @@ namespace ErpWeb.Services.Models
     		return _DepartmentDepartmentFK;
     	} 
     }
+    #endif
     #endregion
     #region Queries
     public static string SysDataSP { private get; set; } = "spPayrollManager_Selects"; // Stored Procedure to use
   
+    #if REPEAT // built in PayrollManager.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
       return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
   
+  	#if REPEAT // built in PayrollManager.cs
   	public static string RowFirst (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @FirstPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	#endif
   
+  	#if REPEAT // built in PayrollManager.cs
   	public static string RowLast (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @LastPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	#endif
   
+  	#if REPEAT // built in PayrollManager.cs
   	public static string RowPrevious (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PreviousPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	#endif
   
+  	#if REPEAT // built in PayrollManager.cs
   	public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @NextPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	#endif
   
     #endregion
   }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 				return A.OTWB.B(1393060);
 			}
 		}
+		#if REPEAT // built in ProbateAssetsDebtorsDistribution.cs
 		public string _SelectSQL
 		{
 			get
@@ -60,14 +61,17 @@ namespace ErpWeb.Services.Models
 				return A.OTWB.B(1393129);
 			}
 		}
+		#endif
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
 		}
+		#if REPEAT // built in ProbateAssetsDebtorsDistribution.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
 		}
+		#endif
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return A.OTWB.B(8419) +
@@ -131,10 +135,12 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#if REPEAT // built in ProbateAssetsDebtorsDistribution.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		public static string RowFirst(int id, string search = "")
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -147,10 +153,12 @@ namespace ErpWeb.Services.Models
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#if REPEAT // built in ProbateAssetsDebtorsDistribution.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
 	public partial class ProbateAssetsDebtorsDistribution_Search

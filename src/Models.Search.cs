@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
 		//////////////////// Methods, Services
 
+		#if REPEAT // built in Correspondence_Search.cs
 		public String Search()
 		{
 			return
@@ -98,5 +99,6 @@ namespace ErpWeb.Services.Models
 			""
 			;
 		}
+		#endif
 	}
 }

@@ -12,11 +12,9 @@ namespace ErpWeb.Services.Models {
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Globalization;
 	using Models = ErpWeb.Services.Models;
-	using CodeForAll = ErpWeb.Services.MyCode.CodeForAll;
 	using Utils = ErpWeb.Services.MyCode.Utils;
 	
 	using System.Data.SqlClient;
-	using Norbeza_Lib1;
 	using ErpWeb.Services.MyCode;
 
 	public partial class GoodsReceivedNotes_Search {
@@ -49,7 +47,9 @@ namespace ErpWeb.Services.Models {
 		}
 	} /////////// end of Search
 
+	#if REPEAT // built in GroupMembers.cs
 	[Table("tbGroupMembers", Schema = "dbo")]
+	#endif
 	public partial class GroupMembers {
 		/// <summary>
 		/// These cache the parent records loaded on first access.
@@ -62,21 +62,27 @@ namespace ErpWeb.Services.Models {
 		/// The model name, table name and view query are fixed text. Reads go through
 		/// vwGroupMembers rather than the table itself.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public string _ModelName => "GroupMembers";
 		public string _TableName => "tbGroupMembers";
 		public string _SelectSQL => "SELECT * FROM [dbo].[vwGroupMembers]";
+		#endif
 
 		/// <summary>
 		/// Slashes and backslashes are swapped for "!" and "@", and the "?" markers are removed.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("/", "!").Replace(@"\", "@").Replace("?", ""); }
+		#endif
 
 		/// <summary>
 		/// Replacement order matters: "&amp;" and "=" are rewritten after the slashes, and the
 		/// nested parents' "GroupMembers-" prefix is dropped last. For example
 		/// "&amp;IsDeleted=False" becomes "-and-IsDeleted:False".
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("/", "!").Replace(@"\", "@").Replace("&", "-and-").Replace("=", ":").Replace("GroupMembers-", ""); }
+		#endif
 
 		/// <summary>
 		/// Each present value is closed by "?" so ToString and ToStringUrl can strip the markers
@@ -103,47 +109,63 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Removes the model name and the "?" markers, which leaves only the parameter list.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public string ToStringUrl() { return ToStringUrlParameters().Replace("GroupMembers", "").Replace("", "").Replace("?", ""); }
+		#endif
 
 		/******** PARENT TABLES ********/
+		#if REPEAT // built in GroupMembers.cs
 		[ForeignKey("UserGroupFK")] [InverseProperty("GroupMembersUserGroupFKs")] public virtual UserGroup UserGroupUserGroupFK { get { return UserGroupFK < 1 ? null : _UserGroupUserGroupFK ?? (_UserGroupUserGroupFK = DTO.UserGroup_X("EntryID=" + UserGroupFK.ToString())[0]); } }
+		#endif
 		/// <summary>
 		/// Same rule as UserGroupUserGroupFK: a key below 1 gives null, and the first loaded row
 		/// stays cached.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		[ForeignKey("UserDataFK")] [InverseProperty("GroupMembersUserDataFKs")] public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : _UserDataUserDataFK ?? (_UserDataUserDataFK = DTO.UserData_X("EntryID=" + UserDataFK.ToString())[0]); } }
+		#endif
 
 		/// <summary>
 		/// The page numbers are formatted with the invariant culture so the digits do not depend on
 		/// the server's regional settings.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				"&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// RowFirst, RowLast, RowPrevious and RowNext differ only in the key name that carries id.
 		/// The current search is resent, so navigation stays inside the filtered rows.
 		/// </summary>
+		#if REPEAT // built in GroupMembers.cs
 		public static string RowFirst(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				"&search=" + Utils.valNull(search) + "&rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in GroupMembers.cs
 		public static string RowLast(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				"&search=" + Utils.valNull(search) + "&rowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in GroupMembers.cs
 		public static string RowPrevious(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				"&search=" + Utils.valNull(search) + "&rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in GroupMembers.cs
 		public static string RowNext(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				"&search=" + Utils.valNull(search) + "&rowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	} /////////// END OF GroupMembers
 }

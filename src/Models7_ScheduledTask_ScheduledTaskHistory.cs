@@ -10,9 +10,12 @@ namespace ErpWeb.Services.Models
   /// One run of a scheduled job, mapped to the dbo table tbScheduledTaskHistory, with helpers that
   /// build its text forms and its paging and row-navigation request strings.
   /// </summary>
+  #if REPEAT // built in ScheduledTaskHistory.cs
   [Table("tbScheduledTaskHistory", Schema = "dbo")]
-  public class ScheduledTaskHistory
+  #endif
+  public partial class ScheduledTaskHistory
   {
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public int       EntryID          { get; set; }
     public int       ScheduledTaskFK  { get; set; }
     public DateTime  Execdate         { get; set; }
@@ -25,6 +28,7 @@ namespace ErpWeb.Services.Models
     public bool      IsDeleted        { get; set; }
     public long      SysRowVersion    { get; set; }
     public string    SysRef           { get; set; }
+    #endif
 
     private ScheduledTask scheduledTaskScheduledTaskFK;
     /// <summary>
@@ -83,6 +87,7 @@ namespace ErpWeb.Services.Models
       return this.ToStringUrlParameters().Replace("&", "").Replace("&", "").Replace("&", "");
     }
 
+    #if REPEAT // built in ScheduledTaskHistory.cs
     [ForeignKey("ScheduledTaskFK"), InverseProperty("ScheduledTaskHistoryScheduledTaskFKs")] // relationship
     virtual public Models.ScheduledTask ScheduledTaskScheduledTaskFK
     { get {
@@ -97,6 +102,7 @@ namespace ErpWeb.Services.Models
               return scheduledTaskScheduledTaskFK;
           }
     }
+    #endif
 
 
     /// <summary>
@@ -104,6 +110,7 @@ namespace ErpWeb.Services.Models
     /// formatted with the invariant culture, so no digit grouping or local digits can reach the
     /// request.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "SELECT * FROM " + SysDataSP
@@ -114,10 +121,12 @@ namespace ErpWeb.Services.Models
                + "&PageSize="    + pageSize.ToString    (System.Globalization.CultureInfo.InvariantCulture)
                ;
     }
+    #endif
     /// <summary>
     /// The row-navigation builders all send the same session and search values as ALL, and differ
     /// only in the final key. The id is the row to move from.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public static string RowFirst(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
@@ -126,9 +135,11 @@ namespace ErpWeb.Services.Models
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowFirst="    + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
     /// <summary>
     /// This works the same way as RowFirst, but the id is sent under the RowLast key.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public static string RowLast(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
@@ -137,9 +148,11 @@ namespace ErpWeb.Services.Models
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowLast="     + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
     /// <summary>
     /// This works the same way as RowFirst, but the id is sent under the RowPrevious key.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public static string RowPrevious(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
@@ -148,9 +161,11 @@ namespace ErpWeb.Services.Models
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowPrevious=" + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
     /// <summary>
     /// This works the same way as RowFirst, but the id is sent under the RowNext key.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public static string RowNext(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
@@ -159,13 +174,15 @@ namespace ErpWeb.Services.Models
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowNext="     + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
   }
   /// <summary>
   /// Holds the filters for searching jobs. A field ending in _1 or _2 is one end of a range, or a
   /// single match value.
   /// </summary>
-  public class ScheduledTask_Search
+  public partial class ScheduledTask_Search
   {
+    #if REPEAT // built in ScheduledTask_Search.cs
     private Int32?    EntryID_1          {get; set;}
     private Int32?    EntryID_2          {get; set;}
     private String    TaskName_1         {get; set;}
@@ -184,10 +201,13 @@ namespace ErpWeb.Services.Models
     private DateTime? LastStartDate_2    {get; set;}
     private DateTime? LastEndDate_1      {get; set;}
     private DateTime? LastEndDate_2      {get; set;}
+    #endif
 
     private string SysDataSP = "spData_";
 
+    #if REPEAT // built in ScheduledTask_Search.cs
     public ScheduledTask_Search() { }
+    #endif
     /// <summary>
     /// A filter is appended only when it has a value. A null filter leaves out both its key and its
     /// value, so with no filters only the session keys are sent.
@@ -218,8 +238,9 @@ namespace ErpWeb.Services.Models
   /// Holds the filters for searching a job's run history, in the same range-pair form as the job
   /// search.
   /// </summary>
-  public class ScheduledTaskHistory_Search
+  public partial class ScheduledTaskHistory_Search
   {
+    #if REPEAT // built in ScheduledTaskHistory.cs
     private Int32?    EntryID_1          {get; set;}
     private Int32?    EntryID_2          {get; set;}
     private Int32?    ScheduledTaskFK_1  {get; set;}
@@ -230,6 +251,7 @@ namespace ErpWeb.Services.Models
     private Boolean?  IsCompletedOk_2    {get; set;}
     private String    ErrorMessage_1     {get; set;}
     private String    ErrorMessage_2     {get; set;}
+    #endif
 
     private string SysDataSP = "spData_";
 
@@ -238,6 +260,7 @@ namespace ErpWeb.Services.Models
     /// This follows the same rules as the job search, with dates written through Utils.ToDateString
     /// before they are appended.
     /// </summary>
+    #if REPEAT // built in ScheduledTaskHistory.cs
     public string Search()
     {
       return   "SELECT * FROM " + SysDataSP
@@ -253,5 +276,6 @@ namespace ErpWeb.Services.Models
                + (!IsCompletedOk_1.HasValue ? "" : "&IsCompletedOk_1="  + Utils.valNull(IsCompletedOk_1.ToString(), true))
                + (    ErrorMessage_1 == null ? "" : "&ErrorMessage_1="  + Utils.valNull(ErrorMessage_1,             false));
     }
+    #endif
   }
 }

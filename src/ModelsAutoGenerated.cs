@@ -10,7 +10,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 
 {
-    public class VehicleOvernightParkingFee_Search
+    public partial class VehicleOvernightParkingFee_Search
     {
         [Display(Name = "EntryID")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]public Nullable<int> EntryID_1 { get; set; }
         [Display(Name = "VehicleOvernightParkingFK")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]public Nullable<int> VehicleOvernightParkingFK_1 { get; set; }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOvernightParkingFeeAAttachmentType", Schema = "dbo")]
-    public class VehicleOvernightParkingFeeAAttachmentType
+    public partial class VehicleOvernightParkingFeeAAttachmentType
     {
         [Key][DatabaseGenerated(DatabaseGeneratedOption.Identity)][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")][Display(Name = "Id")]public int EntryID { get; set; }
         [Required][MaxLength(150)][Display(Name = "Vehicle Overnight Parking Fee A Attachment Type Name")]public string VehicleOvernightParkingFeeAAttachmentTypeName { get; set; }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleOvernightParkingFeeAAttachmentType_Search
+    public partial class VehicleOvernightParkingFeeAAttachmentType_Search
     {
         [Display(Name = "EntryID")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]public Nullable<int> EntryID_1 { get; set; }
         [Display(Name = "VehicleOvernightParkingFeeAAttachmentTypeName")][MaxLength(150)]public string VehicleOvernightParkingFeeAAttachmentTypeName_1 { get; set; }

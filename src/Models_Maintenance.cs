@@ -10,11 +10,14 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region Maintenance_Search
-    public class Maintenance_Search {
+    public partial class Maintenance_Search {
+	    #if REPEAT // built in Maintenance_Search.2.cs
 	    public Maintenance_Search(){}
 	    public string SysDataSP { set; private get; } = "dbo.Sys_Data";
+	    #endif
 	    #region Fields To Filter
 
+	    #if REPEAT // built in Maintenance_Search.2.cs
 	    private int? _EntryID_1;
 	    private int? _EntryID_2;
 	    private int? _ChatUserFK_1;
@@ -29,6 +32,7 @@ namespace ErpWeb.Services.Models
 	    private int? _ReportCount_2;
 	    private int? _UrgencyFK_1;
 	    private int? _UrgencyFK_2;
+	    #endif
 	    private string _Notes_1;
 	    private string _Notes_2;
 
@@ -214,19 +218,23 @@ namespace ErpWeb.Services.Models
 
     #region Models
     [Table("tbMaintenanceAction", Schema = "dbo")]
-    public class MaintenanceAction
+    public partial class MaintenanceAction
     {
 	    public MaintenanceAction()
 	    {
 	    }
 
+	    #if REPEAT // built in MaintenanceAction.cs
 	    public static string SysDataSP { set; private get; } = "dbo.Sys_Data";
+	    #endif
 
 	    #region Properties
 
+	    #if REPEAT // built in MaintenanceAction.cs
 	    public string _ModelName { get { return "MaintenanceAction"; } }
 	    public string _TableName { get { return "tbMaintenanceAction"; } }
 	    public string _SelectSQL { get { return "Select * From [dbo].[tbMaintenanceAction]"; } }
+	    #endif
 
 	    [Key]
 	    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -293,6 +301,7 @@ namespace ErpWeb.Services.Models
 	    /// <summary>
 	    /// For Querystring Parameters
 	    /// </summary>
+	    #if REPEAT // built in MaintenanceAction.cs
 	    public string ToStringUrlParameters(bool withParents = false)
 	    {
 		    return "?" +
@@ -315,6 +324,7 @@ namespace ErpWeb.Services.Models
 
 		    "";
 	    }
+	    #endif
 	    /// <summary>
 	    /// For Url Parameters, do not wrap between Quotes
 	    /// </summary>

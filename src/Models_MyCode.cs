@@ -11,12 +11,15 @@ namespace ErpWeb.Services.Models
 
 		public CashFlowBalance_Search() { }
 
+		#if REPEAT // built in CashFlowBalance_Search.cs
 		public string SysDataSP
 		{
 			private get { return sysDataSP; }
 			set { sysDataSP = value; }
 		}
+		#endif
 
+		#if REPEAT // built in CashFlowBalance_Search.cs
 		public string Search()
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))
@@ -49,32 +52,47 @@ namespace ErpWeb.Services.Models
 				+ (MaxRows_1.HasValue ? OTWB.B(232066) + ErpWeb.Services.MyCode.Utils.valNull(MaxRows_1.ToString(), true) : "")
 				+ (MaxRows_2.HasValue ? OTWB.B(232097) + ErpWeb.Services.MyCode.Utils.valNull(MaxRows_2.ToString(), true) : "");
 		}
+		#endif
 	}
 
+	#if REPEAT // built in CourierAgentAttachment.cs
 	[Table("tbCourierAgentAttachment", Schema = "dbo")]
+	#endif
 	public partial class CourierAgentAttachment 
 	{
 		private CourierAgent _courierAgent;
 
 		private CourierAgentAttachmentType _attachmentType;
 
+		#if REPEAT // built in CourierAgentAttachment.cs
 		private static string _sysDataSP = OTWB.B(232388);
+		#endif
 
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public string _ModelName { get { return OTWB.B(232128); } }
+		#endif
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public string _TableName { get { return OTWB.B(232173); } }
+		#endif
 
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public string _SelectSQL { get { return OTWB.B(232222); } }
+		#endif
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(6461), "");
 		}
+		#endif
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -99,10 +117,12 @@ namespace ErpWeb.Services.Models
 				+ OTWB.B(16224);
 		}
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
 		}
+		#endif
 
 		[InverseProperty("CourierAgentAttachmentCourierAgentFKs")]
 		[ForeignKey("CourierAgentFK")]
@@ -118,37 +138,49 @@ namespace ErpWeb.Services.Models
 			get { return (AttachmentType == null) ? null : (_attachmentType ?? (_attachmentType = DTO.CourierAgentAttachmentType_X(OTWB.B(232309) + AttachmentType.ToString())[0])); }
 		}
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in CourierAgentAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
 	public partial class CourierAgentAttachment_Search
 	{
 		private string sysDataSP = OTWB.B(232388);
 
+		#if REPEAT // built in CourierAgentAttachment_Search.cs
 		public CourierAgentAttachment_Search() { }
+		#endif
 
 		public string SysDataSP
 		{

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
 {
     using System;
-    using ErpWeb.Services.Models.DTO;
+    using static ErpWeb.Services.Models.DTO;
 
 #pragma warning disable 0105
     using System.ComponentModel.DataAnnotations;
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
     using ErpWeb.Services.MyCode;
 
-    public class ProbateAssetsEquipment_Search
+    public partial class ProbateAssetsEquipment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = ("EntryID"))]
@@ -125,7 +125,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ProbateAttachmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? ProbateAttachmentFK_2 { get; set; }
 
+        #if REPEAT // built in ProbateAssetsEquipment_Search.cs
         public string SysDataSP { private get; set; } = "dboSp_ProbateAssetsEquipmentDistribution_AddEditSearchList_";
+        #endif
         public string Search()
         {
             return "Exec " + SysDataSP + "Search "
@@ -148,7 +150,7 @@ namespace ErpWeb.Services.Models
     }
 
     [Table("tbProbateAssetsEquipmentDistribution", Schema = "dbo")]
-    public class ProbateAssetsEquipmentDistribution
+    public partial class ProbateAssetsEquipmentDistribution
     {
         #region Model
 
@@ -353,12 +355,16 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Source
 
+        #if REPEAT // built in ProbateAssetsEquipmentDistribution.cs
         public string _ModelName { get { return "ProbateAssetsEquipmentDistribution"; } }
         public string _TableName { get { return "tbProbateAssetsEquipmentDistribution"; } }
         public string _SelectSQL { get { return "SELECT ID AS EntryID, *, ISNULL((SELECT SUM(ISNULL(Amount, 0)) FROM tdProbateAssetsEquipmentDistributionPaid ChildTable WHERE IsDeleted = 0 AND ChildTable.ProbateAssetsEquipmentDistributionFK = Entry.ID), 0.00) 'AmountPaid' FROM [tbProbateAssetsEquipmentDistribution] Entry"; } }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsEquipmentDistribution.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace("&ProbateAssetsEquipmentProbateAssetsEquipmentFK.", "&TypeName.").Replace("&ProbateRelativesProbateRelativesFK.", "&TypeName.").Replace(this._ModelName + ".", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&ProbateAssetsEquipmentProbateAssetsEquipmentFK.", "&TypeName.").Replace("&ProbateRelativesProbateRelativesFK.", "&TypeName.").Replace("&AddressLocation.", "&TypeName.").Replace("modelName=Proposed", "modelName=Distribution").Replace(this._ModelName + ".", ""); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&modelName=" + this._ModelName
@@ -377,12 +383,15 @@ namespace ErpWeb.Services.Models
 				+ "&"
 				;
         }
+        #if REPEAT // built in ProbateAssetsEquipmentDistribution.cs
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("&ProbateAssetsEquipment.", "").Replace("&", "").Replace(this._ModelName + ".", ""); }
+        #endif
 
         #endregion
         #region DBEntities
 
         public static string SysDataSP { private get; set; } = "dboSp_ProbateAssetsEquipmentDistribution_AddEditSearchList_";
+        #if REPEAT // built in ProbateAssetsEquipmentDistribution.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + "All " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -403,6 +412,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + "All " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

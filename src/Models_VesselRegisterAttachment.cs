@@ -11,13 +11,15 @@ namespace ErpWeb.Services.Models
     /// database attachement to Vessel Register UI page
     /// </summary>
     [Table("tbVesselRegisterAttachment", Schema = "dbo")]
-    public class VesselRegisterAttachment
+    public partial class VesselRegisterAttachment
     {
         private VesselRegister _VesselRegisterVesselRegisterFK;
         private VesselRegisterAttachmentType _VesselRegisterAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public VesselRegisterAttachment() {
         }
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
@@ -93,14 +95,19 @@ namespace ErpWeb.Services.Models
             get { return "SELECT * FROM dbo.tbVesselRegisterAttachment"; } 
         }
 
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("&nbsp;", " ").Replace("&quot;", "");
         }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&nbsp;", " ").Replace("&", "//*~;and~;*//").Replace("+", "%2B").Replace("%", "%25");
         }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?"+ "&amp;nbsp;"
                         + "&amp;EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&amp;nbsp;"
@@ -119,14 +126,17 @@ namespace ErpWeb.Services.Models
                         + "&amp;SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef) + "&amp;nbsp;"
                         + "&amp;nbsp;";
         }
+        #endif
 
         /// <summary>
         /// Use when using a list of this entity as parameter to stored procedures.
         /// </summary>
         /// <returns>String of all the properties of this entity.</returns>
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public string ToStringUrl () {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&amp;nbsp;", "").Replace("&amp;nbsp;", "");
         }
+        #endif
 
         [ForeignKey("VesselRegisterFK")]
         [InverseProperty("VesselRegisterAttachmentVesselRegisterFKs")]
@@ -147,12 +157,16 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SysDataSP is used to change the database view/sp that pull the data for this model.
         /// </summary>
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public static string SysDataSP { private get; set; } = "dbo.pSysDataVesselRegisterAttachment";
+        #endif
 
+        #if REPEAT // built in VesselRegisterAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @search = " + Utils.valNull(search) + ", @first = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +188,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search parameters of Vessel Register UI page
     /// </summary>
-    public class VesselRegisterAttachment_Search
+    public partial class VesselRegisterAttachment_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -236,8 +250,11 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AttachmentType_2 { get; set; }
 
+        #if REPEAT // built in VesselRegisterAttachment_Search.cs
         public string SysDataSP { private get; set; } = "dbo.pSysDataVesselRegisterAttachment";
+        #endif
 
+        #if REPEAT // built in VesselRegisterAttachment_Search.cs
         public string Search() {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                                 + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
@@ -253,5 +270,6 @@ namespace ErpWeb.Services.Models
                                 + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true))
                                 ;
         }
+        #endif
     }
 }

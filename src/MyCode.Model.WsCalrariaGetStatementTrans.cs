@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
   
 namespace ErpWeb.Services.Models
 {
-	public class WsCalrariaGetStatementTrans_Search
+	public partial class WsCalrariaGetStatementTrans_Search
 	{
 
 #region Properties
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<int> _EntryID_2 = null;
-		[GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")] 
 		public Nullable<int> EntryID_2
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<int> _WsCalrariaGetStatementFK_2 = null;
-		[GenericCompare(CompareToPropertyName="WsCalrariaGetStatementFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="WsCalrariaGetStatementFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="WsCalrariaGetStatementFK")]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")] 
 		public Nullable<int> WsCalrariaGetStatementFK_2
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<decimal> _Amount_2 = null;
-		[GenericCompare(CompareToPropertyName="Amount_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="Amount_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="Amount")]
 		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<DateTime> _TransactionDate_2 = null;
-		[GenericCompare(CompareToPropertyName="TransactionDate_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="TransactionDate_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="TransactionDate")]
 		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<DateTime> _ValueDate_2 = null;
-		[GenericCompare(CompareToPropertyName="ValueDate_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="ValueDate_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="ValueDate")]
 		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<decimal> _Balance_2 = null;
-		[GenericCompare(CompareToPropertyName="Balance_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="Balance_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="Balance")]
 		[System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -401,7 +401,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
         private Nullable<int> _TransPartyBankAccountFK_2 = null;
-		[GenericCompare(CompareToPropertyName="TransPartyBankAccountFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="TransPartyBankAccountFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[System.ComponentModel.DataAnnotations.Display(Name="TransPartyBankAccountFK")]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")] 
 		public Nullable<int> TransPartyBankAccountFK_2

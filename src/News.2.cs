@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents the data for model 'News'
     /// </summary>
+    #if REPEAT // built in News.cs
     [Table("tbNews", Schema = "dbo")]
-    public class News
+    #endif
+    public partial class News
     {
         /// <summary>
         /// Create a new instance of model type 'News'
@@ -164,9 +166,11 @@ namespace ErpWeb.Services.Models
 
         #region AdditionalFields
 
+        #if REPEAT // built in News.cs
         public string _ModelName { get { return "News"; } } //To retrieve the model name directly in the razor file
         public string _TableName { get { return "News"; } }
         public string _SelectSQL { get { return "EntryID,Summary,Title,Body,PublishStartDate,PublishStopDate,isBreakingNews,ViewCount,upVoteCount,downVoteCount,IsCommentAllowed,IsBlog,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,NewsMenuFK,SysRef,NoncorporateFK,SeoTitle,SeoDescription,SeoKeywords"; } }
+        #endif
 
 
         /// <summary>
@@ -306,6 +310,7 @@ namespace ErpWeb.Services.Models
         static public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
 
+        #if REPEAT // built in News.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -326,6 +331,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", next , " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 
     }

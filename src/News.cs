@@ -135,10 +135,12 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
+    #if REPEAT // built in News.2.cs
     public override String ToString()
     {
         return ToStringUrlParameters().Replace("\r\n", "<br>").Replace("|", "&#124;").Replace("&", "");
     }
+    #endif
 
     /// <summary>
     /// Returns the name of the object instance caters for json translation.
@@ -147,10 +149,12 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
+    #if REPEAT // built in News.2.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("\r\n", "<br>").Replace("|", "&#124;").Replace("&", "").Replace("\\\"", " cm ").Replace("\t", "    ").Replace("\\", @"\\");
     }
+    #endif
 
     /// <summary>
     /// Returns the name of the object instance caters for url parameters - not suitable for web url.
@@ -159,6 +163,7 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
+    #if REPEAT // built in News.2.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "" + (EntryID >= 1 ? "EntryID=" + EntryID + "&" : "")
@@ -187,16 +192,19 @@ public partial class News
                     + (string.IsNullOrEmpty(SeoKeywords) ? "" : "SeoKeywords=" + SeoKeywords + "&")
                 ;
     }
+    #endif
 
 
 
     /// <summary>
     /// Returns the name of the object instance. Assumes you have UrlParameters prepared
     /// </summary>
+    #if REPEAT // built in News.2.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters().Replace("&&", "").Replace("&", "");
     }
+    #endif
     #endregion
 
     #region Attribute functions
@@ -206,6 +214,7 @@ public partial class News
     #region Getters
 
 
+    #if REPEAT // built in News.2.cs
     [ForeignKey("NewsMenuFK"), InverseProperty("NewsNewsMenuFKs")]
     public virtual NewsMenu NewsMenuNewsMenuFK
     {
@@ -214,7 +223,9 @@ public partial class News
             return (NewsMenuFK.HasValue ? m_pNewsMenuNewsMenuFK ?? (m_pNewsMenuNewsMenuFK = DTO.NewsMenu_X(" Where EntryID =" + NewsMenuFK)[0]) : null);
         }
     }
+    #endif
 
+    #if REPEAT // built in News.2.cs
     [ForeignKey("NoncorporateFK"), InverseProperty("NewsNoncorporateFKs")]
     public virtual Noncorporate NoncorporateNoncorporateFK
     {
@@ -223,6 +234,7 @@ public partial class News
             return (NoncorporateFK.HasValue ? m_pNoncorporateNoncorporateFK ?? (m_pNoncorporateNoncorporateFK = DTO.Noncorporate_X(" Where EntryID =" + NoncorporateFK)[0]) : null);
         }
     }
+    #endif
 
     /// <summary>
     /// Relationship for all children of type NewsAttachment which have NewsFK pointing to the current instance of the object
@@ -233,10 +245,12 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsAttachment
     /// </returns>
+    #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsAttachment>(DTO.NewsAttachment_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsAttachment>(" where 1=2");
     }
+    #endif
     /// <summary>
     /// Relationship for all children of type NewsComment which have NewsFK pointing to the current instance of the object
     /// </summary>
@@ -246,10 +260,12 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsComment
     /// </returns>
+    #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsComment>> NewsCommentNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsComment>(DTO.NewsComment_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsComment>(" where 1=2");
     }
+    #endif
     /// <summary>
     /// Relationship for all children of type NewsGroup which have NewsFK pointing to the current instance of the object
     /// </summary>
@@ -259,10 +275,12 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsGroup
     /// </returns>
+    #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsGroup>> NewsGroupNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsGroup>(DTO.NewsGroup_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsGroup>(" where 1=2");
     }
+    #endif
 
 
     #endregion Getter Functions for Parent and Children

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNewsAttachment", Schema = "dbo")]
-    public class NewsAttachment
+    public partial class NewsAttachment
     {
         private static string _SysDataSP = "{{SP_SysData}}";
 
@@ -17,30 +17,40 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in NewsAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString='" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NewsAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString='" + Utils.valNull(search) + "', @FirstRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NewsAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString='" + Utils.valNull(search) + "', @LastRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NewsAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString='" + Utils.valNull(search) + "', @PreviousRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NewsAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString='" + Utils.valNull(search) + "', @NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         [Key]
         [Display(Name = "Id")]
@@ -110,9 +120,11 @@ namespace ErpWeb.Services.Models
 
         #region Helper Methods
 
+        #if REPEAT // built in NewsAttachment.cs
         public string _ModelName { get { return "NewsAttachment"; } }
         public string _TableName { get { return "tbNewsAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwNewsAttachment] WHERE EntryID = '{EntryID}'"; } }
+        #endif
 
         public override string ToString()
         {
@@ -124,6 +136,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("&", ", ").Replace("{", "{{").Replace("}", "}}").Replace("undefined", "null");
         }
 
+        #if REPEAT // built in NewsAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -143,6 +156,7 @@ namespace ErpWeb.Services.Models
                     (string.IsNullOrEmpty(SysRef) ? "sysref=undefined&" : "sysref=" + SysRef + "&") +
                     "";
         }
+        #endif
 
         public string ToStringUrl()
         {

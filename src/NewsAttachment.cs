@@ -6,10 +6,14 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
+#if REPEAT // built in NewsAttachment.2.cs
 [Table("tbNewsAttachment", Schema="dbo")]
+#endif
 public partial class NewsAttachment
 {
+    #if REPEAT // built in NewsAttachment.2.cs
     private static string _SysDataSP = "dbo.sp";
+    #endif
 
     public string _ModelName
     {
@@ -33,15 +37,19 @@ public partial class NewsAttachment
         }
     }
 
+    #if REPEAT // built in NewsAttachment.2.cs
     public override string ToString()
     {
         return ToStringUrlParameters(false).Replace("&", "").Replace("?", ";").Replace("=", "");
     }
+    #endif
 
+    #if REPEAT // built in NewsAttachment.2.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", ";").Replace("{", "").Replace("=", ":").Replace("}", ",");
     }
+    #endif
 
     public string ToStringUrlParameters(bool withParents = false)
     {
@@ -65,11 +73,14 @@ public partial class NewsAttachment
             + "";
     }
 
+    #if REPEAT // built in NewsAttachment.2.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
     }
+    #endif
 
+    #if REPEAT // built in NewsAttachment.2.cs
     private News _NewsNewsFK;
     [ForeignKey("NewsFK"), InverseProperty("NewsAttachmentNewsFKs")]
     public virtual News NewsNewsFK
@@ -81,7 +92,9 @@ public partial class NewsAttachment
             return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("WHERE EntryID = " + NewsFK.ToString())[0]);
         }
     }
+    #endif
 
+    #if REPEAT // built in NewsAttachment.2.cs
     private NewsAttachmentType _NewsAttachmentTypeAttachmentType;
     [ForeignKey("AttachmentType"), InverseProperty("NewsAttachmentAttachmentTypes")]
     public virtual NewsAttachmentType NewsAttachmentTypeAttachmentType
@@ -93,6 +106,7 @@ public partial class NewsAttachment
             return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]);
         }
     }
+    #endif
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {

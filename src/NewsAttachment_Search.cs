@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class NewsAttachment_Search
+    public partial class NewsAttachment_Search
     {
         #region Search Parameters
 
@@ -74,7 +74,9 @@ namespace ErpWeb.Services.Models
      
         #endregion Search Range Parameters
 
+        #if REPEAT // built in NewsAttachment.cs
         private string _SysDataSP = "{{SP_SysData}}";
+        #endif
 
         public string SysDataSP
         {
@@ -82,6 +84,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in NewsAttachment.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -97,5 +100,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1 == null ? "" : ", AND AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : ", AND AttachmentType >= " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
 
     [Table("tbNewsComment", Schema = "dbo")]
-    public class NewsComment
+    public partial class NewsComment
     {
         public NewsComment()
         {
@@ -148,20 +148,24 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in NewsComment.cs
         [InverseProperty("NewsCommentUserDataFKs")]
         [ForeignKey("UserDataFK")]
         public virtual UserData UserDataUserDataFK
         {
             get { return UserDataFK >= 1 ? (_UserDataUserDataFK != null ? _UserDataUserDataFK : _UserDataUserDataFK = DTO.UserData_X("WHERE EntryID=" + this.UserDataFK + "")[0]) : null; }
         }
+        #endif
         private UserData _UserDataUserDataFK;
 
+        #if REPEAT // built in NewsComment.cs
         [InverseProperty("NewsCommentNewsFKs")]
         [ForeignKey("NewsFK")]
         public virtual News NewsNewsFK
         {
             get { return NewsFK >= 1 ? (_NewsNewsFK != null ? _NewsNewsFK : _NewsNewsFK = DTO.News_X("WHERE EntryID=" + this.NewsFK + "")[0]) : null; }
         }
+        #endif
         private News _NewsNewsFK;
 
 
@@ -204,7 +208,7 @@ namespace ErpWeb.Services.Models
 
 
 
-    public class NewsComment_Search
+    public partial class NewsComment_Search
     {
         public NewsComment_Search()
         {

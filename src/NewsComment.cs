@@ -10,15 +10,23 @@ using ErpWeb.Services.Models;
     
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in NewsComment.2.cs
     [Table("tbNewsComment", Schema = "dbo")]
+    #endif
     public partial class NewsComment
     {    
         
+        #if REPEAT // built in NewsComment.2.cs
         public string _ModelName                    	            { get { return "NewsComment"; } }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public string _TableName         			                { get { return "dbo.tbNewsComment"; } }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public string _SelectSQL            	                    { get { return "SELECT * FROM dbo_NewsComment_ALL()"; } }
+        #endif
 
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -67,19 +75,26 @@ namespace ErpWeb.Services.Models
 
         private News _NewsFK1;
 
+        #if REPEAT // built in NewsComment.2.cs
         private static string _SysDataSP = " Search_DB ";
+        #endif
 
 
+        #if REPEAT // built in NewsComment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "&").Replace("&&", "");
         }
+        #endif
       
+        #if REPEAT // built in NewsComment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&&", "&").Replace("&EntryID", "{EntryID").Replace("&&", "&").Replace("&}", "}");
         }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -99,10 +114,13 @@ namespace ErpWeb.Services.Models
             + (string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "")
             + "}";
         }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("}", "").Replace("&&", "");
         }
+        #endif
 
         [ForeignKey("UserDataFK")]
         [InverseProperty("NewsCommentUserDataFKs")]
@@ -125,25 +143,35 @@ namespace ErpWeb.Services.Models
         }
         
 
+        #if REPEAT // built in NewsComment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @Action='NewsComment_ALL'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+        #endif
         
+        #if REPEAT // built in NewsComment.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowFirst'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowLast'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowPrevious'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in NewsComment.2.cs
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowNext'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
 
     }
@@ -195,10 +223,13 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = " Search_DB ";
     
+        #if REPEAT // built in NewsComment.2.cs
         public NewsComment_Search()
         {
         }
+        #endif
         
+        #if REPEAT // built in NewsComment.2.cs
         public string Search() { return "EXEC " + SysDataSP + " @Action='NewsComment_Search'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)+ 
@@ -215,6 +246,7 @@ namespace ErpWeb.Services.Models
 (!downVoteCount_1.HasValue ? "" : (" , @downVoteCount_1=" + Utils.valNull(downVoteCount_1.ToString(), true)))+
 (!downVoteCount_2.HasValue ? "" : (" , @downVoteCount=" + Utils.valNull(downVoteCount_2.ToString(), true)));
                     }
+        #endif
         
     }
 }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Model for database table tbNewsPaper
     /// </summary>
     [Table("tbNewsPaper", Schema = "dbo")]
-    public class NewsPaper
+    public partial class NewsPaper
     {
         private Corporate _corporatePublisher;
 
@@ -80,11 +80,13 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", "}").Replace("=", ": ").Replace("|||", ",").Replace("~~~", "_");
         }
 
+        #if REPEAT // built in NewsPaper.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") + (string.IsNullOrEmpty(NewsPaperName) ? "" : "NewsPaperName=" + NewsPaperName + "&") + (Publisher < 1 ? "" : withParents ? "CorporatePublisher=" + CorporatePublisher.ToStringUrlParameters(withParents) + "&" : "Publisher=" + Publisher.ToString() + "&") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString()
                  + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + "IsRef=true";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -109,7 +111,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in NewsPaper.cs
         public static string SysDataSP { private get; set; } = "NewsPaper_X";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -5,13 +5,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
-using Repository=ErpWeb.Services.MyCode.Repository;
-using Domain=ErpWeb.Services.MyCode.Domain;
 
 
 
 namespace ErpWeb.Services.Models {
+  #if REPEAT // built in NewsPaper.2.cs
   [Table("tbNewsPaper", Schema = "dbo")]
+  #endif
   public partial class NewsPaper {
     #region fields
 
@@ -33,21 +33,27 @@ namespace ErpWeb.Services.Models {
     #endregion
     #region public properties
 
+    #if REPEAT // built in NewsPaper.2.cs
     public string _ModelName { get { return "NewsPaper"; } }
     public string _TableName { get { return "tbNewsPaper"; } }
     public string _SelectSQL { get { return "exec [dbo].[_DataIu-NewsPaper] @O=1, @P=-451"; } }
+    #endif
 
     #endregion
     #region object model methods
 
 
+    #if REPEAT // built in NewsPaper.2.cs
     public override string ToString() {
       return ToStringUrlParameters().Replace("ModelName=NewsPaper&", "").Replace("ID{key}=0", "ModelName=NewsPaper").Replace("{key}", "");
     }
+    #endif
 
+    #if REPEAT // built in NewsPaper.2.cs
     public string ToStringJson(bool withParents = true) {
       return ToStringUrlParameters(withParents).Replace("ModelName=NewsPaper&", "").Replace("ID{key}=0", "ModelName=NewsPaper").Replace("&", ",").Replace("ID{param}", "ID").Replace("%3f", "?");
     }
+    #endif
     public string ToStringUrlParameters(bool withParents = false) {
       return "ModelName=NewsPaper"
         + (EntryID >= 1 ? "&ID{key}=" + EntryID.ToString() + "{key}" : "&ID{key}=0{key}")
@@ -63,13 +69,16 @@ namespace ErpWeb.Services.Models {
         + "&";
     }
 
+    #if REPEAT // built in NewsPaper.2.cs
     public string ToStringUrl() {
       return ToStringUrlParameters().Replace("ModelName=NewsPaper", "").Replace("&", "").Replace("{key}", "");
     }
+    #endif
 
     #endregion
     #region child collections
 
+    #if REPEAT // built in NewsPaper.2.cs
     [InverseProperty("NewsPaperPublishers")]
     [ForeignKey("Publisher")]
     public virtual Corporate CorporatePublisher { 
@@ -78,6 +87,7 @@ namespace ErpWeb.Services.Models {
       }
     }
     public virtual async System.Threading.Tasks.Task<ICollection<ProbateNotice>> ProbateNoticeNewsPaperFKs(string sqlFilter = "") { return await ProbateNotice.ALL("&NewsPaper=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "&SqlFilter=" + sqlFilter)); }
+    #endif
 
     #endregion
     #region SP data access
@@ -85,11 +95,13 @@ namespace ErpWeb.Services.Models {
     public static string SysDataSP {
        private get { return _SysDataSP;} set { _SysDataSP = value;}
     }
+    #if REPEAT // built in NewsPaper.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-2,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-3,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowPrevious(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-4,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowNext(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-5,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+    #endif
     #endregion
   }
 }

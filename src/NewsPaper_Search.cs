@@ -2,8 +2,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
-using Repository=ErpWeb.Services.MyCode.Repository;
-using Domain=ErpWeb.Services.MyCode.Domain;
 
 
 namespace ErpWeb.Services.Models {

@@ -7,12 +7,14 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class News_Search
+    public partial class News_Search
     {
+        #if REPEAT // built in News.cs
         public News_Search()
         {
 
         }
+        #endif
        
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -166,6 +168,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in News.cs
         public string Search()
         {
             string str = "Exec " + SysDataSP +
@@ -178,5 +181,6 @@ namespace ErpWeb.Services.Models
 
             return str;
         }
+        #endif
     }
 }

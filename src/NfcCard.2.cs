@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    public class CRUD
+    public partial class CRUD
     {
         /// <summary>
         /// Update rows in [dbo].[NfcCard] table corresponding to specific id using the model NfcCard as data source.
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// Get the first page of rows from [dbo].[NfcCard] table as an array of the class NfcCard.
         /// </summary>
         /// <returns>List<NfcCard>.</returns>
-        public static async Task<List<NfcCard>> List()
+        public static async Task<List<NfcCard>> NfcCard()
         {
             SqlDataReader myReader = await Utils.V(Models.NfcCard.ALL("", 1, 25));
             return DTO.NfcCard(myReader);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pgIndx">int - Index of required page. Page size is decided on server. To disable paging this parameter should be set to 0.</param>
         /// <param name="pgSze">int - Number of rows that should be fetched starting from page index. To disable paging this parameter should be set to 0.</param>
         /// <returns>List<NfcCard>.</returns>
-        public static async Task<List<NfcCard>> List(string filterClause, int pgIndx, int pgSze)
+        public static async Task<List<NfcCard>> NfcCard(string filterClause, int pgIndx, int pgSze)
         {
             SqlDataReader myReader = await Utils.V(Models.NfcCard.ALL(filterClause, pgIndx, pgSze));
             return DTO.NfcCard(myReader);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// <param name="fromDate">string - Date.</param>
         /// <param name="topRows">string - Whole number.</param>
         /// <returns>List<NfcCard>.</returns>
-        public static async Task<List<NfcCard>> Search(string searchString, string customerId, string fromDate, string topRows)
+        public static async Task<List<NfcCard>> NfcCard(string searchString, string customerId, string fromDate, string topRows)
         {
             int intValue;
             DateTime dateValue;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 
     [System.ComponentModel.DataAnnotations.Schema.Table("tbNfcCard", Schema = "dbo")]
-    public class NfcCard
+    public partial class NfcCard
     {
         
         public NfcCard()
@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
         /// Conversion to URL parameters
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in NfcCard.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "? "
@@ -198,6 +199,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(QrCode) ? "QrCode="+"null" : "QrCode=" + QrCode + "&")
                 + "";
         }
+        #endif
 
         /// <summary>
         /// Formatted for URL parameters
@@ -458,6 +460,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo"></param>
         /// <param name="pageSize"></param>
         /// <returns></returns>
+        #if REPEAT // built in NfcCard.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -466,6 +469,7 @@ namespace ErpWeb.Services.Models
                 + ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get first row by this id
@@ -487,6 +491,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in NfcCard.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -494,6 +499,7 @@ namespace ErpWeb.Services.Models
                 + ", @search=" + Utils.valNull(search)
                 + ", @END_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get the previous row by this id
@@ -501,6 +507,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in NfcCard.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -508,12 +515,14 @@ namespace ErpWeb.Services.Models
                 + ", @search=" + Utils.valNull(search)
                 + ", @BEFORE_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get the next row by this id
         /// </summary>
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in NfcCard.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -521,5 +530,6 @@ namespace ErpWeb.Services.Models
                 + ", @search=" + Utils.valNull(search)
                 + ", @AFTER_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
+    #if REPEAT // built in NfcCard.3.cs
     [Table("tbNfcCard", Schema = "dbo")]
+    #endif
     public partial class NfcCard
     {
         private Customer _customer;
@@ -17,14 +19,18 @@ namespace ErpWeb.Services.Models
         private CustomerPhone _customerPhone;
         private static string _sysDataSP = "dbo.sql_cri_data_select_html_sp";
 
+        #if REPEAT // built in NfcCard.3.cs
         public string _ModelName { get { return "NfcCard"; } }
         public string _TableName { get { return "tbNfcCard"; } }
         public string _SelectSQL { get { return " select * from dbo.vw_NfcCard "; } }
+        #endif
 
         // ------------------------------------------------------------------------
         // Help methods
+        #if REPEAT // built in NfcCard.3.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace("\n", " ").Replace("\"", "'").Replace("null", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\n", " ").Replace("\"", "'").Replace("null, ", "\"\", ").Replace(": null", ": \"\"").Replace(",null", ",\"\""); }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -53,6 +59,7 @@ namespace ErpWeb.Services.Models
         + ""
         ;
         }
+        #if REPEAT // built in NfcCard.3.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("entryID=", "").Replace("&", "").Replace("null", "");
@@ -148,48 +155,57 @@ namespace ErpWeb.Services.Models
                 return await db.Visitors.AsNoTracking().Where(d => d.NfcCardFK == this.EntryID).ToListAsync().ConfigureAwait(false);
             }
         }
+        #endif
 
         // ------------------------------------------------------------------------
         // Child objects Foreign Key properties
         /// <summary>
         /// CustomerCustomerFK is a Declarative WORM property
         /// </summary> 
+        #if REPEAT // built in NfcCard.3.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("NfcCardCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
             get { return (this.CustomerFK < 1 ? null : _customer ?? (_customer = DTO.Customer_X(" where entryID = " + this.CustomerFK.ToString())[0])); }
         }
+        #endif
 
         /// <summary>
         /// CurrencyCurrencyFK is a Declarative WORM property
         /// </summary> 
+        #if REPEAT // built in NfcCard.3.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("NfcCardCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
             get { return (this.CurrencyFK < 1 ? null : _currency ?? (_currency = DTO.Currency_X(" where entryID = " + this.CurrencyFK.ToString())[0])); }
         }
+        #endif
 
         /// <summary>
         /// UserDeviceUserDeviceFK is a Declarative WORM property
         /// </summary> 
+        #if REPEAT // built in NfcCard.3.cs
         [ForeignKey("UserDeviceFK")]
         [InverseProperty("NfcCardUserDeviceFKs")]
         public virtual UserDevice UserDeviceUserDeviceFK
         {
             get { return (this.UserDeviceFK is null ? null : _userDevice ?? (_userDevice = DTO.UserDevice_X(" where entryID = " + this.UserDeviceFK.ToString())[0])); }
         }
+        #endif
 
         /// <summary>
         /// CustomerPhoneCustomerPhoneFK is a Declarative WORM property
         /// </summary> 
+        #if REPEAT // built in NfcCard.3.cs
         [ForeignKey("CustomerPhoneFK")]
         [InverseProperty("NfcCardCustomerPhoneFKs")]
         public virtual CustomerPhone CustomerPhoneCustomerPhoneFK
         {
             get { return (this.CustomerPhoneFK is null ? null : _customerPhone ?? (_customerPhone = DTO.CustomerPhone_X(" where entryID = " + this.CustomerPhoneFK.ToString())[0])); }
         }
+        #endif
 
         // ------------------------------------------------------------------------
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -202,6 +218,7 @@ namespace ErpWeb.Services.Models
                    + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                    + "";
         }
+        #if REPEAT // built in NfcCard.3.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -210,6 +227,7 @@ namespace ErpWeb.Services.Models
                    + "', " + Utils.valNull(search) + ""
                    + ", @lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -9,8 +9,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
+	#if REPEAT // built in Models.2.cs
 	[Table("tbNfcCardAttachment", Schema="dbo")]
-	public class NfcCardAttachment 
+	#endif
+	public partial class NfcCardAttachment 
 	{
 		public NfcCardAttachment()
 		{
@@ -184,7 +186,9 @@ namespace ErpWeb.Services.Models
 		//
 		//Foreign Keys
 		//
+		#if REPEAT // built in Models.2.cs
 		private NfcCard _NfcCardNfcCardFK;
+		#endif
 		[ForeignKey("NfcCardFK"), InverseProperty("NfcCardAttachmentNfcCardFKs")]
 		public virtual NfcCard NfcCardNfcCardFK
 		{
@@ -197,7 +201,9 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in Models.2.cs
 		private NfcCardAttachmentType _NfcCardAttachmentTypeAttachmentType;
+		#endif
 		[ForeignKey("AttachmentType"), InverseProperty("NfcCardAttachmentAttachmentTypes")]
 		public virtual NfcCardAttachmentType NfcCardAttachmentTypeAttachmentType
 		{
@@ -223,10 +229,12 @@ namespace ErpWeb.Services.Models
 			get { return "tbNfcCardAttachment"; }
 		}
 
+		#if REPEAT // built in Models.2.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT EntryID, NfcCardFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbNfcCardAttachment"; }
 		}
+		#endif
 
 		public static string SysDataSP { private get; set; } = "pr_NfcCardAttachment_Search 'AND 1=1'";
 		public override string ToString()
@@ -246,6 +254,7 @@ namespace ErpWeb.Services.Models
 				.Replace("&", "\",\"")
 				.Replace("?", "\"");
 		}
+		#if REPEAT // built in Models.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -265,6 +274,7 @@ namespace ErpWeb.Services.Models
 				+ "SysRef="  + (string.IsNullOrEmpty(SysRef) ?""                :    SysRef ) +"&"
 				+ "";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters()
@@ -321,11 +331,13 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class NfcCardAttachment_Search 
+    public partial class NfcCardAttachment_Search 
 	{
+		#if REPEAT // built in Models.2.cs
 		public NfcCardAttachment_Search()
 		{
 		}
+		#endif
 
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -480,6 +492,7 @@ namespace ErpWeb.Services.Models
 
 
 		public string SysDataSP { private get; set; } = "pr_NfcCardAttachment_Search 'AND 1=1'";
+		#if REPEAT // built in Models.2.cs
 		public string Search()
 		{
 			return SysDataSP + " "
@@ -498,5 +511,6 @@ namespace ErpWeb.Services.Models
 				+ (!AttachmentType_2.HasValue? ""                                :" AND AttachmentType<=" +Utils.valNull(AttachmentType_2.ToString(), true))
 	;
 		}
+		#endif
 	}
 }

@@ -3,14 +3,12 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
-using ErpWeb.Services.MyCode.form_builder;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NfcCard_Search
+    public partial class NfcCard_Search
     {
 
 		//Start 1 inputs

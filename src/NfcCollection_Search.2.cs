@@ -8,7 +8,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-    public class NfcCollection_Search
+    public partial class NfcCollection_Search
     {
         private int? _Search_EntryID_1;
         private int? _Search_NfcCollectorFK_1;

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models 
 {
     [Table("tbNfcPaymentQr", Schema = "dbo")]
-    public class NfcPaymentQr
+    public partial class NfcPaymentQr
     {
         public NfcPaymentQr()
         {
@@ -147,21 +147,27 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "NfcPaymentQr"; } }
         public string _TableName { get { return "vNfcPaymentQr"; } }
         public string _SelectSQL { get { return "SELECT * FROM [vNfcPaymentQr]"; } }
+        #if REPEAT // built in NfcPaymentQr.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("/?", "|wh=").Replace(".?", "|ap=").Replace("&", "|l1=");
         }
+        #endif
         /// <summary>This will generate a parameter list for the Foreign Key relationships</summary>
         /// <param name="withParents">True = include any parent relationships in the generated parameter list</param>
+        #if REPEAT // built in NfcPaymentQr.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("/?", "|wh=").Replace(".?", "|ap=").Replace("=", "\":\"").Replace("&", "\",\"").Replace("|", "{\"");
         }
+        #endif
 
+        #if REPEAT // built in NfcPaymentQr.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/?" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") + (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&") + (PayingCardFK < 1 ? "" : !withParents ? "PayingCardFK=" + PayingCardFK.ToString() + "&" : NfcCardPayingCardFK.ToStringUrlParameters(withParents) + "&") + "TransDate=" + TransDate.ToString() + "&" + (String.IsNullOrEmpty(EncryptedCardPIN) ? "" : "EncryptedCardPIN=" + EncryptedCardPIN + "&") + (String.IsNullOrEmpty(ReceivingEmail) ? "" : "ReceivingEmail=" + ReceivingEmail + "&") + (ReceivingPhone == null ? "" : "ReceivingPhone=" + ReceivingPhone.ToString() + "&") + (ReceivingCardFK == null ? "" : !withParents ? "ReceivingCardFK=" + ReceivingCardFK.ToString() + "&" : NfcCardReceivingCardFK.ToStringUrlParameters(withParents) + "&") + (ExpiryDays < 1 ? "" : "ExpiryDays=" + ExpiryDays.ToString() + "&") + (String.IsNullOrEmpty(QrCode) ? "" : "QrCode=" + QrCode + "&") + (DateReceived == null ? "" : "DateReceived=" + DateReceived.ToString() + "&") + (Fee == null ? "" : "Fee=" + Fee.ToString() + "&") + (String.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") + (PinCount == null ? "" : "PinCount=" + PinCount.ToString() + "&") + (LastPinAttempt == null ? "" : "LastPinAttempt=" + LastPinAttempt.ToString() + "&") + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + ".?";
         }
+        #endif
         /// <summary>This will generate a parameter list for the backend query</summary>
         public string ToStringUrl() 
         {
@@ -172,6 +178,7 @@ namespace ErpWeb.Services.Models
         private NfcCard _NfcCardReceivingCardFK;
 
         ///<summary>NfcCardPayingCardFK (nfcCard)</summary>
+		#if REPEAT // built in NfcPaymentQr.cs
 		[InverseProperty("NfcPaymentQrPayingCardFKs")]
 		[ForeignKey("PayingCardFK")]
         public virtual NfcCard NfcCardPayingCardFK
@@ -181,8 +188,10 @@ namespace ErpWeb.Services.Models
                 return PayingCardFK < 1 ? null : _NfcCardPayingCardFK ?? (_NfcCardPayingCardFK = DTO.NfcCard_X("EntryID=" + PayingCardFK.ToString())[0]);
             }
         }
+		#endif
  
         ///<summary>NfcCardReceivingCardFK (nfcCard)</summary>
+		#if REPEAT // built in NfcPaymentQr.cs
 		[InverseProperty("NfcPaymentQrReceivingCardFKs")]
 		[ForeignKey("ReceivingCardFK")]
         public virtual NfcCard NfcCardReceivingCardFK
@@ -192,6 +201,7 @@ namespace ErpWeb.Services.Models
                 return ReceivingCardFK == null ? null : _NfcCardReceivingCardFK ?? (_NfcCardReceivingCardFK = DTO.NfcCard_X("EntryID=" + ReceivingCardFK.ToString())[0]);
             }
         }
+		#endif
 
         private static string _SysDataSP = "spNfcPaymentQr";
         public static string SysDataSP
@@ -199,6 +209,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in NfcPaymentQr.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -219,6 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetNextRow = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

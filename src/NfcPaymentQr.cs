@@ -5,22 +5,32 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in NfcPaymentQr.2.cs
 	[Table("tbNfcPaymentQr", Schema="dbo")]
+	#endif
 	public partial class NfcPaymentQr
 	{
 		//Constructors
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		public NfcPaymentQr()
 		{
 		}
+		#endif
 
 
 
 
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		public string _ModelName { get{ return "NfcPaymentQr"; } }
+		#endif
 
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		public string _TableName	{ get{ return "tbNfcPaymentQr"; } }
+		#endif
 
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		public string _SelectSQL{ get{ return "SELECT * FROM [dbo].[vwNfcPaymentQr]"; } }
+		#endif
 
 		/// <summary>
 		/// Returns the current object's properties in a url like parameter list, for example: Name=Value&Name2=Value2&Name3=Value3&...&NameN=ValueN
@@ -96,14 +106,18 @@ namespace ErpWeb.Services.Models
 		///		Returns the current object's properties in a url like parameter list, for example: Name=Value&Name2=Value2&Name3=Value3&...&NameN=ValueN
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
 
 		//FKs
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		private NfcCard _NfcCardPayingCardFK;
+		#endif
 		/// <summary>
 		/// This is read lazily. A PayingCardFK below 1 means there is no card, and the first lookup
 		/// is kept in the backing field, so a later change to PayingCardFK does not reload it.
@@ -127,7 +141,9 @@ namespace ErpWeb.Services.Models
 		/// Here null means no receiving card, unlike the paying side, which treats values below 1
 		/// as none.
 		/// </summary>
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		private NfcCard _NfcCardReceivingCardFK;
+		#endif
 		[ForeignKey(nameof(ReceivingCardFK))]
 		[InverseProperty(nameof(NfcCard.NfcPaymentQrReceivingCardFKs))]
 		public virtual NfcCard NfcCardReceivingCardFK
@@ -149,11 +165,13 @@ namespace ErpWeb.Services.Models
 		/// procedure named in all later ALL and Row* strings, including those built for other
 		/// requests.
 		/// </summary>
+		#if REPEAT // built in NfcPaymentQr.2.cs
 		static string _SysDataSP = "NfcPaymentQr_SL";
 		public static string SysDataSP {
 		private	get{ return _SysDataSP; }
 			set{ _SysDataSP = value; }
 		}
+		#endif
 		/// <summary>
 		/// Builds the request string for one page of results. The page number and size use
 		/// invariant culture so the digits never depend on the server locale. The user and session
@@ -224,6 +242,7 @@ namespace ErpWeb.Services.Models
 		/// Text fields have only _1. Dates are passed through Utils.ToDateString, and numbers use
 		/// the default ToString, so the result follows the current culture.
 		/// </summary>
+		#if REPEAT // built in NfcPaymentQr_Search.cs
 		public string Search()
 		{
 			return "SysDataSP=" + SysDataSP +
@@ -256,5 +275,6 @@ namespace ErpWeb.Services.Models
 				(this.LastPinAttempt_1 == null ? "" : "&LastPinAttempt_1=" + Utils.valNull(Utils.ToDateString(this.LastPinAttempt_1))) +
 				(this.LastPinAttempt_2 == null ? "" : "&LastPinAttempt_2=" + Utils.valNull(Utils.ToDateString(this.LastPinAttempt_2)));
 		}
+		#endif
 	}
 }

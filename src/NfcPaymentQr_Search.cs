@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using ErpWeb.Services.Models.Base;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 { 
@@ -11,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search filters for the QR payment list. Each filter has a start (_1) and end (_2) property,
     /// and the numeric and date end values are checked to be greater than or equal to their start.
     /// </summary>
-    public class NfcPaymentQr_Search
+    public partial class NfcPaymentQr_Search
     {
 
 
@@ -172,7 +170,9 @@ namespace ErpWeb.Services.Models
         /// The setter is public but the getter is private, so callers can swap the stored procedure
         /// name while only Search reads it. Unless replaced, it is "Crm_NfcPaymentQrList".
         /// </summary>
+        #if REPEAT // built in NfcPaymentQr.cs
         public string SysDataSP { private get; set; } = "Crm_NfcPaymentQrList";
+        #endif
 
         #endregion
 

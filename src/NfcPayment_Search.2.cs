@@ -5,7 +5,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class NfcPayment_Search
+	public partial class NfcPayment_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
 		public int? NfcCollectionFK_2 { get; set; }
 		public string SysDataSP { private get; set; } = "NfcPayment_select_p_search";
 
+		#if REPEAT // built in NfcPayment_Search.cs
 		public string Search()
 		{
 			return (SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + " " + Utils.GetSessionValue(Sessions.SessionID)
@@ -173,5 +174,6 @@ namespace ErpWeb.Services.Models
 				+ (NfcCollectionFK_2 != null ? ", @NfcCollectionFK_2=" + Utils.valNull(NfcCollectionFK_2.ToString(), true) : "")
 			);
 		}
+		#endif
 	}
 }

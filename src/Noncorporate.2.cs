@@ -3,7 +3,9 @@ namespace ErpWeb.Services.Models
 /// <summary>
 /// Records All Persons and Non Incorporated Associations
 /// </summary>
+    #if REPEAT // built in Noncorporate.cs
     [global::System.ComponentModel.DataAnnotations.Schema.Table(@"tbNoncorporate", Schema = @"dbo")]
+    #endif
     public partial class Noncorporate
     {
     /// <summary>
@@ -530,6 +532,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// A string representation with all properties, including relations (that is  ParentClass? = ...)
 		/// </summary>
+		#if REPEAT // built in Noncorporate.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			// Builds "?name=value&" pairs in a fixed field order and always leaves a trailing "&".
@@ -573,6 +576,7 @@ namespace ErpWeb.Services.Models
 			    $"{(!this.ReligionFK.HasValue ? "" : (withParents ? $"ReligionReligionFK={this.ReligionReligionFK.ToStringUrlParameters(withParents)}&" : $"ReligionFK={this.ReligionFK}&"))}" +
 			    $"";
 		}
+		#endif
         /// <summary>
         /// A string representation for URLs
         /// </summary>
@@ -584,29 +588,35 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// A Collection of Model Declaration
         /// </summary>
+        #if REPEAT // built in Noncorporate.cs
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<AddressLocationGroup>> AddressLocationGroupBelongsTos(string sqlFilter = "") {
             // sqlFilter is appended as-is after the WHERE condition, so any text passed must
             // continue that clause, for example starting with AND. Passing an empty string returns
             // every linked row. The link column here is Sys_Noncorporate, not a name ending in FK.
             return await AddressLocationGroup.SelectAsMany($"WHERE Sys_Noncorporate = @EntryID {sqlFilter}", new {this.EntryID}, noLock: true);
         }
+        #endif
     
         /// <summary>
         /// A Collection of Model Declaration
         /// </summary>
+        #if REPEAT // built in Noncorporate.cs
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<AdmissionApplication>> AdmissionApplicationApplicantFKs(string sqlFilter = "") {
             // The same filter rule applies here. Rows are matched where the application's
             // ApplicantFK equals this record's EntryID.
             return await AdmissionApplication.SelectAsMany($"WHERE ApplicantFK = @EntryID {sqlFilter}", new {this.EntryID}, noLock: true);
         }
+        #endif
     
         /// <summary>
         /// A Collection of Model Declaration
         /// </summary>
+        #if REPEAT // built in Noncorporate.cs
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<AllegedCriminals>> AllegedCriminalsAllegedCriminals(string sqlFilter = "") {
             // The same filter rule applies here. The linking column on AllegedCriminals is named
             // Noncorporate, the same as this class.
             return await AllegedCriminals.SelectAsMany($"WHERE Noncorporate = @EntryID {sqlFilter}", new {this.EntryID}, noLock: true);
         }
+        #endif
     }
 }

@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Noncorporate.cs
     [Table("tbNoncorporate", Schema = "dbo")]
+    #endif
     public partial class Noncorporate
     {
         

@@ -29,21 +29,31 @@ namespace ErpWeb.Services.Models
 
         private static string _sysDataKey = global::A.OTWB.B(507094);
 
+        #if REPEAT // built in Noncorporate.2.cs
         public string _ModelName => global::A.OTWB.B(506487);
+        #endif
 
+        #if REPEAT // built in Noncorporate.2.cs
         public string _TableName => global::A.OTWB.B(506512);
+        #endif
 
+        #if REPEAT // built in Noncorporate.2.cs
         public string _SelectSQL => global::A.OTWB.B(506541);
+        #endif
 
+        #if REPEAT // built in Noncorporate.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
         }
+        #endif
 
+        #if REPEAT // built in Noncorporate.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079));
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -91,10 +101,12 @@ namespace ErpWeb.Services.Models
             return string.Concat(obj);
         }
 
+        #if REPEAT // built in Noncorporate.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), "");
         }
+        #endif
 
         public virtual async Task<ICollection<AddressLocationGroup>> AddressLocationGroupBelongsTos(string sqlFilter = "")
         {

@@ -4,16 +4,20 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in NoncorporateAttachment_Basic.cs
     [Table("tbNoncorporateAttachment", Schema = "dbo")]
+    #endif
     public partial class NoncorporateAttachment
     {
         private Noncorporate _NoncorporateNoncorporateFK;
         private NoncorporateAttachmentType _NoncorporateAttachmentTypeAttachmentType;
         private static string SysDataSP = "NoncorporateAttachment_SEARCH";
 
+        #if REPEAT // built in NoncorporateAttachment_Basic.cs
         public string _ModelName { get { return "NoncorporateAttachment"; } }
         public string _TableName { get { return "tbNoncorporateAttachment"; } }
         public string _SelectSQL { get { return "co.tbNoncorporateAttachment_SelectOne"; } }
+        #endif
 
         // Override string representation of this class
         // (parameters required for re-construction)
@@ -27,6 +31,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("special_symbol_03", "%3D").Replace("special_symbol_26", "%26").Replace("special_symbol_1003", "'").Replace("special_symbol_1011", "\"").Replace("special_symbol_1013", "\\");
         }
 
+        #if REPEAT // built in NoncorporateAttachment_Basic.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "%26" +
@@ -46,6 +51,7 @@ namespace ErpWeb.Services.Models
             (String.IsNullOrEmpty(SysRef) ? ", null" : "&SysRef=" + SysRef + ", null") +
             ", null";
         }
+        #endif
 
         // Override string representation of this class
         // (Ordinary parameters only, no other related models)

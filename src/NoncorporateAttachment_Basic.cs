@@ -140,9 +140,13 @@ public string _SelectSQL
         return "SELECT [tbNoncorporateAttachment].[EntryID], [tbNoncorporateAttachment].[NoncorporateFK], [tbNoncorporateAttachment].[Filename], [tbNoncorporateAttachment].[FileSize], [tbNoncorporateAttachment].[MimeType], [tbNoncorporateAttachment].[Notes], [tbNoncorporateAttachment].[AttachmentType], [tbNoncorporateAttachment].[CreatedBy], [tbNoncorporateAttachment].[CreatedOn], [tbNoncorporateAttachment].[UpdatedBy], [tbNoncorporateAttachment].[UpdatedOn], [tbNoncorporateAttachment].[IsDeleted], [tbNoncorporateAttachment].[SysRowVersion], [tbNoncorporateAttachment].[SysRef] FROM [dbo].[tbNoncorporateAttachment] ";
     }
 }
+#if REPEAT // built in NoncorporateAttachment.cs
 public override string ToString(){return this.ToStringUrlParameters().Replace("NoncorporateNoncorporateFK.", "").Replace("NoncorporateAttachmentTypeAttachmentType.", "").Replace("&", "");}
+#endif
 
+#if REPEAT // built in NoncorporateAttachment.cs
 public string ToStringJson(bool withParents = true){return this.ToStringUrlParameters(withParents).Replace("NoncorporateNoncorporateFK.", "").Replace("NoncorporateAttachmentTypeAttachmentType.", "").Replace("\"", "\\\"").Replace("'", "\"").Replace("&&", "'");}
+#endif
 
 public string ToStringUrlParameters(bool withParents = false)
 {
@@ -168,15 +172,18 @@ return
 ;
 }
 
+#if REPEAT // built in NoncorporateAttachment.cs
 public string ToStringUrl()
 {
     return this.ToStringUrlParameters().Replace("&", "").Replace("&", "").Replace("&", "");
 }
+#endif
 
 
 /// <summary>
 /// Noncorporate
 /// </summary>
+#if REPEAT // built in NoncorporateAttachment.cs
 [InverseProperty("NoncorporateAttachmentNoncorporateFKs")]
 [ForeignKey("NoncorporateFK")]
 public virtual Noncorporate NoncorporateNoncorporateFK
@@ -185,11 +192,15 @@ public virtual Noncorporate NoncorporateNoncorporateFK
         if (NoncorporateFK >= 1 && _NoncorporateNoncorporateFK == null) { _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT " + "[tbNoncorporate].[EntryID], [tbNoncorporate].[No], [tbNoncorporate].[CompanyName], [tbNoncorporate].[CompanyTaxNo], [tbNoncorporate].[TaxOffice], [tbNoncorporate].[Country], [tbNoncorporate].[City], [tbNoncorporate].[District], [tbNoncorporate].[Adress], [tbNoncorporate].[CompanySectorFK], [tbNoncorporate].[CompanyWebSite], [tbNoncorporate].[StatusCodeFK], [tbNoncorporate].[IsDefinitelyNotForProject], [tbNoncorporate].[SocialMediaType], [tbNoncorporate].[Linkedin_Adress], [tbNoncorporate].[Twitter_Adress], [tbNoncorporate].[Instagram_Adress], [tbNoncorporate].[Facebook_Adress], [tbNoncorporate].[Youtube_Adress], [tbNoncorporate].[Reference_1], [tbNoncorporate].[Reference_2], [tbNoncorporate].[Reference_3], [tbNoncorporate].[OfferDate], [tbNoncorporate].[DeletedOn], [tbNoncorporate].[DeletedByFK], [tbNoncorporate].[CreatedBy], [tbNoncorporate].[CreatedOn], [tbNoncorporate].[UpdatedBy], [tbNoncorporate].[UpdatedOn], [tbNoncorporate].[SysRowVersion], [tbNoncorporate].[SysRef] FROM [dbo].[tbNoncorporate] " + "WHERE [tbNoncorporate].[EntryID] = " + NoncorporateFK.ToString())[0]; } return NoncorporateFK >= 1 ? _NoncorporateNoncorporateFK : null;
     }
 }
+#endif
 
+#if REPEAT // built in NoncorporateAttachment.cs
 private Noncorporate _NoncorporateNoncorporateFK;
+#endif
 /// <summary>
 /// Attachment Type
 /// </summary>
+#if REPEAT // built in NoncorporateAttachment.cs
 [ForeignKey("AttachmentType")]
 [InverseProperty("NoncorporateAttachmentAttachmentTypes")]
 public virtual NoncorporateAttachmentType NoncorporateAttachmentTypeAttachmentType
@@ -198,7 +209,10 @@ public virtual NoncorporateAttachmentType NoncorporateAttachmentTypeAttachmentTy
         if (AttachmentType.HasValue && _NoncorporateAttachmentTypeAttachmentType == null) { _NoncorporateAttachmentTypeAttachmentType = DTO.NoncorporateAttachmentType_X("SELECT " + "[tbNoncorporateAttachmentType].[EntryID], [tbNoncorporateAttachmentType].[AttachmentCode], [tbNoncorporateAttachmentType].[NonCorporateAttachmentTypeValue], [tbNoncorporateAttachmentType].[CreatedOn], [tbNoncorporateAttachmentType].[CreatedBy], [tbNoncorporateAttachmentType].[UpdatedOn], [tbNoncorporateAttachmentType].[UpdatedBy], [tbNoncorporateAttachmentType].[SysRowVersion], [tbNoncorporateAttachmentType].[SysRef] FROM [dbo].[tbNoncorporateAttachmentType] " + "WHERE [tbNoncorporateAttachmentType].[EntryID] = " + AttachmentType.ToString())[0]; } return AttachmentType.HasValue ? _NoncorporateAttachmentTypeAttachmentType : null;
     }
 }
+#endif
 
+#if REPEAT // built in NoncorporateAttachment.cs
 private NoncorporateAttachmentType _NoncorporateAttachmentTypeAttachmentType;
+#endif
 }
 }

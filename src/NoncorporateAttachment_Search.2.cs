@@ -1,10 +1,9 @@
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models{
-public class NoncorporateAttachment_Search 
+public partial class NoncorporateAttachment_Search 
 {
 
 public NoncorporateAttachment_Search() {}

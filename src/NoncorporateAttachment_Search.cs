@@ -1,5 +1,4 @@
 using ErpWeb.Services;
-using ErpWeb.Services.My_Code;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,6 +63,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
+        #if REPEAT // built in NoncorporateAttachment_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + @".Noncorporateattachment_Select @pSessionID="   + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
                         + (AttachmentType_2.HasValue    ? ",@pAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "")
                         + "";
         }
+        #endif
         #endregion
     }
 }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -10,7 +9,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyCode.Interfaces;
 using ErpWeb.Services.Models;
 
 
@@ -156,8 +154,11 @@ namespace ErpWeb.Services.Models
     public partial class NoncorporateDrivingLicense_Search
     {
         private string _SysDataSP = "_LOOKUPReferences_Create";
+        #if REPEAT // built in NoncorporateDrivingLicense_Search.generated.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
         
+        #if REPEAT // built in NoncorporateDrivingLicense_Search.generated.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                  (EntryID_1==null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -179,6 +180,7 @@ namespace ErpWeb.Services.Models
                  (VerifiedBy_2==null ? "" : ", @VerifiedBy_2 = " + Utils.valNull(VerifiedBy_2.ToString(), true)) +
                  (Notes_1==null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
         }
+        #endif
 
     }
 }

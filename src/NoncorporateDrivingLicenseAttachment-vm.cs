@@ -72,8 +72,12 @@ namespace ErpWeb.Services.Models
     public partial class NoncorporateDrivingLicenseAttachment_Search
     {
         string _SysDataSP = "sp_NoncorporateDrivingLicenseAttachment_sel";
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachment_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachment_Search.cs
         public string Search() { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (NoncorporateDrivingLicenseFK_1 == null ? "" : ", @NoncorporateDrivingLicenseFK_1 = " + Utils.valNull(NoncorporateDrivingLicenseFK_1.ToString(), true)) + (NoncorporateDrivingLicenseFK_2 == null ? "" : ", @NoncorporateDrivingLicenseFK_2 = " + Utils.valNull(NoncorporateDrivingLicenseFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1, false)) + (FileSize_1 == null ? "" : ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" : ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true)); }
+        #endif
     }
 }

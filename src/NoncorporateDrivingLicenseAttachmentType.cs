@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNoncorporateDrivingLicenseAttachmentType", Schema = "dbo")]
-    public class NoncorporateDrivingLicenseAttachmentType
+    public partial class NoncorporateDrivingLicenseAttachmentType
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -76,10 +76,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("&", " ").Replace("=", "");
         }
 
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType-vm.cs
         public string ToStringJson(bool withParents= true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", " ").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "<br/>");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -96,14 +98,18 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType-vm.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("#", "").Replace("&", "");
         }
+        #endif
 
         #region Collections Properties.
 
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType-vm.cs
         private static string _SysDataSP = "DataSP`25EntryFormA,25AddressFormSmall,Lookup`25,NoncorporateDrivingLicenseAttachmentType`25ABC`4AND IN`4AND STARTS WITH`4AND ENDS WITH`4AND CONTAINS`25XYZ`25 AND Try=3`25XYZ`25 OFFSET X ROWS FETCH NEXT Y ROWS ONLY";
+        #endif
         public static string SysDataSP
         {
             private get { return _SysDataSP; }

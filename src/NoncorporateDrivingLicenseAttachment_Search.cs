@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateDrivingLicenseAttachment_Search
+    public partial class NoncorporateDrivingLicenseAttachment_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -52,7 +52,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AttachmentType_2 { get; set; }
 
+        #if REPEAT // built in NoncorporateDrivingLicenseAttachment-vm.cs
         private string _SysDataSP = "DataSP`25EntryFormA,25AddressFormSmall,Lookup`25,NoncorporateDrivingLicenseAttachment`25ABC`4AND EntryID=`25,DEF`4AND IN`4AND STARTS WITH`4AND ENDS WITH`4AND CONTAINS`25XYZ`25 AND Try=3`4AND Try=`1`25XYZ`25 OFFSET X ROWS FETCH NEXT Y ROWS ONLY";
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }

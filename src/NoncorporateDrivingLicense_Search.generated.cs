@@ -1,6 +1,4 @@
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomValidationAttributes;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -8,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
-	 public class NoncorporateDrivingLicense_Search {
+	 public partial class NoncorporateDrivingLicense_Search {
 
 		  #region Form Properties
 

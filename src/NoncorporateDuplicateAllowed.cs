@@ -3,7 +3,6 @@ using System.Net.Http;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using ErpWeb.Services.Models.Other;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -7,8 +7,6 @@ using System.Web;
 using System.Web.Hosting;
 using System.Web.Http;
 using System.Web.Http.Description;
-using MyCode;
-using Climate;
 namespace ErpWeb.Services.Models
 {
     public partial class NoncorporateDuplicateFirstLastName_Search

@@ -6,8 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using MyCode;
-using Climate;
 using System.Globalization;
 using System.Web;
 using System.Web.Hosting;

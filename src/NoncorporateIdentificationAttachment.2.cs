@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNoncorporateIdentificationAttachment", Schema = "dbo")]
-    public class NoncorporateIdentificationAttachment
+    public partial class NoncorporateIdentificationAttachment
     {
         public NoncorporateIdentificationAttachment() { }
 

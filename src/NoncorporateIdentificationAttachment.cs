@@ -12,13 +12,18 @@ using System.Web.Security;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
     [Table("tbNoncorporateIdentificationAttachment", Schema = "dbo")]
-    public class NoncorporateIdentificationAttachment
+    #endif
+    public partial class NoncorporateIdentificationAttachment
     {
+        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
         private NoncorporateIdentification _NoncorporateIdentificationNoncorporateIdentificationFK;
         private NoncorporateIdentificationAttachmentType _NoncorporateIdentificationAttachmentTypeAttachmentType;
         private static string SysDataSP = EncodedStrings.Get(509156);
+        #endif
 
+        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
         public string _ModelName { get { return EncodedStrings.Get(508650); } }
         public string _TableName { get { return EncodedStrings.Get(508723); } }
         public string _SelectSQL { get { return EncodedStrings.Get(508800); } }
@@ -47,16 +52,20 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16427) + Utils.valNull(search) + EncodedStrings.Get(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + EncodedStrings.Get(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16427) + Utils.valNull(search) + EncodedStrings.Get(16506) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16427) + Utils.valNull(search) + EncodedStrings.Get(16535) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16427) + Utils.valNull(search) + EncodedStrings.Get(16562) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16427) + Utils.valNull(search) + EncodedStrings.Get(16597) + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
     }
 
-    public class NoncorporateIdentificationAttachment_Search
+    public partial class NoncorporateIdentificationAttachment_Search
     {
+        #if REPEAT // built in NoncorporateIdentificationAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateIdentificationFK_1 { get; set; }
@@ -68,8 +77,11 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         private string SysDataSP = EncodedStrings.Get(509156);
 
+        #if REPEAT // built in NoncorporateIdentificationAttachment_Search.cs
         public string Search() { return EncodedStrings.Get(5722) + SysDataSP + EncodedStrings.Get(16373) + Utils.GetSessionValue(Sessions.UserEntryID, EncodedStrings.Get(1525)) + EncodedStrings.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, EncodedStrings.Get(1525)) + (EntryID_1.HasValue ? EncodedStrings.Get(16669) + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : EncodedStrings.Get(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (!NoncorporateIdentificationFK_1.HasValue ? "" : EncodedStrings.Get(509241) + Utils.valNull(NoncorporateIdentificationFK_1.ToString(), true)) + (!NoncorporateIdentificationFK_2.HasValue ? "" : EncodedStrings.Get(509314) + Utils.valNull(NoncorporateIdentificationFK_2.ToString(), true)) + (Filename_1 == null ? "" : EncodedStrings.Get(24225) + Utils.valNull(Filename_1, false)) + (!FileSize_1.HasValue ? "" : EncodedStrings.Get(24258) + Utils.valNull(FileSize_1.ToString(), true)) + (!FileSize_2.HasValue ? "" : EncodedStrings.Get(24291) + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : EncodedStrings.Get(24324) + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : EncodedStrings.Get(17503) + Utils.valNull(Notes_1, false)) + (!AttachmentType_1.HasValue ? "" : EncodedStrings.Get(24357) + Utils.valNull(AttachmentType_1.ToString(), true)) + (!AttachmentType_2.HasValue ? "" : EncodedStrings.Get(24402) + Utils.valNull(AttachmentType_2.ToString(), true)); }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class NoncorporateIdentificationAttachment_Search
+	public partial class NoncorporateIdentificationAttachment_Search
 	{
 		[Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }
@@ -41,7 +41,9 @@ namespace ErpWeb.Services.Models
 		public int? AttachmentType_2 { get; set; }
 
 		string _sysDataSP = @"";
+		#if REPEAT // built in NoncorporateIdentificationAttachment.cs
 		public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

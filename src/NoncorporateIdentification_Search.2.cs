@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateIdentification_Search
+    public partial class NoncorporateIdentification_Search
     {
         public NoncorporateIdentification_Search()
         {
@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in NoncorporateIdentification_Search.cs
         public string Search()
         {
             return string.Concat("EXEC ", SysDataSP, " ", MyCode.Utils.GetSessionValue(Sessions.UserEntryID), ",", MyCode.Utils.GetSessionValue(Sessions.SessionID),
@@ -115,6 +116,7 @@ namespace ErpWeb.Services.Models
                         StateOfIssue_1.HasValue ? "StateOfIssue:Start" + MyCode.Utils.valNull(StateOfIssue_1.ToString(), true) : "",
                         StateOfIssue_2.HasValue ? "StateOfIssue:End" + MyCode.Utils.valNull(StateOfIssue_2.ToString(), true) : "");
         }
+        #endif
 
     }
 }

@@ -11,9 +11,11 @@ namespace ErpWeb.Services.Models
    {
       private string procedurePrefix = "";
 
+      #if REPEAT // built in NoncorporateIdentification_Search.2.cs
       public NoncorporateIdentification_Search()
       {
       }
+      #endif
 
       public string Search()
       {
@@ -42,6 +44,7 @@ namespace ErpWeb.Services.Models
          return sql;
       }
 
+      #if REPEAT // built in NoncorporateIdentification_Search.2.cs
       public int? EntryID_1 { get; set; }
       public int? EntryID_2 { get; set; }
       public int? NoncorporateFK_1 { get; set; }
@@ -57,5 +60,6 @@ namespace ErpWeb.Services.Models
       public DateTime? ExpiryDate_2 { get; set; }
       public int? StateOfIssue_1 { get; set; }
       public int? StateOfIssue_2 { get; set; }
+      #endif
    }
 }

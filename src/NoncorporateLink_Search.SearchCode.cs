@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class NoncorporateLink_Search
     {
+        #if REPEAT // built in NoncorporateLink.cs
         public string Search()
         {
             return SysDataSP + @"vs_NoncorporateLinks '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"'" +
@@ -35,5 +36,6 @@ namespace ErpWeb.Services.Models
                 (CodeVerifiedBy_1 == null ? "" : @", @CodeVerifiedBy_1=" + Utils.valNull(CodeVerifiedBy_1.ToString(), true)) +
                 (CodeVerifiedBy_2 == null ? "" : @", @CodeVerifiedBy_2=" + Utils.valNull(CodeVerifiedBy_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

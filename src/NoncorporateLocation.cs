@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Siteman;
 
 namespace ErpWeb.Services.Models{
 	[Table("tbNoncorporateLocation", Schema="dbo")]

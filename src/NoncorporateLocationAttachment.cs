@@ -224,13 +224,13 @@ namespace ErpWeb.Services.Models
 
 
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")] //only numbers
         public int? EntryID_2 { get; set; } // INT
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")] //only numbers
         [Display(Name = "NoncorporateLocationFK")]
-        [GenericCompare(CompareToPropertyName = "NoncorporateLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "NoncorporateLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? NoncorporateLocationFK_2 { get; set; } // INT
 
         [MaxLength(250)]
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "FileSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")] //only numbers
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? FileSize_2 { get; set; } // INT
 
         [MaxLength(150)]
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; } // VARCHAR(50) (length: 50)
 
         [Display(Name = "AttachmentType")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")] //only numbers
         public int? AttachmentType_2 { get; set; } // INT
 

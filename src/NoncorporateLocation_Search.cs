@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models {
     using System.Web;
     using ErpWeb.Services.MyCode;
 
-    public class NoncorporateLocation_Search {
+    public partial class NoncorporateLocation_Search {
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models {
 
         public string SysDataSP { private get; set; } = "WebIT_Sys_NoncorporateLocation";
 
+        #if REPEAT // built in NoncorporateMaritalProfile.cs
         public string Search() {
             return SysDataSP + " @UserEntryKey=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey='" + Utils.GetSessionValue(Sessions.SessionID) + "' "
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString()))
@@ -177,6 +178,7 @@ namespace ErpWeb.Services.Models {
                  + (VerifiedBy_2 == null ? "" : ", @VerifiedBy_2=" + Utils.valNull(VerifiedBy_2.ToString()))
                  + (AdjoiningStreets_1 == null ? "" : ", @AdjoiningStreets_1='" + Utils.valNull(AdjoiningStreets_1, false));
         }
+        #endif
 
 
     }

@@ -7,8 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateLocation_Search
+    public partial class NoncorporateLocation_Search
     {
+        #if REPEAT // built in NoncorporateLocation_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateFK_1 { get; set; }
@@ -44,6 +45,7 @@ namespace ErpWeb.Services.Models
         public string AdjoiningStreets_1 { get; set; }
         public string AdjoiningStreets_2 { get; set; }
         string SysDataSP = "dar.pCRUD_NoncorporateMaritalProfile";
+        #endif
 
         public NoncorporateLocation_Search() { }
 

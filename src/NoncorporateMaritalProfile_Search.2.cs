@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateMaritalProfile_Search
+    public partial class NoncorporateMaritalProfile_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -89,6 +89,8 @@ namespace ErpWeb.Services.Models
         private string sysDataSP = A.OTWB.B(511151);
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
+        #if REPEAT // built in NoncorporateMaritalProfile_Search.cs
         public string Search() => A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (!NoncorporateFK_1.HasValue ? "" : A.OTWB.B(219484) + Utils.valNull(NoncorporateFK_1.ToString(), true)) + (!NoncorporateFK_2.HasValue ? "" : A.OTWB.B(219529) + Utils.valNull(NoncorporateFK_2.ToString(), true)) + (!MaritalStatusFK_1.HasValue ? "" : A.OTWB.B(490119) + Utils.valNull(MaritalStatusFK_1.ToString(), true)) + (!MaritalStatusFK_2.HasValue ? "" : A.OTWB.B(490166) + Utils.valNull(MaritalStatusFK_2.ToString(), true)) + (!EffectiveDate_1.HasValue ? "" : A.OTWB.B(256615) + Utils.valNull(Utils.ToDateString(EffectiveDate_1))) + (!EffectiveDate_2.HasValue ? "" : A.OTWB.B(256658) + Utils.valNull(Utils.ToDateString(EffectiveDate_2))) + (Notes_1 == null ? "" : A.OTWB.B(17503) + Utils.valNull(Notes_1, false)) + (!SpouseFK_1.HasValue ? "" : A.OTWB.B(511216) + Utils.valNull(SpouseFK_1.ToString(), true)) + (!SpouseFK_2.HasValue ? "" : A.OTWB.B(511249) + Utils.valNull(SpouseFK_2.ToString(), true)) + (!ChangeOfNameFK_1.HasValue ? "" : A.OTWB.B(326408) + Utils.valNull(ChangeOfNameFK_1.ToString(), true)) + (!ChangeOfNameFK_2.HasValue ? "" : A.OTWB.B(326453) + Utils.valNull(ChangeOfNameFK_2.ToString(), true)) + (!WeddingFK_1.HasValue ? "" : A.OTWB.B(380824) + Utils.valNull(WeddingFK_1.ToString(), true)) + (!WeddingFK_2.HasValue ? "" : A.OTWB.B(380859) + Utils.valNull(WeddingFK_2.ToString(), true)) + (!DivorceFK_1.HasValue ? "" : A.OTWB.B(381390) + Utils.valNull(DivorceFK_1.ToString(), true)) + (!DivorceFK_2.HasValue ? "" : A.OTWB.B(381425) + Utils.valNull(DivorceFK_2.ToString(), true));
+        #endif
     }
 }

@@ -3,11 +3,9 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using Newtonsoft.Json;
-using Rob;
 using ErpWeb;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.MyCode;
-using Services.Models;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
@@ -40,41 +38,77 @@ namespace ErpWeb.Services.Models
 		}
 		#region Attributes
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? NoncorporateFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? NoncorporateFK_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? MaritalStatusFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? MaritalStatusFK_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public DateTime? EffectiveDate_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public DateTime? EffectiveDate_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public string Notes_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public string Notes_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? SpouseFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? SpouseFK_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? ChangeOfNameFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? ChangeOfNameFK_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? WeddingFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? WeddingFK_2 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? DivorceFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
 		public int? DivorceFK_2 { get; set; }
+		#endif
 		
 		#endregion
 	}

@@ -1,11 +1,9 @@
-using ErpWeb.Services.Api;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Threading.Tasks;
-using UnitedExtensions;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateOccupation_Search
+    public partial class NoncorporateOccupation_Search
     {
         // ----------------------------------------------------------------------------------------
         // Model Does not have tbi_Register

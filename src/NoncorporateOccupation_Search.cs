@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateOccupation_Search
+    public partial class NoncorporateOccupation_Search
     {
+        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateFK_1 { get; set; }
@@ -20,11 +21,15 @@ namespace ErpWeb.Services.Models
         public decimal? AnnualIncome_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         private string sysDataSP = "[dbo].[uspFetchNoncorporateOccupation]";
 
+        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
         public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
         public string Search() => $@"EXEC { SysDataSP } @SessionUserFK = { Utils.GetSessionValue<int>(Sessions.UserEntryID) }, @SessionID = { Utils.GetSessionValue<int>(Sessions.SessionID, 0) }" +
                                   (EntryID_1.HasValue ? $", @EntryID_1 = { Utils.valNull(EntryID_1.ToString(), true) }" : "") +
                                   (EntryID_2.HasValue ? $", @EntryID_2 = { Utils.valNull(EntryID_2.ToString(), true) }" : "") +
@@ -39,5 +44,6 @@ namespace ErpWeb.Services.Models
                                   (AnnualIncome_1.HasValue ? $", @AnnualIncome_1 = { Utils.valNull(AnnualIncome_1.ToString(), true) }" : "") +
                                   (AnnualIncome_2.HasValue ? $", @AnnualIncome_2 = { Utils.valNull(AnnualIncome_2.ToString(), true) }" : "") +
                                   (Notes_1 != null ? $", @Notes_1 = { Utils.valNull(Notes_1) }" : "");
+        #endif
     }
 }

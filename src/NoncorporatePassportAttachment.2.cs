@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BaseModels;
-using ErpWeb.Services.Properties;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -9,13 +7,15 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNoncorporatePassportAttachment", Schema = "dbo")]
-    public class NoncorporatePassportAttachment
+    public partial class NoncorporatePassportAttachment
     {
         public string _SelectSQL { get { return A.OTWB.B(924725); } }
         public string _TableName { get { return A.OTWB.B(924660); } }
         public string _ModelName { get { return A.OTWB.B(924599); } }
         static string _SysDataSP = A.OTWB.B(925100);
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public NoncorporatePassportAttachment()
         {
@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
                     .Replace(A.OTWB.B(6461), "");
         }
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         [InverseProperty("NoncorporatePassportAttachmentNoncorporatePassportFKs")]
         [ForeignKey("NoncorporatePassportFK")]
         public virtual NoncorporatePassport NoncorporatePassportNoncorporatePassportFK
@@ -143,9 +144,11 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
 
         NoncorporatePassport _NoncorporatePassportNoncorporatePassportFK;
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         [InverseProperty("NoncorporatePassportAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual NoncorporatePassportAttachmentType NoncorporatePassportAttachmentTypeAttachmentType
@@ -160,36 +163,47 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
 
         NoncorporatePassportAttachmentType _NoncorporatePassportAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class NoncorporatePassportAttachment_Search
+    public partial class NoncorporatePassportAttachment_Search
     {
         public NoncorporatePassportAttachment_Search()
         {
@@ -239,6 +253,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AttachmentType_2 { get; set; }
         string _SysDataSP = A.OTWB.B(925100);
+        #if REPEAT // built in NoncorporatePassportAttachment.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public string Search()
         {
@@ -255,5 +270,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1 == null ? "" : A.OTWB.B(24357) + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : A.OTWB.B(24402) + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -3,14 +3,16 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
-using ErpWeb.Services.DTO;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in NoncorporatePassportAttachment.2.cs
     [Table("tbNoncorporatePassportAttachment", Schema = "dbo")]
+    #endif
     public partial class NoncorporatePassportAttachment
     {
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public NoncorporatePassportAttachment() { }
         private static string _SysDataSP = OTWB.B(925100);
         public string _ModelName { get { return OTWB.B(924599); } }
@@ -18,6 +20,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return OTWB.B(924725); } }
         private NoncorporatePassport _NoncorporatePassportNoncorporatePassportFK;
         private NoncorporatePassportAttachmentType _NoncorporatePassportAttachmentTypeAttachmentType;
+        #endif
 
 
         [InverseProperty("NoncorporatePassportAttachmentNoncorporatePassportFKs")]
@@ -62,6 +65,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false)
@@ -69,7 +73,9 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(15062), OTWB.B(8419))
                 .Replace(OTWB.B(6461), "");
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
@@ -79,7 +85,9 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(15067), OTWB.B(3604))
                 .Replace(OTWB.B(15074), OTWB.B(15079));
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419) + (EntryID < 1 ? OTWB.B(15109) : OTWB.B(15084) + EntryID.ToString() + OTWB.B(6461))
@@ -100,7 +108,9 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461))
                 + OTWB.B(16224);
         }
+        #endif
 
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
@@ -108,6 +118,7 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(16224), "")
                 .Replace(OTWB.B(6461), "");
         }
+        #endif
 
         public static string SysDataSP
         {
@@ -149,8 +160,10 @@ namespace ErpWeb.Services.Models
 
     public partial class NoncorporatePassportAttachment_Search
     {
+        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
         public NoncorporatePassportAttachment_Search() { }
         private string _SysDataSP = OTWB.B(925100);
+        #endif
         public string SysDataSP
         {
             set { _SysDataSP = value; }

@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
-using ErpWeb.Services.DTO;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models

@@ -6,7 +6,7 @@ using A;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporatePassport_Search
+    public partial class NoncorporatePassport_Search
     {
         #region SearchFields
 
@@ -229,11 +229,13 @@ namespace ErpWeb.Services.Models
         #endregion SearchFields
 
         private string _SysDataSP = OTWB.B(924501);
+        #if REPEAT // built in NoncorporatePassport_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (EntryID_1.HasValue ? OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) : "") + (NoncorporateFK_1.HasValue ? OTWB.B(219484) + Utils.valNull(NoncorporateFK_1.ToString(), true) : "") + (NoncorporateFK_2.HasValue ? OTWB.B(219529) + Utils.valNull(NoncorporateFK_2.ToString(), true) : "") + (AddressCountryFK_1.HasValue ? OTWB.B(238559) + Utils.valNull(AddressCountryFK_1.ToString(), true) : "") + (AddressCountryFK_2.HasValue ? OTWB.B(238608) + Utils.valNull(AddressCountryFK_2.ToString(), true) : "") + (PassportNumber_1 != null ? OTWB.B(924554) + Utils.valNull(PassportNumber_1, false) : "") + (DateIssued_1.HasValue ? OTWB.B(513560) + Utils.valNull(Utils.ToDateString(DateIssued_1)) : "") + (DateIssued_2.HasValue ? OTWB.B(513597) + Utils.valNull(Utils.ToDateString(DateIssued_2)) : "") + (ExpiryDate_1.HasValue ? OTWB.B(343441) + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "") + (ExpiryDate_2.HasValue ? OTWB.B(343478) + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "") + (DateCancelled_1.HasValue ? OTWB.B(265036) + Utils.valNull(Utils.ToDateString(DateCancelled_1)) : "") + (DateCancelled_2.HasValue ? OTWB.B(265079) + Utils.valNull(Utils.ToDateString(DateCancelled_2)) : "") + (DateVerified_1.HasValue ? OTWB.B(713485) + Utils.valNull(Utils.ToDateString(DateVerified_1)) : "") + (DateVerified_2.HasValue ? OTWB.B(713526) + Utils.valNull(Utils.ToDateString(DateVerified_2)) : "") + (VerifiedBy_1.HasValue ? OTWB.B(348369) + Utils.valNull(VerifiedBy_1.ToString(), true) : "") + (VerifiedBy_2.HasValue ? OTWB.B(348406) + Utils.valNull(VerifiedBy_2.ToString(), true) : "") + (Notes_1 != null ? OTWB.B(17503) + Utils.valNull(Notes_1, false) : "");
 
         }
+        #endif
     }
 }

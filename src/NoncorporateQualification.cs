@@ -8,7 +8,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.DTO;
+using static ErpWeb.Services.Models.DTO;
 using static ErpWeb.Services.MyCode.Utils;
 
 

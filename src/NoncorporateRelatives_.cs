@@ -7,11 +7,9 @@ using System.Globalization;
 using System.Web.Mvc;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using Rob;
 using ErpWeb;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.MyCode;
-using Services.Models;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {

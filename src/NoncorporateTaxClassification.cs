@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
         private int? _TaxAuthorityFK_2; 
 		private string _ = ""; 
 		public NoncorporateTaxClassification_Search() { }
+		#if REPEAT // built in NoncorporateTaxClassification_Search.cs
 		public string Search()
 		{
 			return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_X(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
@@ -256,5 +257,6 @@ namespace ErpWeb.Services.Models
 				(TaxAuthorityFK_1 == null ? "" : ",\r\n" + Utils.valNull(TaxAuthorityFK_1.ToString(), true)) +
 				(TaxAuthorityFK_2 == null ? "" : ",\r\n" + Utils.valNull(TaxAuthorityFK_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -1,17 +1,18 @@
 namespace ErpWeb.Services.Models
 {
-	using Common;
+	using static Common;
 	using ErpWeb.Services.MyCode;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Web;
 	using System.Web.Mvc;
 
-	public class NoncorporateTaxClassification_Search
+	public partial class NoncorporateTaxClassification_Search
 	{
 
 
 
+		#if REPEAT // built in NoncorporateTaxClassification.cs
 		private int? _EntryID_1;
 		private int? _NoncorporateFK_1;
 		private int? _TaxClassificationFK_1;
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
 		private int? _NoncorporateFK_2;
 		private int? _TaxClassificationFK_2;
 		private int? _TaxAuthorityFK_2;
+		#endif
 		private string _SysDataSP = "dbo.sysCreateData_tbNoncorporateTaxClassification";
 
 

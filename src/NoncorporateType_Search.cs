@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class NoncorporateType_Search
+    public partial class NoncorporateType_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = @"EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -19,9 +19,9 @@ namespace ErpWeb.Services.Models
         public int? AcctOfficer_1 { get; set; }
         [System.ComponentModel.DataAnnotations.Display(Name = @"EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = nameof(EntryID_1),
+        [GenericCompare(CompareToPropertyName = nameof(EntryID_1),
             ErrorMessage = "End value must be greater than or equal to start value",
-            OperatorName = ErpWeb.Services.Repositories.Common.GenericCompareOperator.GreaterThanOrEqual
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
         )]
         public int? EntryID_2 { get; set; }
 
@@ -31,17 +31,17 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.Display(Name = @"ParentFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = nameof(ParentFK_1),
+        [GenericCompare(CompareToPropertyName = nameof(ParentFK_1),
             ErrorMessage = "End value must be greater than or equal to start value",
-            OperatorName = ErpWeb.Services.Repositories.Common.GenericCompareOperator.GreaterThanOrEqual
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
         )]
         public int? ParentFK_2 { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = @"AcctOfficer")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = nameof(AcctOfficer_1),
+        [GenericCompare(CompareToPropertyName = nameof(AcctOfficer_1),
             ErrorMessage = "End value must be greater than or equal to start value",
-            OperatorName = ErpWeb.Services.Repositories.Common.GenericCompareOperator.GreaterThanOrEqual
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
         )]
         public int? AcctOfficer_2 { get; set; }
 

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Noncorporate_Search
+    public partial class Noncorporate_Search
     {
         public string SysDataSP { private get; set; } = cLookUpTable.USP_NONCORPORATE_K1;
 
@@ -322,6 +322,7 @@ namespace ErpWeb.Services.Models
         #endregion "Properties"
 
         #region "Methods"
+        #if REPEAT // built in Noncorporate_Search.cs
         public string Search()
         {
             return "EXEC @RT=" + SysDataSP
@@ -367,6 +368,7 @@ namespace ErpWeb.Services.Models
                      + (ReligionFK_1 == null ? "" : ", @ReligionFK_1=" + Utils.valNull(ReligionFK_1.ToString(), true))
                      + (ReligionFK_2 == null ? "" : ", @ReligionFK_2=" + Utils.valNull(ReligionFK_2.ToString(), true));
         }
+        #endif
         #endregion "Methods"
     }
 }

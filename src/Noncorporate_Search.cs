@@ -5,7 +5,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class Noncorporate_Search
     {
+        #if REPEAT // built in Noncorporate_Search.2.cs
         private string SysDataSP = "Noncorporate_SEARCH";
+        #endif
 
         public string Search()
         {

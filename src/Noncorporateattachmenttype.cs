@@ -1,5 +1,4 @@
 using ErpWeb.Services;
-using ErpWeb.Services.My_Code;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;

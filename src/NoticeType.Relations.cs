@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Repositories;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class NoticeType_Search
+    public partial class NoticeType_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = @"EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -12,9 +12,9 @@ namespace ErpWeb.Services.Models
 
         [System.ComponentModel.DataAnnotations.Display(Name = @"EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [ErpWeb.Services.MyCode.GenericCompare(CompareToPropertyName = nameof(EntryID_1),
+        [GenericCompare(CompareToPropertyName = nameof(EntryID_1),
             ErrorMessage = "End value must be greater than or equal to start value",
-            OperatorName = ErpWeb.Services.Repositories.Common.GenericCompareOperator.GreaterThanOrEqual
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual
         )]
         public int? EntryID_2 { get; set; }
 

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNotification", Schema="dbo")]
-    public class Notification
+    public partial class Notification
     {
         // PK
         [Display(Name = "Id")]
@@ -117,8 +117,10 @@ namespace ErpWeb.Services.Models
         /// fetched once and cached. The cache is not cleared when UserDataFK later changes. The
         /// lookup is expected to return at least one row.
         /// </summary>
+        #if REPEAT // built in NotificationModel.cs
         [ForeignKey("UserDataFK"), InverseProperty("NotificationUserDataFKs")]
         public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : (_UserDataUserDataFK == null ? _UserDataUserDataFK = DTO.UserData_X("?EntryID=" + UserDataFK + "")[0] : _UserDataUserDataFK); } }
+        #endif
 
         /// <summary>
         /// The field is static, so setting SysDataSP changes the procedure name for every later

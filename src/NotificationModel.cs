@@ -4,20 +4,33 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Notification.cs
     [Table("tbNotification", Schema = "dbo")]
+    #endif
     public partial class Notification
     {
+        #if REPEAT // built in Notification.cs
         public string _ModelName { get { return "Notification"; } }
+        #endif
 
+        #if REPEAT // built in Notification.cs
         public string _TableName { get { return "tbNotification"; } }
+        #endif
 
+        #if REPEAT // built in Notification.cs
         public string _SelectSQL { get { return $@"{{# select scripts #}}"; } }
+        #endif
 
+        #if REPEAT // built in Notification.cs
         private UserData _UserDataUserDataFK;
+        #endif
 
+        #if REPEAT // built in Notification.cs
         private static string _SysDataSP = $@"{{# data sp #}}";
+        #endif
 
         #region PARENTS PARAMETER
+        #if REPEAT // built in Notification.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?","").Replace("&", ", ").Replace("&", "");
@@ -47,6 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("&", "");
         }
+        #endif
         #endregion
 
         [ForeignKey("UserDataFK")]
@@ -62,6 +76,7 @@ namespace ErpWeb.Services.Models
                 else return null;
             }
         }
+        #if REPEAT // built in Notification.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, N'{MyCode.Utils.valNull(search)}', N'ALL', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -82,5 +97,6 @@ namespace ErpWeb.Services.Models
         {
             return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, N'{MyCode.Utils.valNull(search)}', N'NEXT', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Range criteria: each _1 property is the lower bound and the matching _2 property is the
     /// upper bound.
     /// </summary>
-    public class Notification_Search
+    public partial class Notification_Search
     {
         // PK
         [Display(Name = "EntryID")]
@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "sys_DataSP_Notification";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in Notification_Search.cs
         public string Search()
         {
             // Each bound is appended only when set. Notice_1 is appended whenever it is non-null,
@@ -77,5 +78,6 @@ namespace ErpWeb.Services.Models
             // default. A missing session user or session id is sent as "0".
             return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "") + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") + (!UserDataFK_1.HasValue ? "" : "&UserDataFK_1=" + Utils.valNull(UserDataFK_1.ToString(), true) + "") + (!UserDataFK_2.HasValue ? "" : "&UserDataFK_2=" + Utils.valNull(UserDataFK_2.ToString(), true) + "") + (Notice_1 == null ? "" : "&Notice_1=" + Utils.valNull(Notice_1) + "") + (!DateRead_1.HasValue ? "" : "&DateRead_1=" + Utils.valNull(Utils.ToDateString(DateRead_1)) + "") + (!DateRead_2.HasValue ? "" : "&DateRead_2=" + Utils.valNull(Utils.ToDateString(DateRead_2)) + "") + (!DateIssued_1.HasValue ? "" : "&DateIssued_1=" + Utils.valNull(Utils.ToDateString(DateIssued_1)) + "") + (!DateIssued_2.HasValue ? "" : "&DateIssued_2=" + Utils.valNull(Utils.ToDateString(DateIssued_2)) + "");
         }
+        #endif
     }
 }

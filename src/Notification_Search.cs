@@ -3,7 +3,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class Notification_Search
     {
+        #if REPEAT // built in Notification_Search.2.cs
         string _SysDataSP = $@"{{# data sp #}}";
+        #endif
 
         public Notification_Search()
         {

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extensions;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {

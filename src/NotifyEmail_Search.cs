@@ -1,4 +1,3 @@
-using ErpWeb.Services.Controllers.Api;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -9,8 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Security.Policy;
 using System.Web;
-using Common;
-using Controller_Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;

@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

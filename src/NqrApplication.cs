@@ -3,19 +3,22 @@ namespace ErpWeb.Services.Models
     using System;
 	using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-    using ErpWeb.Services.Common;
     using System.Threading.Tasks;
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Data.SqlClient;
 	using ErpWeb.Services.MyCode;
 	using System.Globalization;
     
+    #if REPEAT // built in Models.9.cs
     [Table("tbNqrApplication", Schema = "dbo")]
-    public class NqrApplication
+    #endif
+    public partial class NqrApplication
     {
+        #if REPEAT // built in Models.9.cs
         public NqrApplication()
         {
 		}
+        #endif
 	
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -65,19 +68,23 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef {get;set;}
         
+        #if REPEAT // built in Models.9.cs
         public string _ModelName{get{return "dbo.NqrApplication";}}
         public string _TableName{get{return "dbo.tbNqrApplication";}}
         public string _SelectSQL{get{return "SELECT * FROM tbNqrApplication";}}
+        #endif
         public override string ToString()
         {
             string st = ToStringUrlParameters().Replace("?", "").Replace("=", ":").Replace("DateTime:", "");
             return st;
         }
+        #if REPEAT // built in Models.9.cs
         public string ToStringJson(bool withParents = true)
         {
             string st = ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("DateTime:", "").Replace("{", "").Replace("}", "");
             return st;
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
 	        string st = "?"
@@ -131,6 +138,7 @@ namespace ErpWeb.Services.Models
             }
 	    }
 	
+        #if REPEAT // built in Models.9.cs
         private static string _SysDataSP = "NqrApplication_CRUD";
         public static string SysDataSP
         {
@@ -143,6 +151,7 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string st = "{ exec " + SysDataSP + " 'NqrApplication.All', '"
@@ -191,7 +200,7 @@ namespace ErpWeb.Services.Models
 	    }
     }
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class NqrApplication_Search
+    public partial class NqrApplication_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -229,6 +238,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "CustomerFK_1")]
         public int? CustomerFK_2 { get; set; }
 
+        #if REPEAT // built in Models.9.cs
         private string _SysDataSP = "NqrApplication_CRUD";
         public string SysDataSP
         {
@@ -256,5 +266,6 @@ namespace ErpWeb.Services.Models
 	            + (!CustomerFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true));
 	        return st;
 	    }
+        #endif
     }
 }

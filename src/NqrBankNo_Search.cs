@@ -6,7 +6,6 @@ using System.Web.Mvc;
  
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Utility;
 
 namespace ErpWeb.Services.Models
 {

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbNqrIssuedAttachment", Schema = "dbo")]
-    public class NqrIssuedAttachment
+    public partial class NqrIssuedAttachment
     {
         public NqrIssuedAttachment() { }
 
@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        #if REPEAT // built in NqrIssuedAttachment.cs
         [InverseProperty("NqrIssuedAttachmentNqrIssuedFKs"), ForeignKey("NqrIssuedFK")]
         public virtual NqrIssued NqrIssuedNqrIssuedFK
         {
@@ -74,7 +75,9 @@ namespace ErpWeb.Services.Models
                 return NqrIssuedFK <= 0 ? null : _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X(A.OTWB.B(1350389) + NqrIssuedFK.ToString())[0]);
             }
         }
+        #endif
         private NqrIssued _NqrIssuedNqrIssuedFK;
+        #if REPEAT // built in NqrIssuedAttachment.cs
         [InverseProperty("NqrIssuedAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual NqrIssuedAttachmentType NqrIssuedAttachmentTypeAttachmentType
         {
@@ -83,6 +86,7 @@ namespace ErpWeb.Services.Models
                 return !AttachmentType.HasValue ? null : _NqrIssuedAttachmentTypeAttachmentType ?? (_NqrIssuedAttachmentTypeAttachmentType = DTO.NqrIssuedAttachmentType_X(A.OTWB.B(1350486) + AttachmentType.ToString())[0]);
             }
         }
+        #endif
         private NqrIssuedAttachmentType _NqrIssuedAttachmentTypeAttachmentType;
         #region Methods
 
@@ -96,10 +100,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
+        #if REPEAT // built in NqrIssuedAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (EntryID < 1 ? A.OTWB.B(15109) : A.OTWB.B(15084) + EntryID + A.OTWB.B(6461)) + (NqrIssuedFK < 1 ? "" : (withParents ? A.OTWB.B(1350356) + NqrIssuedNqrIssuedFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607) : A.OTWB.B(1350323) + NqrIssuedFK + A.OTWB.B(6461))) + (string.IsNullOrEmpty(Filename) ? A.OTWB.B(23574) : A.OTWB.B(23547) + Filename + A.OTWB.B(6461)) + (!FileSize.HasValue ? A.OTWB.B(23630) : A.OTWB.B(23603) + FileSize + A.OTWB.B(6461)) + (string.IsNullOrEmpty(MimeType) ? A.OTWB.B(23686) : A.OTWB.B(23659) + MimeType + A.OTWB.B(6461)) + (string.IsNullOrEmpty(Notes) ? A.OTWB.B(15845) : A.OTWB.B(15824) + Notes + A.OTWB.B(6461)) + (!AttachmentType.HasValue ? "" : (withParents ? A.OTWB.B(23754) + NqrIssuedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + A.OTWB.B(3607) : A.OTWB.B(23715) + AttachmentType + A.OTWB.B(6461))) + (!CreatedBy.HasValue ? A.OTWB.B(15897) : A.OTWB.B(15868) + CreatedBy + A.OTWB.B(6461)) + (!CreatedOn.HasValue ? A.OTWB.B(15957) : A.OTWB.B(15928) + CreatedOn + A.OTWB.B(6461)) + (!UpdatedBy.HasValue ? A.OTWB.B(16017) : A.OTWB.B(15988) + UpdatedBy + A.OTWB.B(6461)) + (!UpdatedOn.HasValue ? A.OTWB.B(16077) : A.OTWB.B(16048) + UpdatedOn + A.OTWB.B(6461)) + A.OTWB.B(16108) + IsDeleted + A.OTWB.B(16137) + SysRowVersion + A.OTWB.B(6461) + (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) + A.OTWB.B(16224);
         }
+        #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
@@ -142,11 +148,14 @@ namespace ErpWeb.Services.Models
                 return A.OTWB.B(1350242);
              }
         }
+        #if REPEAT // built in NqrIssuedAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
@@ -163,6 +172,7 @@ namespace ErpWeb.Services.Models
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion    
 

@@ -6,9 +6,12 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in NqrIssuedAttachment.2.cs
     [Table("tbNqrIssuedAttachment", Schema = "dbo")]
-    public class NqrIssuedAttachment
+    #endif
+    public partial class NqrIssuedAttachment
     {
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public int EntryID { get; set; }
         public int NqrIssuedFK { get; set; }
         public string Filename { get; set; }
@@ -23,10 +26,14 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         private NqrIssued _NqrIssuedNqrIssuedFK;
         private NqrIssuedAttachmentType _NqrIssuedAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public string _ModelName
         {
             get
@@ -34,7 +41,9 @@ namespace ErpWeb.Services.Models
                 return "NqrIssuedAttachment";
             }
         }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public string _TableName
         {
             get
@@ -42,7 +51,9 @@ namespace ErpWeb.Services.Models
                 return "tbNqrIssuedAttachment";
             }
         }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public string _SelectSQL
         {
             get
@@ -50,16 +61,21 @@ namespace ErpWeb.Services.Models
                 return "SELECT * FROM NqrIssuedAttachment_vw";
             }
         }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().ToString().Replace("\"", "'").Replace("@", "").Replace("{", "");
         }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("@", "").Replace("{", "").Replace(":", ":\"").Replace(",", "\",");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -83,10 +99,12 @@ namespace ErpWeb.Services.Models
             return val;
         }
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().ToString().Replace("@", "").Replace("}", "").Replace("{", "");
         }
+        #endif
 
         [InverseProperty("NqrIssuedAttachmentNqrIssuedFKs")]
         [ForeignKey("NqrIssuedFK")]
@@ -110,7 +128,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in NqrIssuedAttachment.2.cs
         public static string SysDataSP { private get; set; } = "dbo.pErpDataService";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -3,8 +3,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class NqrIssuedAttachment_Search
+    public partial class NqrIssuedAttachment_Search
     {
+        #if REPEAT // built in NqrIssuedAttachment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NqrIssuedFK_1 { get; set; }
@@ -16,8 +17,11 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in NqrIssuedAttachment_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.pErpDataService";
+        #endif
 
 
         public string Search()

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class NqrIssued_Search
+    public partial class NqrIssued_Search
     {
         public NqrIssued_Search()
         {

@@ -4,8 +4,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class NqrIssued_Search
+    public partial class NqrIssued_Search
     {
+        #if REPEAT // built in NqrIssued_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NqrApplicationFK_1 { get; set; }
@@ -31,10 +32,14 @@ namespace ErpWeb.Services.Models
         public string CustomerAccountNumber_1 { get; set; }
         public int? BankNameFK_1 { get; set; }
         public int? BankNameFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in NqrIssued_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.pErpDataService";
+        #endif
 
 
+        #if REPEAT // built in NqrIssued_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -66,5 +71,6 @@ namespace ErpWeb.Services.Models
                 + (BankNameFK_1 == null ? "" : ", @BankNameFK_1 = " + Utils.valNull(BankNameFK_1.ToString(), true))
                 + (BankNameFK_2 == null ? "" : ", @BankNameFK_2 = " + Utils.valNull(BankNameFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -6,8 +6,6 @@ using System.Collections;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using MM = ErpWeb.Services.MyCode.MM;
-using SP = ErpWeb.Services.MyCode.SP;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class NuisanceType_Search
+	public partial class NuisanceType_Search
 	{
 		int? _EntryID_1;
 		string _NuisanceTypeName_1;
@@ -128,10 +128,12 @@ namespace ErpWeb.Services.Models
 			set { _PostingChartFK_2 = value; }
 		}
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#if REPEAT // built in NuisanceType_Search.cs
 		public string Search()
 		{
 			return global::A.OTWB.B(5722)+SysDataSP+global::A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))+global::A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))+(EntryID_1 == null ? "" : global::A.OTWB.B(16669)+Utils.valNull(EntryID_1.ToString(), true))+(EntryID_2 == null ? "" : global::A.OTWB.B(16700)+Utils.valNull(EntryID_2.ToString(), true))+(NuisanceTypeName_1 == null ? "" : global::A.OTWB.B(514108)+Utils.valNull(NuisanceTypeName_1, false))+(ViolationCount_1 == null ? "" : global::A.OTWB.B(514157)+Utils.valNull(ViolationCount_1.ToString(), true))+(ViolationCount_2 == null ? "" : global::A.OTWB.B(514202)+Utils.valNull(ViolationCount_2.ToString(), true))+(ViolationFee_1 == null ? "" : global::A.OTWB.B(514247)+Utils.valNull(ViolationFee_1.ToString(), true))+(ViolationFee_2 == null ? "" : global::A.OTWB.B(514288)+Utils.valNull(ViolationFee_2.ToString(), true))+(CurrencyFK_1 == null ? "" : global::A.OTWB.B(190519)+Utils.valNull(CurrencyFK_1.ToString(), true))+(CurrencyFK_2 == null ? "" : global::A.OTWB.B(190556)+Utils.valNull(CurrencyFK_2.ToString(), true))+(PayWithinDays_1 == null ? "" : global::A.OTWB.B(514329)+Utils.valNull(PayWithinDays_1.ToString(), true))+(PayWithinDays_2 == null ? "" : global::A.OTWB.B(514372)+Utils.valNull(PayWithinDays_2.ToString(), true))+(RevenueFK_1 == null ? "" : global::A.OTWB.B(236471)+Utils.valNull(RevenueFK_1.ToString(), true))+(RevenueFK_2 == null ? "" : global::A.OTWB.B(236506)+Utils.valNull(RevenueFK_2.ToString(), true))+(PostingChartFK_1 == null ? "" : global::A.OTWB.B(17413)+Utils.valNull(PostingChartFK_1.ToString(), true))+(PostingChartFK_2 == null ? "" : global::A.OTWB.B(17458)+Utils.valNull(PostingChartFK_2.ToString(), true));
 		}
+		#endif
 		string _SysDataSP = global::A.OTWB.B(514071);
 	}
 }

@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class NuisanceType_Search
+    public partial class NuisanceType_Search
     {
         public string Search()
         {
@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in NuisanceType_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string NuisanceTypeName_1 { get; set; }
@@ -45,7 +46,10 @@ namespace ErpWeb.Services.Models
         public int? RevenueFK_2 { get; set; }
         public int? PostingChartFK_1 { get; set; }
         public int? PostingChartFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in NuisanceType_Search.2.cs
         private string SysDataSP = "SP_NuisanceType_Search";
+        #endif
     }
 }

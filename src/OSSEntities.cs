@@ -156,9 +156,12 @@ namespace ErpWeb.Services.Models
 
 
 
+    #if REPEAT // built in ContactUs.cs
     [Table("tbContactUs", Schema = "dbo")]
-    public class ContactUs
+    #endif
+    public partial class ContactUs
     {
+        #if REPEAT // built in ContactUs.cs
         public int EntryID { get; set; }             
         public string FirstName { get; set; }
         public string LastName { get; set; }
@@ -172,13 +175,16 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
 
         private static string _ModelSQL = "";
 
 
+        #if REPEAT // built in ContactUs.cs
         public string _ModelName { get { return "ContactUs"; } }
         public string _TableName { get { return "tbContactUs"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwContactUs]"; } }
+        #endif
 
 
         public override string ToString()
@@ -186,10 +192,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(false).Replace(",", ";").Replace(":", "'").Replace(@"""", "");
         }
 
+        #if REPEAT // built in ContactUs.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(",", ";").Replace(":", "'").Replace(@"{", "(").Replace(@"}", ")").Replace(@"""", "");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -259,11 +267,14 @@ namespace ErpWeb.Services.Models
 
     } 
 
-    public class ContactUs_Search
+    public partial class ContactUs_Search
     {
+        #if REPEAT // built in ContactUs_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ContactUs_Search.cs
         public string FirstName_1 { get; set; }
         public string LastName_1 { get; set; }
         public string TelephoneNumber_1 { get; set; }
@@ -276,11 +287,14 @@ namespace ErpWeb.Services.Models
         public string Email_2 { get; set; }
         public string Subject_2 { get; set; }
         public string Body_2 { get; set; }
+        #endif
 
         private string _ModelSQL = "";
 
 
+            #if REPEAT // built in ContactUs_Search.cs
             public ContactUs_Search() {}
+            #endif
 
             public string Search()
             {

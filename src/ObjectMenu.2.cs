@@ -4,13 +4,12 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbObjectMenu", Schema = "dbo")]
-    public class ObjectMenu
+    public partial class ObjectMenu
     {
 
         public ObjectMenu()
@@ -221,6 +220,7 @@ namespace ErpWeb.Services.Models
                             .Replace("\n", "\\n");
         }
 
+        #if REPEAT // built in ObjectMenu.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
@@ -263,17 +263,21 @@ namespace ErpWeb.Services.Models
                    (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                      "#";
                  }
+        #endif
 
+        #if REPEAT // built in ObjectMenu.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("#", "").Replace("=", ""); ;
         }
+        #endif
 
 
         #region "Objects"
 
         private Objects _ObjectsObjectsFK;
 
+        #if REPEAT // built in ObjectMenu.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ObjectsFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("ObjectMenuObjectsFKs")]
         public virtual Objects ObjectsObjectsFK {
@@ -283,6 +287,7 @@ namespace ErpWeb.Services.Models
                 return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("and IsDeleted = 0 and EntryID = " + ObjectsFK)[0]);
             }
         }
+        #endif
 
         #endregion
 
@@ -364,6 +369,7 @@ namespace ErpWeb.Services.Models
 
         private Category _CategoryCategoryFK;
 
+        #if REPEAT // built in ObjectMenu.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CategoryFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("ObjectMenuCategoryFKs")]
         public virtual Category CategoryCategoryFK {
@@ -373,6 +379,7 @@ namespace ErpWeb.Services.Models
                 return _CategoryCategoryFK ?? (_CategoryCategoryFK = DTO.Category_X("and IsDeleted = 0 and EntryID = " + CategoryFK)[0]);
             }
         }
+        #endif
 
         #endregion
 

@@ -7,29 +7,37 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ObjectMenu.2.cs
 	[Table("tbObjectMenu", Schema = "dbo")]
-	public class ObjectMenu
+	#endif
+	public partial class ObjectMenu
 	{
 
       
+        #if REPEAT // built in ObjectMenu.2.cs
         public string _ModelName => "ObjectMenu"; 
         public string _TableName => "tbObjectMenu"; 
         public string _SelectSQL => "Select ObjectMenu.*, FROM tbObjectMenu as ObjectMenu" +
             " left outer join tbObjects as ObjectMenu_ObjectsFK on ObjectMenu_ObjectsFK.EntryID = ObjectMenu.ObjectsFK ";
+        #endif
 
 
 
+        #if REPEAT // built in ObjectMenu.2.cs
         public override string ToString() // JSON format
         {
             return ToStringUrlParameters().Replace("\":\"", "\":").Replace("\",\"", ",\"").Replace("\"}", "}");
         }
+        #endif
 
+        #if REPEAT // built in ObjectMenu.2.cs
         public string ToStringJson(bool withParents = true)  
         {
             return 
                 ToStringUrlParameters(withParents).Replace("\":\"", "\":").Replace("\",\"", ",\"")
                 .Replace(@"'", @"\'").Replace(@"/'", @"'").Replace(@"\r\n", @" ");
         }
+        #endif
 
 
         public string ToStringUrlParameters(bool withParents = false) // JSON format
@@ -94,6 +102,7 @@ namespace ErpWeb.Services.Models
 
 
         #region For EF, the One of many models -> List of dependent child models
+        #if REPEAT // built in ObjectMenu.2.cs
         public virtual async Task<ICollection<DashboardProcedures>> DashboardProceduresObjectMenuFKs(string sqlFilter = "")
         {
              List<DashboardProcedures> _DashboardProceduresObjectMenuFKs = DTO.DashboardProcedures_X("SELECT DashboardProcedures.* FROM tbDashboardProcedures as DashboardProcedures WHERE ObjectMenuFK = \"" + EntryID + "\"" + sqlFilter);
@@ -114,6 +123,7 @@ namespace ErpWeb.Services.Models
              List<XSysClientMenu> _XSysClientMenuObjectMenuFKs = DTO.XSysClientMenu_X("SELECT XSysClientMenu.* FROM tbXSysClientMenu as XSysClientMenu WHERE ObjectMenuFK = \"" + EntryID + "\"" + sqlFilter);
             return _XSysClientMenuObjectMenuFKs;
         }
+        #endif
 
         #endregion For EF, the One of many models -> List of dependent child models
 
@@ -122,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         #region For EF, the One parent models
 
+        #if REPEAT // built in ObjectMenu.2.cs
         public int EntryID { get; set; } // Primary key
         public int ObjectsFK { get; set; }
         public string MenuName { get; set; }
@@ -160,6 +171,7 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
         [InverseProperty("ObjectMenuObjectsFKs")]
         [ForeignKey("ObjectsFK")]
@@ -184,7 +196,9 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in ObjectMenu.2.cs
         private Objects _ObjectsObjectsFK;
+        #endif
 
         [InverseProperty("ObjectMenuCategoryFKs")]
         [ForeignKey("CategoryFK")]
@@ -209,7 +223,9 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in ObjectMenu.2.cs
         private Category _CategoryCategoryFK;
+        #endif
 
 
         #endregion For EF, the One parent models
@@ -217,16 +233,20 @@ namespace ErpWeb.Services.Models
 
         #region SSP METHODS _ static calls  
 
+        #if REPEAT // built in ObjectMenu.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)                        => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +                           " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "")                                              => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "")                                               => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "")                                           => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +   " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "")                                               => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +    " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
   
         #endregion SSP METHODS _ STATIC CALLS  
 
+        #if REPEAT // built in ObjectMenu.2.cs
         private static string SysDataSP = "SP_ObjectMenu";
+        #endif
 
     }
 }

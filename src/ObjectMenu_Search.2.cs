@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Object "ObjectMenu" based on Table:"ObjectMenu"
     /// </summary>
-    public class ObjectMenu_Search
+    public partial class ObjectMenu_Search
     {
         
         #region Field Declarations
@@ -144,9 +144,11 @@ namespace ErpWeb.Services.Models
         
         #region Constructors
         
+        #if REPEAT // built in ObjectMenu_Search.cs
         public ObjectMenu_Search()
         {
         }
+        #endif
         
         #endregion
         

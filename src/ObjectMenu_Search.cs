@@ -138,11 +138,15 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SqlAction_1 field
+        #if REPEAT // built in ObjectMenu_Search.2.cs
         private string _sqlAction_1;
+        #endif
         #endregion
 
         #region SqlAction_2 field
+        #if REPEAT // built in ObjectMenu_Search.2.cs
         private string _sqlAction_2;
+        #endif
         #endregion
 
         #region CategoryFK_1 field
@@ -266,6 +270,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Search
+        #if REPEAT // built in ObjectMenu_Search.2.cs
         public string Search()
         {
             return SysDataSP
@@ -312,6 +317,7 @@ namespace ErpWeb.Services.Models
                 + (this.DashboardDelayMinutes_2 != null ? "\r\n, @DashboardDelayMinutes_2 = " + Utils.valNull(this.DashboardDelayMinutes_2.ToString(), true) + "" : "")
                 + (this.Notes_1 != null ? "\r\n, @Notes_1 = " + Utils.valNull(this.Notes_1, false) + "" : "");
         }
+        #endif
         #endregion
     }
     #endregion

@@ -6,7 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class ObjectRole_Search
+    public partial class ObjectRole_Search
     {
         
         [Display(Name = "EntryID")]
@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in ObjectRole.cs
         public string Search()
         {
             string SearchQuery =
@@ -99,5 +100,6 @@ namespace ErpWeb.Services.Models
                                 ;
             return SearchQuery;
         }
+        #endif
     }
 }

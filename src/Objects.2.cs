@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
     // EF
     // https://www.entityframeworktutorial.net/code-first/configure-property-mappings-in-code-first.aspx
     [Table("tbObjects", Schema = "dbo")]
-    public class Objects {
+    public partial class Objects {
         public Objects() {}
         static string _SysDataSP = @"Core.sp_Get_DataObjectObjects";
 		
@@ -191,11 +191,16 @@ namespace ErpWeb.Services.Models {
         public string _ModelName { get { return "Objects"; } }
         public string _TableName { get { return "tbObjects"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbObjects] WHERE (EntryID='$EntryID') "; } }
+        #if REPEAT // built in Objects.cs
         public override string ToString() { return ToStringUrlParameters().Replace("AND","&").Replace("?","").Replace("'",""); }
+        #endif
 
         /// ToStringJson use at client side
+        #if REPEAT // built in Objects.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("AND", "&").Replace("?", "").Replace("'","\"").Replace("\"\"","").Replace("=\"=","\"="); }// double quotes can mess up ms sql insert if one comes between two words
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public string ToStringUrlParameters(bool withParents = false) { return "?"
 /*EntryID*/+ (EntryID < 1 ? "" : "EntryID='" + EntryID + "' ")
 /*ObjectName*/+ (String.IsNullOrEmpty(ObjectName)  ? "": "AND ObjectName='"+ObjectName+"' ")
@@ -255,45 +260,80 @@ namespace ErpWeb.Services.Models {
 /*IconPath2*/+ (String.IsNullOrEmpty(IconPath2)  ? "": "AND IconPath2='"+IconPath2+"' ")
 /*IsMultipleUpdateAllowed*/+"AND IsMultipleUpdateAllowed="+IsMultipleUpdateAllowed
 ;}
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("AND", "").Replace("'", "");
         }
+        #endif
 
         #region Objects Relation
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ApplicationItem>> ApplicationItemObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ApplicationItem("SELECT * FROM [dbo].[tbApplicationItem] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BankReconcilingItems("SELECT * FROM [dbo].[tbBankReconcilingItems] " + " WHERE(BankTransactionFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<BankTransactionObject>> BankTransactionObjectObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BankTransactionObject("SELECT * FROM [dbo].[tbBankTransactionObject] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<BillDetails>> BillDetailsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BillDetails("SELECT * FROM [dbo].[tbBillDetails] " + " WHERE(Description = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BroadcastObjects("SELECT * FROM [dbo].[tbBroadcastObjects] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<DataChangeRequest>> DataChangeRequestObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.DataChangeRequest("SELECT * FROM [dbo].[tbDataChangeRequest] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ExpectedDeposit("SELECT * FROM [dbo].[tbExpectedDeposit] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<IceCheck>> IceCheckObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.IceCheck("SELECT * FROM [dbo].[tbIceCheck] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<IcePayment>> IcePaymentObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.IcePayment("SELECT * FROM [dbo].[tbIcePayment] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ObjectMenu>> ObjectMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectMenu("SELECT * FROM [dbo].[tbObjectMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ObjectRole>> ObjectRoleObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectRole("SELECT * FROM [dbo].[tbObjectRole] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ObjectsLinks>> ObjectsLinksObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectsLinks("SELECT * FROM [dbo].[tbObjectsLinks] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<ObjectsMenu>> ObjectsMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectsMenu("SELECT * FROM [dbo].[tbObjectsMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<SelectionRows>> SelectionRowsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.SelectionRows("SELECT * FROM [dbo].[tbSelectionRows] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.WsSynenexUploadPmtSchHdr("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchHdr] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
+        #if REPEAT // built in Objects.cs
         public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.WsSynenexUploadPmtSchIn("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchIn] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        #endif
 
 
         #endregion
@@ -303,8 +343,10 @@ namespace ErpWeb.Services.Models {
         /// This FK references the primary key in category table
         /// Each Objects record must have a reference to a single parent in category table so use virtual property with singular name. 
         /// Use the ForeignKey Data Annotation in the Database for database level FK preventing deletes to parent table if child exist in this table.
+        #if REPEAT // built in Objects.cs
         [ForeignKey("CategoryFK"), InverseProperty("ObjectsCategoryFKs")]
         public virtual Category CategoryCategoryFK { get { return CategoryFK == null ?null: _Category ?? (_Category = DTO.Category_X("SELECT * FROM [dbo].[tbCategory] WHERE EntryID = " + this.CategoryFK.ToString())[0]); } }
+        #endif
 
         Category _Category;
         #endregion
@@ -314,19 +356,29 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         /// <summary> Get All Call This Function To Query StoreProcedures</summary>
+        #if REPEAT // built in Objects.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
+        #if REPEAT // built in Objects.cs
         public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
+        #if REPEAT // built in Objects.cs
         public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 0 ," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
+        #if REPEAT // built in Objects.cs
         public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
+        #if REPEAT // built in Objects.cs
         public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         #endregion
         #endregion

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     using global::System.ComponentModel.DataAnnotations;
 
 
-    public class Objects_Search
+    public partial class Objects_Search
     {
         public Objects_Search()
         {                                       
@@ -391,6 +391,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "Objects_SEARCH";
 
+        #if REPEAT // built in Objects_Search.cs
         public string Search()
         {
             var sql =
@@ -461,6 +462,7 @@ namespace ErpWeb.Services.Models
 
             return sql;
         }
+        #endif
 
     }
 }

@@ -3,7 +3,6 @@ using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using ErpWeb.Services.MyCode;
-using DB = ErpWeb.Services.MyData.Objects;
 using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models

@@ -15,7 +15,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbOccupation", Schema = "dbo")]
-    public class Occupation
+    public partial class Occupation
     {
         // ----------------------------------------------------------------------------------------
         // Fields

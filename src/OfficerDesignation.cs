@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using Microsoft.EntityFrameworkCore;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-	public class OnlineJobItem_Search
+	public partial class OnlineJobItem_Search
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private Int32? _EntryID_1;

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Filter model for job items. Each field with a _1 or _2 suffix is sent under its own key.
     /// </summary>
-    public class OnlineJobItem_Search
+    public partial class OnlineJobItem_Search
     {
         /// <summary>
         /// Default procedure name sent as the "Search" value. It is stored per instance, so setting
@@ -20,7 +20,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Callers can set this but not read it back. Only Search() reads it.
         /// </summary>
+        #if REPEAT // built in OnlineJobItem_Search.2.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+        #endif
 
 
         /// <summary>
@@ -29,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// SessionID and EntryID_1. Session values are read at call time, so each call reflects the
         /// current session.
         /// </summary>
+        #if REPEAT // built in OnlineJobItem_Search.2.cs
         public string Search()
         {
             return "{\"Search\": \"" + SysDataSP + "\"" +
@@ -53,7 +56,9 @@ namespace ErpWeb.Services.Models
                     + (ParentFK_1 == null ? "" : ",\"ParentFK_1\": \"" + Utils.valNull(ParentFK_1.ToString(), true))
                     + (ParentFK_2 == null ? "" : ",\"ParentFK_2\": \"" + Utils.valNull(ParentFK_2.ToString(), true));
         }
+        #endif
 
+        #if REPEAT // built in OnlineJobItem_Search.2.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> OnlineJobFK_1 { get; set; }
@@ -72,6 +77,7 @@ namespace ErpWeb.Services.Models
         public Nullable<System.DateTime> DateCompleted_2 { get; set; }
         public Nullable<int> ParentFK_1 { get; set; }
         public Nullable<int> ParentFK_2 { get; set; }
+        #endif
 
 
 

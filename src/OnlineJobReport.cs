@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
     /// Filter model for job reports. Null fields are omitted in the same way as in the job item
     /// filter.
     /// </summary>
-    public class OnlineJobReport_Search
+    public partial class OnlineJobReport_Search
     {
         /// <summary>
         /// The procedure name is set per instance, unlike the static one on OnlineJobReport.
@@ -248,7 +248,9 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "spMyData";
         public OnlineJobReport_Search() { }
 
+        #if REPEAT // built in OnlineJobReport_Search.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+        #endif
 
 
         /// <summary>
@@ -275,6 +277,7 @@ namespace ErpWeb.Services.Models
                     + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true));
         }
 
+        #if REPEAT // built in OnlineJobReport_Search.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> OnlineJobItemFK_1 { get; set; }
@@ -289,6 +292,7 @@ namespace ErpWeb.Services.Models
         public Nullable<decimal> SalaryDue_2 { get; set; }
         public Nullable<int> IcePaymentFK_1 { get; set; }
         public Nullable<int> IcePaymentFK_2 { get; set; }
+        #endif
 
 
 

@@ -8,13 +8,18 @@ namespace ErpWeb.Services.Models {
 /// <summary>
 /// Model for tbOnlineJobReportAttachment
 /// </summary>
+#if REPEAT // built in tbOnlineJobReportAttachment.cs
 [Table("tbOnlineJobReportAttachment", Schema = "dbo")]
+#endif
 public partial class OnlineJobReportAttachment {
 private OnlineJobReport _OnlineJobReportOnlineJobReportFK;
 private OnlineJobReportAttachmentType _OnlineJobReportAttachmentTypeAttachmentType;
+#if REPEAT // built in tbOnlineJobReportAttachment.cs
 public OnlineJobReportAttachment() {
 }
+#endif
 static private string _SysDataSP = global::A.OTWB.B(1335989);
+#if REPEAT // built in tbOnlineJobReportAttachment.cs
 public string _ModelName {
 get { return global::A.OTWB.B(1335506); }
 }
@@ -51,6 +56,7 @@ return "{"
 public string ToStringUrl() {
 return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("'·", "");
 }
+#endif
 [InverseProperty("OnlineJobReportAttachmentOnlineJobReportFKs")]
 [ForeignKey("OnlineJobReportFK")]
 public virtual OnlineJobReport OnlineJobReportOnlineJobReportFK {
@@ -71,6 +77,7 @@ return null;
 return _OnlineJobReportAttachmentTypeAttachmentType = _OnlineJobReportAttachmentTypeAttachmentType ?? DTO.OnlineJobReportAttachmentType_X(global::A.OTWB.B(1335904) + AttachmentType.ToString())[0];
 }
 }
+#if REPEAT // built in tbOnlineJobReportAttachment.cs
 public static string SysDataSP {
 private get { return _SysDataSP; }
 set { _SysDataSP = value; }
@@ -90,6 +97,7 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 public static string RowNext(int id, string search = "") {
 return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
 }
 
 /// <summary>
@@ -99,6 +107,7 @@ public partial class OnlineJobReportAttachment_Search {
 public OnlineJobReportAttachment_Search() {
 }
 string _SysDataSP = global::A.OTWB.B(1335989);
+#if REPEAT // built in tbOnlineJobReportAttachment.cs
 public string SysDataSP {
 private get { return _SysDataSP; }
 set { _SysDataSP = value; }
@@ -116,6 +125,7 @@ public string Search() {
  + (AttachmentType_1 == null  ?  "" : global::A.OTWB.B(24357) + MyCode.Utils.valNull(AttachmentType_1.ToString(),true))
  + (AttachmentType_2 == null  ?  "" : global::A.OTWB.B(24402) + MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
 }
+#endif
 }
 #endregion
 }

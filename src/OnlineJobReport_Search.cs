@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// below or in code.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class OnlineJobReport_Search
+    public partial class OnlineJobReport_Search
     {
         private Int32? _EntryID_1;
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -166,13 +166,16 @@ namespace ErpWeb.Services.Models
         /// Only code can change this value, because binding is excluded on the class. Search is its
         /// only reader here.
         /// </summary>
+        #if REPEAT // built in OnlineJobReport.cs
         private String _SysDataSP = $"SZRl.KNbN";
+        #endif
         public String SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in OnlineJobReport.cs
         public string Search()
         {
             // Numeric filters pass true to valNull. Dates are first formatted by ToDateString and
@@ -191,5 +194,6 @@ namespace ErpWeb.Services.Models
                 + ((IcePaymentFK_1.HasValue) ? $",  @IcePaymentFK={Utils.valNull(IcePaymentFK_1.ToString(), true)}" : "")
                 + ((IcePaymentFK_2.HasValue) ? $",  @IcePaymentFK_To={Utils.valNull(IcePaymentFK_2.ToString(), true)}" : "");
         }
+        #endif
     }
 }

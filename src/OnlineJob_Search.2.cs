@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-public   class OnlineJob_Search
+public   partial class OnlineJob_Search
 {
 public OnlineJob_Search()
 {

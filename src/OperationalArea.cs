@@ -8,12 +8,15 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // OPERACIONA DELOBLAST TABELA
+    #if REPEAT // built in MessagesModel.cs
     [Table("tbOperationalArea", Schema = "dbo")]
-    public class OperationalArea
+    #endif
+    public partial class OperationalArea
     {
         public OperationalArea()
         {
         }
+        #if REPEAT // built in MessagesModel.cs
         public int EntryID { get; set; }
         public string OperationalAreaName { get; set; }
         public int? CreatedBy { get; set; }
@@ -22,6 +25,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
         public string _ModelName { 
             get
             {
@@ -48,6 +52,7 @@ namespace ErpWeb.Services.Models
 -- #	7	SysRowVersion	long	No";
             }
         }
+        #if REPEAT // built in MessagesModel.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\t","&emsp;").Replace("\r\n","<br>&nbsp;").Replace("'",""); ;
@@ -56,6 +61,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("\t",@"&emsp;").Replace("\r\n","<br>&nbsp;").Replace(@"\",@"\\").Replace("\"","\\\"").Replace("'","\"");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return  ""
@@ -78,20 +84,26 @@ namespace ErpWeb.Services.Models
             + ""
             ;
         }
+        #if REPEAT // built in MessagesModel.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace(";", "").Replace("'","");
         }
+        #endif
         #region Foreign Key Collection/Arrays
+        #if REPEAT // built in MessagesModel.cs
         public virtual async Task<ICollection<VesselOperation>> VesselOperationOperationalAreaFKs(string sqlFilter = "")
         {
             return await VesselOperation.SelectAllAsync(" ", 0, 0, "", "" +
             $@" tbVesselOperation.OperationalAreaID = {EntryID} {sqlFilter}");
         }
+        #endif
         #endregion Foreign Key Collection/Arrays
         private static string _SPName = "sp00_OperationalAreaAction";
         
+        #if REPEAT // built in MessagesModel.cs
         public static string SysDataSP { private get { return _SPName; } set { _SPName = value; } }
+        #endif
         #region Services
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class OperationalArea_Search
+    public partial class OperationalArea_Search
     {
         /// <summary>
         /// Entry ID إدخال
@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in OperationalArea_Search.cs
         public string Search()
         {
             string sqlCondition = "EXEC [" + SysDataSP +
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
 
             return sqlCondition;
         }
+        #endif
     }
 
 

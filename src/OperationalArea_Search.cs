@@ -2,19 +2,29 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class OperationalArea_Search
+    public partial class OperationalArea_Search
     {
 
+        #if REPEAT // built in OperationalArea_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in OperationalArea_Search.2.cs
         public string OperationalAreaName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in OperationalArea_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in OperationalArea_Search.2.cs
         public string OperationalAreaName_2 { get; set; }
+        #endif
         
         private string _SPName = "sp00_OperationalAreaAction";
+        #if REPEAT // built in OperationalArea_Search.2.cs
         public string SysDataSP { private get { return _SPName; } set { _SPName = value; } }
+        #endif
         public string Search()
         {
             string search = "";

@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
     [Table("tbOtherExpense", Schema = "dbo")]
-    public class OtherExpense {
+    public partial class OtherExpense {
 
         public OtherExpense() {
         }

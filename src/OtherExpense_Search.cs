@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-public class OtherExpense_Search
+public partial class OtherExpense_Search
 {
 #pragma warning disable CS0067
 	[Display(Name="EntryID"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -64,14 +64,14 @@ public class OtherExpense_Search
         set;
     }
 	[Display(Name="EntryID"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-	[Common.GenericCompare(CompareToPropertyName="EntryID_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+	[GenericCompare(CompareToPropertyName="EntryID_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
 	public int? EntryID_2
     {
 		get;
 		set;
     }
     [Display(Name="GLTransFK"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-    [Common.GenericCompare(CompareToPropertyName="GLTransFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+    [GenericCompare(CompareToPropertyName="GLTransFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
     public int? GLTransFK_2
     {
         get;
@@ -80,28 +80,28 @@ public class OtherExpense_Search
 	[DataType(DataType.Currency)]
 	[Display(Name="Amount")]
     [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-	[Common.GenericCompare(CompareToPropertyName="Amount_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+	[GenericCompare(CompareToPropertyName="Amount_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
 	public decimal? Amount_2{
 	    get;
 	    set;
 	}
 
     [Display(Name="CurrencyFK"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-    [Common.GenericCompare(CompareToPropertyName="CurrencyFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+    [GenericCompare(CompareToPropertyName="CurrencyFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
     public int? CurrencyFK_2
     {
         get;
         set;
     }
     [Display(Name="EmployeeFK"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-    [Common.GenericCompare(CompareToPropertyName="EmployeeFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+    [GenericCompare(CompareToPropertyName="EmployeeFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
     public int? EmployeeFK_2
     {
         get;
         set;
     }
     [Display(Name="SupplierFK"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-    [Common.GenericCompare(CompareToPropertyName="SupplierFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+    [GenericCompare(CompareToPropertyName="SupplierFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
     public int? SupplierFK_2
     {
         get;
@@ -114,7 +114,7 @@ public class OtherExpense_Search
         set;
     }
     [Display(Name="JobFK"),RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
-    [Common.GenericCompare(CompareToPropertyName="JobFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+    [GenericCompare(CompareToPropertyName="JobFK_1", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
     public int? JobFK_2
     {
         get;

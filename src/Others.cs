@@ -12,8 +12,10 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     #region AllegedCriminalsAttachment
+    #if REPEAT // built in AllegedCriminalsAttachment.cs
     [Table("tbAllegedCriminalsAttachment", Schema = "dbo")]
-	public class AllegedCriminalsAttachment
+    #endif
+	public partial class AllegedCriminalsAttachment
 	{
 		public AllegedCriminalsAttachment() { }
 		[System.ComponentModel.DataAnnotations.RegularExpressionAttribute("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -101,6 +103,7 @@ namespace ErpWeb.Services.Models
 		
 		public String Base64Data { get; set; }
 
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		public string _ModelName { get { return "AllegedCriminalsAttachment"; } }
 		public string _TableName { get { return "tbAllegedCriminalsAttachment"; } }
 		public string _SelectSQL { get { return @"tbAllegedCriminalsAttachment.MyWhereClause"; } }
@@ -125,7 +128,9 @@ namespace ErpWeb.Services.Models
 		{
 			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_NEXT', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("MODEL_NAME=X&", "").Replace("MODEL_NAME=AllegedCriminalsAttachment&", "").Replace("&", "");
@@ -134,7 +139,9 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace("MODEL_NAME=X&", "").Replace("MODEL_NAME=AllegedCriminalsAttachment&", "").Replace("::", "$DC$").Replace(":", ":\"").Replace("&", "\",");
 		}
+		#endif
 
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return $"MODEL_NAME=AllegedCriminalsAttachment" +
@@ -154,12 +161,16 @@ namespace ErpWeb.Services.Models
 				$"&SysRef={(string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")}" +
 				$"&_";
 		}
+		#endif
 
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("MODEL_NAME=AllegedCriminalsAttachment&", "").Replace("&_", "").Replace("&", "");
 		}
+		#endif
 		
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		[ForeignKey("AllegedCriminalsFK")]
 		[InverseProperty("AllegedCriminalsAttachmentAllegedCriminalsFKs")]
 		public virtual AllegedCriminals AllegedCriminalsAllegedCriminalsFK
@@ -167,7 +178,9 @@ namespace ErpWeb.Services.Models
             get { return (AllegedCriminalsFK < 1) ? null : _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("EntryID=" + AllegedCriminalsFK)[0]); }
 		}
 		private AllegedCriminals _AllegedCriminalsAllegedCriminalsFK;
+		#endif
 		
+		#if REPEAT // built in AllegedCriminalsAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("AllegedCriminalsAttachmentAttachmentTypes")]
 		public virtual AllegedCriminalsAttachmentType AllegedCriminalsAttachmentTypeAttachmentType
@@ -175,6 +188,7 @@ namespace ErpWeb.Services.Models
             get { return (!AttachmentType.HasValue) ? null : _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("EntryID=" + AttachmentType)[0]); }
 		}
 		private AllegedCriminalsAttachmentType _AllegedCriminalsAttachmentTypeAttachmentType;
+		#endif
 		
 	}
 	#endregion
@@ -184,9 +198,11 @@ namespace ErpWeb.Services.Models
 	/// This class is used for searching database records. All of the properties in this class are defaulted to NULL. 
 	/// If you set a property to something other than NULL it will be ANDed with all other previous ANDed search conditions.
 	/// </summary>
-	public class AllegedCriminalsAttachment_Search
+	public partial class AllegedCriminalsAttachment_Search
 	{
+		#if REPEAT // built in AllegedCriminalsAttachment_Search.cs
 		public String SysDataSP { private get; set; } = "EXEC SysData";
+		#endif
 
 		public AllegedCriminalsAttachment_Search() { }
 		[System.ComponentModel.DataAnnotations.RegularExpressionAttribute("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -260,6 +276,7 @@ namespace ErpWeb.Services.Models
   		public Int32? AttachmentType_2 { get; set; }
 
 		
+		#if REPEAT // built in AllegedCriminalsAttachment_Search.cs
 		public string Search()
 		{
 			return $"{SysDataSP} 'AllegedCriminalsAttachment_SEARCH', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}" +
@@ -271,6 +288,7 @@ namespace ErpWeb.Services.Models
 				$"{(Notes_1 == null ? "" : (" ,@strNotesText=" + Utils.valNull(Notes_1, false)))}" +
 				$"{(!AttachmentType_1.HasValue ? "" : (" ,@intAttachmentTypeMin=" + Utils.valNull(AttachmentType_1.ToString(), true)))}{(!AttachmentType_2.HasValue ? "" : (" ,@intAttachmentTypeMax=" + Utils.valNull(AttachmentType_2.ToString(), true)))}";
 		}
+		#endif
 	}
 	#endregion
 }

@@ -1,11 +1,11 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-	public class OverTimeProcessingAction_Search
+	public partial class OverTimeProcessingAction_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     //the table is searched by using the api with this text!!
     public partial class OverTimeProcessingAction_Search
     {
+        #if REPEAT // built in OverTimeProcessingAction_Search.cs
         public string Search()
         {
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
@@ -27,5 +28,6 @@ namespace ErpWeb.Services.Models
                        (SortOrder_1 == null ? "" : ",@SortOrder_1=" + valNull(SortOrder_1, false)) +
                        (IsRequired_1.HasValue ? ",@IsRequired_1=" + valNull(IsRequired_1.ToString(), true) : "");
         }
+        #endif
     }
 }

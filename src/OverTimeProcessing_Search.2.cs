@@ -6,7 +6,7 @@ using System.Web.Security;
 
 namespace ErpWeb.Services.Models
 {
-    public class OverTimeProcessing_Search
+    public partial class OverTimeProcessing_Search
     {
         //Region Properties-------------------------------------------
         [Display(Name = "EntryID")]

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -8,10 +7,12 @@ using System.Linq;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-public class OverTime_Search
+public partial class OverTime_Search
 {
 
+	#if REPEAT // built in OverTime.cs
 	private int? _EntryID_1;
+	#endif
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[Display(Name = "EntryID")]
 	public int? EntryID_1
@@ -20,7 +21,9 @@ public class OverTime_Search
 		set { _EntryID_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private int? _EmployeeFK_1;
+	#endif
 	[Display(Name = "EmployeeFK")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	public int? EmployeeFK_1
@@ -29,7 +32,9 @@ public class OverTime_Search
 		set { _EmployeeFK_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private DateTime? _AppliedDate_1;
+	#endif
 	[Display(Name = "AppliedDate")]
 	[DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
 	[DataType(DataType.Date)]
@@ -39,7 +44,9 @@ public class OverTime_Search
 		set { _AppliedDate_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private byte? _HoursOT_1;
+	#endif
 	[Display(Name = "HoursOT")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	public byte? HoursOT_1
@@ -48,7 +55,9 @@ public class OverTime_Search
 		set { _HoursOT_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private string _Notes_1;
+	#endif
 	[Display(Name = "Notes")]
 	[MaxLength(150)]
 	public string Notes_1
@@ -57,7 +66,9 @@ public class OverTime_Search
 		set { _Notes_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsWeekend_1;
+	#endif
 	[Display(Name = "IsWeekend")]
 	public bool? IsWeekend_1
 	{
@@ -65,7 +76,9 @@ public class OverTime_Search
 		set { _IsWeekend_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsHoliday_1;
+	#endif
 	[Display(Name = "IsHoliday")]
 	public bool? IsHoliday_1
 	{
@@ -73,7 +86,9 @@ public class OverTime_Search
 		set { _IsHoliday_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsApprovalComplete_1;
+	#endif
 	[Display(Name = "IsApprovalComplete")]
 	public bool? IsApprovalComplete_1
 	{
@@ -81,7 +96,9 @@ public class OverTime_Search
 		set { _IsApprovalComplete_1 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private int? _EntryID_2;
+	#endif
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 	[Display(Name = "EntryID")]
@@ -91,7 +108,9 @@ public class OverTime_Search
 		set { _EntryID_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private int? _EmployeeFK_2;
+	#endif
 	[Display(Name = "EmployeeFK")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[GenericCompare(CompareToPropertyName = "EmployeeFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -101,7 +120,9 @@ public class OverTime_Search
 		set { _EmployeeFK_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private DateTime? _AppliedDate_2;
+	#endif
 	[Display(Name = "AppliedDate")]
 	[DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
 	[DataType(DataType.Date)]
@@ -112,7 +133,9 @@ public class OverTime_Search
 		set { _AppliedDate_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private byte? _HoursOT_2;
+	#endif
 	[Display(Name = "HoursOT")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	[GenericCompare(CompareToPropertyName = "HoursOT_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -122,7 +145,9 @@ public class OverTime_Search
 		set { _HoursOT_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private string _Notes_2;
+	#endif
 	[Display(Name = "Notes")]
 	[MaxLength(150)]
 	public string Notes_2
@@ -131,7 +156,9 @@ public class OverTime_Search
 		set { _Notes_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsWeekend_2;
+	#endif
 	[Display(Name = "IsWeekend")]
 	public bool? IsWeekend_2
 	{
@@ -139,7 +166,9 @@ public class OverTime_Search
 		set { _IsWeekend_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsHoliday_2;
+	#endif
 	[Display(Name = "IsHoliday")]
 	public bool? IsHoliday_2
 	{
@@ -147,7 +176,9 @@ public class OverTime_Search
 		set { _IsHoliday_2 = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	private bool? _IsApprovalComplete_2;
+	#endif
 	[Display(Name = "IsApprovalComplete")]
 	public bool? IsApprovalComplete_2
 	{
@@ -162,6 +193,7 @@ public class OverTime_Search
 		set { _SysDataSP = value; }
 	}
 
+	#if REPEAT // built in OverTime.cs
 	public string Search()
 	{
 		return "select * from " + SysDataSP + "("
@@ -180,5 +212,6 @@ public class OverTime_Search
 		+ (IsHoliday_1.HasValue == false ? "" : ",@IsHoliday_1=" + Utils.valNull(IsHoliday_1.ToString(),true))
 		+ (IsApprovalComplete_1.HasValue == false ? "" : ",@IsApprovalComplete_1=" + Utils.valNull(IsApprovalComplete_1.ToString(),true));
 	}
+	#endif
 }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 
 	[Table("tbParkingLocation", Schema = "dbo")]
-	public class ParkingLocation 
+	public partial class ParkingLocation 
 	{
 		public ParkingLocation()
 		{
@@ -90,20 +90,27 @@ namespace ErpWeb.Services.Models
 		[MaxLength(150)]
 		public string SysRef {get; set;}
 
+		#if REPEAT // built in ParkingLocation.cs
 		public string _ModelName { get { return "ParkingLocation"; } }
 		public string _TableName { get { return "tbParkingLocation"; } }
 		public string _SelectSQL { get { return "SELECT EntryID, AddressLocationFK, ParkingCapacity, IsToiletAvailable, IsRestaurantAvailable, IsShoppingAvailable, IsFuelStation, ClosingDate, ClosingTime, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbParkingLocation"; } }
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace("'", "");
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ", ").Replace("=", ": ").Replace("'0'", "0").Replace("'True'", "true").Replace("'False'", "false").Replace("'", "\"") + "}";
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" +
@@ -124,11 +131,14 @@ namespace ErpWeb.Services.Models
 				"'&SysRowVersion='" + SysRowVersion.ToString() + "'" +
 				(string.IsNullOrEmpty(SysRef) ? "&SysRef=" : "&SysRef='" + SysRef + "'");
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("'", "");
 		}
+		#endif
 
 		#region navigation properties
 
@@ -181,9 +191,11 @@ namespace ErpWeb.Services.Models
 		}
 
 		private AddressLocation _addressLocation;
+		#if REPEAT // built in ParkingLocation.cs
 		[InverseProperty("ParkingLocationAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
 		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _addressLocation == null ? _addressLocation = DTO.AddressLocation_X("WHERE EntryID=" + AddressLocationFK.ToString())[0] : _addressLocation; } }
+		#endif
 		#endregion
 		#region data section
 
@@ -191,15 +203,25 @@ namespace ErpWeb.Services.Models
 
 		private static string QuoteLiteral(string value) { return value == null ? null : value.Replace("'", "''"); }
 
+		#if REPEAT // built in ParkingLocation.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXECUTE " + SysDataSP + " 'ALL', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public static string RowFirst(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'FIRST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public static string RowLast(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'LAST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'PREVIOUS', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		#endif
 
+		#if REPEAT // built in ParkingLocation.cs
 		public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'NEXT', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		#endif
 		#endregion
 
 	}

@@ -29,7 +29,9 @@ namespace ErpWeb.Services.Models
     }
     **/
 
+    #if REPEAT // built in ParkingLocation.2.cs
     [Table("tbParkingLocation", Schema="dbo")]
+    #endif
     public partial class ParkingLocation
     {
 
@@ -51,7 +53,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public int EntryID { get; set; }
+        #endif
 
         /**
         {
@@ -71,7 +75,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public int AddressLocationFK { get; set; }
+        #endif
 
         /**
         {
@@ -91,7 +97,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public int ParkingCapacity { get; set; }
+        #endif
 
         /**
         {
@@ -111,7 +119,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public bool IsToiletAvailable { get; set; }
+        #endif
 
         /**
         {
@@ -131,7 +141,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public bool IsRestaurantAvailable { get; set; }
+        #endif
 
         /**
         {
@@ -151,7 +163,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public bool IsShoppingAvailable { get; set; }
+        #endif
 
         /**
         {
@@ -171,7 +185,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public bool IsFuelStation { get; set; }
+        #endif
 
         /**
         {
@@ -191,7 +207,9 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"date\"}"
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public DateTime? ClosingDate { get; set; }
+        #endif
 
         /**
         {
@@ -211,7 +229,9 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"time\"}"
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public DateTime? ClosingTime { get; set; }
+        #endif
 
         /**
         {
@@ -231,7 +251,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public int? CreatedBy { get; set; }
+        #endif
 
         /**
         {
@@ -251,7 +273,9 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"datetime\"}"
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
         /**
         {
@@ -271,7 +295,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public int? UpdatedBy { get; set; }
+        #endif
 
         /**
         {
@@ -291,7 +317,9 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"datetime\"}"
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
         /**
         {
@@ -311,7 +339,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
         /**
         {
@@ -331,8 +361,10 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         [JsonIgnore]
         public long SysRowVersion { get; set; }
+        #endif
 
         /**
         {
@@ -352,7 +384,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public string SysRef { get; set; }
+        #endif
 
         /**
         {
@@ -479,10 +513,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingAttendant_X(ParkingAttendant.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -502,10 +538,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationAttachment_X(ParkingLocationAttachment.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -525,10 +563,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationOwner_X(ParkingLocationOwner.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -548,10 +588,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationSplit_X(ParkingLocationSplit.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -571,10 +613,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingReservation_X(ParkingReservation.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -594,10 +638,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingZoneCoverage_X(ParkingZoneCoverage.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -617,10 +663,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.VehicleParking_X(VehicleParking.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         /**
         {
@@ -640,10 +688,12 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.VehicleParkingRate_X(VehicleParkingRate.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -705,7 +755,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
         /**
         {
@@ -725,7 +777,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
         /**
         {
@@ -745,7 +799,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? AddressLocationFK_1 { get; set; }
+        #endif
 
         /**
         {
@@ -765,7 +821,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? AddressLocationFK_2 { get; set; }
+        #endif
 
         /**
         {
@@ -785,7 +843,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? ParkingCapacity_1 { get; set; }
+        #endif
 
         /**
         {
@@ -805,7 +865,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public int? ParkingCapacity_2 { get; set; }
+        #endif
 
         /**
         {
@@ -825,9 +887,13 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsToiletAvailable_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsToiletAvailable_2 { get; set; }
+        #endif
 
         /**
         {
@@ -847,9 +913,13 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsRestaurantAvailable_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsRestaurantAvailable_2 { get; set; }
+        #endif
 
         /**
         {
@@ -869,9 +939,13 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsShoppingAvailable_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsShoppingAvailable_2 { get; set; }
+        #endif
 
         /**
         {
@@ -891,9 +965,13 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsFuelStation_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ParkingLocation_Search.cs
         public bool? IsFuelStation_2 { get; set; }
+        #endif
 
         /**
         {
@@ -913,7 +991,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public DateTime? ClosingDate_1 { get; set; }
+        #endif
 
         /**
         {
@@ -933,7 +1013,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public DateTime? ClosingDate_2 { get; set; }
+        #endif
 
         /**
         {
@@ -953,7 +1035,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public DateTime? ClosingTime_1 { get; set; }
+        #endif
 
         /**
         {
@@ -973,7 +1057,9 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
+        #if REPEAT // built in ParkingLocation_Search.cs
         public DateTime? ClosingTime_2 { get; set; }
+        #endif
 
         string path=A.OTWB.B(522713);
 

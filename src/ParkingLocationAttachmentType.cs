@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 
-using ErpWeb.Services.Models.ErpDataModel;
 
 
 namespace ErpWeb.Services.Models

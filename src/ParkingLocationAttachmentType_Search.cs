@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.ErpDataModel;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

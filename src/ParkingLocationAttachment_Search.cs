@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName="EntryID_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName="EntryID_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> EntryID_2 { get; set; }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "ParkingLocationFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName="ParkingLocationFK_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName="ParkingLocationFK_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> ParkingLocationFK_2 { get; set; }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName="FileSize_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName="FileSize_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> FileSize_2 { get; set; }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName="AttachmentType_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName="AttachmentType_1",ErrorMessage="End value must be greater than or equal to start value",OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> AttachmentType_2 { get; set; }
 
         /// <summary>

@@ -3,13 +3,12 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [Table(@"tbParkingLocationOwner", Schema = "dbo")]
-    public class ParkingLocationOwner
+    public partial class ParkingLocationOwner
     {
         #region simple properties
 
@@ -109,10 +108,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(false).Replace(@"\", "").Replace("\"", "\\\"").Replace(" ?", "");
         }
 
+        #if REPEAT // built in ParkingLocationOwner.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(@"\", "").Replace("\"", "\\\"").Replace("&", "%26").Replace(",", "%2C").Replace(":", "%3A");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -144,6 +145,7 @@ namespace ErpWeb.Services.Models
 
         private Customer _customerOwnerManager;
 
+        #if REPEAT // built in ParkingLocationOwner.cs
         [ForeignKey("ParkingLocationFK")]
         [InverseProperty("ParkingLocationOwnerParkingLocationFKs")]
         public virtual ParkingLocation ParkingLocationParkingLocationFK
@@ -153,7 +155,9 @@ namespace ErpWeb.Services.Models
                 return (ParkingLocationFK < 1) ? null : (_parkingLocationParkingLocationFK ?? (_parkingLocationParkingLocationFK = DTO.ParkingLocation_X(@"EntryID=" + ParkingLocationFK.ToString())[0]));
             }
         }
+        #endif
 
+        #if REPEAT // built in ParkingLocationOwner.cs
         [ForeignKey("OwnerManager")]
         [InverseProperty("ParkingLocationOwnerOwnerManagers")]
         public virtual Customer CustomerOwnerManager
@@ -163,6 +167,7 @@ namespace ErpWeb.Services.Models
                 return (OwnerManager < 1) ? null : (_customerOwnerManager ?? (_customerOwnerManager = DTO.Customer_X(@"EntryID=" + OwnerManager.ToString())[0]));
             }
         }
+        #endif
 
         #endregion
 
@@ -227,7 +232,7 @@ namespace ErpWeb.Services.Models
 
     // search custom class for "SEARCH" pages
 
-    public class ParkingLocationOwner_Search
+    public partial class ParkingLocationOwner_Search
     {
         #region constructor
 

@@ -6,9 +6,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in ParkingLocationOwner.2.cs
 	[Table("tbParkingLocationOwner", Schema="dbo")]
+	#endif
 	public partial class ParkingLocationOwner
 	{
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public int EntryID { get; set; }
 		public int ParkingLocationFK { get; set; }
 		public int OwnerManager { get; set; }
@@ -21,19 +24,24 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 
 		private ParkingLocation _ParkingLocationParkingLocationFK;
 		private Customer _CustomerOwnerManager;
 
 		private static string _quotename = "[ParkingLocationOwner]";
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public string _ModelName { get { return "ParkingLocationOwner"; } }
 		public string _TableName { get { return "[dbo].[tbParkingLocationOwner]"; } }
 public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationOwner]"; }}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "{").Replace("}],", "");
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true)
 		{
@@ -45,6 +53,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 					.Replace("=", ":");
 		}
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			 return "{"
@@ -61,11 +70,14 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 					+ "[{SysRowVersion=" + this.SysRowVersion.ToString() + "}],"
 					+ (string.IsNullOrEmpty(this.SysRef) ? "[{SysRef=null}]" : "[{SysRef=" + this.SysRef + "}],") + "}";
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("{", "").Replace("}", "").Replace("}],", "");
 		}
+		#endif
 
 		[ForeignKey("ParkingLocationFK")]
 		[InverseProperty("ParkingLocationOwnerParkingLocationFKs")]
@@ -92,34 +104,45 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		}
 
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
 	public partial class ParkingLocationOwner_Search
 	{
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ParkingLocationFK_1 { get; set; }
@@ -130,9 +153,11 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		public DateTime? OwnershipStartDate_2 { get; set; }
 		public DateTime? OwnershipEndDate_1 { get; set; }
 		public DateTime? OwnershipEndDate_2 { get; set; }
+		#endif
 
 		private string _quotename = "ParkingLocationOwner_Search";
 
+		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public string Search()
 		{
 			return 			"EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -147,6 +172,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 				+	(!this.OwnershipEndDate_1.HasValue ? "" : ", @OwnershipEndDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipEndDate_1)))
 				+	(!this.OwnershipEndDate_2.HasValue ? "" : ", @OwnershipEndDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.OwnershipEndDate_2)));
 		}
+		#endif
 
 	}
 }

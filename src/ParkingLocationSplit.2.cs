@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table(name:"tbParkingLocationSplit", Schema = "dbo")]
-	public class ParkingLocationSplit
+	public partial class ParkingLocationSplit
 	{
 
 		public ParkingLocationSplit()
@@ -115,9 +115,11 @@ namespace ErpWeb.Services.Models
 
 		#region Generated ToString
 
+		#if REPEAT // built in ParkingLocationSplit.cs
 		public string _ModelName { get { return "ParkingLocationSplit"; } }
 		public string _TableName { get { return "tbParkingLocationSplit"; } }
 		public string _SelectSQL { get { return "SELECT * FROM v_ParkingLocationSplit"; } }
+		#endif
 
 		/// <summary>convert entire object to parameters 'json' data as string</summary>
 		public override string ToString()

@@ -2,16 +2,19 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ParkingLocationSplit.2.cs
     [Table("tbParkingLocationSplit", Schema = "dbo")]
+    #endif
     public partial class ParkingLocationSplit
     {
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public ParkingLocationSplit()
         {
         }
+        #endif
 
 		public string _ModelName
 		{
@@ -36,16 +39,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 						
+		#if REPEAT // built in ParkingLocationSplit.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "[").Replace("}", "]").Replace(";", "");
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationSplit.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace("\"]", "\"").Replace("[\"", "\"").Replace("@strt", "\"");
 		}
+		#endif
 						
+		#if REPEAT // built in ParkingLocationSplit.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{"
@@ -67,12 +75,16 @@ namespace ErpWeb.Services.Models
 			+ "}"			
 			;
 		}
+		#endif
 						
+		#if REPEAT // built in ParkingLocationSplit.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", "");					
 		}
+		#endif
 
+		#if REPEAT // built in ParkingLocationSplit.2.cs
 		[InverseProperty("ParkingLocationSplitParkingLocationFKs")]
 		[ForeignKey("ParkingLocationFK")]
 		public virtual ParkingLocation ParkingLocationParkingLocationFK
@@ -82,33 +94,46 @@ namespace ErpWeb.Services.Models
 				if (ParkingLocationFK.HasValue) return  _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("EntryID = " + ParkingLocationFK.ToString())[0]); else return null ;
 			}
 		}
+		#endif
 		private ParkingLocation _ParkingLocationParkingLocationFK;
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string SysDataSP { private get; set; } = "";
+        #endif
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string ALL(String search = "", int pageNo = 1,  int pageSize = 25)
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ALL @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string RowFirst(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_FIRST @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string RowLast(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_LAST @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string RowPrevious(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_PREVIOUS @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ParkingLocationSplit.2.cs
         public static string RowNext(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_NEXT @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

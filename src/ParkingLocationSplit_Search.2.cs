@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class ParkingLocationSplit_Search
+    public partial class ParkingLocationSplit_Search
     {
         private string _SysDataSP = "x";
 
@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in ParkingLocationSplit_Search.cs
         public string Search()
         {
             return this.SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'," + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
@@ -117,5 +118,6 @@ namespace ErpWeb.Services.Models
             (EndDate_1.HasValue ? ",@EndDate_1= " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "") +
             (EndDate_2.HasValue ? ",@EndDate_2= " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "");
         }
+        #endif
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filters for parking locations. Each "_1" property is the start of a range and the
     /// matching "_2" property is its end. A null value means that filter is not applied.
     /// </summary>
-    public class ParkingLocation_Search
+    public partial class ParkingLocation_Search
     {
 
 
@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in ParkingLocation.cs
         public string Search()
         {
         	string searchResult = @"exec " + QuoteProcedureName(SysDataSP) + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID)
@@ -129,6 +130,7 @@ namespace ErpWeb.Services.Models
 			+ (ClosingTime_2==null ? "" : ", @ClosingTime_2 = " + Utils.valNull(Utils.ToDateString(ClosingTime_2)));
        		return searchResult;
         }
+        #endif
 
         /// <summary>
         /// Wraps each dot-separated part of the name in square brackets and doubles any ']' inside

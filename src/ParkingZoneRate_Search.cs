@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Code.Security_Module;
 
 namespace ErpWeb.Services.Models
 {

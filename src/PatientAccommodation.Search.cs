@@ -3,7 +3,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Net.Http;
 
 namespace ErpWeb.Services.Models {

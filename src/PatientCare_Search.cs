@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;

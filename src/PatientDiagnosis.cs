@@ -1,4 +1,3 @@
-using Common.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using Common;
 using System.Web;
 using System.Web.SessionState;
 using System.Data.SqlClient;

@@ -7,9 +7,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Globalization;
 using System.Web.Mvc;
-using Erp.Models.CustomValidations;
-using ErpWeb.Services.MyCode.DataAccess;
-using Erp.Models.DataAccess;
 
 namespace ErpWeb.Services.Models
 {

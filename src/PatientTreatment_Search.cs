@@ -3,10 +3,6 @@ using System.Web;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using Common;
-using SmartLibrary.SmartMVC;
-using Microsoft.Reporting.WebForms;
-using ErpDALProxy;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayGradeAmount_Search
+    public partial class PayGradeAmount_Search
     {
 
 

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class PayGradeAmount_Search
 	{
+		#if REPEAT // built in PayGradeAmount_Search.2.cs
 		public string Search()
 		{
 			string S = "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
@@ -24,5 +25,6 @@ namespace ErpWeb.Services.Models
 			S += EndDate_2 == null ? "" : ", @EndDate_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2));
 			return S;
 		}
+		#endif
 	}
 }

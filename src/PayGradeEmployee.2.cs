@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayGradeEmployee
+    public partial class PayGradeEmployee
     {
         [Display(Name = "EntryID")]
         public int EntryID { get; set; }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class PayGradeEmployee_Search
+    public partial class PayGradeEmployee_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -11,12 +11,14 @@ namespace ErpWeb.Services.Models
     {
         private static string _DboSchema = @"dbo";
 
+        #if REPEAT // built in PayGradeEmployee.2.cs
         public int EntryID { get; set; }
         public int EmployeeFK { get; set; }
         public int PayGradeFK { get; set; }
         public string GradeLevel { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime? EndDate { get; set; }
+        #endif
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int? UpdatedBy { get; set; }
@@ -24,8 +26,10 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #if REPEAT // built in PayGradeEmployee.2.cs
         public int? PayItemFK { get; set; }
         public int? EmployeePromotionsFK { get; set; }
+        #endif
 
         public string _ModelName { get { return "PayGradeEmployee"; } }
         public string _TableName { get { return "tbPayGradeEmployee"; } }
@@ -186,6 +190,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
 
     public partial class PayGradeEmployee_Search
     {
+        #if REPEAT // built in PayGradeEmployee.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -202,7 +207,9 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
         public int? PayItemFK_2 { get; set; }
         public int? EmployeePromotionsFK_1 { get; set; }
         public int? EmployeePromotionsFK_2 { get; set; }
+        #endif
         private string _DboSchema = @"dbo";
+        #if REPEAT // built in PayGradeEmployee.2.cs
         public string Search()
         {
             return
@@ -223,6 +230,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
 (!EmployeePromotionsFK_1.HasValue ? "" : ",@EmployeePromotionsFK_1=" + Utils.valNull(EmployeePromotionsFK_1.ToString(), true)) +
 (!EmployeePromotionsFK_2.HasValue ? "" : ",@EmployeePromotionsFK_2=" + Utils.valNull(EmployeePromotionsFK_2.ToString(), true));
         }
+        #endif
     }
 
 

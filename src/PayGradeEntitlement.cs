@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models {
 		string _WithNoLock = "";
 		public string _ModelName { get { return "PayGradeEntitlement"; } } 
 
+		#if REPEAT // built in PayGradeEntitlement_Search.cs
 		public string Search() { 
 			return	"EXEC " + SysDataSP + " 'PayGradeEntitlement_X','{&quot;sessionUserID&quot;:' + " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" + 
 				',&quot;sessionID&quot;:' + " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + 
@@ -166,5 +167,6 @@ namespace ErpWeb.Services.Models {
 				(LimitBasis_1 == null ? "" : " + ',&quot;LimitBasis_1&quot;:' + " + ErpWeb.Services.MyCode.Utils.valNull(LimitBasis_1, isSearch:false)) + 
 				(Notes_1 == null ? "" : " + ',&quot;Notes_1&quot;:' + " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, isSearch:false)); 
 		} 
+		#endif
 	}
 }

@@ -1,14 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.BusinessObjects;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.JsonFormatters;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Repository;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayGradeEntitlementUtilised_Search
+    public partial class PayGradeEntitlementUtilised_Search
     {
 
 

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class PayGradeEntitlementUtilised_Search
     {
+        #if REPEAT // built in PayGradeEntitlementUtilised_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PayGradeEntitlementFK_1 { get; set; }
@@ -21,8 +22,10 @@ namespace ErpWeb.Services.Models
         public int? PostingChartFK_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         private string modelName ="PayGradeEntitlementUtilised";
 
+        #if REPEAT // built in PayGradeEntitlementUtilised_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Search'" +
@@ -42,5 +45,6 @@ namespace ErpWeb.Services.Models
                     (Notes_1 != null ?                     ", " + Utils.valNull(Notes_1, false) + "" : "")
                 ;
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class PayGrade_Search 
+	public partial class PayGrade_Search 
 	{			
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -110,10 +110,12 @@ namespace ErpWeb.Services.Models
 		}
         
         // Search
+        #if REPEAT // built in PayGrade_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : ",@EntryID_1=NULL") + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : ",@EntryID_2=NULL") + (GradeName_1 != null ? ",@GradeName_1=" + Utils.valNull(GradeName_1.ToString(), false) : ",@GradeName_1=NULL") + (PayGroupFK_1.HasValue ? ",@PayGroupFK_1=" + Utils.valNull(PayGroupFK_1.ToString(), true) : ",@PayGroupFK_1=NULL") + (PayGroupFK_2.HasValue ? ",@PayGroupFK_2=" + Utils.valNull(PayGroupFK_2.ToString(), true) : ",@PayGroupFK_2=NULL") + (DepartmentFK_1.HasValue ? ",@DepartmentFK_1=" + Utils.valNull(DepartmentFK_1.ToString(), true) : ",@DepartmentFK_1=NULL") + (DepartmentFK_2.HasValue ? ",@DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(), true) : ",@DepartmentFK_2=NULL") + (UserdataFK_1.HasValue ? ",@UserdataFK_1=" + Utils.valNull(UserdataFK_1.ToString(), true) : ",@UserdataFK_1=NULL") + (UserdataFK_2.HasValue ? ",@UserdataFK_2=" + Utils.valNull(UserdataFK_2.ToString(), true) : ",@UserdataFK_2=NULL") + (NextHigherStepWithinGrade_1.HasValue ? ",@NextHigherStepWithinGrade_1=" + Utils.valNull(NextHigherStepWithinGrade_1.ToString(), true) : ",@NextHigherStepWithinGrade_1=NULL") + (NextHigherStepWithinGrade_2.HasValue ? ",@NextHigherStepWithinGrade_2=" + Utils.valNull(NextHigherStepWithinGrade_2.ToString(), true) : ",@NextHigherStepWithinGrade_2=NULL") + (NextHigherGrade_1.HasValue ? ",@NextHigherGrade_1=" + Utils.valNull(NextHigherGrade_1.ToString(), true) : ",@NextHigherGrade_1=NULL") + (NextHigherGrade_2.HasValue ? ",@NextHigherGrade_2=" + Utils.valNull(NextHigherGrade_2.ToString(), true) : ",@NextHigherGrade_2=NULL") + (PaySalaryScaleFK_1.HasValue ? ",@PaySalaryScaleFK_1=" + Utils.valNull(PaySalaryScaleFK_1.ToString(), true) : ",@PaySalaryScaleFK_1=NULL") + (PaySalaryScaleFK_2.HasValue ? ",@PaySalaryScaleFK_2=" + Utils.valNull(PaySalaryScaleFK_2.ToString(), true) : ",@PaySalaryScaleFK_2=NULL") + (GradeLevel_1.HasValue ? ",@GradeLevel_1=" + Utils.valNull(GradeLevel_1.ToString(), true) : ",@GradeLevel_1=NULL") + (GradeLevel_2.HasValue ? ",@GradeLevel_2=" + Utils.valNull(GradeLevel_2.ToString(), true) : ",@GradeLevel_2=NULL") + (GradeStep_1.HasValue ? ",@GradeStep_1=" + Utils.valNull(GradeStep_1.ToString(), true) : ",@GradeStep_1=NULL") + (GradeStep_2.HasValue ? ",@GradeStep_2=" + Utils.valNull(GradeStep_2.ToString(), true) : ",@GradeStep_2=NULL") + (RankFK_1.HasValue ? ",@RankFK_1=" + Utils.valNull(RankFK_1.ToString(), true) : ",@RankFK_1=NULL") + (RankFK_2.HasValue ? ",@RankFK_2=" + Utils.valNull(RankFK_2.ToString(), true) : ",@RankFK_2=NULL") + (IsTaxFree_1.HasValue ? ",@IsTaxFree_1=" + Utils.valNull(IsTaxFree_1.ToString(), true) : ",@IsTaxFree_1=NULL");;
         }
+        #endif
 	}
 	
 }

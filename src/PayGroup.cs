@@ -217,12 +217,16 @@ public partial class PayGroup_Search
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     int? _UserdataFK_2;
 
+    #if REPEAT // built in PayGroup_Search.cs
     string SysDataSP = "qryPayGroup";
+    #endif
 
     public PayGroup_Search(){
     }
 
+    #if REPEAT // built in PayGroup_Search.cs
     public string Search() {return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")+(!EntryID_1.HasValue ? "" : @",  @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue ? "" : @",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))+(!ParentFK_1.HasValue ? "" : @",  @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(),true))+(!ParentFK_2.HasValue ? "" : @",  @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(),true))+(PayGroupName_1 == null ? "" : @",  @PayGroupName_1=" + Utils.valNull(PayGroupName_1))+(Email_1 == null ? "" : @",  @Email_1=" + Utils.valNull(Email_1))+(!DepartmentFK_1.HasValue ? "" : @",  @DepartmentFK_1=" + Utils.valNull(DepartmentFK_1.ToString(),true))+(!DepartmentFK_2.HasValue ? "" : @",  @DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(),true))+(!UserdataFK_1.HasValue ? "" : @",  @UserdataFK_1=" + Utils.valNull(UserdataFK_1.ToString(),true))+(!UserdataFK_2.HasValue ? "" : @",  @UserdataFK_2=" + Utils.valNull(UserdataFK_2.ToString(),true));}
+    #endif
 
 }
 }

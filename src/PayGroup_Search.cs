@@ -3,9 +3,11 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayGroup_Search
+    public partial class PayGroup_Search
     {
+        #if REPEAT // built in PayGroup.cs
         private int? _EntryID_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1
@@ -15,7 +17,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _ParentFK_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ParentFK")]
         public int? ParentFK_1
@@ -45,7 +49,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _DepartmentFK_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "DepartmentFK")]
         public int? DepartmentFK_1
@@ -55,7 +61,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _UserdataFK_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "UserdataFK")]
         public int? UserdataFK_1
@@ -65,7 +73,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _EntryID_2;
+        #endif
         [GenericCompare(CompareToPropertyName = "EntryID_1",
                       OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
                        ErrorMessage = "End value must be greater than or equal to start value")]
@@ -78,7 +88,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _ParentFK_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ParentFK")]
         [GenericCompare(CompareToPropertyName = "ParentFK_1",
@@ -91,7 +103,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private string _PayGroupName_2;
+        #endif
         [Display(Name = "PayGroupName")]
         [MaxLength(150)]
         public string PayGroupName_2
@@ -101,7 +115,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private string _Email_2;
+        #endif
         [Display(Name = "Email")]
         [MaxLength(150)]
         public string Email_2
@@ -111,7 +127,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _DepartmentFK_2;
+        #endif
         [GenericCompare(CompareToPropertyName = "DepartmentFK_1",
                       OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
                        ErrorMessage = "End value must be greater than or equal to start value")]
@@ -124,7 +142,9 @@ namespace ErpWeb.Services.Models
         } 
 
 
+        #if REPEAT // built in PayGroup.cs
         private int? _UserdataFK_2;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "UserdataFK")]
         [GenericCompare(CompareToPropertyName = "UserdataFK_1",

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPayHistoryPreviousYearsArrears", Schema = "dbo")]
-    public class PayHistoryPreviousYearsArrears
+    public partial class PayHistoryPreviousYearsArrears
     {
         public PayHistoryPreviousYearsArrears()
         {
@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
         }
 
+        #if REPEAT // built in PayHistoryPreviousYearsArrears.cs
         public String ToStringUrlParameters(Boolean withParents = false)
         {
             return OTWB.B(8419) +
@@ -153,6 +154,7 @@ namespace ErpWeb.Services.Models
                    OTWB.B(6461) + (String.IsNullOrEmpty(SysRef) ? OTWB.B(16199) : OTWB.B(16176) + SysRef + OTWB.B(6461)) +
                    OTWB.B(16224);
         }
+        #endif
 
         public String ToStringUrl()
         {

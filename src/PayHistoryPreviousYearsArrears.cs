@@ -6,7 +6,9 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
 
+	#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 	[Table("tbPayHistoryPreviousYearsArrears", Schema = "dbo")]
+	#endif
 	public partial class PayHistoryPreviousYearsArrears
 	{
 
@@ -63,42 +65,58 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// EmployeeEmployeeFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private Employee _EmployeeEmployeeFK;
+		#endif
 
 		/// <summary>
 		/// PayItemPayItemFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private PayItem _PayItemPayItemFK;
+		#endif
 
 		/// <summary>
 		/// CurrencyCurrencyFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private Currency _CurrencyCurrencyFK;
+		#endif
 
 		/// <summary>
 		/// CustomerBankAccountCustomerBankAccountFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
+		#endif
 
 		/// <summary>
 		/// CustomerDeductionBeneficiaryFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private Customer _CustomerDeductionBeneficiaryFK;
+		#endif
 
 		/// <summary>
 		/// CustomerBankAccountDeductionBeneficiaryAccountFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private CustomerBankAccount _CustomerBankAccountDeductionBeneficiaryAccountFK;
+		#endif
 
 		/// <summary>
 		/// PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private PayItemDeductionBeneficiary _PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK;
+		#endif
 
 		/// <summary>
 		/// PayItemSchedulePayItemScheduleFK
 		/// </summary>
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
 		private PayItemSchedule _PayItemSchedulePayItemScheduleFK;
+		#endif
 
 		#endregion
 

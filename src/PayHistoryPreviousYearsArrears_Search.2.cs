@@ -1,9 +1,7 @@
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Sys;
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using System.Web.Mvc;
 using System.Data.SqlClient;
 using System.Data.OleDb;
@@ -13,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Validation and methods for PayHistoryPreviousYearsArrears
     /// </summary>
-    public class PayHistoryPreviousYearsArrears_Search
+    public partial class PayHistoryPreviousYearsArrears_Search
     {
         public PayHistoryPreviousYearsArrears_Search() { }
 

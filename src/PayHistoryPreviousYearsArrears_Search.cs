@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
         /// Lower bounds of the filter pairs. Each property here pairs with the same-named _2
         /// property below, and each is passed as its own stored-procedure argument.
         /// </summary>
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
         public int? PayItemFK_1 { get; set; }
@@ -21,11 +22,13 @@ namespace ErpWeb.Services.Models
         public int? DeductionBeneficiaryAccountFK_1 { get; set; }
         public int? PayItemDeductionBeneficiaryFK_1 { get; set; }
         public int? PayItemScheduleFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Upper bounds, the second half of each pair. Any of these may be set without its _1
         /// partner, since every one is checked for null on its own.
         /// </summary>
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_2 { get; set; }
         public int? PayItemFK_2 { get; set; }
@@ -38,12 +41,14 @@ namespace ErpWeb.Services.Models
         public int? DeductionBeneficiaryAccountFK_2 { get; set; }
         public int? PayItemDeductionBeneficiaryFK_2 { get; set; }
         public int? PayItemScheduleFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Builds an EXEC statement text instead of executing it. It reads the current user's entry
         /// ID and session ID from the session on every call, so it must run within a request that
         /// has them.
         /// </summary>
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
         public string Search()
         {
            // Only non-null filters become named arguments, so an unset filter leaves the
@@ -87,6 +92,7 @@ EXEC " + SysDataSP + @"
             // arguments.
             return SearchSql;
         }
+        #endif
 
     }
 }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     //tbPayHistoryStaging
     [Table("tbPayHistoryStaging", Schema = "dbo")]
 
-    public class PayHistoryStaging
+    public partial class PayHistoryStaging
     {
 
         #region Public fields
@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         /// With withParents, each present key inlines the linked record's own rendering, so each
         /// one reads its loader and may run a query.
         /// </summary>
+        #if REPEAT // built in PayHistoryStaging.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?amp;" +
@@ -188,6 +189,7 @@ namespace ErpWeb.Services.Models
             "SysRowVersion=" + SysRowVersion.ToString() + "&amp;" +
             (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&amp;") + "illum_odit";
         }
+        #endif
         /// <summary>
         /// All three separators are removed, so pairs run together, for example
         /// "EntryID=5PayItemFK=3Amount=12.50IsDeleted=FalseSysRowVersion=0".

@@ -11,74 +11,127 @@ namespace ErpWeb.Services.Models
         /// Each criterion comes as a pair of properties ending in _1 and _2. Both are sent under
         /// their own parameter names, and either one may be left null on its own.
         /// </summary>
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// The decimal is written into the call through ToString, so its text follows whatever
         /// format that conversion produces.
         /// </summary>
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public decimal? Amount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EmployeeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// pYear and pMonth are passed as plain integers. No range is checked here.
         /// </summary>
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? pYear_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? pMonth_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? DeductionBeneficiaryAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeAmountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemDeductionBeneficiaryFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemScheduleFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeEmployeeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EmployeeStagingFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// The second value of each pair is independent of the first. Setting only _2 still adds
         /// that parameter to the call.
         /// </summary>
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public decimal? Amount_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EmployeeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? pYear_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? pMonth_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? DeductionBeneficiaryAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeAmountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemDeductionBeneficiaryFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayItemScheduleFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? PayGradeEmployeeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public int? EmployeeStagingFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Returns the stored-procedure call as text rather than executing it. Each criterion is
         /// added only when it has a value, so with every criterion unset the call carries just the
         /// user and session values.
         /// </summary>
+        #if REPEAT // built in CustomModels.PayHistoryStaging.Search.cs
         public string Search()
         {
             // If the user or session value is absent from the session, the literal NULL is written
@@ -116,5 +169,6 @@ namespace ErpWeb.Services.Models
                     (!this.EmployeeStagingFK_1.HasValue ? "" : ", @EmployeeStagingFK_1=" + Utils.valNull(this.EmployeeStagingFK_1.ToString(), true)) + 
                     (!this.EmployeeStagingFK_2.HasValue ? "" : ", @EmployeeStagingFK_2=" + Utils.valNull(this.EmployeeStagingFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -4,7 +4,6 @@ using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using Common;
 using System.Data.SqlClient;
 using System.Web.Mvc;
 using System.Linq.Expressions;
@@ -13,7 +12,7 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayHistory_Search
+    public partial class PayHistory_Search
     {
 
         //:Start
@@ -194,6 +193,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "sp_PayHistory_SEL";
 
+        #if REPEAT // built in PayHistory_Search.cs
         public string Search()
         {
             return SysDataSP + "  "
@@ -237,6 +237,7 @@ namespace ErpWeb.Services.Models
                         + (PayGradeEmployeeFK_2 == null ? "" : ",PayGradeEmployeeFK_2=" + Utils.valNull(PayGradeEmployeeFK_2.ToString(), true) )
                         ;
         }
+        #endif
 
 
 

@@ -3,6 +3,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models {
     public partial class PayHistory_Search {
+        #if REPEAT // built in PayHistory_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? PayItemFK_1 { get; set; }
         public decimal? Amount_1 { get; set; }
@@ -22,7 +23,9 @@ namespace ErpWeb.Services.Models {
         public int? PayItemDeductionBeneficiaryFK_1 { get; set; }
         public int? PayItemScheduleFK_1 { get; set; }
         public int? PayGradeEmployeeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PayHistory_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? PayItemFK_2 { get; set; }
         public decimal? Amount_2 { get; set; }
@@ -42,6 +45,7 @@ namespace ErpWeb.Services.Models {
         public int? PayItemDeductionBeneficiaryFK_2 { get; set; }
         public int? PayItemScheduleFK_2 { get; set; }
         public int? PayGradeEmployeeFK_2 { get; set; }
+        #endif
 
         private string mCalledFrom = "PayHistory";
 

@@ -16,8 +16,10 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in X.DTO.PayItem.cs
 	[Table("tbPayItem",Schema="dbo")]
-	public class PayItem
+	#endif
+	public partial class PayItem
 	{
 		#region constructors
         public PayItem()
@@ -26,42 +28,54 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region tormodel properties ie db > cs
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 		[Display(Name = "Id")]
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[MaxLength(50)]
 		[Display(Name = "Pay Item Name")]
 		[Required]
 		public string PayItemName { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Required]
 		[Display(Name = "Taxable?")]
 		public bool IsTaxable { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Required]
 		[Display(Name = "Deduction?")]
 		public bool IsDeduction { get; set; }
+		#endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Parent")]
 		[ForeignKey("PayItemParentFK")]
 		public int? ParentFK { get; set; }
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Parent Percent")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:0.0000}")]
 		public decimal? ParentPercent { get; set; }
+		#endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Frequency")]
 		public int? FrequencyFK { get; set; }
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Required]
 		[Display(Name = "Mandatory?")]
 		public bool IsMandatory { get; set; }
+		#endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Account Chart")]
@@ -71,61 +85,89 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Customer Bank Account")]
 		public int? CustomerBankAccountFK { get; set; }
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month01?")]
 		[Required]
 		public bool IsPaidInMonth01 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month02?")]
 		[Required]
 		public bool IsPaidInMonth02 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month03?")]
 		[Required]
 		public bool IsPaidInMonth03 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month04?")]
 		[Required]
 		public bool IsPaidInMonth04 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month05?")]
 		[Required]
 		public bool IsPaidInMonth05 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month06?")]
 		[Required]
 		public bool IsPaidInMonth06 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month07?")]
 		[Required]
 		public bool IsPaidInMonth07 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month08?")]
 		[Required]
 		public bool IsPaidInMonth08 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month09?")]
 		[Required]
 		public bool IsPaidInMonth09 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month10?")]
 		[Required]
 		public bool IsPaidInMonth10 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month11?")]
 		[Required]
 		public bool IsPaidInMonth11 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month12?")]
 		[Required]
 		public bool IsPaidInMonth12 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid In Month13?")]
 		[Required]
 		public bool IsPaidInMonth13 { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Paid By Schedule?")]
 		[Required]
 		public bool IsPaidBySchedule { get; set; }
+		#endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Currency")]
@@ -185,16 +227,20 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Deduction Beneficiary Customer")]
 		public int? DeductionBeneficiaryCustomerFK { get; set; }
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Date Started")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
 		[Required]
 		public DateTime DateStarted { get; set; }
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[Display(Name = "Date Stopped")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(ApplyFormatInEditMode=true, DataFormatString="{0:dd-MMM-yyyy}")]
 		public DateTime? DateStopped { get; set; }
+		#endif
 
 		#endregion
 		
@@ -212,6 +258,7 @@ namespace ErpWeb.Services.Models
 		private Objects _objectsDeductionBeneficiaryObkectsFK;
 		private Customer _customerDeductionBeneficiaryCustomerFK;
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("ParentFK")]
 		[InverseProperty("PayItemParentFKs")]
 		public virtual PayItem PayItemParentFK {
@@ -219,7 +266,9 @@ namespace ErpWeb.Services.Models
 				return ParentFK==null?null:(_payItemParentFK ?? (_payItemParentFK = DTO.PayItem_X("EntryID="+ParentFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("FrequencyFK")]
 		[InverseProperty("PayItemFrequencyFKs")]
 		public virtual Frequency FrequencyFrequencyFK {
@@ -227,7 +276,9 @@ namespace ErpWeb.Services.Models
 				return FrequencyFK==null?null:(_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("EntryID="+FrequencyFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("AccountChartFK")]
 		[InverseProperty("PayItemAccountChartFKs")]
 		public virtual GLChart GLChartAccountChartFK {
@@ -235,7 +286,9 @@ namespace ErpWeb.Services.Models
 				return AccountChartFK==null?null:(_glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("EntryID="+AccountChartFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("CustomerBankAccountFK")]
 		[InverseProperty("PayItemCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
@@ -243,7 +296,9 @@ namespace ErpWeb.Services.Models
 				return CustomerBankAccountFK==null?null:(_customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID="+CustomerBankAccountFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("PayItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
@@ -251,7 +306,9 @@ namespace ErpWeb.Services.Models
 				return CurrencyFK==null?null:(_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("EntryID="+CurrencyFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("PayItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
@@ -259,7 +316,9 @@ namespace ErpWeb.Services.Models
 				return PostingChartFK==null?null:(_postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("EntryID="+PostingChartFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("DeductionBeneficiaryObkectsFK")]
 		[InverseProperty("PayItemDeductionBeneficiaryObkectsFKs")]
 		public virtual Objects ObjectsDeductionBeneficiaryObkectsFK {
@@ -267,7 +326,9 @@ namespace ErpWeb.Services.Models
 				return DeductionBeneficiaryObkectsFK==null?null:(_objectsDeductionBeneficiaryObkectsFK ?? (_objectsDeductionBeneficiaryObkectsFK = DTO.Objects_X("EntryID="+DeductionBeneficiaryObkectsFK.ToString())[0]));
 			}
 		}
+		#endif
 
+		#if REPEAT // built in X.DTO.PayItem.cs
 		[ForeignKey("DeductionBeneficiaryCustomerFK")]
 		[InverseProperty("PayItemDeductionBeneficiaryCustomerFKs")]
 		public virtual Customer CustomerDeductionBeneficiaryCustomerFK {
@@ -275,6 +336,7 @@ namespace ErpWeb.Services.Models
 				return DeductionBeneficiaryCustomerFK==null?null:(_customerDeductionBeneficiaryCustomerFK ?? (_customerDeductionBeneficiaryCustomerFK = DTO.Customer_X("EntryID="+DeductionBeneficiaryCustomerFK.ToString())[0]));
 			}
 		}
+		#endif
 		#endregion
 
 		#region sp-ed crud
@@ -283,6 +345,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP;}
 			set { _SysDataSP = value;}
 		}
+		#if REPEAT // built in X.DTO.PayItem.cs
 		public static string ALL(String search="",int pageNo=1, int pageSize=25) {
 			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";}
 		public static string RowFirst(Int32 id, String search="") {
@@ -293,27 +356,35 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",3";}
 		public static string RowNext(Int32 id, String search="") {
 			return "exec " + SysDataSP  + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',"+Utils.valNull(search)+","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",4";}
+		#endif
 		#endregion
 		
 		#region "toString adnd folder json altforeignkey webmodel returned"
+		#if REPEAT // built in X.DTO.PayItem.cs
 		public override string ToString() {
 			return ToStringUrlParameters( withParents: false).Replace("[start]", "{").Replace("[end]", "}").Replace("|", "&");
 		}
 		public string ToStringJson( bool withParents = true) {
 			return ToStringUrlParameters( withParents: withParents).Replace("[start]", "{").Replace("[end]", "}").Replace(",\"selected\":false,\"foreigners\":[]", "").Replace("ascending", "asc").Replace("descending", "desc");
 		}
+		#endif
 		
+		#if REPEAT // built in X.DTO.PayItem.cs
 		public string ToStringUrlParameters( bool withParents = false) {
 			return "[start]"+"EntryID="+(EntryID<1?"":EntryID.ToString())+(string.IsNullOrEmpty(PayItemName)?"":"|PayItemName="+PayItemName)+"|IsTaxable="+IsTaxable+"|IsDeduction="+IsDeduction+(ParentFK==null?"":withParents?"|ParentFK="+PayItemParentFK.ToStringUrlParameters(withParents)+"":"|ParentFK="+ParentFK.ToString())+(ParentPercent==null?"":"|ParentPercent="+ParentPercent.ToString())+(FrequencyFK==null?"":withParents?"|FrequencyFK="+FrequencyFrequencyFK.ToStringUrlParameters(withParents)+"":"|FrequencyFK="+FrequencyFK.ToString())+"|IsMandatory="+IsMandatory+(AccountChartFK==null?"":withParents?"|AccountChartFK="+GLChartAccountChartFK.ToStringUrlParameters(withParents)+"":"|AccountChartFK="+AccountChartFK.ToString())+(CustomerBankAccountFK==null?"":withParents?"|CustomerBankAccountFK="+CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents)+"":"|CustomerBankAccountFK="+CustomerBankAccountFK.ToString())+"|IsPaidInMonth01="+IsPaidInMonth01+"|IsPaidInMonth02="+IsPaidInMonth02+"|IsPaidInMonth03="+IsPaidInMonth03+"|IsPaidInMonth04="+IsPaidInMonth04+"|IsPaidInMonth05="+IsPaidInMonth05+"|IsPaidInMonth06="+IsPaidInMonth06+"|IsPaidInMonth07="+IsPaidInMonth07+"|IsPaidInMonth08="+IsPaidInMonth08+"|IsPaidInMonth09="+IsPaidInMonth09+"|IsPaidInMonth10="+IsPaidInMonth10+"|IsPaidInMonth11="+IsPaidInMonth11+"|IsPaidInMonth12="+IsPaidInMonth12+"|IsPaidInMonth13="+IsPaidInMonth13+"|IsPaidBySchedule="+IsPaidBySchedule+(CurrencyFK==null?"":withParents?"|CurrencyFK="+CurrencyCurrencyFK.ToStringUrlParameters(withParents)+"":"|CurrencyFK="+CurrencyFK.ToString())+(PostingChartFK==null?"":withParents?"|PostingChartFK="+PostingChartPostingChartFK.ToStringUrlParameters(withParents)+"":"|PostingChartFK="+PostingChartFK.ToString())+(CreatedBy==null?"":"|CreatedBy="+CreatedBy.ToString())+(CreatedOn==null?"":"|CreatedOn="+CreatedOn.ToString())+(UpdatedBy==null?"":"|UpdatedBy="+UpdatedBy.ToString())+(UpdatedOn==null?"":"|UpdatedOn="+UpdatedOn.ToString())+"|IsDeleted="+IsDeleted+"|SysRowVersion="+SysRowVersion.ToString()+(string.IsNullOrEmpty(SysRef)?"":"|SysRef="+SysRef)+"|IsExcluded="+IsExcluded+"|IsApprovalRequired="+IsApprovalRequired+"|AllowZero="+AllowZero+(DeductionBeneficiaryObkectsFK==null?"":withParents?"|DeductionBeneficiaryObkectsFK="+ObjectsDeductionBeneficiaryObkectsFK.ToStringUrlParameters(withParents)+"":"|DeductionBeneficiaryObkectsFK="+DeductionBeneficiaryObkectsFK.ToString())+(DeductionBeneficiaryCustomerFK==null?"":withParents?"|DeductionBeneficiaryCustomerFK="+CustomerDeductionBeneficiaryCustomerFK.ToStringUrlParameters(withParents)+"":"|DeductionBeneficiaryCustomerFK="+DeductionBeneficiaryCustomerFK.ToString())+"|DateStarted="+DateStarted.ToString()+(DateStopped==null?"":"|DateStopped="+DateStopped.ToString())+"[end]";
 		}
+		#endif
 		
+		#if REPEAT // built in X.DTO.PayItem.cs
 		public string ToStringUrl() {
 			return ToStringUrlParameters(withParents: false ).Replace("[start]", "").Replace("[end]", "").Replace("|", "&");
 		}
+		#endif
 		#endregion
 		
 		
 		#region "child objects webmodel returned using folder sql only"
+		#if REPEAT // built in X.DTO.PayItem.cs
 		public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedPayItemFKs(string sqlFilter=""){
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.EmployeeSuspended("select * from [tbEmployeeSuspended] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
@@ -394,6 +465,7 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.StaffLoanRepmt("select * from [tbStaffLoanRepmt] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
+		#endif
 		#endregion
 	}
 }

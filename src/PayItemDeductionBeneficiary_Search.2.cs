@@ -1,17 +1,18 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
-using Common;
 using ErpWeb.Services.MyCode;
  
 
 namespace ErpWeb.Services.Models
 {
-    public class PayItemDeductionBeneficiary_Search
+    public partial class PayItemDeductionBeneficiary_Search
     {
 
 
+		#if REPEAT // built in PayItemDeductionBeneficiary_Search.cs
 		public PayItemDeductionBeneficiary_Search() { }
+		#endif
 
 		
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -7,9 +7,11 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayItemSchedule_Search
+    public partial class PayItemSchedule_Search
     {
+        #if REPEAT // built in ErpWeb.Services.Models.PayItemScheduleEntityLogic.cs
         public PayItemSchedule_Search() { }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -7,10 +7,13 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayItem_Search
+    public partial class PayItem_Search
     {
+        #if REPEAT // built in PayItem_Search.cs
         public PayItem_Search() { }
+        #endif
 
+        #if REPEAT // built in PayItem_Search.cs
         public int? EntryID_1 { get; set; }
         public string PayItemName_1 { get; set; }
         public bool? IsTaxable_1 { get; set; }
@@ -44,7 +47,9 @@ namespace ErpWeb.Services.Models
         public int? DeductionBeneficiaryCustomerFK_1 { get; set; }
         public DateTime? DateStarted_1 { get; set; }
         public DateTime? DateStopped_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PayItem_Search.cs
         public int? EntryID_2 { get; set; }
         public string PayItemName_2 { get; set; }
         public bool? IsTaxable_2 { get; set; }
@@ -78,14 +83,17 @@ namespace ErpWeb.Services.Models
         public int? DeductionBeneficiaryCustomerFK_2 { get; set; }
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "Cmn_PayItem_S";
 
+        #if REPEAT // built in PayItem_Search.cs
         public string SysDataSP
         {
             get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

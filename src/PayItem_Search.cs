@@ -4,12 +4,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class PayItem_Search
+	public partial class PayItem_Search
 	{
 		public PayItem_Search()
 		{
@@ -521,7 +520,9 @@ namespace ErpWeb.Services.Models
 			set;
 		}
 
+		#if REPEAT // built in PayItem_Search.aspx.cs
 		private string _SysDataSP = "PayItem_SelectResults";
+		#endif
 
 		public string SysDataSP
 		{
@@ -535,6 +536,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in PayItem_Search.aspx.cs
 		public string Search()
 		{
 			string[] parts = new string[51];
@@ -591,5 +593,6 @@ namespace ErpWeb.Services.Models
 			parts[50] = this.DateStopped_2.HasValue ? ", @DateStopped_2 = '" + Utils.valNull(Utils.ToDateString(this.DateStopped_2)) : "";
 			return string.Concat(parts);
 		}
+		#endif
 	}
 }

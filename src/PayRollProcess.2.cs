@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPayRollProcess", Schema = "dbo")]
-    public class PayRollProcess
+    public partial class PayRollProcess
     {
         public PayRollProcess(){}
 

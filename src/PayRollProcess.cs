@@ -15,114 +15,151 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
+    #if REPEAT // built in PayRollProcess.2.cs
     [Table("tbPayRollProcess", Schema = "dbo")]
+    #endif
     public partial class PayRollProcess     
     {
 		
+        #if REPEAT // built in PayRollProcess.2.cs
         public string _ModelName { get { return "PayRollProcess"; } } 
         public string _TableName { get { return "tbPayRollProcess"; } } 
         public string _SelectSQL { get { return "Select * from [VPayRollProcess]"; } } 
+        #endif
 
 
 		int _EntryID;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="EntryID")]
 		public int EntryID
 		{ get { return _EntryID; } set {if (_EntryID != value) { _EntryID = value; NotifyPropertyChanged("EntryID"); }}}
+		#endif
 		
 
 		string _PayRollProcessName;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="PayRoll ProcessName")]
 		public string PayRollProcessName
 		{ get { return _PayRollProcessName; } set {if (_PayRollProcessName != value) { _PayRollProcessName = value; NotifyPropertyChanged("PayRollProcessName"); }}}
+		#endif
 		
 
 		short _pYear;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="PayRoll Year")]
 		public short pYear
 		{ get { return _pYear; } set {if (_pYear != value) { _pYear = value; NotifyPropertyChanged("pYear"); }}}
+		#endif
 		
 
 		byte _pMonth;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="PayRoll Month")]
 		public byte pMonth
 		{ get { return _pMonth; } set {if (_pMonth != value) { _pMonth = value; NotifyPropertyChanged("pMonth"); }}}
+		#endif
 		
 
 		bool _IsClosed;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="Is PayRoll Closed")]
 		public bool IsClosed
 		{ get { return _IsClosed; } set {if (_IsClosed != value) { _IsClosed = value; NotifyPropertyChanged("IsClosed"); }}}
+		#endif
 		
 
 		DateTime? _ClosedDate;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="Closed Date")]
 		public DateTime? ClosedDate
 		{ get { return _ClosedDate; } set {if (_ClosedDate != value) { _ClosedDate = value; NotifyPropertyChanged("ClosedDate"); }}}
+		#endif
 		
 
 		int? _CreatedBy;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="Created By")]
 		public int? CreatedBy
 		{ get { return _CreatedBy; } set {if (_CreatedBy != value) { _CreatedBy = value; NotifyPropertyChanged("CreatedBy"); }}}
+		#endif
 		
 
 		DateTime? _CreatedOn;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="CreatedOn")]
 		public DateTime? CreatedOn
 		{ get { return _CreatedOn; } set {if (_CreatedOn != value) { _CreatedOn = value; NotifyPropertyChanged("CreatedOn"); }}}
+		#endif
 		
 
 		int? _UpdatedBy;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="Updated By")]
 		public int? UpdatedBy
 		{ get { return _UpdatedBy; } set {if (_UpdatedBy != value) { _UpdatedBy = value; NotifyPropertyChanged("UpdatedBy"); }}}
+		#endif
 		
 
 		DateTime? _UpdatedOn;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="Updated On")]
 		public DateTime? UpdatedOn
 		{ get { return _UpdatedOn; } set {if (_UpdatedOn != value) { _UpdatedOn = value; NotifyPropertyChanged("UpdatedOn"); }}}
+		#endif
 		
 
 		bool _IsDeleted;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="IsDeleted")]
 		public bool IsDeleted
 		{ get { return _IsDeleted; } set {if (_IsDeleted != value) { _IsDeleted = value; NotifyPropertyChanged("IsDeleted"); }}}
+		#endif
 		
 
 		long _SysRowVersion;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="SysRowVersion")]
 		public long SysRowVersion
 		{ get { return _SysRowVersion; } set {if (_SysRowVersion != value) { _SysRowVersion = value; NotifyPropertyChanged("SysRowVersion"); }}}
+		#endif
 		
 
 		int? _DepartmentFK;
+        #if REPEAT // built in PayRollProcess.2.cs
         [ForeignKey("DepartmentDepartmentFK")]
 		[Display(Name="Department")]
 		public int? DepartmentFK
 		{ get { return _DepartmentFK; } set {if (_DepartmentFK != value) { _DepartmentFK = value; NotifyPropertyChanged("DepartmentFK"); }}}
+        #endif
 		
 
 		string _SysRef;
+		#if REPEAT // built in PayRollProcess.2.cs
 		[Display(Name="SysRef")]
 		public string SysRef
 		{ get { return _SysRef; } set {if (_SysRef != value) { _SysRef = value; NotifyPropertyChanged("SysRef"); }}}
+		#endif
 		
 
 
 
 
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "&").Replace("Id=", "");
         }
+        #endif
      
+        #if REPEAT // built in PayRollProcess.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&").Replace("&", "\", \"").Replace("Id=", "{\"Id\":\"").Replace("amp;", "");
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -142,78 +179,96 @@ namespace ErpWeb.Services.Models
                     + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
                     + "NA=NA";
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("NA=NA", "").Replace("&", "");
         }
+        #endif
 
 
 
 
         /// BankPayment_PayRollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<BankPayment>> BankPaymentPayrollProcessFKs(string sqlFilter = "")
         {
 			var sql = BankPayment._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.BankPayment_X(sql);
         }
+        #endif
 		
 		/// BankTransaction_PayrollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<BankTransaction>> BankTransactionPayrollProcessFKs(string sqlFilter = "")
         {
 			var sql = BankTransaction._SelectSQL + " where PayrollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.BankTransaction_X(sql);
         }
+        #endif
 		
 		/// PayHistory_PayRollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<PayHistory>> PayHistoryPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayHistory._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayHistory_X(sql);
         }
+        #endif
 		
 		/// PayRollProcessDetails_PayRollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<PayRollProcessDetails>> PayRollProcessDetailsPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayRollProcessDetails._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessDetails_X(sql);
         }
+        #endif
 		
 		/// PayRollProcessProcessing_PayRollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayRollProcessProcessing._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessProcessing_X(sql);
         }
+        #endif
 		
 		/// PayRollProcessProcessingException_PayRollProcessFKs
+        #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<PayRollProcessProcessingException>> PayRollProcessProcessingExceptionPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayRollProcessProcessingException._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessProcessingException_X(sql);
         }
+        #endif
 		
 
 
 
 
 		/// Department (DepartmentFK)
+        #if REPEAT // built in PayRollProcess.2.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("PayRollProcessDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK
         { get { return DepartmentFK == null ? null : departmentDepartmentFK
             ?? (departmentDepartmentFK = DTO.Department_X("WHERE EntryID = " + DepartmentFK.ToString())[0]); } }
+        #endif
 		Department departmentDepartmentFK = null;
 
 
 
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP
@@ -223,7 +278,9 @@ namespace ErpWeb.Services.Models
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP
@@ -232,7 +289,9 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'First',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP
@@ -241,7 +300,9 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Last',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP
@@ -250,7 +311,9 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Previous',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcess.2.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP
@@ -259,5 +322,6 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Next',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 	}
 }   

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbPayRollProcessDetails", Schema = "dbo")]
-	public class PayRollProcessDetails
+	public partial class PayRollProcessDetails
 	{
 		private PayRollProcess payRollProcess;
 		private UserData reviewedByUser;
@@ -149,16 +149,21 @@ namespace ErpWeb.Services.Models
 		/// Returns the column values as query parameters separated by =.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in PayRollProcessDetails.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("Index?", "").Replace("&amp;", "&").Replace(",", "");
 		}
+		#endif
 
+		#if REPEAT // built in PayRollProcessDetails.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("Index?", "").Replace("&amp;", "&").Replace("&", ", ").Replace("=", " : \"").Replace(",", "\", ");
 		}
+		#endif
 
+		#if REPEAT // built in PayRollProcessDetails.cs
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
 			"EntryID=" + (EntryID < 1 ? "-1" : EntryID.ToString()) + "," +
 			(PayRollProcessFK < 1 ? "" : withParents ? "PayRollProcess=[" + PayRollProcessPayRollProcessFK.ToStringUrlParameters(withParents) + "]," : "PayRollProcessFK=" + PayRollProcessFK.ToString() + ",") +
@@ -173,8 +178,11 @@ namespace ErpWeb.Services.Models
 			"SysRowVersion=" + SysRowVersion.ToString() + "," +
 			(string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + ",") +
 			"";
+		#endif
 
+		#if REPEAT // built in PayRollProcessDetails.cs
 		public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace(",", "");
+		#endif
 
 		[ForeignKey(nameof(PayRollProcessFK))]
 		[InverseProperty(nameof(PayRollProcess.PayRollProcessDetailsPayRollProcessFKs))]

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;
@@ -13,9 +12,12 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PayRollProcessDetails.2.cs
     [Table("tbPayRollProcessDetails", Schema = "dbo")]
-    public class PayRollProcessDetails
+    #endif
+    public partial class PayRollProcessDetails
     {
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int EntryID { get; set; } = 0;
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int PayRollProcessFK { get; set; } = 0;
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int ReviewedBy { get; set; } = 0;
@@ -29,12 +31,17 @@ namespace ErpWeb.Services.Models
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool IsDeleted { get; set; } = false;
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public long SysRowVersion { get; set; }
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         private static string SysDataSP = @"fPayRollProcessDetails";
+        #endif
 
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         public string _ModelName { get { return @"PayRollProcessDetails"; } }
         public string _TableName { get { return @"pPayRollProcessDetails"; } }
         public string _SelectSQL { get { return @"SELECT * FROM vPayRollProcessDetails"; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace(@"{""" + _ModelName + @""":{", @"{")
@@ -76,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         private PayRollProcess n_PayRollProcessPayRollProcessFK = null;
 
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         [ForeignKey("PayRollProcessFK"), InverseProperty("PayRollProcessDetailsPayRollProcessFKs")]
         public virtual PayRollProcess PayRollProcessPayRollProcessFK
         {
@@ -84,9 +92,11 @@ namespace ErpWeb.Services.Models
                 return PayRollProcessFK < 1 ? null : n_PayRollProcessPayRollProcessFK ?? (n_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(@"AND pPayRollProcess.EntryID=" + PayRollProcessFK.ToString())[0]);
             }
         }
+        #endif
 
         private UserData n_UserDataReviewedBy = null;
 
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         [ForeignKey("ReviewedBy"), InverseProperty("PayRollProcessDetailsReviewedBys")]
         public virtual UserData UserDataReviewedBy
         {
@@ -95,7 +105,9 @@ namespace ErpWeb.Services.Models
                 return ReviewedBy < 1 ? null : n_UserDataReviewedBy ?? (n_UserDataReviewedBy = DTO.UserData_X(@"AND pUserData.EntryID=" + ReviewedBy.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcessDetails.2.cs
         public static string
             ALL(string search="", int pageNo=1, int pageSize=25)
         { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture); }
@@ -111,12 +123,16 @@ namespace ErpWeb.Services.Models
         public static string
             RowNext(int id, string search="")
         { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",4," + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
     }
 
-    public class PayRollProcessDetails_Search
+    public partial class PayRollProcessDetails_Search
     {
+        #if REPEAT // built in PayRollProcessDetails_Search.cs
         private string SysDataSP = @"fPayRollProcessDetails";
+        #endif
 
+        #if REPEAT // built in PayRollProcessDetails_Search.cs
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int? EntryID_1 { get; set; }
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int? EntryID_2 { get; set; }
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int? PayRollProcessFK_1 { get; set; }
@@ -129,7 +145,9 @@ namespace ErpWeb.Services.Models
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public string Notes_2 { get; set; }
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool? IsApproved_1 { get; set; }
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool? IsApproved_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PayRollProcessDetails_Search.cs
         public string Search()
         {
             return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -144,5 +162,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : @"and Notes like '%" + MyCode.Utils.valNull(Notes_1, false))
                 + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true));
         }
+        #endif
     }
 }

@@ -1,13 +1,11 @@
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Common;
-using MyCode;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayRollProcessDetails_Search
+    public partial class PayRollProcessDetails_Search
     {
         public PayRollProcessDetails_Search()
         {

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         private Frequency _FrequencyDurationUnit;
     }
 
-    public class PayRollProcessProcessingAction_Search
+    public partial class PayRollProcessProcessingAction_Search
     {
         private string _SysDataSP = "[dbo].[psmSysGridData]";
         public string SysDataSP
@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in PayRollProcessProcessingAction_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -154,6 +155,7 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public bool? IsRequired_2 { get; set; }
+        #endif
     }
 
 }

@@ -5,7 +5,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayRollProcessProcessingAction_Search
+    public partial class PayRollProcessProcessingAction_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsRequired")]
         public bool? IsRequired_2 { get; set; }
 
+        #if REPEAT // built in PayRollProcessProcessingAction.cs
         private string _SysDataSP = ConfigurationManager.AppSettings["SearchSP"];
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
@@ -105,5 +106,6 @@ namespace ErpWeb.Services.Models
                  + (IsRequired_1 == null ? "" : " and PayRollProcessProcessingAction.IsRequired = " + Utils.valNull(IsRequired_1.ToString(), true))
                  ;
         }
+        #endif
     }
 }

@@ -2,12 +2,12 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public  class PayRollProcessProcessingException_Search
+    public  partial class PayRollProcessProcessingException_Search
     {
 		private string _SysDataSP = "PayRollProcessProcessingException_Search";
 		public string SysDataSP { private get { return _SysDataSP; }  set { _SysDataSP = value; } }
@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(800)]
         public string ResolutionNotes_2 { get { return _ResolutionNotes_2; } set { _ResolutionNotes_2 = value; } }
 
+		#if REPEAT // built in PayRollProcessProcessingException_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + 
@@ -110,5 +111,6 @@ namespace ErpWeb.Services.Models
 				+ (ResolutionNotes_1 == null ? "" : ",@ResolutionNotes_1=" + valNull(ResolutionNotes_1, false))
 				;
 		}
+		#endif
     }
 }

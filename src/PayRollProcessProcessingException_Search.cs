@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 		{
 		}
 		
+		#if REPEAT // built in PayRollProcessProcessingException_Search.2.cs
 		public string SysDataSP { private get; set; } = "";
+		#endif
 
 		public string Search()
 		{

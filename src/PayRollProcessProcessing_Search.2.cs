@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayRollProcessProcessing_Search
+    public partial class PayRollProcessProcessing_Search
     {
         public PayRollProcessProcessing_Search()
         { }

@@ -6,15 +6,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayRollProcessProcessing_Search
+    public partial class PayRollProcessProcessing_Search
     {
+        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
         private string _SysDataSP = "[dbo].[psmSysGridData]";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @rUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -34,7 +37,9 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : " and t.Notes >= " + Utils.valNull(Notes_1, false))
             ;
         }
+        #endif
 
+        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PayRollProcessFK_1 { get; set; }
@@ -49,5 +54,6 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
     }
 }

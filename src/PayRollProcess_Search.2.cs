@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class PayRollProcess_Search
+	public partial class PayRollProcess_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -22,8 +22,10 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "pMonth")]
 		public byte? pMonth_1 { get; set; }
 
+		#if REPEAT // built in PayRollProcess_Search.cs
 		[Display(Name = "IsClosed")]
 		public bool? IsClosed_1 { get; set; }
+		#endif
 
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -53,8 +55,10 @@ namespace ErpWeb.Services.Models
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public byte? pMonth_2 { get; set; }
 
+		#if REPEAT // built in PayRollProcess_Search.cs
 		[Display(Name = "IsClosed")]
 		public bool? IsClosed_2 { get; set; }
+		#endif
 
 		[Display(Name = "ClosedDate")]
 		[GenericCompare(CompareToPropertyName = nameof(ClosedDate_1), ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
 
 		string sysDataSP = "sp1_PayRollProcess_rw ";
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+		#if REPEAT // built in PayRollProcess_Search.cs
 		public string Search() => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
 									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
@@ -84,5 +89,6 @@ namespace ErpWeb.Services.Models
 									(ClosedDate_2 == null ? "" : ", @ClosedDate_2 = " + Utils.valNull(Utils.ToDateString(ClosedDate_2))) +
 									(DepartmentFK_1 == null ? "" : ", @DepartmentFK_1 = " + Utils.valNull(DepartmentFK_1.ToString(), true)) +
 									(DepartmentFK_2 == null ? "" : ", @DepartmentFK_2 = " + Utils.valNull(DepartmentFK_2.ToString(), true));
+		#endif
 	}
 }

@@ -14,51 +14,67 @@ namespace ErpWeb.Services.Models
 	{
 
 		int? _EntryID_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="EntryID_1")]
 		public int? EntryID_1
 		{ get { return _EntryID_1; } set {if (_EntryID_1 != value) { _EntryID_1 = value; NotifyPropertyChanged("EntryID_1"); }}}
+		#endif
 		
 
 		int? _EntryID_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="EntryID_2")]
 		public int? EntryID_2
 		{ get { return _EntryID_2; } set {if (_EntryID_2 != value) { _EntryID_2 = value; NotifyPropertyChanged("EntryID_2"); }}}
+		#endif
 		
 
 		string _PayRollProcessName_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll ProcessName")]
 		public string PayRollProcessName_1
 		{ get { return _PayRollProcessName_1; } set {if (_PayRollProcessName_1 != value) { _PayRollProcessName_1 = value; NotifyPropertyChanged("PayRollProcessName_1"); }}}
+		#endif
 		
 
 		string _PayRollProcessName_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll ProcessName_2")]
 		public string PayRollProcessName_2
 		{ get { return _PayRollProcessName_2; } set {if (_PayRollProcessName_2 != value) { _PayRollProcessName_2 = value; NotifyPropertyChanged("PayRollProcessName_2"); }}}
+		#endif
 		
 
 		short? _pYear_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll Year_1")]
 		public short? pYear_1
 		{ get { return _pYear_1; } set {if (_pYear_1 != value) { _pYear_1 = value; NotifyPropertyChanged("pYear_1"); }}}
+		#endif
 		
 
 		short? _pYear_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll Year_2")]
 		public short? pYear_2
 		{ get { return _pYear_2; } set {if (_pYear_2 != value) { _pYear_2 = value; NotifyPropertyChanged("pYear_2"); }}}
+		#endif
 		
 
 		byte? _pMonth_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll Month_1")]
 		public byte? pMonth_1
 		{ get { return _pMonth_1; } set {if (_pMonth_1 != value) { _pMonth_1 = value; NotifyPropertyChanged("pMonth_1"); }}}
+		#endif
 		
 
 		byte? _pMonth_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="PayRoll Month_2")]
 		public byte? pMonth_2
 		{ get { return _pMonth_2; } set {if (_pMonth_2 != value) { _pMonth_2 = value; NotifyPropertyChanged("pMonth_2"); }}}
+		#endif
 		
 
 		bool? _IsClosed_1;
@@ -74,27 +90,35 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _ClosedDate_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="Closed Date_1")]
 		public DateTime? ClosedDate_1
 		{ get { return _ClosedDate_1; } set {if (_ClosedDate_1 != value) { _ClosedDate_1 = value; NotifyPropertyChanged("ClosedDate_1"); }}}
+		#endif
 		
 
 		DateTime? _ClosedDate_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="Closed Date_2")]
 		public DateTime? ClosedDate_2
 		{ get { return _ClosedDate_2; } set {if (_ClosedDate_2 != value) { _ClosedDate_2 = value; NotifyPropertyChanged("ClosedDate_2"); }}}
+		#endif
 		
 
 		int? _DepartmentFK_1;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="Department_1")]
 		public int? DepartmentFK_1
 		{ get { return _DepartmentFK_1; } set {if (_DepartmentFK_1 != value) { _DepartmentFK_1 = value; NotifyPropertyChanged("DepartmentFK_1"); }}}
+		#endif
 		
 
 		int? _DepartmentFK_2;
+		#if REPEAT // built in PayRollProcess_Search.2.cs
 		[Display(Name="Department_2")]
 		public int? DepartmentFK_2
 		{ get { return _DepartmentFK_2; } set {if (_DepartmentFK_2 != value) { _DepartmentFK_2 = value; NotifyPropertyChanged("DepartmentFK_2"); }}}
+		#endif
 		
 
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Creates a SQL strings with search statements
     /// </summary  >
-    public class PayerPayeeTrans_Search
+    public partial class PayerPayeeTrans_Search
     {
         #region  Declarations 1 
 

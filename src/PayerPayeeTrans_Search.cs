@@ -1,241 +1,307 @@
-using ErpWeb.Models.Entities.Administration;
 using System;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayerPayeeTrans_Search
+    public partial class PayerPayeeTrans_Search
 
     {
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string SysDataSP { private get; set; } = MyCode.Utils.GetSysDataSP;
+        #endif
         #region Columns
 
         int? _EntryID_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? EntryID_1
         {
             get { return _EntryID_1; }
             set { _EntryID_1 = value; }
         }
+        #endif
 
         int? _EntryID_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? EntryID_2
         {
             get { return _EntryID_2; }
             set { _EntryID_2 = value; }
         }
+        #endif
 
         int? _DebitAccount_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? DebitAccount_1
         {
             get { return _DebitAccount_1; }
             set { _DebitAccount_1 = value; }
         }
+        #endif
 
         int? _DebitAccount_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? DebitAccount_2
         {
             get { return _DebitAccount_2; }
             set { _DebitAccount_2 = value; }
         }
+        #endif
 
         int? _CreditAccount_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? CreditAccount_1
         {
             get { return _CreditAccount_1; }
             set { _CreditAccount_1 = value; }
         }
+        #endif
 
         int? _CreditAccount_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? CreditAccount_2
         {
             get { return _CreditAccount_2; }
             set { _CreditAccount_2 = value; }
         }
+        #endif
 
         decimal? _Amount_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public decimal? Amount_1
         {
             get { return _Amount_1; }
             set { _Amount_1 = value; }
         }
+        #endif
 
         decimal? _Amount_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public decimal? Amount_2
         {
             get { return _Amount_2; }
             set { _Amount_2 = value; }
         }
+        #endif
 
         string _PaymentReference_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string PaymentReference_1
         {
             get { return _PaymentReference_1; }
             set { _PaymentReference_1 = value; }
         }
+        #endif
 
         string _Narration_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string Narration_1
         {
             get { return _Narration_1; }
             set { _Narration_1 = value; }
         }
+        #endif
 
         string _VerificationCode_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string VerificationCode_1
         {
             get { return _VerificationCode_1; }
             set { _VerificationCode_1 = value; }
         }
+        #endif
 
         DateTime? _DateVerificationCodeSent_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateVerificationCodeSent_1
         {
             get { return _DateVerificationCodeSent_1; }
             set { _DateVerificationCodeSent_1 = value; }
         }
+        #endif
 
         DateTime? _DateVerificationCodeSent_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateVerificationCodeSent_2
         {
             get { return _DateVerificationCodeSent_2; }
             set { _DateVerificationCodeSent_2 = value; }
         }
+        #endif
 
         DateTime? _DateCodeVerified_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateCodeVerified_1
         {
             get { return _DateCodeVerified_1; }
             set { _DateCodeVerified_1 = value; }
         }
+        #endif
 
         DateTime? _DateCodeVerified_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateCodeVerified_2
         {
             get { return _DateCodeVerified_2; }
             set { _DateCodeVerified_2 = value; }
         }
+        #endif
 
         int? _CodeVerifiedBy_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? CodeVerifiedBy_1
         {
             get { return _CodeVerifiedBy_1; }
             set { _CodeVerifiedBy_1 = value; }
         }
+        #endif
 
         int? _CodeVerifiedBy_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? CodeVerifiedBy_2
         {
             get { return _CodeVerifiedBy_2; }
             set { _CodeVerifiedBy_2 = value; }
         }
+        #endif
 
         byte? _VerificationCount_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public byte? VerificationCount_1
         {
             get { return _VerificationCount_1; }
             set { _VerificationCount_1 = value; }
         }
+        #endif
 
         byte? _VerificationCount_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public byte? VerificationCount_2
         {
             get { return _VerificationCount_2; }
             set { _VerificationCount_2 = value; }
         }
+        #endif
 
         int? _PaymentGatewayFK_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? PaymentGatewayFK_1
         {
             get { return _PaymentGatewayFK_1; }
             set { _PaymentGatewayFK_1 = value; }
         }
+        #endif
 
         int? _PaymentGatewayFK_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? PaymentGatewayFK_2
         {
             get { return _PaymentGatewayFK_2; }
             set { _PaymentGatewayFK_2 = value; }
         }
+        #endif
 
         string _GatewayReference_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string GatewayReference_1
         {
             get { return _GatewayReference_1; }
             set { _GatewayReference_1 = value; }
         }
+        #endif
 
         DateTime? _DateRequested_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateRequested_1
         {
             get { return _DateRequested_1; }
             set { _DateRequested_1 = value; }
         }
+        #endif
 
         DateTime? _DateRequested_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateRequested_2
         {
             get { return _DateRequested_2; }
             set { _DateRequested_2 = value; }
         }
+        #endif
 
         DateTime? _DateCompleted_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateCompleted_1
         {
             get { return _DateCompleted_1; }
             set { _DateCompleted_1 = value; }
         }
+        #endif
 
         DateTime? _DateCompleted_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public DateTime? DateCompleted_2
         {
             get { return _DateCompleted_2; }
             set { _DateCompleted_2 = value; }
         }
+        #endif
 
         bool? _CompletedOk_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public bool? CompletedOk_1
         {
             get { return _CompletedOk_1; }
             set { _CompletedOk_1 = value; }
         }
+        #endif
 
         int? _IcePaymentFK_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? IcePaymentFK_1
         {
             get { return _IcePaymentFK_1; }
             set { _IcePaymentFK_1 = value; }
         }
+        #endif
 
         int? _IcePaymentFK_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? IcePaymentFK_2
         {
             get { return _IcePaymentFK_2; }
             set { _IcePaymentFK_2 = value; }
         }
+        #endif
 
         string _Clientname_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string Clientname_1
         {
             get { return _Clientname_1; }
             set { _Clientname_1 = value; }
         }
+        #endif
 
         int? _IppFundingAccountFK_1;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? IppFundingAccountFK_1
         {
             get { return _IppFundingAccountFK_1; }
             set { _IppFundingAccountFK_1 = value; }
         }
+        #endif
 
         int? _IppFundingAccountFK_2;
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public int? IppFundingAccountFK_2
         {
             get { return _IppFundingAccountFK_2; }
             set { _IppFundingAccountFK_2 = value; }
         }
+        #endif
 
         #endregion
 
+        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
         public string Search()
         {
             return "SET NOCOUNT ON;" +
@@ -274,6 +340,7 @@ namespace ErpWeb.Services.Models
             (!(IppFundingAccountFK_1==null)?", @IppFundingAccountFK_1 = " + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(),true):"") +
             (!(IppFundingAccountFK_2==null)?", @IppFundingAccountFK_2 = " + MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(),true):"");
         }
+        #endif
 
     }
 }

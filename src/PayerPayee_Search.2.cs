@@ -5,9 +5,8 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 
 	using ErpWeb.Services.MyCode;
-	using ErpWeb.Services.Models.BaseModels;
 
-	public class PayerPayee_Search
+	public partial class PayerPayee_Search
 	{
 		/// <summary>
 		/// Gets / sets the 'EntryID_1'.
@@ -159,12 +158,15 @@ namespace ErpWeb.Services.Models
 		public Byte? VerificationCount_2 { get; set; }
 		
 		string _sysDataSP = "dbo.SysData_Query";
+		#if REPEAT // built in PayerPayee_Search.cs
 		public String SysDataSP
 		{
 					private get { return _sysDataSP; }
 		set { _sysDataSP = value; }
 		}
+		#endif
 		
+        #if REPEAT // built in PayerPayee_Search.cs
         public string Search()
         {
 					return SysDataSP
@@ -175,5 +177,6 @@ namespace ErpWeb.Services.Models
 						+ "'"
 						+ (EntryID_1.HasValue ? ("\nSet @EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) : "")												+ (EntryID_2.HasValue ? ("\nSet @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")												+ (Payer_1.HasValue ? ("\nSet @Payer = " + Utils.valNull(Payer_1.ToString(), true)) : "")												+ (Payer_2.HasValue ? ("\nSet @Payer2 = " + Utils.valNull(Payer_2.ToString(), true)) : "")												+ (Payee_1.HasValue ? ("\nSet @Payee = " + Utils.valNull(Payee_1.ToString(), true)) : "")												+ (Payee_2.HasValue ? ("\nSet @Payee2 = " + Utils.valNull(Payee_2.ToString(), true)) : "")												+ (MaxPayable_1.HasValue ? ("\nSet @MaxPayable = " + Utils.valNull(MaxPayable_1.ToString(), true)) : "")												+ (MaxPayable_2.HasValue ? ("\nSet @MaxPayable2 = " + Utils.valNull(MaxPayable_2.ToString(), true)) : "")												+ (AllowMultiple_1.HasValue ? ("\nSet @AllowMultiple = " + Utils.valNull(AllowMultiple_1.ToString(), true)) : "")												+ (StopPaymentDate_1.HasValue ? ("\nSet @StopPaymentDate = " + Utils.valNull(StopPaymentDate_1.ToDateString())) : "")												+ (StopPaymentDate_2.HasValue ? ("\nSet @StopPaymentDate2 = " + Utils.valNull(StopPaymentDate_2.ToDateString())) : "")												+ (VerificationCode_1 != null ? ("\nSet @VerificationCode = " + Utils.valNull(VerificationCode_1)) : "")												+ (DateVerificationCodeSent_1.HasValue ? ("\nSet @DateVerificationCodeSent = " + Utils.valNull(DateVerificationCodeSent_1.ToDateString())) : "")												+ (DateVerificationCodeSent_2.HasValue ? ("\nSet @DateVerificationCodeSent2 = " + Utils.valNull(DateVerificationCodeSent_2.ToDateString())) : "")												+ (DateCodeVerified_1.HasValue ? ("\nSet @DateCodeVerified = " + Utils.valNull(DateCodeVerified_1.ToDateString())) : "")												+ (DateCodeVerified_2.HasValue ? ("\nSet @DateCodeVerified2 = " + Utils.valNull(DateCodeVerified_2.ToDateString())) : "")												+ (CodeVerifiedBy_1.HasValue ? ("\nSet @CodeVerifiedBy = " + Utils.valNull(CodeVerifiedBy_1.ToString(), true)) : "")												+ (CodeVerifiedBy_2.HasValue ? ("\nSet @CodeVerifiedBy2 = " + Utils.valNull(CodeVerifiedBy_2.ToString(), true)) : "")												+ (VerificationCount_1.HasValue ? ("\nSet @VerificationCount = " + Utils.valNull(VerificationCount_1.ToString(), true)) : "")												+ (VerificationCount_2.HasValue ? ("\nSet @VerificationCount2 = " + Utils.valNull(VerificationCount_2.ToString(), true)) : "");
         }
+        #endif
 	}
 }

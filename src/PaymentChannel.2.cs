@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Model class for PaymentChannel.
     /// </summary>
     [Table("tbPaymentChannel", Schema = "dbo")]
-    public class PaymentChannel
+    public partial class PaymentChannel
     {
         public PaymentChannel()
         {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class PaymentChannel_Search 
+    public partial class PaymentChannel_Search 
     {
         public PaymentChannel_Search()
         {
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         public string PaymentChannelName_1 { get; set; }
 
 
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public Nullable<int> EntryID_2 { get; set; }

@@ -13,23 +13,32 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in PaymentChannel.2.cs
 	[Table("tbPaymentChannel", Schema="dbo")]
-	public class PaymentChannel
+	#endif
+	public partial class PaymentChannel
 	{
+        #if REPEAT // built in PaymentChannel.2.cs
         public string _ModelName { get { return "PaymentChannel"; } }
         public string _TableName { get { return "clPaymentChannel"; } }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public string _SelectSQL { get { return "exec ksp_Accounting_Banking_PaymentChannel_Row"; } }
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", " ").Replace("&", ",").Replace("=", "=N'");
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", " ").Replace("&", ",").Replace("%20", " ").Replace("%27", "''").Replace("%3B", ";");
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -44,30 +53,40 @@ namespace ErpWeb.Services.Models
                 "&PaymentChannelSysRowVersion=" + SysRowVersion.ToString() +
                 "";
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&PaymentChannel", "&").Replace("=", ":'");
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public virtual async Task<ICollection<BankDeposit>> BankDepositSendingChannelFKs(string sqlFilter = "")
         {
             BankDeposit_Controller ChildController = new BankDeposit_Controller();
             return await ChildController.ListAsync(MyCode.Utils.GetSqlFilter(ErpWeb.Services.PaymentChannel.BankDepositSendingChannelFK, EntryID, sqlFilter));
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public virtual async Task<ICollection<IceCheck>> IceCheckPaymentModeFKs(string sqlFilter = "")
         {
             IceCheck_Controller ChildController = new IceCheck_Controller();
             return await ChildController.ListAsync(MyCode.Utils.GetSqlFilter(ErpWeb.Services.PaymentChannel.IceCheckPaymentModeFK, EntryID, sqlFilter));
         }
+        #endif
 
         private static string sysDataSP = "ksp_Accounting_Banking_PaymentChannel_Search";
 
+        #if REPEAT // built in PaymentChannel.2.cs
         static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
         #region Fields
 
+		#if REPEAT // built in PaymentChannel.2.cs
 		public int EntryID { get; set; }
 		public string PaymentChannelName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -76,9 +95,11 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+		#endif
         
         #endregion
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
@@ -87,7 +108,9 @@ namespace ErpWeb.Services.Models
             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PaymentChannel.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
@@ -116,5 +139,6 @@ namespace ErpWeb.Services.Models
             ", @Search = " + Utils.valNull(search) +
             ", @NextThanEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -9,8 +9,9 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-	public class PaymentChannel_Search
+	public partial class PaymentChannel_Search
 	{
+        #if REPEAT // built in PaymentChannel.2.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -20,14 +21,19 @@ namespace ErpWeb.Services.Models
               (EntryID_2 == null?"": " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
               (PaymentChannelName_1 == null?"": " ,@PaymentChannelName_1 = " + Utils.valNull(PaymentChannelName_1, false));
         }
+        #endif
 
         private string sysDataSP = "ksp_Accounting_Banking_PaymentChannel_Search";
 
+        #if REPEAT // built in PaymentChannel.2.cs
         string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         
+        #if REPEAT // built in PaymentChannel.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string PaymentChannelName_1 { get; set; }
         public string PaymentChannelName_2 { get; set; }
+        #endif
 	}
 }

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPaymentCheckout", Schema = "dbo")]
-    public class PaymentCheckout
+    public partial class PaymentCheckout
     {
         [Display(Name = "Id")]
         [Key]
@@ -76,13 +76,18 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in PaymentCheckout.cs
         public string _ModelName => "PaymentCheckout";
         public string _TableName => "tbPaymentCheckout";
         public string _SelectSQL => " SELECT * FROM dbo.vPaymentCheckout ";
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public override string ToString() => ToStringUrlParameters().Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "").Replace("TooltipClass1:", "\"TooltipClass1\":").Replace("TooltipClass2:", "\"TooltipClass2\":").Replace("TooltipMessage:", "\"TooltipMessage\":");
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public string ToStringUrlParameters(bool withParents = false) =>
              "?"
             + (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&")
@@ -100,16 +105,20 @@ namespace ErpWeb.Services.Models
             + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
             + (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef=" + this.SysRef + "&")
             + "";
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public string ToStringUrl()
             => this.ToStringUrlParameters()
             .Replace("?", "")
             .Replace("&", "")
             .Replace("=","");
+        #endif
 
 
         private UserData UserData_FK;
 
+        #if REPEAT // built in PaymentCheckout.cs
         [ForeignKey("UserDataFK")]
         [InverseProperty("PaymentCheckoutUserDataFKs")]
         public virtual UserData UserDataUserDataFK
@@ -117,6 +126,7 @@ namespace ErpWeb.Services.Models
             UserData_FK != null ? UserData_FK : (
             UserData_FK = DTO.UserData_X(" WHERE EntryID = " + this.UserDataFK.ToString())[0])
             );
+        #endif
 
 
 
@@ -124,35 +134,45 @@ namespace ErpWeb.Services.Models
         private static string _sysDataSP = "sysDataTemplate";
         public static string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
 
+        #if REPEAT // built in PaymentCheckout.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in PaymentCheckout.cs
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
     }
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a data object for the data model PaymentCheckout.
     /// </summary>
+    #if REPEAT // built in PaymentCheckout.2.cs
     [Table("tbPaymentCheckout", Schema = "dbo")]
+    #endif
     public partial class PaymentCheckout
     {
         private static string sysDataSP = "dbo.sp_SysData_";

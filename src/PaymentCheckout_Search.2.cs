@@ -4,40 +4,51 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DbAccess;
 
 namespace ErpWeb.Services.Models
 {
-    public class PaymentCheckout_Search //Date Type Range pairs for Index page SearchControl
+    public partial class PaymentCheckout_Search //Date Type Range pairs for Index page SearchControl
     {
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [Display(Name = "UserDataFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? UserDataFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "OrderId")]
         public string OrderId_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "PaymentType")]
         public string PaymentType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "PaymentRef")]
         public string PaymentRef_1 { get; set; }
+        #endif
 
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         public decimal? Amount_1 { get; set; }
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(500)]
         [Display(Name = "Notes")]
         public string Notes_1 { get; set; }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -49,17 +60,23 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "UserDataFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? UserDataFK_2 { get; set; }
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "OrderId")]
         public string OrderId_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "PaymentType")]
         public string PaymentType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(50)]
         [Display(Name = "PaymentRef")]
         public string PaymentRef_2 { get; set; }
+        #endif
 
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
@@ -67,14 +84,19 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? Amount_2 { get; set; }
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         [MaxLength(500)]
         [Display(Name = "Notes")]
         public string Notes_2 { get; set; }
+        #endif
 
 
         private string _sysDataSP = "sysDataTemplate";
+        #if REPEAT // built in PaymentCheckout_Search.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in PaymentCheckout_Search.cs
         public string Search() => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
             + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
@@ -89,6 +111,7 @@ namespace ErpWeb.Services.Models
             + (Amount_2.HasValue ? ", @pAmount_End = " + Utils.valNull(Amount_2.ToString(), true) : "")
             + (Notes_1 == null ? "" : ", @pNotes_Search = " + Utils.valNull(Notes_1))
             ;
+        #endif
 
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a search object for the data model PaymentCheckout.
     /// </summary>
-    public class PaymentCheckout_Search
+    public partial class PaymentCheckout_Search
     {		
         private string sysDataSP = "dbo.sp_SysData_";
 
@@ -26,18 +26,22 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
+        #if REPEAT // built in PaymentCheckout_Search.2.cs
         public int? EntryID_2 {
             get;
             set;
         }
+        #endif
         public int? UserDataFK_1 {
             get;
             set;
         }
+        #if REPEAT // built in PaymentCheckout_Search.2.cs
         public int? UserDataFK_2 {
             get;
             set;
         }
+        #endif
         public string OrderId_1 {
             get;
             set;
@@ -62,6 +66,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
+        #if REPEAT // built in PaymentCheckout_Search.2.cs
         public decimal? Amount_1 {
             get;
             set;
@@ -70,6 +75,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
+        #endif
         public string Notes_1 {
             get;
             set;

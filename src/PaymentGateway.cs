@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 	}
 	#endregion
 
-	public  class PaymentGateway_Search
+	public  partial class PaymentGateway_Search
 	{
 		public string Search()
 		{
@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		#region Properties
+		#if REPEAT // built in PaymentGateway_Search.cs
 		public int? EntryID_1 { get; set; }
 		public string PaymentGatewayName_1 { get; set; }
 		public bool? IsAccountBased_1 { get; set; }
@@ -209,6 +210,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsCardBased_2 { get; set; }
 		public bool? IsWallet_2 { get; set; }
 		public int? IppFundingAccountFK_2 { get; set; }
+		#endif
 		public string SysDataSP { private get; set; }=Constants.Constants.clSysDB+".dbo.sp_PaymentGateway";
 
 		#endregion

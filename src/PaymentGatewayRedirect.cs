@@ -10,12 +10,16 @@ using System.Web.SessionState;
 namespace ErpWeb.Services.Models
 {
     // DTO
+    #if REPEAT // built in 0PaymentGatewayRedirect.cs
     [Table("tbPaymentGatewayRedirect", Schema = "dbo")]
+    #endif
     public partial class PaymentGatewayRedirect
     {
         #region Construtors
 
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public PaymentGatewayRedirect() { }
+        #endif
 
         #endregion Construtors
 
@@ -23,19 +27,25 @@ namespace ErpWeb.Services.Models
 
         static string _SysDataSP = "[dbo].[uspPaymentGatewayRedirect]";
 
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public string _ModelName { get { return "PaymentGatewayRedirect"; } }
         public string _TableName { get { return "tbPaymentGatewayRedirect"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwPaymentGatewayRedirect]"; } }
+        #endif
 
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?&", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?&", "?").Replace("&", "\",").Replace("=", "=\"").Replace("?", "{\"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -56,10 +66,12 @@ namespace ErpWeb.Services.Models
                 $"&";
         }
 
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("&", "");
         }
+        #endif
 
         //Parents
 
@@ -80,7 +92,9 @@ namespace ErpWeb.Services.Models
             }
         }
         
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         //USP's
 
@@ -144,7 +158,9 @@ namespace ErpWeb.Services.Models
         #region Sys
 
         string _SysDataSP = "[dbo].[uspPaymentGatewayRedirect]";
+        #if REPEAT // built in 0PaymentGatewayRedirect.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models {
     using System.Data.SqlClient;
     
     
-    public class PaymentGateway_Search {
+    public partial class PaymentGateway_Search {
         
         public PaymentGateway_Search() {
         }
@@ -57,10 +57,14 @@ namespace ErpWeb.Services.Models {
         public Nullable<int> IppFundingAccountFK_2 {get; set;}
         
         private string myVar = "ippp";
+        #if REPEAT // built in PaymentGateway.cs
         public string SysDataSP { private get { return myVar; } set { myVar = value; } }
+        #endif
         
+        #if REPEAT // built in PaymentGateway.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1.HasValue? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") + (this.EntryID_2.HasValue? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "") + (this.PaymentGatewayName_1!=null? ", @PaymentGatewayName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.PaymentGatewayName_1, false) : "") + (this.IsAccountBased_1.HasValue? ", @IsAccountBased_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsAccountBased_1.ToString(), true) : "") + (this.IsCardBased_1.HasValue? ", @IsCardBased_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsCardBased_1.ToString(), true) : "") + (this.IsWallet_1.HasValue? ", @IsWallet_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsWallet_1.ToString(), true) : "") + (this.IppFundingAccountFK_1.HasValue? ", @IppFundingAccountFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IppFundingAccountFK_1.ToString(), true) : "") + (this.IppFundingAccountFK_2.HasValue? ", @IppFundingAccountFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.IppFundingAccountFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

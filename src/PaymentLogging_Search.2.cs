@@ -6,7 +6,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-  public class PaymentLogging_Search
+  public partial class PaymentLogging_Search
   {
     private int? entryID_1;
     [Display(Name = "EntryID")]
@@ -93,7 +93,9 @@ namespace ErpWeb.Services.Models
     [Display(Name = "ResponseDescription")]
     public string ResponseDescription_2 { get { return responseDescription_2; } set { responseDescription_2 = value; } }
     private string sysDataSP = "sysPaymentLoggingSP";
+    #if REPEAT // built in PaymentLogging_Search.cs
     public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+    #endif
     public string Search()
     {
       return @"SELECT *

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in PaymentLogging_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Action=\"PaymentLogging_Search\", " +
@@ -84,6 +85,7 @@ namespace ErpWeb.Services.Models
                 (ResponseCode_1 != null ? ", @ResponseCode_1 = " + Utils.valNull(ResponseCode_1, false) : "") +
                 (ResponseDescription_1 != null ? ", @ResponseDescription_1 = " + Utils.valNull(ResponseDescription_1, false) : "");
         }
+        #endif
     }
 
 }

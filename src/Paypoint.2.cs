@@ -9,16 +9,22 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Paypoint.cs
     [Table("tbPaypoint", Schema = "dbo")]
-    public class Paypoint
+    #endif
+    public partial class Paypoint
     {
+        #if REPEAT // built in Paypoint.cs
         private System.Int32 _EntryID; private string _PaypointName; private string _Location; private string _Notes; private System.Int32? _CreatedBy; private System.DateTime? _CreatedOn; private System.Int32? _UpdatedBy; private System.DateTime? _UpdatedOn; private System.Boolean _IsDeleted; private System.Int64 _SysRowVersion;
+        #endif
         public Paypoint() { }
 
         private static string _SysDataSP = "[spPaypointSelectAll]";
+        #if REPEAT // built in Paypoint.cs
         public string _ModelName => "Paypoint";
         public string _TableName => "tbPaypoint";
         public string _SelectSQL => "spPaypointSelectAll";
+        #endif
 
         public override string ToString()
         {
@@ -29,6 +35,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("=", ":").Replace("&", ",")
                 .Replace("true", "\"\"").Replace("True", "\"\"").Replace(@"T00:00:00", "");
         }
+        #if REPEAT // built in Paypoint.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" +
@@ -44,6 +51,7 @@ namespace ErpWeb.Services.Models
                 "SysRowVersion=" + SysRowVersion + "&"
                 ;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("&", "");

@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
 	{
 		#region Set SysDataSP
 
+		#if REPEAT // built in Paypoint.2.cs
 		static string SysDataSP = "COMP_sd_9_Paypoint";
+		#endif
 
 		#endregion Set SysDataSP
 
@@ -87,21 +89,25 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to JSON.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// Method for Conversion This to JSON.
 		/// </summary>
 		/// <param name="withParents"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "")
                 .Replace("\\", "\".\"").Replace("\r", ">").Replace("\n", "</br>");
 		}
+		#endif
 
 		/// <summary>
 		/// Method for Conversion This to URL Parameters.
@@ -128,21 +134,25 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to URL Parameters.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
 		#endregion Conversion
 
 		#region Fill / Refill Navigation Properties EmployeePaypointPaypointFKs
 
+		#if REPEAT // built in Paypoint.2.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<EmployeePaypoint>> EmployeePaypointPaypointFKs(string sqlFilter = "")
 		{
 			return string.IsNullOrEmpty(sqlFilter) ? 
 				await DTO.EmployeePaypoint_X("@PaypointFK=" + EntryID.ToString()) :
 				await DTO.EmployeePaypoint_X(sqlFilter + " And [PaypointFK]=" + EntryID.ToString());
 		}
+		#endif
 
 		#endregion Fill / Refill Navigation Properties EmployeePaypointPaypointFKs
 
@@ -154,6 +164,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNo"></param>
 		/// <param name="pageSize"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP +
@@ -164,6 +175,7 @@ namespace ErpWeb.Services.Models
 				", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Construct First Record SQL and Return SQL.
@@ -171,6 +183,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -180,6 +193,7 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Construct Last Record SQL and Return SQL.
@@ -187,6 +201,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -196,6 +211,7 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Construct Previous Record SQL and Return SQL.
@@ -203,6 +219,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -212,6 +229,7 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// Construct Next Record SQL and Return SQL.
@@ -219,6 +237,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
+		#if REPEAT // built in Paypoint.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -228,6 +247,7 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
 	public partial class Paypoint_Search

@@ -2,10 +2,12 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Paypoint_Search
+    public partial class Paypoint_Search
     {
+        #if REPEAT // built in Paypoint.cs
         private System.Int32? _EntryID_1;
         private string _PaypointName_1; private string _Location_1; private string _Notes_1;
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public System.Int32? EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
@@ -23,8 +25,10 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get => _Notes_1; set => _Notes_1 = value; }
 
 
+        #if REPEAT // built in Paypoint.cs
         private System.Int32? _EntryID_2;
         private string _PaypointName_2; private string _Location_2; private string _Notes_2;
+        #endif
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage =
             "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -45,8 +49,11 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "[spPaypointSelectAll]";
+        #if REPEAT // built in Paypoint.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in Paypoint.cs
         public string Search()
         {
             return "exec " +
@@ -59,5 +66,6 @@ namespace ErpWeb.Services.Models
                 (Location_1 == null ? "" : " and tbPaypoint.Location >='" + ErpWeb.Services.MyCode.Utils.valNull(Location_1, false)) +
                 (Notes_1 == null ? "" : " and tbPaypoint.Notes >='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

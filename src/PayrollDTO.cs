@@ -11,16 +11,22 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
     [Table("tbEmployeeGuarantorAttachmentType", Schema = "dbo")]
+    #endif
     public partial class EmployeeGuarantorAttachmentType
     {
         #region Properties
 
         /// <summary> Lookup Name for EmployeeGuarantorAttachmentType as a string </summary>
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public string _ModelName { get { return "EmployeeGuarantorAttachmentType"; } }
+        #endif
 
         /// <summary> Table/View Name for EmployeeGuarantorAttachmentType as a string </summary>
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public string _TableName { get { return "tbEmployeeGuarantorAttachmentType"; } }
+        #endif
 
         /// <summary> Select string for EmployeeGuarantorAttachmentType as a string </summary>
         public string _SelectSQL
@@ -50,22 +56,29 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         private static string _SysDataSP = "spEmployeeGuarantorAttachmentType";
+        #endif
 
         #endregion
 
         #region Methods
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?","").Replace("&","?").Replace("&","");
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?","").Replace("&","?").Replace("null","").Replace("=",":").Replace("|",",");
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -80,11 +93,14 @@ namespace ErpWeb.Services.Models
                 $"&SysRowVersion={SysRowVersion.ToString()}" +
                 "";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("|", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
@@ -104,30 +120,40 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Search Sys Method
         /// </summary>
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
         #endregion
     }
     public partial class EmployeeGuarantorAttachmentType_Search
@@ -328,8 +354,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _PencomID_2;
 
+        #if REPEAT // built in EmployeePencom_Search.cs
         private string _SysDataSP = "spEmployeePencom";
+        #endif
 
+        #if REPEAT // built in EmployeePencom_Search.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" +
@@ -345,5 +374,6 @@ namespace ErpWeb.Services.Models
                 (DateStopped_2.HasValue ? ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
                 (PencomID_1 == null ? "" : ",@PencomID_1=" + Utils.valNull(PencomID_1, false));
         }
+        #endif
     }
 }

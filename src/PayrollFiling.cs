@@ -199,37 +199,58 @@ namespace ErpWeb.Services.Models
 
 	public partial class PayrollFiling_Search {
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public PayrollFiling_Search() { }
+		#endif
 
 		// Query user fields
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public int? EntryID_1 { set; get; }
 		public int? EntryID_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public int? CustomerTaxAuthorityFK_1 { set; get; }
 		public int? CustomerTaxAuthorityFK_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public DateTime? PeriodCoveredStart_1 { set; get; }
 		public DateTime? PeriodCoveredStart_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public DateTime? PeriodCoveredEnd_1 { set; get; }
 		public DateTime? PeriodCoveredEnd_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public DateTime? PayrollDate_1 { set; get; }
 		public DateTime? PayrollDate_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public int? CurrencyFK_1 { set; get; }
 		public int? CurrencyFK_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public decimal? GrossPayroll_1 { set; get; }
 		public decimal? GrossPayroll_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public decimal? PayeDue_1 { set; get; }
 		public decimal? PayeDue_2 { set; get; }
+		#endif
 
+		#if REPEAT // built in PayrollFiling_Search.cs
 		public int? BillDetailsFK_1 { set; get; }
 		public int? BillDetailsFK_2 { set; get; }
+		#endif
 
+	    #if REPEAT // built in PayrollFiling_Search.cs
 	    public string Search() {
 			return("exec dbo." + SysDataSP + " @Action='search', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
@@ -262,5 +283,6 @@ namespace ErpWeb.Services.Models
 			(BillDetailsFK_2.HasValue ? ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "")
 			);
 		}
+	    #endif
 	}
 }

@@ -10,8 +10,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbPayrollFilingAttachment", Schema = "dbo")]
-    public class PayrollFilingAttachment
+    public partial class PayrollFilingAttachment
     {
+        #if REPEAT // built in PayrollFilingAttachment.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _PayrollFilingFK;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Filename;
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Boolean _IsDeleted;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+        #endif
 
         private PayrollFiling _PayrollFilingPayrollFilingFK;
         private PayrollFilingAttachmentType _PayrollFilingAttachmentTypeAttachmentType;
@@ -160,10 +162,12 @@ namespace ErpWeb.Services.Models
         }
 
         // ToString - Web
+        #if REPEAT // built in PayrollFilingAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ":") + "}";
         }
+        #endif
 
 
         public string ToStringUrlParameters(bool withParents = false)
@@ -199,19 +203,23 @@ namespace ErpWeb.Services.Models
 
 
         // Navigation properties
+        #if REPEAT // built in PayrollFilingAttachment.cs
         [InverseProperty("PayrollFilingAttachmentPayrollFilingFKs")]
         [ForeignKey("PayrollFilingFK")]
         public virtual PayrollFiling PayrollFilingPayrollFilingFK
         {
             get { return PayrollFilingFK < 1 ? null : (_PayrollFilingPayrollFilingFK != null) ? _PayrollFilingPayrollFilingFK : _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("EntryID_X?EntryID=" + PayrollFilingFK.ToString())[0]; }
         }
+        #endif
 
+        #if REPEAT // built in PayrollFilingAttachment.cs
         [InverseProperty("PayrollFilingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual PayrollFilingAttachmentType PayrollFilingAttachmentTypeAttachmentType
         {
             get { return AttachmentType.HasValue == false ? null : (_PayrollFilingAttachmentTypeAttachmentType != null) ? _PayrollFilingAttachmentTypeAttachmentType : _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("EntryID_X?EntryID=" + AttachmentType.ToString())[0]; }
         }
+        #endif
 
 
 

@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
-using ErpWeb.Services.DataAccess;	
 using ErpWeb.Services.Models;	
 using ErpWeb.Services.MyCode;
 
@@ -14,7 +13,9 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Model: PayrollFilingAttachment
 	/// </summary>
+	#if REPEAT // built in PayrollFilingAttachment.2.cs
 	[Table("tbPayrollFilingAttachment", Schema="dbo")]
+	#endif
 	public partial class PayrollFilingAttachment // tbPayrollFilingAttachment
 	{
 
@@ -51,8 +52,10 @@ namespace ErpWeb.Services.Models
 		private string _Form;
 
 		// Foreign keys
+		#if REPEAT // built in PayrollFilingAttachment.2.cs
 		private	PayrollFiling _PayrollFilingPayrollFilingFK;
 		private	PayrollFilingAttachmentType _PayrollFilingAttachmentTypeAttachmentType;
+		#endif
 
 		#endregion
 
@@ -60,20 +63,26 @@ namespace ErpWeb.Services.Models
 
 		#region Model
 
+		#if REPEAT // built in PayrollFilingAttachment.2.cs
 		public string _ModelName 	
 		{ 	
 			get { return "PayrollFilingAttachment"; }
 		}
+		#endif
 
+		#if REPEAT // built in PayrollFilingAttachment.2.cs
 		public string _TableName
 		{ 	
 			get { return "tbPayrollFilingAttachment"; }
 		}
+		#endif
 
+		#if REPEAT // built in PayrollFilingAttachment.2.cs
 		public string _SelectSQL
 		{ 	
 			get { return "SELECT * FROM tbPayrollFilingAttachment"; }
 		}
+		#endif
 
 		#endregion
 
@@ -82,10 +91,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToString - returns a string that is used in URL parameters (leaves null's out)
         /// </summary>
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "{").Replace(",", "");
         }
+        #endif
         
         // <summary>
         // ToStringJson - generates a json string useful when you need to reload the model from a json string (for ajax scenarios)
@@ -101,6 +112,7 @@ namespace ErpWeb.Services.Models
         /// ToStringUrlParameters - returns a string that is used in URL parameters (leaves null's out)
 		/// Useful to call when writing Active Views and javascript controls that require query parameters when using this object		/// 
         /// </summary>
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return (
@@ -122,14 +134,17 @@ namespace ErpWeb.Services.Models
 				"}"
             );
         }
+        #endif
             
         /// <summary>
         /// ToStringURL - returns a string that is used in URL parameters (leaves null's out)
         /// </summary>
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
 
 		/// <summary>
         /// all foreign keys - return a single record of the linked one
@@ -174,6 +189,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+	    #if REPEAT // built in PayrollFilingAttachment.2.cs
 	    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -183,7 +199,9 @@ namespace ErpWeb.Services.Models
                 "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+	    #endif
 
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -200,7 +218,9 @@ namespace ErpWeb.Services.Models
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -209,7 +229,9 @@ namespace ErpWeb.Services.Models
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PayrollFilingAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -218,6 +240,7 @@ namespace ErpWeb.Services.Models
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 		#endregion
 		#pragma warning restore 1591

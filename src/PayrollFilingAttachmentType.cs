@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
-using ErpWeb.Services.DataAccess;	
 using ErpWeb.Services.Models;	
 using ErpWeb.Services.MyCode;
 

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using ErpWeb.Services.DataAccess;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 

@@ -7,8 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PayrollFilingAttachment_Search
+    public partial class PayrollFilingAttachment_Search
     {
+        #if REPEAT // built in PayrollFilingAttachment_Search.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _PayrollFilingFK_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Filename_1;
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _MimeType_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Notes_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _AttachmentType_2;
+        #endif
 
         public PayrollFilingAttachment_Search()
         {

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using ErpWeb.Services.DataAccess;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 
@@ -53,13 +52,16 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Constructor: PayrollFilingAttachment_Search
 		/// </summary>
+		#if REPEAT // built in PayrollFilingAttachment_Search.2.cs
 		public PayrollFilingAttachment_Search()
         {
         }
+		#endif
 
         
 		#region Methods
 
+        #if REPEAT // built in PayrollFilingAttachment_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Command='search_PayrollFilingAttachment', " +
@@ -78,6 +80,7 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1.HasValue ? ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
+        #endif
 
 		#endregion
     }

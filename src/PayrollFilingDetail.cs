@@ -1,6 +1,5 @@
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
-using ErpWeb.Services.FormPageInfo;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Microsoft.SqlServer.Server;

@@ -1,4 +1,3 @@
-using ErpWeb.Services.FormPageInfo;
 using ErpWeb.Services.MyCode;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPayrollFilingPayment", Schema = "dbo")]  
-    public class PayrollFilingPayment
+    public partial class PayrollFilingPayment
     {
 
         public PayrollFilingPayment()
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class PayrollFilingPayment_Search
+    public partial class PayrollFilingPayment_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -181,9 +181,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "[dbo].[PayrollFilingPayment_SysData]";
 
+        #if REPEAT // built in PayrollFilingPayment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'Search', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", @PayrollFilingFK_1 = " + MyCode.Utils.valNull(PayrollFilingFK_1.ToString(), true) + ", @PayrollFilingFK_2 = " + MyCode.Utils.valNull(PayrollFilingFK_2.ToString(), true) + ", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true) + ", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true) + ", @PaymentDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_1)) + ", @PaymentDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_2)) + ", @PaymentRef_1 = " + MyCode.Utils.valNull(PaymentRef_1, false) + ", @ReceiptRef_1 = " + MyCode.Utils.valNull(ReceiptRef_1, false);
         }
+        #endif
     }
 }

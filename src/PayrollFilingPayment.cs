@@ -1,4 +1,3 @@
-using ErpWeb.Services.FormPageInfo;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -13,9 +12,12 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
+   #if REPEAT // built in PayrollFilingPayment.2.cs
    [Table("tbPayrollFilingPayment", Schema = "dbo")]
-   public class PayrollFilingPayment
+   #endif
+   public partial class PayrollFilingPayment
    {
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       public int EntryID { get; set; }
       public int PayrollFilingFK { get; set; }
       public decimal AmountPaid { get; set; }
@@ -29,21 +31,30 @@ namespace ErpWeb.Services.Models
       public bool IsDeleted { get; set; }
       public long SysRowVersion { get; set; }
       public string SysRef { get; set; }
+      #endif
 
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       private static string SysDataSP = "";
+      #endif
    
       // Belongs To Parents: 
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       [InverseProperty("PayrollFilingPaymentPayrollFilingFKs")]
       [ForeignKey("PayrollFilingFK")] 
       public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"?EntryID={PayrollFilingFK}").Result[0]); 
+      #endif
       private PayrollFiling _PayrollFiling; 
 
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
          => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}"; 
+      #endif
 
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       public static string RowFirst(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
       public static string RowLast(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
       public static string RowPrevious(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
       public static string RowNext(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
+      #endif
    }
 }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.FormPageInfo;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -11,9 +10,10 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
-   public class PayrollFilingPayment_Search
+   public partial class PayrollFilingPayment_Search
    {
       // DIRECT PROPERTIES
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       int? EntryID_1 {get; set;}
       int? EntryID_2 {get; set;}
       int? PayrollFilingFK_1 {get; set;}
@@ -26,8 +26,11 @@ namespace ErpWeb.Services.Models
       string PaymentRef_2 {get; set;}
       string ReceiptRef_1 {get; set;}
       string ReceiptRef_2 {get; set;}
+      #endif
 
+      #if REPEAT // built in PayrollFilingPayment.2.cs
       private string SysDataSP = "";
+      #endif
 
       public string Search() => 
          $"EXECUTE {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}"+

@@ -2,9 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
-using ErpWeb.Services.MyViewModels;
-using ErpWeb.Services.MyModels;
-using ErpWeb.Services.MyEnums;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 
@@ -15,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// bound and a _2 property as its upper bound; a null on either side adds no condition for that
     /// side.
     /// </summary>
-    public class PayrollFiling_Search
+    public partial class PayrollFiling_Search
     {
         public PayrollFiling_Search()
         {

@@ -7,12 +7,15 @@ namespace ErpWeb.Services.Models
 {
     // TableName: tbPensionEntitlement
 
+    #if REPEAT // built in PensionEntitlement.cs
     [Table("tbPensionEntitlement", Schema = "dbo")]
+    #endif
     public partial class PensionEntitlement
     {
         #region Init
         static string _Search = @"";
         private PensionGroup _PensionGroupPensionGroupFK;
+        #if REPEAT // built in PensionEntitlement.cs
         public int EntryID { get; set; }
         public int PensionGroupFK { get; set; }
         public decimal Amount { get; set; }
@@ -28,6 +31,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return @"PensionEntitlement"; } }
         public string _TableName { get { return @"tbPensionEntitlement"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbPensionEntitlement"; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(Utils.SetToSSO, @"false")
@@ -132,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         #region Init
         private string _Struct = @"";
+        #if REPEAT // built in PensionEntitlement_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PensionGroupFK_1 { get; set; }
@@ -142,6 +147,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_1 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
+        #endif
 
         public string Search()
         {

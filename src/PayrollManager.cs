@@ -9,8 +9,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Models.ErpWeb.Services.cs
     [Table("tbPayrollManager", Schema = "dbo")]
-    public class PayrollManager
+    #endif
+    public partial class PayrollManager
     {
         private UserData UserDataUserDataFK0;
         private Department DepartmentDepartmentFK0;
@@ -100,6 +102,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #if REPEAT // built in Models.ErpWeb.Services.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419)
@@ -118,6 +121,7 @@ namespace ErpWeb.Services.Models
                       + (string.IsNullOrEmpty(SysRef) ? "" : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461))
                       + A.OTWB.B(16224);
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
@@ -154,7 +158,9 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in Models.ErpWeb.Services.cs
         public static string SysDataSP { set; private get; } = A.OTWB.B(1031939);
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722)

@@ -1,5 +1,4 @@
 using System;
-using ErpWeb.Services.DataAccess;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// comes from clsUtils.dbo or from code that sets it.
 	/// </summary>
 	[Bind(Exclude = "SysDataSP")]
-	public class PayrollPaymentInstruction_Search
+	public partial class PayrollPaymentInstruction_Search
     {
 		#region Fields
 		/// <summary>

@@ -2,8 +2,9 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
 namespace ErpWeb.Services.Models {
-public class PayrollPaymentInstruction_Search
+public partial class PayrollPaymentInstruction_Search
 {
+#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
 public int? EntryID_1 { get; set; }
 public int? EmployeeFK_1 { get; set; }
 public int? PayItemFK_1 { get; set; }
@@ -30,10 +31,14 @@ public decimal? ProcessingFeeFixedAmount_2 { get; set; }
 public decimal? ProcessingFeeMaxAmount_2 { get; set; }
 public decimal? PayeeAmountPercent_2 { get; set; }
 public decimal? PayeeAmountFixed_2 { get; set; }
+#endif
 #region SysData
+#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
 public string SysDataSP { private get; set; } = "App_PayrollPaymentInstruction";
+#endif
 #endregion
 public PayrollPaymentInstruction_Search() {}
+#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
 public string Search() { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
 (!EntryID_1.HasValue ? "" : @", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -63,5 +68,7 @@ public string Search() { return @"exec " + SysDataSP + @" @UserEntryID = " + Uti
 (!PayeeAmountFixed_1.HasValue ? "" : @", @PayeeAmountFixed_1 = " + Utils.valNull(PayeeAmountFixed_1.ToString(), true)) +
 (!PayeeAmountFixed_2.HasValue ? "" : @", @PayeeAmountFixed_2 = " + Utils.valNull(PayeeAmountFixed_2.ToString(), true)) +
 "";
-}} // Search
+} // Search
+#endif
+}
 } //PayrollPaymentInstruction_Search

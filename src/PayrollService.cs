@@ -188,10 +188,11 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class PayrollService_Search {
+    public partial class PayrollService_Search {
         public PayrollService_Search()  {
         }
 
+        #if REPEAT // built in PayrollService_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployerFK_1 { get; set; }
@@ -210,6 +211,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? DeductionBeneficiaryAccountFK_1 { get; set; }
         public int? DeductionBeneficiaryAccountFK_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "PayrollService_Select";
         public string SysDataSP {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// by code, or keeps the default below.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class PayrollServicePaymentInstruction_Search
+    public partial class PayrollServicePaymentInstruction_Search
     {
         private string _sysDataSP = "PayrollServicePaymentInstruction_Default_Load";
 

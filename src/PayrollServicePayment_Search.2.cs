@@ -3,9 +3,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
-    public class PayrollServicePayment_Search {
+    public partial class PayrollServicePayment_Search {
         #region properties
+        #if REPEAT // built in PayrollServicePayment_Search.cs
         public PayrollServicePayment_Search() { }
+        #endif
         #region Start Values
         int? _EntryID_1;
 		[Display(Name = "EntryID")]

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
 
 		#region Properties
 
+		#if REPEAT // built in PayrollServicePayment_Search.2.cs
 		public string SysDataSP { private get; set; } = "dbo.psPayrollServicePayment_X";
+		#endif
 
 		#endregion
 		#region Constructor
@@ -20,6 +22,7 @@ namespace ErpWeb.Services.Models
 
 		#region Search
 
+		#if REPEAT // built in PayrollServicePayment_Search.2.cs
 		public string Search()
 		{
 			return @"EXEC " + SysDataSP + 
@@ -41,6 +44,7 @@ namespace ErpWeb.Services.Models
 				(!IsCompletedOk_1.HasValue ? "" : ", @IsCompletedOk_1=" + Utils.valNull(IsCompletedOk_1.ToString(), true)) + 
 				"";
 		}
+		#endif
 
 		#endregion
 	}

@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -9,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class PayrollServiceRecurringMembers_Search
+	public partial class PayrollServiceRecurringMembers_Search
 	{
 		public PayrollServiceRecurringMembers_Search()
 		{
@@ -207,6 +206,8 @@ namespace ErpWeb.Services.Models
 		}
 
 		string _SysDataSP = "Sys";
+		#if REPEAT // built in PayrollServiceRecurringMembers_Search.cs
 		public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+		#endif
 	}
 }

@@ -10,13 +10,16 @@ namespace ErpWeb.Services.Models
 {
     public partial class PayrollServiceRecurringMembers_Search
     {
+        #if REPEAT // built in PayrollServiceRecurringMembers_Search.2.cs
         private string _SysDataSP = "spvPayrollServiceRecurringMember";
+        #endif
         public string SysDataSP
         {
             private get { return this._SysDataSP; }
             set { this._SysDataSP = value; }
         }
 
+        #if REPEAT // built in PayrollServiceRecurringMembers_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + 
@@ -52,5 +55,6 @@ namespace ErpWeb.Services.Models
 								(DeductionBeneficiaryAccountFK_1 == null ? "" : ",@DeductionBeneficiaryAccountFK_1=" + Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true)) +
 								(DeductionBeneficiaryAccountFK_2 == null ? "" : ",@DeductionBeneficiaryAccountFK_2=" + Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public  class PayrollService_Search
+    public  partial class PayrollService_Search
     {
 
         #region 'Find
@@ -84,10 +84,15 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        #if REPEAT // built in PayrollService.cs
         private string _SysDataSP = "Payroll.pSearch";
+        #endif
 
+        #if REPEAT // built in PayrollService.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in PayrollService.cs
         public string Search()
         {
             return "Execute " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -108,5 +113,6 @@ namespace ErpWeb.Services.Models
                 (!DeductionBeneficiaryAccountFK_1.HasValue ? "" : ", 15, " + Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString())) +
                 (!DeductionBeneficiaryAccountFK_2.HasValue ? "" : ", 16, " + Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString()));
             }
+        #endif
     }
 }

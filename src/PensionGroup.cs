@@ -66,6 +66,8 @@ namespace ErpWeb.Services.Models{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? _BelongsTo_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? _BelongsTo_2;
 		private string _SQL = "SELECT [EntryID],[ParentFK],[PensionGroupName],[Email],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysUser],[SysDate],[SysRowVersion],[SysRef],[DepartmentFK],[BelongsTo] FROM [tbPensionGroup]";
+		#if REPEAT // built in PensionGroup_Search.cs
 		public string Search() {return "SELECT * FROM "+ SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+((EntryID_1 == null) ? "" : "" + Utils.valNull(EntryID_1.ToString(), true) + "")+((EntryID_2 == null) ? "" : "" + Utils.valNull(EntryID_2.ToString(), true) + "")+((ParentFK_1 == null) ? "" : "" + Utils.valNull(ParentFK_1.ToString(), true) + "")+((ParentFK_2 == null) ? "" : "" + Utils.valNull(ParentFK_2.ToString(), true) + "")+((PensionGroupName_1 == null) ? "" : "" + Utils.valNull(PensionGroupName_1, false) + "")+((Email_1 == null) ? "" : "" + Utils.valNull(Email_1, false) + "")+((DepartmentFK_1 == null) ? "" : "" + Utils.valNull(DepartmentFK_1.ToString(), true) + "")+((DepartmentFK_2 == null) ? "" : "" + Utils.valNull(DepartmentFK_2.ToString(), true) + "")+((BelongsTo_1 == null) ? "" : "" + Utils.valNull(BelongsTo_1.ToString(), true) + "")+((BelongsTo_2 == null) ? "" : "" + Utils.valNull(BelongsTo_2.ToString(), true) + "");}
+		#endif
 	}
 }

@@ -1,12 +1,12 @@
 using System.Web;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class PensionGroup_Search
+    public partial class PensionGroup_Search
     {
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

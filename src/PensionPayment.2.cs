@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPensionPayment", Schema = "dbo")]
-    public class PensionPayment
+    public partial class PensionPayment
     {
 
         [Display(Name="Id")]

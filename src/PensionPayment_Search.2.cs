@@ -3,14 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DAL;
-using ErpWeb.Services.FieldValidation;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PensionPayment_Search
+    public partial class PensionPayment_Search
     {
         #region Defines
 
@@ -34,9 +31,11 @@ namespace ErpWeb.Services.Models
 
         #region Constructor
 
+        #if REPEAT // built in PensionPayment_Search.cs
         public PensionPayment_Search()
         {
         }
+        #endif
 
         #endregion
 

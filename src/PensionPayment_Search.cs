@@ -10,33 +10,61 @@ namespace ErpWeb.Services.Models
     {
         #region declarations
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public int? PensionerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public short? pYear_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public byte? pMonth_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public DateTime? DueDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public DateTime? PaidDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public string PaymentRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public int? PensionerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public short? pYear_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public byte? pMonth_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public DateTime? DueDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public DateTime? PaidDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public string PaymentRef_2 { get; set; }
+        #endif
 
         private string _EntityName = nameof(PensionPayment);
 
@@ -49,6 +77,7 @@ namespace ErpWeb.Services.Models
             // default constructor
         }
 
+        #if REPEAT // built in PensionPayment_Search.2.cs
         public string Search()
         {
             return SysDataSP  
@@ -69,6 +98,7 @@ namespace ErpWeb.Services.Models
                     + (PaymentRef_1 == null ? "" : ", @PaymentRef_1=" + Utils.valNull(PaymentRef_1, false))
                 ;
         }
+        #endif
 
         #endregion
     }

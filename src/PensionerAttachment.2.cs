@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPensionerAttachment", Schema = "dbo")]
-    public class PensionerAttachment
+    public partial class PensionerAttachment
     {
         private Pensioner _PensionerPensionerFK;
         private PensionerAttachmentType _PensionerAttachmentAttachmentType;
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
     }
 
     //	Partial model of search fields
-	public class PensionerAttachment_Search
+	public partial class PensionerAttachment_Search
 	{
         public string SysDataSP { private get; set; } = global::A.OTWB.B(539103);
 

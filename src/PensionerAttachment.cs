@@ -7,24 +7,33 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Pensioner Attachments
     /// </summary>
+    #if REPEAT // built in PensionerAttachment.2.cs
     [Table("tbPensionerAttachment", Schema = "dbo")]
+    #endif
     public partial class PensionerAttachment
     {
+        #if REPEAT // built in PensionerAttachment.2.cs
         public string _ModelName { get { return "PensionerAttachment"; } }
         public string _TableName { get { return "tbPensionerAttachment"; } }
         public string _SelectSQL { get { return "SELECT tb.* FROM tbPensionerAttachment tb"; } }
+        #endif
 
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(((char)9).ToString(), "").Replace(((char)13).ToString(), "&").Replace(((char)10).ToString(), "");
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(((char)9).ToString(), "").Replace(((char)13).ToString(), "&").Replace(((char)10).ToString(), "").Replace((char)34, '\'').Replace(((char)14).ToString(), @"");
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" +
@@ -46,12 +55,16 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") +
                 "&";
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"&", "").Replace(@"&", "").Replace(@"&", "");
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         private Pensioner _PensionerPensionerFK;
         [ForeignKey("PensionerFK")]
         [InverseProperty("PensionerAttachmentPensionerFKs")]
@@ -62,8 +75,10 @@ namespace ErpWeb.Services.Models
                 return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("select tb.* from tbPensioner tb where tb.EntryID = " + PensionerFK.ToString())[0]);
             }
         }
+        #endif
 
         private PensionerAttachmentType _PensionerAttachmentTypeAttachmentType;
+        #if REPEAT // built in PensionerAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("PensionerAttachmentAttachmentTypes")]
         public virtual PensionerAttachmentType PensionerAttachmentTypeAttachmentType
@@ -73,32 +88,43 @@ namespace ErpWeb.Services.Models
                 return AttachmentType == null ? null : _PensionerAttachmentTypeAttachmentType ?? (_PensionerAttachmentTypeAttachmentType = DTO.PensionerAttachmentType_X("select tb.* from tbPensionerAttachmentType tb where tb.EntryID = " + AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         #region SP Main
+        #if REPEAT // built in PensionerAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@FirstId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@LastId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PreviousId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@NextId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 
@@ -107,6 +133,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class PensionerAttachment_Search
     {
+        #if REPEAT // built in PensionerAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PensionerFK_1 { get; set; }
@@ -118,7 +145,9 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PensionerAttachment.2.cs
         public string Search()
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -134,5 +163,6 @@ namespace ErpWeb.Services.Models
             (AttachmentType_1 == null ? "" : @",@AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true)) +
             (AttachmentType_2 == null ? "" : @",@AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models 
 {
     [Table("tbPensionerVerificationAttachment", Schema = "dbo")]
-    public class PensionerVerificationAttachment
+    public partial class PensionerVerificationAttachment
     {
         private PensionerVerification _PensionerVerificationPensionerVerificationFK;
         private PensionerVerificationAttachmentType _PensionerVerificationAttachmentTypeAttachmentType;
@@ -113,17 +113,21 @@ namespace ErpWeb.Services.Models
                                           .Replace(@",", "");
         }
 
+        #if REPEAT // built in PensionerVerificationAttachment.cs
         [ForeignKey("PensionerVerificationFK"), InverseProperty("PensionerVerificationAttachmentPensionerVerificationFKs")]
         public virtual PensionerVerification PensionerVerificationPensionerVerificationFK
         {
             get { return PensionerVerificationFK < 1 ? null : _PensionerVerificationPensionerVerificationFK?? (_PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X(@"Filter/EntryID/" + PensionerVerificationFK.ToString())[0]); } 
         }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.cs
         [ForeignKey("AttachmentType"), InverseProperty("PensionerVerificationAttachmentAttachmentTypes")]
         public virtual PensionerVerificationAttachmentType PensionerVerificationAttachmentTypeAttachmentType
         {
             get { return AttachmentType == null ? null : _PensionerVerificationAttachmentTypeAttachmentType?? (_PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X(@"Filter/EntryID/" + AttachmentType.ToString())[0]); } 
         }
+        #endif
 
         //SYS SP TO USE
         private static string _sysDataSP = "tbPensionerVerificationAttachment_Sys";

@@ -7,25 +7,36 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PensionerVerificationAttachment.2.cs
     [Table("tbPensionerVerificationAttachment", Schema = "dbo")]
-    public class PensionerVerificationAttachment
+    #endif
+    public partial class PensionerVerificationAttachment
     {
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         private static string SysDataSP = @"tsPensionerVerificationAttachment_Select";
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public string _ModelName { get { return "PensionerVerificationAttachment"; } }
         public string _TableName { get { return "tbPensionerVerificationAttachment"; } }
         public string _SelectSQL { get { return "[dbo].[tsPensionerVerificationAttachment_Select]"; } }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("|", "&").Replace("?[", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("|", "&").Replace("?[", "").Replace("=", ":").Replace(@"""]","\"}").Replace(@"""","\"");
         }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $@"?["
@@ -45,25 +56,34 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(this.SysRef) ? $@"|SysRef=" :  "SysRef=" + this.SysRef +  "&") + ""
                 + $@"]";
         }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?[", "").Replace("&]", "").Replace("&", "");
         }
+        #endif
 
 
         /// <summary>
         /// pk
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int EntryID { get; set; }
+        #endif
 
         /// <summary>
         /// FK
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int PensionerVerificationFK { get; set; }
+        #endif
 
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         private PensionerVerification _PensionerVerificationPensionerVerificationFK; // not same name as property.
+        #endif
         [ForeignKey(nameof(PensionerVerificationFK))]
         [InverseProperty(nameof(PensionerVerification.PensionerVerificationAttachmentPensionerVerificationFKs))]
         /// <summary>
@@ -78,33 +98,45 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Filename
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         [MaxLength(255)]
         public string Filename { get; set; }
+        #endif
 
         /// <summary>
         /// FileSize
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int? FileSize { get; set; }
+        #endif
 
         /// <summary>
         /// MimeType
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         [MaxLength(255)]
         public string MimeType { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         [MaxLength(300)]
         public string Notes { get; set; }
+        #endif
 
         /// <summary>
         /// FK
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int? AttachmentType { get; set; }
+        #endif
 
 
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         private PensionerVerificationAttachmentType _PensionerVerificationAttachmentTypeAttachmentType; // not same name as property.
+        #endif
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty(nameof(PensionerVerificationAttachmentType.PensionerVerificationAttachmentAttachmentTypes))]
         /// <summary>
@@ -121,76 +153,103 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// created_by
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int? CreatedBy { get; set; }
+        #endif
 
 
         /// <summary>
         /// created_on
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
 
         /// <summary>
         /// updated_by
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public int? UpdatedBy { get; set; }
+        #endif
 
 
         /// <summary>
         /// updated_on
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
 
         /// <summary>
         /// is_deleted
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
 
         /// <summary>
         /// sys_row_version
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
 
         /// <summary>
         /// sys_ref
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public string SysRef { get; set; }
+        #endif
 
 
         /// <summary>
         /// Data Service Procedure
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public static string RowFirst(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public static string RowLast(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public static string RowPrevious(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment.2.cs
         public static string RowNext(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 
-    public class PensionerVerificationAttachment_Search
+    public partial class PensionerVerificationAttachment_Search
     {
         private string SysDataSP = @"tsPensionerVerificationAttachment_Select";
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public PensionerVerificationAttachment_Search(){ }
+        #endif
 
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string Search()
         {
             return $@"exec [{SysDataSP}]" 
@@ -206,75 +265,104 @@ namespace ErpWeb.Services.Models
 				 + $@"" + (this.AttachmentType_1 == null ? "" : "&AttachmentType_1=" + MyCode.Utils.valNull(this.AttachmentType_1.ToString(),true)) + ""
 				 + $@"" + (this.AttachmentType_2 == null ? "" : "&AttachmentType_2=" + MyCode.Utils.valNull(this.AttachmentType_2.ToString(),true)) + ""; 
         }
+        #endif
 
         /// <summary>
         /// pk from
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
         /// <summary>
         /// FK from
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? PensionerVerificationFK_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Filename
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string Filename_1 { get; set; }
+        #endif
 
         /// <summary>
         /// FileSize from
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? FileSize_1 { get; set; }
+        #endif
 
         /// <summary>
         /// MimeType
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string MimeType_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string Notes_1 { get; set; }
+        #endif
 
         /// <summary>
         /// FK from
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? AttachmentType_1 { get; set; }
+        #endif
 
         /// <summary>
         /// pk to
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
         /// <summary>
         /// FK to
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? PensionerVerificationFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Filename
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string Filename_2 { get; set; }
+        #endif
 
         /// <summary>
         /// FileSize to
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? FileSize_2 { get; set; }
+        #endif
 
         /// <summary>
         /// MimeType
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string MimeType_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public string Notes_2 { get; set; }
+        #endif
 
         /// <summary>
         /// FK to
         /// </summary>
+        #if REPEAT // built in PensionerVerificationAttachment_Search.cs
         public int? AttachmentType_2 { get; set; }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PensionerVerificationAttachment_Search
+    public partial class PensionerVerificationAttachment_Search
     {
         public PensionerVerificationAttachment_Search()
         {}
@@ -41,7 +41,9 @@ namespace ErpWeb.Services.Models
 
        
         private string _sysDataSP = "tbPensionerVerificationAttachment_Sys";
+        #if REPEAT // built in PensionerVerificationAttachment.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -1,6 +1,5 @@
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using Common;
 using System;
 using System.Web;
 using System.Web.Routing;
@@ -14,7 +13,7 @@ using System.Web.UI;
 ///This class defines the Object controlling search for comparison		
 ///</summary>
 namespace ErpWeb.Services.Models {
-	public class PensionerVerification_Search 	{
+	public partial class PensionerVerification_Search 	{
 
 		#region Search Properties
 		
@@ -162,9 +161,11 @@ namespace ErpWeb.Services.Models {
 		/// Function or operation to Search
 		/// </summary>
 		/// <returns>returns sql string for SelectCommand</returns>
+		#if REPEAT // built in PensionerVerification.cs
 		public string Search() {			
 			return SysDataSP + " @ReturnedByID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue  ? "" : "" + ",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue  ? "" : "" + ",@End_EntryID=" +  Utils.valNull(EntryID_2.ToString(), true)) + (!PensionerFK_1.HasValue  ? "" : "" + ",@PensionerFK=" + Utils.valNull(PensionerFK_1.ToString(), true)) + (!PensionerFK_2.HasValue  ? "" : "" + ",@End_PensionerFK=" +  Utils.valNull(PensionerFK_2.ToString(), true)) + (!VerifiedByFK_1.HasValue  ? "" : "" + ",@VerifiedByFK=" + Utils.valNull(VerifiedByFK_1.ToString(), true)) + (!VerifiedByFK_2.HasValue  ? "" : "" + ",@End_VerifiedByFK=" +  Utils.valNull(VerifiedByFK_2.ToString(), true)) + (!VerifiedOn_1.HasValue  ? "" : "" + ",@VerifiedOn=" + Utils.valNull(Utils.ToDateString(VerifiedOn_1))) + (!VerifiedOn_2.HasValue  ? "" : "" + ",@End_VerifiedOn=" +  Utils.valNull(Utils.ToDateString(VerifiedOn_2))) + (!IsVerifiedOk_1.HasValue  ? "" : "" + ",@IsVerifiedOk=" + Utils.valNull(IsVerifiedOk_1.ToString(), true)) + (Notes_1==null  ? "" : "" + ",@Notes=" + Utils.valNull(Notes_1, false)) + (!VerificationModeFK_1.HasValue  ? "" : "" + ",@VerificationModeFK=" + Utils.valNull(VerificationModeFK_1.ToString(), true)) + (!VerificationModeFK_2.HasValue  ? "" : "" + ",@End_VerificationModeFK=" +  Utils.valNull(VerificationModeFK_2.ToString(), true)) + (HashKey_1==null  ? "" : "" + ",@HashKey=" + Utils.valNull(HashKey_1, false)) + (!VerificationRoleFK_1.HasValue  ? "" : "" + ",@VerificationRoleFK=" + Utils.valNull(VerificationRoleFK_1.ToString(), true)) + (!VerificationRoleFK_2.HasValue  ? "" : "" + ",@End_VerificationRoleFK=" +  Utils.valNull(VerificationRoleFK_2.ToString(), true));
 		}
+		#endif
 	#endregion		
 	}	
 }

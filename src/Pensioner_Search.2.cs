@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class Pensioner_Search
+    public partial class Pensioner_Search
     {
 
         [Display(Name = "EntryID")]
@@ -98,9 +98,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in Pensioner_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + (EntryID_1 == null? "" : Utils.valNull(this.EntryID_1.ToString(), true)) + (EntryID_2 == null? "" : ", " + Utils.valNull(this.EntryID_2.ToString(), true)) + (NoncorporateFK_1 == null? "" : ", " + Utils.valNull(this.NoncorporateFK_1.ToString(), true)) + (NoncorporateFK_2 == null? "" : ", " + Utils.valNull(this.NoncorporateFK_2.ToString(), true)) + (AgencyLastWorkedFK_1 == null? "" : ", " + Utils.valNull(this.AgencyLastWorkedFK_1.ToString(), true)) + (AgencyLastWorkedFK_2 == null? "" : ", " + Utils.valNull(this.AgencyLastWorkedFK_2.ToString(), true)) + (RetirementDate_1 == null? "" : ", " + Utils.valNull(Utils.ToDateString(RetirementDate_1))) + (RetirementDate_2 == null? "" : ", " + Utils.valNull(Utils.ToDateString(RetirementDate_2))) + (DateStopped_1 == null? "" : ", " + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (DateStopped_2 == null? "" : ", " + Utils.valNull(Utils.ToDateString(DateStopped_2))) + (PensionGroupFK_1 == null? "" : ", " + Utils.valNull(this.PensionGroupFK_1.ToString(), true)) + (PensionGroupFK_2 == null? "" : ", " + Utils.valNull(this.PensionGroupFK_2.ToString(), true)) + (CustomerBankAccountFK_1 == null? "" : ", " + Utils.valNull(this.CustomerBankAccountFK_1.ToString(), true)) + (CustomerBankAccountFK_2 == null? "" : ", " + Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true)) + (PencomID_1 == null? "" : ", " + Utils.valNull(this.PencomID_1, false));
         }
+        #endif
     }
 }

@@ -9,37 +9,69 @@ namespace ErpWeb.Services.Models
     public partial class Pensioner_Search
     {
         #region declarations
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? NoncorporateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? AgencyLastWorkedFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public DateTime? RetirementDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public DateTime? DateStopped_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? PensionGroupFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public string PencomID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? NoncorporateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? AgencyLastWorkedFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public DateTime? RetirementDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public DateTime? DateStopped_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? PensionGroupFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public int? CustomerBankAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Pensioner_Search.2.cs
         public string PencomID_2 { get; set; }
+        #endif
 
         private string _EntityName = nameof(Pensioner);
         #endregion

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
      [Bind(Exclude = "SysDataSP")]
-     public class PgPayment_Search {
+     public partial class PgPayment_Search {
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           private Int32? m_EntryID_1;
 
@@ -123,8 +123,10 @@ namespace ErpWeb.Services.Models {
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           private Int32? m_PgLinksFK_2;
 
+          #if REPEAT // built in PgPayments.cs
           public PgPayment_Search() {
           }
+          #endif
 
           [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
           [Display(Name = "EntryID")]
@@ -409,10 +411,12 @@ namespace ErpWeb.Services.Models {
                set { m_SysDataSP = value; }
           }
 
+          #if REPEAT // built in PgPayments.cs
           public String Search() {
                var search = " EXEC " + SysDataSP + " @Id_P = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'," +
                " @sid_P = '" + Utils.GetSessionValue(Sessions.SessionID, "") + (EntryID_1 == null ? "" : ",@EntryID_1_P = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ",@EntryID_2_P = " + Utils.valNull(EntryID_2.ToString(), true)) + (Id_1 == null ? "" : ",@Id_1_P = " + Utils.valNull(Id_1, false)) + (ActionId_1 == null ? "" : ",@ActionId_1_P = " + Utils.valNull(ActionId_1, false)) + (Amount_1 == null ? "" : ",@Amount_1_P = " + Utils.valNull(Amount_1.ToString(), true)) + (Amount_2 == null ? "" : ",@Amount_2_P = " + Utils.valNull(Amount_2.ToString(), true)) + (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1_P = " + Utils.valNull(CurrencyFK_1.ToString(), true)) + (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2_P = " + Utils.valNull(CurrencyFK_2.ToString(), true)) + (IsApproved_1 == null ? "" : ",@IsApproved_1_P = " + Utils.valNull(IsApproved_1.ToString(), true)) + (Status_1 == null ? "" : ",@Status_1_P = " + Utils.valNull(Status_1, false)) + (AuthCode_1 == null ? "" : ",@AuthCode_1_P = " + Utils.valNull(AuthCode_1.ToString(), true)) + (AuthCode_2 == null ? "" : ",@AuthCode_2_P = " + Utils.valNull(AuthCode_2.ToString(), true)) + (ResponseCode_1 == null ? "" : ",@ResponseCode_1_P = " + Utils.valNull(ResponseCode_1.ToString(), true)) + (ResponseCode_2 == null ? "" : ",@ResponseCode_2_P = " + Utils.valNull(ResponseCode_2.ToString(), true)) + (ResponseSummary_1 == null ? "" : ",@ResponseSummary_1_P = " + Utils.valNull(ResponseSummary_1, false)) + (ThreeDS_1 == null ? "" : ",@ThreeDS_1_P = " + Utils.valNull(ThreeDS_1, false)) + (IsFlagged_1 == null ? "" : ",@IsFlagged_1_P = " + Utils.valNull(IsFlagged_1.ToString(), true)) + (PgSourceFK_1 == null ? "" : ",@PgSourceFK_1_P = " + Utils.valNull(PgSourceFK_1.ToString(), true)) + (PgSourceFK_2 == null ? "" : ",@PgSourceFK_2_P = " + Utils.valNull(PgSourceFK_2.ToString(), true)) + (ProcessedOn_1 == null ? "" : ",@ProcessedOn_1_P = " + Utils.valNull(Utils.ToDateString(ProcessedOn_1))) + (ProcessedOn_2 == null ? "" : ",@ProcessedOn_2_P = " + Utils.valNull(Utils.ToDateString(ProcessedOn_2))) + (Reference_1 == null ? "" : ",@Reference_1_P = " + Utils.valNull(Reference_1, false)) + (PgProcessingFK_1 == null ? "" : ",@PgProcessingFK_1_P = " + Utils.valNull(PgProcessingFK_1.ToString(), true)) + (PgProcessingFK_2 == null ? "" : ",@PgProcessingFK_2_P = " + Utils.valNull(PgProcessingFK_2.ToString(), true)) + (Eci_1 == null ? "" : ",@Eci_1_P = " + Utils.valNull(Eci_1.ToString(), true)) + (Eci_2 == null ? "" : ",@Eci_2_P = " + Utils.valNull(Eci_2.ToString(), true)) + (SchemeId_1 == null ? "" : ",@SchemeId_1_P = " + Utils.valNull(SchemeId_1, false)) + (PgLinksFK_1 == null ? "" : ",@PgLinksFK_1_P = " + Utils.valNull(PgLinksFK_1.ToString(), true)) + (PgLinksFK_2 == null ? "" : ",@PgLinksFK_2_P = " + Utils.valNull(PgLinksFK_2.ToString(), true)) + "";
                return search;
           }
+          #endif
      }
 }

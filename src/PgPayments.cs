@@ -13,7 +13,9 @@ public partial class PgPayment_Search
         }
 
         private string _SysDataSP = StringTable.Get(1298527);
+        #if REPEAT // built in PgPayment_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
        
         public string Search()

@@ -8,12 +8,11 @@ using System.Web.Mvc;
 
 using ErpWeb.Services.MyCode;
 using Utils = ErpWeb.Services.MyCode.Utils;
-using Sessions = ErpWeb.Services.MyCode.ConstantValues.Sessions;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbPgSource", Schema = "dbo")]
-    public class PgSource
+    public partial class PgSource
     { 
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -184,10 +183,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace(@"=", @":").Replace(@"?", @"").Replace(@"&", "");
         }
         //to be used to populate combo or listbox
+        #if REPEAT // built in PgSource.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(@"=", @":").Replace(@"?", @"").Replace(@"&", @",").Replace(@"""null""", @"""true""").Replace(@":""""", @":null");
         }
+        #endif
         //to be used in url links  
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -243,41 +244,55 @@ namespace ErpWeb.Services.Models
         private Bank _BankIssuerFK;
         private AddressCountry _AddressCountryIssuerCountryFK;
 
+        #if REPEAT // built in PgSource.cs
         [InverseProperty("PgSourceIssuerFKs")]
         [ForeignKey("IssuerFK")]
         public virtual Bank BankIssuerFK { get { return (IssuerFK == null ? null : _BankIssuerFK = _BankIssuerFK ?? DTO.Bank_X(@" where Bank.IsDeleted = 0" + "  and Bank.EntryID = " + IssuerFK)[0]); } }
+        #endif
 
+        #if REPEAT // built in PgSource.cs
         [ForeignKey("IssuerCountryFK")] 
         [InverseProperty("PgSourceIssuerCountryFKs")]
         public virtual AddressCountry AddressCountryIssuerCountryFK { get { return (IssuerCountryFK == null ? null : _AddressCountryIssuerCountryFK = _AddressCountryIssuerCountryFK ?? DTO.AddressCountry_X(@" where AddressCountry.IsDeleted = 0" + "  and AddressCountry.EntryID = " + IssuerCountryFK)[0]); } }
+        #endif
 
 
         //-------Below is needed for the DropDownListForMyModels in GenericCRUD
         private static string sysDataSP = @"sp_data_PgSource";
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #if REPEAT // built in PgSource.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @"  @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @DeviceFk=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         //to get first
+        #if REPEAT // built in PgSource.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @"  @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @DeviceFk=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @First=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         //to get last
+        #if REPEAT // built in PgSource.cs
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @"  @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @DeviceFk=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         //to get previous
+        #if REPEAT // built in PgSource.cs
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @"  @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @DeviceFk=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         //to get next
+        #if REPEAT // built in PgSource.cs
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @"  @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @DeviceFk=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

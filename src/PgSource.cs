@@ -14,8 +14,10 @@ namespace ErpWeb.Services.Models
     #region Database
     #pragma warning disable 1591
 
+    #if REPEAT // built in PgSource.2.cs
     [Table("tbPgSource", Schema = "dbo")]
-    public class PgSource
+    #endif
+    public partial class PgSource
     {
         #region Generated Constructors 
 
@@ -32,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         #region Generated Properties 
 
+        #if REPEAT // built in PgSource.2.cs
         public int EntryID { get; set; }
         public string Id { get; set; }
         public string Type { get; set; }
@@ -62,20 +65,27 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         static string sys_data_sp = "PgSource";
+        #if REPEAT // built in PgSource.2.cs
         public static string SysDataSP { private get { return sys_data_sp; } set { sys_data_sp = value; } }
+        #endif
 
+        #if REPEAT // built in PgSource.2.cs
         public string _ModelName { get { return "PgSource"; } }
         public string _TableName { get { return "tbPgSource"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbPgSource "; } }
+        #endif
 
 
 
+        #if REPEAT // built in PgSource.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "`").Replace(": null", ": \"\"").Replace("]", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -84,6 +94,7 @@ namespace ErpWeb.Services.Models
                                                      .Replace("EntryID:", "Id:");
         }
 
+        #if REPEAT // built in PgSource.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "["
@@ -119,12 +130,15 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + ']')
                 + "]";
         }
+        #endif
 
 
         /// <summary> Returns Only the Properties of the object
         /// </summary>
+        #if REPEAT // built in PgSource.2.cs
         public string ToStringUrl()
         { return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("\"", ""); }
+        #endif
 
 
 
@@ -155,8 +169,10 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in PgSource.2.cs
         public virtual async Task<ICollection<PgPayment>> PgPaymentPgSourceFKs(string sqlFilter = "")
         { return await PgPayment.PgPaymentPgSourceFKs(this.EntryID, sqlFilter); }
+        #endif
 
 
 

@@ -4,15 +4,20 @@ namespace ErpWeb.Services.Models
 {
     public partial class PgSource_Search
     {
+        #if REPEAT // built in PgSource_Search.2.cs
         private string _SysDataSP = "";
+        #endif
 
         public PgSource_Search()
         {
 
         }
 
+        #if REPEAT // built in PgSource_Search.2.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in PgSource_Search.2.cs
         public string Search()
         {
             return "" + SysDataSP
@@ -50,5 +55,6 @@ namespace ErpWeb.Services.Models
                 + (PaymentAccountReference_1 == null ? "" : ",@PaymentAccountReference_1=" + Utils.valNull(PaymentAccountReference_1, false))
                 + "";
         }
+        #endif
     }
 }

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyCode.DB;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class PhoneLogCall_Search
+	public partial class PhoneLogCall_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -100,9 +100,11 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return mSysDataSP; } set { mSysDataSP = value; } }
 
 
+		#if REPEAT // built in PhoneLogCall_Search.cs
 		public string Search()
 		{
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1.HasValue ? global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (CallingPhone_1.HasValue ? global::A.OTWB.B(1106863) + ErpWeb.Services.MyCode.Utils.valNull(CallingPhone_1.ToString(), true) : "") + (CallingPhone_2.HasValue ? global::A.OTWB.B(1106904) + ErpWeb.Services.MyCode.Utils.valNull(CallingPhone_2.ToString(), true) : "") + (ReceivingPhone_1.HasValue ? global::A.OTWB.B(1106945) + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_1.ToString(), true) : "") + (ReceivingPhone_2.HasValue ? global::A.OTWB.B(1106990) + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_2.ToString(), true) : "") + (ActionDate_1.HasValue ? global::A.OTWB.B(1107035) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActionDate_1)) : "") + (ActionDate_2.HasValue ? global::A.OTWB.B(1107072) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActionDate_2)) : "") + (this.MessageContent_1 != null ? global::A.OTWB.B(1107109) + ErpWeb.Services.MyCode.Utils.valNull(this.MessageContent_1, false) : "") + (CallingCustomerFK_1.HasValue ? global::A.OTWB.B(1107154) + ErpWeb.Services.MyCode.Utils.valNull(CallingCustomerFK_1.ToString(), true) : "") + (CallingCustomerFK_2.HasValue ? global::A.OTWB.B(1107205) + ErpWeb.Services.MyCode.Utils.valNull(CallingCustomerFK_2.ToString(), true) : "") + (ReceivingCustomerFK_1.HasValue ? global::A.OTWB.B(1107256) + ErpWeb.Services.MyCode.Utils.valNull(ReceivingCustomerFK_1.ToString(), true) : "") + (ReceivingCustomerFK_2.HasValue ? global::A.OTWB.B(1107311) + ErpWeb.Services.MyCode.Utils.valNull(ReceivingCustomerFK_2.ToString(), true) : "") + (DateProcessed_1.HasValue ? global::A.OTWB.B(1104768) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateProcessed_1)) : "") + (DateProcessed_2.HasValue ? global::A.OTWB.B(1104811) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateProcessed_2)) : "") + (this.Notes_1 != null ? global::A.OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) : "");
 		}
+		#endif
 	}
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
             this.SysDataSP = "PhoneLogCall_SelectAll";
         }
         
+        #if REPEAT // built in PhoneLogCall_Search.2.cs
         public string SysDataSP { private get; set; }
+        #endif
         
         public string Search()
         {

@@ -4,14 +4,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
-using ErpWeb.Models;
 
 
 namespace ErpWeb.Services.Models
 {
 #region Search model
 
-public class PhoneLogSms_Search
+public partial class PhoneLogSms_Search
 {
     [Display(Name = "MessageContent")]
     [MaxLength(1000)]

@@ -7,8 +7,11 @@ namespace ErpWeb.Services.Models
             this.SysDataSP = "PhoneLogSms_SelectAll";
         }
         
+        #if REPEAT // built in PhoneLogSms_Search.2.cs
         public string SysDataSP { private get; set; }
+        #endif
         
+        #if REPEAT // built in PhoneLogSms_Search.2.cs
         public string Search()
         {
             return ("\r\nexec " + (this.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ("" + (this.EntryID_1.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) : "") + (this.EntryID_2.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) : "") + 
@@ -20,5 +23,6 @@ namespace ErpWeb.Services.Models
                             (this.ReceivingCustomerFK_2.HasValue ? (",\'" + ErpWeb.Services.MyCode.Utils.valNull(this.ReceivingCustomerFK_2.ToString(), true)) : "") + (this.DateProcessed_1.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateProcessed_1))) : "") + 
                             (this.DateProcessed_2.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateProcessed_2))) : "") + (!(this.Notes_1 == null) ? (",\'" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false)) : "")))))))));
         }
+        #endif
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web.Mvc;
-using ErpWeb.Services.MyControllers;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -4,12 +4,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbPickupDetailsAttachment", Schema = "dbo")]
-    public class PickupDetailsAttachment
+    public partial class PickupDetailsAttachment
     {
         public PickupDetailsAttachment()
         {

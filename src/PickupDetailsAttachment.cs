@@ -4,12 +4,15 @@ using ErpWeb.Services.MyCode;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
+		#if REPEAT // built in PickupDetailsAttachment.2.cs
 		[Table("tbPickupDetailsAttachment", Schema = "dbo")]
+		#endif
 	public partial class PickupDetailsAttachment
 	{
 		private PickupDetails pickupDetails;
 		private PickupDetailsAttachmentType pickupDetailsAttachmentType;
 		private static string sysDataSP = A.OTWB.B(213925);
+				#if REPEAT // built in PickupDetailsAttachment.2.cs
 				public string _ModelName {
 			get {
 				return A.OTWB.B(213657);
@@ -68,5 +71,6 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") {
 			return A.OTWB.B(5722) + sysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
 		}
+				#endif
 		}
 }

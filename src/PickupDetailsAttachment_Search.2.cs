@@ -2,12 +2,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PickupDetailsAttachment_Search
+    public partial class PickupDetailsAttachment_Search
     {
         public PickupDetailsAttachment_Search()
         {
@@ -68,7 +67,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AttachmentType_2 { get; set; }
 
+        #if REPEAT // built in PickupDetailsAttachment_Search.cs
         public string SysDataSP { private get; set; } = "dbo._Sys_Data";
+        #endif
         public string Search()
         {
             return "exec " + SysDataSP +

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PickupDetailsExtra_Search
+    public partial class PickupDetailsExtra_Search
     {
         public PickupDetailsExtra_Search()
         {
@@ -48,17 +48,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2
         { get; set; }
         [Display(Name = "PickupDetailsFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "PickupDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PickupDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? PickupDetailsFK_2
         { get; set; }
         [Display(Name = "WeightRangeFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "WeightRangeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WeightRangeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? WeightRangeFK_2
         { get; set; }
         [Display(Name = "IsFragile")]
@@ -69,12 +69,12 @@ namespace ErpWeb.Services.Models
         { get; set; }
         [Display(Name = "UrgencyFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "UrgencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "UrgencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? UrgencyFK_2
         { get; set; }
         [Display(Name = "PackageVolumeCm3")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "PackageVolumeCm3_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PackageVolumeCm3_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? PackageVolumeCm3_2
         { get; set; }
 
@@ -82,7 +82,9 @@ namespace ErpWeb.Services.Models
         /// The getter is private, so only Search reads this prefix. Every parameter and filter
         /// clause is appended after it.
         /// </summary>
+        #if REPEAT // built in PickupDetailsExtra_Search.cs
         public string SysDataSP { private get; set; } = " exec [_sys_C] ";
+        #endif
         public string Search()
         {
             // Each range bound adds its clause only when it has a value, so with no filters set

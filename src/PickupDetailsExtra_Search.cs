@@ -4,13 +4,16 @@ namespace ErpWeb.Services.Models
 
 	public partial class PickupDetailsExtra_Search
 	{
+		#if REPEAT // built in PickupDetailsExtra_Search.2.cs
 		public PickupDetailsExtra_Search() { }
+		#endif
 
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { this._SysDataSP = value; }
 		}
+		#if REPEAT // built in PickupDetailsExtra_Search.2.cs
 		public string Search()
 		{
 			return "EXEC dbo."
@@ -32,6 +35,7 @@ namespace ErpWeb.Services.Models
 				+ (!this.PackageVolumeCm3_2.HasValue ? "" : ", @PackageVolumeCm3_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PackageVolumeCm3_2.ToString(), true))
 				+ "";
 		}
+		#endif
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

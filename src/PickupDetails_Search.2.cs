@@ -6,11 +6,13 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
     #region "Used In Search"
-	public class PickupDetails_Search
+	public partial class PickupDetails_Search
     {
         private string _sysDataSP= "Pr_PickupDetails_Search";
         #region Constructors
+		#if REPEAT // built in PickupDetails_Search.cs
 		public PickupDetails_Search() {}
+		#endif
 
         #endregion
 
@@ -216,7 +218,9 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in PickupDetails_Search.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP= value; } }
+        #endif
 
         public string Search()
         {

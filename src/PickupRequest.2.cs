@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPickupRequest", Schema = "dbo")]
-    public class PickupRequest
+    public partial class PickupRequest
     {
 #pragma warning disable
         private int _EntryID;
@@ -152,27 +152,39 @@ namespace ErpWeb.Services.Models
         public int? CourierTeamFK { get { return _CourierTeamFK; } set { _CourierTeamFK = value; } }
 
 
+        #if REPEAT // built in PickupRequest.cs
         public String _ModelName { get { return "PickupRequest"; } }
         public String _TableName { get { return "[dbo].[tbPickupRequest]"; } }
+        #endif
 
+        #if REPEAT // built in PickupRequest.cs
         public String _SelectSQL { get { return "SELECT * FROM [dbo].[tbPickupRequest]"; } }
+        #endif
 
 
+        #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierCustomerFKs")]
         [ForeignKey("CourierCustomerFK")]
         public virtual CourierCustomer CourierCustomerCourierCustomerFK { get { return (CourierCustomerFK < 1) ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("where EntryID = " + CourierCustomerFK.ToString())[0]); } }
+        #endif
 
+        #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierAgentFKs")]
         [ForeignKey("CourierAgentFK")]
         public virtual CourierAgent CourierAgentCourierAgentFK { get { return (!CourierAgentFK.HasValue) ? null : _CourierAgentCourierAgentFK ?? (_CourierAgentCourierAgentFK = DTO.CourierAgent_X("where EntryID = " + CourierAgentFK.ToString())[0]); } }
+        #endif
 
+        #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierServiceProviderFKs")]
         [ForeignKey("CourierServiceProviderFK")]
         public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK { get { return (!CourierServiceProviderFK.HasValue) ? null : _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("where EntryID = " + CourierServiceProviderFK.ToString())[0]); } }
+        #endif
 
+        #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierTeamFKs")]
         [ForeignKey("CourierTeamFK")]
         public virtual CourierTeam CourierTeamCourierTeamFK { get { return (!CourierTeamFK.HasValue) ? null : _CourierTeamCourierTeamFK ?? (_CourierTeamCourierTeamFK = DTO.CourierTeam_X("where EntryID = " + CourierTeamFK.ToString())[0]); } }
+        #endif
 
         // Generate methods for One to Many Relationships
         public virtual async Task<ICollection<PickupActionDetails>> PickupActionDetailsPickupRequestFKs(string sqlFilter = "")

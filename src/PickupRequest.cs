@@ -14,13 +14,18 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models  
 {
     #region PickupRequest
+    #if REPEAT // built in PickupRequest.2.cs
     [Table("tbPickupRequest", Schema="dbo")]
-    public  class PickupRequest
+    #endif
+    public  partial class PickupRequest
     {		
         #region Properties
 
+        #if REPEAT // built in PickupRequest.2.cs
         private static string SysDataSP = "erp.ui_q";
+        #endif
 
+        #if REPEAT // built in PickupRequest.2.cs
         public int EntryID { get; set; }
         public int CourierCustomerFK { get; set; }
         public DateTime RequestedOn { get; set; }
@@ -38,6 +43,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         public string GoogleStreetName { get; set; }
         public int? CourierTeamFK { get; set; }
+        #endif
 
         public string _ModelName
         {
@@ -56,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
+        #if REPEAT // built in PickupRequest.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=null", "=\"\"").Replace("\"null\"", "\"\"").Replace("+", "");
@@ -89,6 +96,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("&hid_UpdateRecordID=", "").Replace("&", "").Replace("+", "");
         }
+        #endif
 
         #endregion        
         #region Parents
@@ -171,6 +179,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
 
         #region Get Rows
         // returns all records
+        #if REPEAT // built in PickupRequest.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
@@ -218,6 +227,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
         #endregion

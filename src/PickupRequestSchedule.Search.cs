@@ -3,7 +3,6 @@ using System;
 using System.Net.Http;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyData;
 #endregion //{ Using }
 
 namespace ErpWeb.Services.Models

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.MyHTML;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyData;
 
 namespace ErpWeb.Services.Models
 {

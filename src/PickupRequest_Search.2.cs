@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PickupRequest_Search
+    public partial class PickupRequest_Search
     {
 
         #region Scalar Values

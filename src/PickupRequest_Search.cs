@@ -11,10 +11,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models  
 {
     #region PickupRequest
-    public class PickupRequest_Search
+    public partial class PickupRequest_Search
     {
         #region Properties
 
+        #if REPEAT // built in PickupRequest_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? CourierCustomerFK_1 { get; set; }
         public DateTime? RequestedOn_1 { get; set; }
@@ -35,17 +36,21 @@ namespace ErpWeb.Services.Models
         public decimal? Lng_2 { get; set; }
         public string GoogleStreetName_2 { get; set; }
         public int? CourierTeamFK_2 { get; set; }
+        #endif
 
         public PickupRequest_Search()
         {
         }
 
+        #if REPEAT // built in PickupRequest_Search.2.cs
         public string SysDataSP { private get; set; } = "erp.ui_q";
+        #endif
 
         #endregion
 
         #region Search
 
+        #if REPEAT // built in PickupRequest_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " 
@@ -72,6 +77,7 @@ namespace ErpWeb.Services.Models
                     + (this.CourierTeamFK_2 == null ? "" : ",@pickup_request_CourierTeamFK_2=" + Utils.valNull(this.CourierTeamFK_2.ToString(), true))
                     ;
         }
+        #endif
 
         #endregion    
     }

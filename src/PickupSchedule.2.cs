@@ -13,7 +13,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPickupSchedule", Schema = "dbo")]
-    public class PickupSchedule
+    public partial class PickupSchedule
     {
         public static string SysDataSP { private get; set; } = "dbo.spGetSchedule";
 
@@ -146,10 +146,12 @@ namespace ErpWeb.Services.Models
 
         #region Static methods
 
+        #if REPEAT // built in PickupSchedule.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + "('*S*AllData', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "('*S*RowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);

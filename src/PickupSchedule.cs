@@ -5,15 +5,15 @@ using System.Net.Http;
 using System.Web.Mvc;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyHTML;
-using ErpWeb.Services.MyData;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 #endregion //{ Using }
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PickupSchedule.2.cs
     [Table("tbPickupSchedule", Schema = "dbo")]
+    #endif
     public partial class PickupSchedule 
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int _EntryID;
@@ -28,11 +28,14 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private long _SysRowVersion;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private byte? _StartMinute;
 
+        #if REPEAT // built in PickupSchedule.2.cs
         public string _ModelName { get { return "PSC"; } }
         public string _TableName { get { return "tbPickupSchedule"; } }
         public string _SelectSQL { get { return @"SELECT tbPickupSchedule.EntryID, tbPickupSchedule.ScheduleName, tbPickupSchedule.StartTime, tbPickupSchedule.EndTime, tbPickupSchedule.CreatedBy, tbPickupSchedule.CreatedOn, tbPickupSchedule.UpdatedBy, tbPickupSchedule.UpdatedOn, tbPickupSchedule.IsDeleted, tbPickupSchedule.SysRowVersion, tbPickupSchedule.StartMinute  
                                           FROM dbo.tbPickupSchedule"; } }
+        #endif
 
+        #if REPEAT // built in PickupSchedule.2.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace(", ", ",").Replace("?", "").Replace("&", "");  }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(", ", ",").Replace("?", "").Replace("~", "\\").Replace("&", "$").Replace("=", ":");  }
         public string ToStringUrlParameters(bool withParents = false)
@@ -51,12 +54,17 @@ namespace ErpWeb.Services.Models
                         + (StartMinute == null ? "" : "StartMinute=" + StartMinute.ToString() + "&")
                    + "";
         }
+        #endif
 
+        #if REPEAT // built in PickupSchedule.2.cs
         private static string SysDataSP { get; set; } = "spLINQSelect";
+        #endif
 
+        #if REPEAT // built in PickupSchedule.2.cs
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
         public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetailsFrequency_X(" PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
         public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupRequestSchedule_X(" PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        #endif
 
 
 
@@ -70,10 +78,12 @@ namespace ErpWeb.Services.Models
                 + ", @RowStart = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @RowEnd = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #if REPEAT // built in PickupSchedule.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @searchStr = " + Utils.valNull(search) + ", @RowStart = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @searchStr = " + Utils.valNull(search) + ", @RowEnd = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @searchStr = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @searchStr = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
         #endregion //{ Methods }
 
     }

@@ -4,14 +4,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.OleDb;
 using System.Diagnostics.CodeAnalysis;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PickupSchedule_Search
+    public partial class PickupSchedule_Search
     {
+		#if REPEAT // built in PickupSchedule_Search.cs
 		public string SysDataSP { private get; set; } = "dbo.spGetSchedule";
+		#endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public Int32? EntryID_1{ get; set; }

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 
     private static string QuoteProcName(string name) => "[" + name?.Replace("]", "]]") + "]";
 
+    #if REPEAT // built in PickupSchedule_Search.2.cs
     public string Search() =>
     "exec " + QuoteProcName(SysDataSP) + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + "," + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
     (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) + 
@@ -23,5 +24,6 @@ namespace ErpWeb.Services.Models
     (EndTime_2 == null ? "" : ", @EndTime_2 = " + Utils.valNull(EndTime_2.ToString(), true) ) + 
     (StartMinute_1 == null ? "" : ", @StartMinute_1 = " + Utils.valNull(StartMinute_1.ToString(), true) ) + 
     (StartMinute_2 == null ? "" : ", @StartMinute_2 = " + Utils.valNull(StartMinute_2.ToString(), true) );
+    #endif
   }
 }

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPlot", Schema = "dbo")]
-    public class Plot
+    public partial class Plot
     {
         public Plot()
         {

@@ -2,14 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
-using DB;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Plot.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbPlot", Schema = "dbo")]
-    public class Plot
+    #endif
+    public partial class Plot
     {
+        #if REPEAT // built in Plot.2.cs
         public int EntryID { get; set; }
         public int LandLayoutFK { get; set; }
         public string PlotNo { get; set; }
@@ -29,18 +31,24 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         public bool IsLeasehold { get; set; }
         public bool IsFreehold { get; set; }
+        #endif
 
         private LandLayout _landlayout;
 
+        #if REPEAT // built in Plot.2.cs
         public string _ModelName => nameof(Plot);
         public string _TableName => "tbPlot";
         public string _SelectSQL => "select * from tbPlot";
         public override string ToString()
          => ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public string ToStringJson(bool withParents = true)
         => ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace(",", "&").Replace(":", "=").Replace("\\", "/");
+        #endif
     
+        #if REPEAT // built in Plot.2.cs
         public string ToStringUrlParameters(Boolean withParents = false)
             => "{"
 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
@@ -61,21 +69,31 @@ namespace ErpWeb.Services.Models
 + (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null" : "\"SysRef\":\"" + SysRef + "\",")
 + "\"IsLeasehold\":" + IsLeasehold.ToString() + ",\"IsFreehold\":" + IsFreehold.ToString() + ""
 + "}";
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public string ToStringUrl()
             => ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<AddressBuilding>> AddressBuildingPlotFKs(string sqlFilter = "")
             => await DTO.AddressBuilding_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<AddressLocation>> AddressLocationPlotFKs(string sqlFilter = "")
             => await DTO.AddressLocation_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<Building>> BuildingPlotFKs(string sqlFilter = "")
             => await DTO.Building_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderPlotFKs(string sqlFilter = "")
             => await DTO.LandFeeHeader_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentPlotFKs(string sqlFilter = "")
             => await DTO.PlotAttachment_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberancePlotFKs(string sqlFilter = "")
@@ -86,46 +104,62 @@ namespace ErpWeb.Services.Models
             => await DTO.PlotOwnershipChange_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotSurvey>> PlotSurveyPlotFKs(string sqlFilter = "")
             => await DTO.PlotSurvey_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+        #endif
 
 
         #region Extended Properties
 
+        #if REPEAT // built in Plot.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("LandLayoutFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
         {
             get { return LandLayoutFK < 1 ? null : _landlayout ?? (_landlayout = DTO.LandLayout_X("EntryID=" + LandLayoutFK.ToString())[0]); }
         }
+        #endif
 
         #endregion
 
         #region SP
+        #if REPEAT // built in Plot.2.cs
         private static String SysDataSP = "dbo.SysData 'Plot'";
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",QSearch=" + Utils.valNull(search) + ",QPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",QPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public static String RowFirst(int id, string search = "")
             => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",QSearch=" + Utils.valNull(search) + ",QRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public static String RowLast(int id, string search = "")
             => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",QSearch=" + Utils.valNull(search) + ",QRowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public static String RowPrevious(int id, string search = "")
             => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",QSearch=" + Utils.valNull(search) + ",QRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in Plot.2.cs
         public static String RowNext(int id, string search = "")
             => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",QSearch=" + Utils.valNull(search) + ",QRowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
         #endregion
     }
 
-    public class Plot_Search
+    public partial class Plot_Search
     {
+        #if REPEAT // built in Plot_Search.cs
         public int? EntryID_1 { get; set; }
         public int? LandLayoutFK_1 { get; set; }
         public string PlotNo_1 { get; set; }
@@ -150,11 +184,13 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public bool? IsLeasehold_2 { get; set; }
         public bool? IsFreehold_2 { get; set; }
+        #endif
 
         private String SysDataSP = "dbo.SysData 'Plot'";
 
         public Plot_Search() { }
     
+        #if REPEAT // built in Plot_Search.cs
         public string Search()
         => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
             + (EntryID_1 == null ? "" : ",QEntryID_1" + Utils.valNull(EntryID_1.ToString(), true))
@@ -177,5 +213,6 @@ namespace ErpWeb.Services.Models
             + (IsLeasehold_1 == null ? "" : ",QIsLeasehold_1" + Utils.valNull(IsLeasehold_1.ToString(), true))
             + (IsFreehold_1 == null ? "" : ",QIsFreehold_1" + Utils.valNull(IsFreehold_1.ToString(), true))
             + "";
+        #endif
     }
 }

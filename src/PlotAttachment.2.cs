@@ -1,4 +1,4 @@
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPlotAttachment", Schema = "dbo")]
-    public class PlotAttachment
+    public partial class PlotAttachment
     {
         public PlotAttachment()
         {
@@ -20,20 +20,30 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get; set; } = "sysQueryLibrary";
 
+        #if REPEAT // built in PlotAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}], 'PlotAttachment_ALL', [{ Utils.valNull(search)}], {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.cs
         public static string RowFirst(int id, string search = "")
             => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}], 'PlotAttachment_ALL', [{ Utils.valNull(search)}], 'First', {id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.cs
         public static string RowLast(int id, string search = "")
             => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}], 'PlotAttachment_ALL', [{ Utils.valNull(search)}], 'Last', {id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.cs
         public static string RowPrevious(int id, string search = "")
             => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}], 'PlotAttachment_ALL', [{ Utils.valNull(search)}], 'Previous', {id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.cs
         public static string RowNext(int id, string search = "")
             => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}], 'PlotAttachment_ALL', [{ Utils.valNull(search)}], 'Next', {id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
 
         public override string ToString()

@@ -7,25 +7,34 @@ namespace ErpWeb.Services.Models
 {
     #region Model
 
+    #if REPEAT // built in PlotAttachment.2.cs
     [Table("tbPlotAttachment", Schema = "dbo")]
+    #endif
     public partial class PlotAttachment
     {
         private Plot _plot;
         private PlotAttachmentType _attachmentType;
         private static string _sysDataSP = @"";
 
+        #if REPEAT // built in PlotAttachment.2.cs
         public string _ModelName => "PlotAttachment";
         public string _TableName => "tbPlotAttachment";
         public string _SelectSQL => "SELECT * FROM [dbo].[tbPlotAttachment] ";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.2.cs
         public override string ToString()
             => ToStringUrlParameters().Replace(@"	", @"\t").Replace(@"
 ", @"\r\n").Replace(@"""", @"");
+        #endif
 
+        #if REPEAT // built in PlotAttachment.2.cs
         public string ToStringJson(bool withParents = true)
                => ToStringUrlParameters(withParents).Replace(@"	", @"\t").Replace(@"
 ", @"\r\n").Replace(@"""", @"\""").Replace(@"Infinity", @"""""").Replace(@"NaN", @"""""");
+        #endif
 
+        #if REPEAT // built in PlotAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
                => @"" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + @"")
                 + (PlotFK < 1 ? "" : withParents ? "PlotPlotFK={" + PlotPlotFK.ToStringUrlParameters(withParents) + "}" : "PlotFK=" + PlotFK.ToString() + @"")
@@ -41,7 +50,9 @@ namespace ErpWeb.Services.Models
                 + "IsDeleted=" + IsDeleted.ToString() + @""
                 + "SysRowVersion=" + SysRowVersion.ToString() + @""
                 + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + @"") + "";
+        #endif
 
+        #if REPEAT // built in PlotAttachment.2.cs
         public string ToStringUrl() => ToStringUrlParameters()
                 .Replace(@"", "")
                 .Replace(@"", "")
@@ -49,10 +60,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PlotFK")]
         [InverseProperty("PlotAttachmentPlotFKs")]
         public virtual Plot PlotPlotFK => PlotFK < 1 ? null : _plot ?? (_plot = DTO.Plot_X("EntryID=" + PlotFK.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in PlotAttachment.2.cs
         [InverseProperty("PlotAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _attachmentType ?? (_attachmentType = DTO.PlotAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP
@@ -98,6 +112,7 @@ namespace ErpWeb.Services.Models
 
     public partial class PlotAttachment_Search
     {
+        #if REPEAT // built in PlotAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PlotFK_1 { get; set; }
@@ -112,6 +127,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         private string _sysDataSP = @"";
 
         public string Search()

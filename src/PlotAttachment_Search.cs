@@ -1,16 +1,18 @@
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotAttachment_Search
+    public partial class PlotAttachment_Search
     {
         public string SysDataSP { private get; set; } = "sysQueryLibrary";
 
 
+        #if REPEAT // built in PlotAttachment.cs
         public string Search() => $"Exec {SysDataSP} [_api], [{Utils.GetSessionValue(Sessions.UserEntryID, "1")}], [{Utils.GetSessionValue(Sessions.SessionID, "1")}" + (EntryID_1 == null ? "" : $", {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", {Utils.valNull(EntryID_2.ToString(), true)}") + (PlotFK_1 == null ? "" : $", {Utils.valNull(PlotFK_1.ToString(), true)}") + (PlotFK_2 == null ? "" : $", {Utils.valNull(PlotFK_2.ToString(), true)}") + (Filename_1 == null ? "" : $", {Utils.valNull(Filename_1, false)}") + (FileSize_1 == null ? "" : $", {Utils.valNull(FileSize_1.ToString(), true)}") + (FileSize_2 == null ? "" : $", {Utils.valNull(FileSize_2.ToString(), true)}") + (MimeType_1 == null ? "" : $", {Utils.valNull(MimeType_1, false)}") + (Notes_1 == null ? "" : $", {Utils.valNull(Notes_1, false)}") + (AttachmentType_1 == null ? "" : $", {Utils.valNull(AttachmentType_1.ToString(), true)}") + (AttachmentType_2 == null ? "" : $", {Utils.valNull(AttachmentType_2.ToString(), true)}");
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
 [Table("tbPlotBuildingFinancing", Schema = "dbo")]
-public class PlotBuildingFinancing
+public partial class PlotBuildingFinancing
 {
     private PlotBuilding PlotBuildingMy;
     private Customer CustomerMyFinancingSourceFK;
@@ -144,15 +144,19 @@ SELECT
 	this.SysRef
 FROM tbPlotBuildingFinancing this";
         
+    #if REPEAT // built in PlotBuildingFinancing.cs
     public override string ToString()
     {
         return ToStringUrlParameters(false).Replace("this.", "").Replace("?", "").Replace(",", "");
     }
+    #endif
 
+    #if REPEAT // built in PlotBuildingFinancing.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("this.", "").Replace("?", "").Replace("\t", @"\t").Replace("\r", @"\r").Replace("\n", @"\n");
     }
+    #endif
         
     public string ToStringUrlParameters(bool withParents = false)
     {
@@ -174,9 +178,11 @@ FROM tbPlotBuildingFinancing this";
             ;
     }
 
+    #if REPEAT // built in PlotBuildingFinancing.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace(",", "");
     }
+    #endif
 }
 }

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-public class PlotBuilding_Search
+public partial class PlotBuilding_Search
 {
     public PlotBuilding_Search()
     {

@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; using System.Globalization; using System.Linq; using System.Web.Mvc; using ErpWeb.Services.MyCode; using Newtonsoft.Json; using Newtonsoft.Json.Serialization; using Newtonsoft.Json.Linq; using ErpWeb.Services.Models;
     
-    [Table("tbPlotCoordinates", Schema = "dbo")]     public class PlotCoordinates
+    [Table("tbPlotCoordinates", Schema = "dbo")]     public partial class PlotCoordinates
     {
         public PlotCoordinates()
         {
@@ -65,9 +65,13 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] public string _SelectSQL { get { return "select *, '~/PlotCoordinates/PlotCoordinates_ajaxEdit?EntryID=' + convert(nvarchar(255),EntryID) + '' as _AjaxEditURL from dbo.tbPlotCoordinates"; } }
 
+        #if REPEAT // built in PlotCoordinates.cs
         public override string ToString() { return this.ToStringUrlParameters(false).Replace("delete=&", "").Replace("insert=&", "").Replace("&", ""); }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.cs
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("delete=&", "").Replace("insert=&", "").Replace("'", "''").Replace("=", "':'").Replace("&", "','"); }
+        #endif
         
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -93,9 +97,13 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
                  + ""
             ;
         }
+        #if REPEAT // built in PlotCoordinates.cs
         public string ToStringUrl() { return this.ToStringUrlParameters(false).Replace("id=", "").Replace("&", ""); }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.cs
         [ForeignKey("PlotSurveyFK")] [InverseProperty("PlotCoordinatesPlotSurveyFKs")] public virtual PlotSurvey PlotSurveyPlotSurveyFK { get { return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("EntryID = " + PlotSurveyFK.ToString())[0]); } }
+        #endif
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private PlotSurvey _PlotSurveyPlotSurveyFK { get; set; }
 
@@ -163,7 +171,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
                              + "";
         }
 
-    }     [Bind(Exclude = "SysDataSP")] public class PlotCoordinates_Search
+    }     [Bind(Exclude = "SysDataSP")] public partial class PlotCoordinates_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] [Display(Name = "EntryID")] [DebuggerBrowsable(DebuggerBrowsableState.Never)] public int? EntryID_1 { get; set; }
 

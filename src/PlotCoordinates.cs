@@ -14,15 +14,19 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PlotCoordinates.2.cs
     [Table("tbPlotCoordinates", Schema = "dbo")]
+    #endif
     public partial class PlotCoordinates
     {
         private PlotSurvey __PlotSurveyPlotSurveyFK;
         private static string _StaticModelName = A.OTWB.B(543994);
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public string _ModelName { get { return A.OTWB.B(543787); } }
         public string _TableName { get { return A.OTWB.B(543818); } }
         public string _SelectSQL { get { return A.OTWB.B(543853); } }
+        #endif
 
         public override string ToString()
         {
@@ -34,6 +38,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) +
@@ -51,6 +56,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) +
                 A.OTWB.B(16224);
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -71,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         #region Queries
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -79,7 +86,9 @@ namespace ErpWeb.Services.Models
                 A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) +
                 A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -87,7 +96,9 @@ namespace ErpWeb.Services.Models
                 A.OTWB.B(16427) + Utils.valNull(search) +
                 A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -95,7 +106,9 @@ namespace ErpWeb.Services.Models
                 A.OTWB.B(16427) + Utils.valNull(search) +
                 A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -103,7 +116,9 @@ namespace ErpWeb.Services.Models
                 A.OTWB.B(16427) + Utils.valNull(search) +
                 A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -111,6 +126,7 @@ namespace ErpWeb.Services.Models
                 A.OTWB.B(16427) + Utils.valNull(search) +
                 A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         private string _ModelName = A.OTWB.B(543994);
 
+        #if REPEAT // built in PlotCoordinates.2.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -27,5 +28,6 @@ namespace ErpWeb.Services.Models
                 (Lng_1 == null ? "" : A.OTWB.B(182873) + Utils.valNull(Lng_1.ToString(), true)) +
                 (Lng_2 == null ? "" : A.OTWB.B(182896) + Utils.valNull(Lng_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbPlotEncumberance", Schema = "dbo")]
-	public class PlotEncumberance
+	public partial class PlotEncumberance
 	{
 		private Plot _PlotPlotFKs;
 		private ChargeType _ChargeTypeChargeTypeFKs;
@@ -105,26 +105,35 @@ namespace ErpWeb.Services.Models
 			get { return @"select EntryID, PlotFK, ChargeTypeFK, ChargedDate, ExpiryDate, DateSubmitted, DateCompleted, Notes, BillDetailsFK, Applicant, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbPlotEncumberance(nolock) where "; }
 		}
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("{", "{{").Replace("}", "}}").Replace("Null", "");
 		}
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("{", "{{").Replace("}", "}}").Replace("'Null'", "Null").Replace("\"", @"\""").Replace(@"\", @"\\");
 		}
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" + ((EntryID < 1) ? "" : "\"_EntryID\":" + EntryID.ToString() + ",") + ((PlotFK < 1) ? "" : (!withParents ? "\"_PlotFK\":" + PlotFK.ToString() + "," : "Plot{" + PlotPlotFK.ToStringUrlParameters(withParents) + "},")) + ((ChargeTypeFK < 1) ? "" : (withParents ? "ChargeType{" + ChargeTypeChargeTypeFK.ToStringUrlParameters(withParents) + "}," : "\"_ChargeTypeFK\":" + ChargeTypeFK.ToString() + ",")) + "\"_ChargedDate\":\"" + ChargedDate.ToString() + "\"," + (ExpiryDate == null ? "" : "\"_ExpiryDate\":\"" + ExpiryDate.ToString() + "\",") + "\"_DateSubmitted\":\"" + DateSubmitted.ToString() + "\"," + (DateCompleted == null ? "" : "\"_DateCompleted\":\"" + DateCompleted.ToString() + "\",") + (String.IsNullOrEmpty(Notes) ? "" : "\"_Notes\":\"" + Notes + "\",") + (!BillDetailsFK.HasValue ? "" : (withParents ? "BillDetails{" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}," : "\"_BillDetailsFK\":" + BillDetailsFK.ToString() + ",")) + ((Applicant < 1) ? "" : (withParents ? "Customer_Applicant{" + CustomerApplicant.ToStringUrlParameters(withParents) + "}," : "\"_Applicant\":" + Applicant.ToString() + ",")) + (CreatedBy == null ? "" : "\"_CreatedBy\":" + CreatedBy.ToString() + ",") + (CreatedOn == null ? "" : "\"_CreatedOn\":\"" + CreatedOn.ToString() + "\",") + (UpdatedBy == null ? "" : "\"_UpdatedBy\":" + UpdatedBy.ToString() + ",") + (UpdatedOn == null ? "" : "\"_UpdatedOn\":\"" + UpdatedOn.ToString() + "\",") + "\"_IsDeleted\":" + IsDeleted.ToString() + ",\"_SysRowVersion\":" + SysRowVersion.ToString() + "," + (String.IsNullOrEmpty(SysRef) ? "" : "\"_SysRef\":\"" + SysRef + "\",") + "}";
 		}
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&quot;", "");
 		}
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -133,7 +142,9 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceAttachment("SELECT * FROM tbPlotEncumberanceAttachment WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceDetails>> PlotEncumberanceDetailsPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -142,7 +153,9 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceDetails("SELECT * FROM tbPlotEncumberanceDetails WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -151,7 +164,9 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceProcessing("SELECT * FROM tbPlotEncumberanceProcessing WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingExceptionPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -160,7 +175,9 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceProcessingException("SELECT * FROM tbPlotEncumberanceProcessingException WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("PlotFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotEncumberancePlotFKs")]
 		public virtual Plot PlotPlotFK 
@@ -175,6 +192,7 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
+		#endif
 
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ChargeTypeFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotEncumberanceChargeTypeFKs")]
@@ -225,21 +243,31 @@ namespace ErpWeb.Services.Models
 		
 		public static string SysDataSP { set; private get; } = "GetAssetProtectionDetails";
 			
+	    #if REPEAT // built in PlotEncumberance.cs
 	    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	    { 	return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); } 
+	    #endif
 
 		private static string SqlTextLiteral(string value)
 		{
 			return Convert.ToString((object)MyCode.Utils.valNull(value)).Replace("'", "''");
 		}
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
+		#if REPEAT // built in PlotEncumberance.cs
 		public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
 		#endregion
 	}

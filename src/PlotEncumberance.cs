@@ -13,66 +13,104 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PlotEncumberance.2.cs
     [Table("tbPlotEncumberance", Schema = "dbo")]
+    #endif
 	public partial class PlotEncumberance
     {
 		static string siteLV = "";
 
+		#if REPEAT // built in PlotEncumberance.2.cs
 		public string _ModelName { get { return "PlotEncumberance"; } }
 		public string _TableName { get { return "tbPlotEncumberance"; } }
 		public string _SelectSQL { get { return "tbPlotEncumberance_Select"; } }
+		#endif
 
 		#region Class data members and properties
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int EntryID {get; set;} = -1;
+		#endif
 		
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int PlotFK {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int ChargeTypeFK {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime ChargedDate {get; set;} = DateTime.Now;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? ExpiryDate {get; set;} = null;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime DateSubmitted {get; set;} = DateTime.Now;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? DateCompleted {get; set;} = null;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public string Notes {get; set;}
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? BillDetailsFK {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int Applicant {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? CreatedBy {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? CreatedOn {get; set;} = null;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? UpdatedBy {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? UpdatedOn {get; set;} = null;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool IsDeleted {get; set;} = false;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public long SysRowVersion {get; set;} = -1;
+		#endif
 	
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public string SysRef {get; set;}
+		#endif
 		#endregion
 	
         #region Parents ...
@@ -95,6 +133,7 @@ namespace ErpWeb.Services.Models
 		}
 		
 		ChargeType _ChargeTypeChargeTypeFK;
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[ForeignKey("ChargeTypeFK")]
 		[InverseProperty("PlotEncumberanceChargeTypeFKs")]
 		public virtual ChargeType ChargeTypeChargeTypeFK
@@ -106,8 +145,10 @@ namespace ErpWeb.Services.Models
 				return _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("where ChargeType.EntryID = " + ChargeTypeFK)[0]);
 			}
 		}
+		#endif
 		
 		BillDetails _BillDetailsBillDetailsFK;
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("PlotEncumberanceBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK
@@ -121,8 +162,10 @@ namespace ErpWeb.Services.Models
 				return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("where BillDetails.EntryID = " + BillDetailsFK)[0]);
 			}
 		}
+		#endif
 		
 		Customer _CustomerApplicant;
+		#if REPEAT // built in PlotEncumberance.2.cs
 		[ForeignKey("Applicant")]
 		[InverseProperty("PlotEncumberanceApplicants")]
 		public virtual Customer CustomerApplicant
@@ -134,6 +177,7 @@ namespace ErpWeb.Services.Models
 				return _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X("where Customer.EntryID = " + Applicant)[0]);
 			}
 		}
+		#endif
 		
         #endregion
 
@@ -366,35 +410,55 @@ namespace ErpWeb.Services.Models
 		/// with "_2", presumably marking a range bound on the server. A null value leaves that
 		/// parameter out entirely.
 		/// </summary>
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public int? EntryID_1{get; set;} = null;
         public int? EntryID_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public int? PlotFK_1{get; set;} = null;
         public int? PlotFK_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public int? ChargeTypeFK_1{get; set;} = null;
         public int? ChargeTypeFK_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public DateTime? ChargedDate_1{get; set;} = null;
         public DateTime? ChargedDate_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public DateTime? ExpiryDate_1{get; set;} = null;
         public DateTime? ExpiryDate_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public DateTime? DateSubmitted_1{get; set;} = null;
         public DateTime? DateSubmitted_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public DateTime? DateCompleted_1{get; set;} = null;
         public DateTime? DateCompleted_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public string Notes_1{get; set;} = null;
         public string Notes_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public int? BillDetailsFK_1{get; set;} = null;
         public int? BillDetailsFK_2{get; set;} = null;
+		#endif
 
+		#if REPEAT // built in PlotEncumberance_Search.cs
 		public int? Applicant_1{get; set;} = null;
         public int? Applicant_2{get; set;} = null;
+		#endif
 
 		#endregion
 

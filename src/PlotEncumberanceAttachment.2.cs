@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// Model for the table/entity: PlotEncumberanceAttachment
     /// </summary>
     [Table("tbPlotEncumberanceAttachment", Schema = "dbo")]
-    public class PlotEncumberanceAttachment
+    public partial class PlotEncumberanceAttachment
     {
         private static string _SysDataSP = "pPlotEncumberanceAttachmentData";
         /// <summary>
@@ -263,22 +263,27 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent object ex. { EntryID:1, Name: 'record' }
         /// </summary>
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("{", "%7B").Replace("}", "%7D").Replace("/", "");
         }
+        #endif
 
         /// <summary>
         /// Parent object ex. { EntryID:1, Name: 'record' }
         /// </summary>
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("{", "%7B").Replace("}", "%7D").Replace("=", @""":""").Replace("&", @""",""").Replace("Entry","{Entry");
         }
+        #endif
 
         /// <summary>
         /// Parent object in URL format ex. ?EntryID=1&Name=record
         /// </summary>
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return @"/?" + (EntryID < 1 ? "" : ("EntryID=" + EntryID.ToString() + @"&"))
@@ -297,31 +302,38 @@ namespace ErpWeb.Services.Models
                         + (String.IsNullOrEmpty(SysRef) ? "" : ("SysRef=" + SysRef + @"&"))
                         + "/";
         }
+        #endif
 
         /// <summary>
         /// Parent object in URL format ex. EntryID=1&Name=record
         /// </summary>
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("/", "").Replace("/", "").Replace("?", "");
         }
+        #endif
 
 
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         [InverseProperty("PlotEncumberanceAttachmentPlotEncumberanceFKs")]
         [ForeignKey("PlotEncumberanceFK")]
         public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK
         {
             get { return PlotEncumberanceFK >= 1 ? (this._PlotEncumberancePlotEncumberanceFK ?? (this._PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("EntryID=" + PlotEncumberanceFK)[0])) : null; }
         }
+        #endif
 
         private PlotEncumberance _PlotEncumberancePlotEncumberanceFK;
 
+        #if REPEAT // built in PlotEncumberanceAttachment.cs
         [InverseProperty("PlotEncumberanceAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual PlotEncumberanceAttachmentType PlotEncumberanceAttachmentTypeAttachmentType
         {
             get { return AttachmentType != null ? (this._PlotEncumberanceAttachmentTypeAttachmentType ?? (this._PlotEncumberanceAttachmentTypeAttachmentType = DTO.PlotEncumberanceAttachmentType_X("EntryID=" + AttachmentType)[0])) : null; }
         }
+        #endif
 
         private PlotEncumberanceAttachmentType _PlotEncumberanceAttachmentTypeAttachmentType;
 
@@ -365,7 +377,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search Model for the table/entity: PlotEncumberanceAttachment
     /// </summary>
-    public class PlotEncumberanceAttachment_Search
+    public partial class PlotEncumberanceAttachment_Search
     {
         private string _SysDataSP = "pPlotEncumberanceAttachmentData";
         /// <summary>

@@ -7,7 +7,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /* PlotEncumberanceAttachment Model */
+	#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 	[Table("tbPlotEncumberanceAttachment", Schema = "dbo")]
+	#endif
     public partial class PlotEncumberanceAttachment 
 	{
 
@@ -100,13 +102,16 @@ namespace ErpWeb.Services.Models
 
 		// model meta data
 		private static string _modelName = "PlotEncumberanceAttachment";
+		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 		public string _ModelName    { get { return "PlotEncumberanceAttachment"; } } 
 		public string _TableName    { get { return "tbPlotEncumberanceAttachment"; } }
 		public string _SelectSQL    { get { return "SELECT *  FROM  tbPlotEncumberanceAttachment"; } }
+		#endif
 		#endregion
 
 
 		#region Search
+		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -127,6 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",4,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion Search
 

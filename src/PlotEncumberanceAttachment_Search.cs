@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 
 		#region Model Search
 
+		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 		public string Search()
 		{
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
 					+ (!AttachmentType_1.HasValue      ? "" : " AND AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(),true))  
 					+ (!AttachmentType_2.HasValue      ? "" : " AND AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(),true))				;
 		}
+		#endif
 
 		#endregion Search
 	}

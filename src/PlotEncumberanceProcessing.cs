@@ -248,6 +248,7 @@ namespace ErpWeb.Services.Models
 
     public partial class PlotEncumberanceProcessing_Search
     {
+        #if REPEAT // built in PlotEncumberanceProcessing_Search.cs
         public string Search()
         { 
             return "select row_number() over(ORDER BY a.Created_On desc) as ROW_NUMBER, * from "+SysDataSP+".ErpWeb.PlotEncumberanceProcessing_X('for json path','" +
@@ -267,5 +268,6 @@ namespace ErpWeb.Services.Models
             (DateCompleted_2==null?"":",a.DateCompleted='"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2))) + 
             (Notes_1==null?"":",a.Notes='"+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

@@ -1,10 +1,9 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotEncumberanceProcessingAction_Search
+    public partial class PlotEncumberanceProcessingAction_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

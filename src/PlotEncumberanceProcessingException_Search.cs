@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Classes;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Common.DataStringGenerationAttributes;
 
 namespace ErpWeb.Services.Models
 {

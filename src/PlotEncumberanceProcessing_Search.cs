@@ -1,8 +1,6 @@
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Tables;
-    using ErpWeb.Services.Tables.Sys;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -14,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// ViewModel class for PlotEncumberanceProcessing_Search
     /// </summary>
-    public class PlotEncumberanceProcessing_Search 
+    public partial class PlotEncumberanceProcessing_Search 
     {
         /// <summary>
         /// EntryID as Display name

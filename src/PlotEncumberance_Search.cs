@@ -3,12 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.DAL.Library;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotEncumberance_Search
+    public partial class PlotEncumberance_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -114,6 +112,7 @@ namespace ErpWeb.Services.Models
             // default constructor
         }
 
+        #if REPEAT // built in PlotEncumberance.cs
         public string Search()
         {
             string sqlQuery = "EXEC " + this.SysDataSP +
@@ -141,5 +140,6 @@ namespace ErpWeb.Services.Models
 
             return (sqlQuery);
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using CoreHelpers.Services;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -6,14 +6,11 @@ using System.Web;
 using System.Web.Mvc;
 
 using ErpWeb.Services;
-using Common = ErpWeb.Services.Common;
-using DTO = ErpWeb.Services.DataAccess.PlotOwnerShipAttachment.DTO;
-using DAC = ErpWeb.Services.DataAccess.PlotOwnerShipAttachment.DAC;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbPlotOwnerShipAttachment", Schema="dbo")]
-	public class PlotOwnerShipAttachment
+	public partial class PlotOwnerShipAttachment
 	{
 		#region public Members
 		
@@ -217,6 +214,7 @@ namespace ErpWeb.Services.Models
 		#region CRUD
 		public static string SysDataSP { private get; set; } = "BOSSPGetPlotOwnerShipAttachment";
 
+		#if REPEAT // built in PlotOwnerShipAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N'" + Utils.valNull( search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -233,11 +231,14 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N'" + Utils.valNull( search) + "', @RowBefore=" + id.ToString(CultureInfo.InvariantCulture); 
 		} 
+		#endif
 
+		#if REPEAT // built in PlotOwnerShipAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N'" + Utils.valNull( search) + "', @RowAfter=" + id.ToString(CultureInfo.InvariantCulture); 
 		} 
+		#endif
 		
 
 		#endregion

@@ -6,27 +6,36 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     // PlotOwnerShipAttachment
+    #if REPEAT // built in PlotOwnerShipAttachment.2.cs
     [Table("tbPlotOwnerShipAttachment", Schema = "dbo")]
+    #endif
     public partial class PlotOwnerShipAttachment
     {
         private PlotOwnerShip _plotOwnerShip;
         private PlotOwnerShipAttachmentType _attachmentType;
         private static string _sysDataSPName = "";
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         public string _ModelName { get { return "PlotOwnerShipAttachment"; } }
         public string _TableName {  get { return "tbPlotOwnerShipAttachment"; } }
         public string _SelectSQL{ get { return "select * from tbPlotOwnerShipAttachment"; } }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&amp;", "&").Replace("&ent=PlotOwnerShipAttachment", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&ent=PlotOwnerShipAttachment", "").Replace("<|br|>", "\t").Replace("%2c%20", "%2c ").Replace("%7c", "|");
         }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {            
             return ""
@@ -48,12 +57,16 @@ namespace ErpWeb.Services.Models
             + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&")
             + "";
         }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("&ent=PlotOwnerShipAttachment", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         [ForeignKey("PlotOwnerShipFK")]
         [InverseProperty("PlotOwnerShipAttachmentPlotOwnerShipFKs")]
         public virtual PlotOwnerShip PlotOwnerShipPlotOwnerShipFK
@@ -72,7 +85,9 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("PlotOwnerShipAttachmentAttachmentTypes")]
         public virtual PlotOwnerShipAttachmentType PlotOwnerShipAttachmentTypeAttachmentType
@@ -91,6 +106,7 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

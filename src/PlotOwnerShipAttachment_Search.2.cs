@@ -4,13 +4,10 @@ using System.Web;
 using System.Web.Mvc;
 
 using ErpWeb.Services;
-using Common = ErpWeb.Services.Common;
-using DTO = ErpWeb.Services.DataAccess.PlotOwnerShipAttachment.DTO;
-using DAC = ErpWeb.Services.DataAccess.PlotOwnerShipAttachment.DAC;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class PlotOwnerShipAttachment_Search
+	public partial class PlotOwnerShipAttachment_Search
 	{
 		#region public Properties
 
@@ -67,6 +64,7 @@ namespace ErpWeb.Services.Models
 		#region CRUD
 		public string SysDataSP { private get; set; } = "BOSSPGetPlotOwnerShipAttachment";
 
+		#if REPEAT // built in PlotOwnerShipAttachment_Search.cs
 		public string Search()
 		{
 
@@ -85,6 +83,7 @@ namespace ErpWeb.Services.Models
 			;
 			return  search_string;
 		}
+		#endif
 		#endregion
 	}
 	

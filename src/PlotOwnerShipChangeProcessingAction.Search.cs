@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -7,7 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///     A class, which represents a search paramters based on the PlotOwnerShipChangeProcessingActionView view (file /Models/PlotOwnerShipChangeProcessingAction.Search.cs)
     /// </summary>
-    public class PlotOwnerShipChangeProcessingAction_Search
+    public partial class PlotOwnerShipChangeProcessingAction_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -238,6 +238,7 @@ namespace ErpWeb.Services.Models
         #region Properties:
 		#endregion Properties:
 
+		#if REPEAT // built in PlotOwnerShipChangeProcessingAction.Search.cs
 		public string SysDataSP {private get; set;} = ""+"usp_data_access";
 		public string Search()
 		{
@@ -259,6 +260,7 @@ namespace ErpWeb.Services.Models
 				(SortOrder_1 == null ? "" : ", \"SortOrderlike%\":" +  ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1,false))+
 				(IsRequired_1 == null ? "" : ", \"IsRequired:\":" +  ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true));
         }
+		#endif
     }
 	#endregion Class PlotOwnerShipChangeProcessingAction_Search:
 }

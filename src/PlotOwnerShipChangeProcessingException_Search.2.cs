@@ -10,9 +10,11 @@ namespace ErpWeb.Services.Models
     /// Search filter where each field comes as a pair: _1 is the range start or first text value,
     /// and _2 is the range end.
     /// </summary>
-    public class PlotOwnerShipChangeProcessingException_Search
+    public partial class PlotOwnerShipChangeProcessingException_Search
     {
+        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.cs
         public PlotOwnerShipChangeProcessingException_Search(){}
+        #endif
 
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"),

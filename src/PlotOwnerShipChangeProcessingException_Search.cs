@@ -13,9 +13,12 @@ namespace ErpWeb.Services.Models
         public PlotOwnerShipChangeProcessingException_Search()
         { }
 
+        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.2.cs
         private string _SysDataSP = "spSysData2";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SysAction='PlotOwnerShipChangeProcessingException_SEARCH', @SysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
@@ -33,6 +36,7 @@ namespace ErpWeb.Services.Models
                 (ResolutionNotes_1 != null ? ", @ResolutionNotes_1='" + MyCode.Utils.valNull(ResolutionNotes_1, false) : "") +
              "";
         }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotOwnerShipChangeProcessing_Search
+    public partial class PlotOwnerShipChangeProcessing_Search
     {
 
 

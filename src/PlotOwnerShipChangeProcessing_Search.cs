@@ -17,7 +17,9 @@ namespace ErpWeb.Services.Models
     public partial class PlotOwnerShipChangeProcessing_Search
     {
         private string m_SysDataSP = "spSysQueryV1";
+        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.2.cs
         public string SysDataSP { private get { return m_SysDataSP; } set { m_SysDataSP = value; } }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? m_EntryID_1;
@@ -61,6 +63,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_Notes_2;
 
+        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.2.cs
         public string Search()
         {
             return " select * from " + SysDataSP +"(" +
@@ -80,5 +83,6 @@ namespace ErpWeb.Services.Models
                 (DateCompleted_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
                 (Notes_1 != null ? "," + Utils.valNull(Notes_1, false) : "");
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPlotOwnerShipChangeAttachment", Schema = "dbo")]
-    public class PlotOwnerShipChangeAttachment
+    public partial class PlotOwnerShipChangeAttachment
     {
         public PlotOwnerShipChangeAttachment() { }
         private static string sysDataSP = "spPlotOwnerShipChangeAttachment";
@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public string Base64Data { get; set; }
 
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		public string _ModelName { get { return "Plot Owner Ship Change Attachment"; } }
 		public string _TableName { get { return "tbPlotOwnerShipChangeAttachment"; } }
 		public string _SelectSQL { get { return "SELECT EntryID FROM tbPlotOwnerShipChangeAttachment"; } }
@@ -73,11 +74,14 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters().Replace("<br />", "\n").Replace("</br>", "?").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("<br />", "\n").Replace("</br>", "?").Replace("&#39;", "'").Replace("'", "&#39;").Replace("&quot;", "\"");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -103,25 +107,33 @@ namespace ErpWeb.Services.Models
 			string.IsNullOrEmpty(this.SysRef) == true ? "" : "SysRef=" + this.SysRef + "&",
 			"EOF=True"});
 		}
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("EOF=True", "").Replace("&", "");
 		}
+		#endif
 
 		private PlotOwnershipChange plotOwnershipChangeCache;
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		[InverseProperty("PlotOwnerShipChangeAttachmentPlotOwnerShipChangeFKs")]
 		[ForeignKey("PlotOwnerShipChangeFK")]
 		public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK { get { if (this.PlotOwnerShipChangeFK >= 1) return plotOwnershipChangeCache == null ? plotOwnershipChangeCache = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnerShipChangeFK.ToString())[0] : plotOwnershipChangeCache; return null; } }
+		#endif
 		private PlotOwnerShipChangeAttachmentType attachmentTypeCache;
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("PlotOwnerShipChangeAttachmentAttachmentTypes")]
 		public virtual PlotOwnerShipChangeAttachmentType PlotOwnerShipChangeAttachmentTypeAttachmentType { get { return this.AttachmentType.HasValue ? attachmentTypeCache == null ? attachmentTypeCache = DTO.PlotOwnerShipChangeAttachmentType_X("SELECT * FROM tbPlotOwnerShipChangeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : attachmentTypeCache : null; } }
+		#endif
 
+		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		public static string SysDataSP
 		{
 			private get { return sysDataSP; }
 			set { sysDataSP = value; }
 		}
+		#endif
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
@@ -176,7 +188,7 @@ return "EXEC " + SysDataSP +
  }
 }
 
-public class PlotOwnerShipChangeAttachment_Search
+public partial class PlotOwnerShipChangeAttachment_Search
 	{
 		private string sysDataSP = "spPlotOwnerShipChangeAttachment";
 
@@ -230,11 +242,13 @@ public class PlotOwnerShipChangeAttachment_Search
 		[GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Models.Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? AttachmentType_2 { get; set; }
 
+		#if REPEAT // built in PlotOwnerShipChangeAttachment_Search.cs
 		public string SysDataSP
 		{
 			private get { return sysDataSP; }
 			set { sysDataSP = value; }
 		}
+		#endif
 
 		public string Search()
 		{

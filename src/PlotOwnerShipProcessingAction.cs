@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 
 namespace ErpWeb.Services.Models{
     [Table("tbPlotOwnerShipProcessingAction", Schema = "dbo")]

@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 using System.ComponentModel.DataAnnotations;
 

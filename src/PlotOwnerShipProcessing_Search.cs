@@ -1,16 +1,14 @@
 using System;
 using ErpWeb;
 using ErpWeb.Services.MyCode;
-using Common;
 
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using ErpWeb.Services.DB;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotOwnerShipProcessing_Search
+    public partial class PlotOwnerShipProcessing_Search
     {
         public PlotOwnerShipProcessing_Search()
         {
@@ -70,8 +68,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string Notes_2 { set; get; }
         #endregion
+        #if REPEAT // built in CusCategory.cs
         public string SysDataSP { set; private get; } = "NA";
+        #endif
         #region Methods
+        #if REPEAT // built in CusCategory.cs
         public string Search()
         {
             string Terms = 
@@ -91,6 +92,7 @@ namespace ErpWeb.Services.Models
 ((Notes_1!=null) ? " @Notes_1="+ Utils.valNull(Notes_1, false) : "");
             return Terms;
         }
+        #endif
         #endregion
     }
 }

@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotOwnerShip_Search
+    public partial class PlotOwnerShip_Search
     {
         public PlotOwnerShip_Search()
         {

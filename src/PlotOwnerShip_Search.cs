@@ -1,4 +1,3 @@
-using CoreHelpers.Services;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,6 +10,7 @@ namespace ErpWeb.Services.Models
         #region Search Params
 #pragma warning disable 1591
         private string _someRandomValue = "task_id";
+        #if REPEAT // built in PlotOwnerShip_Search.2.cs
         public PlotOwnerShip_Search() { }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -30,9 +30,11 @@ namespace ErpWeb.Services.Models
         public int? FiledByFK_2 { get; set; }
         public bool? IsApprovalComplete_1 { get; set; }
         public bool? IsApprovalComplete_2 { get; set; }
+        #endif
 #pragma warning restore 1591
         #endregion
 
+        #if REPEAT // built in PlotOwnerShip_Search.2.cs
         public string Search()
         {
 		    string qry = "Exec " + SysDataSP + " @ModelName = 'PlotOwnerShip'," +
@@ -56,5 +58,6 @@ namespace ErpWeb.Services.Models
                 (IsApprovalComplete_1 == null ? "" : Utils.valNull(IsApprovalComplete_1.ToString(), isStringSql : true));
     		return qry;
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class PlotOwnershipByRelatives_Search
+	public partial class PlotOwnershipByRelatives_Search
     {
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 			set { sysDataSP = value; }
 		}
 
+		#if REPEAT // built in PlotOwnershipByRelatives_Search.cs
 		public string Search()
 		{
 			return
@@ -78,5 +79,6 @@ namespace ErpWeb.Services.Models
 				 /**/  + (Notes_1							== null	? "" : ", @Notes_1						= "	+ MyCode.Utils.valNull(Notes_1				))
 			;
 		}
+		#endif
 	}
 }

@@ -1,16 +1,18 @@
 namespace ErpWeb.Services.Models
 {
-    public class PlotOwnershipByRelatives_Search
+    public partial class PlotOwnershipByRelatives_Search
     {
         #region Properties
 
         private string _SysDataSP = "_E09A_PlotOwnershipByRelatives_";
         
+        #if REPEAT // built in PlotOwnershipByRelatives_Search.2.cs
         public string SysDataSP
         {
             private get { return CheckProcedureName(_SysDataSP); }
             set { _SysDataSP = value; }
         }
+        #endif
 
         private static string CheckProcedureName(string name)
         {
@@ -20,6 +22,7 @@ namespace ErpWeb.Services.Models
             throw new System.ArgumentException("Invalid stored procedure name.", "SysDataSP");
         }
 
+        #if REPEAT // built in PlotOwnershipByRelatives_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PlotOwnershipChangeFK_1 { get; set; }
@@ -30,6 +33,7 @@ namespace ErpWeb.Services.Models
         public int? Owner_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         #endregion
 

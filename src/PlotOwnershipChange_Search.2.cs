@@ -5,14 +5,16 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotOwnershipChange_Search
+    public partial class PlotOwnershipChange_Search
     {
         public PlotOwnershipChange_Search()
         {
         }
 
         private string _SysDataSP = "scSp.PlotOwnershipChange_loadgrd";
+        #if REPEAT // built in PlotOwnershipChange_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbPlotSurvey", Schema = "dbo")]
-	public class PlotSurvey
+	public partial class PlotSurvey
 	{
 		public PlotSurvey() {}
 
@@ -101,14 +101,19 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in PlotSurvey.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("?", "").Replace("/", ".").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public string ToStringJson(bool withParents = true) {
 			return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("/", ".").Replace("dd-MMM-yyyy", "dd-MMM-yyyy").Replace("&", ",\"").Replace("=", "\":\"");
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "?"
 				+ (EntryID < 1 ? "EntryID=null" : ("EntryID=" + EntryID.ToString() + "&")) + ""
@@ -123,10 +128,13 @@ namespace ErpWeb.Services.Models
 				+ IsDeleted + "&SysRowVersion="
 				+ SysRowVersion + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : ("SysRef=" + SysRef + "&")) + "";
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters().Replace("?", "").Replace("/", "").Replace("&", "");
 		}
+		#endif
 
 		public virtual async Task<ICollection<LandSurveyors>> LandSurveyorsPlotSurveyFKs(string sqlFilter = "") {
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
@@ -156,6 +164,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		private Plot _PlotPlotFK;
+		#if REPEAT // built in PlotSurvey.cs
 		[ForeignKey("PlotFK")]
 		[InverseProperty("PlotSurveyPlotFKs")]
 		public virtual Plot PlotPlotFK  {
@@ -168,8 +177,10 @@ namespace ErpWeb.Services.Models
 				return this._PlotPlotFK;
 			}
 		}
+		#endif
 
 		private LandSizeUnit _LandSizeUnitLandSizeUnitFK;
+		#if REPEAT // built in PlotSurvey.cs
 		[ForeignKey("LandSizeUnitFK")]
 		[InverseProperty("PlotSurveyLandSizeUnitFKs")]
 		public virtual LandSizeUnit LandSizeUnitLandSizeUnitFK  {
@@ -182,37 +193,48 @@ namespace ErpWeb.Services.Models
 				return this._LandSizeUnitLandSizeUnitFK;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " 
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", f, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", l, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", p, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in PlotSurvey.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", n, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 }

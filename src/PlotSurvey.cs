@@ -16,12 +16,16 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PlotSurvey.2.cs
     [Table("tbPlotSurvey", Schema = "dbo")]
+    #endif
     public partial class PlotSurvey
     {
+        #if REPEAT // built in PlotSurvey.2.cs
         public string _ModelName { get { return "PlotSurvey";}}
         public string _TableName { get { return "tbPlotSurvey";}}
         public string _SelectSQL { get { return "SELECT * FROM [tbPlotSurvey] WHERE ";} }
+        #endif
 
         public override string ToString()
                    {
@@ -57,23 +61,29 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("\"", "");
         }
 
+        #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<LandSurveyors>> LandSurveyorsPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<LandSurveyors> list = await MyCode.DTO.LandSurveyors_List("SELECT * FROM [tbLandSurveyors] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
+        #endif
 
+        #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<PlotCoordinates>> PlotCoordinatesPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<PlotCoordinates> list = await MyCode.DTO.PlotCoordinates_List("SELECT * FROM [tbPlotCoordinates] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
+        #endif
 
+        #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<PlotSurveyAttachment> list = await MyCode.DTO.PlotSurveyAttachment_List("SELECT * FROM [tbPlotSurveyAttachment] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
+        #endif
 
         [InverseProperty("PlotSurveyPlotFKs"), ForeignKey("PlotFK")]
         public virtual Plot PlotPlotFK

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPlotSurveyAttachment", Schema="dbo")]
-    public class PlotSurveyAttachment
+    public partial class PlotSurveyAttachment
     {
         
         public PlotSurveyAttachment()
@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
         /// Returns a string of parameters (with single quotes if non-numeric) corresponding to current values of this model object
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in PlotSurveyAttachment.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
 
@@ -131,6 +132,7 @@ namespace ErpWeb.Services.Models
             "SysRowVersion="	+ SysRowVersion.ToString() +
             (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef='" + SysRef + "'");
         }
+        #endif
 
 
 

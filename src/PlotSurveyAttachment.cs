@@ -4,27 +4,37 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PlotSurveyAttachment.2.cs
     [Table("tbPlotSurveyAttachment", Schema = "dbo")]
+    #endif
     public partial class PlotSurveyAttachment
     {
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         private PlotSurvey _PlotSurveyPlotSurveyFK;
         public string _ModelName { get { return "PlotSurveyAttachment"; } }
         public string _TableName { get { return "tbPlotSurveyAttachment"; } }
+        #endif
 
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public string _SelectSQL { get { return SELECT_PlotSurveyAttachment.SQL; } }
+        #endif
 
 
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public override System.String ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?", "#").Replace("&amp;", "");
         }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?", "#").Replace("&", ",").Replace("\"=\"", "\":\"").Replace("#", "{\"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -47,10 +57,12 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("?", "").Replace("&amp;", "");
         }
+        #endif
 
 
 
@@ -58,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         #region "Parents"
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         [InverseProperty("PlotSurveyAttachmentPlotSurveyFKs")]
         [ForeignKey("PlotSurveyFK")]
         public virtual PlotSurvey PlotSurveyPlotSurveyFK
@@ -67,6 +80,7 @@ namespace ErpWeb.Services.Models
                 return PlotSurveyFK >= 1 ? (_PlotSurveyPlotSurveyFK = _PlotSurveyPlotSurveyFK ?? DTO.PlotSurvey_X("EntryID=" + PlotSurveyFK)[0]) : null;
             }
         }
+        #endif
 
         #endregion
 
@@ -82,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         private PlotSurveyAttachmentType _PlotSurveyAttachmentTypeAttachmentType;
         [InverseProperty("PlotSurveyAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
@@ -92,12 +107,16 @@ namespace ErpWeb.Services.Models
                 return AttachmentType.HasValue ? (_PlotSurveyAttachmentTypeAttachmentType = _PlotSurveyAttachmentTypeAttachmentType ?? DTO.PlotSurveyAttachmentType_X("EntryID=" + AttachmentType)[0]) : null;
             }
         }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowFirst" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -114,6 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowNext" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
     }
 }

@@ -9,14 +9,13 @@ using System.Threading.Tasks;
 using System.Linq;
 using ErpWeb.Services.MyCode;
 using System.Collections;
-using Common;
 using System.ComponentModel.DataAnnotations.Schema;
 
 
 namespace ErpWeb.Services.Models
 {
 	[Table(name: "tbPlotSurveyAttachmentType", Schema = "dbo")]
-	public class PlotSurveyAttachmentType
+	public partial class PlotSurveyAttachmentType
 	{
 #pragma warning disable 1591
 

@@ -3,12 +3,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotSurveyAttachmentType_Search
+    public partial class PlotSurveyAttachmentType_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -3,11 +3,10 @@ using System.Web.Mvc;
 using Newtonsoft.Json;
 
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotSurveyAttachment_Search
+    public partial class PlotSurveyAttachment_Search
     {
 #pragma warning disable 1591
 

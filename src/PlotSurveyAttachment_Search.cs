@@ -3,35 +3,50 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotSurveyAttachment_Search
+    public partial class PlotSurveyAttachment_Search
     {
         public string _ModelName { get; set; } = "PlotSurveyAttachment_Search";
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public int? PlotSurveyFK_1 { get; set; }
         public int? PlotSurveyFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public string Filename_1 { get; set; }
         public string Filename_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public int? FileSize_1 { get; set; }
         public int? FileSize_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public string MimeType_1 { get; set; }
         public string MimeType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
 
 
         public PlotSurveyAttachment_Search() { }
 
+        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
         public string Search()
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -47,6 +62,7 @@ namespace ErpWeb.Services.Models
                 "" + (AttachmentType_1.HasValue ? ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true) : string.Empty) +
                 "" + (AttachmentType_2.HasValue ? ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : string.Empty);
         }
+        #endif
 
 
     }

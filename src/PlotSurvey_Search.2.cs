@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PlotSurvey_Search
+    public partial class PlotSurvey_Search
     {
 
         public PlotSurvey_Search()
@@ -13,44 +13,60 @@ namespace ErpWeb.Services.Models
 		}
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int?	EntryID_1 {get; set;}
+        #endif
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="PlotFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int?	PlotFK_1 {get; set;}
+        #endif
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="SurveyDate")]
         [DataType(DataType.Date)]        
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime?	SurveyDate_1 {get; set;}
+        #endif
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="LandSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int?	LandSize_1 {get; set;}
+        #endif
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="LandSizeUnitFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int?	LandSizeUnitFK_1 {get; set;}
+        #endif
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="IsGPSComplete")]
         public bool?	IsGPSComplete_1 {get; set;}
+        #endif
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [GenericCompare(CompareToPropertyName= "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int?	EntryID_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="PlotFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName= "PlotFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int?	PlotFK_2 {get; set;}
+        #endif
 
         [Display(Name="SurveyDate")]
         [DataType(DataType.Date)]        
@@ -58,18 +74,24 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName= "SurveyDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime?	SurveyDate_2 {get; set;}
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="LandSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName= "LandSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int?	LandSize_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="LandSizeUnitFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName= "LandSizeUnitFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int?	LandSizeUnitFK_2 {get; set;}
+        #endif
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         [Display(Name="IsGPSComplete")]
         public bool?	IsGPSComplete_2 {get; set;}
+        #endif
 
 
 
@@ -82,6 +104,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in PlotSurvey_Search.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @Action='SEARCH'" + 
                     ",@UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
@@ -98,6 +121,7 @@ namespace ErpWeb.Services.Models
                     (!LandSizeUnitFK_2.HasValue ? "" : ",@LandSizeUnitFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(LandSizeUnitFK_2.ToString(), true)) + 
                     (!IsGPSComplete_1.HasValue ? "" : ",@IsGPSComplete_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsGPSComplete_1.ToString(), true));
         }
+        #endif
 
 
 

@@ -27,9 +27,11 @@ namespace ErpWeb.Services.Models
         private bool? _IsGPSComplete_2 = null;
         #endregion
         
+        #if REPEAT // built in PlotSurvey_Search.2.cs
         public PlotSurvey_Search()
         {
         }
+        #endif
 
         public string Search()
         {
@@ -77,11 +79,13 @@ namespace ErpWeb.Services.Models
             get { return this._SurveyDate_1; }
             set { this._SurveyDate_1 = value; }
         }
+        #if REPEAT // built in PlotSurvey_Search.2.cs
         public DateTime? SurveyDate_2
         {
             get { return this._SurveyDate_2; }
             set { this._SurveyDate_2 = value; }
         }
+        #endif
         public int? LandSize_1
         {
             get { return this._LandSize_1; }

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Plot_Search {
+    public partial class Plot_Search {
 
         string sysdatasp = "dbo.Plot_Search ";
         [Display(Name = "EntryID")]
@@ -47,13 +47,13 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsFreehold")]
         public bool? IsFreehold_1 { get; set; }
 
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
         [Display(Name = "LandLayoutFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "LandLayoutFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "LandLayoutFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? LandLayoutFK_2 { get; set; }
         [Display(Name = "PlotNo")]
         [MaxLength(50)]
@@ -61,25 +61,25 @@ namespace ErpWeb.Services.Models
         [Display(Name = "PlotAreaSqFt")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.000000}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "PlotAreaSqFt_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PlotAreaSqFt_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public decimal? PlotAreaSqFt_2 { get; set; }
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.000000}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "PlotAreaSqM_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PlotAreaSqM_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "PlotAreaSqM")]
         public decimal? PlotAreaSqM_2 { get; set; }
         [Display(Name = "DateOfGrant")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}",ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
-        [GenericCompare(CompareToPropertyName = "DateOfGrant_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateOfGrant_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateOfGrant_2 { get; set; }
         [Display(Name = "PeriodOfGrantYears")]
-        [GenericCompare(CompareToPropertyName = "PeriodOfGrantYears_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PeriodOfGrantYears_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? PeriodOfGrantYears_2 { get; set; }
         [Display(Name = "PeriodOfGrantMonths")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "PeriodOfGrantMonths_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PeriodOfGrantMonths_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? PeriodOfGrantMonths_2 { get; set; }
         [Display(Name = "FileRef")]
         [MaxLength(150)]
@@ -92,7 +92,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsFreehold")]
         public bool? IsFreehold_2 { get; set; }
 
+        #if REPEAT // built in Plot.cs
         public string SysDataSP { private get { return sysdatasp; } set { sysdatasp = value; } }
+        #endif
 
         public string Search() {
 

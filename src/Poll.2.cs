@@ -7,12 +7,11 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPoll", Schema = "dbo")]
-    public class Poll
+    public partial class Poll
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
@@ -148,6 +147,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("__", "").Replace("&", "");
         }
 
+        #if REPEAT // built in Poll.cs
         public async virtual Task<ICollection<Services.Models.PollQuestion>> PollQuestionPollFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -158,9 +158,10 @@ namespace ErpWeb.Services.Models
 
             return _retObj;
         }
+        #endif
     }
 
-    public class Poll_Search
+    public partial class Poll_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

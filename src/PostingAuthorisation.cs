@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Mail;
 using System.Xml.Serialization;
-using MyCode;
-using Climate;
 using System.Globalization;
 using System.Web;
 using System.Web.Hosting;

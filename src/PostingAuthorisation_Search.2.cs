@@ -4,7 +4,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class PostingAuthorisation_Search
+    public partial class PostingAuthorisation_Search
     {
 		[Display(Name=@"EntryID")]
 		[RegularExpression(@"^\d+$",ErrorMessage=@"Please enter only numbers")]

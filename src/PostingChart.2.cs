@@ -8,8 +8,10 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models {
     
 [Table("tbPostingChart", Schema = "dbo")]
-public class PostingChart {
+public partial class PostingChart {
+    #if REPEAT // built in PostingChart.cs
     public PostingChart() { }
+    #endif
 
     [Key]
     [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -44,9 +46,11 @@ public class PostingChart {
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
     public int? UpdatedBy { get; set; }
 
+    #if REPEAT // built in PostingChart.cs
     [DataType(DataType.Date)]
     [Display(Name = "Updated On"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
     public DateTime? UpdatedOn { get; set; }
+    #endif
 
     [Required]
     [Display(Name = "Deleted?")]
@@ -72,6 +76,7 @@ public class PostingChart {
         return ToStringUrlParameters(withParents).Replace("'", "&#39;").Replace("<", "&lt;").Replace("&quot;", "\\\"").Replace("%3D", "%3").Replace("%3D", "=");
     }
 
+    #if REPEAT // built in PostingChart.cs
     public string ToStringUrlParameters(bool withParents = false) {
         return $"?" +
             (EntryID < 1 ? $"" : $"EntryID={EntryID.ToString()}&") +
@@ -87,6 +92,7 @@ public class PostingChart {
             (String.IsNullOrEmpty(SysRef) ? $"SysRef=" : $"SysRef={SysRef}&") +
             $"";
     }
+    #endif
 
     public string ToStringUrl() {
         return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
@@ -453,6 +459,7 @@ public class PostingChart {
         }
 
     private GLChart _cachedGLChartDebitAccountFK;
+    #if REPEAT // built in PostingChart.cs
     [ForeignKey("DebitAccountFK")]
     [InverseProperty("PostingChartDebitAccountFKs")]
     public virtual GLChart GLChartDebitAccountFK {
@@ -460,8 +467,10 @@ public class PostingChart {
             return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + DebitAccountFK.ToString())[0]);
         }
     }
+    #endif
 
     private GLChart _cachedGLChartCreditAccountFK;
+    #if REPEAT // built in PostingChart.cs
     [ForeignKey("CreditAccountFK")]
     [InverseProperty("PostingChartCreditAccountFKs")]
     public virtual GLChart GLChartCreditAccountFK {
@@ -469,31 +478,42 @@ public class PostingChart {
             return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + CreditAccountFK.ToString())[0]);
         }
     }
+    #endif
 
 
     private static string name = "ERP_wsTableRecords";
 
     public static string SysDataSP { private get { return name; } set { name = value; } }
 
+    #if REPEAT // built in PostingChart.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in PostingChart.cs
     public static string RowFirst(int id, string search = "") {
         return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'First', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in PostingChart.cs
     public static string RowLast(int id, string search = "") {
         return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Last', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in PostingChart.cs
     public static string RowPrevious(int id, string search = "") {
         return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Previous', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
 
+    #if REPEAT // built in PostingChart.cs
     public static string RowNext(int id, string search = "") {
         return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Next', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
 
 }
 

@@ -135,44 +135,81 @@ namespace ErpWeb.Services.Models
                                         + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
-    public class PpcaCashBalance_Search
+    public partial class PpcaCashBalance_Search
     {
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public PpcaCashBalance_Search() { }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public String SysDataSP { private get; set; } = "sysdata";
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public DateTime? BalanceDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? BalanceOnHand_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? AmountReceivedInPeriod_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? TopupAmountInPeriod_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? ConfirmedBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? ReconciledBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? CustomerBankAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public DateTime? BalanceDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? BalanceOnHand_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? AmountReceivedInPeriod_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public decimal? TopupAmountInPeriod_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? ConfirmedBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public int? ReconciledBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PpcaCashBalance_Search.cs
         public String Search()
         {
             return "SELECT * FROM dbo." + SysDataSP + "('"
@@ -195,5 +232,6 @@ namespace ErpWeb.Services.Models
                 + (ReconciledBy_1 == null ? "" : ", '" + Utils.valNull(ReconciledBy_1.ToString(), true)) + ""
                 + (ReconciledBy_2 == null ? "" : ", '" + Utils.valNull(ReconciledBy_2.ToString(), true)) + "";
         }
+        #endif
     }
 }

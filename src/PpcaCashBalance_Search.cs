@@ -1,5 +1,4 @@
 using System;
-using ErpWeb.Common.Conversor;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Each searchable field has a start bound (_1) and an end bound (_2), and every bound is
     /// optional.
     /// </summary>
-    public class PpcaCashBalance_Search
+    public partial class PpcaCashBalance_Search
     {
         public PpcaCashBalance_Search()
         {

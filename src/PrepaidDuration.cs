@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Code.Security_Module;
 
 namespace ErpWeb.Services.Models
 {

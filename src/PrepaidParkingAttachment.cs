@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using DTO = ErpWeb.Services.MyCode.DTO;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text;
 using ErpWeb.Services.MyCode;
-using DTO = ErpWeb.Services.MyCode.DTO;
 
 namespace ErpWeb.Services.Models
 {

@@ -5,14 +5,13 @@ using System.Web;
 
 
 
-using Common;
 using ErpWeb.Services.MyCode;
 
 
 
 namespace ErpWeb.Services.Models
 {
-    public class PriceCatalog_Search
+    public partial class PriceCatalog_Search
     {
 
         [Display(Name = "EntryID")]

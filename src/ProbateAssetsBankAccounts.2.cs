@@ -58,7 +58,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 数据记录工作表明细的构造方法
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public ProbateAssetsBankAccountsDistribution() { }
+        #endif
         #endregion
 
         #region 模型及工作表基本属性
@@ -129,10 +131,12 @@ namespace ErpWeb.Services.Models
         /// 返回工作表明细内容字符串，URL 格式
         /// </summary>
         /// <returns>工作表明细内容字符串，URL 格式</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public String ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{ ", "").Replace(" }", "").Replace("\"", "");     //-----将序列化为字符串的记录内容中的标识符删除
         }
+        #endif
         #endregion
 
         #region 辅助类
@@ -194,6 +198,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo">Int 获得数据行集的页码,缺省为 1</param>
         /// <param name="pageSize">Int 获得数据行集的记录数,缺省为 25，0 返回服务器设置最大记录数的行集</param>
         /// <returns>String 单页行集查询字符串</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
@@ -203,6 +208,7 @@ namespace ErpWeb.Services.Models
                 + " ,@PageNO="          + pageNo.ToString(CultureInfo.InvariantCulture)
                 + " ,@PageSize="        + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// 单页行集的第一个记录查询字符串
@@ -210,6 +216,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Int 第一个记录的记录号</param>
         /// <param name="search">String 查询条件,按";"分隔每个条件,';*,*,*'都可以添加前缀如"EntryID_1:1",多个条件是 AND 逻辑关系</param>
         /// <returns>String 单页行集的第一个记录查询字符串</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public static String RowFirst(int id, String search = "")
         {//-----1、用指定的记录为基准， 2、按排序从基准记录往上方，3、获得刚好一页的记录行集，4、行集排序调整为与指定的排序顺序一致
             return "EXEC " + SysDataSP + " "
@@ -218,6 +225,7 @@ namespace ErpWeb.Services.Models
                 + " ,@SearchString='"   + Utils.valNull(search) + "'"
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// 单页行集的最后一个记录查询字符串
@@ -225,6 +233,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Int 最后一个记录的记录号</param>
         /// <param name="search">String 查询条件,按";"分隔每个条件,';*,*,*'都可以添加前缀如"EntryID_1:1",多个条件是 AND 逻辑关系</param>
         /// <returns>String 单页行集的最后一个记录查询字符串</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public static String RowLast(int id, String search = "")
         {//-----1、用指定的记录为基准，2、按排序从基准记录往下方，3、获得刚好一页的记录行集，4、行集排序调整为与指定的排序顺序一致
             return "EXEC " + SysDataSP + " "
@@ -233,6 +242,7 @@ namespace ErpWeb.Services.Models
                 + " ,@SearchString='"   + Utils.valNull(search) + "'"
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// 从当前位置往上一页行集查询字符串
@@ -240,6 +250,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Int 当前记录的记录号</param>
         /// <param name="search">String 查询条件,按";"分隔每个条件,';*,*,*'都可以添加前缀如"EntryID_1:1",多个条件是 AND 逻辑关系</param>
         /// <returns>String 从当前位置往上一页行集查询字符串</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public static String RowPrevious(int id, String search = "")
         {//-----参见 RowFirst(Int32 id)
             return "EXEC " + SysDataSP + " "
@@ -248,6 +259,7 @@ namespace ErpWeb.Services.Models
                 + " ,@SearchString='"   + Utils.valNull(search) + "'"
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// 从当前位置往下一页行集查询字符串
@@ -255,6 +267,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Int 当前记录的记录号</param>
         /// <param name="search">String 查询条件,按";"分隔每个条件,';*,*,*'都可以添加前缀如"EntryID_1:1",多个条件是 AND 逻辑关系</param>
         /// <returns>String 从当前位置往下一页行集查询字符串</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.cs
         public static String RowNext(int id, String search = "")
         {//-----参见 RowLast(Int32 id)
             return "EXEC " + SysDataSP + " "
@@ -263,6 +276,7 @@ namespace ErpWeb.Services.Models
                 + " ,@SearchString='"   + Utils.valNull(search) + "'"
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }
@@ -315,12 +329,15 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 工作表数据源
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution_Search.cs
         public String SysDataSP { private get; set; } = "spSysDataProbateAssetsBankAccountsDistribution";
+        #endif
 
         /// <summary>
         /// 返回查询条件字符串
         /// </summary>
         /// <returns>组成的查询条件</returns>
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution_Search.cs
         public String Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -335,5 +352,6 @@ namespace ErpWeb.Services.Models
                 + (AmountDue_1 == null ? "" : "+';AmountDue_1:" + Utils.valNull(AmountDue_1.ToString(), true))
                 + (AmountDue_2 == null ? "" : "+';AmountDue_2:" + Utils.valNull(AmountDue_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -12,7 +12,6 @@ using System.Diagnostics;
 
 using System.Xml.Serialization;
 using System.Globalization;
-using LorriLor;
 
 namespace ErpWeb.Services.Models
 {
@@ -168,6 +167,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in ProbateAssetsBankAccounts_Search.cs
 		public string Search()
 		{
 			return "execute " + this.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
 				((!this.ProbateAttachmentFK_1.HasValue) ? "" : " and ProbateAttachmentFK between " + ErpWeb.Services.MyCode.Utils.valNull(this.ProbateAttachmentFK_1.ToString(), true)) +
 				((!this.ProbateAttachmentFK_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.ProbateAttachmentFK_2.ToString(), true));
 		}
+		#endif
 	}
 
 }

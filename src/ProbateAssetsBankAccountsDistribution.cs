@@ -8,8 +8,10 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
     [Table("tbProbateAssetsBankAccountsDistribution", Schema = "dbo")]
-    public class ProbateAssetsBankAccountsDistribution
+    #endif
+    public partial class ProbateAssetsBankAccountsDistribution
     {
 
         #region Constructors
@@ -79,10 +81,13 @@ namespace ErpWeb.Services.Models
         private ProbateAssetsBankAccounts _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
         private ProbateRelatives _ProbateRelativesProbateRelativesFK;
 
+        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
         public string _ModelName { get { return "ProbateAssetsBankAccountsDistribution"; } }
         public string _TableName { get { return "dbo.tbProbateAssetsBankAccountsDistribution"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbProbateAssetsBankAccountsDistribution] AS self "; } }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "'").Replace(",}", "}").Replace("&", "");
@@ -109,6 +114,7 @@ namespace ErpWeb.Services.Models
                 ;
             return retVal;
         }
+        #endif
         public string ToStringUrl()
         {
             string retVal =
@@ -116,6 +122,7 @@ namespace ErpWeb.Services.Models
                 ;
             return retVal;
         }
+        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
         [ForeignKey("ProbateAssetsBankAccountsFK")]
         [InverseProperty("ProbateAssetsBankAccountsDistributionProbateAssetsBankAccountsFKs")]
         public virtual ProbateAssetsBankAccounts ProbateAssetsBankAccountsProbateAssetsBankAccountsFK
@@ -134,9 +141,12 @@ namespace ErpWeb.Services.Models
                 return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK == null ? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("?EntryID=" + ProbateRelativesFK.ToString())[0]) : _ProbateRelativesProbateRelativesFK;
             }
         }
+        #endif
 
         private static string _SysDataSP = "dbo.SysData";
+        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #endregion Members
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Common;
 using System;
 using System.Linq;
 using System.Web;
@@ -9,7 +8,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-public class ProbateAssetsBankAccountsDistribution_Search
+public partial class ProbateAssetsBankAccountsDistribution_Search
 {
 
  

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateAssetsBankAccounts_Search
+    public partial class ProbateAssetsBankAccounts_Search
     {
 
         #region Members
@@ -77,8 +77,10 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ProbateAttachmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Nullable<int> ProbateAttachmentFK_2 { get; set; }
 
+        #if REPEAT // built in ProbateAssetsBankAccounts.cs
         string _SysDataSP = "dbo.SysData";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #endregion Members
 

@@ -371,12 +371,15 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 工作表数据源
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuilding_Search.cs
         public String SysDataSP { get; set; } = "spSysDataProbateAssetsBuilding";
+        #endif
 
         /// <summary>
         /// 返回查询条件字符串
         /// </summary>
         /// <returns>组成的查询条件</returns>
+        #if REPEAT // built in ProbateAssetsBuilding_Search.cs
         public String Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -391,5 +394,6 @@ namespace ErpWeb.Services.Models
                 + (CurrentValuation_1 == null ? "" : "+';CurrentValuation_1:" + Utils.valNull(CurrentValuation_1.ToString(), true) + "'")
                 + (CurrentValuation_2 == null ? "" : "+';CurrentValuation_2:" + Utils.valNull(CurrentValuation_2.ToString(), true) + "'");
         }
+        #endif
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// table tbProbateAssetsBuildingDistribution, schema dbo
     /// </summary>
     [Table("tbProbateAssetsBuildingDistribution", Schema = "dbo")]
-    public class ProbateAssetsBuildingDistribution
+    public partial class ProbateAssetsBuildingDistribution
     {
         #region class properties
         [Key]
@@ -75,24 +75,34 @@ namespace ErpWeb.Services.Models
         private ProbateRelatives ProbateRelativesProbateRelativesFK_cmd;
 
         private static string sysDataSP = Sys.DataSP;
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// C# public string _ModelName
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public string _ModelName {get{ return "ProbateAssetsBuildingDistribution";}}
+        #endif
 
         /// <summary>
         /// C# public string _TableName
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public string _TableName {get{ return "dbo.tbProbateAssetsBuildingDistribution";}}
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public string _SelectSQL {get{return "SELECT EntryID,ProbateAssetsBuildingFK,ProbateRelativesFK,AmountDue,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef from dbo.tbProbateAssetsBuildingDistribution";}}
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?","").Replace("&","&&").Replace("\r","").Replace("\n","");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -162,29 +172,37 @@ namespace ErpWeb.Services.Models
                 $",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_First,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Last,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Previous,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Next,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

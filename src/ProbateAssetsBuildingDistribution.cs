@@ -7,7 +7,9 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     #region "Table ProbateAssetsBuildingDistribution"
+    #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
     [Table("tbProbateAssetsBuildingDistribution", Schema = "dbo")]
+    #endif
     public partial class ProbateAssetsBuildingDistribution
     {
         ProbateAssetsBuilding _ProbateAssetsBuildingProbateAssetsBuildingFK;
@@ -48,16 +50,19 @@ namespace ErpWeb.Services.Models
         /// Parents are included by default here, unlike ToStringUrlParameters; each parent is
         /// loaded on demand, so this can query the database once per parent not yet cached.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents:withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #endif
 
         /// <summary>
         /// A foreign key below 1 means no parent, and that parent entry is dropped entirely.
         /// EntryID, AmountDue and the nullable audit fields still emit an entry when unset, so the
         /// field set stays fixed.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (EntryID < 1 ? A.OTWB.B(15109) : A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461)) +
@@ -72,15 +77,19 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) +
             A.OTWB.B(16224);
         }
+        #endif
 
         /// <summary>
         /// Strips the wrapping and separator text so only the bare parameter list remains.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
         }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         [InverseProperty("ProbateAssetsBuildingDistributionProbateAssetsBuildingFKs")]
         [ForeignKey("ProbateAssetsBuildingFK")]
         public virtual ProbateAssetsBuilding ProbateAssetsBuildingProbateAssetsBuildingFK
@@ -90,7 +99,9 @@ namespace ErpWeb.Services.Models
             // than returning null.
             get { return ProbateAssetsBuildingFK < 1 ? null : _ProbateAssetsBuildingProbateAssetsBuildingFK = _ProbateAssetsBuildingProbateAssetsBuildingFK ?? DTO.ProbateAssetsBuilding_X(A.OTWB.B(1392234) + ProbateAssetsBuildingFK.ToString())[0]; }
         }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         [ForeignKey("ProbateRelativesFK")]
         [InverseProperty("ProbateAssetsBuildingDistributionProbateRelativesFKs")]
         public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
@@ -98,6 +109,7 @@ namespace ErpWeb.Services.Models
             // Same caching and first-row rule as the building parent above.
             get { return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK = _ProbateRelativesProbateRelativesFK ?? DTO.ProbateRelatives_X(A.OTWB.B(1391011) + ProbateRelativesFK.ToString())[0]; }
         }
+        #endif
 
         public static string SysDataSP
         {
@@ -109,12 +121,14 @@ namespace ErpWeb.Services.Models
         /// Page number and size use the invariant culture so the call text does not vary with the
         /// server locale; for example, page 2 of 25 sends 2 and 25.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
             A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) +
             pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// First, Last, Previous and Next build the same prefix and differ only in the mode text

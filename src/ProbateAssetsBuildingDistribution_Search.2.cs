@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// code that sets it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = nameof(SysDataSP))]
-    public class ProbateAssetsBuildingDistribution_Search
+    public partial class ProbateAssetsBuildingDistribution_Search
     {
 
         private int? _EntryID_1;

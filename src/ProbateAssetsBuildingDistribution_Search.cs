@@ -9,23 +9,28 @@ namespace ErpWeb.Services.Models
         /// Default procedure for this search; the value is the same one the Distribution model uses
         /// by default.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
         string _SysDataSP = A.OTWB.B(1392355);
+        #endif
 
         public ProbateAssetsBuildingDistribution_Search()
         {
         }
 
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         /// <summary>
         /// Only criteria that hold values are appended, and session identity always leads. Each
         /// range bound is optional on its own, so for example AmountDue_1 alone filters from one
         /// side only.
         /// </summary>
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +
@@ -39,6 +44,7 @@ namespace ErpWeb.Services.Models
             (!AmountDue_2.HasValue ? "" : A.OTWB.B(289146) + Utils.valNull(AmountDue_2.ToString(), isNumeric: true)) +
             "";
         }
+        #endif
     }
     #endregion
 }

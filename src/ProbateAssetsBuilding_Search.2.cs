@@ -3,14 +3,13 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Settings;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Search class for view
     /// </summary>
-    public class ProbateAssetsBuilding_Search
+    public partial class ProbateAssetsBuilding_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -79,8 +78,11 @@ namespace ErpWeb.Services.Models
         public int? ProbateAttachmentFK_2 { get; set; }
 
         private string sysDataSP = Sys.DataSP;
+        #if REPEAT // built in ProbateAssetsBuilding_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in ProbateAssetsBuilding_Search.cs
         public string Search()
         {
             return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + 
@@ -98,5 +100,6 @@ namespace ErpWeb.Services.Models
                 (ProbateAttachmentFK_1 == null ? "" : $",@ProbateAttachmentFK_1={ErpWeb.Services.MyCode.Utils.valNull(ProbateAttachmentFK_1.ToString(), isNumber: true)}") +
                 (ProbateAttachmentFK_2 == null ? "" : $",@ProbateAttachmentFK_2={ErpWeb.Services.MyCode.Utils.valNull(ProbateAttachmentFK_2.ToString(), isNumber: true)}");
         }
+        #endif
     }
 }

@@ -94,12 +94,16 @@ return "/?" + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID + "&") + (Probate
         {
         }
 
+        #if REPEAT // built in ProbateAssetsDebtors_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         private string _SysDataSP = "aspSysData";
 
+        #if REPEAT // built in ProbateAssetsDebtors_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'ProbateAssetsDebtors', as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", as_session = " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (ProbateFK_1 == null ? "" : "&ProbateFK_1=" + Utils.valNull(ProbateFK_1.ToString(), true)) + (ProbateFK_2 == null ? "" : "&ProbateFK_2=" + Utils.valNull(ProbateFK_2.ToString(), true)) + (CustomerFK_1 == null ? "" : "&CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)) + (CustomerFK_2 == null ? "" : "&CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true)) + (AmountReceivable_1 == null ? "" : "&AmountReceivable_1=" + Utils.valNull(AmountReceivable_1.ToString(), true)) + (AmountReceivable_2 == null ? "" : "&AmountReceivable_2=" + Utils.valNull(AmountReceivable_2.ToString(), true)) + (DateDue_1 == null ? "" : "&DateDue_1=" + Utils.valNull(DateDue_1.ToDateString())) + (DateDue_2 == null ? "" : "&DateDue_2=" + Utils.valNull(DateDue_2.ToDateString())) + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false)) + (ProbateAttachmentFK_1 == null ? "" : "&ProbateAttachmentFK_1=" + Utils.valNull(ProbateAttachmentFK_1.ToString(), true)) + (ProbateAttachmentFK_2 == null ? "" : "&ProbateAttachmentFK_2=" + Utils.valNull(ProbateAttachmentFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -8,10 +8,14 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 	[Table("tbProbateAssetsDebtorsDistribution", Schema = "dbo")]
-	public class ProbateAssetsDebtorsDistribution
+	#endif
+	public partial class ProbateAssetsDebtorsDistribution
 	{
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		private static string _SysDataSP = ">>systing";
+		#endif
 
 		private ProbateAssetsDebtors probateAssetsDebtorsProbateAssetsDebtorsFK;
 		private ProbateRelatives probateRelativesProbateRelativesFK;
@@ -73,15 +77,19 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public string _ModelName
 		{
 			get { return "ProbateAssetsDebtorsDistribution"; }
 		}
+		#endif
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public string _TableName
 		{
 			get { return "tbProbateAssetsDebtorsDistribution"; }
 		}
+		#endif
 
 		public string _SelectSQL
 		{
@@ -92,10 +100,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "");
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true)
 		{
@@ -107,6 +117,7 @@ namespace ErpWeb.Services.Models
 				.Replace("\r", "");
 		}
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -123,35 +134,44 @@ namespace ErpWeb.Services.Models
 				+ (String.IsNullOrEmpty(SysRef) ? "" : "&" + "SysRef=" + SysRef + "")
 				+ "";
 		}
+		#endif
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 		}
+		#endif
 
 		#region --- Model Relationships ---
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		[ForeignKey("ProbateAssetsDebtorsFK")]
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateAssetsDebtorsFKs")]
 		public virtual ProbateAssetsDebtors ProbateAssetsDebtorsProbateAssetsDebtorsFK
 		{
 			get { return this.ProbateAssetsDebtorsFK >= 1 ? probateAssetsDebtorsProbateAssetsDebtorsFK ?? (probateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X("EntryID=" + this.ProbateAssetsDebtorsFK.ToString())[0]) : null; }
 		}
+		#endif
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		[ForeignKey("ProbateRelativesFK")]
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateRelativesFKs")]
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
 		{
 			get { return this.ProbateRelativesFK >= 1 ? probateRelativesProbateRelativesFK ?? (probateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("EntryID=" + this.ProbateRelativesFK.ToString())[0]) : null; }
 		}
+		#endif
 
 		#endregion
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
@@ -164,20 +184,26 @@ namespace ErpWeb.Services.Models
 				pageSize.ToString(CultureInfo.InvariantCulture));
 		}
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}', '', '{Utils.valNull(search)}', '{id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','', '{Utils.valNull(search)}','{id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
+		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '', '{Utils.valNull(search)}', '{id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 		public static string RowNext(int id, string search = "")
 		{

@@ -6,9 +6,11 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class ProbateAssetsDebtors_Search
+	public partial class ProbateAssetsDebtors_Search
 	{
+		#if REPEAT // built in ProbateAssetsDebtors.cs
 		private string _SysDataSP = ">>systing";
+		#endif
 
 		#region Private Properties
 

@@ -8,9 +8,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbProbateAssetsEquipmentDistribution",Schema ="dbo")]
-    public class ProbateAssetsEquipmentDistribution
+    #endif
+    public partial class ProbateAssetsEquipmentDistribution
 	{
+		#if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
 		public int EntryID { get; set; }
 		public int ProbateAssetsEquipmentFK { get; set; }
 		public int ProbateRelativesFK { get; set; }
@@ -22,6 +25,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 		private ProbateAssetsEquipment _ProbateAssetsEquipmentProbateAssetsEquipmentFK;
 		private ProbateRelatives _ProbateRelativesProbateRelativesFK;
 		
@@ -51,6 +55,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("{","").Replace("http://schemas.datacontract.org/2004/07/","{").Replace("':'",":").Replace("','",",").Replace("'","\"");
 		}
 		
+		#if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{"
@@ -67,12 +72,14 @@ namespace ErpWeb.Services.Models
 			+ (String.IsNullOrEmpty(SysRef) ? ",'SysRef':" : ",'SysRef':'" + SysRef + "\"\"")
 			+ "}";
 		}
+		#endif
 		
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{","").Replace("}","").Replace("\"\"","");
 		}
 
+        #if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
         [InverseProperty("ProbateAssetsEquipmentDistributionProbateAssetsEquipmentFKs")]
 		[ForeignKey("ProbateAssetsEquipmentFK")]
 		public virtual ProbateAssetsEquipment ProbateAssetsEquipmentProbateAssetsEquipmentFK
@@ -83,7 +90,9 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
         
+        #if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
         [InverseProperty("ProbateAssetsEquipmentDistributionProbateRelativesFKs")]
 		[ForeignKey("ProbateRelativesFK")]
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
@@ -94,8 +103,11 @@ namespace ErpWeb.Services.Models
                     return null;
             }
         }
+        #endif
         
+        #if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs
         public static string SysDataSP { private get { return _SysDataSP; }set { _SysDataSP = value; } }
+        #endif
         
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateAssetsMovableItemsDistribution_Search
+    public partial class ProbateAssetsMovableItemsDistribution_Search
     {
 	    
         [Display(Name = "EntryID")]

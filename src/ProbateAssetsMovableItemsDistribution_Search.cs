@@ -10,10 +10,13 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.2.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
 
         #endregion
 
+        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.2.cs
         public string Search()
         {
             var fldEntryID_1 = EntryID_1.HasValue ? Constant.And + "EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
@@ -27,6 +30,7 @@ namespace ErpWeb.Services.Models
 
             return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + fldEntryID_1 + fldEntryID_2 + fldProbateAssetsMovableItemsFK_1 + fldProbateAssetsMovableItemsFK_2 + fldProbateRelativesFK_1 + fldProbateRelativesFK_2 + fldAmountDue_1 + fldAmountDue_2;
         }
+        #endif
     }
 
     #endregion

@@ -5,10 +5,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateAssetsShares_Search
+    public partial class ProbateAssetsShares_Search
     {
         private string _SysDataSP = "ProbateAssetsShares_GetSearchList";
+        #if REPEAT // built in ProbateAssetsShares.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
 
 		[Display(Name = "EntryID")]

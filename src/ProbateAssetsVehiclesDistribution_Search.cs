@@ -1,14 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
-using Erp.BO;
-using Erp.Tablesets;
 
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class ProbateAssetsVehiclesDistribution_Search
+    public partial class ProbateAssetsVehiclesDistribution_Search
     {
         #region Key
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName =  Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -62,9 +59,11 @@ namespace ErpWeb.Services.Models
             return value == null ? null : value.Replace("]", "]]");
         }
 
+        #if REPEAT // built in ProbateAssetsVehicles_Search.cs
         public string Search()
         {
             return "EXEC [" + EscapeIdentifier(SysDataSP) + "]" + " " + "@EmpID = " +"'"+  EscapeLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")) +"'"+ " " + ", @SessionID = " + "'" + EscapeLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + "'" + " " + (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (ProbateAssetsVehiclesFK_1.HasValue ? ", @ProbateAssetsVehiclesFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateAssetsVehiclesFK_1.ToString(), true) : "") + (ProbateAssetsVehiclesFK_2.HasValue ? ", @ProbateAssetsVehiclesFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateAssetsVehiclesFK_2.ToString(), true) : "") + (ProbateRelativesFK_1.HasValue ? ", @ProbateRelativesFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateRelativesFK_1.ToString(), true) : "") + (ProbateRelativesFK_2.HasValue ? ", @ProbateRelativesFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateRelativesFK_2.ToString(), true) : "") + (AmountDue_1.HasValue ? ", @AmountDue_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1.ToString(), true) : "") + (AmountDue_2.HasValue ? ", @AmountDue_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2.ToString(), true) : "");
         }
+        #endif
     }
 }

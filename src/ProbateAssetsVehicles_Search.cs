@@ -60,7 +60,9 @@ namespace ErpWeb.Services.Models
 
         // Properties
 
+        #if REPEAT // built in ProbateAssetsVehiclesDistribution_Search.cs
         public string SysDataSP { private get; set; } = "spViewTableRecords @MyUserID='1',@MySession='5999999'";
+        #endif
 
         /// <summary>
         /// The same rules apply as for the vehicle search: only non-null criteria are emitted, and

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbProbateAttachment", Schema = "dbo")]
-    public class ProbateAttachment
+    public partial class ProbateAttachment
     {
         private Probate _probateProbateFK;
         private ProbateAttachmentType _probateAttachmentTypeAttachmentType;
@@ -226,13 +226,17 @@ namespace ErpWeb.Services.Models
             return _ProbateNoticeProbateAttachmentFKs;
         }
 
+        #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentProbateFKs"),ForeignKey("ProbateFK")]
         public virtual Probate ProbateProbateFK =>
             this.ProbateFK < 1 ? null : (_probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("WHERE EntryID = " + ProbateFK.ToString())[0]));
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual ProbateAttachmentType ProbateAttachmentTypeAttachmentType =>
             !AttachmentType.HasValue ? null : (_probateAttachmentTypeAttachmentType ?? (_probateAttachmentTypeAttachmentType = DTO.ProbateAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]));
+        #endif
 
         private static string _sysDataSP = "PR.usrs_gen_545";
         public static string SysDataSP
@@ -240,6 +244,7 @@ namespace ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in ProbateAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC PR.usrs_ProbateAttachment_All @SysDataSP = '" + SysDataSP + "'"
@@ -249,6 +254,7 @@ namespace ErpWeb.Services.Models
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC PR.usrs_ProbateAttachment_First @SysDataSP = '" + SysDataSP + "'"

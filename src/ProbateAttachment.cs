@@ -13,45 +13,77 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
     /// <summary>Métodos y propiedades de la instancia</summary>
+    #if REPEAT // built in ProbateAttachment.2.cs
     [Table("tbProbateAttachment", Schema = "dbo")]
-    public class ProbateAttachment
+    #endif
+    public partial class ProbateAttachment
     {
 
 #region PROPERTIES
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public int ProbateFK { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string Filename { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<int> FileSize { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string MimeType { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string Notes { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<int> AttachmentType { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<int> CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<DateTime> CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<int> UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public System.Nullable<DateTime> UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string SysRef { get; set; }
+        #endif
 
         private Probate _probate;
 
         private ProbateAttachmentType _attachmentType;
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         private static string SysDataSP = "";
+        #endif
 
         [ForeignKey("ProbateFK")]
         [InverseProperty("ProbateAttachmentProbateFKs")]
@@ -87,20 +119,31 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string _ModelName { get { return "ProbateAttachment"; } }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string _TableName { get { return "tbProbateAttachment"; } }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string _SelectSQL { get { return "Select * from " + _TableName; } }
+        #endif
 
 #endregion
 
 #region METHODS
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public override string ToString() { return this.ToStringUrlParameters().Replace("\"","'").Replace("&lt;", "<").Replace("\"", ""); }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("&lt;", "<").Replace("&#x2F;", "/").Replace("\\r", "\\\\r").Replace("&amp;", "\\u0026"); }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
              return "{"
@@ -120,14 +163,18 @@ namespace ErpWeb.Services.Models
                 + (SysRef == null || SysRef == "" ? "" : ",\"SysRef\":\"" + SysRef + "\"")
                 + "}";
         }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("{","").Replace("}","").Replace("\"","");
         }
+        #endif
 
         /*(virtual) Lookups go straigth to the database financing the more effitient way to load the relationships */
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
         {
             return await DTO.ProbateAssetsBankAccounts_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
@@ -176,6 +223,7 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.ProbateNotice_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
+        #endif
 
 #endregion
 
@@ -192,13 +240,21 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment.2.cs
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
         #endregion
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbProbateAttachmentType", Schema = "dbo")]
-	public class ProbateAttachmentType
+	public partial class ProbateAttachmentType
 	{
 
 		int entryID;
@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
 
 		#region Metodos
 
+		#if REPEAT // built in ProbateAttachmentType.cs
 		public override string ToString() { return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "/").Replace("=", ""); }
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("=", "/").Replace("\"", "\\\"").Replace(Environment.NewLine, " "); }
 		public string ToStringUrlParameters(bool withParents = false)
@@ -173,6 +174,7 @@ namespace ErpWeb.Services.Models
 				"&SysRowVersion=" + SysRowVersion.ToString();
 		}
 		public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&CreatedBy=", "").Replace("&", ""); }
+		#endif
 
 		public async virtual Task<ICollection<ProbateAttachment>> ProbateAttachmentAttachmentTypes(string sqlFilter = "")
 		{
@@ -199,15 +201,19 @@ namespace ErpWeb.Services.Models
 				sysDataSP = value;
 			}
 		}
+		#if REPEAT // built in ProbateAttachmentType.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @DtoString = " + "'SELECT * FROM dbo.tbProbateAttachmentType WITH (NOLOCK)'" + ", @Search = '" + Utils.valNull(search) + "'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in ProbateAttachmentType.cs
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @DtoString = " + "'SELECT * FROM dbo.tbProbateAttachmentType WITH (NOLOCK)'" + ", @Search = '" + Utils.valNull(search) + "'" + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @DtoString = " + "'SELECT * FROM dbo.tbProbateAttachmentType WITH (NOLOCK)'" + ", @Search = '" + Utils.valNull(search) + "'" + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @DtoString = " + "'SELECT * FROM dbo.tbProbateAttachmentType WITH (NOLOCK)'" + ", @Search = '" + Utils.valNull(search) + "'" + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @DtoString = " + "'SELECT * FROM dbo.tbProbateAttachmentType WITH (NOLOCK)'" + ", @Search = '" + Utils.valNull(search) + "'" + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		#endif
 
 
 		#endregion

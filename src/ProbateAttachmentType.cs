@@ -8,9 +8,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ProbateAttachmentType.2.cs
     [Table("tbProbateAttachmentType", Schema = "dbo")]
-    public class ProbateAttachmentType
+    #endif
+    public partial class ProbateAttachmentType
     {
+        #if REPEAT // built in ProbateAttachmentType.2.cs
         public int EntryID { get; set; } = 0;
         public string ProbateAttachmentTypeName { get; set; }
         public bool IsRequired { get; set; } = false;
@@ -24,6 +27,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "ProbateAttachmentType"; } }
         public string _TableName { get { return "tbProbateAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbProbateAttachmentType] "; } }
+        #endif
 
         public override string ToString()
         {
@@ -70,10 +74,12 @@ namespace ErpWeb.Services.Models
             return strUrl;
         }
 
+        #if REPEAT // built in ProbateAttachmentType.2.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.ProbateAttachment>> ProbateAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await ProbateAttachment_Rep.GetBy(new ErpWeb.Services.Models.ProbateAttachment_Search() { ProbateAttachmentTypeID_1 = this.EntryID, ProbateAttachmentTypeID_2 = 0 });
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

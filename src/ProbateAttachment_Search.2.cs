@@ -1,12 +1,12 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class ProbateAttachment_Search
+    public partial class ProbateAttachment_Search
 	{
         [Display(Name = @"EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         #region metodos
 
+        #if REPEAT // built in ProbateAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP +
@@ -89,6 +90,7 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_1.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
+        #endif
         #endregion
 	}
 }

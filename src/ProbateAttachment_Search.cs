@@ -4,34 +4,58 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary> Métodos y propiedades de la instancia a FILTRAR </summary>
-    public class ProbateAttachment_Search
+    public partial class ProbateAttachment_Search
     {
 
 #region PROPERTIES
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> ProbateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> ProbateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public string Filename_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> FileSize_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> FileSize_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public string MimeType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> AttachmentType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         public System.Nullable<int> AttachmentType_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProbateAttachment_Search.2.cs
         private string SysDataSP = "";
+        #endif
 
 #endregion
 

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -8,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateExpenses_Search
+    public partial class ProbateExpenses_Search
     {
         private int? _EntryID = null;
         [Display(Name ="EntryID")]
@@ -171,11 +170,13 @@ namespace ErpWeb.Services.Models
             set { _ProbateAttachmentFK2 = value; }
         }
         private string _SysDataSP = "DCF_List_Entities_SystemData_SP";
+        #if REPEAT // built in ProbateExpenses_Search.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         public string Search()
         {
             return "exec " + SysDataSP +

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns "SELECT ... from ProbateExpenses WHERE ..." data, by Fields.
 		/// </summary>
+		#if REPEAT // built in ProbateExpenses_Search.2.cs
 		public string Search()
 		{
 			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "','" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
@@ -56,6 +57,7 @@ namespace ErpWeb.Services.Models
 				+ (!ProbateAttachmentFK_1.HasValue ? "" : ", " + Utils.valNull(ProbateAttachmentFK_1.ToString(), true))
 				+ (!ProbateAttachmentFK_2.HasValue ? "" : ", " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true));
 		}
+		#endif
 
 		#endregion
 	}

@@ -11,7 +11,7 @@ using System.Data.Common;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbProbateLiabilitiesDistribution", Schema = "dbo")]
-	public class ProbateLiabilitiesDistribution
+	public partial class ProbateLiabilitiesDistribution
 	{
 		private int _EntryID;
 		private int _ProbateLiabilitiesFK;
@@ -85,11 +85,17 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
 		public string SysRef { get { return this._SysRef; } set { this._SysRef = value; } }
 
+		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
 		public string _ModelName { get { return "ProbateLiabilitiesDistribution"; } }
+		#endif
 
+		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
 		public string _TableName { get { return "tbProbateLiabilitiesDistribution"; } }
+		#endif
 
+		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
 		public string _SelectSQL { get { return "Select * FROM tbProbateLiabilitiesDistribution"; } }
+		#endif
 
 		public override string ToString()
 		{
@@ -101,6 +107,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace(" ", "%20").Replace("#", "%23").Replace("SyntaxError: JSON.parse: ", "").Replace("'", "").Replace("&null", "");
 		}
 
+		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return	"&EntryID=" + (this.EntryID < 1 ? "" : "" + this.EntryID + "") +
@@ -116,6 +123,7 @@ namespace ErpWeb.Services.Models
 					(string.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "") +
 					"&";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -153,7 +161,9 @@ namespace ErpWeb.Services.Models
 		}
 
 		private static string _SysDataSP = ErpWeb.Services.Models.DTOConnection.SysDataSP();
+		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return	"call " + SysDataSP + "ProbateLiabilitiesDistribution_All(" +

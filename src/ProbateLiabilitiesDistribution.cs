@@ -6,9 +6,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
     [Table("tbProbateLiabilitiesDistribution" , Schema="dbo")]
-    public class ProbateLiabilitiesDistribution
+    #endif
+    public partial class ProbateLiabilitiesDistribution
     {
+        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
         public int EntryID { get; set; }
 public int ProbateLiabilitiesFK { get; set; }
 public int ProbateRelativesFK { get; set; }
@@ -20,10 +23,13 @@ public DateTime? UpdatedOn { get; set; }
 public bool IsDeleted { get; set; }
 public long SysRowVersion { get; set; }
 public string SysRef { get; set; }
+        #endif
 private ProbateLiabilities probateLiabilities;
 private ProbateRelatives probateRelatives;
 
+        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
         public ProbateLiabilitiesDistribution(){}
+        #endif
         private static string sysDataSP = "vwProbateLiabilitiesDistribution";
  
 
@@ -43,6 +49,7 @@ get {
 }
 }
 #region Generate ToString Functions
+        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "@").Replace("&", " , ").Replace("EntryID=", "");
@@ -51,6 +58,7 @@ get {
         {
             return ToStringUrlParameters(withParents).Replace("?", "@").Replace("&", " , ").Replace("EntryID=", "").Replace("\r\n", "").Replace("\t", "");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -68,12 +76,15 @@ get {
 + (string.IsNullOrEmpty(this.SysRef) ? "&SysRef='" + "'" : "&SysRef='" + this.SysRef + "'")
 + "&";
         }
+        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("EntryID=", "");
         }
+        #endif
 #endregion
 #region Referenced Entities
+            #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
             [ForeignKey("ProbateLiabilitiesFK")]
             [InverseProperty("ProbateLiabilitiesDistributionProbateLiabilitiesFKs")]
             public virtual ProbateLiabilities ProbateLiabilitiesProbateLiabilitiesFK
@@ -94,6 +105,7 @@ get {
                     this.probateRelatives= this.probateRelatives?? DTO.ProbateRelatives_X("EntryID=" + this.ProbateRelativesFK.ToString())[0]);
                 }
             }
+            #endif
 #endregion
  
         public static string SysDataSP
@@ -102,6 +114,7 @@ private get { return sysDataSP; }
 set { sysDataSP=value;}
 }
  
+#if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
 public static string ALL(string search = "", int pageNo = 1 , int pageSize = 25)
 {
  return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery='" + Utils.valNull(search) + "' , @RowNoFirst=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @RowNoLast=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -122,5 +135,6 @@ public static string RowNext(int id, string search = "")
 {
  return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery='" + Utils.valNull(search) + "' , @RowNoFirst=1" +" , @RowNoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+#endif
     }
 }

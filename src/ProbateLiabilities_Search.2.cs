@@ -5,11 +5,10 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 using System.Data.Common;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-	public class ProbateLiabilities_Search
+	public partial class ProbateLiabilities_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -78,7 +77,9 @@ namespace ErpWeb.Services.Models
 		public int? ProbateAttachmentFK_2 { get; set; }
 
 		private string _SysDataSP = ErpWeb.Services.Models.DTOConnection.SysDataSP();
+		#if REPEAT // built in ProbateLiabilities_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateLiabilities_Search 
+    public partial class ProbateLiabilities_Search 
     {
+        #if REPEAT // built in ProbateLiabilities_Search.2.cs
         public int? EntryID_1 { get; set; }
 public int? ProbateFK_1 { get; set; }
 public int? OwedTo_1 { get; set; }
@@ -19,6 +20,7 @@ public decimal? AmountPayable_2 { get; set; }
 public DateTime? DateDue_2 { get; set; }
 public string Notes_2 { get; set; }
 public int? ProbateAttachmentFK_2 { get; set; }
+        #endif
 private string sysDataSP = "vwProbateLiabilities_Search";
 
         public ProbateLiabilities_Search(){}
@@ -28,6 +30,7 @@ private string sysDataSP = "vwProbateLiabilities_Search";
 private get { return sysDataSP; }
 set { sysDataSP=value; }
 }
+         #if REPEAT // built in ProbateLiabilities_Search.2.cs
          public string Search()
         {
              return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -45,5 +48,6 @@ set { sysDataSP=value; }
  +(!this.ProbateAttachmentFK_1.HasValue? "" : " , @ProbateAttachmentFK_1=" + Utils.valNull(this.ProbateAttachmentFK_1.ToString(), true))
  +(!this.ProbateAttachmentFK_2.HasValue? "" : " , @ProbateAttachmentFK_2=" + Utils.valNull(this.ProbateAttachmentFK_2.ToString(), true));
         }
+         #endif
     }
 }

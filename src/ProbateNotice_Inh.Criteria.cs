@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Start and end bounds for each probate notice search filter, with the end validated against
     /// the start.
     /// </summary>
-    public class ProbateNotice_Search
+    public partial class ProbateNotice_Search
     {
         #region Fields...
         private int? _entryID_1;

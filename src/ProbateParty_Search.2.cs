@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateParty_Search
+    public partial class ProbateParty_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "spGetProbateParty";
 
+        #if REPEAT // built in ProbateParty_Search.cs
         public string Search()
         {
             return "select * " +
@@ -91,5 +92,6 @@ namespace ErpWeb.Services.Models
                     (BillDetailsFK_1.HasValue ? " where BillDetailsFK>=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
                     (BillDetailsFK_2.HasValue ? " where BillDetailsFK<=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class ProbateParty_Search
     {
+        #if REPEAT // built in ProbateParty_Search.2.cs
         public string SysDataSP { private get; set; } = "Development.pProbateParty";
+        #endif
 
         public string Search()
         {

@@ -1,8 +1,6 @@
 using System;
 using A;
-using Common;
 using ErpWeb.Services.MyCode;
-using Priority;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateRelatives_Search
+    public partial class ProbateRelatives_Search
     {
 		#region properties
 		[Display(Name = "EntryID")]
@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region methods
+		#if REPEAT // built in ProbateRelatives_Search.cs
 		public string Search()
         {
             string id = $"{(EntryID_1.HasValue ? ", @EntryID_1=" + EntryID_1.ToString().valNull(true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2=" + EntryID_2.ToString().valNull(true) : "")}" +
@@ -68,6 +69,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
         }
+		#endif
         #endregion
     }
 }

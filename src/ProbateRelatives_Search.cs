@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 		#region valuables
 		#endregion valuables
 		#region datalist
+        #if REPEAT // built in ProbateRelatives_Search.2.cs
         public string SysDataSP { private get; set; } = @"S1_p";
+        #endif
         #endregion datalist
         public string Search()
         {

@@ -11,9 +11,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbProbateRole", Schema = "dbo")]
-	public class ProbateRole
+	public partial class ProbateRole
 	{
+		#if REPEAT // built in ProbateRole.cs
 		public ProbateRole() { }
+		#endif
 
 		#region properties
 		[Display(Name = "Id")]

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProbateRole_Search
+    public partial class ProbateRole_Search
     {
 		#region properties
 		[Display(Name = "EntryID")]
@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region methods
+		#if REPEAT // built in ProbateRole.cs
 		public string Search()
         {
             string id = $"{(EntryID_1.HasValue ? ", @EntryID_1=" + EntryID_1.ToString().valNull(true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2=" + EntryID_2.ToString().valNull(true) : "")}" +
@@ -44,6 +45,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
         }
+		#endif
         #endregion
     }
 }

@@ -2,11 +2,10 @@ using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class Probate_Search
+    public partial class Probate_Search
     {
         private string _SysDataSP;
         /// <summary>

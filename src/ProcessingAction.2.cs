@@ -17,8 +17,10 @@ namespace ErpWeb.Services.Models {
 	
 using MyApp = ErpWeb.Services;
 
+	#if REPEAT // built in ProcessingAction.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbProcessingAction", Schema = "dbo")]
-	public class ProcessingAction
+	#endif
+	public partial class ProcessingAction
 	{
 		#region Properties
 
@@ -151,233 +153,309 @@ using MyApp = ErpWeb.Services;
 
 		#region Children
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.AdmissionApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.ApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BailRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricFaceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricFingerProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricIrisProcessingAction>> BiometricIrisProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricIrisProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DataChangeRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DetentionRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DrivingLicenseAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.EmployeePromotionsProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.EmployeeTerminatedProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TalviniaApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceRequestProcessingAction>> InvoiceRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceRequestQuotesProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.LeaveScheduleProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<LicenseApplicationProcessingAction>> LicenseApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.LicenseApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.OverTimeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PayRollProcessProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotEncumberanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotOwnerShipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotOwnerShipProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PropertyOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PublicEventPermitProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.ReversalRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.SearchWarrantProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.StaffLoanRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxAuditProcessingAction>> TaxAuditProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxAuditProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxClearanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxFilingProcessingAction>> TaxFilingProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxFilingProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxRegistrationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TitleDocValidationAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VacancyProcessingAction>> VacancyProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VacancyProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VehicleOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VehiclePlateNumberAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselNameAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselOwnershipAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
+		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselRegisterAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
+		#endif
 		
 		#endregion Children
 
@@ -387,6 +465,7 @@ using MyApp = ErpWeb.Services;
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in ProcessingAction.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -402,5 +481,6 @@ using MyApp = ErpWeb.Services;
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

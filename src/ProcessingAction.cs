@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
     public partial class ProcessingAction {
         #region Properties
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public int EntryID { get; set; }
         public string ProcessingActionName { get; set; }
         public int? CreatedBy { get; set; }
@@ -25,19 +26,27 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public string _ModelName { get { return "ProcessingAction"; } }
         public string _TableName { get { return "tbProcessingAction"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbProcessingAction"; } }
+        #endif
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "?").Replace("string.Empty", "\"\"").Replace("{", "(").Replace("}", ")");
         }
+        #endif
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
                 (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : string.Empty) + 
@@ -50,10 +59,13 @@ namespace ErpWeb.Services.Models
                 "SysRowVersion=" + SysRowVersion.ToString() + "&"
             ;
         }
+        #endif
 
+        #if REPEAT // built in ProcessingAction.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
         }
+        #endif
 
         public virtual async Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionProcessingActionFKs(string sqlFilter = "") {
             return await Utils.GetModelsAsync<AdmissionApplicationProcessingAction>(
@@ -514,7 +526,9 @@ namespace ErpWeb.Services.Models
 
         #region Extras
 
+        #if REPEAT // built in ProcessingAction.2.cs
         static string SysDataSP = ErpWeb.Services.MyCode.myResources.DBEntDbOwner + ".spSysData";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

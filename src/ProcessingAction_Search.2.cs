@@ -1,14 +1,12 @@
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Models.Data;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class ProcessingAction_Search
+    public partial class ProcessingAction_Search
     {
         public ProcessingAction_Search()
         {
@@ -30,7 +28,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string ProcessingActionName_2 { get; set; }
 
+        #if REPEAT // built in ProcessingAction_Search.cs
         private string _SysDataSP = "Ω" + Constants.DataSpName;
+        #endif
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } } 
 
         public string Search()

@@ -21,14 +21,17 @@ namespace ErpWeb.Services.Models
 
 		 string _SelectSQL = "";
 		 
+		 #if REPEAT // built in ProcessingAction_Search.2.cs
 		 public ProcessingAction_Search()
 		 {
 		     
          }
+		 #endif
 
         /// <summary>
         /// builds the stored procedure call with the session values and the set search parameters
         /// </summary>
+        #if REPEAT // built in ProcessingAction_Search.2.cs
         public string Search()
         {
 		string sqlFilter = "";
@@ -39,5 +42,6 @@ sqlFilter+= SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +"
 
 return sqlFilter;
         }
+        #endif
     }
 }

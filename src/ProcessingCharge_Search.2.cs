@@ -3,25 +3,31 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class ProcessingCharge_Search
+    public partial class ProcessingCharge_Search
     {
         #region Variables
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "DebitAccountFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? DebitAccountFK_1 { get; set; }
+        #endif
 
         [Display(Name = "TransactionDate")]
         [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:dd-MMM-yyyy}")]
         [DataType(DataType.Date)]
         public DateTime? TransactionDate_1 { get; set; }
 
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "TransactionReference")]
         [MaxLength(50)]
         public string TransactionReference_1 { get; set; }
+        #endif
 
         [Display(Name = "TotalDebitAmount")]
         [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:0.00}")]
@@ -33,17 +39,23 @@ namespace ErpWeb.Services.Models
         [DataType(DataType.Currency)]
         public decimal? ProcessingChargeAmount_1 { get; set; }
 
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "ProcessingChargeAccountFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? ProcessingChargeAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(250)]
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in ProcessingCharge_Search.cs
         [Display(Name = "BankTransactionFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? BankTransactionFK_1 { get; set; }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

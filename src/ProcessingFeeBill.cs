@@ -210,9 +210,10 @@ namespace ErpWeb.Services.Models
 	#region tbProcessingFeeBill_Search
 
 
-	public class ProcessingFeeBill_Search // [tbProcessingFeeBill_Search]
+	public partial class ProcessingFeeBill_Search // [tbProcessingFeeBill_Search]
 	{
 		string _SysDataSP = "sp_ProcessingFeeBill";
+		#if REPEAT // built in ProcessingFeeBill_Search.cs
 		public string SysDataSP
 		{
 			private get
@@ -224,8 +225,10 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#endif
 		
 		
+		#if REPEAT // built in ProcessingFeeBill_Search.cs
 		public int? EntryID_1 { get; set; } // [EntryID] (> >= < <= =)
 		public int? EntryID_2 { get; set; } // [EntryID] (> >= < <= =)
 		public int? BillPaymentInstructionFK_1 { get; set; } // [BillPaymentInstructionFK] (> >= < <= =)
@@ -246,6 +249,7 @@ namespace ErpWeb.Services.Models
 		public int? CustomerBankAccountFK_2 { get; set; } // [CustomerBankAccountFK] (> >= < <= =)
 		public bool? IsAggregatorCharge_1 { get; set; } // [IsAggregatorCharge] (> >= < <= =)
 		public bool? IsAggregatorCharge_2 { get; set; } // [IsAggregatorCharge] (> >= < <= =)
+		#endif
 
 
 		public string Search()

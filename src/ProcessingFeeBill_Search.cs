@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	/// the field initializer or from code that sets it.
 	/// </summary>
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class ProcessingFeeBill_Search
+	public partial class ProcessingFeeBill_Search
 	{
 		private int? _EntryID_1;
 
@@ -52,7 +52,9 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// This is the default procedure that Search calls unless SysDataSP is set.
 		/// </summary>
+		#if REPEAT // built in ProcessingFeeBill.cs
 		private string _SysDataSP = "uspGEN_RecordFindAndList_ProcessingFeeBill";
+		#endif
 
 		/// <summary>
 		/// The pattern is tested on the value's text, so an empty filter passes and a negative
@@ -388,6 +390,7 @@ namespace ErpWeb.Services.Models
 		/// session ID from the session, then each filled-in filter. Decimal ToString follows the
 		/// current thread culture, so a percent of 1.5 may come out as "1.5" or "1,5".
 		/// </summary>
+		#if REPEAT // built in ProcessingFeeBill.cs
 		public string Search()
 		{
 			// Each filter is appended only when it has a value, so the call string has no fixed
@@ -396,5 +399,6 @@ namespace ErpWeb.Services.Models
 			// a reader of this string must follow the same order.
 			return SysDataSP + ";" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!EntryID_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(EntryID_1.ToString(), true))) + ((!EntryID_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(EntryID_2.ToString(), true))) + ((!BillPaymentInstructionFK_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(BillPaymentInstructionFK_1.ToString(), true))) + ((!BillPaymentInstructionFK_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(BillPaymentInstructionFK_2.ToString(), true))) + ((!ProcessingFeePercent_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeePercent_1.ToString(), true))) + ((!ProcessingFeePercent_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeePercent_2.ToString(), true))) + ((!ProcessingFeeMinAmount_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true))) + ((!ProcessingFeeMinAmount_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true))) + ((!ProcessingFeeFixedAmount_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true))) + ((!ProcessingFeeFixedAmount_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true))) + ((!ProcessingFeeMaxAmount_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true))) + ((!ProcessingFeeMaxAmount_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true))) + ((!MinTransAmount_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(MinTransAmount_1.ToString(), true))) + ((!MinTransAmount_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(MinTransAmount_2.ToString(), true))) + ((!MaxTransAmount_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(MaxTransAmount_1.ToString(), true))) + ((!MaxTransAmount_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(MaxTransAmount_2.ToString(), true))) + ((!CustomerBankAccountFK_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true))) + ((!CustomerBankAccountFK_2.HasValue) ? "" : (";" + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true))) + ((!IsAggregatorCharge_1.HasValue) ? "" : (";" + MyCode.Utils.valNull(IsAggregatorCharge_1.ToString(), true)));
 		}
+		#endif
 	}
 }

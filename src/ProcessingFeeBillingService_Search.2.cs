@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
 using A;
 
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
 	/// after its fixed head. Only server code can set it.
 	/// </summary>
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class ProcessingFeeBillingService_Search
+	public partial class ProcessingFeeBillingService_Search
 	{
 		//For searching between ranges numbers and dates
 
@@ -239,6 +238,7 @@ namespace ErpWeb.Services.Models
 		/// to GetSessionValue. Each filter is then added with its own fragment only when it holds a
 		/// value. So a blank form yields just the head, SysDataSP and the two session parts.
 		/// </summary>
+		#if REPEAT // built in ProcessingFeeBillingService_Search.cs
 		public string Search()
 		{
 			// Every filter value goes through ToString and then valNull before it is joined. The
@@ -246,5 +246,6 @@ namespace ErpWeb.Services.Models
 			// the properties are declared.
 			return OTWB.B(5722) + _SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + ((EntryID_1 != null) ? OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNull: true) : "") + ((EntryID_2 != null) ? OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNull: true) : "") + ((BillingServicePaymentInstructionFK_1 != null) ? OTWB.B(1252139) + ErpWeb.Services.MyCode.Utils.valNull(BillingServicePaymentInstructionFK_1.ToString(), isNull: true) : "") + ((BillingServicePaymentInstructionFK_2 != null) ? OTWB.B(1252224) + ErpWeb.Services.MyCode.Utils.valNull(BillingServicePaymentInstructionFK_2.ToString(), isNull: true) : "") + ((ProcessingFeePercent_1 != null) ? OTWB.B(903974) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_1.ToString(), isNull: true) : "") + ((ProcessingFeePercent_2 != null) ? OTWB.B(904031) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_2.ToString(), isNull: true) : "") + ((ProcessingFeeMinAmount_1 != null) ? OTWB.B(1072616) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_1.ToString(), isNull: true) : "") + ((ProcessingFeeMinAmount_2 != null) ? OTWB.B(1072677) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_2.ToString(), isNull: true) : "") + ((ProcessingFeeFixedAmount_1 != null) ? OTWB.B(1072738) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), isNull: true) : "") + ((ProcessingFeeFixedAmount_2 != null) ? OTWB.B(1072803) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), isNull: true) : "") + ((ProcessingFeeMaxAmount_1 != null) ? OTWB.B(1072868) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), isNull: true) : "") + ((ProcessingFeeMaxAmount_2 != null) ? OTWB.B(1072929) + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), isNull: true) : "") + ((MinTransAmount_1 != null) ? OTWB.B(1251326) + ErpWeb.Services.MyCode.Utils.valNull(MinTransAmount_1.ToString(), isNull: true) : "") + ((MinTransAmount_2 != null) ? OTWB.B(1251371) + ErpWeb.Services.MyCode.Utils.valNull(MinTransAmount_2.ToString(), isNull: true) : "") + ((MaxTransAmount_1 != null) ? OTWB.B(1251416) + ErpWeb.Services.MyCode.Utils.valNull(MaxTransAmount_1.ToString(), isNull: true) : "") + ((MaxTransAmount_2 != null) ? OTWB.B(1251461) + ErpWeb.Services.MyCode.Utils.valNull(MaxTransAmount_2.ToString(), isNull: true) : "") + ((CustomerBankAccountFK_1 != null) ? OTWB.B(22706) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), isNull: true) : "") + ((CustomerBankAccountFK_2 != null) ? OTWB.B(22765) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), isNull: true) : "") + ((IsAggregatorCharge_1 != null) ? OTWB.B(1251506) + ErpWeb.Services.MyCode.Utils.valNull(IsAggregatorCharge_1.ToString(), isNull: true) : "");
 		}
+		#endif
 	}
 }

@@ -9,12 +9,13 @@ namespace ErpWeb.Services.Models
 	/// Filter model for search: the _1 fields are sent under the plain column names and the _2
 	/// fields under the same names with a "_2" suffix.
 	/// </summary>
-	public class ProcessingFeeBillingService_Search
+	public partial class ProcessingFeeBillingService_Search
 	{
         /// <summary>
         /// Every field is nullable; a null field adds nothing to the call text, so only the filters
         /// that were set are sent.
         /// </summary>
+        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? BillingServicePaymentInstructionFK_1 { get; set; }
         public decimal? ProcessingFeePercent_1 { get; set; }
@@ -24,9 +25,11 @@ namespace ErpWeb.Services.Models
         public decimal? MinTransAmount_1 { get; set; }
         public decimal? MaxTransAmount_1 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
         /// <summary>
         /// IsAggregatorCharge_1 is sent by Search; IsAggregatorCharge_2 is never read there.
         /// </summary>
+        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
         public bool? IsAggregatorCharge_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BillingServicePaymentInstructionFK_2 { get; set; }
@@ -38,13 +41,16 @@ namespace ErpWeb.Services.Models
         public decimal? MaxTransAmount_2 { get; set; }
         public int? CustomerBankAccountFK_2 { get; set; }
         public bool? IsAggregatorCharge_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Per-instance procedure name, separate from the static one on
         /// ProcessingFeeBillingService.
         /// </summary>
         private string _sysDataSP = "spSysData";
+        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
         public ProcessingFeeBillingService_Search() {}
 
         /// <summary>

@@ -1,14 +1,13 @@
 using ErpWeb.Services.MyCode;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.MyCode.Properties;
 using System.Configuration;
 using System.Web.Mvc;
 
 
 namespace ErpWeb.Services.Models
 {
-	public class ProcessingFeeInvoice_Search
+	public partial class ProcessingFeeInvoice_Search
 	{
 		public ProcessingFeeInvoice_Search()
 		{

@@ -54,15 +54,18 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// XSP used for public string Search() calls within this class
 		/// </summary>
+		#if REPEAT // built in ProcessingFeeInvoice_Search.2.cs
 		public string SysDataSP 
 		{
 			private get {return _systemDataSP;}
 			set {_systemDataSP = value;}
 		}
+		#endif
 
 		/// <summary>
 		/// Runs the search and returns the SQL as a string any table alias is []
 		/// </summary>
+		#if REPEAT // built in ProcessingFeeInvoice_Search.2.cs
 		public string Search()
 		{
 			return ""	
@@ -90,6 +93,7 @@ namespace ErpWeb.Services.Models
 				+ ((IsAggregatorCharge_1==null) ? "" : " ,@IsAggregatorChargeWhere1 = " + Utils.valNull(IsAggregatorCharge_1.ToString(), true) + "")
 				+ "";
 		}
+		#endif
 		#endregion
 	}
 	#endregion	

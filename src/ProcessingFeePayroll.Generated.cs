@@ -1,5 +1,3 @@
-using ErpWeb.Data;
-using ErpWeb.Entity.Base;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search form model made of from/to pairs: each _1 property is a lower bound (&gt;=) and each
     /// _2 property is an upper bound (&lt;=). A null value adds no clause for that side.
     /// </summary>
-    public class ProcessingFeePayroll_Search
+    public partial class ProcessingFeePayroll_Search
     {
         public string SysDataSP
         {

@@ -205,10 +205,12 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-    public class ProcessingFeePayroll_Search
+    public partial class ProcessingFeePayroll_Search
     {
         string _SysDataSP = "sp_ErpWeb_Data_X";
+        #if REPEAT // built in ProcessingFeePayroll.Generated.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         int? _EntryID_1 = null;
         int? _EntryID_2 = null;
         int? _PayrollPaymentInstructionFK_1 = null;
@@ -229,6 +231,7 @@ namespace ErpWeb.Services.Models
         int? _CustomerBankAccountFK_2 = null;
         bool? _IsAggregatorCharge_1 = null;
         bool? _IsAggregatorCharge_2 = null;
+        #if REPEAT // built in ProcessingFeePayroll.Generated.cs
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         public int? PayrollPaymentInstructionFK_1 { get { return _PayrollPaymentInstructionFK_1; } set { _PayrollPaymentInstructionFK_1 = value; } }
         public decimal? ProcessingFeePercent_1 { get { return _ProcessingFeePercent_1; } set { _ProcessingFeePercent_1 = value; } }
@@ -275,5 +278,6 @@ namespace ErpWeb.Services.Models
               + ((IsAggregatorCharge_1 == null) ? "" : ",@IsAggregatorCharge_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsAggregatorCharge_1.ToString(), true))
             ;
         }
+        #endif
     }
 }

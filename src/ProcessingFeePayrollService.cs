@@ -196,8 +196,11 @@ namespace ErpWeb.Services.Models {
         private bool? __IsAggregatorCharge_2;
         private string _SysDataSP = "sp_ProcessingFeePayrollService_Data";
 
+        #if REPEAT // built in ProcessingFeePayrollService_Search.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 		
+        #if REPEAT // built in ProcessingFeePayrollService_Search.cs
         public string Search() => "exec " + SysDataSP + " ~act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") 
 		+ (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
 		+ (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
@@ -219,5 +222,6 @@ namespace ErpWeb.Services.Models {
 		+ (this.CustomerBankAccountFK_2 == null ? "" : ", @CustomerBankAccountFK_2=" + Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true))
 		+ (this.IsAggregatorCharge_1 == null ? "" : ", @IsAggregatorCharge_1=" + Utils.valNull(this.IsAggregatorCharge_1.ToString(), true))
 		;
+        #endif
     }
 }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Each filter is a pair of properties, where _1 is the lower bound and _2 the upper bound of a
     /// range. Every numeric _2 carries a GenericCompare against its _1.
     /// </summary>
-    public class ProcessingFeePayrollService_Search
+    public partial class ProcessingFeePayrollService_Search
     {
 
         private string _sysDataSp = "EXEC sp_ProcessingFeePayrollService ";
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(
             CompareToPropertyName = nameof(EntryID_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(
             CompareToPropertyName = nameof(PayrollServicePaymentInstructionFK_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PayrollServicePaymentInstructionFK_2 { get; set; }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:0.0000}", ApplyFormatInEditMode = true)]
         [GenericCompare(
             CompareToPropertyName = nameof(ProcessingFeePercent_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? ProcessingFeePercent_2 { get; set; }
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(
             CompareToPropertyName = nameof(ProcessingFeeMinAmount_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? ProcessingFeeMinAmount_2 { get; set; }
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         [DataType(DataType.Currency)]
         [GenericCompare(
             CompareToPropertyName = nameof(ProcessingFeeFixedAmount_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? ProcessingFeeFixedAmount_2 { get; set; }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(
             CompareToPropertyName = nameof(ProcessingFeeMaxAmount_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? ProcessingFeeMaxAmount_2 { get; set; }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(
             CompareToPropertyName = nameof(MinTransAmount_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? MinTransAmount_2 { get; set; }
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(
             CompareToPropertyName = nameof(MaxTransAmount_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? MaxTransAmount_2 { get; set; }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "CustomerBankAccountFK")]
         [GenericCompare(
             CompareToPropertyName = nameof(CustomerBankAccountFK_1),
-            OperatorName = global::Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CustomerBankAccountFK_2 { get; set; }
 

@@ -54,59 +54,77 @@ namespace ErpWeb.Services.Models
             return FinancialAudit(dataReader);
         }
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobAccountingTaxFees>> JobAccountingTaxFees(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobAccountingTaxFees(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobAdvert>> JobAdvert(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobAdvert(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobAirfare>> JobAirfare(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobAirfare(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobAllowance>> JobAllowance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobAllowance(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobAuditFees>> JobAuditFees(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobAuditFees(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobBuildingInsurance>> JobBuildingInsurance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobBuildingInsurance(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobCustomsClearance>> JobCustomsClearance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobCustomsClearance(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.88.cs
         public static async Task<List<JobDrivingLicense>> JobDrivingLicense(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobDrivingLicense(dataReader);
         }
+        #endif
 
+        #if REPEAT // built in DTO.89.cs
         public static async Task<List<JobEntertainement>> JobEntertainement(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
             return JobEntertainement(dataReader);
         }
+        #endif
 
         public static async Task<List<JobLegalFees>> JobLegalFees(string query)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Models.Interfaces;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Dynamic;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Web;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using static ErpWeb.Services.MyCode.DBContext;
 using System.Collections.Concurrent;
 using ErpWeb.Services.Controllers;
 

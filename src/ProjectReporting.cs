@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -116,8 +115,9 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class ProjectReporting_Search
+    public partial class ProjectReporting_Search
     {
+        #if REPEAT // built in ProjectReporting_Search.cs
         public int? EntryID_1 { get; set; }
         public int? ProjectStaffingFK_1 { get; set; }
         public int? ActionCount_1 { get; set; }
@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
         public string ControllerName_2 { get; set; }
         public string ViewName_2 { get; set; }
         public int? MinutesUsed_2 { get; set; }
+        #endif
 
         private string SysDataSP = "";
 

@@ -8,14 +8,14 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbProjectReportingAttachment", Schema = "dbo")]
-	public class ProjectReportingAttachment
+	public partial class ProjectReportingAttachment
 	{
 		public ProjectReportingAttachment() {}
 		
@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
 		
 		
 		
+		#if REPEAT // built in ProjectReportingAttachment.cs
 		[InverseProperty("ProjectReportingAttachmentProjectReportingFKs")]
 		[ForeignKey("ProjectReportingFK")]
 		public virtual ProjectReporting ProjectReportingProjectReportingFK { get {
@@ -219,8 +220,10 @@ namespace ErpWeb.Services.Models
 				_ProjectReportingProjectReportingFK = _ProjectReportingProjectReportingFK == null ?DTO.ProjectReporting_X("{DTO}EntryID=" + ProjectReportingFK.ToString())[0] : _ProjectReportingProjectReportingFK;
 				return _ProjectReportingProjectReportingFK;
 			} }
+		#endif
 		private ProjectReporting _ProjectReportingProjectReportingFK;
 		
+		#if REPEAT // built in ProjectReportingAttachment.cs
 		[InverseProperty("ProjectReportingAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual ProjectReportingAttachmentType ProjectReportingAttachmentTypeAttachmentType { get {
@@ -228,6 +231,7 @@ namespace ErpWeb.Services.Models
 				_ProjectReportingAttachmentTypeAttachmentType = _ProjectReportingAttachmentTypeAttachmentType == null ?DTO.ProjectReportingAttachmentType_X("{DTO}EntryID=" + AttachmentType.ToString())[0] : _ProjectReportingAttachmentTypeAttachmentType;
 				return _ProjectReportingAttachmentTypeAttachmentType;
 			} }
+		#endif
 		private ProjectReportingAttachmentType _ProjectReportingAttachmentTypeAttachmentType;
 		#endregion
 		
@@ -269,7 +273,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 	}
 	
-	public class ProjectReportingAttachment_Search
+	public partial class ProjectReportingAttachment_Search
 	{
 		#region PROPERTIES
 		#region FIELDS

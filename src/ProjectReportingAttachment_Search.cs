@@ -57,9 +57,11 @@ namespace ErpWeb.Services.Models
         {
         }
         
+        #if REPEAT // built in ProjectReportingAttachment.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Task='GET_SEARCH', @TimeZoneOffset='', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + (EntryID_1.HasValue ? "@EntryID_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", " : "") + (EntryID_2.HasValue ? "@EntryID_2" + "=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", " : "") + (ProjectReportingFK_1.HasValue ? "@ProjectReportingFK_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectReportingFK_1.ToString(), true) + ", " : "") + (ProjectReportingFK_2.HasValue ? "@ProjectReportingFK_2" + "=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectReportingFK_2.ToString(), true) + ", " : "") + (Filename_1 == null ? "" : "@Filename_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1) + ", ") + (FileSize_1.HasValue ? "@FileSize_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) + ", " : "") + (FileSize_2.HasValue ? "@FileSize_2" + "=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) + ", " : "") + (MimeType_1 == null ? "" : "@MimeType_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1) + ", ") + (Notes_1 == null ? "" : "@Notes_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1) + ", ") + (AttachmentType_1.HasValue ? "@AttachmentType_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) + ", " : "") + (AttachmentType_2.HasValue ? "@AttachmentType_2" + "=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) + ", " : "");
         }
+        #endif
     }
 }

@@ -1,15 +1,16 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public  class ProjectReporting_Search
+    public  partial class ProjectReporting_Search
     {
 
         string _sysDataSP = "sys_ProjectReporting@";
+        #if REPEAT // built in ProjectReporting.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
 
         #region  Search Columns
 
@@ -187,6 +188,7 @@ namespace ErpWeb.Services.Models
         /// Creates the query parameter string for search function call.
         /// </summary>
         /// <returns>The query parameter.</returns>
+        #if REPEAT // built in ProjectReporting.cs
         public string Search()
         {
             return SysDataSP + $"@Op = 'Search', @SearchWord = NULL, @SessionIDFK = {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @UserIDFK = {Utils.GetSessionValue(Sessions.SessionID, "NULL")}"
@@ -208,6 +210,7 @@ namespace ErpWeb.Services.Models
             + (MinutesUsed_2.HasValue == true ? $", @minutesused_2 = {Utils.valNull(MinutesUsed_2.ToString(), true)}" : "")
             ;
         }
+        #endif
 
         #endregion
 

@@ -1,6 +1,4 @@
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DbOps;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -9,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class ProjectStaffing_Search
+    public partial class ProjectStaffing_Search
     {
 
         #region Properties

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         #region Data Fields
         // **************************************************
 
+        #if REPEAT // built in ProjectStaffing_Search.2.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _ProjectFK_1;
@@ -34,8 +35,10 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private DateTime? _DateTested_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _TestedBy_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _TestedBy_2;
+        #endif
         private string _ModelName = "ProjectStaffing";
 
+        #if REPEAT // built in ProjectStaffing_Search.2.cs
         public string Search()
         {
             // range_search_do_not_include_cols: IsDeleted, SysRowVersion, SysRef
@@ -61,6 +64,7 @@ namespace ErpWeb.Services.Models
                 (!TestedBy_1.HasValue ? "" : @",@TestedBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(TestedBy_1.ToString(), true)) +
                 (!TestedBy_2.HasValue ? "" : @",@TestedBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(TestedBy_2.ToString(), true));
         }
+        #endif
 
 
         // **************************************************

@@ -4,19 +4,21 @@ using System.Web.Mvc;
 
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MODELS;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
     #region ProjectTeam
 
+    #if REPEAT // built in Services.3.cs
     [Table("tbProjectTeam", Schema = "dbo")]
-    public class ProjectTeam
+    #endif
+    public partial class ProjectTeam
     {
+        #if REPEAT // built in Services.3.cs
         public ProjectTeam() { }
+        #endif
         [DatabaseGenerated(DatabaseGeneratedOption.Identity), Key]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
@@ -64,11 +66,17 @@ namespace ErpWeb.Services.Models
         [Display( Name = "Sys Ref"), MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in Services.3.cs
         public string _ModelName { get { return "ProjectTeam"; } }
+        #endif
 
+        #if REPEAT // built in Services.3.cs
         public string _TableName { get { return "tbProjectTeam"; } }
+        #endif
 
+        #if REPEAT // built in Services.3.cs
         public string _SelectSQL { get { return "select tbProjectTeam.* , tbCustomerTeam.[Name] as tbCustomerTeam_Name"; } }
+        #endif
 
         public override string ToString()
         {
@@ -113,6 +121,7 @@ namespace ErpWeb.Services.Models
         #region Parents
 
         #region Customer
+        #if REPEAT // built in Services.3.cs
         [InverseProperty("ProjectTeamTeamFKs"), ForeignKey("TeamFK")]
         public virtual Customer CustomerTeamFK
         {
@@ -129,10 +138,12 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
         Customer _CustomerTeamFK { get; set; }
         #endregion Customer
 
         #region Noncorporate
+        #if REPEAT // built in Services.3.cs
         [InverseProperty("ProjectTeamTeamMemberFKs"), ForeignKey("TeamMemberFK")]
         public virtual Noncorporate NoncorporateTeamMemberFK
         {
@@ -149,6 +160,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
         Noncorporate _NoncorporateTeamMemberFK { get; set; }
         #endregion Noncorporate
 
@@ -158,7 +170,9 @@ namespace ErpWeb.Services.Models
 
             #region StructProc
 
+                #if REPEAT // built in Services.3.cs
                 public static string SysDataSP { private get; set; } = "ProjectTeam";
+                #endif
 
                 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
                 {
@@ -213,7 +227,7 @@ namespace ErpWeb.Services.Models
 
     #region ProjectTeam_Search
 
-    public class ProjectTeam_Search
+    public partial class ProjectTeam_Search
     {
         #region Search Properites
 
@@ -262,8 +276,11 @@ namespace ErpWeb.Services.Models
 
         #endregion Search Properites
 
+        #if REPEAT // built in Services.3.cs
         public string SysDataSP { private get; set; } = "ProjectTeam";
+        #endif
 
+        #if REPEAT // built in Services.3.cs
         public string Search()
         {
             return 
@@ -280,6 +297,7 @@ namespace ErpWeb.Services.Models
             (!DateStopped_1.HasValue ? "" : ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
             (!DateStopped_2.HasValue ? "" : ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
+        #endif
     }
 
     #endregion ProjectTeam_Search

@@ -3,11 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class Project_Search
+    public partial class Project_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

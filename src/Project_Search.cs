@@ -6,8 +6,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public  class Project_Search 
+    public  partial class Project_Search 
     {
+        #if REPEAT // built in Project_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string ProjectName_1 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -16,11 +17,15 @@ namespace ErpWeb.Services.Models
         public DateTime? ActualStartDate_1 { get; set; }
         public DateTime? ActualCompletionDate_1 { get; set; }
         public int? TeamLeadFK_1 { get; set; }
+        #endif
         public string Description_1 { get; set; }
+        #if REPEAT // built in Project_Search.2.cs
         public int? Client_1 { get; set; }
         public int? DepartmentFK_1 { get; set; }
         public int? BillingFrequencyFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in Project_Search.2.cs
         public int? EntryID_2 { get; set; }
         public string ProjectName_2 { get; set; }
         public int? ParentFK_2 { get; set; }
@@ -29,13 +34,19 @@ namespace ErpWeb.Services.Models
         public DateTime? ActualStartDate_2 { get; set; }
         public DateTime? ActualCompletionDate_2 { get; set; }
         public int? TeamLeadFK_2 { get; set; }
+        #endif
         public string Description_2 { get; set; }
+        #if REPEAT // built in Project_Search.2.cs
         public int? Client_2 { get; set; }
         public int? DepartmentFK_2 { get; set; }
         public int? BillingFrequencyFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in Project_Search.2.cs
         private string SysDataSP = "tbProject_Search";
+        #endif
 
+        #if REPEAT // built in Project_Search.2.cs
         public string Search()
         {
 
@@ -64,5 +75,6 @@ namespace ErpWeb.Services.Models
                   (BillingFrequencyFK_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(BillingFrequencyFK_2.ToString(), true))
                 ;
         }
+        #endif
     }
 }

@@ -270,69 +270,110 @@ namespace ErpWeb.Services.Models
 
     public partial class PropertyInsurance_Search
     {
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? AddressLocationFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? AddressLocationFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? PropertyOwnerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? PropertyOwnerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? BilledCustomerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? BilledCustomerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? InsuranceCompany_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? InsuranceCompany_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? PropertyInsuranceTypeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? PropertyInsuranceTypeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? CoverageStartDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? CoverageStartDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? CoverageExpiryDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? CoverageExpiryDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public string InsuranceRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public string InsuranceRef_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? BillDetailsFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
 
         public PropertyInsurance_Search() { }
 
+        #if REPEAT // built in PropertyInsurance_Search.cs
         public string Search()
         {
             return ("SELECT " + SysDataSP +
@@ -359,5 +400,6 @@ namespace ErpWeb.Services.Models
                 (BillDetailsFK_1 == null ? "" : "AND BillDetailsFK = " + U.valNull(BillDetailsFK_1.ToString(), true)) +
                 (BillDetailsFK_2 == null ? "" : "AND BillDetailsFK = " + U.valNull(BillDetailsFK_2.ToString(), true)));
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models {
     using static ErpWeb.Services.MyCode.Utils;
 
     [Table("tbPropertyInsurancePayments", Schema = "dbo")]
-    public class PropertyInsurancePayments {
+    public partial class PropertyInsurancePayments {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
         [Key()]
@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models {
         private static string _SysDataSP = ERPSystemSP_GenerativeData;
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         private static string SqlText(string value) => $"{valNull(value)}".Replace("'", "''");
+        #if REPEAT // built in PropertyInsurancePayments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
@@ -82,6 +83,7 @@ namespace ErpWeb.Services.Models {
                 + $"'{SqlText(search)}',"
                 + $"{pageNo},"
                 + $"{pageSize}";
+        #endif
         public static string RowFirst(int id, string search = "")
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
@@ -116,6 +118,7 @@ namespace ErpWeb.Services.Models {
                 + $"{id}";
 
         private PropertyInsurance _PropertyInsurancePropertyInsuranceFK;
+        #if REPEAT // built in PropertyInsurancePayments.cs
         [InverseProperty(nameof(PropertyInsurance.PropertyInsurancePaymentsPropertyInsuranceFKs))]
         [ForeignKey(nameof(PropertyInsuranceFK))]
         public virtual PropertyInsurance PropertyInsurancePropertyInsuranceFK {
@@ -125,8 +128,10 @@ namespace ErpWeb.Services.Models {
                 return _PropertyInsurancePropertyInsuranceFK;
             }
         }
+        #endif
 
         private BankAccount _BankAccountBankAccountFK;
+        #if REPEAT // built in PropertyInsurancePayments.cs
         [InverseProperty(nameof(BankAccount.PropertyInsurancePaymentsBankAccountFKs))]
         [ForeignKey(nameof(BankAccountFK))]
         public virtual BankAccount BankAccountBankAccountFK {
@@ -136,8 +141,10 @@ namespace ErpWeb.Services.Models {
                 return _BankAccountBankAccountFK;
             }
         }
+        #endif
 
         private Currency _CurrencyCurrencyFK;
+        #if REPEAT // built in PropertyInsurancePayments.cs
         [InverseProperty(nameof(Currency.PropertyInsurancePaymentsCurrencyFKs))]
         [ForeignKey(nameof(CurrencyFK))]
         public virtual Currency CurrencyCurrencyFK {
@@ -147,8 +154,10 @@ namespace ErpWeb.Services.Models {
                 return _CurrencyCurrencyFK;
             }
         }
+        #endif
 
         private Customer _CustomerPaidBy;
+        #if REPEAT // built in PropertyInsurancePayments.cs
         [InverseProperty(nameof(Customer.PropertyInsurancePaymentsPaidBys))]
         [ForeignKey(nameof(PaidBy))]
         public virtual Customer CustomerPaidBy {
@@ -158,6 +167,7 @@ namespace ErpWeb.Services.Models {
                 return _CustomerPaidBy;
             }
         }
+        #endif
 
 
     }

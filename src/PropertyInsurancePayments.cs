@@ -8,7 +8,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in PropertyInsurancePayments.2.cs
     [Table("tbPropertyInsurancePayments", Schema = "dbo")]
+    #endif
     public partial class PropertyInsurancePayments
     { //PropertyInsurancePayments
 
@@ -81,6 +83,7 @@ namespace ErpWeb.Services.Models
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         } //ALL
 
+        #if REPEAT // built in PropertyInsurancePayments.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -89,7 +92,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowFirst
+        #endif
 
+        #if REPEAT // built in PropertyInsurancePayments.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -98,7 +103,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowLast
+        #endif
 
+        #if REPEAT // built in PropertyInsurancePayments.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -107,7 +114,9 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowPrevious
+        #endif
 
+        #if REPEAT // built in PropertyInsurancePayments.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -116,6 +125,7 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowNext
+        #endif
 
         #endregion
 
@@ -127,71 +137,91 @@ namespace ErpWeb.Services.Models
 
         #region Range: int EntryID 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: int PropertyInsuranceFK 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public int? PropertyInsuranceFK_1 { get; set; }
         public int? PropertyInsuranceFK_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: DateTime TransDate 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public DateTime? TransDate_1 { get; set; }
         public DateTime? TransDate_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: DateTime ValueDate 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public DateTime? ValueDate_1 { get; set; }
         public DateTime? ValueDate_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: int BankAccountFK 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public int? BankAccountFK_1 { get; set; }
         public int? BankAccountFK_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: decimal Amount 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public decimal? Amount_1 { get; set; }
         public decimal? Amount_2 { get; set; }
+        #endif
 
         #endregion
 
         #region string PaymentRef
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public string PaymentRef_1 { get; set; }
         public string PaymentRef_2 { get; set; }
+        #endif
 
         #endregion
 
         #region string ReceiptRef
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public string ReceiptRef_1 { get; set; }
         public string ReceiptRef_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: int CurrencyFK 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public int? CurrencyFK_1 { get; set; }
         public int? CurrencyFK_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Range: int PaidBy 
 
+        #if REPEAT // built in PropertyInsurancePayments_Search.cs
         public int? PaidBy_1 { get; set; }
         public int? PaidBy_2 { get; set; }
+        #endif
 
         #endregion
         #endregion // End of Var

@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class  PropertyInsurancePayments_Search
+	public partial class  PropertyInsurancePayments_Search
 	{        
        
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		int? _EntryID_2;
 		[Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2
 		{
 			get { return _EntryID_2;}
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		int? _PropertyInsuranceFK_2;
 		[Display(Name = "PropertyInsuranceFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(CompareToPropertyName = "PropertyInsuranceFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "PropertyInsuranceFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PropertyInsuranceFK_2
 		{
 			get { return _PropertyInsuranceFK_2;}
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "TransDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
-        [Common.GenericCompare(CompareToPropertyName = "TransDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "TransDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? TransDate_2
 		{
 			get { return _TransDate_2;}
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "ValueDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
-        [Common.GenericCompare(CompareToPropertyName = "ValueDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ValueDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? ValueDate_2
 		{
 			get { return _ValueDate_2;}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		int? _BankAccountFK_2;
 		[Display(Name = "BankAccountFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(CompareToPropertyName = "BankAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "BankAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? BankAccountFK_2
 		{
 			get { return _BankAccountFK_2;}
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Amount")]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Currency)]
-        [Common.GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? Amount_2
 		{
 			get { return _Amount_2;}
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 		int? _CurrencyFK_2;
 		[Display(Name = "CurrencyFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CurrencyFK_2
 		{
 			get { return _CurrencyFK_2;}
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 		int? _PaidBy_2;
 		[Display(Name = "PaidBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [Common.GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PaidBy_2
 		{
 			get { return _PaidBy_2;}
@@ -251,6 +251,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in PropertyInsurancePayments.cs
 		public string Search()
 		{
 			return " execute "+SysDataSP+" @SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -276,5 +277,6 @@ namespace ErpWeb.Services.Models
 					+ ",@PaidBy_2 = "+Utils.valNull(PaidBy_2.ToString(),true)+""  
 			;
 		}
+		#endif
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using ErpWeb.Services.MyCode;
-using Common = AppData.DbAccess.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -8,7 +7,7 @@ namespace ErpWeb.Services.Models
 	/// Form model for a range search: each "_1" property is the start of a range and each "_2"
 	/// property is its end. A field left empty puts no limit on that side.
 	/// </summary>
-	public class PropertyInsurance_Search
+	public partial class PropertyInsurance_Search
     {
 		private int? _EntryID_1;
 		private int? _AddressLocationFK_1;
@@ -40,7 +39,9 @@ namespace ErpWeb.Services.Models
 		/// The MVC model binder needs a parameterless constructor to create this model from posted
 		/// form values.
 		/// </summary>
+		#if REPEAT // built in PropertyInsurance.cs
 		public PropertyInsurance_Search() {}
+		#endif
 
 		/// <summary>
 		/// The pattern is checked against the bound number's text, so a negative value fails with

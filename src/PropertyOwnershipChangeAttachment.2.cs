@@ -13,8 +13,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Entity class for 'PropertyOwnershipChangeAttachment'
     /// </summary>
+    #if REPEAT // built in Impl_Model.cs.cs
     [Table("tbPropertyOwnershipChangeAttachment", Schema="dbo")]
-    public class PropertyOwnershipChangeAttachment
+    #endif
+    public partial class PropertyOwnershipChangeAttachment
     {
         private PropertyOwnershipChange _PropertyOwnershipChangePropertyOwnershipChangeFK;
         private PropertyOwnershipChangeAttachmentType _PropertyOwnershipChangeAttachmentTypeAttachmentType;
@@ -219,10 +221,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("&begin=", "").Replace("&search=", "").Replace("&", "");
         }
 
+        #if REPEAT // built in Impl_Model.cs.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&begin=", "").Replace("&search=", "").Replace("&&&&&", "&").Replace("&&&", "&").Replace("?&", "?");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -283,6 +287,7 @@ namespace ErpWeb.Services.Models
         }
 
         private static string stringSysDataSP = "GenericRecordLocking";
+        #if REPEAT // built in PropertyOwnershipChangeAttachment.cs
         public static string SysDataSP { private get { return stringSysDataSP; } set { stringSysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','ALL'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -294,9 +299,10 @@ namespace ErpWeb.Services.Models
         { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowPrevious'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
         { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowNext'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 
-    public class PropertyOwnershipChangeAttachment_Search
+    public partial class PropertyOwnershipChangeAttachment_Search
     {
         /// <summary>
         /// COLUMN:EntryID
@@ -451,7 +457,9 @@ namespace ErpWeb.Services.Models
         }
         
         private string stringSysDataSP = "GenericRecordLocking";
+        #if REPEAT // built in PropertyOwnershipChangeAttachment_Search.cs
         public string SysDataSP { private get { return stringSysDataSP; } set { stringSysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string Search() {
             string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID);
 			sSearch += EntryID_1.HasValue? ", @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true): "";
@@ -28,6 +29,7 @@ namespace ErpWeb.Services.Models
             sSearch += AttachmentType_2.HasValue ? ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "";
             return sSearch;
         }
+		#endif
 	}
 }
 #pragma warning restore 1591

@@ -7,13 +7,15 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPropertyOwnershipChangeFrom", Schema = "dbo")]
-    public class PropertyOwnershipChangeFrom
+    public partial class PropertyOwnershipChangeFrom
     {
         public PropertyOwnershipChangeFrom()
         {
         }
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static string SysDataSP { private get; set; } = "PropertyOwnershipChangeFrom_Select";
+        #endif
 
         [Key]
         [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -145,38 +147,48 @@ namespace ErpWeb.Services.Models
 
         private Customer _CustomerOwnerFK;
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "select * " +
                 "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static String RowFirst(int id, string search = "")
         {
             return "select * " +
                 "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) +
                 ",1,1000) where rownum=1 and EntryID<>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static String RowLast(int id, string search = "")
         {
             return "select * " +
                 "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) +
                 ",1,1000) where EntryID<>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static String RowPrevious(int id, string search = "")
         {
             return "select * " +
                 "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) +
                 ",1,1000) where EntryID<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.cs
         public static String RowNext(int id, string search = "")
         {
             return "select * " +
                 "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) +
                 ",1,1000) where EntryID>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -9,77 +9,116 @@ namespace ErpWeb.Services.Models
     using System.Web;
     using System;
 
+    #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
     [Table("tbPropertyOwnershipChangeFrom", Schema = "dbo")]
-    public class PropertyOwnershipChangeFrom
+    #endif
+    public partial class PropertyOwnershipChangeFrom
     {
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public int PropertyOwnershipChange { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public int OwnerFK { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public decimal? OwnershipInterestPercent { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         private Customer _CustomerOwnerFK;
+        #endif
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PropertyOwnershipChangeFrom"/> class.
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public PropertyOwnershipChangeFrom()
         {
         }
+        #endif
 
         private static string _SysDataSP = "[dbo].[sdPropertyOwnershipChangeFrom]";
 
         /// <summary>
         /// Name of the model.
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public string _ModelName { get { return "PropertyOwnershipChangeFrom"; } }
+        #endif
 
 
         /// <summary>
         /// Name of the table.
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public string _TableName { get { return "tbPropertyOwnershipChangeFrom"; } }
+        #endif
 
         /// <summary>
         /// Select statement for the rows that are not deleted.
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPropertyOwnershipChangeFrom] WHERE (isnull(IsDeleted, 0) = 0)"; } }
+        #endif
  
         /// <summary>
         /// ToString
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("%26", "&").Replace("%3F", "?").Replace(";", "");
         }
+        #endif
 
         /// <summary>
         /// ToStringJson
         /// </summary>
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("%26", "&").Replace("%3F", "?").Replace("%27", "\'").Replace("%25", "%").Replace("\'null\'", "null");
         }
+        #endif
 
 		/// <summary>
 		/// ToStringUrlParameters
 		/// </summary>
+		#if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
             return "?" + 
@@ -96,15 +135,19 @@ namespace ErpWeb.Services.Models
                 "SysRef=" + ((string.IsNullOrEmpty(this.SysRef)) ? "" : this.SysRef + ";") +
                 "%3F";
 		}
+		#endif
 		
 		/// <summary>
 		/// ToStringUrl
 		/// </summary>
+		#if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
 		public string ToStringUrl()
 		{
             return this.ToStringUrlParameters().Replace("?", "").Replace("%3F", "").Replace(";", "");
 		}
+		#endif
 
+        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
         [ForeignKey("OwnerFK")]
         [InverseProperty("PropertyOwnershipChangeFromOwnerFKs")]
         public virtual Customer CustomerOwnerFK
@@ -115,6 +158,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
 
         /// <summary>
         /// SysDataSP is used to fetch the data from the database.

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -7,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	#region PropertyOwnershipChangeProcessingAction_Search
 
-	public class PropertyOwnershipChangeProcessingAction_Search
+	public partial class PropertyOwnershipChangeProcessingAction_Search
 	{
 
 		#region 4.5.3 Constructor 
@@ -15,76 +14,102 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region 4.5.7 Search Fields
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _EntryID_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ProcessingActionFK_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ProcessingActionFK")]
 		public int? ProcessingActionFK_1 { get { return _ProcessingActionFK_1; } set { _ProcessingActionFK_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ParentFK_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ParentFK")]
 		public int? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ActionBy_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ActionBy")]
 		public int? ActionBy_1 { get { return _ActionBy_1; } set { _ActionBy_1 = value; } }
+		#endif
 
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private string _ActionRequired_1 = null;
 		[MaxLength(500)]
 		[Display(Name = "ActionRequired")]
 		public string ActionRequired_1 { get { return _ActionRequired_1; } set { _ActionRequired_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ExpectedDuration_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ExpectedDuration")]
 		public int? ExpectedDuration_1 { get { return _ExpectedDuration_1; } set { _ExpectedDuration_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _DurationUnit_1 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DurationUnit")]
 		public int? DurationUnit_1 { get { return _DurationUnit_1; } set { _DurationUnit_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private string _SortOrder_1 = null;
 		[MaxLength(10)]
 		[Display(Name = "SortOrder")]
 		public string SortOrder_1 { get { return _SortOrder_1; } set { _SortOrder_1 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private bool? _IsRequired_1 = null;
 		[Display(Name = "IsRequired")]
 		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		#endif
 
 
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _EntryID_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ProcessingActionFK_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "ProcessingActionFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "ProcessingActionFK")]
 		public int? ProcessingActionFK_2 { get { return _ProcessingActionFK_2; } set { _ProcessingActionFK_2 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ParentFK_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "ParentFK")]
 		public int? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ActionBy_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "ActionBy_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "ActionBy")]
 		public int? ActionBy_2 { get { return _ActionBy_2; } set { _ActionBy_2 = value; } }
+		#endif
 
 
 		private string _ActionRequired_2 = null;
@@ -92,17 +117,21 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "ActionRequired")]
 		public string ActionRequired_2 { get { return _ActionRequired_2; } set { _ActionRequired_2 = value; } }
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _ExpectedDuration_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "ExpectedDuration_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "ExpectedDuration")]
 		public int? ExpectedDuration_2 { get { return _ExpectedDuration_2; } set { _ExpectedDuration_2 = value; } }
+		#endif
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private int? _DurationUnit_2 = null;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = "DurationUnit_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[Display(Name = "DurationUnit")]
 		public int? DurationUnit_2 { get { return _DurationUnit_2; } set { _DurationUnit_2 = value; } }
+		#endif
 
 		private string _SortOrder_2 = null;
 		[MaxLength(10)]
@@ -114,8 +143,10 @@ namespace ErpWeb.Services.Models
 		public bool? IsRequired_2 { get { return _IsRequired_2; } set { _IsRequired_2 = value; } }
 
 
+		#if REPEAT // built in PropertyOwnershipChangeProcessingAction.cs
 		private string _SysDataSP = "sp_PropertyOwnershipChangeProcessingAction_Data";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		#endregion
 		public string Search()

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class PropertyOwnershipChangeProcessingException_Search
+    public partial class PropertyOwnershipChangeProcessingException_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -62,7 +62,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ResolutionNotes")]
         public string ResolutionNotes_2
         { get; set; }
+        #if REPEAT // built in Models.ErpWeb.Services.cs
         public string SysDataSP { set; private get; } = A.OTWB.B(1031709);
+        #endif
         public string Search()
         {
             return A.OTWB.B(5722)

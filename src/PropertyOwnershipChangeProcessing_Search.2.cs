@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 
-    public class PropertyOwnershipChangeProcessing_Search
+    public partial class PropertyOwnershipChangeProcessing_Search
     {
 
 
@@ -207,9 +207,11 @@ namespace ErpWeb.Services.Models
             set => _sysDataSP = value;
         }
 
+        #if REPEAT // built in PropertyOwnershipChangeProcessing_Search.cs
         public string Search()
         {
             return $"{SysDataSP} 'UserEntryID'={Utils.GetSessionValue(Sessions.UserEntryID, "")},'SessionID'={Utils.GetSessionValue(Sessions.SessionID, "")}{(EntryID_1 is object ? $",'EntryID_1'={Utils.valNull(EntryID_1.ToString(), true)}" : "")}{(EntryID_2 is object ? $",'EntryID_2'={Utils.valNull(EntryID_2.ToString(), true)}" : "")}{(PropertyOwnershipChangeFK_1 is object ? $",'PropertyOwnershipChangeFK_1'={Utils.valNull(PropertyOwnershipChangeFK_1.ToString(), true)}" : "")}{(PropertyOwnershipChangeFK_2 is object ? $",'PropertyOwnershipChangeFK_2'={Utils.valNull(PropertyOwnershipChangeFK_2.ToString(), true)}" : "")}{(PropertyOwnershipChangeProcessingActionFK_1 is object ? $",'PropertyOwnershipChangeProcessingActionFK_1'={Utils.valNull(PropertyOwnershipChangeProcessingActionFK_1.ToString(), true)}" : "")}{(PropertyOwnershipChangeProcessingActionFK_2 is object ? $",'PropertyOwnershipChangeProcessingActionFK_2'={Utils.valNull(PropertyOwnershipChangeProcessingActionFK_2.ToString(), true)}" : "")}{(ActionBy_1 is object ? $",'ActionBy_1'={Utils.valNull(ActionBy_1.ToString(), true)}" : "")}{(ActionBy_2 is object ? $",'ActionBy_2'={Utils.valNull(ActionBy_2.ToString(), true)}" : "")}{(DateStarted_1 is object ? $",'DateStarted_1'={Utils.valNull(Utils.ToDateString(DateStarted_1))}" : "")}{(DateStarted_2 is object ? $",'DateStarted_2'={Utils.valNull(Utils.ToDateString(DateStarted_2))}" : "")}{(DateCompleted_1 is object ? $",'DateCompleted_1'={Utils.valNull(Utils.ToDateString(DateCompleted_1))}" : "")}{(DateCompleted_2 is object ? $",'DateCompleted_2'={Utils.valNull(Utils.ToDateString(DateCompleted_2))}" : "")}{(Notes_1 is object ? $",'Notes_1'={Utils.valNull(Notes_1, false)}" : "")}";
         }
+        #endif
     }
 }

@@ -9,7 +9,9 @@ namespace ErpWeb.Services.Models
         public PropertyOwnershipChangeProcessing_Search() { }
 
         /// <summary>Custom string for the stored procedure name or SQL query.</summary>
+        #if REPEAT // built in PropertyOwnershipChangeProcessing_Search.2.cs
         public string SysDataSP { private get; set; } = "spMvcPropertyOwnershipChangeProcessingGetData";
+        #endif
 
         public string Search()
             => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}'" +

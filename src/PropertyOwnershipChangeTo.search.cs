@@ -92,7 +92,9 @@ namespace ErpWeb.Services.Models
 
         #region Properties ( 1 )
 
+        #if REPEAT // built in PropertyOwnershipChangeTo_Search.cs
         public string SysDataSP { private get; set; } = "Code.spPropertyOwnershipChange_s";
+        #endif
 
         #endregion Properties
 
@@ -100,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         // Public Methods ( 1 )
 
+        #if REPEAT // built in PropertyOwnershipChangeTo_Search.cs
         public string Search()
         {
             return SysDataSP + " "
@@ -115,6 +118,7 @@ namespace ErpWeb.Services.Models
                 + (OwnershipInterestPercent_2 != null ? (",OwnershipInterestPercent_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2.ToString(), true)) : "")
             ;
         }
+        #endif
 
         #endregion Methods
     }

@@ -7,23 +7,39 @@ namespace ErpWeb.Services.Models
     using System.Linq;
     using System.Web;
 
-    public class PropertyOwnershipChangeTo_Search
+    public partial class PropertyOwnershipChangeTo_Search
     {
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? PropertyOwnershipChange_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? OwnerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public decimal? OwnershipInterestPercent_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? PropertyOwnershipChange_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public int? OwnerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChangeTo.search.cs
         public decimal? OwnershipInterestPercent_2 { get; set; }
+        #endif
 
         private string _SysDataSP = "[dbo].[sdPropertyOwnershipChangeTo]";
 

@@ -9,19 +9,27 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for PropertyOwnershipChange_Search in the schema.
     /// </summary>
-    public class PropertyOwnershipChange_Search
+    public partial class PropertyOwnershipChange_Search
     {
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Entry ID From")]
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Entry ID To")]
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Property From")]
         public int? PropertyFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Property To")]
         public int? PropertyFK_2 { get; set; }
+        #endif
 
         [DataType(DataType.Date)]
         [DisplayName("Transfer Date From")]
@@ -51,35 +59,53 @@ namespace ErpWeb.Services.Models
         [DisplayName("Notes")]
         public string Notes_1 { get; set; }
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Bill N° From")]
         public int? BillDetailsFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Bill N° To")]
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Applicant From")]
         public int? Applicant_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Applicant To")]
         public int? Applicant_2 { get; set; }
+        #endif
 
         [DisplayName("Our Ref")]
         public string SysRef_1 { get; set; }
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Amount From")]
         public decimal? ConsiderationAmount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Amount To")]
         public decimal? ConsiderationAmount_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Currency From")]
         public int? CurrencyFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         [DisplayName("Currency To")]
         public int? CurrencyFK_2 { get; set; }
+        #endif
 
         // Stored Procedure
+        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
         public string SysDataSP { private get; set; } = "st_sysData_13_1";
+        #endif
         public string Search()
         {
             return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "'" 

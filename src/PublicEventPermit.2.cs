@@ -13,9 +13,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbPublicEventPermit", Schema = "dbo")]
-	public class PublicEventPermit
+	public partial class PublicEventPermit
     {
+        #if REPEAT // built in PublicEventPermit.cs
         public static string SysDataSP { private get; set; } = "[pr.PublicEventPermit";
+        #endif
 
         public static string ALL(string search = "",
             int pageNo = 1,

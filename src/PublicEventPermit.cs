@@ -6,7 +6,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in PublicEventPermit.2.cs
   [System.ComponentModel.DataAnnotations.Schema. Table ("tbPublicEventPermit", Schema= "dbo")] 
+  #endif
   public partial class PublicEventPermit
   {
     static string sysDataSP = "dbo.PublicEventPermitJSON";
@@ -95,10 +97,13 @@ namespace ErpWeb.Services.Models
     Customer customerApplicant;
     public PublicEventPermit() { }
 		
+    #if REPEAT // built in PublicEventPermit.2.cs
     public string _ModelName => "PublicEventPermit";
     public string _TableName => "tbPublicEventPermit"; 
     public string _SelectSQL => "SELECT * FROM dbo.tbPublicEventPermit";
+    #endif
 
+    #if REPEAT // built in PublicEventPermit.2.cs
     public override string ToString()=> ToStringUrlParameters().Replace("\":"," = ").Replace("\"","?").Replace("&","");
     public string ToStringJson(bool withParents=true) => ToStringUrlParameters(withParents).Replace("\":"," = ").Replace("\"","?").Replace("'", @"""").Replace("\"\"\"", "\"").Replace(@"\\", @"\");
     public string ToStringUrlParameters(bool withParents=false)
@@ -137,54 +142,69 @@ namespace ErpWeb.Services.Models
       return ToStringUrlParameters().Replace("?","").Replace("}","").Replace("&","")+
            "";
     }
+    #endif
 
 		
+    #if REPEAT // built in PublicEventPermit.2.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitAttachment>> PublicEventPermitAttachmentPublicEventPermitFKs(string sqlFilter = "")
     {
       
       return await DataConnection.PublicEventPermitAttachmentCollection("publicEventPermitFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "|" + sqlFilter));
     }
+    #endif
     
+    #if REPEAT // built in PublicEventPermit.2.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitProcessing>> PublicEventPermitProcessingPublicEventPermitFKs(string sqlFilter = "")
     {
       
       return await DataConnection.PublicEventPermitProcessingCollection("publicEventPermitFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "|" + sqlFilter));
     }
+    #endif
     
+    #if REPEAT // built in PublicEventPermit.2.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitProcessingException>> PublicEventPermitProcessingExceptionPublicEventPermitFKs(string sqlFilter = "")
     {
       
       return await DataConnection.PublicEventPermitProcessingExceptionCollection("publicEventPermitFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "|" + sqlFilter));
     }
+    #endif
     
 
+    #if REPEAT // built in PublicEventPermit.2.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitEventTypeFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("EventTypeFK")]
     public virtual EventType EventTypeEventTypeFK
     {
       get { return EventTypeFK >= 1 ? eventTypeEventTypeFK ?? (eventTypeEventTypeFK = DTO.EventType_X("eventTypeFK=" + EventTypeFK)[0]) : null; }
     }
+    #endif
 
+    #if REPEAT // built in PublicEventPermit.2.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitAddressLocationFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
     {
       get { return AddressLocationFK >= 1 ? addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("entryID=" + AddressLocationFK)[0]) : null; }
     }
+    #endif
 
+    #if REPEAT // built in PublicEventPermit.2.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitBillDetailsFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("BillDetailsFK")]
     public virtual BillDetails BillDetailsBillDetailsFK
     {
       get { return BillDetailsFK.HasValue ? billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("billDetailsPK=" + BillDetailsFK)[0]) : null; }
     }
+    #endif
 
+    #if REPEAT // built in PublicEventPermit.2.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitApplicants")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("Applicant")]
     public virtual Customer CustomerApplicant
     {
       get { return Applicant >= 1 ? customerApplicant ?? (customerApplicant = DTO.Customer_X("entryID=" + Applicant)[0]) : null; }
     }
+    #endif
 
     public static string SysDataSP
     {
@@ -192,13 +212,16 @@ namespace ErpWeb.Services.Models
       set { sysDataSP = value; }
     }
         
+    #if REPEAT // built in PublicEventPermit.2.cs
     public static string ALL(string search = "", int pageNo=1, int pageSize=25) => "EXEC " + SysDataSP +
            " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
            ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
            ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
            ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    #endif
     
+    #if REPEAT // built in PublicEventPermit.2.cs
     public static string RowFirst(int id,  string search = "") => "EXEC " + SysDataSP +
 			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
 			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
@@ -219,5 +242,6 @@ namespace ErpWeb.Services.Models
 			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
 			 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 			 ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+    #endif
     }
 }

@@ -5,7 +5,6 @@ using Utils = ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using ErpWeb.Services.MyCode.Utilities;
 
 namespace ErpWeb.Services.Models
 {

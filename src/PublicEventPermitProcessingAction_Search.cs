@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public  class PublicEventPermitProcessingAction_Search
+    public  partial class PublicEventPermitProcessingAction_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -65,8 +65,10 @@ namespace ErpWeb.Services.Models
         public  string SortOrder_2 { get; set; }
         [Display(Name = "IsRequired")]
         public  bool? IsRequired_2 { get; set; }
+        #if REPEAT // built in AAA_PublicEventPermitProcessingAction.cs
         private string _SysDataSP = "spPEPA ";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -2,19 +2,14 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Aliases;
-using static ErpWeb.Services.MyCode.Constants;
-using static ErpWeb.Models.Tables2;
-using static ErpWeb.Models.Common;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Dynamic;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
-using ErpWeb.Models;
 namespace ErpWeb.Services.Models
 {
-    public class PublicEventPermitProcessingException_Search
+    public partial class PublicEventPermitProcessingException_Search
     {
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -68,7 +63,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(800)]
         [Display(Name = "ResolutionNotes")]
         public string ResolutionNotes_2 { get; set; }
+        #if REPEAT // built in PublicEventPermitProcessingException_Search.cs
         public string SysDataSP { private get; set; } = DtConst.DefaultSP;
+        #endif
         public string Search()
         {
             string findStr = "exec " +

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
 
         #region Methods
+        #if REPEAT // built in PublicEventPermitProcessingException_Search.2.cs
         public String Search()
         {
             return "exec " + SysDataSP + " " +
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
                               (ExceptionNotes_1 == null ? "" : ",@ExceptionNotes_1=" + Utils.valNull(ExceptionNotes_1, false)) +
                               (ResolutionNotes_1 == null ? "" : ",@ResolutionNotes_1=" + Utils.valNull(ResolutionNotes_1, false));
         }
+        #endif
         #endregion
     }
 }

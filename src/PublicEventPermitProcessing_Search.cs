@@ -8,9 +8,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class PublicEventPermitProcessing_Search
+    public partial class PublicEventPermitProcessing_Search
     {
         #region Parameters
+        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PublicEventPermitFK_1 { get; set; }
@@ -24,13 +25,17 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_1 { get; set; }
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
+        #endif
         private string _sysDataSP = "sp_PublicEvent";
+        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
         public string SysDataSP
         {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #endif
         #endregion
+        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Search" +
@@ -50,5 +55,6 @@ namespace ErpWeb.Services.Models
 (DateCompleted_2 == null ? "" : ", @DateCompleted_2=" + Utils.valNull(Utils.ToDateString(DateCompleted_2))) + 
 (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false) + "");
         }
+        #endif
       }
 }

@@ -3,15 +3,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using System.Linq.Expressions;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DAL;
-using ErpWeb.Services.BLL;
-using ErpWeb.Services.BLL.clsCommon;
 
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class PublicEventPermit_Search
+    public partial class PublicEventPermit_Search
     {
 
 		public PublicEventPermit_Search() { }
@@ -93,6 +90,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "PublicEventPermitSearch";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		
+        #if REPEAT // built in PublicEventPermit_Search.cs
         public string Search()
         {
             return " EXEC  " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -129,5 +127,6 @@ namespace ErpWeb.Services.Models
 				   (Applicant_2 == null ? "" : ",@Applicant_2 =" + Utils.valNull(Applicant_2.ToString(), true)) + 
 				   (Notes_1 == null ? "" : ",@Notes_1 =N" + Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

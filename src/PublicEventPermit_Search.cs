@@ -2,10 +2,13 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class PublicEventPermit_Search
+    public partial class PublicEventPermit_Search
     {
+        #if REPEAT // built in PublicEventPermit_Search.2.cs
         public string SysDataSP { private get; set; } = "eprp";
+        #endif
 
+		#if REPEAT // built in PublicEventPermit_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public string EventName_1 { get; set; }
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
 		public int? Applicant_2 { get; set; }
 		public string Notes_1 { get; set; }
 		public string Notes_2 { get; set; }
+		#endif
 
         // ===========================================
 

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models {
 	}
 	
 	public partial class QualificationAttachment_Search {
+		#if REPEAT // built in QualificationAttachment_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? QualificationFK_1 { get; set; }
@@ -144,6 +145,7 @@ namespace ErpWeb.Services.Models {
 		public string Notes_2 { get; set; }
 		public int? AttachmentType_1 { get; set; }
 		public int? AttachmentType_2 { get; set; }
+		#endif
 		private string _ClassNameWithAssemblyName = ClassesInfo.GetClassInfo("QualificationAttachment")._ClassNameWithAssemblyName;
 	
 		public QualificationAttachment_Search() {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.DataService;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Qualification Attachment Type Model (Database target name: tbQualificationAttachmentType)
     /// </summary>
     [System.ComponentModel.DataAnnotations.Schema.Table("tbQualificationAttachmentType", Schema = "dbo")]
-    public class QualificationAttachmentType
+    public partial class QualificationAttachmentType
     {
         //  Table's Columns Definition
         [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
@@ -58,9 +57,11 @@ namespace ErpWeb.Services.Models
         [Display(Name="Sys Row Version")]
         public long SysRowVersion { get; set; }
 
+        #if REPEAT // built in QualificationAttachmentType.cs
         public string _ModelName { get { return "QualificationAttachmentType"; } }
         public string _TableName { get { return "tbQualificationAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.view_tbQualificationAttachmentType"; } }
+        #endif
 
         public override string ToString()
         {
@@ -72,6 +73,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace("&", "`").Replace("#", "~").Replace("=", ":").Replace("_", "&#95;").Replace("/~&quot;/", "\"/~/");
         }
 
+        #if REPEAT // built in QualificationAttachmentType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -84,6 +86,7 @@ namespace ErpWeb.Services.Models
                 + (!UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "")
                 + "&IsDeleted=" + IsDeleted.ToString() +"" + "&SysRowVersion=" + SysRowVersion.ToString() +"" ;
         }
+        #endif
 
         public string ToStringUrl()
         {

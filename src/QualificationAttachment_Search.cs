@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Qualification Attachment Search Model (Database target name: QualificationAttachment)
     /// </summary>
-    public class QualificationAttachment_Search
+    public partial class QualificationAttachment_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -62,11 +62,13 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in QualificationAttachment.cs
         public string Search()
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
          + ( EntryID_1.HasValue ? ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString()) : "" ) + ( EntryID_2.HasValue ? ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString()) : "" )  + ( QualificationFK_1.HasValue ? ", @QualificationFK_1 =" + Utils.valNull(QualificationFK_1.ToString()) : "" ) + ( QualificationFK_2.HasValue ? ", @QualificationFK_2 =" + Utils.valNull(QualificationFK_2.ToString()) : "" ) + ( Filename_1 != null   ? ", @Filename_1 ="        + Utils.valNull(Filename_1.ToString(), false ) : "" ) + ( FileSize_1.HasValue ? ", @FileSize_1 ="        + Utils.valNull(FileSize_1.ToString())        : "" ) + ( FileSize_2.HasValue ? ", @FileSize_2 ="        + Utils.valNull(FileSize_2.ToString())        : "" ) + ( MimeType_1 != null   ? ", @MimeType_1 ="        + Utils.valNull(MimeType_1.ToString(), false ) : "" ) + ( Notes_1 != null   ? ", @Notes_1 ="        + Utils.valNull(Notes_1.ToString(), false ) : "" ) + ( AttachmentType_1.HasValue ? ", @AttachmentType_1 ="        + Utils.valNull(AttachmentType_1.ToString())        : "" ) + ( AttachmentType_2.HasValue ? ", @AttachmentType_2 ="        + Utils.valNull(AttachmentType_2.ToString())        : "" )  
             ;
         }
+        #endif
     }
 }

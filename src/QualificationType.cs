@@ -5,14 +5,14 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Collections;
 using System.Globalization;
-using Exc = ErpWeb.Services.MyCode.CustomException;
-using static ErpWeb.Services.MyCode.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	public class QualificationType_Search
+	public partial class QualificationType_Search
     {
+		#if REPEAT // built in QualificationType_Search.cs
 		public int? EntryID_1 { get; set; }
 		public string QualificationTypeName_1 { get; set; }
 		public string CompanyEquivalent_1 { get; set; }
@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsProfessional_2 { get; set; }
 		public bool? IsVocational_2 { get; set; }
 		public bool? IsPostGraduate_2 { get; set; }
+		#endif
 		private string schemaName = _G1.x;
 
         public string Search() => _G99.x + SysDataSP

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class QualificationType_Search
+    public partial class QualificationType_Search
     {
         #region  [ Start of Searching ]
 
@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         #region [ Search Function ]
         //--------------[ General Functions ]---------------------
 
+        #if REPEAT // built in QualificationType.cs
         public string Search()
         {
             return ""
@@ -117,6 +118,7 @@ namespace ErpWeb.Services.Models
 
             ;
         }
+        #endif
 
         #endregion [ End of Search Function ]
         #endregion  [ End Searching ]

@@ -8,12 +8,12 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
     using ErpWeb.Services.MyCode;
-    using DTO = ErpWeb.Services.Controllers.QualificationVerificationsController;
     
     public partial class QualificationVerification_Search
     {
         #region Properties
         
+        #if REPEAT // built in QualificationVerification_Search.cs
         public int? EntryID_1 { get; set; }
         public int? QualificationFK_1 { get; set; }
         public int? VerifiedByFK_1 { get; set; }
@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? VerifiedOn_2 { get; set; }
         public bool? IsVerifiedOk_2 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
     
         private string _WHERE = "";
         #endregion
@@ -80,42 +81,71 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;
     using ErpWeb.Services.MyCode;
-    using DTO = ErpWeb.Services.Controllers.QualificationVerificationsController;
     
+    #if REPEAT // built in QualificationVerificationAttachment.cs
     [Table("tbQualificationVerificationAttachment", Schema = "dbo")]
+    #endif
     public partial class QualificationVerificationAttachment
     {
         public string _ModelName { get { return "QualificationVerificationAttachmentModel"; } }
         public string _TableName { get { return "tbQualificationVerificationAttachment"; } }
         public string _SelectSQL { get { return "SELECT  * FROM QualificationVerificationAttachmentFiles"; } }
         #region Properties
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public int EntryID { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public int QualificationVerificationFK { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string Filename { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<int> FileSize { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string MimeType { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string Notes { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<int> AttachmentType { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<int> CreatedBy { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<System.DateTime> CreatedOn { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<int> UpdatedBy { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public System.Nullable<System.DateTime> UpdatedOn { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public bool IsDeleted { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public long SysRowVersion { get; set; }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string SysRef { get; set; }
+        #endif
         
         public string SysNewRow { get; set; }
         
@@ -137,6 +167,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(",", "&").Replace(" ","").Replace("//","").Replace("EntryID=", "\"EntryID\":").Replace("&", ",");
         }
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -157,11 +188,14 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "/"  )
                 + "";
         }
+        #endif
         
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("/", "").Replace("URI-", "").Replace("&", "");
         }
+        #endif
     
         #endregion
         #region Navigation Properties
@@ -193,6 +227,7 @@ namespace ErpWeb.Services.Models
 
         #region "DataSource SP Methods"
 		
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
@@ -202,7 +237,9 @@ namespace ErpWeb.Services.Models
                     ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -235,12 +272,14 @@ namespace ErpWeb.Services.Models
                     ", @Search='" + Utils.valNull(search) + "'" +
                     ", @NextRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 		#endregion "DataSource SP Methods"
     }
     public partial class QualificationVerificationAttachment_Search
     {
         #region Properties
         
+        #if REPEAT // built in QualificationVerificationAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? QualificationVerificationFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -255,6 +294,7 @@ namespace ErpWeb.Services.Models
         public string MimeType_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
     
         private string _WHERE = "";
         #endregion

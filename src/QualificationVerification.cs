@@ -5,8 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Collections;
 using System.Globalization;
-using Exc = ErpWeb.Services.MyCode.CustomException;
-using static ErpWeb.Services.MyCode.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
     {
     [Table("tbQualificationVerificationAttachment", Schema = "dbo")]
-    public class QualificationVerificationAttachment
+    public partial class QualificationVerificationAttachment
         {
         public static string SysDataSP { private get; set; } = "dbo.QualificationVerificationAttachment_All";
 
@@ -74,19 +74,25 @@ namespace ErpWeb.Services.Models
 
         public string Base64Data { get; set; }
 
+        #if REPEAT // built in QualificationVerification.2.cs
         public string _ModelName { get { return "QualificationVerificationAttachment"; } }
         public string _TableName { get { return "tbQualificationVerificationAttachment"; } }
         public string _SelectSQL { get { return "dbo.QualificationVerificationAttachment_X "; } }
+        #endif
 
+        #if REPEAT // built in QualificationVerification.2.cs
         public override string ToString()
             {
             return this.ToStringUrlParameters(false).Replace("?", "").Replace("%20", "_").Replace("&", "");
             }
+        #endif
 
+        #if REPEAT // built in QualificationVerification.2.cs
         public string ToStringJson(bool withParents = true)
             {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("%20", "_").Replace("{", "(").Replace("}", ")").Replace("[", "(");
             }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
             {
@@ -119,6 +125,7 @@ namespace ErpWeb.Services.Models
                 ;
             }
 
+        #if REPEAT // built in QualificationVerification.2.cs
         [ForeignKey(nameof(QualificationVerificationFK))]
         [InverseProperty("QualificationVerificationAttachmentQualificationVerificationFKs")]
         public virtual QualificationVerification QualificationVerificationQualificationVerificationFK
@@ -129,7 +136,9 @@ namespace ErpWeb.Services.Models
                 }
             }
         private QualificationVerification _QualificationVerificationQualificationVerificationFK;
+        #endif
 
+        #if REPEAT // built in QualificationVerification.2.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("QualificationVerificationAttachmentAttachmentTypes")]
         public virtual QualificationVerificationAttachmentType QualificationVerificationAttachmentTypeAttachmentType
@@ -140,6 +149,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         private QualificationVerificationAttachmentType _QualificationVerificationAttachmentTypeAttachmentType;
+        #endif
 
         #region SP stuff
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

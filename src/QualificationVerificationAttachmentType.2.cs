@@ -1,5 +1,3 @@
-using ErpWeb.Controllers.QualificationVerificationAttachmentType.Models;
-using ErpWeb.Controllers.Common.Security;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -13,8 +11,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in QualificationVerificationAttachmentType.cs
     [Table("tbQualificationVerificationAttachmentType", Schema = "dbo")]
-    public class QualificationVerificationAttachmentType
+    #endif
+    public partial class QualificationVerificationAttachmentType
     {
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Key]
@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("&", ",").Replace("?", "{").Replace("=", "");
         }
+        #if REPEAT // built in QualificationVerificationAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ",").Replace("?", "{").Replace("=", ":") + "}";
@@ -72,6 +73,7 @@ namespace ErpWeb.Services.Models
                 "IsDeleted=" + this.IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + this.SysRowVersion.ToString();
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("http://ErpWeb.Api/api/undefined/", "").Replace("&", "");
@@ -91,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         static string sysDataSP = "pErp0001k2340000_Search";
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #if REPEAT // built in QualificationVerificationAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', " + "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -111,6 +114,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', @PageNo = -3000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

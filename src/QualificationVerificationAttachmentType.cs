@@ -16,18 +16,28 @@ namespace ErpWeb.Services.Models
         private DateTime? _UpdatedOn;
         private bool _IsDeleted;
         private long _SysRowVersion;
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         private static string SysDataSP { get; set; } = "proc_SysDATA_";
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public string _ModelName => @"QualificationVerificationAttachmentType";
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public string _TableName => @"tbQualificationVerificationAttachmentType";
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public string _SelectSQL => @"SELECT [EntryID], [QualificationVerificationAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].tbQualificationVerificationAttachmentType";
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", "").Replace("%20", " ").Replace(@"%2F", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -52,17 +62,21 @@ namespace ErpWeb.Services.Models
                 $""        ;
         }
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("%22", "");
         }
+        #endif
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
         public virtual async Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.QualificationVerificationAttachment_X($"{_getAttachmentTypeID}={EntryID.ToString()}")
                 : DTO.QualificationVerificationAttachment_X($"{_getAttachmentTypeID}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -108,6 +122,7 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in QualificationVerificationAttachmentType_Search.cs
         public string Search()
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL" +
@@ -118,5 +133,6 @@ namespace ErpWeb.Services.Models
                 $"{(!IsRequired_1.HasValue ? "" : $",@IsRequired_1={ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)}")}" +
                 $""            ;
         }
+        #endif
     }
 }

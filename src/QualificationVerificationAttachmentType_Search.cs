@@ -1,12 +1,11 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class QualificationVerificationAttachmentType_Search
+    public partial class QualificationVerificationAttachmentType_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -33,7 +32,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsRequired")]
         public bool? IsRequired_2 { get; set; }
 
+        #if REPEAT // built in QualificationVerificationAttachmentType.cs
         string _SysDataSP = "";
+        #endif
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 

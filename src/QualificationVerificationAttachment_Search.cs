@@ -1,5 +1,3 @@
-using ErpWeb.Controllers.QualificationVerificationAttachment.Models;
-using ErpWeb.Controllers.Common.Security;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System.Net.Http;
@@ -8,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
-    public class QualificationVerificationAttachment_Search
+    public partial class QualificationVerificationAttachment_Search
     {
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -58,6 +56,7 @@ namespace ErpWeb.Services.Models
 		public int? AttachmentType_2 { get; set; }
         private string sysDataSP = "pErp0001k2340000_Search"; 
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }	
+        #if REPEAT // built in QualificationVerification.2.cs
         public string Search()
         {
             return ("EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -73,5 +72,6 @@ namespace ErpWeb.Services.Models
 				(this.AttachmentType_1 == null ? "" : " AttachmentType = '" + Utils.valNull(this.AttachmentType_1.ToString(),true)) +
 				(this.AttachmentType_2 == null ? "" : " AttachmentType2 = '" + Utils.valNull(this.AttachmentType_2.ToString(),true)));
         }
+        #endif
     }
 }

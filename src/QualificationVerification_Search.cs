@@ -6,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
     {
-    public class QualificationVerification_Search
+    public partial class QualificationVerification_Search
         {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         public string SysDataSP { private get; set; } = "dbo.QualificationVerification_Search";
+        #if REPEAT // built in QualificationVerification.2.cs
         public string Search()
             {
             return
@@ -83,5 +84,6 @@ namespace ErpWeb.Services.Models
                 ;
 
             }
+        #endif
         }
     }

@@ -1,16 +1,13 @@
-using GridMvc.DataAnnotations;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Repository;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class Qualification_Search
+    public partial class Qualification_Search
     {
         private int? _EntryID;
         private int? _NoncorporateFK;
@@ -138,6 +135,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", parts);
         }
 
+        #if REPEAT // built in Qualification.cs
         public string Search()
         {
             return "exec " + QuoteProcedureName(SysDataSP) 
@@ -145,5 +143,6 @@ namespace ErpWeb.Services.Models
             +", @SessionID=" + Utils.GetSessionValue(Configuration.Sessions.SessionID, "")
             + (EntryID_1.HasValue ? @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (NoncorporateFK_1.HasValue ? @", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true) : "") + (NoncorporateFK_2.HasValue ? @", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true) : "") + (QualificationTypeFK_1.HasValue ? @", @QualificationTypeFK_1=" + Utils.valNull(QualificationTypeFK_1.ToString(), true) : "") + (QualificationTypeFK_2.HasValue ? @", @QualificationTypeFK_2=" + Utils.valNull(QualificationTypeFK_2.ToString(), true) : "") + (FieldOfStudyFK_1.HasValue ? @", @FieldOfStudyFK_1=" + Utils.valNull(FieldOfStudyFK_1.ToString(), true) : "") + (FieldOfStudyFK_2.HasValue ? @", @FieldOfStudyFK_2=" + Utils.valNull(FieldOfStudyFK_2.ToString(), true) : "") + (ClassAwardedFK_1.HasValue ? @", @ClassAwardedFK_1=" + Utils.valNull(ClassAwardedFK_1.ToString(), true) : "") + (ClassAwardedFK_2.HasValue ? @", @ClassAwardedFK_2=" + Utils.valNull(ClassAwardedFK_2.ToString(), true) : "") + (Institution_1.HasValue ? @", @Institution_1=" + Utils.valNull(Institution_1.ToString(), true) : "") + (Institution_2.HasValue ? @", @Institution_2=" + Utils.valNull(Institution_2.ToString(), true) : "") + (YearObtained_1.HasValue ? @", @YearObtained_1=" + Utils.valNull(YearObtained_1.ToString(), true) : "") + (YearObtained_2.HasValue ? @", @YearObtained_2=" + Utils.valNull(YearObtained_2.ToString(), true) : "") + (StudyStartDate_1.HasValue ? @", @StudyStartDate_1=" + Utils.valNull(Utils.ToDateString(StudyStartDate_1)) : "") + (StudyStartDate_2.HasValue ? @", @StudyStartDate_2=" + Utils.valNull(Utils.ToDateString(StudyStartDate_2)) : "") + (StudyEndDate_1.HasValue ? @", @StudyEndDate_1=" + Utils.valNull(Utils.ToDateString(StudyEndDate_1)) : "") + (StudyEndDate_2.HasValue ? @", @StudyEndDate_2=" + Utils.valNull(Utils.ToDateString(StudyEndDate_2)) : "");
             }
+        #endif
     }
 }

@@ -10,8 +10,10 @@ namespace ErpWeb.Services.Models
     /// Writes map to dbo.tbQuestionBankAnswer, while _SelectSQL reads through the
     /// QuestionBankAnswer view.
     /// </summary>
+    #if REPEAT // built in CustomModels.cs
     [Table("tbQuestionBankAnswer", Schema = "dbo")]
-    public class QuestionBankAnswer
+    #endif
+    public partial class QuestionBankAnswer
     {
         /// <summary>
         /// Identity key. ToStringUrlParameters treats a value below 1 as an unsaved row and writes
@@ -85,26 +87,34 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The representative model name
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         public string _ModelName { get { return "Question Bank Answer"; } }
+        #endif
 
         /// <summary>
         /// The database table name
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         public string _TableName { get { return "tbQuestionBankAnswer"; } }
+        #endif
 
         /// <summary>
         /// The database SELECT SQL view
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         public string _SelectSQL { get { return "SELECT * FROM dbo.[QuestionBankAnswer]"; } }
+        #endif
 
         /// <summary>
         /// Removes "//" and every "&amp;", so the pairs run together. Example: EntryID 5,
         /// QuestionBankFK 2 gives "id_1=5QuestionBankFK=2...". The trailing "/" is kept.
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("//", "").Replace("?id_3=", "//").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Convert current object into JSON format for api return
@@ -149,6 +159,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("//", "").Replace("/", "").Replace("&", "");
         }
 
+        #if REPEAT // built in CustomModels.cs
         private QuestionBank _QuestionBankQuestionBankFK;
         [ForeignKey("QuestionBankFK")]
         [InverseProperty("QuestionBankAnswerQuestionBankFKs")]
@@ -158,7 +169,9 @@ namespace ErpWeb.Services.Models
             // later. The first row returned by the lookup is used.
             get { return QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK = (_QuestionBankQuestionBankFK ?? DTO.QuestionBank_X("EntryID=" + QuestionBankFK)[0]); }
         }
+        #endif
 
+        #if REPEAT // built in CustomModels.cs
         private QuestionBankOption _QuestionBankOptionQuestionBankOptionFK;
         [ForeignKey("QuestionBankOptionFK")]
         [InverseProperty("QuestionBankAnswerQuestionBankOptionFKs")]
@@ -167,16 +180,21 @@ namespace ErpWeb.Services.Models
             // Same lazy, cached lookup as the question bank, keyed on QuestionBankOptionFK.
             get { return QuestionBankOptionFK < 1 ? null : _QuestionBankOptionQuestionBankOptionFK = (_QuestionBankOptionQuestionBankOptionFK ?? DTO.QuestionBankOption_X("EntryID=" + QuestionBankOptionFK)[0]); }
         }
+        #endif
 
         /// <summary>
         /// Static, so it is shared across all instances and requests in the app domain. Changing it
         /// redirects every later ALL/Row* call.
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         private static string _SysDataSP = "AF_QuestionBankAnswer";
+        #endif
         /// <summary>
         /// Name of the database SP to call
         /// </summary>
+        #if REPEAT // built in CustomModels.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// Get a searched list of repesentative primary key and name summary items

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Returns: QuestionBankAttachmentType
     /// </summary>
     [Table("tbQuestionBankAttachmentType", Schema = "dbo")]
-    public class QuestionBankAttachmentType
+    public partial class QuestionBankAttachmentType
     {
         ///<summary>
         /// (Primary key)
@@ -74,9 +74,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+        #if REPEAT // built in QuestionBankAttachmentType.cs
         public string _ModelName { get { return ("QuestionBankAttachmentType"); } }
         public string _TableName { get { return ("tbQuestionBankAttachmentType"); } }
         public string _SelectSQL { get { return ("SELECT * FROM [dbo].[vQuestionBankAttachmentType] AS [Extent1]"); } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "|").Replace("=", ":").Replace("?", "");

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
   using System.Threading.Tasks;
   using static ErpWeb.Services.MyCode.Utils;
 
+  #if REPEAT // built in QuestionBankAttachmentType.2.cs
   [Table("tbQuestionBankAttachmentType", Schema = "dbo")]
+  #endif
   public partial class QuestionBankAttachmentType
   {
     public QuestionBankAttachmentType()
@@ -35,6 +37,7 @@ namespace ErpWeb.Services.Models
         " tbQuestionBankAttachmentType";
       }
     }
+    #if REPEAT // built in QuestionBankAttachmentType.2.cs
     public override string ToString() =>
       ToStringUrlParameters().Replace(@"""", "'").Replace(@"};", "").Replace("{", "");
     public string ToStringJson(bool withParents = true) =>
@@ -62,5 +65,6 @@ namespace ErpWeb.Services.Models
     public static string RowLast(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowlast','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     public static string RowPrevious(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowprevious','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     public static string RowNext(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprownext','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    #endif
   }
 }

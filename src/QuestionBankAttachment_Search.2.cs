@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
-    public class QuestionBankAttachment_Search
+    public partial class QuestionBankAttachment_Search
     {
         /// <summary>
         /// Entry Id

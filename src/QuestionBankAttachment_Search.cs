@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     public QuestionBankAttachment_Search()
     {
     }
+    #if REPEAT // built in QuestionBankAttachment_Search.2.cs
     public string SysDataSP { private get; set; } = "dbo.sp_QuestionBankAttachment_Data";
     public string Search() => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}" +
       ((EntryID_1 != null) ? $",'[EntryID] >= " + valNull(EntryID_1.ToString(), true) : "") +
@@ -21,5 +22,6 @@ namespace ErpWeb.Services.Models
       ((Notes_1 != null) ? $",'[Notes] like {valNull(Notes_1, false)}" : "") +
       ((AttachmentType_1 != null) ? $",'[AttachmentType] >= " + valNull(AttachmentType_1.ToString(), true) : "") +
       ((AttachmentType_2 != null) ? $",'[AttachmentType] <= " + valNull(AttachmentType_2.ToString(), true) : "");
+    #endif
   }
 }

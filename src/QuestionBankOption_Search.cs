@@ -5,7 +5,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-    public class QuestionBankOption_Search
+    public partial class QuestionBankOption_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         public string AnswerOption_2 { get; set; }
 
         private string _dataStore = "QuestionBankOption_Search";
+        #if REPEAT // built in CustomModels.cs
         public string SysDataSP { private get { return _dataStore; } set { _dataStore = value; } }
         public string Search()
         {
@@ -41,6 +42,7 @@ namespace ErpWeb.Services.Models
 
             return search;
         }
+        #endif
 
     }
 

@@ -10,13 +10,15 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
   [Table("tbQueue", Schema = "dbo")]
-  public class Queue
+  public partial class Queue
   {
     private Customer _customerOwnerFK;
 
+    #if REPEAT // built in Queue_ModelCustom.gen.cs
     public Queue()
     {
     }
+    #endif
 
 
     [Key]
@@ -75,9 +77,11 @@ namespace ErpWeb.Services.Models
     [MaxLength(150)]
     public string SysRef { get; set; }
 
+    #if REPEAT // built in Queue_ModelWeb.gen_Extra.cs
     [ForeignKey("OwnerFK")]
     [InverseProperty("QueueOwnerFKs")]
     public virtual Customer CustomerOwnerFK { get => this.OwnerFK >= 1 ? (_customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("EntryId=" + this.OwnerFK.ToString())[0])) : null; }
+    #endif
 
 
     public string _ModelName { get => "Queue"; }
@@ -127,7 +131,9 @@ namespace ErpWeb.Services.Models
       return await DTO.QueueLocation("Select * from [QueueEltator].[dbo].[QueueLocation] Where QueueFK = " + this.EntryID.ToString() + sqlFilter);
     }
 
+    #if REPEAT // built in Queue_ModelCustom.gen.cs
     public static string SysDataSP { private get; set; } = "QueueEltator.dbo.dbData_Search_tbQueue";
+    #endif
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Select * from " + SysDataSP + " (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -150,9 +156,11 @@ namespace ErpWeb.Services.Models
     }
   }
 
-  public class Queue_Search
+  public partial class Queue_Search
   {
+    #if REPEAT // built in Queue_ModelWeb.gen_Search.cs
     public string SysDataSP { private get; set; } = "QueueEltator.dbo.dbData_Search_tbQueue";
+    #endif
 
     [Display(Name = "EntryID")]
     [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -12,22 +12,33 @@ namespace ErpWeb.Services.Models
     public partial class Queue
     {
 
+        #if REPEAT // built in Queue.cs
         public string _ModelName { get { return "Queue"; } }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public string _TableName { get { return "tbQueue"; } }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public string _SelectSQL { get { return "exec dx_v10 'All'"; } }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "\\'").Replace("\"", "\\\"").Replace("&", "/");
         }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'", "\\'").Replace("\"", "\\\"").Replace("&", "/").Replace("{", "{{").Replace("}", "}}");
         }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -45,11 +56,14 @@ namespace ErpWeb.Services.Models
             "&SysRowVersion=" + SysRowVersion + "&" +
             "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "null" : "" + SysRef) + "&" + "}";
         }
+        #endif
 
+        #if REPEAT // built in Queue.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
         private Customer q_CustomerOwnerFK;
         [ForeignKey("OwnerFK")]
@@ -62,10 +76,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in Queue.cs
         public virtual async Task<System.Collections.Generic.ICollection<QueueLocation>> QueueLocationQueueFKs(string sqlFilter = "")
         {
             return await DTO.QueueLocation_Search1Async("QueueFK=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + (sqlFilter != "" ? " and " + sqlFilter:""));
         }
+        #endif
 
     }
 

@@ -8,8 +8,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Queue_Search
+    public partial class Queue_Search
     {
+        #if REPEAT // built in Queue.cs
         public int? EntryID_1 { get; set; }
         public string QueueName_1 { get; set; }
         public int? OwnerFK_1 { get; set; }
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsInternal_2 { get; set; }
         public string QueueRequirements_2 { get; set; }
+        #endif
 
         public Queue_Search() { }
 
@@ -32,6 +34,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
         
+        #if REPEAT // built in Queue.cs
         public string Search() {
             return "exec " + SysDataSP + " 'Search',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
   /*EntryID_1       */(EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + 
@@ -43,5 +46,6 @@ namespace ErpWeb.Services.Models
   /*IsInternal_1    */(IsInternal_1 != null ? ",@IsInternal_1=" + Utils.valNull(IsInternal_1.ToString(), true) : "") + 
   /*QueueRequirements_1*/(QueueRequirements_1 != null ? ",@QueueRequirements_1=" + Utils.valNull(QueueRequirements_1, false) : "");
         }
+        #endif
     }
 }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 	/// This is the Database Entity Model for the Ranks table
 	/// </summary>
 	[Table("tbRank", Schema = "dbo")]
-	public class Rank
+	public partial class Rank
 	{	
 		#region Fields 
 		
@@ -102,16 +102,20 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("?",",").Replace("=", ":").Replace("&", "");
 		}
 		
+		#if REPEAT // built in Rank.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?",",").Replace("=", ":").Replace(" ", "%20").Replace("\n", "%2f%2f").Replace("\t", "%2f%2ft");
 		}
+		#endif
 				
+		#if REPEAT // built in Rank.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "?" + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&") + (string.IsNullOrEmpty(RankName) ? "RankName=&" : "RankName=" + RankName + "&") + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy + "&") + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn + "&") + (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy + "&") + (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "&" + (CadreFK == null ? "" : (withParents ? "CadreCadreFK=" + CadreCadreFK.ToStringUrlParameters(withParents) + "&" : "CadreFK=" + CadreFK + "&")) + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") + (string.IsNullOrEmpty(Abbrev) ? "Abbrev=&" : "Abbrev=" + Abbrev + "&") + (Seniority == null ? "Seniority=&" : "Seniority=" + Seniority + "&");
 			
 		}		
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -226,25 +230,35 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		
+		#if REPEAT // built in Rank.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in Rank.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in Rank.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in Rank.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PrevEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in Rank.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion
 	}
 }

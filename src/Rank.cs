@@ -4,7 +4,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Rank.2.cs
     [Table("tbRank", Schema = "dbo")]
+    #endif
     public partial class Rank
     {
         private int _EntryID;
@@ -19,19 +21,29 @@ namespace ErpWeb.Services.Models
         private string _SysRef;
         private string _Abbrev;
         private int? _Seniority;
+        #if REPEAT // built in Rank.2.cs
         private Cadre _CadreCadreFK;
         private static string SysDataSP { get; set; } = "proc_SysDATA_";
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public string _ModelName => @"Rank";
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public string _TableName => @"tbRank";
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public string _SelectSQL => @"SELECT [EntryID], [RankName], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [CadreFK], [SysRef], [Abbrev], [Seniority] FROM [dbo].tbRank";
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", "").Replace("%20", " ").Replace(@"%2F", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -59,77 +71,99 @@ namespace ErpWeb.Services.Models
                 $""        ;
         }
 
+        #if REPEAT // built in Rank.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("%22", "");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestForRanks(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.AppointmentRequest_X($"{_getRequestForID}={EntryID.ToString()}")
                 : DTO.AppointmentRequest_X($"{_getRequestForID}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<AttendanceType>> AttendanceTypeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.AttendanceType_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.AttendanceType_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.CorporateStaffing_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.CorporateStaffing_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteriaRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.DepartmentAppraisalCriteria_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.DepartmentAppraisalCriteria_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<Deployment>> DeploymentRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.Deployment_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.Deployment_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<Employee>> EmployeeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.Employee_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.Employee_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsFromRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.EmployeePromotions_X($"{_getFromRankFK}={EntryID.ToString()}")
                 : DTO.EmployeePromotions_X($"{_getFromRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsToRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.EmployeePromotions_X($"{_getToRankFK}={EntryID.ToString()}")
                 : DTO.EmployeePromotions_X($"{_getToRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         public virtual async Task<ICollection<PayGrade>> PayGradeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
                 ? DTO.PayGrade_X($"{_getRankFK}={EntryID.ToString()}")
                 : DTO.PayGrade_X($"{_getRankFK}={EntryID.ToString()} AND ({sqlFilter})");
         }
+        #endif
 
+        #if REPEAT // built in Rank.2.cs
         [ForeignKey("CadreFK")]
         [InverseProperty("RankCadreFKs")]
         public virtual Cadre CadreCadreFK => CadreFK == null ? null : _CadreCadreFK ?? (_CadreCadreFK = DTO.Cadre_X($"{_getEntryID}={CadreFK.ToString()}")[0]);
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

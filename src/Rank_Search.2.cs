@@ -1,13 +1,12 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 
 namespace ErpWeb.Services.Models
 {
-	public class Rank_Search
+	public partial class Rank_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

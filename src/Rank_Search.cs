@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class Rank_Search
     {
 
+        #if REPEAT // built in Rank_Search.2.cs
         public string Search()
         {
             string sqlSource = " SELECT " + SysDataSP
@@ -30,5 +31,6 @@ namespace ErpWeb.Services.Models
             ;
             return sqlSource;
         }
+        #endif
     }
 }

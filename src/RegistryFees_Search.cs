@@ -1,10 +1,8 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

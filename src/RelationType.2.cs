@@ -8,7 +8,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 
-using Common;
 
 
 namespace ErpWeb.Services.Models
@@ -17,7 +16,7 @@ namespace ErpWeb.Services.Models
 	/// Class RelationType
 	[Table("tbRelationType", Schema = "dbo")]
 
-	public class RelationType
+	public partial class RelationType
 	{
 		private static string _SysDataSP = "RelationType";
 
@@ -83,6 +82,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("&", ", \"").Replace("[", "{\"").Replace("=", "\": ").Replace("'", "\"").Replace("]", "}");
 		}
 
+		#if REPEAT // built in RelationType.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "[" +
@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 				"&IsDeleted='" + IsDeleted.ToString() +
 				"'&SysRowVersion='" + SysRowVersion.ToString() + "']";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{

@@ -1,9 +1,8 @@
 using System.ComponentModel.DataAnnotations;
-using Resources;
 
 namespace ErpWeb.Services.Models
 {
-    public class RelationType_Search
+    public partial class RelationType_Search
     {
 
         public RelationType_Search() { }

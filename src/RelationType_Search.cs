@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class RelationType_Search
     {
 
+        #if REPEAT // built in RelationType_Search.2.cs
         public string Search()
         {
             string sqlSource = " SELECT " + SysDataSP
@@ -25,5 +26,6 @@ namespace ErpWeb.Services.Models
             ;
             return sqlSource;
         }
+        #endif
     }
 }

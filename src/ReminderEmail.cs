@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
-using DataAccessLayer.ErpModels;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

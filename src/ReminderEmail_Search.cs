@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Transactions;
-using DataAccessLayer.ErpModels;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	/// There are no comments for ReminderPhone in the schema.
 	/// </summary>
         [Table("tbReminderPhone" , Schema = "dbo")]  
-			    public class ReminderPhone 			        {
+			    public partial class ReminderPhone 			        {
         /// <summary>
         /// There are no comments for EntryID in the schema.
         /// </summary>
@@ -355,7 +355,7 @@ public static string RowNext(int id, string search = "") { return "EXEC \n" + Sy
 
     }
 
-    public class ReminderPhone_Search
+    public partial class ReminderPhone_Search
     {
         /// <summary>
         /// There are no comments for EntryID in the schema.

@@ -8,10 +8,15 @@ namespace ErpWeb.Services.Models
     /* Search */
     public partial class ReminderPhone_Search
     {
+        #if REPEAT // built in ReminderPhone.2.cs
         public ReminderPhone_Search() { }
+        #endif
         private string _SysDataSP = nameof(Sys.System.tbReminderPhone_PERI); 
+        #if REPEAT // built in ReminderPhone.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
     
+        #if REPEAT // built in ReminderPhone.2.cs
         public string Search()
         {
             return "EXEC dbo." + SysDataSP + "_Search" +
@@ -25,5 +30,6 @@ namespace ErpWeb.Services.Models
                 (!PhoneNumber_2.HasValue ? "" : ", PhoneNumber_2="   + Utils.valNull(PhoneNumber_2.ToString(), true)) +
             "";
         }
+        #endif
     }
 }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DataSource;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbRentalRate", Schema = "dbo")]
-    public class RentalRate
+    public partial class RentalRate
     {
 		[Display(Name = "Id")]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -132,11 +131,13 @@ namespace ErpWeb.Services.Models
 			set { sysDataSP = value; }
 		}
 
+		#if REPEAT // built in RentalRate.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return " EXEC " + SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @QSearch = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id, string search = "")																	{ return " EXEC " + SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @QSearch = " + MyCode.Utils.valNull(search) + ", @First = " + id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowLast(int id, string search = "")																	{ return " EXEC " + SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @QSearch = " + MyCode.Utils.valNull(search) + ", @Last = " + id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id, string search = "")																{ return " EXEC " + SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @QSearch = " + MyCode.Utils.valNull(search) + ", @Previous = " + id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "")																	{ return " EXEC " + SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @QSearch = " + MyCode.Utils.valNull(search) + ", @Next = " + id.ToString(CultureInfo.InvariantCulture); }
+		#endif
 
 
 	}

@@ -7,7 +7,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in RentalRate.2.cs
     [Table("tbRentalRate", Schema = "dbo")]
+    #endif
     public partial class RentalRate
     {
         public RentalRate()
@@ -15,20 +17,27 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in RentalRate.2.cs
         public string _ModelName { get { return "RentalRate"; } }
         public string _TableName { get { return "tbRentalRate"; } }
         public string _SelectSQL { get { return "select RentalRateEntryID,RentalRateName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion from dbo.tbRentalRate"; } }
+        #endif
 
+        #if REPEAT // built in RentalRate.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\":", "\"' : ").Replace("\",", "', \"").Replace("/", "");
         }
+        #endif
 
+        #if REPEAT // built in RentalRate.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\":", "\"' : ").Replace("\",", "', \"").Replace("\",", "\", \"").Replace("null,", "null || \"\",").Replace("false,", "false || 0,");
         }
+        #endif
 
+        #if REPEAT // built in RentalRate.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string sSearch = "/";
@@ -42,20 +51,27 @@ namespace ErpWeb.Services.Models
             sSearch += "?_SysRowVersion=" + SysRowVersion + "/";
             return sSearch;
         }
+        #endif
 
+        #if REPEAT // built in RentalRate.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("/", "").Replace("?_", "").Replace("/", "");
         }
+        #endif
 
+        #if REPEAT // built in RentalRate.2.cs
         public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeRentalRateFKs(string sqlFilter = "")
         {
             return await PlotOwnershipChange.SelectWhere("RentalRateEntryID = " + this.EntryID.ToString(CultureInfo.InvariantCulture) + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 
         }
+        #endif
 
         private static string _SysDataSP = "sp_RentalRate";
+        #if REPEAT // built in RentalRate.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -86,10 +102,12 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SysDataSP = "sp_RentalRate";
+        #if REPEAT // built in RentalRate_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
             return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + ((!EntryID_1.HasValue) ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) + "" + ((!EntryID_2.HasValue) ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) + "" + ((RentalRateName_1 == null) ? "" : ",'" + Utils.valNull(RentalRateName_1, false)) + "";
         }
+        #endif
     }
 }

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 
 using A;
 
@@ -14,70 +14,92 @@ namespace ErpWeb.Services.Models
     /// name can only be changed by code.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class RequestTemplateProvider_Search
+    public partial class RequestTemplateProvider_Search
     {
         /// <summary>
         /// The pattern allows digits only, so negative numbers fail validation. Each _1 field is
         /// the lower bound and its _2 partner the upper bound of an inclusive range.
         /// </summary>
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "RequestedBy")]
         public int? RequestedBy_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [Display(Name = "RequestTemplateFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? RequestTemplateFK_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ProviderFK")]
         public int? ProviderFK_1 { get; set; } = null;
+        #endif
 
         /// <summary>
         /// Dates show and edit as a two-digit day, abbreviated month name and four-digit year, and
         /// editing uses the same format as display.
         /// </summary>
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [Display(Name = "SentToProvider")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? SentToProvider_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "AcceptedByProvider")]
         public DateTime? AcceptedByProvider_1 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         [Display(Name = "RequestCompleted")]
         public DateTime? RequestCompleted_1 { get; set; } = null;
+        #endif
 
         /// <summary>
         /// Rejects an upper bound that is below its lower bound. Equal bounds pass, so a single
         /// value can be searched for.
         /// </summary>
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [Display(Name = "RequestedBy")]
         [GenericCompare(CompareToPropertyName = "RequestedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? RequestedBy_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "RequestTemplateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "RequestTemplateFK")]
         public int? RequestTemplateFK_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in RequestTemplateProvider_Search.cs
         [GenericCompare(CompareToPropertyName = "ProviderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ProviderFK")]
         public int? ProviderFK_2 { get; set; } = null;
+        #endif
 
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]

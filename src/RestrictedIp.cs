@@ -1,4 +1,3 @@
-using ErpWeb.Services.Interfaces;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
@@ -6,8 +5,6 @@ using System;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.AjaxImageName;
-using static ErpWeb.Services.MyCode.Enums;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,12 +1,11 @@
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-  public class RestrictedIp_Search
+  public partial class RestrictedIp_Search
   {
     public RestrictedIp_Search()
     {

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.MyCode.Enums;
 
 namespace ErpWeb.Services.Models
 {
@@ -8,8 +7,11 @@ namespace ErpWeb.Services.Models
     //*************************************************************************
     public partial class RestrictedIp_Search
     {
+        #if REPEAT // built in RestrictedIp_Search.2.cs
         public string SysDataSP { private get; set; } = "SysData";
+        #endif
 
+        #if REPEAT // built in RestrictedIp_Search.2.cs
         public string Search()
         {
             return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -27,5 +29,6 @@ namespace ErpWeb.Services.Models
                 + (!NoncorporateFK_1.HasValue ? "" : ",NoncorporateFK greaterthanorequal " + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true))
                 + (!NoncorporateFK_2.HasValue ? "" : ",NoncorporateFK lessthanorequal " + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true));
         }
+        #endif
     }
 }

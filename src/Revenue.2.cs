@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models {
     #region Model
     [Table("tbRevenue", Schema = "dbo")]
-    public class Revenue {
+    public partial class Revenue {
         private Department _departmentAgencyCode;
         private GLChart _glChartAccountChartFK;
 
@@ -80,13 +80,17 @@ namespace ErpWeb.Services.Models {
         public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK < 1 ? null : _glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("where a.EntryID = " + AccountChartFK.ToString())[0]); } }
         #endregion
         #region Audit Overrides
+        #if REPEAT // built in Revenue.cs
         public override string ToString() { 
             return ToStringUrlParameters(withParents: false).Replace("?", "{").Replace("&", "}").Replace("=", "");  
         }
+        #endif
 
+        #if REPEAT // built in Revenue.cs
         public string ToStringJson(Boolean withParents = true) { 
             return ToStringUrlParameters(withParents: withParents).Replace("?", "{").Replace("&", "}").Replace("'", @"\""").Replace("#sngqte#", "'").Replace("#dblqte#", "'"); 
         }
+        #endif
 
         public string ToStringUrlParameters(Boolean withParents = false) { 
             string entryURL = "?";
@@ -107,9 +111,11 @@ namespace ErpWeb.Services.Models {
             return entryURL;
         }
 
+        #if REPEAT // built in Revenue.cs
         public string ToStringUrl() { 
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");  
         }
+        #endif
         #endregion
         #region Relational SPROCs
         public virtual async Task<ICollection<BankDeposit>> BankDepositRevenueFKs(string sqlFilter = "") {

@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	public class Revenue_Search
+	public partial class Revenue_Search
 	{
 
 

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ReversalRequestAttachment_Search
+    public partial class ReversalRequestAttachment_Search
     {
       [Display(Name = "EntryID")]
       [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         set { _SysDataSP = value; }
       }
 
+      #if REPEAT // built in ReversalRequestAttachment_Search.cs
       public string Search()
       {
         return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -92,11 +93,12 @@ namespace ErpWeb.Services.Models
                         + ((AttachmentType_2.HasValue) ? (", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) : ("")) 
                         ;
       }
+      #endif
     }
 
 
     [Table("tbReversalRequestAttachmentType", Schema="dbo")]
-    public class ReversalRequestAttachmentType
+    public partial class ReversalRequestAttachmentType
     {
             
         private static string _SysDataSP = "Stp_SearchReversalRequestAttachmentType";
@@ -109,10 +111,12 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in ReversalRequestAttachmentType.cs
 		public override string ToString()
 		{
 			return (ToStringUrlParameters(false).Replace("&", ",").Replace("'", "`").Replace("?", ""));
 		}
+		#endif
 		public string ToStringJson(bool withParents = true)
 		{
 			return (ToStringUrlParameters(withParents)
@@ -299,10 +303,12 @@ namespace ErpWeb.Services.Models
 				}
 			}
 
+			#if REPEAT // built in ReversalRequestAttachmentType.cs
 			public string _SelectSQL {
 				get {
 					return "SELECT TOP 100 PERCENT * FROM tbReversalRequestAttachmentType";
 				}
 			}
+			#endif
 	} // End public class ReversalRequestAttachmentType
 } // End namespace ErpWeb.Services.Models

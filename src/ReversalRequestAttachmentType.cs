@@ -9,10 +9,13 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ReversalRequestAttachment.2.cs
     [Table("tbReversalRequestAttachmentType", Schema = "dbo")]
+    #endif
     public partial class ReversalRequestAttachmentType
     {
         static string _tableName = "ReversalRequestAttachmentType";
+        #if REPEAT // built in ReversalRequestAttachment.2.cs
         public string _ModelName
         {
             get { return "ReversalRequestAttachmentType"; }
@@ -21,6 +24,7 @@ namespace ErpWeb.Services.Models
         {
             get { return "ReversalRequestAttachmentType"; }
         }
+        #endif
         public string _SelectSQL
         {
             get
@@ -37,6 +41,7 @@ namespace ErpWeb.Services.Models
             return
                 ToStringUrlParameters(withParents: false).Replace("&", "⊡⊶⊷⊶").Replace("?", "de-qm").Replace("tbErpWeb.Services.Models.", "");
         }
+        #if REPEAT // built in ReversalRequestAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return
@@ -60,13 +65,17 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents: false).Replace("_Id=", "").Replace("&_Descr", "").Replace("qvnullqv", "");
         }
+        #endif
 
         #region Inverse References
+        #if REPEAT // built in ReversalRequestAttachment.2.cs
         public virtual async Task<ICollection<ReversalRequestAttachment>> ReversalRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await DTO.ReversalRequestAttachment_X($"{sqlFilter} AttachmentType={EntryID}");
         }
+        #endif
         #endregion
+        #if REPEAT // built in ReversalRequestAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + _SearchSP +
@@ -102,6 +111,7 @@ namespace ErpWeb.Services.Models
                 ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
                 $",@_SearchString1={Utils.valNull(search)},@_IdGreaterThan={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
     public partial class ReversalRequestAttachmentType_Search
     {

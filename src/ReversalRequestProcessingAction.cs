@@ -6,7 +6,6 @@ using ErpWeb.Services.MyCode;
 
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
-using DTO= ErpWeb.Services.Models.DataAccess;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,10 +1,9 @@
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class ReversalRequestProcessingAction_Search
+    public partial class ReversalRequestProcessingAction_Search
     {
 
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -100,11 +99,13 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in ReversalRequestProcessingAction_Search.cs
         public string Search()
         {
             string where = SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ProcessingActionFK_1 == null ? "" : ", @ProcessingActionFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true)) + (ProcessingActionFK_2 == null ? "" : ", @ProcessingActionFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingActionFK_2.ToString(), true)) + (ParentFK_1 == null ? "" : ", @ParentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (ParentFK_2 == null ? "" : ", @ParentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)) + (ActionBy_1 == null ? "" : ", @ActionBy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(), true)) + (ActionBy_2 == null ? "" : ", @ActionBy_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(), true)) + (ActionRequired_1 == null ? "" : ", @ActionRequired_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ActionRequired_1, false)) + (ExpectedDuration_1 == null ? "" : ", @ExpectedDuration_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_1.ToString(), true)) + (ExpectedDuration_2 == null ? "" : ", @ExpectedDuration_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_2.ToString(), true)) + (DurationUnit_1 == null ? "" : ", @DurationUnit_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_1.ToString(), true)) + (DurationUnit_2 == null ? "" : ", @DurationUnit_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_2.ToString(), true)) + (SortOrder_1 == null ? "" : ", @SortOrder_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1, false)) + (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true));
 
             return where;
         }
+        #endif
     }
 }

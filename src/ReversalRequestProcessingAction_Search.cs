@@ -3,8 +3,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ReversalRequestProcessingAction_Search
+    public partial class ReversalRequestProcessingAction_Search
     {
+        #if REPEAT // built in ReversalRequestProcessingAction_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -23,8 +24,11 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public bool? IsRequired_2 { get; set; }
+        #endif
     
+        #if REPEAT // built in ReversalRequestProcessingAction_Search.2.cs
         private string SysDataSP = "GetReversalRequestProcessingActions";
+        #endif
     
         public ReversalRequestProcessingAction_Search()
         {

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class ReversalRequestProcessing_Search
+    public partial class ReversalRequestProcessing_Search
 	{
         #region Model Properties
         [Display(Name = "EntryID")]

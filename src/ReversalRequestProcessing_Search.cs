@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ReversalRequestProcessing_Search
+    public partial class ReversalRequestProcessing_Search
     {
+        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ReversalRequestFK_1 { get; set; }
@@ -20,14 +21,18 @@ namespace ErpWeb.Services.Models
         public DateTime? DateCompleted_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
     
+        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
         private string SysDataSP = "GetReversalRequestProcessings";
+        #endif
     
         public ReversalRequestProcessing_Search()
         {
     
         }
     
+        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString()))
@@ -45,5 +50,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : " AND Notes LIKE '%" + Utils.valNull(Notes_1, false))
                 ;
         }
+        #endif
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Web.UI.WebControls;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Data;
 using System.ComponentModel.DataAnnotations;
 #endregion
 
@@ -13,12 +12,14 @@ namespace ErpWeb.Services.Models {
 	/// keeps its initial value unless code sets it.
 	/// </summary>
 	[Bind(Exclude = "SysDataSP")]
-	public class RewardPoint_Search {
+	public partial class RewardPoint_Search {
 		/// <summary>
 		/// The getter is private, so the name is read only inside this class when building the call
 		/// text.
 		/// </summary>
+		#if REPEAT // built in RewardPoint_Search.cs
 		public string SysDataSP { private get; set; } = Strings.OTWB("NIGFeuZfY/cat7AO1BB46Bmm");
+		#endif
 		#region "Properties"
 		/// <summary>
 		/// Because the pattern allows only digits, a negative ID such as -3 fails validation.

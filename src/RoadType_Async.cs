@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode; 
-using static ErpWeb.Services.MyCode.Tasker;
 using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Controllers;
 using System.Web;

@@ -197,87 +197,141 @@ namespace ErpWeb.Services.Models
     {
         #region Search
         private Nullable<int> _EntryID_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        #endif
 
         private Nullable<int> _EntryID_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        #endif
 
         private String _RouteFareName_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public String RouteFareName_1 { get { return _RouteFareName_1; } set { _RouteFareName_1 = value; } }
+        #endif
 
         private String _RouteFareName_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public String RouteFareName_2 { get { return _RouteFareName_2; } set { _RouteFareName_2 = value; } }
+        #endif
 
         private Nullable<int> _RouteFK_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> RouteFK_1 { get { return _RouteFK_1; } set { _RouteFK_1 = value; } }
+        #endif
 
         private Nullable<int> _RouteFK_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> RouteFK_2 { get { return _RouteFK_2; } set { _RouteFK_2 = value; } }
+        #endif
 
         private Nullable<int> _FareTypeFK_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> FareTypeFK_1 { get { return _FareTypeFK_1; } set { _FareTypeFK_1 = value; } }
+        #endif
 
         private Nullable<int> _FareTypeFK_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> FareTypeFK_2 { get { return _FareTypeFK_2; } set { _FareTypeFK_2 = value; } }
+        #endif
 
         private Nullable<int> _TicketTypeFK_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> TicketTypeFK_1 { get { return _TicketTypeFK_1; } set { _TicketTypeFK_1 = value; } }
+        #endif
 
         private Nullable<int> _TicketTypeFK_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> TicketTypeFK_2 { get { return _TicketTypeFK_2; } set { _TicketTypeFK_2 = value; } }
+        #endif
 
         private Nullable<int> _TicketTenorFK_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> TicketTenorFK_1 { get { return _TicketTenorFK_1; } set { _TicketTenorFK_1 = value; } }
+        #endif
 
         private Nullable<int> _TicketTenorFK_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> TicketTenorFK_2 { get { return _TicketTenorFK_2; } set { _TicketTenorFK_2 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountFixed_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountFixed_1 { get { return _FareAmountFixed_1; } set { _FareAmountFixed_1 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountFixed_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountFixed_2 { get { return _FareAmountFixed_2; } set { _FareAmountFixed_2 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountPerMinute_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountPerMinute_1 { get { return _FareAmountPerMinute_1; } set { _FareAmountPerMinute_1 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountPerMinute_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountPerMinute_2 { get { return _FareAmountPerMinute_2; } set { _FareAmountPerMinute_2 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountPerKilometre_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountPerKilometre_1 { get { return _FareAmountPerKilometre_1; } set { _FareAmountPerKilometre_1 = value; } }
+        #endif
 
         private Nullable<decimal> _FareAmountPerKilometre_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareAmountPerKilometre_2 { get { return _FareAmountPerKilometre_2; } set { _FareAmountPerKilometre_2 = value; } }
+        #endif
 
         private Nullable<decimal> _FareCommissionPercent_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareCommissionPercent_1 { get { return _FareCommissionPercent_1; } set { _FareCommissionPercent_1 = value; } }
+        #endif
 
         private Nullable<decimal> _FareCommissionPercent_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<decimal> FareCommissionPercent_2 { get { return _FareCommissionPercent_2; } set { _FareCommissionPercent_2 = value; } }
+        #endif
 
         private Nullable<int> _CurrencyFK_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> CurrencyFK_1 { get { return _CurrencyFK_1; } set { _CurrencyFK_1 = value; } }
+        #endif
 
         private Nullable<int> _CurrencyFK_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<int> CurrencyFK_2 { get { return _CurrencyFK_2; } set { _CurrencyFK_2 = value; } }
+        #endif
 
         private Nullable<DateTime> _DateStarted_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<DateTime> DateStarted_1 { get { return _DateStarted_1; } set { _DateStarted_1 = value; } }
+        #endif
 
         private Nullable<DateTime> _DateStarted_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<DateTime> DateStarted_2 { get { return _DateStarted_2; } set { _DateStarted_2 = value; } }
+        #endif
 
         private Nullable<DateTime> _DateStopped_1;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<DateTime> DateStopped_1 { get { return _DateStopped_1; } set { _DateStopped_1 = value; } }
+        #endif
 
         private Nullable<DateTime> _DateStopped_2;
+        #if REPEAT // built in RouteFare_Search.cs
         public Nullable<DateTime> DateStopped_2 { get { return _DateStopped_2; } set { _DateStopped_2 = value; } }
+        #endif
         #endregion
 
         #region Exec_SP
+        #if REPEAT // built in RouteFare_Search.cs
         public string Search()
         { return "EXEC " + SysDataSP + ".RouteFare_Search " + Utils.GetSessionValue(Sessions.UserEntryID, ValNullEnum.InIEntryIDError) + ", " + Utils.GetSessionValue(Sessions.SessionID, ValNullEnum.InIEntryIDError) + ((EntryID_1.HasValue) ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") + (RouteFareName_1 == null ? "" : ", " + Utils.valNull(RouteFareName_1)) + ((RouteFK_1.HasValue) ? ", " + Utils.valNull(RouteFK_1.ToString(), true) : "") + ((RouteFK_2.HasValue) ? ", " + Utils.valNull(RouteFK_2.ToString(), true) : "") + ((FareTypeFK_1.HasValue) ? ", " + Utils.valNull(FareTypeFK_1.ToString(), true) : "") + ((FareTypeFK_2.HasValue) ? ", " + Utils.valNull(FareTypeFK_2.ToString(), true) : "") + ((TicketTypeFK_1.HasValue) ? ", " + Utils.valNull(TicketTypeFK_1.ToString(), true) : "") + ((TicketTypeFK_2.HasValue) ? ", " + Utils.valNull(TicketTypeFK_2.ToString(), true) : "") + ((TicketTenorFK_1.HasValue) ? ", " + Utils.valNull(TicketTenorFK_1.ToString(), true) : "") + ((TicketTenorFK_2.HasValue) ? ", " + Utils.valNull(TicketTenorFK_2.ToString(), true) : "") + ((FareAmountFixed_1.HasValue) ? ", " + Utils.valNull(FareAmountFixed_1.ToString(), true) : "") + ((FareAmountFixed_2.HasValue) ? ", " + Utils.valNull(FareAmountFixed_2.ToString(), true) : "") + ((FareAmountPerMinute_1.HasValue) ? ", " + Utils.valNull(FareAmountPerMinute_1.ToString(), true) : "") + ((FareAmountPerMinute_2.HasValue) ? ", " + Utils.valNull(FareAmountPerMinute_2.ToString(), true) : "") + ((FareAmountPerKilometre_1.HasValue) ? ", " + Utils.valNull(FareAmountPerKilometre_1.ToString(), true) : "") + ((FareAmountPerKilometre_2.HasValue) ? ", " + Utils.valNull(FareAmountPerKilometre_2.ToString(), true) : "") + ((FareCommissionPercent_1.HasValue) ? ", " + Utils.valNull(FareCommissionPercent_1.ToString(), true) : "") + ((FareCommissionPercent_2.HasValue) ? ", " + Utils.valNull(FareCommissionPercent_2.ToString(), true) : "") + ((CurrencyFK_1.HasValue) ? ", " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + ((CurrencyFK_2.HasValue) ? ", " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + ((DateStarted_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") + ((DateStarted_2.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") + ((DateStopped_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") + ((DateStopped_2.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") + ""; }
+        #endif
         #endregion
     }
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class RouteFare_Search
+    public partial class RouteFare_Search
     {
         public RouteFare_Search()
         {

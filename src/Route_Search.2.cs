@@ -3,12 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.Controllers;
 using System.Security.Cryptography;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class Route_Search
+    public partial class Route_Search
     {
         #region Field Parameters 
 

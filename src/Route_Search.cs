@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// Route
-	public class Route_Search
+	public partial class Route_Search
 	{
+		#if REPEAT // built in Route_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public string RouteName_1 { get; set; }
 		public int? StartLocation_1 { get; set; }
@@ -23,9 +24,12 @@ namespace ErpWeb.Services.Models
 		public decimal? StartLng_2 { get; set; }
 		public decimal? EndLat_2 { get; set; }
 		public decimal? EndLng_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "dbo.spRoute";
+		#if REPEAT // built in Route_Search.2.cs
 		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		private static string QuoteProcedureName(string name)
 		{
@@ -37,6 +41,7 @@ namespace ErpWeb.Services.Models
 			return string.Join(".", parts);
 		}
 
+		#if REPEAT // built in Route_Search.2.cs
 		public string Search() {
 			return "EXEC " + QuoteProcedureName(SysDataSP) + " 'Load'" +
 			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
@@ -57,6 +62,7 @@ namespace ErpWeb.Services.Models
 			        (!EndLng_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EndLng_1.ToString(), true)) +
 			        (!EndLng_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EndLng_2.ToString(), true));
 		}
+		#endif
 	}
 
 }

@@ -6,7 +6,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {       
 	[Table("tbSalesTaxPayment", Schema = "dbo")]
-	public class SalesTaxPayment
+	public partial class SalesTaxPayment
 	{
 		[Display(Name = "Id")]      
 		[Key]

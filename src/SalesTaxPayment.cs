@@ -5,9 +5,12 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 namespace ErpWeb.Services.Models {
 	// ░░░ ░░░░░░░░░░░░░ ░░░  SalesTaxPayment  ░░░ ░░░░░░░░░░░░░ ░░░
+	#if REPEAT // built in SalesTaxPayment.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbSalesTaxPayment", Schema="dbo")]
+	#endif
 	public partial class SalesTaxPayment {			// SalesTaxPayment
 
+		#if REPEAT // built in SalesTaxPayment.2.cs
 		public int EntryID			{get; set;}
 		public int VatFilingFK			{get; set;}
 		public decimal AmountPaid			{get; set;}
@@ -21,6 +24,7 @@ namespace ErpWeb.Services.Models {
 		public bool IsDeleted			{get; set;}
 		public long SysRowVersion			{get; set;}
 		public string SysRef			{get; set;}
+		#endif
 
 /*
 ░░░ ░░░░░░░░░░░░░░░░░░░░░ Parent Table Relationship: ░░░░░░░░░░░░░░░░░░░░░ ░░░
@@ -37,6 +41,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 
 		VatFiling vatFilingVatFilingFK;
 
+		#if REPEAT // built in SalesTaxPayment.2.cs
 		[ForeignKey("VatFilingFK")]
 		[InverseProperty("SalesTaxPaymentVatFilingFKs")]
 		public virtual VatFiling VatFilingVatFilingFK {
@@ -47,6 +52,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 				return vatFilingVatFilingFK;
 			}								// GET inner
 		}
+		#endif
 
 		/////////////////////////////////////////////////////
 
@@ -58,25 +64,35 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 		
 		static string Connection = isRelease.RCS.Connection;
 
+		#if REPEAT // built in SalesTaxPayment.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
 			return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , "+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+        #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowFirst(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 0, "+ id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowLast(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 2, "+ id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowPrevious(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 3, "+ id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowNext(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 4, "+ id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /////////////////////////////////////////////////////
 
@@ -87,6 +103,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 
 		string Connection = isRelease.RCS.Connection;
 
+		#if REPEAT // built in SalesTaxPayment_Search.cs
 		public int? EntryID_1			{get; set;}
 		public int? EntryID_2			{get; set;}
 		public int? VatFilingFK_1			{get; set;}
@@ -99,10 +116,13 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 		public string PaymentRef_2			{get; set;}
 		public string ReceiptRef_1			{get; set;}
 		public string ReceiptRef_2			{get; set;}
+		#endif
 
+		#if REPEAT // built in SalesTaxPayment_Search.cs
 		public string Search() {
             return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID_1="+ Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2="+ Utils.valNull(EntryID_2.ToString(), true) + ", @VatFilingFK_1="+ Utils.valNull(VatFilingFK_1.ToString(), true) + ", @VatFilingFK_2="+ Utils.valNull(VatFilingFK_2.ToString(), true) + ", @AmountPaid_1="+ Utils.valNull(AmountPaid_1.ToString(), true) + ", @AmountPaid_2="+ Utils.valNull(AmountPaid_2.ToString(), true) + ", @PaymentDate_1="+ Utils.valNull(Utils.ToDateString(PaymentDate_1)) + ", @PaymentDate_2="+ Utils.valNull(Utils.ToDateString(PaymentDate_2)) + ", @PaymentRef_1="+ Utils.valNull(PaymentRef_1, false) + ", @ReceiptRef_1="+ Utils.valNull(ReceiptRef_1, false);
 		}
+		#endif
 
 	}													// SalesTaxPayment_Search
 

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {       
-	public class SalesTaxPayment_Search
+	public partial class SalesTaxPayment_Search
 	{
 		//Single
 		[Display(Name = "EntryID")]

@@ -2,12 +2,7 @@ using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using erp_data_api_v1.Models.DataModels;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Client;
-using static ErpWeb.Services.ErpWeb.Services;
-using ErpWeb.Services.Customized;
-using ErpWeb.Services.Lib.ServiceContext;
 
 namespace ErpWeb.Services.Models
         {

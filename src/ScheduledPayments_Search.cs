@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -6,7 +5,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	//------------------
-	public class ScheduledPayments_Search
+	public partial class ScheduledPayments_Search
 	{
 		//Searchable fields
 		//Single Value Fields

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models {
 
 		public ScheduledReport_Search() { }
 
+		#if REPEAT // built in ScheduledReport_Search.cs
 		public string Search() => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
 			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID)
 			+ (!EntryID_1.HasValue ? Sec._BlankString : Sec._ResourcesFilter_ScheduledReport_EntryID_HasValue_1 + Utils.valNull(EntryID_1.ToString(), true))
@@ -134,6 +135,7 @@ namespace ErpWeb.Services.Models {
 			+ (!LastEndDate_1.HasValue ? Sec._BlankString : Sec._ResourcesFilter_ScheduledReport_LastEndDate_HasValue_1 + Utils.valNull(Utils.ToDateString(LastEndDate_1)))
 			+ (!LastEndDate_2.HasValue ? Sec._BlankString : Sec._ResourcesFilter_ScheduledReport_LastEndDate_HasValue_2 + Utils.valNull(Utils.ToDateString(LastEndDate_2)))
 			;
+		#endif
 	}
 
 }

@@ -4,12 +4,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Web.Mvc;
-	using Common;
+	using static Common;
 	using Services;
 	using ErpWeb.Services.MyCode;
 
 	[Table("tbScheduledReportHistory", Schema="dbo")]
-	public class ScheduledReportHistory
+	public partial class ScheduledReportHistory
 	{    
 		public ScheduledReportHistory() {									
 																	}    
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		}
     } 
 		 	
-	public class ScheduledReportHistory_Search 
+	public partial class ScheduledReportHistory_Search 
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class ScheduledReport_Search
+    public partial class ScheduledReport_Search
     {
         public string SysDataSP { private get; set; } = A.OTWB.B(577185);
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

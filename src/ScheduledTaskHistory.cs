@@ -9,11 +9,10 @@ using System.Web;
 using System.Web.Mvc;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DatabaseManager;
 
 namespace ErpWeb.Services.Models {
 	[Table("tbScheduledTaskHistory", Schema = "dbo")]
-	public class ScheduledTaskHistory {
+	public partial class ScheduledTaskHistory {
 		#region Constructor
 		public ScheduledTaskHistory() {
 			}
@@ -32,7 +31,9 @@ namespace ErpWeb.Services.Models {
 		private long _SysRowVersion;
 		private string _SysRef;
 
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public static string SysDataSP { private get; set; } = "app_Data_ScheduledTaskHistory";
+		#endif
 
 		//Primary Key and Link to self
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -95,23 +96,30 @@ namespace ErpWeb.Services.Models {
 		[Display(Name = "Sys Ref")]
 		public string SysRef { get => _SysRef; set=> _SysRef=value; }
 		// To Model Members
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string _ModelName { get => "ScheduledTaskHistory"; }
 		public string _TableName { get => "tbScheduledTaskHistory"; }
 		public string _SelectSQL { get => "SELECT * FROM [dbo].[tbScheduledTaskHistory] WHERE EntryID="; }
+		#endif
 
 	
 	// ToString
+	#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 	public override string ToString() {
 		return this.ToStringUrlParameters(false).Replace("&", "<br>").Replace("=", ": ").Replace("?", "");
 		}
+	#endif
 		// ToStringJson
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string ToStringJson(bool withParents = true) {
 				return this.ToStringUrlParameters(withParents).Replace("&", "<br>").Replace("=", ": ").Replace("\"", "“").Replace("/","qslashq").Replace("\\", "qbslashq");
 			}
+		#endif
 		// ToStringUrlParameters
 		// This is used to generate urls parameters. This is useful when debugging, since
 		// this string can be used directly into the controller function from the browser
 		// It is also used when generating Foreign Key urls, which is one level up
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			string txt = "?" 
 			+ ((EntryID<1) ? "" : ("&EntryID="+EntryID.ToString()+"" ))
@@ -129,10 +137,13 @@ namespace ErpWeb.Services.Models {
 			+ ""; 
 			return txt;
 			}
+		#endif
 		// ToStringUrl
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("+", "");
 			}
+		#endif
 		private ScheduledTask _ScheduledTaskScheduledTaskFK;
 		[ForeignKey("ScheduledTaskFK")]
 		[InverseProperty("ScheduledTaskHistoryScheduledTaskFKs")]
@@ -213,9 +224,11 @@ namespace ErpWeb.Services.Models {
 
 	#region Default Seach Model
 	}
-	public class ScheduledTaskHistory_Search {
+	public partial class ScheduledTaskHistory_Search {
 		#region Constructor
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public ScheduledTaskHistory_Search() { }
+		#endif
 
 		private int? _EntryID_1;
 		private int? _ScheduledTaskFK_1;
@@ -228,7 +241,9 @@ namespace ErpWeb.Services.Models {
 		private bool? _IsCompletedOk_2;
 		private string _ErrorMessage_2;
 		#endregion
+		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string SysDataSP { private get; set; } = "app_Data_ScheduledTaskHistory";
+		#endif
 		#region Search Model
 //Primary Key, StartEntryID & EndEntryID
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -8,7 +7,7 @@ using System.Web.UI;
 using System.Net.NetworkInformation;
 namespace ErpWeb.Services.Models
 {
-    public class ScheduledTask_Search
+    public partial class ScheduledTask_Search
     {
         public ScheduledTask_Search()
         {
@@ -80,8 +79,11 @@ namespace ErpWeb.Services.Models
        public DateTime? LastEndDate_2 {get;set;}
 	    #endregion
 
+        #if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
         public String SysDataSP { private get; set; } = "Erp_ScheduledTask_Search";
+        #endif
 
+        #if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -89,6 +91,7 @@ namespace ErpWeb.Services.Models
 				" ,@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
 				(!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + EntryID_1.ToString().valNull(true))+(!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + EntryID_2.ToString().valNull(true))+(TaskName_1 is null ? "" : " ,@TaskName_1 = '" + TaskName_1.valNull())+(!FrequencyFK_1.HasValue ? "" : " ,@FrequencyFK_1 = " + FrequencyFK_1.ToString().valNull(true))+(!FrequencyFK_2.HasValue ? "" : " ,@FrequencyFK_2 = " + FrequencyFK_2.ToString().valNull(true))+(Interval_1 is null ? "" : " ,@Interval_1 = '" + Interval_1.valNull())+(Notes_1 is null ? "" : " ,@Notes_1 = '" + Notes_1.valNull())+(IsEnabled_1 is null ? "" : " ,@IsEnabled_1 = " + IsEnabled_1.ToString().valNull(true))+(IsStopOnError_1 is null ? "" : " ,@IsStopOnError_1 = " + IsStopOnError_1.ToString().valNull(true))+(!LastStartDate_1.HasValue ? "" : " ,@LastStartDate_1 = '" + LastStartDate_1.ToDateString().valNull())+(!LastStartDate_2.HasValue ? "" : " ,@LastStartDate_2 = '" + LastStartDate_2.ToDateString().valNull())+(!LastEndDate_1.HasValue ? "" : " ,@LastEndDate_1 = '" + LastEndDate_1.ToDateString().valNull())+(!LastEndDate_2.HasValue ? "" : " ,@LastEndDate_2 = '" + LastEndDate_2.ToDateString().valNull());
 }
+        #endif
 
         }
 }

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
 using System.Web.Mvc;
@@ -10,7 +9,7 @@ using System.Web.Routing;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSchoolAdmissionsAttachment", Schema = "dbo")]
-    public class SchoolAdmissionsAttachment
+    public partial class SchoolAdmissionsAttachment
     {
         public SchoolAdmissionsAttachment()
         {}

@@ -7,28 +7,37 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///  School Admissions Attachment Entity Model
     /// </summary>
+    #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
     [Table("tbSchoolAdmissionsAttachment", Schema = "dbo")]
+    #endif
     public partial class SchoolAdmissionsAttachment
     {
         private SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK_;
         private SchoolAdmissionsAttachmentType SchoolAdmissionsAttachmentTypeAttachmentType_;
         private static string _sysDataSP = ___(580896);
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         public string _ModelName => ___(580399);
         public string _TableName => ___(580452);
         public string _SelectSQL => ___(580509);
+        #endif
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(___(10112), ___(4394)).Replace(___(15062), ___(8419)).Replace(___(6461), "");
         }
+        #endif
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(___(10112), ___(4394)).Replace(___(15062), ___(8419))
                 .Replace(___(3788), ___(11900)).Replace(___(15067),___(3604)).Replace(___(15074), ___(15079));
         }
+        #endif
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ___(8419) + (EntryID < 1 ? ___(15109) : ___(15084) + EntryID.ToString() + ___(6461)) +
@@ -51,7 +60,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace(___(8419), "").Replace(___(16224), "").Replace(___(6461), "");
         }
+        #endif
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         [ForeignKey("SchoolAdmissionsFK")]
         [InverseProperty("SchoolAdmissionsAttachmentSchoolAdmissionsFKs")]
         public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK
@@ -64,7 +75,9 @@ namespace ErpWeb.Services.Models
         {
             get => AttachmentType.HasValue == false ? null : (SchoolAdmissionsAttachmentTypeAttachmentType_ ?? (SchoolAdmissionsAttachmentTypeAttachmentType_ = DTO.SchoolAdmissionsAttachmentType_X(___(580809) + AttachmentType.ToString())[0]));
         }
+        #endif
 
+        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return ___(5722) + SysDataSP + ___(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,___(1525)) + ___(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,___(1525)) + ___(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + ___(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ___(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -85,12 +98,14 @@ namespace ErpWeb.Services.Models
         {
             return ___(5722) + SysDataSP + ___(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,___(1525)) + ___(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,___(1525)) + ___(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + ___(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class SchoolAdmissionsAttachment_Search
     {
         private string _sysDataSP = ___(580896);
 
+        #if REPEAT // built in SchoolAdmissionsAttachment_Search.cs
         public int? EntryID_1{get;set;}
         public int? EntryID_2{get;set;}
         public int? SchoolAdmissionsFK_1{get;set;}
@@ -102,6 +117,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1{get;set;}
         public int? AttachmentType_1{get;set;}
         public int? AttachmentType_2{get;set;}
+        #endif
         public string Search()
         {
             return ___(5722) + SysDataSP + ___(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,___(1525)) + ___(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,___(1525)) +

@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class SchoolAdmissionsAttachment_Search
+    public partial class SchoolAdmissionsAttachment_Search
     {
         public SchoolAdmissionsAttachment_Search()
         {}
@@ -71,9 +70,11 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
         public string SysDataSP { set; private get; } = "SchoolAdmissionsAttachment_X";
+        #if REPEAT // built in SchoolAdmissionsAttachment.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" : $",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : $",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!SchoolAdmissionsFK_1.HasValue ? "" : $",@SchoolAdmissionsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SchoolAdmissionsFK_1.ToString(), true)) + (!SchoolAdmissionsFK_2.HasValue ? "" : $",@SchoolAdmissionsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(SchoolAdmissionsFK_2.ToString(), true)) + (Filename_1 == null ? "" : $",@Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) + (!FileSize_1.HasValue ? "" : $",@FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) + (!FileSize_2.HasValue ? "" : $",@FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : $",@MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : $",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + (!AttachmentType_1.HasValue ? "" : $",@AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) + (!AttachmentType_2.HasValue ? "" : $",@AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
     }
 }

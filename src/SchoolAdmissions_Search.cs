@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-public class SchoolAdmissions_Search
+public partial class SchoolAdmissions_Search
 {
 	[Display(Name = "EntryID")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -76,9 +76,11 @@ public class SchoolAdmissions_Search
 
 	public string SysDataSP { private get; set; } = "Schl_SchoolAdmissions_Search";
 
+	#if REPEAT // built in SchoolAdmissions.g.cs
 	public string Search()
 	{
 		return "exec " + SysDataSP + " @p_User_Entry=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p_Session_ID=" + Utils.GetSessionValue(Sessions.SessionID) + ((!EntryID_1.HasValue) ? "" : (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) + ((!EntryID_2.HasValue) ? "" : (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))) + ((!School_1.HasValue) ? "" : (", @School_1=" + Utils.valNull(School_1.ToString(), true))) + ((!School_2.HasValue) ? "" : (", @School_2=" + Utils.valNull(School_2.ToString(), true))) + ((!Student_1.HasValue) ? "" : (", @Student_1=" + Utils.valNull(Student_1.ToString(), true))) + ((!Student_2.HasValue) ? "" : (", @Student_2=" + Utils.valNull(Student_2.ToString(), true))) + ((!AdmissionDate_1.HasValue) ? "" : (", @AdmissionDate_1=" + Utils.valNull(Utils.ToDateString(AdmissionDate_1)))) + ((!AdmissionDate_2.HasValue) ? "" : (", @AdmissionDate_2=" + Utils.valNull(Utils.ToDateString(AdmissionDate_2)))) + ((!ActualGraduationDate_1.HasValue) ? "" : (", @ActualGraduationDate_1=" + Utils.valNull(Utils.ToDateString(ActualGraduationDate_1)))) + ((!ActualGraduationDate_2.HasValue) ? "" : (", @ActualGraduationDate_2=" + Utils.valNull(Utils.ToDateString(ActualGraduationDate_2)))) + ((!ExpectedGraduationDate_1.HasValue) ? "" : (", @ExpectedGraduationDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedGraduationDate_1)))) + ((!ExpectedGraduationDate_2.HasValue) ? "" : (", @ExpectedGraduationDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedGraduationDate_2))));
 	}
+	#endif
 }
 }

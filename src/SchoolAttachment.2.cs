@@ -1,7 +1,6 @@
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyCode.Common;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -16,7 +15,7 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     [Table("tbSchoolAttachment", Schema = "dbo")]
-    public class SchoolAttachment
+    public partial class SchoolAttachment
     {
         public SchoolAttachment() { }
 
@@ -98,6 +97,7 @@ namespace ErpWeb.Services.Models
             .Replace("[", "{")
             .Replace("&", "");
 
+        #if REPEAT // built in SchoolAttachment.cs
         public string ToStringJson(bool withParents = true) =>
             ToStringUrlParameters(withParents)
             .Replace("'", "\"")
@@ -105,7 +105,9 @@ namespace ErpWeb.Services.Models
             .Replace("\\", "\\\\")
             .Replace("&", ",")
             .Replace("null", "\"null\"");
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) => $"'" +
             $"{(EntryID < 1 ? "" : "&EntryID=" + EntryID + "&")}" +
             $"{(SchoolFK < 1 ? "" : withParents ? "&SchoolSchoolFK=[" + SchoolSchoolFK.ToStringUrlParameters(withParents) + "]" : "&SchoolFK=" + SchoolFK + "&")}" +
@@ -122,13 +124,17 @@ namespace ErpWeb.Services.Models
             $"&SysRowVersion=" + SysRowVersion + "&" +
             $"{(string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "&")}" +
             $"'";
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public string ToStringUrl() => ToStringUrlParameters()
             .Replace("&", "")
             .Replace("'", "")
             .Replace("?", "")
             ;
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
@@ -136,54 +142,67 @@ namespace ErpWeb.Services.Models
             $",@Search='{Utils.valNull(search)}'" +
             $",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
             $",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public static string RowFirst(int id, string search = "") =>
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
             $",@Search='{Utils.valNull(search)}'" +
             $",@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public static string RowLast(int id, string search = "") =>
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
             $",@Search='{Utils.valNull(search)}'" +
             $",@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public static string RowPrevious(int id, string search = "") =>
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
             $",@Search='{Utils.valNull(search)}'" +
             $",@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in SchoolAttachment.cs
         public static string RowNext(int id, string search = "") =>
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
             $",@Search='{Utils.valNull(search)}'" +
             $",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        #endif
         #endregion Methods;
 
         #region Child Properties;
         #endregion Child Properties;
 
         #region Parent Properties;
+        #if REPEAT // built in SchoolAttachment.cs
         [InverseProperty("SchoolAttachmentSchoolFKs")]
         [ForeignKey(nameof(SchoolFK))]
         public virtual School SchoolSchoolFK => SchoolFK >=1 ? _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X($"select * from vwSchools where EntryID={SchoolFK}")[0]) : null;
+        #endif
         private School _SchoolSchoolFK;
 
+        #if REPEAT // built in SchoolAttachment.cs
         [InverseProperty("SchoolAttachmentAttachmentTypes")]
         [ForeignKey(nameof(AttachmentType))]
         public virtual SchoolAttachmentType SchoolAttachmentTypeAttachmentType => AttachmentType.HasValue ? _SchoolAttachmentTypeAttachmentType ?? (_SchoolAttachmentTypeAttachmentType = DTO.SchoolAttachmentType_X($"select * from vwSchoolAttachmentTypes where EntryID={AttachmentType}")[0]) : null;
+        #endif
         private SchoolAttachmentType _SchoolAttachmentTypeAttachmentType;
 
         #endregion Parent Properties;
     }
 
-    public class SchoolAttachment_Search
+    public partial class SchoolAttachment_Search
     {
         // Matching a regular expression
         [Display(Name = "EntryID")]
@@ -247,7 +266,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = nameof(AttachmentType_1))]
         public int? AttachmentType_2 { get; set; }
 
+        #if REPEAT // built in 1234471_SchoolAttachment.search.cs
         public string SysDataSP { private get; set; } = "exec pribetia.sys_data_p ";
+        #endif
 
         public string Search()
         {

@@ -4,26 +4,31 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DTO;
 using ErpWeb.Services.MyCode;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in SchoolAttachment.2.cs
     [Table("tbSchoolAttachment", Schema = "dbo")]
+    #endif
     public partial class SchoolAttachment
     {
+        #if REPEAT // built in SchoolAttachment.2.cs
         public string _ModelName { get { return "SchoolAttachment"; } }
         public string _TableName { get { return "tbSchoolAttachment"; } }
         public string _SelectSQL { get { return @"SELECT * FROM " + _TableName + " "; } }
+        #endif
 
         #region Class to string
 
+        #if REPEAT // built in SchoolAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("new ErpWebApi.", "").Replace("ErpWebApi.", "?").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         ///     Converts this object's state to as JSON string
@@ -117,7 +122,9 @@ namespace ErpWeb.Services.Models
         ///     Stored Procedure that execute search and paging. 
         ///     Important: Not recommended to use in production, for initial development porpuses or SysAdmin only
         /// </summary>
+        #if REPEAT // built in SchoolAttachment.2.cs
         public static string SysDataSP { private get; set; } = "SchoolAttachment_Search";
+        #endif
 
         /// <summary>
         /// All rows (paginated and searched)

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbSchoolCertificateIssued", Schema = "dbo")]
-	public class SchoolCertificateIssued 
+	public partial class SchoolCertificateIssued 
 	{
         #region Model
 
@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         #region Parents
 
+        #if REPEAT // built in SchoolCertificateIssued.cs
         [ForeignKey("SchoolAdmissionsFK")]
         [InverseProperty("SchoolCertificateIssuedSchoolAdmissionsFKs")]
         public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK
@@ -86,9 +87,11 @@ namespace ErpWeb.Services.Models
                 return SchoolAdmissionsFK < 1 ? null : _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("entryId="+ SchoolAdmissionsFK.ToString())[0]);
             }
         }
+        #endif
 
 
 
+        #if REPEAT // built in SchoolCertificateIssued.cs
         [ForeignKey("CertificateTypeFK")]
         [InverseProperty("SchoolCertificateIssuedCertificateTypeFKs")]
         public virtual CertificateType CertificateTypeCertificateTypeFK
@@ -98,6 +101,7 @@ namespace ErpWeb.Services.Models
                 return CertificateTypeFK < 1 ? null : _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("entryId="+ CertificateTypeFK.ToString())[0]);
             }
         }
+        #endif
 
 
 
@@ -125,9 +129,11 @@ namespace ErpWeb.Services.Models
 
         #region Model details
 
+        #if REPEAT // built in SchoolCertificateIssued.cs
         public string _ModelName { get { return "SchoolCertificateIssued"; } }
         public string _TableName { get { return "tbSchoolCertificateIssued"; } }
         public string _SelectSQL { get { return $"select * from {_TableName}"; } }
+        #endif
 
         #endregion
 
@@ -238,7 +244,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class SchoolCertificateIssued_Search
+    public partial class SchoolCertificateIssued_Search
     {
         private string _SysDataSP = "co.pSchoolCertificateIssued_Get";
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
@@ -279,6 +285,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
+        #if REPEAT // built in SchoolCertificateIssued_Search.cs
         public string Search()
         {
             
@@ -296,6 +303,7 @@ namespace ErpWeb.Services.Models
 						 + (!DateIssued_2.HasValue ? "" : ",@dateIssued_2=" + Utils.valNull(Utils.ToDateString(DateIssued_2)))
 						;
         }
+        #endif
         #endregion
         #endregion
     }

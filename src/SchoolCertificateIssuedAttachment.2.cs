@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSchoolCertificateIssuedAttachment", Schema = "dbo")]
-    public class SchoolCertificateIssuedAttachment
+    public partial class SchoolCertificateIssuedAttachment
     {
         public SchoolCertificateIssuedAttachment() {}
         /// <summary>SysDataSP is for internal usage. Should not be used in business code.</summary>
@@ -86,12 +86,16 @@ namespace ErpWeb.Services.Models
 		public string Base64Data { get; set; }
 
 		// ReSharper disable InconsistentNaming
+        #if REPEAT // built in SchoolCertificateIssuedAttachment.cs
         public string _ModelName { get { return A.OTWB.B(582109); } }
         public string _TableName { get { return A.OTWB.B(582176); } }
+        #endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.cs
 		public String _SelectSQL { get {
 			return A.OTWB.B(582247);
 		} }
+		#endif
 		public override String ToString()
 		{
 			return ToStringUrlParameters(false).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
@@ -100,10 +104,12 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
 		}
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.cs
 		public String ToStringUrlParameters(bool withParents = false)
 		{
 			return A.OTWB.B(8419) + (this.EntryID < 1 ? A.OTWB.B(15109) : A.OTWB.B(15084) + this.EntryID.ToString() + A.OTWB.B(6461)) + (this.SchoolCertificateIssuedFK < 1 ? "" : withParents ? A.OTWB.B(582417) + this.SchoolCertificateIssuedSchoolCertificateIssuedFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607) : A.OTWB.B(582356) + this.SchoolCertificateIssuedFK.ToString() + A.OTWB.B(6461)) + (string.IsNullOrEmpty(this.Filename) ? A.OTWB.B(23574) : A.OTWB.B(23547) + this.Filename + A.OTWB.B(6461)) + (!this.FileSize.HasValue ? A.OTWB.B(23630) : A.OTWB.B(23603) + this.FileSize.ToString() + A.OTWB.B(6461)) + (string.IsNullOrEmpty(this.MimeType) ? A.OTWB.B(23686) : A.OTWB.B(23659) + this.MimeType + A.OTWB.B(6461)) + (string.IsNullOrEmpty(this.Notes) ? A.OTWB.B(15845) : A.OTWB.B(15824) + this.Notes + A.OTWB.B(6461)) + (!this.AttachmentType.HasValue ? "" : withParents ? A.OTWB.B(23754) + this.SchoolCertificateIssuedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + A.OTWB.B(3607) : A.OTWB.B(23715) + this.AttachmentType.ToString() + A.OTWB.B(6461)) + (!this.CreatedBy.HasValue ? A.OTWB.B(15897) : A.OTWB.B(15868) + this.CreatedBy.ToString() + A.OTWB.B(6461)) + (!this.CreatedOn.HasValue ? A.OTWB.B(15957) : A.OTWB.B(15928) + this.CreatedOn.ToString() + A.OTWB.B(6461)) + (!this.UpdatedBy.HasValue ? A.OTWB.B(16017) : A.OTWB.B(15988) + this.UpdatedBy.ToString() + A.OTWB.B(6461)) + (!this.UpdatedOn.HasValue ? A.OTWB.B(16077) : A.OTWB.B(16048) + this.UpdatedOn.ToString() + A.OTWB.B(6461)) + A.OTWB.B(16108) + this.IsDeleted.ToString() + A.OTWB.B(16137) + this.SysRowVersion.ToString() + A.OTWB.B(6461) + (string.IsNullOrEmpty(this.SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + this.SysRef + A.OTWB.B(6461)) + A.OTWB.B(16224);
 		}
+		#endif
     
     
 		public String ToStringUrl()
@@ -172,7 +178,7 @@ namespace ErpWeb.Services.Models
 				
     } // SchoolCertificateIssuedAttachment
 
-	public class SchoolCertificateIssuedAttachment_Search
+	public partial class SchoolCertificateIssuedAttachment_Search
 	{
 		
 		
@@ -182,7 +188,7 @@ namespace ErpWeb.Services.Models
 		
 		
 		[Display(Name = "EntryID")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public Int32? EntryID_2 { get; set; }
 		
@@ -193,7 +199,7 @@ namespace ErpWeb.Services.Models
 		
 		
 		[Display(Name = "SchoolCertificateIssuedFK")]
-		[GenericCompare(CompareToPropertyName = "SchoolCertificateIssuedFK_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "SchoolCertificateIssuedFK_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public Int32? SchoolCertificateIssuedFK_2 { get; set; }
 		
@@ -214,7 +220,7 @@ namespace ErpWeb.Services.Models
 		
 		
 		[Display(Name = "FileSize")]
-		[GenericCompare(CompareToPropertyName = "FileSize_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "FileSize_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public Int32? FileSize_2 { get; set; }
 		
@@ -247,16 +253,18 @@ namespace ErpWeb.Services.Models
 		
 		
 		[Display(Name = "AttachmentType")]
-		[GenericCompare(CompareToPropertyName = "AttachmentType_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "AttachmentType_1",ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public Int32? AttachmentType_2 { get; set; }
 		/// <summary>
 		/// For internal usage
 		/// </summary>
 		public string SysDataSP { private get; set; } = A.OTWB.B(582704);
+		#if REPEAT // built in SchoolCertificateIssuedAttachment_Search.cs
 		public  string Search()
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525)) + (EntryID_1 == null ? "" : A.OTWB.B(16669) + MyCode.Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : A.OTWB.B(16700) + MyCode.Utils.valNull(EntryID_2.ToString(),true)) + (SchoolCertificateIssuedFK_1 == null ? "" : A.OTWB.B(582783) + MyCode.Utils.valNull(SchoolCertificateIssuedFK_1.ToString(),true)) + (SchoolCertificateIssuedFK_2 == null ? "" : A.OTWB.B(582850) + MyCode.Utils.valNull(SchoolCertificateIssuedFK_2.ToString(),true)) + (Filename_1 == null ? "" : A.OTWB.B(24225) + MyCode.Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : A.OTWB.B(24258) + MyCode.Utils.valNull(FileSize_1.ToString(),true)) + (FileSize_2 == null ? "" : A.OTWB.B(24291) + MyCode.Utils.valNull(FileSize_2.ToString(),true)) + (MimeType_1 == null ? "" : A.OTWB.B(24324) + MyCode.Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : A.OTWB.B(17503) + MyCode.Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : A.OTWB.B(24357) + MyCode.Utils.valNull(AttachmentType_1.ToString(),true)) + (AttachmentType_2 == null ? "" : A.OTWB.B(24402) + MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
 		}		
+		#endif
 	} // SchoolCertificateIssuedAttachment_Search
 }

@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
 /// table     : tbSchoolCertificateIssuedAttachment
 /// Primary Key : EntryID
 /// </summary>
+	#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 	[Table("tbSchoolCertificateIssuedAttachment", Schema="dbo")]
+	#endif
 	public partial class SchoolCertificateIssuedAttachment
 	{
 		public string _ModelName
@@ -35,15 +37,19 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("100.001", ":").Replace("123.001", "$").Replace("\"null\"", ""); //Because of auto=decimal notation, use $
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("100.001", ":").Replace("123.001", "$").Replace("123.003", "\"").Replace("123.002", "\\n").Replace("\"null\"", "null"); //Because of auto=decimal notation, use $
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -64,10 +70,12 @@ namespace ErpWeb.Services.Models
 				"}";
 		}
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\",", "");
 		}
+		#endif
 
 
 		// PK
@@ -110,6 +118,7 @@ namespace ErpWeb.Services.Models
 
 		#region - many to one - SchoolCertificateIssuedSchoolCertificateIssuedFK
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		SchoolCertificateIssued _SchoolCertificateIssuedSchoolCertificateIssuedFK;
 		[ForeignKey("SchoolCertificateIssuedFK")]
 		[InverseProperty("SchoolCertificateIssuedAttachmentSchoolCertificateIssuedFKs")]
@@ -122,11 +131,13 @@ namespace ErpWeb.Services.Models
 
 			}
 		}
+		#endif
 
 		#endregion
 
 		#region - many to one - SchoolCertificateIssuedAttachmentTypes568up
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		SchoolCertificateIssuedAttachmentType _SchoolCertificateIssuedAttachmentTypeAttachmentType;
 		[InverseProperty("SchoolCertificateIssuedAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
@@ -139,6 +150,7 @@ namespace ErpWeb.Services.Models
 
 			}
 		}
+		#endif
 
 		#endregion
 		#region - statics -
@@ -147,30 +159,40 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'FIRST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'LAST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'PREVIOUS', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'NEXT', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);;
 		}
+		#endif
 
 	}	
 }

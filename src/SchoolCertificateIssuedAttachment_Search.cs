@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class SchoolCertificateIssuedAttachment_Search
     {
+        #if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SchoolCertificateIssuedFK_1 { get; set; }
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
         public String Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         private String _OrderBy = "SchoolCertificateIssuedAttachmentByDEC";
         public SchoolCertificateIssuedAttachment_Search() { }
         public String Search()

@@ -27,7 +27,9 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? _DateIssued_2; // for range
 
+		#if REPEAT // built in SchoolCertificateIssued.2.cs
 		private string _SysDataSP = "SchoolCertificateIssued";
+		#endif
 
 		
 		public SchoolCertificateIssued_Search()

@@ -1,4 +1,3 @@
-using Common;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -14,11 +13,13 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbSchoolCourseCurricula", Schema = "dbo")]
-	public class SchoolCourseCurricula
+	public partial class SchoolCourseCurricula
 	{
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public SchoolCourseCurricula()
 		{
 		}
+		#endif
 
 		[Display(Name = "Id")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -136,6 +137,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; } //private vs public does not matter
 		}
 
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			string values = "EXEC " + SysDataSP + " {\"UserID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -145,7 +147,9 @@ namespace ErpWeb.Services.Models
 				+ "\",\"pageSize\":\"" + pageSize.ToString(CultureInfo.InvariantCulture);
 			return values;
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public static String RowFirst(int id, string search = "")
 		{
 			string values = "EXEC " + SysDataSP + " {\"UserID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -154,7 +158,9 @@ namespace ErpWeb.Services.Models
 				+ "\",\"GoToFirst\":\"" + id.ToString(CultureInfo.InvariantCulture);
 			return values;
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public static String RowLast(int id, string search = "")
 		{
 			string values = "EXEC " + SysDataSP + " {\"UserID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -163,7 +169,9 @@ namespace ErpWeb.Services.Models
 				+ "\",\"GoToLast\":\"" + id.ToString(CultureInfo.InvariantCulture);
 			return values;
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public static String RowPrevious(int id, string search = "")
 		{
 			string values = "EXEC " + SysDataSP + " {\"UserID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -172,7 +180,9 @@ namespace ErpWeb.Services.Models
 				+ "\",\"GoToPrevious\":\"" + id.ToString(CultureInfo.InvariantCulture);
 			return values;
 		}
+		#endif
 
+		#if REPEAT // built in SchoolCourseCurricula.cs
 		public static String RowNext(int id, string search = "")
 		{
 			string values = "EXEC " + SysDataSP + " {\"UserID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -181,6 +191,7 @@ namespace ErpWeb.Services.Models
 				+ "\",\"GoToNext\":\"" + id.ToString(CultureInfo.InvariantCulture);
 			return values;
 		}
+		#endif
 
 	}
 }

@@ -19,7 +19,9 @@ namespace ErpWeb.Services.Models
 {
     // SchoolCourseCurricula
 
+    #if REPEAT // built in SchoolCourseCurricula.2.cs
     [Table("tbSchoolCourseCurricula", Schema = "dbo")]
+    #endif
     public partial class SchoolCourseCurricula
     {
         public SchoolCourseCurricula()
@@ -27,21 +29,31 @@ namespace ErpWeb.Services.Models
             
         }
         
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         static string _SysDataSP = "efm.SysData_tbSchoolCourseCurricula";
+        #endif
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         
         #region Model
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string _ModelName { get { return "SchoolCourseCurricula"; } }
+        #endif
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string _TableName { get { return "tbSchoolCourseCurricula"; } }
+        #endif
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string _SelectSQL { get { return "SELECT * FROM [tbSchoolCourseCurricula]"; } }
+        #endif
 
         #region Variables
 
@@ -51,6 +63,7 @@ namespace ErpWeb.Services.Models
         
         #region ParentFKs
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         [ForeignKey("SchoolCourseFK")]
         [InverseProperty("SchoolCourseCurriculaSchoolCourseFKs")]
         public virtual SchoolCourse SchoolCourseSchoolCourseFK
@@ -62,30 +75,39 @@ namespace ErpWeb.Services.Models
                     : this._SchoolCourseSchoolCourseFK ?? (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("EntryID=" + this.SchoolCourseFK)[0]);
             }
         }
+        #endif
         
         #endregion
 
         #region Strings
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&","\n").Replace("'","").Replace("=","");
         }
+        #endif
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("&","\n").Replace("'","").Replace("\n",",").Replace(" : ",":").Replace(" ,",",");
         }
+        #endif
 
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + (EntryID < 1 ? "EntryID=&" : "EntryID="+EntryID+"&") + (SchoolCourseFK    < 1 ? ""     : withParents ? "SchoolCourseSchoolCourseFK="+SchoolCourseSchoolCourseFK.ToStringUrlParameters(withParents)+"&" : "SchoolCourseFK="+SchoolCourseFK+"&") + (String.IsNullOrEmpty(Subject)      ? "Subject=&"      : "Subject='"+Subject+"'&") + (CreatedBy         == null ? "CreatedBy=&"   : "CreatedBy="+CreatedBy+"&") + (CreatedOn        == null ? "CreatedOn=&"   : "CreatedOn="+CreatedOn+"&") + (UpdatedBy         == null ? "UpdatedBy=&"   : "UpdatedBy="+UpdatedBy+"&") + (UpdatedOn        == null ? "UpdatedOn=&"   : "UpdatedOn="+UpdatedOn+"&") + "IsDeleted="+IsDeleted+"&" + "SysRowVersion="+SysRowVersion+"&" + (String.IsNullOrEmpty(SysRef)         ? "SysRef=&"         : "SysRef='"+SysRef+"'&") + "";
         }
+        #endif
         
+        #if REPEAT // built in SchoolCourseCurricula.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&","").Replace("'","");
         }
+        #endif
         
         #endregion
         #endregion
@@ -167,6 +189,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in SchoolCourseCurricula_Search.cs
         public string Search(){
             return "EXEC " + this.SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -178,5 +201,6 @@ namespace ErpWeb.Services.Models
                 + (this.Subject_1 == null ? "" : ", @Subject = " + Utils.valNull(this.Subject_1))
                 + "";
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class
+    public partial class
         SchoolCourseCurricula_Search
     {
         string sysDataSP = "uspSchoolCourseCurricula";
@@ -35,11 +35,13 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Subject")]
         public string Subject_2 { get; set; }
 
+        #if REPEAT // built in SchoolCourseCurricula.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

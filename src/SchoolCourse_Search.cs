@@ -1,8 +1,5 @@
-using ErpWeb.Data.Helpers;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Data.Models;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

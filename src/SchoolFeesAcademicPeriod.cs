@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
             set => _SysDataSP = value;
         }
 
+        #if REPEAT // built in SchoolFeesAcademicPeriod_Search.cs
         public string Search() => "EXEC " + SysDataSP + " @XSQLFilter=1"
                                                     + " ,@XUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
                                                     + " ,@XSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -223,5 +224,6 @@ namespace ErpWeb.Services.Models
                                                     + (!DateStopped_1.HasValue ? "" : " ,@XDateStopped_1='" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
                                                     + (!DateStopped_2.HasValue ? "" : " ,@XDateStopped_2='" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
                                                     + "";
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     //------
     //Search
     //------
-    public class SchoolFeesAcademicPeriod_Search
+    public partial class SchoolFeesAcademicPeriod_Search
     {
         public SchoolFeesAcademicPeriod_Search()
         {
@@ -106,7 +105,9 @@ namespace ErpWeb.Services.Models
         //------
         //Search
         //------
+        #if REPEAT // built in SchoolFeesAcademicPeriod.cs
         public string SysDataSP { private get; set; } = "ErpGlobal.dbo.SchoolFeesAcademicPeriods_Search";
+        #endif
         /// <summary>
         /// Returns the text of a stored-procedure call, and nothing is executed here. SysDataSP can
         /// be reassigned from outside, but only this method reads it, so a new value changes which

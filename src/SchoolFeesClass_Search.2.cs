@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,10 +6,12 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-    public class SchoolFeesClass_Search
+    public partial class SchoolFeesClass_Search
     {
 
+        #if REPEAT // built in SchoolFeesClass_Search.cs
         public SchoolFeesClass_Search() { }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// stored procedure is named; only server code can set it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class SchoolFeesCourse_Search
+    public partial class SchoolFeesCourse_Search
     {
         /// <summary>
         /// Properties ending in _1 hold the start of a range, and the matching _2 property holds

@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class SchoolFeesCourse_Search
+    public partial class SchoolFeesCourse_Search
     {
+        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? SchoolCourseFK_1 { get; set; }
         public int? BillItemFK_1 { get; set; }
@@ -23,9 +24,13 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_2 { get; set; }
         public bool? OncePerYear_2 { get; set; }
         public bool? OncePerAcademicPeriod_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
         public string SysDataSP { private get; set; } = "BSysData";
+        #endif
         
+        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
         public string Search() =>
             "SchoolFeesCourse_SearchFirstRow " + SysDataSP + @",
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
@@ -58,5 +63,6 @@ namespace ErpWeb.Services.Models
             @OncePerYear_1 = '" + Utils.valNull(OncePerYear_1.ToString(), true)) +
           (!OncePerAcademicPeriod_1.HasValue ? "" : @"',
             @OncePerAcademicPeriod_1 = '" + Utils.valNull(OncePerAcademicPeriod_1.ToString(), true));
+        #endif
     }
 }

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public  class SchoolFeesMain_Search
+	public  partial class SchoolFeesMain_Search
 	{
 		
 		
@@ -108,11 +108,13 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in ModelSchoolFeesMain.cs
 		public string Search()
 		{
 			
 			return "SchoolFeesMain_SP  @cmd= 'search' " + SysDataSP +" ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +" ,@SessionID= " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1==null?"" : " ,@EntryID_1= " +Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2==null?"" : " ,@EntryID_2= " +Utils.valNull(EntryID_2.ToString(), true)) + (SchoolFK_1==null?"" : " ,@SchoolFK_1= " +Utils.valNull(SchoolFK_1.ToString(), true)) + (SchoolFK_2==null?"" : " ,@SchoolFK_2= " +Utils.valNull(SchoolFK_2.ToString(), true)) + (BillItemFK_1==null?"" : " ,@BillItemFK_1= " +Utils.valNull(BillItemFK_1.ToString(), true)) + (BillItemFK_2==null?"" : " ,@BillItemFK_2= " +Utils.valNull(BillItemFK_2.ToString(), true)) + (Amount_1==null?"" : " ,@Amount_1= " +Utils.valNull(Amount_1.ToString(), true)) + (Amount_2==null?"" : " ,@Amount_2= " +Utils.valNull(Amount_2.ToString(), true)) + (DateStarted_1==null?"" : " ,@DateStarted_1= " +Utils.valNull(Utils.ToDateString(DateStarted_1))) + (DateStarted_2==null?"" : " ,@DateStarted_2= " +Utils.valNull(Utils.ToDateString(DateStarted_2))) + (DateStopped_1==null?"" : " ,@DateStopped_1= " +Utils.valNull(Utils.ToDateString(DateStopped_1))) + (DateStopped_2==null?"" : " ,@DateStopped_2= " +Utils.valNull(Utils.ToDateString(DateStopped_2))) + (OncePerAdmission_1==null?"" : " ,@OncePerAdmission_1= " +Utils.valNull(OncePerAdmission_1.ToString(), true)) + (OncePerYear_1==null?"" : " ,@OncePerYear_1= " +Utils.valNull(OncePerYear_1.ToString(), true)) + (OncePerAcademicPeriod_1==null?"" : " ,@OncePerAcademicPeriod_1= " +Utils.valNull(OncePerAcademicPeriod_1.ToString(), true));
 			
 		}
+		#endif
 	}
 }

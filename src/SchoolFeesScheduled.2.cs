@@ -10,13 +10,15 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
     [Table("tbSchoolFeesScheduled", Schema = "dbo")]
-    public class SchoolFeesScheduled
+    public partial class SchoolFeesScheduled
     {
         private StudentRegistration studentRegistrationStudentFK;
         private InvoiceItem invoiceItemBillItemFK;
 
         #region Default Constructor
+        #if REPEAT // built in SchoolFeesScheduled.cs
         public SchoolFeesScheduled() { }
+        #endif
         #endregion
 
         #region Properties
@@ -234,7 +236,7 @@ namespace ErpWeb.Services.Models
         #endregion
   }
 
-    public class SchoolFeesScheduled_Search
+    public partial class SchoolFeesScheduled_Search
     {
         public string SysDataSP { set; private get; } = "spSysDataSP";
         #region Search
@@ -290,6 +292,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region DatabaseStaticFunctions
          
+        #if REPEAT // built in SchoolFeesScheduled.cs
         public string Search()
         {
             // Sqls
@@ -310,6 +313,7 @@ namespace ErpWeb.Services.Models
                             (!this.DateDue_2.HasValue ? "" : ", @DateDue_2=" + Utils.valNull(Utils.ToDateString(this.DateDue_2))) +
                             "";
         }
+        #endif
         #endregion
     }
 }

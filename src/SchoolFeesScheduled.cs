@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.MyAttributes;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -11,7 +10,9 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     ///<summary>Item charged to a student regularly in addition to regular term fees e.g. busing, lunches etc.</summary>
+    #if REPEAT // built in SchoolFeesScheduled.2.cs
     [Table("tbSchoolFeesScheduled", Schema = "dbo")]
+    #endif
     public partial class SchoolFeesScheduled
     {
         #region Constructor
@@ -51,25 +52,36 @@ namespace ErpWeb.Services.Models
         private StudentRegistration _StudentRegistrationStudentFK;
         private InvoiceItem _InvoiceItemBillItemFK;
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string _ModelName { get { return "SchoolFeesScheduled"; } }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string _TableName { get { return "tbSchoolFeesScheduled"; } }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string _SelectSQL { get { return "SELECT * FROM vw_tbSchoolFeesScheduled"; } }
+        #endif
         #endregion
 
         #region ToString
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&quot;", "'").Replace("__CRLF__", "\n").Replace("=&", "");
         }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&quot;", "'").Replace("__CRLF__", "\n").Replace("=&", "=").Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
         }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -86,16 +98,20 @@ namespace ErpWeb.Services.Models
             + "&SysRowVersion=" + SysRowVersion + ""
             + "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "{null}" : "" + SysRef + "") + "";
         }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("&quot;", "").Replace("=&", "");
         }
+        #endif
 
         #endregion
 
         #region Methods
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         [ForeignKey("StudentFK")]
         [InverseProperty("SchoolFeesScheduledStudentFKs")]
         public virtual StudentRegistration StudentRegistrationStudentFK
@@ -107,7 +123,9 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         [ForeignKey("BillItemFK")]
         [InverseProperty("SchoolFeesScheduledBillItemFKs")]
         public virtual InvoiceItem InvoiceItemBillItemFK
@@ -119,14 +137,18 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #endif
 
         #endregion
 
         #region Web API QUERIES
         //Data Stored Procedure
         private static string _SysDataSP = "st_tbSchoolFeesScheduledData";
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public static string SysDataSP { private get { return SchoolFeesScheduled._SysDataSP; } set { SchoolFeesScheduled._SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=0" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -147,6 +169,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=4" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 
@@ -176,7 +199,9 @@ namespace ErpWeb.Services.Models
         private DateTime? _DateDue_2;
 
         private string _SysDataSP = "st_tbSchoolFeesScheduledData";
+        #if REPEAT // built in SchoolFeesScheduled.2.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
+        #endif
         #endregion
 
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Each searchable column has a _1 property for the start and a _2 property for the end of its
     /// range. Search turns the set values into one stored-procedure call.
     /// </summary>
-    public class SchoolFeesYear_Search
+    public partial class SchoolFeesYear_Search
      {
         public SchoolFeesYear_Search()
         {
@@ -219,6 +218,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the EXEC text, not the results, so the caller has to run it.
         /// </summary>
+        #if REPEAT // built in SchoolFeesYear_Search.cs
         public string Search()
         {
 
@@ -243,6 +243,7 @@ namespace ErpWeb.Services.Models
                                 (OncePerYear_1 == null ? "": ", @SchoolFeesYear_OncePerYear_start = " + Utils.valNull(OncePerYear_1.ToString(), true)) +
                                 (OncePerAcademicPeriod_1 == null ? "": ", @SchoolFeesYear_OncePerAcademicPeriod_start = " + Utils.valNull(OncePerAcademicPeriod_1.ToString(), true));
         }
+        #endif
 
         /// <summary>
         /// Quotes each part of a name that may include a schema. For example,

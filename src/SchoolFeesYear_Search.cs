@@ -33,10 +33,12 @@ namespace ErpWeb.Services.Models
         }
         //---------------------------------------------------------------//
         private string sysDataSP = "SYS_DataTSQL_ERP";
+        #if REPEAT // built in SchoolFeesYear_Search.2.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
     }
 }

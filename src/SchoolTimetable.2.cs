@@ -17,13 +17,12 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
     using ErpWeb.Services.MyCode;
 
-    using Common;
+    using static Common;
     using ErpWeb.Services.Controllers;
-    using ErpWeb.Services.DAL;
     
 	#region Model
     [Table("tbSchoolTimetable", Schema="dbo")]
-    public class SchoolTimetable 
+    public partial class SchoolTimetable 
     {
         #region Field Declarations
         int _entryid;
@@ -215,9 +214,11 @@ namespace ErpWeb.Services.Models
 
         #region Parents
 
+        #if REPEAT // built in SchoolTimetable.cs
         [InverseProperty("SchoolTimetableCourseVenueFKs")]
         [ForeignKey("CourseVenueFK")]
 		public virtual CourseVenue CourseVenueCourseVenueFK { get { return CourseVenueFK < 1 ? null : CourseVenueCourseVenueFK_backing ?? (CourseVenueCourseVenueFK_backing = DTO.CourseVenue_X(A.B(358665) + CourseVenueFK.ToString())[0]); } }
+        #endif
 
         #endregion
 

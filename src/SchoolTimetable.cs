@@ -1,6 +1,3 @@
-using ErpWeb.Classes;
-using ErpWeb.Controllers;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -18,19 +15,26 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Class that represents the table dbo.tbSchoolTimetable
 	/// </summary>
+	#if REPEAT // built in SchoolTimetable.2.cs
 	[Table("tbSchoolTimetable", Schema = "dbo")]
+	#endif
 	public partial class SchoolTimetable
 	{
 		// Primitives
 
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public SchoolTimetable() { }
+		#endif
 
 		private static string _SysDataSP = "SELECT";
 
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public string _ModelName => "SchoolTimetable"; // Model Name
 		public string _TableName => "tbSchoolTimetable"; // Table Name
 		public string _SelectSQL => "SELECT * FROM dbo.tbSchoolTimetable"; // Select Statement
+		#endif
 
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public override string ToString() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace("&", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace(".AspNetUsers", "").Replace("string", "String").Replace("System.", "");
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
@@ -46,6 +50,7 @@ namespace ErpWeb.Services.Models
 			"IsDeleted=" + IsDeleted.ToString() + "&" +
 			"SysRowVersion=" + SysRowVersion.ToString() + "&" + (String.IsNullOrEmpty(SysRef) ? "SysRef=" : $"SysRef={SysRef}" + "&") + "?";
 		public string ToStringUrl() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("?", "").Replace("&", "");
+		#endif
 
 		#region Relationships
 
@@ -71,9 +76,11 @@ namespace ErpWeb.Services.Models
 		/// Return the ClassTimetableSchoolTimetableFKs
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public virtual async Task<ICollection<ClassTimetable>> ClassTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbClassTimetable] dbo.tbClassTimetable as [ClassTimetable] on [ClassTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
 			await DTO.ClassTimetable_X("Select * FROM dbo.tbClassTimetable Where SchoolTimetableFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
+		#endif
 
 		#endregion
 
@@ -83,9 +90,11 @@ namespace ErpWeb.Services.Models
 		/// Return the CourseTimetableSchoolTimetableFKs
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public virtual async Task<ICollection<CourseTimetable>> CourseTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbCourseTimetable] dbo.tbCourseTimetable as [CourseTimetable] on [CourseTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
 			await DTO.CourseTimetable_X("Select * FROM dbo.tbCourseTimetable Where SchoolTimetableFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
+		#endif
 
 		#endregion
 
@@ -93,13 +102,17 @@ namespace ErpWeb.Services.Models
 
 		#region SPs
 
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
+		#if REPEAT // built in SchoolTimetable.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @Action='All', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @Action='First', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @Action='Last', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @Action='Previous', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @Action='Next', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
+		#endif
 
 		#endregion
 	}
@@ -117,6 +130,7 @@ namespace ErpWeb.Services.Models
 
 		// Fields
 
+		#if REPEAT // built in SchoolTimetable_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CourseVenueFK_1 { get; set; }
@@ -126,6 +140,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
 		public bool? IsExamTimetable_1 { get; set; }
+		#endif
 
 		// SPs
 
@@ -135,6 +150,8 @@ namespace ErpWeb.Services.Models
 		/// Query to select all data from the table based on the criteria defined by the <T>Class</T>
 		/// </summary>
 		/// <returns>SQL executable query as <see cref="string"/>.</returns>
+		#if REPEAT // built in SchoolTimetable_Search.cs
 		public string Search() => $"EXEC {SysDataSP} @Action='Search', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}" + (EntryID_1.HasValue ? $", @Parameter3={Utils.valNull(EntryID_1.ToString(), true)}" : "") + (EntryID_2.HasValue ? $", @Parameter4={Utils.valNull(EntryID_2.ToString(), true)}" : "") + (CourseVenueFK_1.HasValue ? $", @Parameter5={Utils.valNull(CourseVenueFK_1.ToString(), true)}" : "") + (CourseVenueFK_2.HasValue ? $", @Parameter6={Utils.valNull(CourseVenueFK_2.ToString(), true)}" : "") + (StartDate_1.HasValue ? $", @Parameter7={Utils.valNull(Utils.ToDateString(StartDate_1))}" : "") + (StartDate_2.HasValue ? $", @Parameter8={Utils.valNull(Utils.ToDateString(StartDate_2))}" : "") + (EndDate_1.HasValue ? $", @Parameter9={Utils.valNull(Utils.ToDateString(EndDate_1))}" : "") + (EndDate_2.HasValue ? $", @Parameter10={Utils.valNull(Utils.ToDateString(EndDate_2))}" : "") + (IsExamTimetable_1.HasValue ? $", @Parameter11={Utils.valNull(IsExamTimetable_1.ToString(), true)}" : "");
+		#endif
 	}
 }

@@ -13,7 +13,6 @@ namespace ErpWeb.Services.Models
     using global::System.Web.Mvc;
     using global::System.Web.Security;
     using global::System.Web.UI;
-    using global::System.Web.UI.DataVisualization.Charting;
     using global::System.Web.UI.HtmlControls;
     using global::System.Web.UI.WebControls;
     using global::System.Web.UI.WebControls.WebParts;
@@ -21,9 +20,9 @@ namespace ErpWeb.Services.Models
     using A = global::A.OTWB;
     using ErpWeb.Services.Controllers;
     using ErpWeb.Services.MyCode;
-    using Common;
+    using static Common;
 
-    public class SchoolTimetable_Search
+    public partial class SchoolTimetable_Search
     {
         #region Properties
         [Display(Name = "EntryID")]
@@ -73,7 +72,9 @@ namespace ErpWeb.Services.Models
 		public bool? IsExamTimetable_2 { get; set; }
         #endregion
 
+        #if REPEAT // built in SchoolTimetable.cs
         public string SysDataSP { private get; set; } = A.B(1314978); // this is to define and cascade the SP to use in the fetch queries
+        #endif
 
         public string Search()
         {

@@ -11,15 +11,17 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSchoolYear", Schema = "dbo")]
-    public class SchoolYear
+    public partial class SchoolYear
     {
         private School School_;
 
         private SchoolYear SchoolYear_;
 
+        #if REPEAT // built in SchoolYear.cs
         public SchoolYear()
         {
         }
+        #endif
 
         #region Properties 
 
@@ -217,6 +219,7 @@ namespace ErpWeb.Services.Models
 
         #region syn foreign keys
 
+        #if REPEAT // built in SchoolYear.cs
         [ForeignKey("SchoolFK")]
         [InverseProperty("SchoolYearSchoolFKs")]
         public virtual School SchoolSchoolFK
@@ -227,7 +230,9 @@ namespace ErpWeb.Services.Models
                 return School_ ?? (School_ = DTO.School_X("WHERE Extent1.EntryID = " + SchoolFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in SchoolYear.cs
         [InverseProperty("SchoolYearParentFKs")]
         [ForeignKey("ParentFK")]
         public virtual SchoolYear SchoolYearParentFK
@@ -238,6 +243,7 @@ namespace ErpWeb.Services.Models
                 return SchoolYear_ ?? (SchoolYear_ = DTO.SchoolYear_X("WHERE Extent1.EntryID = " + ParentFK.ToString())[0]);
             }
         }
+        #endif
 
         #endregion syn foreign keys
 
@@ -256,6 +262,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in SchoolYear.cs
         public static string ALL(String search = "",
                                 int pageNo = 1,
                                 int pageSize = 25)
@@ -267,7 +274,9 @@ namespace ErpWeb.Services.Models
                          + "@PageNo = " + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                          + "@PageSize = " + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SchoolYear.cs
         public static string RowFirst(Int32 id, String search = "")
         {
             return "exec " + SysDataSP + " @action = 'RowFirst',"
@@ -276,7 +285,9 @@ namespace ErpWeb.Services.Models
                          + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SchoolYear.cs
         public static string RowLast(Int32 id, String search = "")
         {
             return "exec " + SysDataSP + " @action = 'RowLast',"
@@ -285,7 +296,9 @@ namespace ErpWeb.Services.Models
                          + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SchoolYear.cs
         public static string RowPrevious(Int32 id, String search = "")
         {
             return "exec " + SysDataSP + " @action = 'RowPrevious',"
@@ -294,7 +307,9 @@ namespace ErpWeb.Services.Models
                          + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SchoolYear.cs
         public static string RowNext(Int32 id, String search = "")
         {
             return "exec " + SysDataSP + " @action = 'RowNext',"
@@ -303,6 +318,7 @@ namespace ErpWeb.Services.Models
                          + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion http api
 

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-	public class SchoolYear_Search
+	public partial class SchoolYear_Search
 	{
 
         /*
@@ -142,7 +142,9 @@ namespace ErpWeb.Services.Models
         [DataType(DataType.Currency)]
         [GenericCompare(CompareToPropertyName = "ApplicationFee_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public  decimal? ApplicationFee_2 { get; set; }
+        #if REPEAT // built in SchoolYear_Search.cs
         public string SysDataSP { private get; set; } = "Talnevio_SchoolYear";
+        #endif
 
         public string Search()
         {

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class SchoolYear_Search
+    public partial class SchoolYear_Search
     {
         public SchoolYear_Search()
         {
@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in SchoolYear_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string SchoolYearName_1 { get; set; }
@@ -36,7 +37,9 @@ namespace ErpWeb.Services.Models
         public decimal? GraduationFee_2 { get; set; }
         public decimal? ApplicationFee_1 { get; set; }
         public decimal? ApplicationFee_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in SchoolYear_Search.2.cs
         public string Search()
         {
             return @"Exec " + SysDataSP
@@ -66,5 +69,6 @@ namespace ErpWeb.Services.Models
                 + (ApplicationFee_2 == null ? "" : ",ApplicationFee2=" + MyCode.Utils.valNull(ApplicationFee_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -42,26 +42,33 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in PlotOwnershipChange.cs
 	[Table("tbPlotOwnershipChange", Schema = "dbo")]
-	public class PlotOwnershipChange
+	#endif
+	public partial class PlotOwnershipChange
 	{
 		#region Model Initialization and Sys Attributes
+		#if REPEAT // built in PlotOwnershipChange.cs
 		public string _ModelName { get { return "PlotOwnershipChange"; } }
 		public string _TableName { get { return "tbPlotOwnershipChange"; } }
 		public string _SelectSQL { get { return "spSys_01Sys_DataForClients 0,1,1,'tbPlotOwnershipChange','',''"; } }
 		public static string SysDataSP { private get; set; } = ErpWeb.Services.DAL.DAL.Name_SP_Get;
+		#endif
 
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "%3F").Replace("&", "%26").Replace("=", "");
 		}
 
+		#if REPEAT // built in PlotOwnershipChange.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "%3F").Replace("&", "%26")
 				.Replace("{", @"\u007B").Replace("}", @"\u007D").Replace("\r", "");
 		}
+		#endif
 
+		#if REPEAT // built in PlotOwnershipChange.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -88,6 +95,7 @@ namespace ErpWeb.Services.Models
 		+ (!CurrencyFK.HasValue ? "" : (withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "~&" : "CurrencyFK=" + CurrencyFK + "&"))
 		+ "~";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("~", "").Replace("&", "");
@@ -103,6 +111,7 @@ namespace ErpWeb.Services.Models
 		private RentalRate _rentalRateRentalRateFK;
 		private Currency _currencyCurrencyFK;
 
+		#if REPEAT // built in PlotOwnershipChange.cs
 		public int EntryID { get; set; }
 		public int PlotFK { get; set; }
 		[ForeignKey("PlotFK")][InverseProperty("PlotOwnershipChangePlotFKs")]
@@ -138,9 +147,11 @@ namespace ErpWeb.Services.Models
 		public int? CurrencyFK { get; set; }
 		[ForeignKey("CurrencyFK")][InverseProperty("PlotOwnershipChangeCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DAL.DTO.Currency_X("CurrencyFK=" + CurrencyFK)[0])) : null; } }
+		#endif
 		#endregion
 
 		#region Custom Methods
+		#if REPEAT // built in PlotOwnershipChange.cs
 		public async virtual System.Threading.Tasks.Task<ICollection<PlotBuilding>> PlotBuildingPlotOwnershipChangeFKs(string sqlFilter = "")
 	{
 		return await DAL.DTO.PlotBuilding_Xasync("PlotOwnershipChangeFK=" + EntryID + sqlFilter);
@@ -169,6 +180,7 @@ namespace ErpWeb.Services.Models
 	{
 		return await DAL.DTO.PlotOwnershipChangeTo_Xasync("PlotOwnershipChangeFK=" + EntryID + sqlFilter);
 	}
+		#endif
 		#endregion
 
 		#region Model Search Methods

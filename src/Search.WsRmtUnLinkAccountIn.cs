@@ -2,7 +2,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtUnLinkAccountIn_Search
     {
+        #if REPEAT // built in WsRmtUnLinkAccountIn_Search.cs
         public string SysDataSP { private get; set; } = A.OTWB.B(999608);
+        #endif
 
         public string Search()
         {

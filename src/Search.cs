@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyData;
 using System.Collections;
 using ErpWeb.Services.Models;
 
@@ -16,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This model represent the search input parameters of the data entity properties.
     /// </summary>
-    public class TaxTransTaxNuban_Search
+    public partial class TaxTransTaxNuban_Search
     {
         #region Constructors and core methods
 
@@ -290,7 +289,7 @@ namespace ErpWeb.Services.Models
     /// This class is used to represent a data entity model called TaxTransTaxType.
     /// </summary>
     [Table("tbTaxTransTaxType", Schema = "dbo")]
-    public class TaxTransTaxType
+    public partial class TaxTransTaxType
     {
         #region Constructors and core methods
         
@@ -806,7 +805,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This model represent the search input parameters of the data entity properties.
     /// </summary>
-    public class TaxTransTaxType_Search
+    public partial class TaxTransTaxType_Search
     {
         #region Constructors and core methods
 

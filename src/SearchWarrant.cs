@@ -8,7 +8,6 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     using ErpWeb.Services.MyCode;
-    using ErpWebApi_;
 
     [Table("tbSearchWarrant", Schema = "dbo")]
     public class SearchWarrant

@@ -1,6 +1,5 @@
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {

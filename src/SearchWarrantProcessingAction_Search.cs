@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Validations;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.DataModelsCommon;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -59,45 +59,45 @@ namespace ErpWeb.Services.Models
        //<10>
        [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
-         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public int? EntryID_2 { get; set; }
     
        //<11>
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
-       [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "CaseSuspectFK_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+       [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "CaseSuspectFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
        [Display(Name = "CaseSuspectFK")]
          public int? CaseSuspectFK_2 { get; set; }
     
        //<12>
        [Display(Name = "SearchLocationFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
-         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "SearchLocationFK_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "SearchLocationFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public int? SearchLocationFK_2 { get; set; }
     
        //<13>
        [Display(Name = "ExpectedSearchDate")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-          [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ExpectedSearchDate_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+          [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ExpectedSearchDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
           [DataType(DataType.Date)]
          public DateTime? ExpectedSearchDate_2 { get; set; }
     
        //<14>
        [Display(Name = "ActualSearchDate")]
     [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-           [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ActualSearchDate_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+           [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "ActualSearchDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
           [DataType(DataType.Date)]
          public DateTime? ActualSearchDate_2 { get; set; }
     
        //<15>
        [Display(Name = "RequestedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
-         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "RequestedBy_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "RequestedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public int? RequestedBy_2 { get; set; }
     
        //<16>
        [Display(Name = "DateRequested")]
          [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-          [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateRequested_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+          [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateRequested_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
           [DataType(DataType.Date)]
          public DateTime? DateRequested_2 { get; set; }
     
@@ -105,13 +105,13 @@ namespace ErpWeb.Services.Models
        [Display(Name = "DateGranted")]
          [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
           [DataType(DataType.Date)]
-           [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateGranted_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+           [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "DateGranted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public DateTime? DateGranted_2 { get; set; }
     
        //<18>
        [Display(Name = "GrantedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
-         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "GrantedBy_1", OperatorName = MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+         [GenericCompare( ErrorMessage = "End value must be greater than or equal to start value", CompareToPropertyName = "GrantedBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
          public int? GrantedBy_2 { get; set; }
 
         string _SysDataSP = "SearchWarrant_GetListForSearch";

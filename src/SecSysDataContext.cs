@@ -110,18 +110,22 @@ public partial class TaxAuditProcessing_Search
 		{
 			get;set;
 		}
+		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
 		public System.DateTime? DateStarted_2
 		{
 			get;set;
 		}
+		#endif
 		public System.DateTime? DateCompleted_1
 		{
 			get;set;
 		}
+		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
 		public System.DateTime? DateCompleted_2
 		{
 			get;set;
 		}
+		#endif
 		public string Notes_1
 		{
 			get;set;
@@ -133,6 +137,7 @@ public partial class TaxAuditProcessing_Search
 
 		#endregion
 		private string _defaultSelectSQL = "SELECT * FROM tbTaxAuditProcessing WHERE IsDeleted = 0 ";
+		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
 		public string Search()
 		{
 			string SearchQuery = "" + "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -151,6 +156,7 @@ public partial class TaxAuditProcessing_Search
 			+(Notes_1 == null ? "" : "&@Notes_1=" + Utils.valNull(Notes_1));
 			return SearchQuery;
 		}
+		#endif
 	}
 	#endregion
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ErpBase.Models;
 using ErpWeb.Services;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -12,18 +11,15 @@ using ErpWeb.Services.MyCode;
 using System.Data.Common;
 using System.Collections;
 using System.Data.SqlClient;
-using ErpBase.Models.System;
-using Common;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json.Linq;
 using Microsoft.CSharp.RuntimeBinder;
-using static ErpWeb.Controllers.System.SecurityController;
 using System.Data.Entity;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class TypeOfConfidentialReport_Search
+    public partial class TypeOfConfidentialReport_Search
     {
         int? _EntryID_1, _EntryID_2;
         [Display(Name = "EntryID")]
@@ -44,6 +40,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "TypeOfConfidentialReport";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TypeOfConfidentialReport_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP +
@@ -53,10 +50,11 @@ namespace ErpWeb.Services.Models
                 (EntryID_2.HasValue ? " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (TypeOfConfidentialReportName_1 != null ? " and TypeOfConfidentialReportName" + Utils.valNull(TypeOfConfidentialReportName_1, false) : "");
         }
+        #endif
     }
 
     [Table("tbTypeOfConfidentialReport", Schema = "dbo")]
-    public class TypeOfConfidentialReport
+    public partial class TypeOfConfidentialReport
     {
         public TypeOfConfidentialReport() { }
 
@@ -106,6 +104,7 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "TypeOfConfidentialReport";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public string _ModelName { get { return "TypeOfConfidentialReport"; } }
         public string _TableName { get { return "tbTypeOfConfidentialReport"; } }
         public string _SelectSQL { get { return ""; } }
@@ -113,12 +112,16 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("TypeOfConfidentialReport?", "").Replace("ttypeofconfidentialreport?", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(_ModelName + "?", "").Replace(_TableName + "?", "").Replace("%20", " ").Replace(_ModelName + ".", "").Replace(_ModelName, "systemParameter");
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return _ModelName + "?" +
@@ -130,6 +133,7 @@ namespace ErpWeb.Services.Models
                 (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn + "&") +
             "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -155,30 +159,40 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SQL Queries
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowFirst(int id, string search = "")
         {
             return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @GetNextID=0, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowLast(int id, string search = "")
         {
             return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @GetNextID=1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowPrevious(int id, string search = "")
         {
             return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @GetNextID=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowNext(int id, string search = "")
         {
             return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @GetNextID=3, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
 

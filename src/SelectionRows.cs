@@ -241,6 +241,7 @@ namespace ErpWeb.Services.Models
     public SelectionRows_Search() { }
 
       public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+      #if REPEAT // built in SelectionRows_Search.cs
       public string Search()
       {
         return "EXEC " + SysDataSP + ".[spSel_SelectionRows_Search] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -268,5 +269,6 @@ namespace ErpWeb.Services.Models
           (!ReplacementFK_2.HasValue ? "" : ", @ReplacementFK_2=" + MyCode.Utils.valNull(ReplacementFK_2.ToString(), true)) +
 (Notes_1 == null ? "" : ", @Notes_1=" + MyCode.Utils.valNull(Notes_1, false));
     }
+      #endif
   }
 }

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using System.Web;
 using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class SelectionRows_Search
+    public partial class SelectionRows_Search
     {
         
         [Display(Name = "EntryID")]
@@ -186,7 +185,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         [Display(Name = "Notes")]
         public string Notes_2 { get; set; }
+        #if REPEAT // built in SelectionRows.cs
         public string SysDataSP { private get; set; } = "sp11_Search_SelectionRows";
+        #endif
 
         public string Search()
         {

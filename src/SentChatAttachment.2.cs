@@ -2,14 +2,13 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services;
-using ErpWeb.Services.DTO;
 using System.Web.Mvc;
 using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbSentChatAttachment", Schema = "dbo")]
-	public class SentChatAttachment
+	public partial class SentChatAttachment
 	{
 		public SentChatAttachment()
 		{

@@ -4,18 +4,27 @@ namespace ErpWeb.Services.Models {
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 	
+    #if REPEAT // built in SentChatAttachment.2.cs
     [Table("tbSentChatAttachment",Schema="dbo")]
+    #endif
     public partial class SentChatAttachment {
         private SentChat SentChatFK_cache;
         private SentChatAttachmentType AttachmentTypeSentChatAttachmentType_cache;
 
+        #if REPEAT // built in SentChatAttachment.2.cs
         public SentChatAttachment() {
         }
+        #endif
 		
+        #if REPEAT // built in SentChatAttachment.2.cs
         public string _ModelName { get { return "SentChatAttachment"; } }
+        #endif
 
+        #if REPEAT // built in SentChatAttachment.2.cs
         public string _TableName { get { return "tbSentChatAttachment"; } }
+        #endif
 
+        #if REPEAT // built in SentChatAttachment.2.cs
         public string _SelectSQL { get { return @"SELECT tbSentChatAttachment.* FROM tbSentChatAttachment "; } }
         public override string ToString() {
             return ToStringUrlParameters().Replace("&", "|amp;").Replace("=", "|eq;").Replace("?", "");
@@ -39,7 +48,9 @@ namespace ErpWeb.Services.Models {
                     + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")
                     + "|amp;";
         }
+        #endif
 
+        #if REPEAT // built in SentChatAttachment.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("|amp;", "").Replace("=", "");
         }
@@ -47,7 +58,9 @@ namespace ErpWeb.Services.Models {
         public virtual SentChat SentChatSentChatFK { get { return SentChatFK < 1 ? null : SentChatFK_cache == null ? SentChatFK_cache = (DTO.SentChat_X("EntryID=" + SentChatFK.ToString())[0]) : SentChatFK_cache; } }
         [InverseProperty("SentChatAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual SentChatAttachmentType SentChatAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : AttachmentTypeSentChatAttachmentType_cache == null ? AttachmentTypeSentChatAttachmentType_cache = (DTO.SentChatAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]) : AttachmentTypeSentChatAttachmentType_cache; } }
+        #endif
 
+        #if REPEAT // built in SentChatAttachment.2.cs
         public static string SysDataSP { private get; set; } = "sp_tbSentChatAttachment";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -64,20 +77,24 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 
     public partial class SentChatAttachment_Search {
         private string _sysDataSP = "sp_tbSentChatAttachment";
 
+        #if REPEAT // built in SentChatAttachment_Search.cs
         public SentChatAttachment_Search() {
         }
+        #endif
 
         public string SysDataSP {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in SentChatAttachment_Search.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
@@ -93,5 +110,6 @@ namespace ErpWeb.Services.Models {
                     + (AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))
 ;
         }
+        #endif
     }
 }

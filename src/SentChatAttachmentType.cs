@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in SentChatAttachment_Search.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbSentChatAttachmentType", Schema = "dbo")]
+    #endif
     public partial class SentChatAttachmentType
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -33,7 +35,9 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private long sysRowVersion;
 
+        #if REPEAT // built in SentChatAttachment_Search.cs
         public SentChatAttachmentType() { }
+        #endif
         /// <summary>
         /// لیست نوع پیوست های پیام های ارسالی چت
         /// </summary>
@@ -43,6 +47,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "SentChatAttachmentType"; } }
         public string _TableName { get { return "tbSentChatAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbSentChatAttachmentType] where IsDeleted==false"; } }
+        #if REPEAT // built in SentChatAttachment_Search.cs
         public override string ToString() { return this.ToStringUrlParameters().Replace("?", "&").Replace("/ModelAction.aspx", "&").Replace("Action=", ""); }
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "&").Replace("/ModelAction.aspx", "&").Replace("/SentChatAttachmentType.aspx?", ",").Replace("Action=", "\"Action\":").Replace("&", "\",\""); }
         public string ToStringUrlParameters(bool withParents = false) { return "/ModelAction.aspx?" + "SentChatAttachmentTypeEntryID=" + (EntryID < 1 ? "null" : EntryID.ToString()) + "&" + "SentChatAttachmentTypeName=" + (!String.IsNullOrEmpty(SentChatAttachmentTypeName) ? SentChatAttachmentTypeName : "null") + "&" + "IsRequired=" + IsRequired + "&" + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (!CreatedOn.HasValue ? "null" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&Action=null"; }
@@ -55,13 +60,16 @@ namespace ErpWeb.Services.Models
                 SELECT * FROM [tbSentChatAttachment] WHERE SentChatAttachmentTypeFK='" + this.EntryID.ToString() + "' " + sqlFilter);
             });
         }
+        #endif
 
         public static string SysDataSP { private get { return strSysDataSP; } set { strSysDataSP = value; } }
+        #if REPEAT // built in SentChatAttachment_Search.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + strSysDataSP + " 'SentChatAttachmentType_ALL','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "',1," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + strSysDataSP + " 'SentChatAttachmentType_First','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + strSysDataSP + " 'SentChatAttachmentType_Last','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + strSysDataSP + " 'SentChatAttachmentType_Previous','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + strSysDataSP + " 'SentChatAttachmentType_Next','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 
     public partial class SentChatAttachmentType_Search

@@ -1,6 +1,4 @@
-using Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Services;
 using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
@@ -19,7 +17,7 @@ namespace ErpWeb.Services.Models
 {
     #region SentChatAttachment_Search
 
-    public class SentChatAttachment_Search
+    public partial class SentChatAttachment_Search
     {
 
         #region Fields
@@ -155,7 +153,9 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "ErpGlobal.dbo.SP_SysDataService";
 
+        #if REPEAT // built in SentChatAttachment.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
     #endregion SentChatAttachment_Search
 
     [System.ComponentModel.DataAnnotations.Schema.Table("tbSentChatAttachmentType", Schema = "dbo")]
-    public class SentChatAttachmentType
+    public partial class SentChatAttachmentType
     {
 
         #region Fields
@@ -276,9 +276,11 @@ namespace ErpWeb.Services.Models
 
         #region UrlParameters
 
+        #if REPEAT // built in SentChatAttachmentType.cs
         public string _ModelName { get { return "SentChatAttachmentType"; } }
         public string _TableName { get { return "SentChatAttachmentType"; } }
         public string _SelectSQL { get { return "SP_SentChatAttachmentType"; } }
+        #endif
 
         public override string ToString()
         {
@@ -328,7 +330,9 @@ namespace ErpWeb.Services.Models
         #endregion Children
 
         private static string _SysDataSP = "ErpGlobal.dbo.SP_SysDataService";
+        #if REPEAT // built in SentChatAttachmentType.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " @ModelAction=4" +

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Defines query object for SentChat.
 	/// </summary>
-	public class SentChat_Search
+	public partial class SentChat_Search
 	{
 		public SentChat_Search()
 		{
@@ -126,7 +126,9 @@ namespace ErpWeb.Services.Models
 			set { _IsBroadcast_2 = value; }
 		}
 
+		#if REPEAT // built in SentChat_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 
 		public string Search()

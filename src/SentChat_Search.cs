@@ -6,14 +6,17 @@ namespace ErpWeb.Services.Models {
     public partial class SentChat_Search {
         private string _sysDataSP = "sp_tbSentChat";
 
+        #if REPEAT // built in SentChat_Search.2.cs
         public SentChat_Search() {
         }
+        #endif
 
         public string SysDataSP {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in SentChat_Search.2.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
@@ -27,5 +30,6 @@ namespace ErpWeb.Services.Models {
                     + (IsBroadcast_1 == null ? "" : ", @IsBroadcast_1=" + Utils.valNull(IsBroadcast_1.ToString(), true))
 ;
         }
+        #endif
     }
 }

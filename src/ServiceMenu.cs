@@ -5,49 +5,69 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ErpWebServices.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbServiceMenu", Schema = "dbo")]
-    public class ServiceMenu
+    #endif
+    public partial class ServiceMenu
     {
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Id")]
         [System.ComponentModel.DataAnnotations.Key]
 		[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.MaxLength(150)]
         [System.ComponentModel.DataAnnotations.Display(Name = "Service Menu Name")]
         public string ServiceMenuName { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Created By")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Created On")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Updated By")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Updated On")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
+        #endif
 
+		#if REPEAT // built in ErpWebServices.2.cs
 		[System.Web.Mvc.HiddenInput]
         [System.ComponentModel.DataAnnotations.Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+		#endif
 
+        #if REPEAT // built in ErpWebServices.2.cs
         public string _ModelName { get { return "ServiceMenu"; } }
         public string _TableName { get { return "tbServiceMenu"; } }
         public string _SelectSQL { get { return "spSelect_tbServiceMenu"; } }
+        #endif
 
         public override string ToString()
         {
@@ -124,7 +144,9 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in ErpWebServices.2.cs
         public static string SysDataSP { private get; set; } = "wb_spBrowseServiceMenuTableData";
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

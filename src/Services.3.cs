@@ -103,20 +103,27 @@ namespace ErpWeb.Services.Models {
 		private long _SysRowVersion; 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef; 
+		#if REPEAT // built in ProjectTeam.cs
 		private Customer _CustomerTeamFK; 
 		private Noncorporate _NoncorporateTeamMemberFK; 
+		#endif
 
 
+		#if REPEAT // built in ProjectTeam.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("<br/>","<br>").Replace("/&", "&").Replace("=null", "");
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public string ToStringJson( bool withParents=true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("<br/>","<br>").Replace("/&", "&").Replace("\"", "\\\"").Replace("<br>", "<br/>").Replace("'", "\\\'");
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "/"
@@ -134,11 +141,14 @@ namespace ErpWeb.Services.Models {
 			+ (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
 			+ "";
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("/", "").Replace("", "").Replace("&", "");
 		}
+		#endif
 
 
 
@@ -184,6 +194,7 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
+		#if REPEAT // built in ProjectTeam.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
@@ -192,7 +203,9 @@ namespace ErpWeb.Services.Models {
 			+ " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 			+ " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public static string RowFirst(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
@@ -200,7 +213,9 @@ namespace ErpWeb.Services.Models {
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public static string RowLast(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
@@ -208,7 +223,9 @@ namespace ErpWeb.Services.Models {
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public static string RowPrevious(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
@@ -216,7 +233,9 @@ namespace ErpWeb.Services.Models {
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in ProjectTeam.cs
 		public static string RowNext(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
@@ -224,6 +243,7 @@ namespace ErpWeb.Services.Models {
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 	}//End ProjectTeam Model
 
 

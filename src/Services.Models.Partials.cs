@@ -2,7 +2,9 @@ namespace ErpWeb.Services.Models
 {   
     public partial class AddressBuilding_Search   
     {   
+        #if REPEAT // built in AddressBuilding_Search.cs
         public string SysDataSP {private get; set;} = "ERPLIB.sp_AddressBuilding_Search";   
+        #endif
         public string Search() {   
             return  $" EXEC { SysDataSP } @ActUserEntryID = { MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") }, @SessionID = { MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") }" +   
                     (   

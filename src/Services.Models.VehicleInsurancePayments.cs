@@ -15,7 +15,9 @@ namespace ErpWeb.Services.Models
 
     // 1. C# naming convention for POCOs is singular
     // 2. Add EF Attributes  - http://msdn.microsoft.com/en-us/data/jj591583.aspx
+    #if REPEAT // built in VehicleInsurancePayments.cs
     [Table( "tbVehicleInsurancePayments", Schema = "dbo" )]
+    #endif
     public partial class VehicleInsurancePayments 
     {
 //##############################################################################
@@ -53,10 +55,14 @@ namespace ErpWeb.Services.Models
         // POCO Definition
 
         //Entry ID
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        #endif
 
         //Vehicle Insurance
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int VehicleInsuranceFK { get { return _VehicleInsuranceFK; } set { _VehicleInsuranceFK = value; } }
+        #endif
         [ForeignKey( "VehicleInsuranceFK" )]
         [InverseProperty( "VehicleInsurancePaymentsVehicleInsuranceFKs" )]
         public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK
@@ -66,13 +72,19 @@ namespace ErpWeb.Services.Models
         }
           
         //Transaction Date
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        #endif
 
         //Value Date
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual DateTime? ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        #endif
 
         //Bank Account
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int BankAccountFK { get { return _BankAccountFK; } set { _BankAccountFK = value; } }
+        #endif
         [ForeignKey( "BankAccountFK" )]
         [InverseProperty( "VehicleInsurancePaymentsBankAccountFKs" )]
         public virtual BankAccount BankAccountBankAccountFK
@@ -82,16 +94,24 @@ namespace ErpWeb.Services.Models
         }
           
         //Amount
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        #endif
 
         //Payment Ref.
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = value; } }
+        #endif
 
         //Receipt Ref.
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = value; } }
+        #endif
 
         //Currency
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        #endif
         [ForeignKey( "CurrencyFK" )]
         [InverseProperty( "VehicleInsurancePaymentsCurrencyFKs" )]
         public virtual Currency CurrencyCurrencyFK
@@ -101,7 +121,9 @@ namespace ErpWeb.Services.Models
         }
           
         //Paid By Customer
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int? PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
+        #endif
         [ForeignKey( "PaidBy" )]
         [InverseProperty( "VehicleInsurancePaymentsPaidBys" )]
         public virtual Customer CustomerPaidBy
@@ -111,46 +133,69 @@ namespace ErpWeb.Services.Models
         }
           
         //Record Created By
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        #endif
 
         //Record Created On
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        #endif
 
         //Record Updated By
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        #endif
 
         //Record Updated On
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        #endif
 
         //IsDeleted
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        #endif
 
         //##############################################################################
         // System Table Entries
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public virtual Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public virtual string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        #endif
 
         //##############################################################################
         // System SP Stubs
 
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public static string ALL( string search = "", int pageNo = 1, int pageSize = 25 )
             { return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16427) + MyCode.Utils.valNull( search ) + global::A.OTWB.B(16452) + pageNo.ToString( CultureInfo.InvariantCulture ) + global::A.OTWB.B(16477) + pageSize.ToString( CultureInfo.InvariantCulture ); }
+        #endif
 
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public static string RowFirst( int id, string search = "" )
             { return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16427) + MyCode.Utils.valNull( search ) + global::A.OTWB.B(16506) + id.ToString( CultureInfo.InvariantCulture ); }
+        #endif
 
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public static string RowLast( int id, string search = "" )
             { return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16427) + MyCode.Utils.valNull( search ) + global::A.OTWB.B(16535) + id.ToString( CultureInfo.InvariantCulture ); }
+        #endif
 
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public static string RowPrevious( int id, string search = "" )
             { return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16427) + MyCode.Utils.valNull( search ) + global::A.OTWB.B(16562) + id.ToString( CultureInfo.InvariantCulture ); }
+        #endif
 
+        #if REPEAT // built in VehicleInsurancePayments.cs
         public static string RowNext( int id, string search = "" )
             { return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16427) + MyCode.Utils.valNull( search ) + global::A.OTWB.B(16597) + id.ToString( CultureInfo.InvariantCulture ); }
+        #endif
     }
 
     public partial class VehicleInsurancePayments_Search
     {
+        #if REPEAT // built in VehicleInsurancePayments_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VehicleInsuranceFK_1 { get; set; }
@@ -171,11 +216,14 @@ namespace ErpWeb.Services.Models
         public int? CurrencyFK_2 { get; set; }
         public int? PaidBy_1 { get; set; }
         public int? PaidBy_2 { get; set; }
+        #endif
 
         private string search = global::A.OTWB.B(664389);
+        #if REPEAT // built in VehicleInsurancePayments_Search.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue( Sessions.UserEntryID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue( Sessions.SessionID, global::A.OTWB.B(1525) ) + global::A.OTWB.B(16669) + MyCode.Utils.valNull( EntryID_1.ToString(), true ) + global::A.OTWB.B(16700) + MyCode.Utils.valNull( EntryID_2.ToString(), true ) + global::A.OTWB.B(664450) + MyCode.Utils.valNull( VehicleInsuranceFK_1.ToString(), true ) + global::A.OTWB.B(664503) + MyCode.Utils.valNull( VehicleInsuranceFK_2.ToString(), true ) + global::A.OTWB.B(184220) + MyCode.Utils.valNull( MyCode.Utils.ToDateString( TransDate_1 ) ) + global::A.OTWB.B(184255) + MyCode.Utils.valNull( MyCode.Utils.ToDateString( TransDate_2 ) ) + global::A.OTWB.B(228187) + MyCode.Utils.valNull( MyCode.Utils.ToDateString( ValueDate_1 ) ) + global::A.OTWB.B(228222) + MyCode.Utils.valNull( MyCode.Utils.ToDateString( ValueDate_2 ) ) + global::A.OTWB.B(29000) + MyCode.Utils.valNull( BankAccountFK_1.ToString(), true ) + global::A.OTWB.B(29043) + MyCode.Utils.valNull( BankAccountFK_2.ToString(), true ) + global::A.OTWB.B(26928) + MyCode.Utils.valNull( Amount_1.ToString(), true ) + global::A.OTWB.B(26957) + MyCode.Utils.valNull( Amount_2.ToString(), true ) + global::A.OTWB.B(26891) + MyCode.Utils.valNull( PaymentRef_1, false ) + global::A.OTWB.B(281426) + MyCode.Utils.valNull( ReceiptRef_1, false ) + global::A.OTWB.B(190519) + MyCode.Utils.valNull( CurrencyFK_1.ToString(), true ) + global::A.OTWB.B(190556) + MyCode.Utils.valNull( CurrencyFK_2.ToString(), true ) + global::A.OTWB.B(290645) + MyCode.Utils.valNull( PaidBy_1.ToString(), true ) + global::A.OTWB.B(290674) + MyCode.Utils.valNull( PaidBy_2.ToString(), true );
         }
+        #endif
     }
 }

@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in AddressTypes.2.cs
     [Table(@"tbAddressTypes", Schema = @"dbo")]
+    #endif
     public partial class AddressTypes
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -38,24 +40,37 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
 
+        #if REPEAT // built in AddressTypes.2.cs
         private static string _SysDataSP = @"EXEC spAddressTypes ";
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string _ModelName { get { return @"AddressTypes"; } }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string _TableName { get { return @"tbAddressTypes"; } }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string _SelectSQL { get { return @"SELECT [tbAddressTypes].* FROM [tbAddressTypes] "; } }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", "");
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", @"\""").Replace("\r", "").Replace("\n", "");
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return @"{"
@@ -69,12 +84,16 @@ namespace ErpWeb.Services.Models
                  + @"""&SysRowVersion=""" + SysRowVersion.ToString()
                  + @"""}";
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"{", "").Replace(@"}", "").Replace(@"""", "");
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookCustomers = await DTO.AddressBookCustomer_X(@"
@@ -82,7 +101,9 @@ namespace ErpWeb.Services.Models
 
             return AddressBookCustomers;
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookEmployees = await DTO.AddressBookEmployee_X(@"
@@ -90,7 +111,9 @@ namespace ErpWeb.Services.Models
 
             return AddressBookEmployees;
         }
+        #endif
 
+        #if REPEAT // built in AddressTypes.2.cs
         public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookUsers = await DTO.AddressBookUser_X(@"
@@ -98,6 +121,7 @@ namespace ErpWeb.Services.Models
 
             return AddressBookUsers;
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

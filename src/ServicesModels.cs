@@ -10,12 +10,12 @@ using System.Web.Hosting;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using DDTO;
 
 namespace ErpWeb.Services.Models
 {
-	public class Loan_Search
+	public partial class Loan_Search
 	{
+		#if REPEAT // built in Loan_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? BankNameFK_1 { get; set; }
 		public int? FacilityTypeFK_1 { get; set; }
@@ -51,12 +51,14 @@ namespace ErpWeb.Services.Models
 		public int? LoanInterestPostingFK_2 { get; set; }
 		public string Notes_2 { get; set; }
 		private string SysDataSP = "crudSysDataLoan";
+		#endif
 
 		public Loan_Search()
 		{
 
 		}
 
+		#if REPEAT // built in Loan_Search.cs
 		public string Search()
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
@@ -96,6 +98,7 @@ namespace ErpWeb.Services.Models
 				(LoanInterestPostingFK_2 == null ? "" : ",@LoanInterestPostingFK_2 = " + Utils.valNull(LoanInterestPostingFK_2.ToString(), true)) +
 				(Notes_1 == null ? "" : ",@Notes_1 = " + Utils.valNull(Notes_1));
 		}
+		#endif
 	}
 	[Table("tbLoanPurpose", Schema = "dbo")]
 	public class LoanPurpose

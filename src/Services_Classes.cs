@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class BillReminderCall_Search
+    public partial class BillReminderCall_Search
     {
 		//EntryID
 		private int? _EntryID_1;
@@ -150,8 +150,10 @@ namespace ErpWeb.Services.Models
 	/// <summary>
     /// tbBillReminderEmail class is used for Linq.
     /// </summary>
+    #if REPEAT // built in BillReminderEmail.cs
     [Table("tbBillReminderEmail", Schema = "dbo")]
-    public class BillReminderEmail
+    #endif
+    public partial class BillReminderEmail
 	{
 		#region Column(s)
 

@@ -74,6 +74,14 @@ namespace ErpWeb.Services.Models
         public static string ForgotPasswordChangedTemplate = "ForgotPasswordChangedTemplate";
         public static string BankerCodeVerificationTemplate = "BankerCodeVerificationTemplate";
         public static string HashCodeTemplate = "GlSortCodeTemplate";
+        public static string TenantID = "TenantID";
+        public static string PRG_PregTadjeel_Flag_num = "PRG_PregTadjeel_Flag_num";
+        public static string DOctoday = "DOctoday";
+        public static string UserName = "UserName";
+        public static string UserID_Long = "UserID_Long";
+        public static string LocalConnectionString = "LocalConnectionString";
+        public static string ClientSecretkey = "ClientSecretkey";
+        public static string App = "App";
         public static string DebitModel;
         public static string CreditModel;
 

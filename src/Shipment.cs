@@ -10,7 +10,6 @@ using System.Web;
 using System.Web.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft;
-using ErpWeb.Handlers;
 
 namespace ErpWeb.Services.Models
 {

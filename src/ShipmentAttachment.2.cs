@@ -8,7 +8,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [Table("tbShipmentAttachment", Schema = "dbo")]
-    public class ShipmentAttachment
+    public partial class ShipmentAttachment
     {
         public ShipmentAttachment()
         {

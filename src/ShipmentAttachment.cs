@@ -5,41 +5,73 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in ShipmentAttachment.2.cs
     [Table("tbShipmentAttachment", Schema = "dbo")]
+    #endif
     public partial class ShipmentAttachment
     {
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string _ModelName { get { return "ShipmentAttachment"; } }
         public string _TableName { get { return "tbShipmentAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.[fnc_tbShipmentAttachment]('0', '', '')"; } }
+        #endif
         #region properties
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int ShipmentFK { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string Filename { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int? FileSize { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string MimeType { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string Notes { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int? AttachmentType { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string SysRef { get; set; }
+        #endif
 
         public string SysInfo { get; set; }
 
@@ -49,16 +81,21 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region overriden
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("Models.", "").Replace("tb", "").Replace(",", "");
         }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string ToStringJson(bool withParents=true)
         {
             return this.ToStringUrlParameters(withParents).Replace("Models.", "").Replace("tb", "").Replace("}", "").Replace("[", "").Replace("]", "");
         }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "{"
@@ -78,15 +115,19 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(this.SysRef) ? "" : ("SysRef:" + this.SysRef + ","))
                 + "}";
         }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
 
         #endregion
         #region Parent
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         [ForeignKey("ShipmentFK")]
         [InverseProperty("ShipmentAttachmentShipmentFKs")]
         public virtual Shipment ShipmentShipmentFK 
@@ -96,7 +137,9 @@ namespace ErpWeb.Services.Models
                 return (this.ShipmentFK < 1 ? null : shipmentShipmentFK ?? (shipmentShipmentFK = DTO.Shipment_X("{EntryID:" + ShipmentFK.ToString())[0]));
             }
         }
+        #endif
 
+        #if REPEAT // built in ShipmentAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("ShipmentAttachmentAttachmentTypes")]
         public virtual ShipmentAttachmentType ShipmentAttachmentTypeAttachmentType 
@@ -106,9 +149,11 @@ namespace ErpWeb.Services.Models
                 return (!this.AttachmentType.HasValue ? null : shipmentAttachmentTypeAttachmentType ?? (shipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("{EntryID:" + AttachmentType.ToString())[0]));
             }
         }
+        #endif
 
         #endregion
         #region Functions
+        #if REPEAT // built in ShipmentAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
@@ -150,6 +195,7 @@ namespace ErpWeb.Services.Models
                 + ", @data_view = 'ROW_NEXT', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return _sql;
         }
+        #endif
 
         #endregion
         #region indexes

@@ -4,9 +4,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ShipmentAttachment_Search
+    public partial class ShipmentAttachment_Search
     {
+        #if REPEAT // built in ErpWeb_Services.cs
         public ShipmentAttachment_Search() { }
+        #endif
 
         [RegularExpressionAttribute("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

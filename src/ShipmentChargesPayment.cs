@@ -5,12 +5,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using DSLib;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ErpWeb_Services.cs
     [Table("tbShipmentChargesPayment", Schema = "dbo")]
-    public class ShipmentChargesPayment
+    #endif
+    public partial class ShipmentChargesPayment
     {
         private int _EntryID;
         private int? _ShipmentFK;
@@ -369,6 +370,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// List all records
         /// </summary>
+        #if REPEAT // built in ErpWeb_Services.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" +
@@ -376,45 +378,54 @@ namespace ErpWeb.Services.Models
                    pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                    pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// First Navigation Button
         /// </summary>
+        #if REPEAT // built in ErpWeb_Services.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" +
                    Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlText(search) + "', " +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'first'";
         }
+        #endif
 
         /// <summary>
         /// Last Navigation Button
         /// </summary>
+        #if REPEAT // built in ErpWeb_Services.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" +
                    Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlText(search) + "', " +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'last'";
         }
+        #endif
 
         /// <summary>
         /// Previous Navigation Button
         /// </summary>
+        #if REPEAT // built in ErpWeb_Services.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" +
                    Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlText(search) + "', " +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'previous'";
         }
+        #endif
 
         /// <summary>
         /// Next Navigation Button
         /// </summary>
+        #if REPEAT // built in ErpWeb_Services.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" +
                    Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlText(search) + "', " +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'next'";
         }
+        #endif
     }
 }

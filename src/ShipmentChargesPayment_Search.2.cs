@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  public class ShipmentChargesPayment_Search   
+  public partial class ShipmentChargesPayment_Search   
   {
     String _SysDataSP = "ShipmentChargesPayment_Search_Data";
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -6,14 +6,11 @@ using System.Globalization;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyCode.Common;
-using ErpWeb.Services.Classes;
-using ErpWeb.Services.DataService;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbShipmentItemsAttachment", Schema = "dbo")]
-    public class ShipmentItemsAttachment
+    public partial class ShipmentItemsAttachment
     {
         public static string SysDataSP { private get; set; } = "ADMIN_SystemData";
 
@@ -169,24 +166,34 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region STATIC Database Functions
+        #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
                 => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{pageNo.ToString(CultureInfo.InvariantCulture)}' ,'{pageSize.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowFirst(int id, String search = "")
             => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_FIRST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,{id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowLast(int id, String search = "")
             => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_LAST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,{id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowPrevious(int id, String search = "")
             => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_PREVIOUS', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowNext(int id, String search = "")
             => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_NEXT', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
         #endregion
     }
 
-    public class ShipmentItemsAttachment_Search
+    public partial class ShipmentItemsAttachment_Search
     {
 
 
@@ -242,6 +249,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "ADMIN_SystemData";
         #pragma warning disable CA1305 // Specify IFormatProvider
+        #if REPEAT // built in ShipmentItemsAttachment_Search.cs
         public string Search()
         {
            return $"EXEC {SysDataSP} 'SQL_SELECT_SearchModelName', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
@@ -258,6 +266,7 @@ namespace ErpWeb.Services.Models
                 $"{(!AttachmentType_2.HasValue ? "" : $" AND AttachmentType<={ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)}")}"
                 ;
         }
+        #endif
         #pragma warning restore CA1305 // Specify IFormatProvider
     }
 }

@@ -10,9 +10,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 { 
+	#if REPEAT // built in ShipmentItemsAttachment.2.cs
 	[Table("tbShipmentItemsAttachment", Schema="dbo")]
+	#endif
 	public partial class ShipmentItemsAttachment 
 	{
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public int EntryID { get; set; }
        public int ShipmentItemsFK { get; set; }
        public string Filename { get; set; }
@@ -27,19 +30,27 @@ namespace ErpWeb.Services.Models
        public bool IsDeleted { get; set; }
        public long SysRowVersion { get; set; }
        public string SysRef { get; set; }
+        #endif
        public string sys_guid { get; set; }
        ShipmentItems _shipmentitemsShipmentItemsFK;
        ShipmentItemsAttachmentType _shipmentitemsattachmenttypeAttachmentType;
        private static string util = "ShipmentItemsAttachment";
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public string _ModelName { get { return "ShipmentItemsAttachment"; } }
         public string _TableName { get { return "tbShipmentItemsAttachment"; } }
         public string _SelectSQL { get { return "select * from dbShipmentItemsAttachment"; } }
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public override string ToString() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", ",");
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("ShipmentItemsAttachment?", "{").Replace("ShipmentItemsAttachment", "{").Replace("&", ",").Replace("=", ":").Replace("{,", "{");
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false) =>               
             "ShipmentItemsAttachment?" +
             ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() + "&") +
@@ -53,17 +64,22 @@ namespace ErpWeb.Services.Models
             "SysRowVersion=" + SysRowVersion.ToString() + "&" +
             ((String.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef + "&") +
             "ShipmentItemsAttachment";
+        #endif
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", "");
+        #endif
 
         #region Child Tables / Lists
 
+        #if REPEAT // built in ShipmentItemsAttachment.2.cs
         [ForeignKey("ShipmentItemsFK")]
         [InverseProperty("ShipmentItemsAttachmentShipmentItemsFKs")]
         public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK < 1) ? null : _shipmentitemsShipmentItemsFK ?? (_shipmentitemsShipmentItemsFK = DTO.ShipmentItems_X("EntryID=" + ShipmentItemsFK.ToString())[0]); } }
         [InverseProperty("ShipmentItemsAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual ShipmentItemsAttachmentType ShipmentItemsAttachmentTypeAttachmentType { get { return (AttachmentType == null)? null : _shipmentitemsattachmenttypeAttachmentType ?? (_shipmentitemsattachmenttypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); } }
+        #endif
 
         #endregion
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 	public partial class ShipmentItemsAttachment_Search
 	{
 
+		#if REPEAT // built in ShipmentItemsAttachment.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? ShipmentItemsFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
 		public string MimeType_2 { get; set; }
 		public string Notes_2 { get; set; }
 		public int? AttachmentType_2 { get; set; }
+		#endif
 		private string util = "ShipmentItemsAttachment";
 
 		public ShipmentItemsAttachment_Search()

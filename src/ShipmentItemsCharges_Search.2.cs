@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
-using ErpWeb.Services.enums;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.BLL;
-using Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
@@ -14,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// Each searchable column has a _1 start bound and a _2 end bound. All are nullable, so a blank
 	/// field means that side of the range is open.
 	/// </summary>
-	public class ShipmentItemsCharges_Search
+	public partial class ShipmentItemsCharges_Search
 	{
 		//  Entity: ShipmentItemsCharges
 		public string SysDataSP { private get; set; } = @"sysDataSP";    // name of stored procedure for running this search

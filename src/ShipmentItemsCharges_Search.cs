@@ -10,9 +10,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ShipmentItemsCharges_Search
+    public partial class ShipmentItemsCharges_Search
     {
 
+        #if REPEAT // built in ShipmentItemsCharges_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ShipmentItemsFK_1 { get; set; }
@@ -28,11 +29,13 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
         public string SysDataSP { get; set; } = "tbShipmentItemsCharges";
+        #endif
 
         public ShipmentItemsCharges_Search() 
         {
         }
 
+        #if REPEAT // built in ShipmentItemsCharges_Search.2.cs
         public string Search()
         {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @SysMode='Search'" +
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
                               ((BillDetailsFK_1 != null) ? (", @BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) : "") +
                               ((BillDetailsFK_2 != null) ? (", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) : "");
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search criteria for Table[ShipmentItems]
 	/// </summary>
-	public class ShipmentItems_Search
+	public partial class ShipmentItems_Search
 	{
 
 		[Display(Name = "EntryID")]
@@ -134,8 +133,10 @@ namespace ErpWeb.Services.Models
 		/// Builds the search command text for this class
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in ShipmentItems_Search.cs
 		public string Search()
 		{ return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (EntryID_1 != null ? OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) : "") + (ItemDescription_1 != null ? OTWB.B(465107) + Utils.valNull(ItemDescription_1, false) : "") + (GoodsClassificationFK_1 != null ? OTWB.B(588672) + Utils.valNull(GoodsClassificationFK_1.ToString(), true) : "") + (GoodsClassificationFK_2 != null ? OTWB.B(588731) + Utils.valNull(GoodsClassificationFK_2.ToString(), true) : "") + (DateManufactured_1 != null ? OTWB.B(588790) + Utils.valNull(Utils.ToDateString(DateManufactured_1)) : "") + (DateManufactured_2 != null ? OTWB.B(588839) + Utils.valNull(Utils.ToDateString(DateManufactured_2)) : "") + (DatePurchased_1 != null ? OTWB.B(588888) + Utils.valNull(Utils.ToDateString(DatePurchased_1)) : "") + (DatePurchased_2 != null ? OTWB.B(588931) + Utils.valNull(Utils.ToDateString(DatePurchased_2)) : "") + (ManufacturingCode_1 != null ? OTWB.B(588974) + Utils.valNull(ManufacturingCode_1, false) : "") + (SourceCountry_1 != null ? OTWB.B(589025) + Utils.valNull(SourceCountry_1.ToString(), true) : "") + (SourceCountry_2 != null ? OTWB.B(589068) + Utils.valNull(SourceCountry_2.ToString(), true) : "") + (Seller_1 != null ? OTWB.B(589111) + Utils.valNull(Seller_1.ToString(), true) : "") + (Seller_2 != null ? OTWB.B(589140) + Utils.valNull(Seller_2.ToString(), true) : "") + (InitialCost_1 != null ? OTWB.B(589169) + Utils.valNull(InitialCost_1.ToString(), true) : "") + (InitialCost_2 != null ? OTWB.B(589208) + Utils.valNull(InitialCost_2.ToString(), true) : "") + (InitialCurrencyFK_1 != null ? OTWB.B(589247) + Utils.valNull(InitialCurrencyFK_1.ToString(), true) : "") + (InitialCurrencyFK_2 != null ? OTWB.B(589298) + Utils.valNull(InitialCurrencyFK_2.ToString(), true) : "") + (PurchaseCost_1 != null ? OTWB.B(589349) + Utils.valNull(PurchaseCost_1.ToString(), true) : "") + (PurchaseCost_2 != null ? OTWB.B(589390) + Utils.valNull(PurchaseCost_2.ToString(), true) : "") + (PurchaseCurrencyFK_1 != null ? OTWB.B(589431) + Utils.valNull(PurchaseCurrencyFK_1.ToString(), true) : "") + (PurchaseCurrencyFK_2 != null ? OTWB.B(589484) + Utils.valNull(PurchaseCurrencyFK_2.ToString(), true) : ""); }
+		#endif
 	}
 
 }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 	public partial class ShipmentItems_Search
 	{
 
+		#if REPEAT // built in ShipmentItems_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public string ItemDescription_1 { get; set; }
 		public int? GoodsClassificationFK_1 { get; set; }
@@ -38,6 +39,7 @@ namespace ErpWeb.Services.Models
 		public int? InitialCurrencyFK_2 { get; set; }
 		public decimal? PurchaseCost_2 { get; set; }
 		public int? PurchaseCurrencyFK_2 { get; set; }
+		#endif
 		private string util = "ShipmentItems";
 
 		public ShipmentItems_Search()

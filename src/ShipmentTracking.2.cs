@@ -9,12 +9,12 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Web.Mvc;
 
-	using Common;
+	using static Common;
 
 	using MyCode;
 
 	[Table("tbShipmentTracking", Schema = "dbo")]
-	public class ShipmentTracking
+	public partial class ShipmentTracking
 	{
 
 		#region Properties
@@ -154,16 +154,19 @@ namespace ErpWeb.Services.Models
 		#region MethodSPs
         public static string SysDataSP { private get => SysDataSP_1; set => SysDataSP_1 = value; }
         #region ALL
+        #if REPEAT // built in ShipmentTracking.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
 				A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) +
 				A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 		#endregion
 
 		#region RowFirst,Last,Previous,Next
 
+		#if REPEAT // built in ShipmentTracking.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -188,6 +191,7 @@ namespace ErpWeb.Services.Models
 				A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) +
 				A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+		#endif
 		#endregion
 
 

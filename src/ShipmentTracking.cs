@@ -12,10 +12,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ShipmentTracking.2.cs
     [Table("tbShipmentTracking", Schema = "dbo")]
-    public class ShipmentTracking
+    #endif
+    public partial class ShipmentTracking
     {
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public int EntryID { get; set; }
         public int ShipmentFK { get; set; }
         public int AddressLocationFK { get; set; }
@@ -28,36 +31,50 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         private Shipment _ShipmentShipmentFK;
         private AddressLocation _AddressLocationAddressLocationFK;
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingShipmentFKs")]
         [ForeignKey("ShipmentFK")]
         public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("tbShipment.EntryID=" + ShipmentFK.ToString())[0]) : null; } }
+        #endif
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
         public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("tbAddressLocation.EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+        #endif
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public string _ModelName { get { return "ShipmentTrackPoint"; } }
         public string _TableName { get { return "tbShipmentTracking"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbShipmentTracking"; } }
+        #endif
 
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public static string SysDataSP { get; set; } = "tbShipmentTracking";
+        #endif
 
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "§").Replace("=", "¶").Replace("?", "");
         }
+        #endif
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "§").Replace("=", "¶").Replace("%", "_g_").Replace("'", "").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return
@@ -76,12 +93,15 @@ namespace ErpWeb.Services.Models
                     ((string.IsNullOrEmpty(SysRef)) ? "&SysRow=&" : "&SysRow=" + SysRef + "&") +
                     "&";
         }
+        #endif
 
 
+        #if REPEAT // built in ShipmentTracking.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
 
 

@@ -3,10 +3,10 @@ namespace ErpWeb.Services.Models
 	using System;
 
 	using System.ComponentModel.DataAnnotations;
-	using Common;
+	using static Common;
 	using MyCode;
 
-	public class ShipmentTracking_Search
+	public partial class ShipmentTracking_Search
 	{
 		#region Properties
 
@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region MethodSPs
         public string SysDataSP { private get => SysDataSP_1; set => SysDataSP_1 = value; }
+        #if REPEAT // built in ShipmentTracking_Search.cs
         public string Search()
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +
@@ -86,6 +87,7 @@ namespace ErpWeb.Services.Models
 				+ (!DateLeft_2.HasValue ? "" : A.OTWB.B(350690) + Utils.valNull(Utils.ToDateString(DateLeft_2)))
 				;
 		}
+        #endif
 		#endregion
 	}
 }

@@ -10,9 +10,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ShipmentTracking_Search
+    public partial class ShipmentTracking_Search
     {
       
+        #if REPEAT // built in ShipmentTracking_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ShipmentFK_1 { get; set; }
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateLeft_1 { get; set; }
         public DateTime? DateLeft_2 { get; set; }
         public string SysDataSP { get; set; } = "tbShipmentTracking";
+        #endif
 
         public ShipmentTracking_Search() 
         {

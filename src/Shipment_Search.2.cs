@@ -3,11 +3,10 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class Shipment_Search
+    public partial class Shipment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class Shipment_Search
     {
         #region properties
+        #if REPEAT // built in Shipment_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ContainerTypeFK_1 { get; set; }
@@ -42,8 +43,10 @@ namespace ErpWeb.Services.Models
         public decimal? ShipmentValue_2 { get; set; }
         public int? CurrencyFK_1 { get; set; }
         public int? CurrencyFK_2 { get; set; }
+        #endif
         #endregion
         string SelectData = "dbo.[sp_data_Shipment]";
+        #if REPEAT // built in Shipment_Search.2.cs
         public string Search()
         {
             string _sql= "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
@@ -85,5 +88,6 @@ namespace ErpWeb.Services.Models
 
             return _sql;
         }
+        #endif
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
     using System.Threading.Tasks;
     [Table("tbShop", Schema = "dbo")]
-    public class Shop
+    public partial class Shop
     {
         public Shop() { }
         public static string SysDataSP { private get; set; } = "spWebMobSysData_Shop";
@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
         private ChatUser _ChatUserShopOwner;
         private Customer _CustomerCustomerFK;
 
+        #if REPEAT // built in Shop.cs
         [InverseProperty("ShopShopOwners")]
         [ForeignKey("ShopOwner")]
         public virtual ChatUser ChatUserShopOwner { get {
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
                 else return null;
             }
         }
+        #endif
 
 
         /// <summary>
@@ -169,6 +171,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo">default: 1</param>
         /// <param name="pageSize">default: 25 rows</param>
         /// <returns>SQL String calling the data stored procedure with params included</returns>
+        #if REPEAT // built in Shop.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT " + SysDataSP + " ("
@@ -177,12 +180,14 @@ namespace ErpWeb.Services.Models
               + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
               + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get First row: Useful for getting row Constraints: Delete:ResultValue = 1
         /// </summary>
         /// <param name="id">the row Number</param>
         /// <param name="search">filters: See method ALL()</param>
         /// <returns>SQL String For DOJii with params included</returns>
+        #if REPEAT // built in Shop.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
@@ -190,12 +195,14 @@ namespace ErpWeb.Services.Models
               + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get Last row: Useful for getting row Constraints: Delete:ResultValue = 1
         /// </summary>
         /// <param name="id">the row Number</param>
         /// <param name="search">filters: See method ALL()</param>
         /// <returns>SQL String For DOJii with params included</returns>
+        #if REPEAT // built in Shop.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
@@ -203,12 +210,14 @@ namespace ErpWeb.Services.Models
              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
              + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get Previous row: Useful for getting row Previous to that said.
         /// </summary>
         /// <param name="id">the row Number</param>
         /// <param name="search">filters: See method ALL()</param>
         /// <returns>SQL String For DOJii with params included</returns>
+        #if REPEAT // built in Shop.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
@@ -216,12 +225,14 @@ namespace ErpWeb.Services.Models
               + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get Next row: Useful for Getting row Next to that said.
         /// </summary>
         /// <param name="id">the row Number</param>
         /// <param name="search">filters: See method ALL()</param>
         /// <returns>SQL String For DOJii with params included</returns>
+        #if REPEAT // built in Shop.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
@@ -229,5 +240,6 @@ namespace ErpWeb.Services.Models
               + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -8,31 +8,42 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>MODEL Model</summary>
+    #if REPEAT // built in Shop.2.cs
     [Table("tbShop", Schema = "dbo")]
+    #endif
     public partial class Shop
     {
 
 		#region Constructors
 
 
+        #if REPEAT // built in Shop.2.cs
         public string _ModelName { get { return "Shop"; } } 
         public string _TableName { get { return "tbShop"; } } 
         public string _SelectSQL { get { return "Shops.Shop_L"; } }  //List with inner table
+        #endif
 
         /// <summary>Default constructor.</summary>
+        #if REPEAT // built in Shop.2.cs
         public Shop() {}
+        #endif
 
+        #if REPEAT // built in Shop.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("+", "%2b").Replace("& ", "&amp ").Replace("?",""); }
+        #endif
 
         //JSON does not like quotes and dashes
+        #if REPEAT // built in Shop.2.cs
         public string ToStringJson(bool withParents = true) { 
             return ToStringUrlParameters(withParents).Replace("+", "%2b").Replace("& ", "&amp ")
                                                      .Replace("\"", "&quot;").Replace("\'","&#39;")
                                                      .Replace("\n","<br>"); 
         }
+        #endif
 
         //string format: every property is encapsulated in this object 
         //withParents: Include External Row Data
+        #if REPEAT // built in Shop.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
 
             return              "?" +
@@ -51,9 +62,12 @@ namespace ErpWeb.Services.Models
                (   string.IsNullOrEmpty(SysRef)          ?       "SysRef&" :                                                                                                      "SysRef=" + SysRef              + "&" )+
                         "";
         }
+        #endif
 
         //Simple string, without parents or row marks: ?,&,=.
+        #if REPEAT // built in Shop.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=",""); }
+        #endif
 
         #endregion Constructors
 
@@ -61,10 +75,12 @@ namespace ErpWeb.Services.Models
         //Tables and dataSets related to current MODEL
         //External Data: Load non cached but complete row with items objects. sqlFilter: "Attribute=Value&queryFrom"
         //Related ShopLocation
+        #if REPEAT // built in Shop.2.cs
         public virtual async Task<ICollection<ShopLocation>> ShopLocationShopFKs(string sqlFilter = "")
         {
             return await DTO.ShopLocation_XList("Access=L&ShopFK=" + EntryID +""+ (sqlFilter.Trim() == ""?"":"&"+sqlFilter) );
         } // Navegation   External Data: //Related ShopLocation
+        #endif
         #endregion
 
         #region External Data - ChatUserShopOwner
@@ -98,7 +114,9 @@ namespace ErpWeb.Services.Models
         #region External Data - Data Set
 
         // Change this to your stored procedure name, or use string parameter
+        #if REPEAT // built in Shop.2.cs
         public static string SysDataSP { private get; set; } = "SYSDATAMAN_DML";
+        #endif
 
         //Get query string: paging
         //DataResult: use similar structure for all pagin results in DB stored procedure resultsets

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     [Table("tbShopLocation", Schema = "dbo")]
-    public class ShopLocation 
+    public partial class ShopLocation 
     {
         private Shop _ShopShopFK;
         private CourierAddress _CourierAddressShopAddress;
@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in ShopLocation.cs
         public override string ToString() => ToStringUrlParameters().Replace("?","{").Replace("&","}").Replace("=",":");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?","{").Replace("&","}").Replace("\"", "\\\"").Replace("'", "\"").Replace("\t", "    ");
         public string ToStringUrlParameters(bool withParents = false) => "?"
@@ -125,8 +126,11 @@ namespace ErpWeb.Services.Models
                   + "SysRowVersion=" + SysRowVersion + "&"
                   + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
                   + "&";
+        #endif
 
+        #if REPEAT // built in ShopLocation.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+        #endif
 
 
         #region IEnumerable-Parents
@@ -260,6 +264,7 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get; set; } = "cs_tbShopLocation_a1";
 
+        #if REPEAT // built in ShopLocation.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
@@ -267,33 +272,42 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.valNull(search) + ","
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in ShopLocation.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + "'RowFirst'" + ","
             + MyCode.Utils.valNull(search) + "," +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in ShopLocation.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + "'RowLast'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in ShopLocation.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + "'RowPrevious'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
+        #if REPEAT // built in ShopLocation.cs
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + "'RowNext'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
     }
 }

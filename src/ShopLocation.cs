@@ -9,12 +9,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ShopLocation.2.cs
     [Table("tbShopLocation", Schema = "dbo")]
+    #endif
     public partial class ShopLocation
     {
         #region Models
 
         #region _Properties
+        #if REPEAT // built in ShopLocation.2.cs
         public string _ModelName
         {
             get
@@ -36,6 +39,7 @@ namespace ErpWeb.Services.Models
                 return $"select top 1000 * from vw_ShopLocation order by EntryID desc";
             }
         }
+        #endif
         #endregion
 
         #region _ToString
@@ -126,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         #region oneToMany models
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<ShopAttendant>> ShopAttendantShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopAttendant where ShopLocationFK={EntryID} " +
@@ -134,7 +139,9 @@ namespace ErpWeb.Services.Models
             var otms = await ShopAttendant.Search(sql);
             return otms;
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<ShopEmail>> ShopEmailShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopEmail where ShopLocationFK={EntryID} " +
@@ -143,7 +150,9 @@ namespace ErpWeb.Services.Models
             var otms = await ShopEmail.Search(sql);
             return otms;
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<ShopLocationAttachment>> ShopLocationAttachmentShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopLocationAttachment where ShopLocationFK={EntryID} " +
@@ -152,7 +161,9 @@ namespace ErpWeb.Services.Models
             var otms = await ShopLocationAttachment.Search(sql);
             return otms;
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<ShopPhone>> ShopPhoneShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopPhone where ShopLocationFK={EntryID} " +
@@ -161,7 +172,9 @@ namespace ErpWeb.Services.Models
             var otms = await ShopPhone.Search(sql);
             return otms;
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<SparepartPrice>> SparepartPriceSellerFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_SparepartPrice where SellerFK={EntryID} " +
@@ -170,7 +183,9 @@ namespace ErpWeb.Services.Models
             var otms = await SparepartPrice.Search(sql);
             return otms;
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         public virtual async Task<ICollection<SparepartTrans>> SparepartTransSellerFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_SparepartTrans where ShopFK={EntryID} " +
@@ -179,16 +194,20 @@ namespace ErpWeb.Services.Models
             var otms = await SparepartTrans.Search(sql);
             return otms;
         }
+        #endif
 
         #endregion
 
         #region ManyToOne models
 
+        #if REPEAT // built in ShopLocation.2.cs
         private Shop _ShopShopFK;
         private CourierAddress _CourierAddressShopAddress;
         private ChatUser _ChatUserShopManager;
         private NqrIssued _NqrIssuedNqrIssuedFK;
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         [ForeignKey("ShopFK")]
         [InverseProperty("ShopLocationShopFKs")]
         public virtual Shop ShopShopFK {
@@ -199,7 +218,9 @@ namespace ErpWeb.Services.Models
                     : (null));
             }
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         [ForeignKey("ShopAddress")]
         [InverseProperty("ShopLocationShopAddresss")]
         public virtual CourierAddress CourierAddressShopAddress {
@@ -210,7 +231,9 @@ namespace ErpWeb.Services.Models
                     : (null));
             }
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         [ForeignKey("ShopManager")]
         [InverseProperty("ShopLocationShopManagers")]
         public virtual ChatUser ChatUserShopManager {
@@ -221,7 +244,9 @@ namespace ErpWeb.Services.Models
                     : (null));
             }
         }
+        #endif
 
+        #if REPEAT // built in ShopLocation.2.cs
         [ForeignKey("NqrIssuedFK")]
         [InverseProperty("ShopLocationNqrIssuedFKs")]
         public virtual NqrIssued NqrIssuedNqrIssuedFK {
@@ -232,13 +257,16 @@ namespace ErpWeb.Services.Models
                     : (null));
             }
         }
+        #endif
         #endregion
 
         #region Methods
 
         #region CRUD functions: Create, Read(X), Update, Delete
         static string _SysDataSP = $"[sp_tbShopLocation_Select]";
+        #if REPEAT // built in ShopLocation.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbShopLocationAttachment", Schema = "dbo")]
-    public class ShopLocationAttachment
+    public partial class ShopLocationAttachment
     {
         [Display(Name = "Id")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
                 .Replace("\r\n", "");
         }
 
+        #if REPEAT // built in ShopLocationAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -113,20 +114,25 @@ namespace ErpWeb.Services.Models
             + $@"{(string.IsNullOrEmpty(SysRef) ? "" : ($@"SysRef={SysRef}&"))}"
             + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("}", "").Replace("&", "");
         }
 
+        #if REPEAT // built in ShopLocationAttachment.cs
         [ForeignKey("ShopLocationFK")]
         [InverseProperty("ShopLocationAttachmentShopLocationFKs")]
         public virtual ShopLocation ShopLocationShopLocationFK => ShopLocationFK >= 1 ? (_ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X($@"EntryID={ShopLocationFK}")[0])) : null;
+        #endif
         private ShopLocation _ShopLocationShopLocationFK { get; set; }
 
+        #if REPEAT // built in ShopLocationAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("ShopLocationAttachmentAttachmentTypes")]
         public virtual ShopLocationAttachmentType ShopLocationAttachmentTypeAttachmentType => AttachmentType.HasValue ? (_ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X($@"EntryID={AttachmentType}")[0])) : null;
+        #endif
         private ShopLocationAttachmentType _ShopLocationAttachmentTypeAttachmentType { get; set; }
 
 

@@ -4,10 +4,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ShopLocationAttachment.2.cs
     [Table("tbShopLocationAttachment", Schema = "dbo")]
+    #endif
     public partial class ShopLocationAttachment
     {
         public ShopLocationAttachment() { }
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -29,8 +32,10 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
 
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         public string _ModelName { get { return "ShopLocationAttachment"; } }
         public string _TableName { get { return "tbShopLocationAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbShopLocationAttachment]"; } }
@@ -38,11 +43,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("%2525", "%25").Replace("%252f", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("%2525", "%25").Replace("%252f", "?").Replace("'", "\\'").Replace("%27", "'").Replace("--", "==");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -90,10 +98,12 @@ namespace ErpWeb.Services.Models
                         SysRef + "&") +
                     "#end";
         }
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("#end", "").Replace("&", "");
         }
+        #endif
 
 
         #region FKs
@@ -106,7 +116,9 @@ namespace ErpWeb.Services.Models
                 return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = Services.DTO.ShopLocation_X("WHERE x.EntryID=" + ShopLocationFK.ToString())[0]) : null;
             }
         }
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         ShopLocation _ShopLocationShopLocationFK;
+        #endif
 
         [ForeignKey("AttachmentType")]
         [InverseProperty("ShopLocationAttachmentAttachmentTypes")]
@@ -117,7 +129,9 @@ namespace ErpWeb.Services.Models
                 return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = Services.DTO.ShopLocationAttachmentType_X("WHERE x.EntryID=" + AttachmentType.ToString())[0]) : null;
             }
         }
+        #if REPEAT // built in ShopLocationAttachment.2.cs
         ShopLocationAttachmentType _ShopLocationAttachmentTypeAttachmentType;
+        #endif
 
         #endregion
     }
@@ -125,6 +139,7 @@ namespace ErpWeb.Services.Models
     public partial class ShopLocationAttachment_Search
     {
         public ShopLocationAttachment_Search() { }
+        #if REPEAT // built in ShopLocationAttachment_Search.cs
         public string SysDataSP { private get; set; } = "sysData";
         public string Search()
         {
@@ -142,6 +157,7 @@ namespace ErpWeb.Services.Models
                     (AttachmentType_2.HasValue ? ",'<='," + Utils.valNull(AttachmentType_2.ToString(), true) : "");
 
         }
+        #endif
 
 
     }

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbShopLocationAttachmentType", Schema = "dbo")]
-	public class ShopLocationAttachmentType
+	public partial class ShopLocationAttachmentType
 	{
 		#region Constructors
 
@@ -101,10 +101,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(@"new ", @"").Replace(@"20add_new20", @"add new").Replace(@"{", @"%7B").Replace(@"}", @"%7D").Replace(@":", @"&colon;");
         }
 
+        #if REPEAT // built in ShopLocationAttachmentType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?actionID=" + (EntryID < 1 ? "new" : EntryID.ToString()) + "&ShopLocationAttachmentTypeName=" + (string.IsNullOrEmpty(ShopLocationAttachmentTypeName) ? "add_new" : ShopLocationAttachmentTypeName) + "&IsRequired=" + IsRequired + "" + "&CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "";
         }
+        #endif
 
         public string ToStringUrl()
         {

@@ -6,9 +6,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ShopLocationAttachmentType.2.cs
     [Table("tbShopLocationAttachmentType", Schema = "dbo")]
+    #endif
     public partial class ShopLocationAttachmentType
     {
+        #if REPEAT // built in ShopLocationAttachmentType.2.cs
         public ShopLocationAttachmentType() { }
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -31,8 +34,10 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
 
+        #if REPEAT // built in ShopLocationAttachmentType.2.cs
         public string _ModelName { get { return "ShopLocationAttachmentType"; } }
         public string _TableName { get { return "tbShopLocationAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbShopLocationAttachmentType]"; } }
@@ -40,11 +45,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("%2525", "%25").Replace("%252f", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in ShopLocationAttachmentType.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("%2525", "%25").Replace("%252f", "?").Replace("'", "\\'").Replace("%27", "'").Replace("--", "==");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -71,19 +79,23 @@ namespace ErpWeb.Services.Models
                     "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                     "#end";
         }
+        #if REPEAT // built in ShopLocationAttachmentType.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("#end", "").Replace("&", "");
         }
+        #endif
 
 
 
 
         #region FKBack
+        #if REPEAT // built in ShopLocationAttachmentType.2.cs
         public virtual async Task<ICollection<Services.Models.ShopLocationAttachment>> ShopLocationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await Services.DTO.ShopLocationAttachment_X((!string.IsNullOrEmpty(sqlFilter) ? sqlFilter : "WHERE x.AttachmentType=" + EntryID.ToString()));
         }
+        #endif
         #endregion
 
     }

@@ -6,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class ShopLocationAttachment_Search
+    public partial class ShopLocationAttachment_Search
     {
         #region auto
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

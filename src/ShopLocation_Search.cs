@@ -4,8 +4,11 @@ namespace ErpWeb.Services.Models
     public partial class ShopLocation_Search
     {
         string _SysDataSP = $"[sp_tbShopLocation_Select]";
+        #if REPEAT // built in ShopLocation_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in ShopLocation_Search.2.cs
         public string Search()
         {
             return
@@ -25,6 +28,7 @@ namespace ErpWeb.Services.Models
 (NqrIssuedFK_2 == null ? "" : $", @NqrIssuedFK_2='" + MyCode.Utils.valNull(NqrIssuedFK_2.ToString(), true)) +
 "";
         }
+        #endif
     }
     #endregion
 }

@@ -5,9 +5,11 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Web;
 
-    public class Shop_Search
+    public partial class Shop_Search
     {
+        #if REPEAT // built in Shop_Search.cs
         public Shop_Search() { }
+        #endif
         private string _SysDataSP = "spWebMobSysData_Shop";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
@@ -31,12 +33,12 @@ namespace ErpWeb.Services.Models
         public int? CustomerFK_1 { get; set; } = null;
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1",
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, 
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, 
             ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; } = null;
         [GenericCompare(CompareToPropertyName = "ShopOwner_1",
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual,
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
             ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "ShopOwner")]
@@ -53,7 +55,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "CustomerFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "CustomerFK_1",
-            OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, 
+            OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, 
             ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CustomerFK_2 { get; set; } = null;
 

@@ -12,11 +12,14 @@ namespace ErpWeb.Services.Models
         public Shop_Search()
         {
         }
+        #if REPEAT // built in Shop_Search.2.cs
         public string SysDataSP { private get; set; } = "spSET_tbShopEXT ";
+        #endif
 
         /// <summary>
         /// Builds the procedure call with its SQL-like filter conditions.
         /// </summary>
+        #if REPEAT // built in Shop_Search.2.cs
         public string Search()
         {
             string search = "EXEC [" + SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID);
@@ -32,5 +35,6 @@ namespace ErpWeb.Services.Models
                        + (CustomerFK_2 == null ? "" : @",[CustomerFK]<=" + Utils.valNull(CustomerFK_2.ToString(), true));
             return search;
         }
+        #endif
     }
 }

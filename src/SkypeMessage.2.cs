@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSkypeMessage", Schema = "dbo")]
-    public class SkypeMessage 
+    public partial class SkypeMessage 
     {
         #region System and table definition
 
@@ -22,31 +22,41 @@ namespace ErpWeb.Services.Models
             set => _sysDataSP = value;
         }
          
+        #if REPEAT // built in SkypeMessage.cs
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
            {
             return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
 
+        #if REPEAT // built in SkypeMessage.cs
         public static String RowFirst(int id, string search = "")
         {
             return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in SkypeMessage.cs
         public static String RowLast(int id, string search = "")
         {
             return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Last = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in SkypeMessage.cs
         public static String RowPrevious(int id, string search = "")
         {
             return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in SkypeMessage.cs
         public static String RowNext(int id, string search = "")
         {
             return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Next = {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         public string _ModelName => "SkypeMessage";
         public string _TableName => "tbSkypeMessage";
@@ -68,6 +78,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?","").Replace("&", "/").Replace(@"""", @"\""").Replace(",",", ").Replace("/", "\\/");
         }
 
+        #if REPEAT // built in SkypeMessage.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" 
@@ -87,11 +98,14 @@ namespace ErpWeb.Services.Models
                   + "";
   
         }
+        #endif
 
+        #if REPEAT // built in SkypeMessage.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
         #endregion
 
         #region Properties 
@@ -204,7 +218,7 @@ namespace ErpWeb.Services.Models
 
 
 
-    public class SkypeMessage_Search {
+    public partial class SkypeMessage_Search {
         #region Properties
 
         [Display(Name = "EntryID")]
@@ -293,6 +307,7 @@ namespace ErpWeb.Services.Models
 
         #region Public Functions
 
+        #if REPEAT // built in SkypeMessage.cs
         public string Search()
         {
             return $"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"
@@ -307,6 +322,7 @@ namespace ErpWeb.Services.Models
                      + (MessagesID_1.HasValue ? ", @MessagesID_1 = " + Utils.valNull(MessagesID_1.ToString(), true) : "")
                      + (MessagesID_2.HasValue ? ", @MessagesID_2 = " + Utils.valNull(MessagesID_2.ToString(), true) : "");
         }
+        #endif
 
         #endregion
     }

@@ -12,20 +12,23 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration.Conventions;
 
-using dtoSkypeMessage = DTO.SkypeMessage;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Skype Message
     /// </summary>
+    #if REPEAT // built in SkypeMessage.2.cs
     [Table("tbSkypeMessage", Schema = "dbo")]
+    #endif
     public partial class SkypeMessage
     {
         #region Primitive properties
+        #if REPEAT // built in SkypeMessage.2.cs
         public string _ModelName { get { return "SkypeMessage"; } }
         public string _TableName { get { return "tbSkypeMessage"; } }
         public string _SelectSQL { get { return "usp_tbSkypeMessage_Virtual_Select" + "";} }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         int EntryID_;
@@ -67,6 +70,7 @@ namespace ErpWeb.Services.Models
         string SysRef_;
         #endregion
 
+        #if REPEAT // built in SkypeMessage.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("=", "");
@@ -75,6 +79,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace(": ", "\": ").Replace("EntryID", "EntryID");
         }
+        #endif
         
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -113,21 +118,31 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
+        #if REPEAT // built in SkypeMessage.2.cs
         SkypeTopic _SkypeTopicSkypeTopicFK;
+        #endif
 
+        #if REPEAT // built in SkypeMessage.2.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeMessageSkypeTopicFKs")]
         public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("WHERE EntryID=" + SkypeTopicFK)[0]); } }
+        #endif
 
+        #if REPEAT // built in SkypeMessage.2.cs
         SkypeUser _SkypeUserPostedBy;
+        #endif
 
+        #if REPEAT // built in SkypeMessage.2.cs
         [InverseProperty("SkypeMessagePostedBys")]
         [ForeignKey("PostedBy")]
         public virtual SkypeUser SkypeUserPostedBy { get { return PostedBy<1 ? null : _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("WHERE EntryID=" + PostedBy)[0]); } }
+        #endif
 
         #endregion
         #region Static Methods
+        #if REPEAT // built in SkypeMessage.2.cs
         static string SysDataSP = "usp_tbSkypeMessage_Virtual_Select";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " "
@@ -219,7 +234,9 @@ namespace ErpWeb.Services.Models
         int? MessagesID_2_;
         #endregion
 
+        #if REPEAT // built in SkypeMessage.2.cs
         string SysDataSP = "usp_tbSkypeMessage_Virtual_Select";
+        #endif
         public SkypeMessage_Search() { }
         public string Search()
         {

@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSkypeParticipants", Schema = "dbo")]
-    public class SkypeParticipants
+    public partial class SkypeParticipants
     {
         public SkypeParticipants()
         {
@@ -159,10 +159,12 @@ namespace ErpWeb.Services.Models
                 + ("}");
         }
 
+        #if REPEAT // built in SkypeParticipants.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("]","");
         }
+        #endif
         
         public static string SysDataSP
         {
@@ -170,29 +172,39 @@ namespace ErpWeb.Services.Models
             private get { return SPname; }
         }
 
+        #if REPEAT // built in SkypeParticipants.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return "exec dbo." + SysDataSP + " 'All', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +", " + "'" + MyCode.Utils.valNull(search) + "', "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec dbo." + SysDataSP + " 'First', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "'" + MyCode.Utils.valNull(search) +  "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec dbo." + SysDataSP + " 'Last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "'" + MyCode.Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec dbo." + SysDataSP + " 'Previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "'" + MyCode.Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec dbo." + SysDataSP + " 'Next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "'" + MyCode.Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -12,20 +12,23 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration.Conventions;
 
-using dtoSkypeParticipants = DTO.SkypeParticipants;
 
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Skype Participants
     /// </summary>
+    #if REPEAT // built in SkypeParticipants.2.cs
     [Table("tbSkypeParticipants", Schema = "dbo")]
+    #endif
     public partial class SkypeParticipants
     {
         #region Primitive properties
+        #if REPEAT // built in SkypeParticipants.2.cs
         public string _ModelName { get { return "SkypeParticipants"; } }
         public string _TableName { get { return "tbSkypeParticipants"; } }
         public string _SelectSQL { get { return "usp_tbSkypeParticipants_Virtual_Select" + "";} }
+        #endif
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         int EntryID_;
@@ -64,6 +67,7 @@ namespace ErpWeb.Services.Models
         string SysRef_;
         #endregion
 
+        #if REPEAT // built in SkypeParticipants.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("=", "");
@@ -72,7 +76,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace(": ", "\": ").Replace("EntryID", "EntryID");
         }
+        #endif
         
+        #if REPEAT // built in SkypeParticipants.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -92,6 +98,7 @@ namespace ErpWeb.Services.Models
             + ""
             ;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -109,21 +116,31 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
+        #if REPEAT // built in SkypeParticipants.2.cs
         SkypeTopic _SkypeTopicSkypeTopicFK;
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.2.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeParticipantsSkypeTopicFKs")]
         public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("WHERE EntryID=" + SkypeTopicFK)[0]); } }
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.2.cs
         SkypeUser _SkypeUserSkypeUserFK;
+        #endif
 
+        #if REPEAT // built in SkypeParticipants.2.cs
         [InverseProperty("SkypeParticipantsSkypeUserFKs")]
         [ForeignKey("SkypeUserFK")]
         public virtual SkypeUser SkypeUserSkypeUserFK { get { return SkypeUserFK<1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("WHERE EntryID=" + SkypeUserFK)[0]); } }
+        #endif
 
         #endregion
         #region Static Methods
+        #if REPEAT // built in SkypeParticipants.2.cs
         static string SysDataSP = "usp_tbSkypeParticipants_Virtual_Select";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " "

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class SkypeParticipants_Search
+    public partial class SkypeParticipants_Search
     {
         public SkypeParticipants_Search()
         {
@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
             private get { return SPname; }
         }
 
+        #if REPEAT // built in SkypeParticipants_Search.cs
         public string Search()
         {
             return "exec dbo." + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -89,5 +90,6 @@ namespace ErpWeb.Services.Models
                     + (ParticipantsID_1 == null ? "" : ", ParticipantsID_1=" + MyCode.Utils.valNull(ParticipantsID_1.ToString(), true))
                     + (ParticipantsID_2 == null ? "" : ", ParticipantsID_2=" + MyCode.Utils.valNull(ParticipantsID_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -8,9 +8,11 @@ namespace ErpWeb.Services.Models
 
 private string _sysDataSP = "";
 
+        #if REPEAT // built in SkypeParticipants_Search.2.cs
         public SkypeParticipants_Search()
         {
         }
+        #endif
 
 
         public string Search()

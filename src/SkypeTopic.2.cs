@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbSkypeTopic", Schema="dbo")]
-	public class SkypeTopic
+	public partial class SkypeTopic
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int EntryID_BackingField;
@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
 				return global::A.OTWB.B(592702);
 			}
 		}
+		#if REPEAT // built in SkypeTopic.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
@@ -206,6 +207,7 @@ namespace ErpWeb.Services.Models
 		{
 			return global::A.OTWB.B(8419) + ((EntryID < 1 == true ? global::A.OTWB.B(15109) : global::A.OTWB.B(15084) + EntryID.ToString() + global::A.OTWB.B(6461))) + ((string.IsNullOrEmpty(TopicName) == true ? global::A.OTWB.B(357366) : global::A.OTWB.B(357337) + TopicName + global::A.OTWB.B(6461))) + ((StartedBy >= 1 == true ? ((withParents == false ? global::A.OTWB.B(592765) + StartedBy.ToString() + global::A.OTWB.B(6461) : global::A.OTWB.B(592794) + SkypeUserStartedBy.ToStringUrlParameters(withParents) + global::A.OTWB.B(3607))) : "")) + global::A.OTWB.B(177704) + DateStarted.ToString() + global::A.OTWB.B(6461) + ((ConversationsID < 1 == true ? global::A.OTWB.B(592864) : global::A.OTWB.B(592823) + ConversationsID.ToString() + global::A.OTWB.B(6461))) + global::A.OTWB.B(592907) + IsExternal.ToString() + global::A.OTWB.B(6461) + ((!CreatedBy.HasValue == true ? global::A.OTWB.B(15897) : global::A.OTWB.B(15868) + CreatedBy.ToString() + global::A.OTWB.B(6461))) + ((!CreatedOn.HasValue == true ? global::A.OTWB.B(15957) : global::A.OTWB.B(15928) + CreatedOn.ToString() + global::A.OTWB.B(6461))) + ((!UpdatedBy.HasValue == true ? global::A.OTWB.B(16017) : global::A.OTWB.B(15988) + UpdatedBy.ToString() + global::A.OTWB.B(6461))) + ((!UpdatedOn.HasValue == true ? global::A.OTWB.B(16077) : global::A.OTWB.B(16048) + UpdatedOn.ToString() + global::A.OTWB.B(6461))) + global::A.OTWB.B(16108) + IsDeleted.ToString() + global::A.OTWB.B(16137) + SysRowVersion.ToString() + global::A.OTWB.B(6461) + ((string.IsNullOrEmpty(SysRef) == true ? global::A.OTWB.B(16199) : global::A.OTWB.B(16176) + SysRef + global::A.OTWB.B(6461))) + global::A.OTWB.B(16224);
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -301,7 +303,7 @@ namespace ErpWeb.Services.Models
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
-	public class SkypeTopic_Search
+	public partial class SkypeTopic_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private Nullable<int> EntryID_1_BackingField;
@@ -453,9 +455,11 @@ namespace ErpWeb.Services.Models
 				SysDataSP_FieldValue = value;
 			}
 		}
+		#if REPEAT // built in SkypeTopic_Search.cs
 		public string Search()
 		{
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + ((EntryID_1.HasValue == true ? global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")) + ((!EntryID_2.HasValue == true ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))) + ((TopicName_1 == null == true ? "" : global::A.OTWB.B(357793) + ErpWeb.Services.MyCode.Utils.valNull(TopicName_1, false))) + ((!StartedBy_1.HasValue == true ? "" : global::A.OTWB.B(592971) + ErpWeb.Services.MyCode.Utils.valNull(StartedBy_1.ToString(), true))) + ((!StartedBy_2.HasValue == true ? "" : global::A.OTWB.B(593006) + ErpWeb.Services.MyCode.Utils.valNull(StartedBy_2.ToString(), true))) + ((!DateStarted_1.HasValue == true ? "" : global::A.OTWB.B(178282) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)))) + ((!DateStarted_2.HasValue == true ? "" : global::A.OTWB.B(178321) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)))) + ((!ConversationsID_1.HasValue == true ? "" : global::A.OTWB.B(593041) + ErpWeb.Services.MyCode.Utils.valNull(ConversationsID_1.ToString(), true))) + ((!ConversationsID_2.HasValue == true ? "" : global::A.OTWB.B(593088) + ErpWeb.Services.MyCode.Utils.valNull(ConversationsID_2.ToString(), true))) + ((!IsExternal_1.HasValue == true ? "" : global::A.OTWB.B(593135) + ErpWeb.Services.MyCode.Utils.valNull(IsExternal_1.ToString(), true)));
 		}
+		#endif
 	}
 }

@@ -8,9 +8,11 @@ namespace ErpWeb.Services.Models
 
 private string _sysDataSP = "";
 
+        #if REPEAT // built in SkypeTopic.2.cs
         public SkypeTopic_Search()
         {
         }
+        #endif
 
 
         public string Search()

@@ -1,9 +1,4 @@
-using Common;
-using ErpWeb_MyTablePlusDAL;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.DAL;
-using ErpWeb.Services.MyCode.DAL;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -18,7 +13,7 @@ namespace ErpWeb.Services.Models
 	/// choose which stored search runs; only code can set it.
 	/// </summary>
 	[Bind(Exclude = "SysDataSP")]
-	public class SmsPayment_Search  // SmsPayment
+	public partial class SmsPayment_Search  // SmsPayment
 	{
         public SmsPayment_Search()
         {
@@ -34,7 +29,9 @@ namespace ErpWeb.Services.Models
         /// The getter is private so that only Search() reads the procedure name; the public setter
         /// lets calling code swap in another procedure.
         /// </summary>
+        #if REPEAT // built in root.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Microsoft.Ajax.Utilities;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
@@ -6,20 +5,10 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.Database.AccountingDB;
-using static ErpWeb.Services.Common.Constants;
-using static ErpWeb.Services.Database.AdministrationDB;
-using static ErpWeb.Services.Database.StoreManagementDB;
-using static ErpWeb.Services.Database.POSDB;
-using static ErpWeb.Services.Database.TicketsDB;
-using static ErpWeb.Services.Database.SalesTaxesDB;
-using static ErpWeb.Services.Database.EmployeesDB;
-using static ErpWeb.Services.Database.GrubCore;
 namespace ErpWeb.Services.Models
 {
-    public class SocialMediaAccount_Search
+    public partial class SocialMediaAccount_Search
     {
         //Properties
 

@@ -6,8 +6,11 @@ namespace ErpWeb.Services.Models
 	{
 		private string _SysDataSP = "Sys_SC_GetDataFor" + (@"SocialMediaAccount");
 		public SocialMediaAccount_Search(){ }
+		#if REPEAT // built in SocialMediaAccount_Search.2.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
+		#endif
 
+		#if REPEAT // built in SocialMediaAccount_Search.2.cs
 		public string Search()
 		{
 			string Txt =
@@ -25,5 +28,6 @@ namespace ErpWeb.Services.Models
 				( Password_1==null? "" : @",@Password_1 = " + _Sv.valNull(Password_1));
 			return Txt;
 		}
+		#endif
 	}
 }

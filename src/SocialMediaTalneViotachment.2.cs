@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 //---------------------------- Begin SocialMediaTalneViotachment -------------------------------//
 
 [Table("tbSocialMediaTalneViotachment", Schema="dbo")]
-public class SocialMediaTalneViotachment {
+public partial class SocialMediaTalneViotachment {
   private SocialMediaAccount _socialMediaAccount;
   private SocialMediaTalneViotachmentType _attachmentTypeEntry;
 
@@ -32,6 +32,7 @@ public class SocialMediaTalneViotachment {
          return "SELECT * FROM SocialMediaTalneViotachmentView WITH (nolock) ";
       }
   }
+  #if REPEAT // built in SocialMediaTalneViotachment.cs
   public override string ToString() {          
           return this.ToStringUrlParameters(false).Replace("{", "<").Replace("}", ">").Replace(",","");
   }
@@ -59,6 +60,7 @@ public class SocialMediaTalneViotachment {
   public string ToStringUrl() {          
           return this.ToStringUrlParameters(false).Replace("{", "").Replace("}","").Replace(",","");
   }
+  #endif
 	  /// <summary>
       /// Id is the primary identifier of the account attachment.
       /// </summary>
@@ -175,6 +177,7 @@ public class SocialMediaTalneViotachment {
 	   //------------------------------------------------------------------
 	   //associated foreign key links section
 	   //------------------------------------------------------------------
+       #if REPEAT // built in SocialMediaTalneViotachment.cs
        [InverseProperty("SocialMediaTalneViotachmentSocialMediaAccountFKs")]
        [ForeignKey("SocialMediaAccountFK")]
 	   public virtual SocialMediaAccount SocialMediaAccountSocialMediaAccountFK { 
@@ -188,10 +191,12 @@ public class SocialMediaTalneViotachment {
 	          return null;
 	      }
 	   }
+       #endif
 	
 	   //------------------------------------------------------------------
 	   //associated foreign key links section
 	   //------------------------------------------------------------------
+       #if REPEAT // built in SocialMediaTalneViotachment.cs
        [InverseProperty("SocialMediaTalneViotachmentAttachmentTypes")]
        [ForeignKey("AttachmentType")]
 	   public virtual SocialMediaTalneViotachmentType SocialMediaTalneViotachmentTypeAttachmentType { 
@@ -205,10 +210,12 @@ public class SocialMediaTalneViotachment {
 	          return null;
 	      }
 	   }
+       #endif
 
 #region SocialMediaTalneViotachment_Methods
     static string SQL = "dbo.SocialMediaTalneViotachmentView_sp";
     public static string SysDataSP { private get { return SQL; } set { SQL = value; } }
+    #if REPEAT // built in SocialMediaTalneViotachment.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
              return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     }
@@ -224,12 +231,13 @@ public class SocialMediaTalneViotachment {
     public static string RowNext(int id, string search = "") {
              return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@NextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
 #endregion
 
 }//end class SocialMediaTalneViotachment
 //---------------------------- End SocialMediaTalneViotachment ---------------------------------//
 
-public class SocialMediaTalneViotachment_Search {
+public partial class SocialMediaTalneViotachment_Search {
       private string _sysDataSP = "dbo.SocialMediaTalneViotachmentView_sp";
 
       public SocialMediaTalneViotachment_Search() {

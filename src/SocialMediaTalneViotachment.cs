@@ -7,19 +7,27 @@ using _Sv = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 	[Table("tbSocialMediaTalneViotachment", Schema="dbo")]
+	#endif
 	public partial class SocialMediaTalneViotachment
 	{
 		private SocialMediaAccount _SocialMediaAccountSocialMediaAccountFK;
 		private SocialMediaTalneViotachmentType _SocialMediaTalneViotachmentTypeAttachmentType;
 
+		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 		public SocialMediaTalneViotachment(){ }
+		#endif
 		private static string	_SysDataSP= "Sys_SC_GetDataFor" + (@"SocialMediaTalneViotachment");
+		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
+		#endif
 
+		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 		public string _ModelName { get { return "SocialMediaTalneViotachment"; } }
 		public string _TableName { get { return "tbSocialMediaTalneViotachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbSocialMediaTalneViotachment"; } }
+		#endif
 
 		//ToString
 		public override string ToString(){ return 

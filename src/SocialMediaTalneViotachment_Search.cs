@@ -5,9 +5,12 @@ namespace ErpWeb.Services.Models
 	public partial class SocialMediaTalneViotachment_Search
 	{
 		private string _SysDataSP = "Sys_SC_GetDataFor" + (@"SocialMediaTalneViotachment");
+		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 		public SocialMediaTalneViotachment_Search(){ }
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
+		#endif
 
+		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
 		public string Search()
 		{
 			string Txt =
@@ -25,5 +28,6 @@ namespace ErpWeb.Services.Models
 				( AttachmentType_2==null? "" : @",@AttachmentType_2 = " + _Sv.valNull(AttachmentType_2.ToString(),true));
 			return Txt;
 		}
+		#endif
 	}
 }

@@ -1,8 +1,6 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Code;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

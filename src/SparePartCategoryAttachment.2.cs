@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSparePartCategoryAttachment", Schema = "dbo")]
-    public class SparePartCategoryAttachment
+    public partial class SparePartCategoryAttachment
     {
         private static string _sysDataSP = ConfigHelper.SpsPrefix;
 
@@ -208,11 +208,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "&").Replace("%26", "");
         }
+        #if REPEAT // built in SparePartCategoryAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&amp;", "&").Replace("=", ":").Replace("&", ",").Replace("|", "");
         }
+        #endif
         // To parameter list in url
+        #if REPEAT // built in SparePartCategoryAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "") +
@@ -231,11 +234,14 @@ namespace ErpWeb.Services.Models
                        (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") +
                        "&amp;";
         }
+        #endif
         // To parameter list in url
+        #if REPEAT // built in SparePartCategoryAttachment.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&amp;", "").Replace("%26", "");
         }
+        #endif
 
 
 
@@ -275,6 +281,7 @@ namespace ErpWeb.Services.Models
                 return _sysDataSP;
             }
         }
+        #if REPEAT // built in SparePartCategoryAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + "SparePartCategoryAttachment_all '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -295,5 +302,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "SparePartCategoryAttachment_all '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -7,7 +7,9 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in SparePartCategoryAttachment.2.cs
 	[Table(name:"tbSparePartCategoryAttachment", Schema="dbo")]
+	#endif
 	public partial class  SparePartCategoryAttachment {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int _EntryID;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int _SparePartCategoryFK;
@@ -25,30 +27,42 @@ namespace ErpWeb.Services.Models {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private string _SysRef;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private string _Data;
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		public SparePartCategoryAttachment() {
 		}
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		private static string _sysDataSP = "usp_tbSparePartCategoryAttachment";
 		public static string SysDataSP {
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		public string _ModelName {
 			get { return "SparePartCategoryAttachment"; }
 		}
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		public string _TableName {
 			get { return "tbSparePartCategoryAttachment"; }
 		}
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		public string _SelectSQL {
 			get { return "Select * From [dbo].[tbSparePartCategoryAttachment] with(NoLock)"; }
 		}
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&nbsp;", " ").Replace("<br/>", "");
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents)
@@ -88,19 +102,23 @@ namespace ErpWeb.Services.Models {
 		
 		// ModelAssociations
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		[InverseProperty("SparePartCategoryAttachmentSparePartCategoryFKs")]
 		[ForeignKey("SparePartCategoryFK")]
 		public virtual SparePartCategory SparePartCategorySparePartCategoryFK {
 			get{ return (SparePartCategoryFK < 1) ? null : ( _SparePartCategorySparePartCategoryFK == null ? _SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("EntryID = " + SparePartCategoryFK.ToString() + "")[0] : _SparePartCategorySparePartCategoryFK ) ; }
 		}
 		private SparePartCategory _SparePartCategorySparePartCategoryFK;
+		#endif
 		
+		#if REPEAT // built in SparePartCategoryAttachment.2.cs
 		[InverseProperty("SparePartCategoryAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual SparePartCategoryAttachmentType SparePartCategoryAttachmentTypeAttachmentType {
 			get{ return !AttachmentType.HasValue ? null : ( _SparePartCategoryAttachmentTypeAttachmentType == null ? _SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("EntryID = " + AttachmentType.ToString() + "")[0] : _SparePartCategoryAttachmentTypeAttachmentType ) ; }
 		}
 		private SparePartCategoryAttachmentType _SparePartCategoryAttachmentTypeAttachmentType;
+		#endif
 		
 
 		#region Static Methods

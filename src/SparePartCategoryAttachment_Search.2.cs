@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class SparePartCategoryAttachment_Search
+    public partial class SparePartCategoryAttachment_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _entryID_1;
@@ -96,13 +96,13 @@ namespace ErpWeb.Services.Models
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { 
             get => _entryID_2; 
             set => _entryID_2 = value; 
         }
 
-        [GenericCompare(CompareToPropertyName = "SparePartCategoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "SparePartCategoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "SparePartCategoryFK")]
         public int? SparePartCategoryFK_2 { 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         }
 
         [Display(Name = "FileSize")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize_2 { 
             get => _fileSize_2; 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "AttachmentType")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AttachmentType_2 { 
             get => _attachmentType_2; 
             set => _attachmentType_2 = value; 
@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         #region Search Methods
 
+        #if REPEAT // built in SparePartCategoryAttachment_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + "SparePartCategoryAttachment_all '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
@@ -177,6 +178,7 @@ namespace ErpWeb.Services.Models
                (!AttachmentType_1.HasValue ? "" : ", " + Utils.valNull(AttachmentType_1.ToString(), true)) +
                (!AttachmentType_2.HasValue ? "" : ", " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
+        #endif
         #endregion
 
 

@@ -22,14 +22,18 @@ namespace ErpWeb.Services.Models {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _AttachmentType_1;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _AttachmentType_2;
 		
+		#if REPEAT // built in SparePartCategoryAttachment_Search.2.cs
 		public SparePartCategoryAttachment_Search() {
 		}
+		#endif
 		
 		private string _sysDataSP = "usp_tbSparePartCategoryAttachment";
+		#if REPEAT // built in SparePartCategoryAttachment_Search.2.cs
 		public string SysDataSP {
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 		
 		public string Search() {
 			return "Exec [" + SysDataSP + "]"

@@ -5,15 +5,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.AzureSqlHelper.AzureSqlHelper;
 
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbSparepartAttachment", Schema = "dbo")]
-    public class SparepartAttachment
+    public partial class SparepartAttachment
     {
+        #if REPEAT // built in SparepartAttachment.cs
         public SparepartAttachment()
         { }
+        #endif
 
         #region class properties
 
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
     }
-    public class SparepartAttachment_Search
+    public partial class SparepartAttachment_Search
     {
 
         #region class properties

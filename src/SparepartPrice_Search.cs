@@ -4,12 +4,16 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class SparepartPrice_Search {
         private string _SysDataSP = "eRAMS";//Sparepart price SP
+        #if REPEAT // built in ErpWeb.Services.Models.SparepartPrice_Search.cs
         public SparepartPrice_Search() { }
+        #endif
 
+        #if REPEAT // built in ErpWeb.Services.Models.SparepartPrice_Search.cs
         public string SysDataSP {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
         public string Search() {
             string queryString = "exec " + SysDataSP + " 'SparepartPrice_Search' "

@@ -3,7 +3,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class SparepartTransCancellation_Search
+    public partial class SparepartTransCancellation_Search
     {
 
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -5,9 +5,11 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class SparepartTrans_Search
+    public partial class SparepartTrans_Search
     {
+        #if REPEAT // built in SparepartTrans_Search.cs
         public string SysDataSP { private get; set; } = "ErpWeb.Services.dbo.spTbSparepartTrans";
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -127,6 +129,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "TransactionPrice")]
         public decimal? TransactionPrice_2 { get; set; }
 
+        #if REPEAT // built in SparepartTrans_Search.cs
         public string Search()
         {
             return SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + "," + "'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -155,5 +158,6 @@ namespace ErpWeb.Services.Models
                             (TransactionPrice_1 == null ? "" : "," + "@TransactionPrice = " + Utils.valNull(TransactionPrice_1.ToString(), true)) +
                             (TransactionPrice_2 == null ? "" : "," + "@TransactionPrice2 = " + Utils.valNull(TransactionPrice_2.ToString(), true));
         }
+        #endif
     }
 }

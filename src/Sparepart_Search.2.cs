@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class Sparepart_Search
+	public partial class Sparepart_Search
 	{
 #region Properties
 		private int? _EntryID_1;
@@ -114,7 +114,9 @@ namespace ErpWeb.Services.Models
 		public int? VehicleModelFK_2 { get => this._VehicleModelFK_2; set => this._VehicleModelFK_2 = value; }
 
 		private string _SysDataSP = SysQueryWebBLEx.SP_NAME_SEARCH_Spares;
+		#if REPEAT // built in Sparepart_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { this._SysDataSP = value; } }
+		#endif
 #endregion
 
 		public string Search()

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in Sparepart_Search.2.cs
         public string Search()
         {
             return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
@@ -41,6 +42,7 @@ namespace ErpWeb.Services.Models
                 + $"{(VehicleModelFK_1.HasValue ? $", @VehicleModelFK_1={Utils.valNull(VehicleModelFK_1.ToString(),true)}" : "")}"
                 + $"{(VehicleModelFK_2.HasValue ? $", @VehicleModelFK_2={Utils.valNull(VehicleModelFK_2.ToString(), true)}" : "")}";
         }
+        #endif
 
     }
 }

@@ -277,6 +277,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in SqlChangeDelete_Search.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" 0," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,"0") + @"," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,"0") + 
@@ -295,5 +296,6 @@ namespace ErpWeb.Services.Models
 (!SupportFK_2.HasValue ? "" : ",@SupportFK_2=" + MyCode.Utils.valNull(SupportFK_2.ToString(),true))+
 "";
         }
+        #endif
     }
 }

@@ -309,8 +309,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Each criterion has a _1 and a _2 value, and Search always emits _1 before _2.
     /// </summary>
-    public class SqlChangeDeleteDetails_Search
+    public partial class SqlChangeDeleteDetails_Search
     {
+        #if REPEAT // built in SqlChangeDeleteDetails_Search.cs
         public int? EntryID_1 { get; set; }
         public int? SqlChangeDeleteFK_1 { get; set; }
         public int? ObjectsFK_1 { get; set; }
@@ -329,6 +330,7 @@ namespace ErpWeb.Services.Models
         public int? ExecutedBy_2 { get; set; }
         public string ExecutionResult_2 { get; set; }
         public string ArchiveSql_2 { get; set; }
+        #endif
 
         #region base ============================================================================
 

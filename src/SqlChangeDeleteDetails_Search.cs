@@ -1,10 +1,9 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class SqlChangeDeleteDetails_Search 
+    public partial class SqlChangeDeleteDetails_Search 
     {
         
         [Display(Name = "EntryID")]
@@ -65,8 +64,10 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ArchiveSql")]
         public string ArchiveSql_2 { get; set; }
 
+        #if REPEAT // built in SqlChangeDeleteDetails.cs
         string _SysDataSP = "business_Settings_Sql.Change_SqlChangeDeleteDetails_Select";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         private static string QuoteProcedureName(string name)
         {
             var parts = (name ?? "").Split('.');
@@ -79,6 +80,7 @@ namespace ErpWeb.Services.Models
             }
             return string.Join(".", parts);
         }
+        #if REPEAT // built in SqlChangeDeleteDetails.cs
         public string Search()
         {
             return @" exec  "+ QuoteProcedureName(SysDataSP)
@@ -99,5 +101,6 @@ namespace ErpWeb.Services.Models
                 + (ExecutedBy_2 == null ? "" : ", @ExecutedBy_2 =" + Utils.valNull(ExecutedBy_2.ToString()))
                 ;
         }
+        #endif
     }
 }

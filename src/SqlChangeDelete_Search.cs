@@ -2,13 +2,12 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Controllers;
-using Common;
 
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class SqlChangeDelete_Search
+    public partial class SqlChangeDelete_Search
     {
 
         #region Properties
@@ -60,7 +59,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "SupportFK"), GenericCompare(CompareToPropertyName = "SupportFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? SupportFK_2 { get; set; }
 
+        #if REPEAT // built in SqlChangeDelete.cs
         public string SysDataSP { private get; set; } = DataGlobal.GlobalDataSP;
+        #endif
 
         #endregion Properties
         public string Search()

@@ -11,8 +11,9 @@ namespace ErpWeb.Services.Models
     /// Search filter for detail lines; same rule as the request filter, with _1 as inclusive
     /// minimum and _2 as inclusive maximum.
     /// </summary>
-    public class SqlChangeRequestDetails_Search
+    public partial class SqlChangeRequestDetails_Search
     {
+        #if REPEAT // built in SqlChangeRequestDetails_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SqlChangeRequestFK_1 { get; set; }
@@ -29,8 +30,11 @@ namespace ErpWeb.Services.Models
         public int? ExecutedBy_2 { get; set; }
         public string ExecutionResult_1 { get; set; }
         public string ExecutionResult_2 { get; set; }
+        #endif
         private string sysDataSP = "ApiData_Select";
+        #if REPEAT // built in SqlChangeRequestDetails_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         public string Search()
         {
             // Base call for the detail view, followed by one " and ..." clause per non-null bound.

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class SqlChangeRequestDetails_Search
+    public partial class SqlChangeRequestDetails_Search
     {
         public SqlChangeRequestDetails_Search() { }
         [Display(Name = "EntryID")]
@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in SqlChangeRequestDetails.cs
         public string Search()
         {
             return SysDataSP + " @p0, @p1, @p16 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
@@ -104,5 +105,6 @@ namespace ErpWeb.Services.Models
 (!ExecutedBy_2.HasValue ? "" : ", @p13 = " + Utils.valNull(ExecutedBy_2.ToString(), true));
 
         }
+        #endif
     }
 }

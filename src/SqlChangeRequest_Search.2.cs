@@ -7,11 +7,12 @@ using ErpWeb.Services.MyCode;
 using A;
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models {
-	public class SqlChangeRequest_Search
+	public partial class SqlChangeRequest_Search
 	{
         #region SystemFields
 		 public string SysDataSP { private get; set; } = OTWB.B(1275887);
 
+        #if REPEAT // built in SqlChangeRequest_Search.cs
         public string Search()
         {
             return @"
@@ -33,6 +34,7 @@ namespace ErpWeb.Services.Models {
         (this.SupportFK_1 == null ? "" : (", @SupportFK_1 = " + Utils.valNull(this.SupportFK_1.ToString(), true))) +
         (this.SupportFK_2 == null ? "" : (", @SupportFK_2 = " + Utils.valNull(this.SupportFK_2.ToString(), true)));
         }
+        #endif
         #endregion
         #region model
 

@@ -11,8 +11,9 @@ namespace ErpWeb.Services.Models
     /// Search filter for change requests; each nullable pair holds an inclusive lower (_1) and
     /// upper (_2) bound, and a null side adds no condition.
     /// </summary>
-    public class SqlChangeRequest_Search
+    public partial class SqlChangeRequest_Search
     {
+        #if REPEAT // built in SqlChangeRequest_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? RequestedBy_1 { get; set; }
@@ -29,12 +30,15 @@ namespace ErpWeb.Services.Models
         public int? ApprovedBy_2 { get; set; }
         public int? SupportFK_1 { get; set; }
         public int? SupportFK_2 { get; set; }
+        #endif
         /// <summary>
         /// Procedure that Search runs; it is bracket-quoted before use, so a dotted name keeps its
         /// schema parts.
         /// </summary>
         private string sysDataSP = "ApiData_Select";
+        #if REPEAT // built in SqlChangeRequest_Search.2.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
         public string Search()
         {
             // Base call with the view name and the current session's user and session ids; each

@@ -1,19 +1,18 @@
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using ErpWeb.Services.MyCode;
-using Resources;
-using ErpWeb.Services.TableDal;
 
 namespace ErpWeb.Services.Models
 {
-    public class SqlDeleteAudit_Search
+    public partial class SqlDeleteAudit_Search
     {
 
+        #if REPEAT // built in SqlDeleteAudit.Search.cs
         public SqlDeleteAudit_Search()
         {
         }
+        #endif
         private string _SysDataSP = "[SqlDeleteAuditList]";
         #region Properties
         [Display(Name = "EntryID")]
@@ -95,8 +94,11 @@ namespace ErpWeb.Services.Models
         public string ExecutionResult_2 { get; set; }
         
         #endregion
+        #if REPEAT // built in SqlDeleteAudit.Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in SqlDeleteAudit.Search.cs
         public string Search()
         {
             return " EXEC " + SysDataSP
@@ -119,5 +121,6 @@ namespace ErpWeb.Services.Models
                 + (!DateCompleted_1.HasValue ? "" : ", @DateCompleted = " + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
                 + (!DateCompleted_2.HasValue ? "" : ", @DateCompleted2 = " + Utils.valNull(Utils.ToDateString(DateCompleted_2)));
         }
+        #endif
     }
 }

@@ -7,12 +7,11 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.Constants;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbStaffActivityReport", Schema = "dbo")]
-    public class StaffActivityReport
+    public partial class StaffActivityReport
     {
         public StaffActivityReport() { }
 
@@ -105,11 +104,17 @@ namespace ErpWeb.Services.Models
 
         public Nullable<int> DeploymentFK { get; set; }
 
+        #if REPEAT // built in StaffActivityReport.cs
         public string _ModelName { get { return "StaffActivityReport"; } }
+        #endif
 
+        #if REPEAT // built in StaffActivityReport.cs
         public string _TableName { get { return "tbStaffActivityReport"; } }
+        #endif
 
+        #if REPEAT // built in StaffActivityReport.cs
         public string _SelectSQL { get { return "SELECT * from dbo.tbStaffActivityReport"; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", "");
@@ -122,6 +127,7 @@ namespace ErpWeb.Services.Models
                 .Replace(@"\", @"\\")
                 .Replace("\r", string.Empty);
         }
+        #if REPEAT // built in StaffActivityReport.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{"
@@ -144,6 +150,7 @@ namespace ErpWeb.Services.Models
             + (!DeploymentFK.HasValue ? "" : withParents ? "DeploymentDeploymentFK=" + DeploymentDeploymentFK.ToStringUrlParameters(withParents) + "&" : "DeploymentFK=" + DeploymentFK.ToString() + "&")
             + "}";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");

@@ -10,12 +10,15 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in StaffActivityReport.2.cs
 [Table("tbStaffActivityReport", Schema="dbo")]
-public class StaffActivityReport
+#endif
+public partial class StaffActivityReport
 {
 
     #region Properties
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     public int EntryID {get; set;}
     public int EmployeeFk {get; set;}
     public int FrequencyFK {get; set;}
@@ -33,14 +36,19 @@ public class StaffActivityReport
     public int? ReviewedBy {get; set;}
     public DateTime? ReviewedOn {get; set;}
     public int? DeploymentFK {get; set;}
+    #endif
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     private ErpWeb.Services.Models.Employee _EmployeeEmployeeFk;
     private ErpWeb.Services.Models.Frequency _FrequencyFrequencyFK;
     private ErpWeb.Services.Models.AddressLocation _AddressLocationAddressLocationFK;
     private ErpWeb.Services.Models.Employee _EmployeeReviewedBy;
     private ErpWeb.Services.Models.Deployment _DeploymentDeploymentFK;
+    #endif
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     private static string SysDataSP = "spStaffActivityReport";
+    #endif
 
     public string _ModelName
     {
@@ -61,6 +69,7 @@ public class StaffActivityReport
         }
     }
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     public override string ToString()
     {
         return ToStringUrlParameters().Replace(@"&", @"{{~et~}}").Replace(@"+", @"{{~pl~}}").Replace(@"\", "");
@@ -69,6 +78,7 @@ public class StaffActivityReport
     {
         return ToStringUrlParameters(withParents).Replace(@"&", @"{{~et~}}").Replace(@"+", @"{{~pl~}}").Replace(@"""", @"{{~q~}}").Replace(@"\", @"{{~bs~}}").Replace(@"/", @"\/");
     }
+    #endif
     public string ToStringUrlParameters(bool withParents = false)
     {
         string res = "";
@@ -93,11 +103,14 @@ public class StaffActivityReport
         res += "&BatchID=";
         return res;
     }
+    #if REPEAT // built in StaffActivityReport.2.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters().Replace("&", "").Replace("&BatchID=", "").Replace(@"\", "");
     }
+    #endif
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     public virtual async Task<ICollection<ErpWeb.Services.Models.StaffActivityReportAttachment>> StaffActivityReportAttachmentStaffActivityReportFKs(string sqlFilter = "")
     {
         return await DTO.StaffActivityReportAttachment_X("SELECT * FROM tbStaffActivityReportAttachment T WHERE T.StaffActivityReportFK=" + EntryID +  "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " " + sqlFilter));
@@ -110,7 +123,9 @@ public class StaffActivityReport
     {
         return await DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues T WHERE T.StaffActivityReportFK=" + EntryID +  "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " " + sqlFilter));
     }
+    #endif
 
+    #if REPEAT // built in StaffActivityReport.2.cs
     [ForeignKey("EmployeeFk")]
     [InverseProperty("StaffActivityReportEmployeeFks")]
     public virtual ErpWeb.Services.Models.Employee EmployeeEmployeeFk
@@ -156,11 +171,13 @@ public class StaffActivityReport
             return _DeploymentDeploymentFK = _DeploymentDeploymentFK ?? DTO.Deployment_X("SELECT * FROM tbDeployment T WHERE T.EntryID=" + DeploymentFK)[0];
         }
     }
+    #endif
     
 
     #endregion
 
     #region RowAccess
+    #if REPEAT // built in StaffActivityReport.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return "EXEC " + SysDataSP + " @TableName=\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", @EmployeeEntryID=\"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", @SessionID=\"" + Utils.valNull(search) + "\", @Search=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageNo=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -181,6 +198,7 @@ public class StaffActivityReport
     {
         return "EXEC " + SysDataSP + " @TableName=\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", @EmployeeEntryID=\"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", @SessionID=\"" + Utils.valNull(search) + "\", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
     #endregion
 
 

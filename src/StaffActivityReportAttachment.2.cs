@@ -6,12 +6,11 @@ using System.Globalization;
 using System.Net.Http;
 using Newtonsoft.Json;
 
-using ErpWeb.Services.Services._Generated;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbStaffActivityReportAttachment", Schema="dbo")]
-    public class StaffActivityReportAttachment {
+    public partial class StaffActivityReportAttachment {
 
         [Key]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -180,7 +179,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-     public class StaffActivityReportAttachment_Search {
+     public partial class StaffActivityReportAttachment_Search {
 
         [Display(Name="EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

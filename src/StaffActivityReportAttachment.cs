@@ -3,12 +3,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in StaffActivityReportAttachment.2.cs
     [Table("tbStaffActivityReportAttachment", Schema = "dbo")]
+    #endif
     public partial class StaffActivityReportAttachment
     {
         private StaffActivityReport _StaffActivityReportStaffActivityReportFK;
         private StaffActivityReportAttachmentType _StaffActivityReportAttachmentTypeAttachmentType;
         private static string _SearchSQL = global::A.OTWB.B(594486);
+        #if REPEAT // built in StaffActivityReportAttachment.2.cs
         public string _ModelName { get { return global::A.OTWB.B(593947); } }
         public string _TableName { get { return global::A.OTWB.B(594006); } }
         public string _SelectSQL { get { return global::A.OTWB.B(594069); } }
@@ -54,5 +57,6 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

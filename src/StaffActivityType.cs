@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 
 
 namespace ErpWeb.Services.Models

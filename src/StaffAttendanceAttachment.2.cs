@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	///Table: tbStaffAttendanceAttachment
 	///</summary>
 	[Table("tbStaffAttendanceAttachment", Schema = "dbo")]
-	public class StaffAttendanceAttachment
+	public partial class StaffAttendanceAttachment
 	{
 		public StaffAttendanceAttachment() 
 		{
@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
 		private StaffAttendanceAttachmentType _StaffAttendanceAttachmentTypeAttachmentType;
 
+		#if REPEAT // built in StaffAttendanceAttachment.cs
 		[ForeignKey("StaffAttendanceFK")]
 		[InverseProperty("StaffAttendanceAttachmentStaffAttendanceFKs")]
 		public virtual StaffAttendance StaffAttendanceStaffAttendanceFK
@@ -194,8 +195,10 @@ namespace ErpWeb.Services.Models
 				return _StaffAttendanceStaffAttendanceFK;
 			}
 		}
+		#endif
 		
 		
+		#if REPEAT // built in StaffAttendanceAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("StaffAttendanceAttachmentAttachmentTypes")]
 		public virtual StaffAttendanceAttachmentType StaffAttendanceAttachmentTypeAttachmentType
@@ -213,6 +216,7 @@ namespace ErpWeb.Services.Models
 				return _StaffAttendanceAttachmentTypeAttachmentType;
 			}
 		}
+		#endif
 		
 		
 		/// <summary>This should be changed for the SPROC that has your meta data within it</summary>
@@ -244,7 +248,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class StaffAttendanceAttachment_Search
+	public partial class StaffAttendanceAttachment_Search
 	{
 		#region Field EntryID
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -337,9 +341,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>This should be changed for the SPROC that has your meta data within it</summary>
 		public string SysDataSP { private get;  set; } = "SysData_StaffAttendanceAttachment";
 
+		#if REPEAT // built in StaffAttendanceAttachment.cs
 		public string Search()
 		{
             return "EXEC " + SysDataSP + " @ACTION='SEARCH', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (StaffAttendanceFK_1 == null ? "" : ", @StaffAttendanceFK=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_1.ToString(),true) + "") + (StaffAttendanceFK_2 == null ? "" : ", @StaffAttendanceFK2=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_2.ToString(),true) + "") + (Filename_1 == null ? "" : ", @Filename=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ", @FileSize=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(),true) + "") + (FileSize_2 == null ? "" : ", @FileSize2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(),true) + "") + (MimeType_1 == null ? "" : ", @MimeType=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ", @AttachmentType=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(),true) + "") + (AttachmentType_2 == null ? "" : ", @AttachmentType2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true) + "") + "";
 		}
+		#endif
 	}
 }

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Helpers;
 using Utils = ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
@@ -13,9 +12,12 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 { 
+    #if REPEAT // built in StaffAttendanceAttachment.2.cs
     [Table("tbStaffAttendanceAttachment", Schema = "dbo")]
+    #endif
     public partial class StaffAttendanceAttachment 
     {
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public int EntryID { get; set; }
         public int StaffAttendanceFK { get; set; }
         public string Filename { get; set; }
@@ -29,27 +31,39 @@ namespace ErpWeb.Services.Models
         public Nullable<DateTime> UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
         public string SysRefUserFilter { get; set; }
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         private StaffAttendance _StaffAttendanceStaffAttendanceFK; 
         private StaffAttendanceAttachmentType _StaffAttendanceAttachmentTypeAttachmentType; 
+        #endif
         private static string __T = "StaffAttendanceAttachment";
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public string _ModelName { get { return "StaffAttendanceAttachment"; } }
         public string _TableName { get { return "tbStaffAttendanceAttachment"; } }
         public string _SelectSQL { get { return "SELECT [EntryID],[StaffAttendanceFK],[Filename],[FileSize],[MimeType],[Notes],[AttachmentType],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM tbStaffAttendanceAttachment"; } } 
+        #endif
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "").Replace("}", "").Replace(":", ":").Replace(",", ",").Replace("'", "");
         }
+        #endif
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "{" +  
@@ -69,11 +83,14 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"," ) + 
                 "}";
         }
+        #endif
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
 
         [ForeignKey("StaffAttendanceFK")]
         [InverseProperty("StaffAttendanceAttachmentStaffAttendanceFKs")]
@@ -117,15 +134,18 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 
     public partial class StaffAttendanceAttachment_Search
     {
+        #if REPEAT // built in StaffAttendanceAttachment.2.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> StaffAttendanceFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -140,6 +160,7 @@ namespace ErpWeb.Services.Models
         public string MimeType_2 { get; set; }
         public string Notes_2 { get; set; }
         public Nullable<int> AttachmentType_2 { get; set; }
+        #endif
 
         private string _ModelName = "StaffAttendanceAttachment";
         public StaffAttendanceAttachment_Search() { }

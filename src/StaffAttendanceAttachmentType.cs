@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Helpers;
 using Utils = ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;

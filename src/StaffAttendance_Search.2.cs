@@ -2,10 +2,9 @@ namespace ErpWeb.Services.Models
 {
 	using System;
 	using global::System.ComponentModel.DataAnnotations;
-	using Common = ErpWeb.Services.MyCode.Common;
 
 
-	public class StaffAttendance_Search
+	public partial class StaffAttendance_Search
 	{
 		#region PropertyExpressions  
 		[global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]

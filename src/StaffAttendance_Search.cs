@@ -17,13 +17,16 @@ namespace ErpWeb.Services.Models
 
 		string SelectSQL = "select EntryID, TagId, DeviceID, NfcCardFK, UserDeviceFK, GoogleStreetName, Lat, Lng, EntryTime, ExitTime, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbStaffAttendance";
 
+        #if REPEAT // built in StaffAttendance_Search.2.cs
         public StaffAttendance_Search()
         {
 		 }
+        #endif
 
         #region Fields
 
 
+        #if REPEAT // built in StaffAttendance_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string TagId_1 { get; set; }
@@ -44,11 +47,13 @@ namespace ErpWeb.Services.Models
         public DateTime? EntryTime_2 { get; set; }
         public DateTime? ExitTime_1 { get; set; }
         public DateTime? ExitTime_2 { get; set; }
+        #endif
 
         #endregion Fields
 
 
 
+        #if REPEAT // built in StaffAttendance_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
@@ -73,5 +78,6 @@ namespace ErpWeb.Services.Models
           (ExitTime_2 == null ? "" : ", @ExitTime_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExitTime_2)))
 			;
 		}
+        #endif
     }
 }

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
 [Table("tbStaffIssueAppraisal", Schema = "dbo")]
-public class StaffIssueAppraisal
+public partial class StaffIssueAppraisal
 {
 	public StaffIssueAppraisal()
 	{
@@ -70,7 +70,9 @@ public class StaffIssueAppraisal
 
 	public string _ModelName => "StaffIssueAppraisal";
 	public string _TableName => "tbStaffIssueAppraisal";
+	#if REPEAT // built in StaffIssueAppraisal.cs
 	public string _SelectSQL => "EXEC usp_StaffIssueAppraisals";
+	#endif
 
 
     public override string ToString()

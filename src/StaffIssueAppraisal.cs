@@ -7,16 +7,22 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json; //Manage Json Requests
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in StaffIssueAppraisal.2.cs
     [Table("tbStaffIssueAppraisal", Schema = "dbo")]
+    #endif
     public partial class StaffIssueAppraisal
     {
         private StaffIssueAssignment _staffIssueAssignmentStaffIssueAssignmentFK;
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public StaffIssueAppraisal()
         { }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public string _ModelName { get { return "StaffIssueAppraisal"; } }
         public string _TableName { get { return "tbStaffIssueAppraisal"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -25,16 +31,21 @@ namespace ErpWeb.Services.Models
             }
         }
                     
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&quot;", "\"").Replace("<CurlyL>", "{").Replace("\"", "");
         }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("<CurlyL>", "{").Replace("&#39;", "'").Replace("<At>", "@").Replace("<br/>", Environment.NewLine);
         }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -53,9 +64,13 @@ namespace ErpWeb.Services.Models
                 "SysRef: " + ((string.IsNullOrEmpty(SysRef)) ? "null" : "'" + SysRef + "'") + "" +
                 "}";
         }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", ""); }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         [ForeignKey("StaffIssueAssignmentFK")]
         [InverseProperty("StaffIssueAppraisalStaffIssueAssignmentFKs")]
         public virtual StaffIssueAssignment StaffIssueAssignmentStaffIssueAssignmentFK { //StaffIssueAssignmentFK
@@ -64,18 +79,24 @@ namespace ErpWeb.Services.Models
                     return (StaffIssueAssignmentFK < 1) ? null : _staffIssueAssignmentStaffIssueAssignmentFK ?? (_staffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("EntryID = " + StaffIssueAssignmentFK.ToString())[0]);
                 }
             }
+        #endif
 
 
 
         static string sysData_SP = "StaffIssueAppraisal_SYSData";
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public static string SysDataSP { set { sysData_SP = value; } private get { return sysData_SP; } }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
                               " @search='" + Utils.valNull(search) + "', @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in StaffIssueAppraisal.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
@@ -96,6 +117,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
                               " @search='" + Utils.valNull(search) + "', @next=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
                             
     }
 }

@@ -5,15 +5,13 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.BLL;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
-using Common;
-using ErpWeb.Services.BLL.Extensions;
 namespace ErpWeb.Services.Models
 { 
-public class StaffIssueAppraisal_Search
+public partial class StaffIssueAppraisal_Search
 {string _SysDataSP = global::A.OTWB.B(1094311);
+#if REPEAT // built in Interface.StaffIssueAppraisal.cs
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 int? _EntryID_1;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -38,6 +36,7 @@ bool? _CompletedOnTime_2;
 byte? _PercentPerformanceRating_2;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 string _Notes_2;
+#endif
 public StaffIssueAppraisal_Search()
 {
 }
@@ -142,12 +141,15 @@ get { return _Notes_2; }
 set { _Notes_2 = value; }
 }
 
+#if REPEAT // built in Interface.StaffIssueAppraisal.cs
 public string SysDataSP
 {
 private get	{ return _SysDataSP; }
 set	{ _SysDataSP = value; }
 }
+#endif
 
+#if REPEAT // built in Interface.StaffIssueAppraisal.cs
 public string Search()
 {
 string strSearch = global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))  + (EntryID_1!=null?global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true):"") + (EntryID_2!=null?global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true):"") + (StaffIssueAssignmentFK_1!=null?global::A.OTWB.B(268321) + Utils.valNull(StaffIssueAssignmentFK_1.ToString(), true):"") + (StaffIssueAssignmentFK_2!=null?global::A.OTWB.B(268382) + Utils.valNull(StaffIssueAssignmentFK_2.ToString(), true):"") + (DateCompleted_1!=null?global::A.OTWB.B(192288) + Utils.valNull(Utils.ToDateString(DateCompleted_1)):"") + (DateCompleted_2!=null?global::A.OTWB.B(192331) + Utils.valNull(Utils.ToDateString(DateCompleted_2)):"") + (CompletedOnTime_1!=null?global::A.OTWB.B(1094362) + Utils.valNull(CompletedOnTime_1.ToString(), true):"") + (PercentPerformanceRating_1!=null?global::A.OTWB.B(1094409) + Utils.valNull(PercentPerformanceRating_1.ToString(), true):"") + (PercentPerformanceRating_2!=null?global::A.OTWB.B(1094474) + Utils.valNull(PercentPerformanceRating_2.ToString(), true):"") + (Notes_1!=null?global::A.OTWB.B(17503) + Utils.valNull(Notes_1, false):"");
@@ -156,5 +158,6 @@ string strSearch = global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) 
 
 return strSearch;
 }
+#endif
 }
 }

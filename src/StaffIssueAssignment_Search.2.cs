@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filter with a "_1" (from) and "_2" (to) property for each id and date field. Every
     /// field is nullable, and a field left empty adds nothing to the procedure call.
     /// </summary>
-    public class StaffIssueAssignment_Search
+    public partial class StaffIssueAssignment_Search
     {
         public StaffIssueAssignment_Search()
         {
@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", parts);
         }
 
+        #if REPEAT // built in StaffIssueAssignment_Search.cs
         public string Search()
         {
             // Builds the EXEC text for the search procedure. The current user id and session id
@@ -250,6 +251,7 @@ namespace ErpWeb.Services.Models
  (DateLeft_1.HasValue ? ", @DateLeft_1 = " + Utils.valNull(Utils.ToDateString(DateLeft_1)) : "") + (DateLeft_2.HasValue ? ", @DateLeft_2 = " + Utils.valNull(Utils.ToDateString(DateLeft_2)) : "") + 
  (TargetCompletionDate_1.HasValue ? ", @TargetCompletionDate_1 = " + Utils.valNull(Utils.ToDateString(TargetCompletionDate_1)) : "") + (TargetCompletionDate_2.HasValue ? ", @TargetCompletionDate_2 = " + Utils.valNull(Utils.ToDateString(TargetCompletionDate_2)) : "") + 
  (ActualCompletionDate_1.HasValue ? ", @ActualCompletionDate_1 = " + Utils.valNull(Utils.ToDateString(ActualCompletionDate_1)) : "") + (ActualCompletionDate_2.HasValue ? ", @ActualCompletionDate_2 = " + Utils.valNull(Utils.ToDateString(ActualCompletionDate_2)) : "");}
+        #endif
 
     }
 }

@@ -11,8 +11,9 @@ using Newtonsoft.Json.Linq;
 using static ErpWeb.Services.MyCode.Utils;
 
 
-        public class StaffIssueAssignment_Search 
+        public partial class StaffIssueAssignment_Search 
         {
+            #if REPEAT // built in StaffIssueAssignment_Search.2.cs
             public int? EntryID_1 { get; set; }
             public int? EntryID_2 { get; set; }
             public int? StaffReportIssuesFK_1 { get; set; }
@@ -29,14 +30,17 @@ using static ErpWeb.Services.MyCode.Utils;
             public DateTime? TargetCompletionDate_2 { get; set; }
             public DateTime? ActualCompletionDate_1 { get; set; }
             public DateTime? ActualCompletionDate_2 { get; set; }
+            #endif
 
             string _SysDataSP = "SysDataSP_web";
 
+            #if REPEAT // built in StaffIssueAssignment_Search.2.cs
             public string SysDataSP
             {
                 private get { return _SysDataSP; }
                 set { _SysDataSP = value; }
             }
+            #endif
 
             public string Search()
             {

@@ -1,7 +1,4 @@
-using ErpWeb.Services.Handler;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.BASE;
-using DBAccess;
 using System;
 using System.Diagnostics;
 using System.Net.Http;

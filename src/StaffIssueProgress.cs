@@ -1,7 +1,4 @@
-using ErpWeb.Services.Handler;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.BASE;
-using DBAccess;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -100,14 +97,12 @@ namespace ErpWeb.Services.Models
   /// Each call fetches again; nothing is cached. sqlFilter is appended directly to the procedure
   /// name, and EntryID is passed as a typed "name|type|value" argument.
   /// </summary>
-  [InverseProperty("StaffIssueProgressStaffIssueProgressFK")]
   public virtual async Task<ICollection<StaffIssueFeedback>> StaffIssueFeedbackStaffIssueProgressFKs (string sqlFilter = "") {
    return (ICollection<StaffIssueFeedback>) await APIRestClient.GeAsync<StaffIssueFeedback>("StaffIssueFeedback_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
   }
   /// <summary>
   /// Same fetch pattern as the feedback list, for attachments tied to this progress entry.
   /// </summary>
-  [InverseProperty("StaffIssueProgressStaffIssueProgressFK")]
   public virtual async Task<ICollection<StaffIssueProgressAttachment>> StaffIssueProgressAttachmentStaffIssueProgressFKs (string sqlFilter = "") {
    return (ICollection<StaffIssueProgressAttachment>) await APIRestClient.GeAsync<StaffIssueProgressAttachment>("StaffIssueProgressAttachment_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
   }

@@ -5,13 +5,12 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyCode.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbStaffIssueProgressAttachment", Schema = "dbo")]
-    public class StaffIssueProgressAttachment
+    public partial class StaffIssueProgressAttachment
     {
         public StaffIssueProgressAttachment()
         {
@@ -95,21 +94,26 @@ namespace ErpWeb.Services.Models
         }
 
         //------------------------ PROPERTIES TO OTHER TABLES
+        #if REPEAT // built in StaffIssueProgressAttachment.cs
         [InverseProperty("StaffIssueProgressAttachmentStaffIssueProgressFKs"), ForeignKey("StaffIssueProgressFK")]
         public virtual StaffIssueProgress StaffIssueProgressStaffIssueProgressFK
         {
             get { return StaffIssueProgressFK < 1 ? null : _staffissueprogresssstaffissueprogressfk ?? (_staffissueprogresssstaffissueprogressfk = DTO.StaffIssueProgress_X("EntryID = " + StaffIssueProgressFK.ToString())[0]); }
         }
+        #endif
         private StaffIssueProgress _staffissueprogresssstaffissueprogressfk;
 
+        #if REPEAT // built in StaffIssueProgressAttachment.cs
         [InverseProperty("StaffIssueProgressAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual StaffIssueProgressAttachmentType StaffIssueProgressAttachmentTypeAttachmentType
         {
             get { return !AttachmentType.HasValue ? null : _staffissueprogressattachmenttypesattachmenttype ?? (_staffissueprogressattachmenttypesattachmenttype = DTO.StaffIssueProgressAttachmentType_X("EntryID = " + AttachmentType.ToString())[0]); }
         }
+        #endif
         private StaffIssueProgressAttachmentType _staffissueprogressattachmenttypesattachmenttype;
 
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in StaffIssueProgressAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, " +
@@ -131,9 +135,10 @@ namespace ErpWeb.Services.Models
         {
             return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 
-    public class StaffIssueProgressAttachment_Search
+    public partial class StaffIssueProgressAttachment_Search
     {
         public StaffIssueProgressAttachment_Search()
         {
@@ -169,6 +174,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in StaffIssueProgressAttachment_Search.cs
         public string Search()
         {
             return
@@ -186,6 +192,7 @@ namespace ErpWeb.Services.Models
 (!AttachmentType_2.HasValue ? "" : ", @AttachmentType2=" + Utils.valNull(AttachmentType_2.ToString(), true))
 ;
         }
+        #endif
     }
 
 }

@@ -6,13 +6,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in StaffIssueProgressAttachment.2.cs
     [Table("tbStaffIssueProgressAttachment", Schema = "dbo")]
+    #endif
     public partial class StaffIssueProgressAttachment
     {
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public string _ModelName { get { return "StaffIssueProgressAttachment"; } }
         public string _TableName { get { return "tbStaffIssueProgressAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwStaffIssueProgressAttachment"; } }
+        #endif
 
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("%3d", "");
@@ -43,11 +48,14 @@ namespace ErpWeb.Services.Models
                    $"SysRef={(string.IsNullOrEmpty(SysRef) ? "" : SysRef)}&" +
                    $"");
         }
+        #endif
 
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&","").Replace("%3d","");
         }
+        #endif
 
         [ForeignKey("StaffIssueProgressFK")]
         [InverseProperty("StaffIssueProgressAttachmentStaffIssueProgressFKs")]
@@ -76,7 +84,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private StaffIssueProgressAttachmentType _StaffIssueProgressAttachmentType;
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public static string SysDataSP { private get; set; } = "dbo.spStaffIssueProgressAttachment_X";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +

@@ -5,10 +5,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class StaffIssueProgressAttachment_Search
+    public partial class StaffIssueProgressAttachment_Search
     {
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public string SysDataSP { private get; set; } = "dbo.spStaffIssueProgressAttachment_X";
+        #endif
 
+        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StaffIssueProgressFK_1 { get; set; }
@@ -20,6 +23,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
         public string Search()
         {

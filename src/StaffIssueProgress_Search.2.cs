@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = nameof(SysDataSP))]
-    public class StaffIssueProgress_Search
+    public partial class StaffIssueProgress_Search
     {
         private int? _EntryID;
         private int? _StaffIssueAssignmentFK;
@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in StaffIssueProgress_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP
@@ -129,6 +130,7 @@ namespace ErpWeb.Services.Models
              + (NextActionDate_1.HasValue          ? ", @NextActionDate_1="           + Utils.valNull(Utils.ToDateString(NextActionDate_1)           ) : "")
              + (NextActionDate_2.HasValue          ? ", @NextActionDate_2="           + Utils.valNull(Utils.ToDateString(NextActionDate_2)           ) : "");
         }
+        #endif
 
     }
 

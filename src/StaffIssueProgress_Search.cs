@@ -5,10 +5,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class StaffIssueProgress_Search
+    public partial class StaffIssueProgress_Search
     {
+        #if REPEAT // built in StaffIssueProgress_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.spStaffIssueProgress_X";
+        #endif
 
+        #if REPEAT // built in StaffIssueProgress_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StaffIssueAssignmentFK_1 { get; set; }
@@ -23,6 +26,7 @@ namespace ErpWeb.Services.Models
         public int? HoursUsed_2 { get; set; }
         public DateTime? NextActionDate_1 { get; set; }
         public DateTime? NextActionDate_2 { get; set; }
+        #endif
 
         public string Search()
         {

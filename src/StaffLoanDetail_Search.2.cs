@@ -3,13 +3,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Web;
-using ErpWeb.Services.HtmlControllerExtenders;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class StaffLoanDetail_Search
+	public partial class StaffLoanDetail_Search
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

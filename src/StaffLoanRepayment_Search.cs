@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using ErpWeb.Services.Models;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Diagnostics;
 
 namespace ErpWeb.Services.Models

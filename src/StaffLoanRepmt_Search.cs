@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// and each slot is sent under its own name. A slot left null adds nothing to the query string,
     /// so a fresh instance sends only the data-service name and the session values.
     /// </summary>
-    public class StaffLoanRepmt_Search {
+    public partial class StaffLoanRepmt_Search {
         #region Field
 
         Int32? _EntryID_1 = null;
@@ -55,7 +55,9 @@ namespace ErpWeb.Services.Models
         /// Names the stored-procedure data service. It is always the first pair in the string
         /// Search returns, so any change here changes which procedure the query is sent to.
         /// </summary>
+        #if REPEAT // built in StaffLoanRepmt_Search.2.cs
         private string SysDataSP = "StaffLoanRepmt";
+        #endif
 
         #endregion
         /// <summary>

@@ -178,10 +178,12 @@ namespace ErpWeb.Services.Models
     #region Parametrized SQL
 
     /// <summary>Method to query dbo.spData and search or other WHERE clause in dbo.tbStaffLoanRequestProcessing. NOTE: Replace sample dbo.tbStaffLoanRequestProcessing.Search with name of your own Search Stored Procedure</summary>
+    #if REPEAT // built in StaffLoanRequestProcessing_Search.cs
     public string Search()
     {
       return "EXEC " + SysDataSP + " @Action = 'READ', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + (this.EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.StaffLoanRequestFK_1.HasValue ? "" : ", @StaffLoanRequestFK_1 = " + Utils.valNull(this.StaffLoanRequestFK_1.ToString(), true)) + (!this.StaffLoanRequestFK_2.HasValue ? "" : ", @StaffLoanRequestFK_2 = " + Utils.valNull(this.StaffLoanRequestFK_2.ToString(), true)) + (!this.StaffLoanRequestProcessingActionFK_1.HasValue ? "" : ", @StaffLoanRequestProcessingActionFK_1 = " + Utils.valNull(this.StaffLoanRequestProcessingActionFK_1.ToString(), true)) + (!this.StaffLoanRequestProcessingActionFK_2.HasValue ? "" : ", @StaffLoanRequestProcessingActionFK_2 = " + Utils.valNull(this.StaffLoanRequestProcessingActionFK_2.ToString(), true)) + (!this.ActionBy_1.HasValue ? "" : ", @ActionBy_1 = " + Utils.valNull(this.ActionBy_1.ToString(), true)) + (!this.ActionBy_2.HasValue ? "" : ", @ActionBy_2 = " + Utils.valNull(this.ActionBy_2.ToString(), true)) + (!this.DateStarted_1.HasValue ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (!this.DateStarted_2.HasValue ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (!this.DateCompleted_1.HasValue ? "" : ", @DateCompleted_1 = " + Utils.valNull(Utils.ToDateString(DateCompleted_1))) + (!this.DateCompleted_2.HasValue ? "" : ", @DateCompleted_2 = " + Utils.valNull(Utils.ToDateString(DateCompleted_2))) + (this.Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
     }
+    #endif
     #endregion Parametrized SQL
   }
 }

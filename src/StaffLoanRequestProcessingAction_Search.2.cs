@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models{
 
     using System.Linq;
 
-    public class StaffLoanRequestProcessingAction_Search
+    public partial class StaffLoanRequestProcessingAction_Search
 
     {
 

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class StaffLoanRequestProcessingAction_Search
     {
+        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.2.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> ProcessingActionFK_1 { get; set; }
@@ -23,8 +24,10 @@ namespace ErpWeb.Services.Models
         public Nullable<int> DurationUnit_2 { get; set; }
         public string SortOrder_1 { get; set; }
         public Nullable<bool> IsRequired_1 { get; set; }
+        #endif
 
         public StaffLoanRequestProcessingAction_Search() { }
+        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.2.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -44,5 +47,6 @@ namespace ErpWeb.Services.Models
                                                     (SortOrder_1 == null ? "" : ", " + Utils.valNull(SortOrder_1)) +
                                                     (IsRequired_1 == null ? "" : ", " + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        #endif
     }
 }

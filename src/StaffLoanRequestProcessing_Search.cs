@@ -2,7 +2,6 @@ using System;
 using System.Web.Mvc;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// procedure Search names; only code can set it.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class StaffLoanRequestProcessing_Search
+    public partial class StaffLoanRequestProcessing_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class StaffLoanRequest_Search
+    public partial class StaffLoanRequest_Search
     {
         #region "Constructor"
         public StaffLoanRequest_Search()

@@ -59,8 +59,11 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _RepmtCount_2 ;
 		string _SysDataSP = "exec [Svc.StaffLoanRequestSearchAdvBySessionID]";
 		
+		#if REPEAT // built in StaffLoanRequest_Search.2.cs
 		public StaffLoanRequest_Search() { }
+		#endif
 		
+		#if REPEAT // built in StaffLoanRequest_Search.2.cs
 		public string Search()
 		{
 			return SysDataSP
@@ -109,5 +112,6 @@ namespace ErpWeb.Services.Models
 			+ (!RepmtCount_2.HasValue ? "" : ", @RepmtCount_2=" + ErpWeb.Services.MyCode.Utils.valNull(RepmtCount_2.ToString(), numberMoney: true))
 			;
 		}
+		#endif
     }
 }

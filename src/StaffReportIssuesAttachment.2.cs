@@ -6,12 +6,11 @@ using System.Web.Mvc;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.DBContext;
 
 namespace ErpWeb.Services.Models
 {
      [Table("tbStaffReportIssuesAttachment", Schema="dbo")]
-     public class StaffReportIssuesAttachment
+     public partial class StaffReportIssuesAttachment
      { 
         public StaffReportIssuesAttachment()
         {
@@ -87,20 +86,26 @@ namespace ErpWeb.Services.Models
 
         public string Base64Data { get; set; }
      
+        #if REPEAT // built in StaffReportIssuesAttachment.cs
         [ForeignKey("StaffReportIssuesFK")]
         [InverseProperty("StaffReportIssuesAttachmentStaffReportIssuesFKs")]
         public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK { get { return this.StaffReportIssuesFK < 1 ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("  EntryID = " + this.StaffReportIssuesFK.ToString())[0]); } }
+        #endif
         private StaffReportIssues _StaffReportIssuesStaffReportIssuesFK { get; set; }
+        #if REPEAT // built in StaffReportIssuesAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("StaffReportIssuesAttachmentAttachmentTypes")]
         public virtual StaffReportIssuesAttachmentType StaffReportIssuesAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : _StaffReportIssuesAttachmentTypeAttachmentType ?? (_StaffReportIssuesAttachmentTypeAttachmentType = DTO.StaffReportIssuesAttachmentType_X("  EntryID = " + this.AttachmentType.ToString())[0]); } }
+        #endif
         private StaffReportIssuesAttachmentType _StaffReportIssuesAttachmentTypeAttachmentType { get; set; }
        static string _SysDataSP = "spw_StaffReportIssuesAttachment_Action";
+       #if REPEAT // built in StaffReportIssuesAttachment.cs
        static public string SysDataSP
        {
            private get { return _SysDataSP; }
            set { _SysDataSP = value; }
        }
+       #endif
        static public string ALL(String search = "", int pageNo = 1, int pageSize = 25)
        {
            return "EXEC " + SysDataSP + " @Action = 'ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -130,6 +135,7 @@ namespace ErpWeb.Services.Models
        {
            return "{\"" + this.ToStringUrlParameters(withParents).Trim('&').Replace("=", "\":\"").Replace("&", "\",\"") + "\"}";
        }
+       #if REPEAT // built in StaffReportIssuesAttachment.cs
        public string ToStringUrlParameters(bool withParents = false)
        {
            return "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "") 
@@ -148,19 +154,22 @@ namespace ErpWeb.Services.Models
                 + "&SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef + "") 
                 + "&";
        }
+       #endif
        public string ToStringUrl()
        {
            return this.ToStringUrlParameters().Replace("&EntryID=","").Replace("&","");
        }
 
      }
-     public class StaffReportIssuesAttachment_Search
+     public partial class StaffReportIssuesAttachment_Search
      {
+        #if REPEAT // built in StaffReportIssuesAttachment.cs
         public String SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         private String _SysDataSP = "spw_StaffReportIssuesAttachment_Action";
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -1,11 +1,8 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Extras;
-using ErpWeb.Services.Controllers.Services;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -13,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <para>Class object StaffReportIssues.</para>
     /// <para>Do not change the code in this file.</para>
     /// </summary>
-    public class StaffReportIssues_Search
+    public partial class StaffReportIssues_Search
     {
         #region Properties
 

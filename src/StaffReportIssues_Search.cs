@@ -6,10 +6,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class StaffReportIssues_Search
+	public partial class StaffReportIssues_Search
 	{
+		#if REPEAT // built in StaffReportIssues_Search.2.cs
 		private string SysDataSP = "\"EntryID\":" ;
+		#endif
 
+		#if REPEAT // built in StaffReportIssues_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
 		public int? StaffActivityReportFK_1 { get; set; }
@@ -19,7 +22,9 @@ namespace ErpWeb.Services.Models
 		public int? CustomerAffectedFK_1 { get; set; }
 		public int? ProjectAffectedFK_1 { get; set; }
 		public string IssueSummary_1 { get; set; }
+		#endif
 		public string ResolutionDetails_1 { get; set; }
+		#if REPEAT // built in StaffReportIssues_Search.2.cs
 		public bool? IsResolved_1 { get; set; }
 		public DateTime? DateResolved_1 { get; set; }
 		public int? ReportedBy_1 { get; set; }
@@ -35,13 +40,16 @@ namespace ErpWeb.Services.Models
 		public int? CustomerAffectedFK_2 { get; set; }
 		public int? ProjectAffectedFK_2 { get; set; }
 		public string IssueSummary_2 { get; set; }
+		#endif
 		public string ResolutionDetails_2 { get; set; }
+		#if REPEAT // built in StaffReportIssues_Search.2.cs
 		public bool? IsResolved_2 { get; set; }
 		public DateTime? DateResolved_2 { get; set; }
 		public int? ReportedBy_2 { get; set; }
 		public int? BillComplaintsFK_2 { get; set; }
 		public int? EnvironmentalNuisanceComplaintFK_2 { get; set; }
 		public int? TaxAuditComplaintsFK_2 { get; set; }
+		#endif
 
 
 		//Default constructor
@@ -51,6 +59,7 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in StaffReportIssues_Search.2.cs
 		public string Search() {
 			return  "[Admin].[Sp_SysData] @Data =" + SysDataSP +
                     ", @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -83,5 +92,6 @@ namespace ErpWeb.Services.Models
 					(!TaxAuditComplaintsFK_1.HasValue ? "" : ", @TaxAuditComplaintsFK_1=" + MyCode.Utils.valNull(TaxAuditComplaintsFK_1.ToString(), true)) +
 					(!TaxAuditComplaintsFK_2.HasValue ? "" : ", @TaxAuditComplaintsFK_2=" + MyCode.Utils.valNull(TaxAuditComplaintsFK_2.ToString(), true));
 		}
+		#endif
 	}
 }

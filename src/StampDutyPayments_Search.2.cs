@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class StampDutyPayments_Search
+    public partial class StampDutyPayments_Search
     {
 
         private int? _EntryID;
@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         private int? _PaidBy;
         private int? _PostingChartFK;
 
+        #if REPEAT // built in StampDutyPayments_Search.cs
         private int? _EntryID_1;
         private int? _StampDutyFK_1;
         private DateTime? _TransDate_1;
@@ -33,6 +34,7 @@ namespace ErpWeb.Services.Models
         private int? _CurrencyFK_1;
         private int? _PaidBy_1;
         private int? _PostingChartFK_1;
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

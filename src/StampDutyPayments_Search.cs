@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     {
         public StampDutyPayments_Search() { }
 
+        #if REPEAT // built in StampDutyPayments_Search.2.cs
         public string Search()
         {
             return 
@@ -32,6 +33,7 @@ namespace ErpWeb.Services.Models
                 + (PostingChartFK_2 == null ? "" : " AND [PostingChartFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true))
             ;
         }
+        #endif
 
         #region Properties
 

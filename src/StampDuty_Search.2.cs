@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class StampDuty_Search
+    public partial class StampDuty_Search
     {
 
         [Display(Name = "EntryID")]
@@ -83,10 +82,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+         #if REPEAT // built in StampDuty_Search.cs
          public string Search()
         {
          return " exec " + this.SysDataSP + " \"\",0,10," + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1 != null) ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2 != null) ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + ((ContractFK_1 != null) ? ",@ContractFK_1=" + Utils.valNull(ContractFK_1.ToString(), true) : "") + ((ContractFK_2 != null) ? ",@ContractFK_2=" + Utils.valNull(ContractFK_2.ToString(), true) : "") + ((PayableBy_1 != null) ? ",@PayableBy_1=" + Utils.valNull(PayableBy_1.ToString(), true) : "") + ((PayableBy_2 != null) ? ",@PayableBy_2=" + Utils.valNull(PayableBy_2.ToString(), true) : "") + ((AssessedStampDuty_1 != null) ? ",@AssessedStampDuty_1=" + Utils.valNull(AssessedStampDuty_1.ToString(), true) : "") + ((AssessedStampDuty_2 != null) ? ",@AssessedStampDuty_2=" + Utils.valNull(AssessedStampDuty_2.ToString(), true) : "") + ((DueDate_1 != null) ? ",@DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1)) : "") + ((DueDate_2 != null) ? ",@DueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2)) : "") + ((BillDetailsFK_1 != null) ? ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") + ((BillDetailsFK_2 != null) ? ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "") + ((Notes_1 != null) ? ",@Notes_1=" + Utils.valNull(Notes_1, false) : "") ;
         }
+         #endif
 
 
     }

@@ -102,6 +102,8 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in StampDuty_Search.2.cs
         private string _SysDataSP = "STAMPDUTY_SYSDATA_SP";
+        #endif
     }
 }

@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
     //! StockSharesBonus Model  
     //! </summary>
     //--------------------------------------------------
+    #if REPEAT // built in StockSharesBonus.cs
     [Table("tbStockSharesBonus", Schema = "dbo")]
+    #endif
     public partial class StockSharesBonus
     {
         private static string SysDataSP = "dbo.fun_StockSharesBonus_Search";
@@ -39,25 +41,31 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToString() => JSON properties of current object with URL parameters formatting.
         /// </summary>
+        #if REPEAT // built in StockSharesBonus.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace("\"", "'").Replace("{'", ",").Replace("',", ""); }
+        #endif
 
         /// <summary>
         /// ToStringJson() => JSON properties of current object with JSON formatting.
         /// </summary>
+        #if REPEAT // built in StockSharesBonus.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{'", ",").Replace("','", ", ").Replace("':'", "': '").Replace("':", "': ");
         }
+        #endif
 
         /// <summary>
         /// ToStringUrlParameters() => JSON properties of current object with URL parameters formatting.
         /// </summary>
+        #if REPEAT // built in StockSharesBonus.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "," + (this.EntryID < 1 ? "{'entryID':'0'," : "{'entryID':'" + this.EntryID.ToString() + "',") +
             (this.StockSharesFK < 1 ? "" : !withParents ? "'stockSharesFK':'" + this.StockSharesFK.ToString() + "'," : "'stockSharesFK':'" + this.StockSharesStockSharesFK.ToStringUrlParameters(withParents) + "',") +
             (this.BonusFactor < 1 ? "'bonusFactor':''," : "'bonusFactor':'" + this.BonusFactor.ToString() + "',") + "'bonusDate':'" + this.BonusDate.ToString() + "'," + (String.IsNullOrEmpty(this.Notes) ? "'notes':''," : "'notes':'" + this.Notes + "',") + (!this.CreatedBy.HasValue ? "'createdBy':''," : "'createdBy':'" + this.CreatedBy.ToString() + "',") + (!this.CreatedOn.HasValue ? "'createdOn':''," : "'createdOn':'" + this.CreatedOn.ToString() + "',") + (!this.UpdatedBy.HasValue ? "'updatedBy':''," : "'updatedBy':'" + this.UpdatedBy.ToString() + "',") + (!this.UpdatedOn.HasValue ? "'updatedOn':''," : "'updatedOn':'" + this.UpdatedOn.ToString() + "',") + "'IsDeleted':'" + this.IsDeleted.ToString() + "','SysRowVersion':'" + this.SysRowVersion.ToString() + "'," + (String.IsNullOrEmpty(this.SysRef) ? "'SysRef':''" : "'SysRef':'" + this.SysRef + "',") + "}";
         }
+        #endif
 
         /// <summary>
         /// ToStringUrl() => JSON properties of current object (without URL parameters formatting).
@@ -70,10 +78,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query related tbStockSharesHolding by [StockSharesBonusFK] foreignkey from StockSharesHolding using StockSharesBonusFK
         /// </summary>
+        #if REPEAT // built in StockSharesBonus.cs
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesBonusFKs(string sqlFilter = "")
         {
             return DTO.StockSharesHoldingList("SELECT A0.EntryID, A0.StockSharesFK, A0.PersonsInfoFK, A0.SharesCount, A0.StockSharesBonusFK, A0.StockSharesDividendFK, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockSharesHolding A0 WHERE A0.IsDeleted = 0 AND A0.StockSharesBonusFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter.Trim()) ? "" : " AND (" + sqlFilter + ")") + "", false);
         } // StockSharesHoldingStockSharesBonusFKs
+        #endif
 
         StockShares MyStockSharesStockSharesFK;
         /// <summary>

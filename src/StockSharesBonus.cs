@@ -9,12 +9,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbStockSharesBonus", Schema = "dbo")]
-    public class StockSharesBonus
+    public partial class StockSharesBonus
     {
     #region "Model"
 
@@ -82,9 +81,11 @@ namespace ErpWeb.Services.Models
 	    public string SysRef {get; set;}    
 	
 	
+    #if REPEAT // built in StockSharesBonus-Ext.cs
     public string _ModelName { get { return "#StockSharesBonus#"; } }
     public string _TableName { get { return "#tbStockSharesBonus#"; } }
     public string _SelectSQL { get { return "#SELECT EntryID, StockSharesFK, BonusFactor, BonusDate, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef \r\nFROM tbStockSharesBonus\r\nWHERE 1=1#"; } }
+    #endif
     public override string ToString()
     {
         return ToStringUrlParameters().Replace("&", "\" & vbcrlf & \"").
@@ -113,10 +114,12 @@ namespace ErpWeb.Services.Models
             "&SysRef=" + (String.IsNullOrEmpty(SysRef)  ? "null" : "'" + SysRef + "<n>") +
             "#";
     }
+    #if REPEAT // built in StockSharesBonus-Ext.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters(false).Replace("#", "").Replace("#", "").Replace("<n>", "");
     }
+    #endif
 
 	#endregion
 
@@ -141,6 +144,7 @@ namespace ErpWeb.Services.Models
 
 
 	#region  "-------------  StockSharesStockSharesFK "
+	#if REPEAT // built in StockSharesBonus-Ext.cs
 	[InverseProperty("StockSharesBonusStockSharesFKs")]
 	[ForeignKey("StockSharesFK")]
 	public virtual StockShares StockSharesStockSharesFK
@@ -150,6 +154,7 @@ namespace ErpWeb.Services.Models
 	        return StockSharesFK < 1 ? null : _StockSharesStockSharesFK != null ? _StockSharesStockSharesFK : _StockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString())[0]; 
 	    }
 	}
+	#endif
 	private StockShares _StockSharesStockSharesFK;
 
 	#endregion
@@ -159,19 +164,21 @@ namespace ErpWeb.Services.Models
     #region "======== SP =========="
 
     private static string _SysDataSP = "tmp_erp_SysData_StockSharesBonus";
+    #if REPEAT // built in StockSharesBonus-Ext.cs
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + pageNo.ToString() + "," + pageSize.ToString() + ""; }
     public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROW_1'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
     public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWLAST'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
     public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
     public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWNEXT'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
+    #endif
 
     #endregion
 
     }
 
 
-    public class StockSharesBonus_Search
+    public partial class StockSharesBonus_Search
     {
     #region "Search Model"
 

@@ -52,20 +52,20 @@ namespace ErpWeb.Services.Models
             return DTO.StockSharesBonus(oDr);
         }
 
-        public static async Task<List<StockSharesBonus>> ALL(string UpdatedBy, string pFieldName, int pi32FieldValue, int pi32Begin, int pi32End)
+        public static async Task<List<StockSharesBonus>> StockSharesBonus(string UpdatedBy, string pFieldName, int pi32FieldValue, int pi32Begin, int pi32End)
         {
             SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL(UpdatedBy, pi32Begin, pi32End) + " AND " +
                 pFieldName + " = " + pi32FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.StockSharesBonus(oDr);
         }
 
-        public static async Task<List<StockSharesBonus>> ALL(string UpdatedBy, int pi32Begin, int pi32End)
+        public static async Task<List<StockSharesBonus>> StockSharesBonus(string UpdatedBy, int pi32Begin, int pi32End)
         {
             SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL(UpdatedBy, pi32Begin, pi32End));
             return DTO.StockSharesBonus(oDr);
         }
 
-        public static async Task<List<StockSharesBonus>> ALL(string UpdatedBy, int pi32Begin, int pi32End, string Query)
+        public static async Task<List<StockSharesBonus>> StockSharesBonus(string UpdatedBy, int pi32Begin, int pi32End, string Query)
         {
             SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL(UpdatedBy, pi32Begin, pi32End) + Query);
             return DTO.StockSharesBonus(oDr);

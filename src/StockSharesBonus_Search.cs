@@ -9,13 +9,16 @@ namespace ErpWeb.Services.Models
     //! StockSharesBonus_Search  
     //! </summary>
     //--------------------------------------------------
-    public class StockSharesBonus_Search
+    public partial class StockSharesBonus_Search
     {
+        #if REPEAT // built in StockSharesBonus.cs
         private string SysDataSP = "dbo.fun_StockSharesBonus_Search";
+        #endif
 
         /// <summary>
         /// Builds the search query from the filter values
         /// </summary>
+        #if REPEAT // built in StockSharesBonus.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ',' + Utils.valNull(EntryID_1.ToString(), true)) +
@@ -28,7 +31,9 @@ namespace ErpWeb.Services.Models
                                                                                                           (!BonusDate_2.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
                                                                                                           (Notes_1 == null ? "" : ",'" + Utils.valNull(Notes_1, false));
         } // Search
+        #endif
 
+        #if REPEAT // built in StockSharesBonus.cs
         public int? EntryID_1 { set; get; }
         public int? EntryID_2 { set; get; }
         public int? StockSharesFK_1 { set; get; }
@@ -38,6 +43,7 @@ namespace ErpWeb.Services.Models
         public DateTime? BonusDate_1 { set; get; }
         public DateTime? BonusDate_2 { set; get; }
         public string Notes_1 { set; get; }
+        #endif
     } // StockSharesBonus_Search
 
 } // ErpWeb.Services.Models

@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
     //! StockSharesDividend Model  
     //! </summary>
     //--------------------------------------------------
+    #if REPEAT // built in StockSharesDividend.cs
     [Table("tbStockSharesDividend", Schema = "dbo")]
+    #endif
     public partial class StockSharesDividend
     {
         private static string SysDataSP = "dbo.fun_StockSharesDividend_Search";
@@ -39,7 +41,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToString() => JSON properties of current object with URL parameters formatting.
         /// </summary>
+        #if REPEAT // built in StockSharesDividend.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace("\"", "'").Replace("{'", ",").Replace("',", ""); }
+        #endif
 
         /// <summary>
         /// ToStringJson() => JSON properties of current object with JSON formatting.
@@ -52,12 +56,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToStringUrlParameters() => JSON properties of current object with URL parameters formatting.
         /// </summary>
+        #if REPEAT // built in StockSharesDividend.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "," + (this.EntryID < 1 ? "{'entryID':'0'," : "{'entryID':'" + this.EntryID.ToString() + "',") +
             (this.StockSharesFK < 1 ? "" : !withParents ? "'stockSharesFK':'" + this.StockSharesFK.ToString() + "'," : "'stockSharesFK':'" + this.StockSharesStockSharesFK.ToStringUrlParameters(withParents) + "',") +
             (this.DividendPerShare < 1 ? "'dividendPerShare':''," : "'dividendPerShare':'" + this.DividendPerShare.ToString() + "',") + "'dividendDate':'" + this.DividendDate.ToString() + "'," + (String.IsNullOrEmpty(this.Notes) ? "'notes':''," : "'notes':'" + this.Notes + "',") + (!this.CreatedBy.HasValue ? "'createdBy':''," : "'createdBy':'" + this.CreatedBy.ToString() + "',") + (!this.CreatedOn.HasValue ? "'createdOn':''," : "'createdOn':'" + this.CreatedOn.ToString() + "',") + (!this.UpdatedBy.HasValue ? "'updatedBy':''," : "'updatedBy':'" + this.UpdatedBy.ToString() + "',") + (!this.UpdatedOn.HasValue ? "'updatedOn':''," : "'updatedOn':'" + this.UpdatedOn.ToString() + "',") + "'IsDeleted':'" + this.IsDeleted.ToString() + "','SysRowVersion':'" + this.SysRowVersion.ToString() + "'," + (String.IsNullOrEmpty(this.SysRef) ? "'SysRef':''" : "'SysRef':'" + this.SysRef + "',") + "}";
         }
+        #endif
 
         /// <summary>
         /// ToStringUrl() => JSON properties of current object (without URL parameters formatting).
@@ -79,6 +85,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Query related [StockShares] by [StockSharesFK] foreignkey from StockShares
         /// </summary>
+        #if REPEAT // built in StockSharesDividend.cs
         [ForeignKey("StockSharesFK")]
         [InverseProperty("StockSharesDividendStockSharesFKs")]
         public virtual StockShares StockSharesStockSharesFK
@@ -90,56 +97,67 @@ namespace ErpWeb.Services.Models
                 return MyStockSharesStockSharesFK ?? (MyStockSharesStockSharesFK = DTO.StockShares_X("SELECT A0.EntryID, A0.CompanyName, A0.Symbol, A0.Notes, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockShares A0 WHERE A0.EntryID = " + this.StockSharesFK.ToString())[0]);
             }
         } // StockSharesStockSharesFK
+        #endif
 
         //------------------------------------------------------  
         //! <summary>
         //! Get_StockSharesDividend_ALL  
         //! </summary>
         //------------------------------------------------------  
+        #if REPEAT // built in StockSharesDividend.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         } // ALL
+        #endif
 
         //------------------------------------------------------  
         //! <summary>
         //! RowFirst  
         //! </summary>
         //------------------------------------------------------  
+        #if REPEAT // built in StockSharesDividend.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         } // RowFirst
+        #endif
 
         //------------------------------------------------------  
         //! <summary>
         //! RowLast  
         //! </summary>
         //------------------------------------------------------  
+        #if REPEAT // built in StockSharesDividend.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "', -" + id.ToString(CultureInfo.InvariantCulture);
         } // RowLast
+        #endif
 
         //------------------------------------------------------  
         //! <summary>
         //! RowPrevious  
         //! </summary>
         //------------------------------------------------------  
+        #if REPEAT // built in StockSharesDividend.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "', -1, -" + id.ToString(CultureInfo.InvariantCulture);
         } // RowPrevious
+        #endif
 
         //------------------------------------------------------  
         //! <summary>
         //! RowNext  
         //! </summary>
         //------------------------------------------------------  
+        #if REPEAT // built in StockSharesDividend.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "', 1, " + id.ToString(CultureInfo.InvariantCulture);
         } // RowNext
+        #endif
 
     } // StockSharesDividend   
 

@@ -1,7 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using StockLibrary.Services;
-using StockLibrary.Services.Stock;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -16,7 +14,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbStockSharesDividend", Schema = "dbo")]
-    public class StockSharesDividend
+    public partial class StockSharesDividend
     {
         public StockSharesDividend()
         {
@@ -24,7 +22,9 @@ namespace ErpWeb.Services.Models
         }
 
         private static string _SysDataSP = "sp__StockSharesDividend";
+        #if REPEAT // built in StockSharesDividend-Ext.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         private StockShares _StockShares;
 
@@ -85,9 +85,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
+        #if REPEAT // built in StockSharesDividend-Ext.cs
         public string _ModelName { get { return "StockSharesDividend"; } }
         public string _TableName { get { return "tbStockSharesDividend"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbStockSharesDividend] "; } } 
+        #endif
 
         public override string ToString()
         {
@@ -95,10 +97,12 @@ namespace ErpWeb.Services.Models
         }
 
        
+        #if REPEAT // built in StockSharesDividend-Ext.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\n", "");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -116,15 +120,19 @@ namespace ErpWeb.Services.Models
                     + (string.IsNullOrEmpty(SysRef) ? "" : $"SysRef={SysRef}&")
                     + "";
         }
+        #if REPEAT // built in StockSharesDividend-Ext.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in StockSharesDividend-Ext.cs
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesDividendFKs(string sqlFilter = "")
         {
             return (await StockLibrary.Services.DTO.StockSharesHolding_X($" StockSharesDividendFK={EntryID.ToString()} {sqlFilter}")).ToList();
         }
+        #endif
         [ForeignKey("StockSharesFK")]
         [InverseProperty("StockSharesDividendStockSharesFKs")]
         public virtual StockShares StockSharesStockSharesFK

@@ -2,14 +2,11 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
-using StockLibrary.Services;
-using StockLibrary.Services.Stock;
-using StockLibrary.Services.StockHistory;
 using System.Net.Http;
 
 namespace ErpWeb.Services.Models
 {
-    public class StockSharesDividend_Search
+    public partial class StockSharesDividend_Search
     {
         public StockSharesDividend_Search()
         {
@@ -80,6 +77,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in StockSharesDividend_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
@@ -94,5 +92,6 @@ namespace ErpWeb.Services.Models
                  + (Notes_1 == null ? "" : ",@Notes_1=" + Notes_1.valNull())
                 ;
         }
+        #endif
     }
 }

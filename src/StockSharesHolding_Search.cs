@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.Models;
 using System.Security.Principal;
 using System.Security.AccessControl;
@@ -12,7 +12,7 @@ using System.Security.AccessControl;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class StockSharesHolding_Search
+    public partial class StockSharesHolding_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -216,9 +216,11 @@ namespace ErpWeb.Services.Models
             set => _sysDataSP = value;
         }
 
+        #if REPEAT // built in StockSharesHolding.Search.cs
         public string Search()
         {
             return SysDataSP + "|" + "task~list" + "&" + "UserEntryID~" + Utils.GetSessionValue(Sessions.UserEntryID) + "&" + "SessionID~" + Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1 is null) ? "" : '&' + "EntryID_1~" + Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 is null) ? "" : '&' + "EntryID_2~" + Utils.valNull(EntryID_2.ToString(), true)) + ((Buyer_1 is null) ? "" : '&' + "Buyer_1~" + Utils.valNull(Buyer_1.ToString(), true)) + ((Buyer_2 is null) ? "" : '&' + "Buyer_2~" + Utils.valNull(Buyer_2.ToString(), true)) + ((Seller_1 is null) ? "" : '&' + "Seller_1~" + Utils.valNull(Seller_1.ToString(), true)) + ((Seller_2 is null) ? "" : '&' + "Seller_2~" + Utils.valNull(Seller_2.ToString(), true)) + ((StockSharesFK_1 is null) ? "" : '&' + "StockSharesFK_1~" + Utils.valNull(StockSharesFK_1.ToString(), true)) + ((StockSharesFK_2 is null) ? "" : '&' + "StockSharesFK_2~" + Utils.valNull(StockSharesFK_2.ToString(), true)) + ((TransDate_1 is null) ? "" : '&' + "TransDate_1~" + Utils.valNull(Utils.ToDateString(TransDate_1))) + ((TransDate_2 is null) ? "" : '&' + "TransDate_2~" + Utils.valNull(Utils.ToDateString(TransDate_2))) + ((TransRef_1 is null) ? "" : '&' + "TransRef_1~" + Utils.valNull(TransRef_1)) + ((Quantity_1 is null) ? "" : '&' + "Quantity_1~" + Utils.valNull(Quantity_1.ToString(), true)) + ((Quantity_2 is null) ? "" : '&' + "Quantity_2~" + Utils.valNull(Quantity_2.ToString(), true)) + ((UnitPrice_1 is null) ? "" : '&' + "UnitPrice_1~" + Utils.valNull(UnitPrice_1.ToString(), true)) + ((UnitPrice_2 is null) ? "" : '&' + "UnitPrice_2~" + Utils.valNull(UnitPrice_2.ToString(), true)) + ((StockBrokerFK_1 is null) ? "" : '&' + "StockBrokerFK_1~" + Utils.valNull(StockBrokerFK_1.ToString(), true)) + ((StockBrokerFK_2 is null) ? "" : '&' + "StockBrokerFK_2~" + Utils.valNull(StockBrokerFK_2.ToString(), true)) + ((ExchangeFK_1 is null) ? "" : '&' + "ExchangeFK_1~" + Utils.valNull(ExchangeFK_1.ToString(), true)) + ((ExchangeFK_2 is null) ? "" : '&' + "ExchangeFK_2~" + Utils.valNull(ExchangeFK_2.ToString(), true)) + ((TotalAmount_1 is null) ? "" : '&' + "TotalAmount_1~" + Utils.valNull(TotalAmount_1.ToString(), true)) + ((TotalAmount_2 is null) ? "" : '&' + "TotalAmount_2~" + Utils.valNull(TotalAmount_2.ToString(), true)) + ((TransactionCharges_1 is null) ? "" : '&' + "TransactionCharges_1~" + Utils.valNull(TransactionCharges_1.ToString(), true)) + ((TransactionCharges_2 is null) ? "" : '&' + "TransactionCharges_2~" + Utils.valNull(TransactionCharges_2.ToString(), true)) + ((Notes_1 is null) ? "" : '&' + "Notes_1~" + Utils.valNull(Notes_1)) + ((DateExecuted_1 is null) ? "" : '&' + "DateExecuted_1~" + Utils.valNull(Utils.ToDateString(DateExecuted_1))) + ((DateExecuted_2 is null) ? "" : '&' + "DateExecuted_2~" + Utils.valNull(Utils.ToDateString(DateExecuted_2))) + ((ExchangeRef_1 is null) ? "" : '&' + "ExchangeRef_1~" + Utils.valNull(ExchangeRef_1)) + ((StockBrokerRef_1 is null) ? "" : '&' + "StockBrokerRef_1~" + Utils.valNull(StockBrokerRef_1)) + ((BuyerBankAcount_1 is null) ? "" : '&' + "BuyerBankAcount_1~" + Utils.valNull(BuyerBankAcount_1.ToString(), true)) + ((BuyerBankAcount_2 is null) ? "" : '&' + "BuyerBankAcount_2~" + Utils.valNull(BuyerBankAcount_2.ToString(), true)) + ((SellerBankAcount_1 is null) ? "" : '&' + "SellerBankAcount_1~" + Utils.valNull(SellerBankAcount_1.ToString(), true)) + ((SellerBankAcount_2 is null) ? "" : '&' + "SellerBankAcount_2~" + Utils.valNull(SellerBankAcount_2.ToString(), true)) + ((StockSharesSplitFK_1 is null) ? "" : '&' + "StockSharesSplitFK_1~" + Utils.valNull(StockSharesSplitFK_1.ToString(), true)) + ((StockSharesSplitFK_2 is null) ? "" : '&' + "StockSharesSplitFK_2~" + Utils.valNull(StockSharesSplitFK_2.ToString(), true)) + ((StockSharesBonusFK_1 is null) ? "" : '&' + "StockSharesBonusFK_1~" + Utils.valNull(StockSharesBonusFK_1.ToString(), true)) + ((StockSharesBonusFK_2 is null) ? "" : '&' + "StockSharesBonusFK_2~" + Utils.valNull(StockSharesBonusFK_2.ToString(), true)) + ((StockSharesDividendFK_1 is null) ? "" : '&' + "StockSharesDividendFK_1~" + Utils.valNull(StockSharesDividendFK_1.ToString(), true)) + ((StockSharesDividendFK_2 is null) ? "" : '&' + "StockSharesDividendFK_2~" + Utils.valNull(StockSharesDividendFK_2.ToString(), true));
         }
+        #endif
     }
 }

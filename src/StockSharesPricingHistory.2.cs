@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbStockSharesPricingHistory", Schema = "dbo")]
-    public class StockSharesPricingHistory
+    public partial class StockSharesPricingHistory
     {
         private StockShares stockSharesStockSharesFK;
 
@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
 
         //--------------------LINKS TO PARENTS ------------------
+        #if REPEAT // built in StockSharesPricingHistory.cs
         [InverseProperty("StockSharesPricingHistoryStockSharesFKs")]
         [ForeignKey("StockSharesFK")]
         public virtual StockShares StockSharesStockSharesFK {
@@ -143,50 +144,61 @@ namespace ErpWeb.Services.Models
                 return (StockSharesFK < 1) ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X(@"SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]);
             }
         }
+        #endif
 
         public static string SysDataSP { private get; set; } = "SysData";
 
         /// <summary>
         /// Builds the call of the 'API' procedure in the database for a page of rows.
         /// </summary>
+        #if REPEAT // built in StockSharesPricingHistory.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Builds the call of the 'API' procedure in the database for the first row.
         /// </summary>
+        #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Builds the call of the 'API' procedure in the database for the last row.
         /// </summary>
+        #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Builds the call of the 'API' procedure in the database for the previous row.
         /// </summary>
+        #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Builds the call of the 'API' procedure in the database for the next row.
         /// </summary>
+        #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL,NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     /// <summary>
     /// Class StockSharesPricingHistory_Search
     /// </summary>
-    public class StockSharesPricingHistory_Search
+    public partial class StockSharesPricingHistory_Search
     {
 
         /// <summary>

@@ -10,15 +10,19 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in StockSharesPricingHistory.2.cs
 	[Table("tbStockSharesPricingHistory", Schema = "dbo")]
+	#endif
 	public partial class StockSharesPricingHistory
 	{
 
 		#region "  members  "
 
+		#if REPEAT // built in StockSharesPricingHistory.2.cs
 		public string _ModelName { get { return @"StockSharesPricingHistory"; } }
 		public string _TableName { get { return @"tbStockSharesPricingHistory"; } }
 		public string _SelectSQL { get { return @"SELECT * FROM [dbo].[tbStockSharesPricingHistory]"; } }
+		#endif
 
 		StockShares _StockSharesStockSharesFK;
 
@@ -30,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         #region "  --Secuence--  "
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public override string ToString()
         {
             return 
@@ -38,7 +43,9 @@ namespace ErpWeb.Services.Models
                 .Replace(@"&StockSharesStockSharesFK=null", "")
                 .Replace(@"&undefined", "");
         }
+        #endif
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return
@@ -49,7 +56,9 @@ namespace ErpWeb.Services.Models
                 .Replace(@"=", "\":")
                 .Replace(@"&", ",\"");
         }
+        #endif
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "EntryID=undefined" : "EntryID=" + EntryID.ToString() + "")
@@ -66,7 +75,9 @@ namespace ErpWeb.Services.Models
                 + (String.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + "")
                 + "&undefined";
         }
+        #endif
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
@@ -74,6 +85,7 @@ namespace ErpWeb.Services.Models
                 .Replace(@"&undefined", "")
                 .Replace(@"&undefined", "");
         }
+        #endif
 
         #endregion  "  --Secuence--  "
 

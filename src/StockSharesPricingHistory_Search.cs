@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 	public partial class StockSharesPricingHistory_Search
 	{
         #region Properties
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -15,10 +16,14 @@ namespace ErpWeb.Services.Models
         public DateTime? QuoteDate_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         #endregion
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public StockSharesPricingHistory_Search() { }
+        #endif
 
+        #if REPEAT // built in StockSharesPricingHistory.2.cs
         public string Search()
         {
             return "EXEC" + " " + SysDataSP + " " + "\"StockSharesPricingHistory\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -32,5 +37,6 @@ namespace ErpWeb.Services.Models
 						(QuoteDate_2 == null ? "" : ", QuoteDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_2))) +
 						(Notes_1 == null ? "" : ", Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) + "");
         }
+        #endif
 	}
 }

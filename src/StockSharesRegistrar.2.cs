@@ -8,7 +8,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbStockSharesRegistrar", Schema = "dbo" )]
-    public class StockSharesRegistrar
+    public partial class StockSharesRegistrar
     {
         public StockSharesRegistrar()
         {
@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #if REPEAT // built in StockSharesRegistrar.cs
         public String ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (EntryID >= 1 ? (A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461)) : A.OTWB.B(15109))
@@ -103,6 +104,7 @@ namespace ErpWeb.Services.Models
                                 + (String.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461))
                                 + A.OTWB.B(16224);
         }
+        #endif
         public String ToStringUrl()
         {
             return ToStringUrlParameters().Replace(A.OTWB.B(8419), String.Empty).Replace(A.OTWB.B(16224), String.Empty).Replace(A.OTWB.B(6461), String.Empty);
@@ -138,25 +140,35 @@ namespace ErpWeb.Services.Models
                 return _CorporateRegistrarFK ?? (_CorporateRegistrarFK = DTO.Corporate_X(A.OTWB.B(319293) + RegistrarFK.ToString())[0]);
             }
         }
+        #if REPEAT // built in StockSharesRegistrar-ALL.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
+        #if REPEAT // built in StockSharesRegistrar-RowFirst.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
+        #if REPEAT // built in StockSharesRegistrar-RowLast.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
+        #if REPEAT // built in StockSharesRegistrar-RowPrevious.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
+        #if REPEAT // built in StockSharesRegistrar-RowNext.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -24,10 +24,13 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// This is the Database Table model class (Read/Write)
 	/// </summary>
+    #if REPEAT // built in StockSharesRegistrar.2.cs
     [Table("tbStockSharesRegistrar", Schema = "dbo")]
+    #endif
 	public partial class StockSharesRegistrar // Table as Model Name
     {
         #region Database Properties
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         public int EntryID { get; set; }
         public int StockSharesFK { get; set; }
         public int? RegistrarFK { get; set; }
@@ -41,25 +44,32 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion
 
         #region Properties
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         public string _ModelName { get { return "StockSharesRegistrar"; } }
         public string _TableName { get { return "tbStockSharesRegistrar"; } }
         public string _SelectSQL { get { return "SELECT * FROM " + "[dbo].[tbStockSharesRegistrar]" + ""; } }
+        #endif
         #endregion
 
         #region Methodss
         #region CRUD methods support
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("x=", "").Replace("Model.StockSharesRegistrar=", "x=").Replace("~", "");
         }
+        #endif
 
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("x=", "").Replace("Model.StockSharesRegistrar=", "x=").Replace("Model.StockShares=t", "beginstocksharest").Replace("Model.Corporater=", "").Replace("Model.Registrar=", "");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -84,10 +94,12 @@ namespace ErpWeb.Services.Models
 							"|";
         }
 
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("x=", "").Replace("|", "").Replace("~", "");
         }
+        #endif
         #endregion
 
         #region Many-To-One (Parents)
@@ -97,12 +109,14 @@ namespace ErpWeb.Services.Models
         private StockShares stockSharesStockSharesFK;
         private Corporate corporateRegistrarFK;
 
+        #if REPEAT // built in StockSharesRegistrar.2.cs
         [InverseProperty ( "StockSharesRegistrarStockSharesFKs" )]
         [ForeignKey ( "StockSharesFK" )]
         public virtual StockShares StockSharesStockSharesFK { get { return StockSharesFK < 1 ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0]); } }
         [InverseProperty ( "StockSharesRegistrarRegistrarFKs" )]
         [ForeignKey ( "RegistrarFK" )]
         public virtual Corporate CorporateRegistrarFK { get { return RegistrarFK == null ? null : corporateRegistrarFK ?? (corporateRegistrarFK = DTO.Corporate_X("EntryID=" + RegistrarFK.ToString())[0]); } }
+        #endif
         #endregion
 
         #region One-To-Many (Children)

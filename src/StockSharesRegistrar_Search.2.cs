@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class StockSharesRegistrar_Search
+    public partial class StockSharesRegistrar_Search
     {
         public string SysDataSP { private get; set; } = A.OTWB.B(610716);
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), Display( Name = "EntryID")]

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 	public partial class StockSharesRegistrar_Search
 	{
         #region Properties
+        #if REPEAT // built in StockSharesRegistrar_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -17,10 +18,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateTerminated_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
         #endregion
 
         public StockSharesRegistrar_Search() { }
 
+        #if REPEAT // built in StockSharesRegistrar_Search.2.cs
         public string Search()
         {
             return "EXEC" + " " + SysDataSP + " " + "\"StockSharesRegistrar\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -36,5 +39,6 @@ namespace ErpWeb.Services.Models
 						(DateTerminated_2 == null ? "" : ", DateTerminated_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateTerminated_2))) +
 						(Notes_1 == null ? "" : ", Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) + "");
         }
+        #endif
 	}
 }

@@ -19,7 +19,7 @@ using ErpWeb.Services.Controllers;
 namespace ErpWeb.Services.Models
 {
     [Table("tbStockSharesSplit", Schema = "dbo")]
-    public class StockSharesSplit
+    public partial class StockSharesSplit
     {
         /// <summary>Generic model class.</summary>
         public StockSharesSplit() { }
@@ -144,10 +144,12 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>ToString to a single string for storing in DB</summary>
+        #if REPEAT // built in StockSharesSplit.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'", "&#39;").Replace("\n", "<br/>\n").Replace("{", "&#123;").Replace("}", "&#125;").Replace("\"", "&#39;");
         }
+        #endif
 
         /// <summary>ToString variant</summary>
         public string ToStringUrlParameters(bool withParents = false)
@@ -169,10 +171,12 @@ namespace ErpWeb.Services.Models
         }
 
         ///<summary>ToString variant</summary>
+        #if REPEAT // built in StockSharesSplit.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
+        #endif
 
         #endregion Properties
 
@@ -255,7 +259,7 @@ namespace ErpWeb.Services.Models
     }
 
     /// <summary>Options to Filter class</summary>
-    public class StockSharesSplit_Search
+    public partial class StockSharesSplit_Search
     {
         /// <summary>Options to Filter class</summary>
         public StockSharesSplit_Search() { }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in StockSharesSplit.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -23,17 +24,20 @@ namespace ErpWeb.Services.Models
         public DateTime? SplitDate_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
+        #endif
 
         #endregion Properties
 
         #region Search
 
+        #if REPEAT // built in StockSharesSplit.2.cs
         public string Search()
         {
             return
                 $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}{(EntryID_1 == null ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}{(StockSharesFK_1 == null ? "" : ", @pStockSharesFK_1 = " + Utils.valNull(StockSharesFK_1.ToString(), true))}{(StockSharesFK_2 == null ? "" : ", @pStockSharesFK_2 = " + Utils.valNull(StockSharesFK_2.ToString(), true))}{(SplitFactor_1 == null ? "" : ", @pSplitFactor_1 = " + Utils.valNull(SplitFactor_1.ToString(), true))}{(SplitFactor_2 == null ? "" : ", @pSplitFactor_2 = " + Utils.valNull(SplitFactor_2.ToString(), true))}{(SplitDate_1 == null ? "" : ", @pSplitDate_1 = " + Utils.valNull(Utils.ToDateString(SplitDate_1)))}{(SplitDate_2 == null ? "" : ", @pSplitDate_2 = " + Utils.valNull(Utils.ToDateString(SplitDate_2)))}{(Notes_1 == null ? "" : ", @pNotes_1 = " + Utils.valNull(Notes_1))}"
                 ;
         }
+        #endif
 
         #endregion Search
     }

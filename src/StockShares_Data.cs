@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
     public partial class StockShares_Search
     {
 
+        #if REPEAT // built in StockShares_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? EntryID_1 { get; set; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -212,6 +213,7 @@ namespace ErpWeb.Services.Models
         public decimal? Coupon_1 { get; set; }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public decimal? Coupon_2 { get; set; }
+        #endif
 
         private string spEntityName = "SecurityTpe";
 

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
-{    public class StockShares_Search
+{    public partial class StockShares_Search
     {
         public StockShares_Search()
         {
@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "SysData_sp";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in StockShares_Data.cs
         public string Search()
         {
             return "exec " + this.SysDataSP + " 'Stocks_Shares_Search','"
@@ -134,5 +135,6 @@ namespace ErpWeb.Services.Models
                 + (!Coupon_1.HasValue ? "" : ",@Coupon_1='" + Utils.valNull(Coupon_1.ToString(), true)) + (!Coupon_2.HasValue ? "" : ",@Coupon_2='" + Utils.valNull(Coupon_2.ToString(), true))
                 ;
         }
+        #endif
     }
 }

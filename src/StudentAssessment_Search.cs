@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class StudentAssessment_Search
+    public partial class StudentAssessment_Search
     {
 
         public StudentAssessment_Search() { }
@@ -67,7 +67,9 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.MaxLength(2)]
         public string AlphabeticScore_2 { get; set; }
 
+        #if REPEAT // built in StudentAssessment_Search._.cs
         public string SysDataSP { private get; set; } = @"Subj_StudentAssessment";
+        #endif
 
         public string Search()
         {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using Common;
 using static ErpWeb.Services.Models.Common;
 
 

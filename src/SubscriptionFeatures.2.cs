@@ -4,9 +4,11 @@ using System.Collections.Generic;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbSubscriptionFeatures", Schema = "dbo")]
-    public class SubscriptionFeatures
+    public partial class SubscriptionFeatures
     {
+        #if REPEAT // built in SubscriptionFeatures.cs
         public SubscriptionFeatures() { }
+        #endif
         private static string _sysDataSP = "tbSubscriptionFeatures-UpsertAndSelectRowAndBack";
         public static string SysDataSP
         {

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Controllers.ModelControllers;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -13,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using ErpWeb.Services.MyCode.Filters;
 
 namespace ErpWeb.Services.Models
 {
@@ -24,7 +22,9 @@ namespace ErpWeb.Services.Models
     /// </summary>
     // ************************************************************************************
 
+    #if REPEAT // built in SubscriptionFeatures.2.cs
     [Table("tbSubscriptionFeatures", Schema = "dbo")]
+    #endif
     public partial class SubscriptionFeatures
     {
         #region Fields
@@ -69,13 +69,16 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Model Info
         #region Model Info
+        #if REPEAT // built in SubscriptionFeatures.2.cs
         public string _ModelName => "SubscriptionFeatures";
         public string _TableName => "tbSubscriptionFeatures";
         public string _SelectSQL => "dbo.spSubscriptionFeatures_ALL";
+        #endif
         #endregion
         #endregion
         #region ToString
         #region ToString
+        #if REPEAT // built in SubscriptionFeatures.2.cs
         public override string ToString() => ToStringUrlParameters().Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace("&undefined","");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace(@"""",@"'").Replace(@"?",@"{").Replace(@"&",@",");
         public string ToStringUrlParameters(bool withParents = false)
@@ -98,11 +101,13 @@ namespace ErpWeb.Services.Models
             "undefined";
         }
         public string ToStringUrl() => ToStringUrlParameters(false).Replace(@"?",@"").Replace(@"undefined",@"").Replace(@"&",@"");
+        #endif
         #endregion
         #endregion
         #region Children
         #region Children
         // Lazy Children
+        #if REPEAT // built in SubscriptionFeatures.2.cs
         public virtual async Task<ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionFeaturesFKs(string sqlFilter = "")
         {
             ControllersHub Ctx = new ControllersHub();
@@ -110,11 +115,13 @@ namespace ErpWeb.Services.Models
             var conv = Utils.DataTableToClass<SubscriptionServiceFeatures>(dt);
             return conv;
         }
+        #endif
         #endregion
         #endregion
         #region Sql
         #region Sql
         private static string _SysDataSP = UsersController.IsSysHasData;
+        #if REPEAT // built in SubscriptionFeatures.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -124,6 +131,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + ".spSubscriptionFeatures_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + ".spSubscriptionFeatures_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + ".spSubscriptionFeatures_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
         #endregion
         #endregion
     }

@@ -1,12 +1,13 @@
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Resources;
 
 namespace ErpWeb.Services.Models
 {
-    public class SubscriptionFeatures_Search
+    public partial class SubscriptionFeatures_Search
     {
+        #if REPEAT // built in SubscriptionFeatures_Search.cs
         public SubscriptionFeatures_Search() { }
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name="EntryID")]
@@ -65,7 +66,9 @@ namespace ErpWeb.Services.Models
 		public string FeatureDescription_2 { get; set; }
 		
 
+		#if REPEAT // built in SubscriptionFeatures_Search.cs
 		public string SysDataSP { private get; set; } = "Proc_SubscriptionFeatures_Search";
+		#endif
 		
 		public string Search() {
 			return 

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in SubscriptionFeatures_Search.2.cs
 		public string Search()
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
 				(IsString_1 == null ? "" : "," + Utils.valNull(IsString_1.ToString(), true)) +
 				(FeatureDescription_1 == null ? "" : ",N'" + Utils.valNull(FeatureDescription_1, false));
 		}
+		#endif
 	}
 	#endregion SubscriptionFeatures_Search
 }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     #region Search Models
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class SubscriptionPayment_Search
+    public partial class SubscriptionPayment_Search
     {
         string _sysDataSP = "Subscribers.sptblSubscriptionPayments_Select_Search_New";
 		

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 		}
 		
 		string _SysDataSP = "dbo.tbSubscriptionPayment_S";
+		#if REPEAT // built in SubscriptionPayment_Search.2.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
@@ -48,6 +49,7 @@ namespace ErpWeb.Services.Models
 				(BankTransactionObjectFK_1 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_1.ToString(), true)) +
 				(BankTransactionObjectFK_2 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_2.ToString(), true));
 		}
+		#endif
 	}
 	#endregion SubscriptionPayment_Search
 }

@@ -5,18 +5,19 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class SubscriptionPricing_Search
+    public partial class SubscriptionPricing_Search
 	{
 		/// <summary>
 		/// MVC model binding creates this form through the parameterless constructor before it
 		/// fills the posted fields.
 		/// </summary>
+		#if REPEAT // built in tbSubscriptionPricing.cs
 		public SubscriptionPricing_Search()
 		{ }
+		#endif
 		
 		    /// <summary>
 		    /// The pattern is checked against the value's string form, so a negative number such as

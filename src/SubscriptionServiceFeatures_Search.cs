@@ -1,8 +1,6 @@
 using System.Web;
 using System.Web.UI;
 using System.Net.Http;
-using Basecode.Data;
-using Basecode.Library;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

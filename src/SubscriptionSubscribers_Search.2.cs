@@ -16,7 +16,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    public class SubscriptionSubscribers_Search
+    public partial class SubscriptionSubscribers_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? entryId1;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        [Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2
         {
             get
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        [Display(Name = "CustomerFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [Display(Name = "CustomerFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CustomerFK_2
         {
             get
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        [Display(Name = "SubscriptionServiceFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "SubscriptionServiceFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [Display(Name = "SubscriptionServiceFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "SubscriptionServiceFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? SubscriptionServiceFK_2
         {
             get
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), GenericCompare(CompareToPropertyName = "DateStarted_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value"), Display(Name = "DateStarted")]
+        [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), GenericCompare(CompareToPropertyName = "DateStarted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value"), Display(Name = "DateStarted")]
         public DateTime? DateStarted_2
         {
             get
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        [Display(Name = "DateStopped"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), GenericCompare(CompareToPropertyName = "DateStopped_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [Display(Name = "DateStopped"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), GenericCompare(CompareToPropertyName = "DateStopped_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? DateStopped_2
         {
             get
@@ -247,9 +247,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in SubscriptionSubscribers_Search.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + ((null != EntryID_1) ? (OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) : "") + ((null != EntryID_2) ? (OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) : "") + ((null != CustomerFK_1) ? (OTWB.B(182484) + Utils.valNull(CustomerFK_1.ToString(), true)) : "") + ((null != CustomerFK_2) ? (OTWB.B(182521) + Utils.valNull(CustomerFK_2.ToString(), true)) : "") + ((null != SubscriptionServiceFK_1) ? (OTWB.B(1041906) + Utils.valNull(SubscriptionServiceFK_1.ToString(), true)) : "") + ((null != SubscriptionServiceFK_2) ? (OTWB.B(1041965) + Utils.valNull(SubscriptionServiceFK_2.ToString(), true)) : "") + ((null != SubscriptionLabel_1) ? (OTWB.B(1043636) + Utils.valNull(SubscriptionLabel_1, false)) : "") + ((null != DateStarted_1) ? (OTWB.B(178282) + Utils.valNull(Utils.ToDateString(DateStarted_1))) : "") + ((null != DateStarted_2) ? (OTWB.B(178321) + Utils.valNull(Utils.ToDateString(DateStarted_2))) : "") + ((null != DateStopped_1) ? (OTWB.B(178360) + Utils.valNull(Utils.ToDateString(DateStopped_1))) : "") + ((null != DateStopped_2) ? (OTWB.B(178399) + Utils.valNull(Utils.ToDateString(DateStopped_2))) : "") + ((null != Notes_1) ? (OTWB.B(17503) + Utils.valNull(Notes_1, false)) : "");
         }
+        #endif
     }
 }

@@ -2,18 +2,19 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Net.Http;
-using Basecode.Data;
-using Basecode.Library;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class SubscriptionSubscribers_Search
+    public partial class SubscriptionSubscribers_Search
     {
+        #if REPEAT // built in SubscriptionSubscribers_Search.2.cs
         public string SysDataSP { private get; set; } = "SubscriptionSubscribers";
+        #endif
 
         #region Variables
 
+        #if REPEAT // built in SubscriptionSubscribers_Search.2.cs
         public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CustomerFK_1 { get; set; }
@@ -28,6 +29,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateStopped_2 { get; set; }
 		public string Notes_1 { get; set; }
 		public string Notes_2 { get; set; }
+        #endif
         #endregion
         public string Search()
         {

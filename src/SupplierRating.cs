@@ -8,7 +8,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.DAL;
 
 namespace ErpWeb.Services.Models {
 	[Table("tbSupplierRating", Schema = "dbo")]

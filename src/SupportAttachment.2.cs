@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Web.Mvc;
 
 	[Table("tbSupportAttachment", Schema = "dbo")]
-	public class SupportAttachment
+	public partial class SupportAttachment
 	{
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]

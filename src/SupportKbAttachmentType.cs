@@ -7,9 +7,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 //
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Repositories;
-using ErpWeb.Services.Services;
-using ErpWeb.Services.ServicesJsonClient;
 using System.Web.Mvc;
 //
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using Common;
 namespace  ErpWeb.Services.Models
 {
 	public class SupportKb_Search

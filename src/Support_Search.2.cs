@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using Common.Report.DataInput;
-using Common;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -8,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class Support_Search
+    public partial class Support_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -178,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "Support_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in Support_Search.cs
         public string Search()
         {
             string txt = "Execute " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "system") + ", " + Utils.GetSessionValue(Sessions.SessionID, "system") 
@@ -200,5 +199,6 @@ namespace ErpWeb.Services.Models
                         + (!BillDetailsFK_1.HasValue ? "" : (", " + Utils.valNull(BillDetailsFK_1.ToString(), true))) + (!BillDetailsFK_2.HasValue ? "" : (", " + Utils.valNull(BillDetailsFK_2.ToString(), true)));
             return txt;
         }
+        #endif
     }
 }

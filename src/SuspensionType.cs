@@ -5,14 +5,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Web.Mvc;
 using System.Threading.Tasks;
-using Common;
-using DTO;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbSuspensionType", Schema = "dbo")]
-    public class SuspensionType
+    public partial class SuspensionType
     {
         public SuspensionType()
         {

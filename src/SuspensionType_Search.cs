@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
-using Common;
-using DTO;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class SuspensionType_Search
+    public partial class SuspensionType_Search
 {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private int? _EntryID_1;        [Display(Name = "EntryID")]        [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]        public int? EntryID_1        {            get            {                return _EntryID_1;            }            set            {                _EntryID_1 = value;            }        }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web;
 using ErpWeb;
-using ErpWeb.Controllers;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Data.SqlClient;

@@ -7,8 +7,10 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in SysMail.cs
     [Table("tbSysMail", Schema = "dbo")]
-    public class SysMail
+    #endif
+    public partial class SysMail
     {
         public SysMail()
         {
@@ -107,6 +109,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbSysMail"; } }
         public string _SelectSQL { get { return "EXEC ALL"; } }
 
+        #if REPEAT // built in SysMail.cs
         public override string ToString() => ToStringUrlParameters().Replace("'", "&#39;").Replace("\"", "&#92;").Replace("\n", "");
         public string ToStringJson(bool withParents = true) => 
             ToStringUrlParameters(withParents).Replace("'", "&#39;").Replace("\"", "&#92;").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", "");
@@ -130,15 +133,18 @@ namespace ErpWeb.Services.Models
             "&IsDeleted=" + IsDeleted + "&" +
             "&SysRowVersion=" + SysRowVersion + "&" + "";
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("=&", "").Replace("&&", "");
+        #endif
 
         #region Selects
         private static string _SysDataSP = "sec.gsp_Sys";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in SysMail.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'ALL', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'PREV', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
         #endregion
     }
 

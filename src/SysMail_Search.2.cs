@@ -6,7 +6,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
-    public class SysMail_Search
+    public partial class SysMail_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

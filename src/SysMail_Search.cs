@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in SysMail_Search.2.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
@@ -73,5 +74,6 @@ namespace ErpWeb.Services.Models
                 + (!SmtpSentDate_1.HasValue ? "" : OTWB.B(615099) + valNull(ToDateString(SmtpSentDate_1)))
                 + (!SmtpSentDate_2.HasValue ? "" : OTWB.B(615140) + valNull(ToDateString(SmtpSentDate_2)));
         }
+        #endif
     }
 }

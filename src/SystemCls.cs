@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxCategory", Schema = "dbo")]
-    public class TaxCategory
+    public partial class TaxCategory
     {
         #region Primitives
 
@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("TaxCategory/?", "").Replace("TaxCategory?", "").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\r\n", "\\r\\n");
         }
 
+        #if REPEAT // built in TaxCategory.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ("TaxCategory?" + 
@@ -114,6 +115,7 @@ namespace ErpWeb.Services.Models
             (String.IsNullOrEmpty(this.SysRef) ? "" : "SysRef="+this.SysRef+"&")+
             "");
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -198,7 +200,7 @@ namespace ErpWeb.Services.Models
 }
 namespace ErpWeb.Services.Models
 {
-    public class TaxCategory_Search
+    public partial class TaxCategory_Search
     {
 
         #region Primitives

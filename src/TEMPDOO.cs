@@ -6,17 +6,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomAttributes;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.DBContexts;
-using ErpWeb.Services.Models.Interfaces;
 
 namespace ErpWeb.Services.Models
 {
    #region --- VacancyAttachment ---
 
+       #if REPEAT // built in VacancyAttachment.cs
        [Table("tbVacancyAttachment",Schema = "dbo")]
-    public class VacancyAttachment
+       #endif
+    public partial class VacancyAttachment
     {
         public VacancyAttachment()
         {
@@ -29,14 +28,18 @@ namespace ErpWeb.Services.Models
         [Required]
         public int EntryID { get; set; }
 
+        #if REPEAT // built in VacancyAttachment.cs
         [Display(Name = "Vacancy")]
         [Required]
         public int VacancyFK { get; set; }
+        #endif
 
+        #if REPEAT // built in VacancyAttachment.cs
         [Display(Name = "Filename")]
         [StringLength(255, ErrorMessage = "Value for {0} cannot exceed {1} characters.")]
         [Required]
         public string Filename { get; set; }
+        #endif
 
         [Display(Name = "File Size")]
         [Required]
@@ -50,6 +53,7 @@ namespace ErpWeb.Services.Models
         [StringLength(4000, ErrorMessage = "Value for {0} cannot exceed {1} characters.")]
         public string Notes { get; set; }
 
+        #if REPEAT // built in VacancyAttachment.cs
         [Display(Name = "Attachment Type")]
         public int? AttachmentType { get; set; }
         [Display(Name = "Created By")]
@@ -65,6 +69,7 @@ namespace ErpWeb.Services.Models
         [ScaffoldColumn(true)]
         public string SysRef { get; set; }
         public bool IsDeleted { get; set; }
+        #endif
         #endregion --- PROPERTIES ---
 
         #region --- CLASS PROPERTIES ---
@@ -108,6 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ";").Replace("=", ":").Replace("\"","\\\"").Replace(";", "\",\"").Replace(":", "\":\"").Replace("{", "{\"").Replace(@"""", @"""}");
         }
+        #if REPEAT // built in VacancyAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return 
@@ -128,6 +134,7 @@ namespace ErpWeb.Services.Models
              + ""
             ; 
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters()
@@ -138,6 +145,7 @@ namespace ErpWeb.Services.Models
 
 
         #region --- RELATIONS ---
+        #if REPEAT // built in VacancyAttachment.cs
         [ForeignKey("VacancyFK")]
         [InverseProperty("VacancyAttachmentVacancyFKs")]
         public virtual Vacancy VacancyVacancyFK
@@ -147,8 +155,10 @@ namespace ErpWeb.Services.Models
                 return VacancyFK >= 1 ? _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("WHERE tbVacancy.EntryID = " + VacancyFK.ToString())[0]) : null;
             }
         }
+        #endif
         private Vacancy _VacancyVacancyFK;
 
+        #if REPEAT // built in VacancyAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VacancyAttachmentAttachmentTypes")]
         public virtual VacancyAttachmentType VacancyAttachmentTypeAttachmentType
@@ -158,6 +168,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType.HasValue ? _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("WHERE tbVacancyAttachmentType.EntryID = " + AttachmentType.ToString())[0]) : null;
             }
         }
+        #endif
         private VacancyAttachmentType _VacancyAttachmentTypeAttachmentType;
         #endregion --- RELATIONS ---
 
@@ -195,12 +206,13 @@ namespace ErpWeb.Services.Models
 #endregion --- VacancyAttachment ---
 
     #region --- VacancyAttachment_Search ---
-    public class VacancyAttachment_Search
+    public partial class VacancyAttachment_Search
     {
         public VacancyAttachment_Search()
         {
         }
         #region --- SEARCH PROPERTIES ---
+        #if REPEAT // built in VacancyAttachment.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VacancyFK_1 { get; set; }
@@ -212,6 +224,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         #endregion --- SEARCH PROPERTIES ---
 
         private string _SysDataSP = "nsp_Search";

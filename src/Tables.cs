@@ -141,9 +141,12 @@ namespace ErpWeb.Services.Models
 	public partial class WhtOnDividendBeneficiaries_Search
 	{
 		private string _Sys_NView = "COALESCE(vwWhtOnDividendBeneficiaries.EntryID, CAST(-999 AS INT)) AS EntryID, vwWhtOnDividendBeneficiaries.WhtOnDividendFK, vwWhtOnDividendBeneficiaries.Beneficiary, vwWhtOnDividendBeneficiaries.StateOfResidence, vwWhtOnDividendBeneficiaries.DividendAmount, vwWhtOnDividendBeneficiaries.WhtDeducted, vwWhtOnDividendBeneficiaries.BillDetailsFK, vwWhtOnDividendBeneficiaries.CreatedBy, vwWhtOnDividendBeneficiaries.CreatedOn, vwWhtOnDividendBeneficiaries.UpdatedBy, vwWhtOnDividendBeneficiaries.UpdatedOn, vwWhtOnDividendBeneficiaries.IsDeleted, vwWhtOnDividendBeneficiaries.SysRowVersion, CAST(vwWhtOnDividendBeneficiaries.EntryID AS VARCHAR) AS SysRef";
+		#if REPEAT // built in WhtOnDividendBeneficiaries_Search.cs
 		public WhtOnDividendBeneficiaries_Search() { }
+		#endif
 
 
+		#if REPEAT // built in WhtOnDividendBeneficiaries_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + "_Search " +
@@ -165,5 +168,6 @@ namespace ErpWeb.Services.Models
 				(BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
 				;
 		}
+		#endif
 	}
 }

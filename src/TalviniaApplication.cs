@@ -1,5 +1,4 @@
 using A;
-using ErpWeb.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

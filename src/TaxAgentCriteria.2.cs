@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 	#region Models
 	[Table("tbTaxAgentCriteria", Schema = "dbo")]
 
-	public class TaxAgentCriteria {
+	public partial class TaxAgentCriteria {
 		public TaxAgentCriteria() {  }
 		[Display(Name = "Id")]
 		[Key]
@@ -167,6 +167,7 @@ var ret = await DTO.TaxAgentRating(
 				",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		#if REPEAT // built in TaxAgentCriteria.cs
 		public static string RowFirst(int id, string search = "") {
 			return "exec " + SysDataSP +
 				" @panelName = 'first'" +
@@ -175,7 +176,9 @@ var ret = await DTO.TaxAgentRating(
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxAgentCriteria.cs
 		public static string RowLast(int id, string search = "") {
 			return "exec " + SysDataSP +
 				" @panelName = 'last'" +
@@ -184,7 +187,9 @@ var ret = await DTO.TaxAgentRating(
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxAgentCriteria.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "exec " + SysDataSP +
 				" @panelName = 'previous'" +
@@ -193,7 +198,9 @@ var ret = await DTO.TaxAgentRating(
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxAgentCriteria.cs
 		public static string RowNext(int id, string search = "") {
 			return "exec " + SysDataSP +
 				" @panelName = 'next'" +
@@ -202,6 +209,7 @@ var ret = await DTO.TaxAgentRating(
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		#endregion
 	}
 }

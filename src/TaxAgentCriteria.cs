@@ -6,23 +6,32 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxAgentCriteria.2.cs
     [Table("tbTaxAgentCriteria", Schema = "dbo")]
+    #endif
     public partial class TaxAgentCriteria
     {
         #region db Table Details
 
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public string _ModelName { get { return "TaxAgentCriteria"; } }
         public string _TableName { get { return "tbTaxAgentCriteria"; } }
         public string _SelectSQL { get { return @"SELECT [EntryID] ,[CriteriaName] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] FROM [dbo].[tbTaxAgentCriteria]"; } }
+        #endif
         #endregion 
 
 
         #region Controller Urls
 
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\"", "\\\"").Replace("?", "").Replace("&", ""); }
+        #endif
         /// Json url string of this entry.
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("?", "").Replace("\r", "<br/>").Replace("~", "'").Replace("%E2%80%9C", "&allquot;"); }
+        #endif
         /// urlParameters for the website address of this entry. Including foreign key fields objects. To Show User nice words in textboxes.
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -36,15 +45,21 @@ namespace ErpWeb.Services.Models
             + "&SysRowVersion=" + SysRowVersion.ToString() + ""
             ;
         }
+        #endif
         /// URL-friendly string.
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        #endif
         #endregion
 
         #region Children foreign keys
 
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public virtual async Task<System.Collections.Generic.ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") { return await DTO.TaxAgentRating_X("WHERE [tbTaxAgentRating].[CriteriaFK] = " + EntryID + (sqlFilter ==""? "" : " AND (" + sqlFilter +")")); }
+        #endif
         #endregion
 
+        #if REPEAT // built in TaxAgentCriteria.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec "+ SysDataSP +" "
@@ -54,6 +69,7 @@ namespace ErpWeb.Services.Models
             + "@_pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
             + "@_pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
         public static string RowFirst(int id, string search = "")

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxAgentRating_Search
+    public partial class TaxAgentRating_Search
     {
         public TaxAgentRating_Search() { }
 
@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         public string SysDataSP { private get; set; } = "spGet_TaxAgentRating";
+        #if REPEAT // built in TaxAgentRating_Search.cs
         public string Search()
         {
             var SQL = $"exec {SysDataSP} @UserEntryID = '{Utils.GetSessionValue(Sessions.UserEntryID, "1")}', @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "1")}'" +
@@ -77,5 +78,6 @@ namespace ErpWeb.Services.Models
                                       (Notes_1 == null ? "" : $",@Notes ={Utils.valNull(Notes_1, false)}");
             return SQL;
         }
+        #endif
     }
 }

@@ -42,7 +42,9 @@ namespace ErpWeb.Services.Models
 
         private string _Sort = "";
 
+        #if REPEAT // built in TaxAgentRating_Search.2.cs
         public TaxAgentRating_Search() { }
+        #endif
 
         public string Search()
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
     // Table [TaxAudit]
 
     [Table("tbTaxAudit", Schema = "dbo")] // EscapeKeyword aaa7f840c02545a09f6de5f138c93a54
-    public class TaxAudit { // DbTable 3ee128041761426b91881aee8023ed45
+    public partial class TaxAudit { // DbTable 3ee128041761426b91881aee8023ed45
         public TaxAudit() { // PRJ InitialValuesClear Start
         } // PRJ InitialValuesClear Stop
 
@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models {
                 .Replace("\"", "jSeS").Replace(";", "jSeT").Replace("null", "jSeU"); // PRJ ToStringJson_Stop
         } // PRJ ToStringJson_Stop
 
+        #if REPEAT // built in TaxAudit.cs
         public string ToStringUrlParameters(bool withParents = false) { // PRJ ToStringUrlParameters_Start Activated
             return ""
                 + "?" + nameof(EntryID) + "=" + (EntryID < 1 ? "" : EntryID.ToString()) 
@@ -175,10 +176,13 @@ namespace ErpWeb.Services.Models {
  + (string.IsNullOrEmpty(SysRef) ? "&" + nameof(SysRef) + "=" : "&" + nameof(SysRef) + "=" + SysRef) 
 + ""; // PRJ ToStringUrlParameters_Stop
         } // PRJ ToStringUrlParameters_Stop
+        #endif
 
+        #if REPEAT // built in TaxAudit.cs
         public string ToStringUrl() { // PRJ ToStringUrl_Start Activated
             return ToStringUrlParameters().Replace("?", "").Replace("=", ""); // PRJ ToStringUrl_Stop
         } // PRJ ToStringUrl_Stop
+        #endif
 
         public virtual async Task<ICollection<AuditPlanWork>> AuditPlanWorkTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
@@ -299,6 +303,7 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get; set; } = "pcTaxAudit_Custom_Select";
 
         // STATIC METHODS - START
+        #if REPEAT // built in TaxAudit.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
             return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -314,6 +319,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '>', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         // STATIC METHODS - STOP
     } // DbTable
 } // namespace

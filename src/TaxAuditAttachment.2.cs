@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     /// calls, not through the entity graph.
     /// </summary>
     [Table("tbTaxAuditAttachment", Schema = "dbo")]
-    public class TaxAuditAttachment
+    public partial class TaxAuditAttachment
     {
         public TaxAuditAttachment()
         {
@@ -136,9 +136,11 @@ namespace ErpWeb.Services.Models
         }
 
         // Records -----------------------------
+        #if REPEAT // built in TaxAuditAttachment.cs
         [ForeignKey("TaxAuditFK")]
         [InverseProperty("TaxAuditAttachmentTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK { get { return this.TaxAuditFK < 1 ? null : this._AsTaxAudit ?? (this._AsTaxAudit = DTO.TaxAudit_X("EntryID =" + this.TaxAuditFK)[0]); } }
+        #endif
         /// <summary>
         /// The first read runs DTO.TaxAudit_X with "EntryID =" plus the key and keeps element [0].
         /// A key below 1 returns null without a query. After that the cached parent is returned,
@@ -149,9 +151,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Only null skips the lookup here. Unlike TaxAuditFK, a value of 0 or less still queries.
         /// </summary>
+        #if REPEAT // built in TaxAuditAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("TaxAuditAttachmentAttachmentTypes")]
         public virtual TaxAuditAttachmentType TaxAuditAttachmentTypeAttachmentType { get { return this.AttachmentType == null ? null : this._AsTaxAuditAttachmentType ?? (this._AsTaxAuditAttachmentType = DTO.TaxAuditAttachmentType_X("EntryID =" + this.AttachmentType)[0]); } }
+        #endif
         private TaxAuditAttachmentType _AsTaxAuditAttachmentType;
 
         public string Base64Data { get; set; }
@@ -166,7 +170,9 @@ namespace ErpWeb.Services.Models
         /// culture, and the default is page 1 of 25. Row* sends navRow first, last, previous or
         /// next relative to the given id.
         /// </summary>
+        #if REPEAT // built in TaxAuditAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); } public static string RowFirst(int id, string search = "") { return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&navRow=first&ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); } public static string RowLast(int id, string search = "") { return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&navRow=last&ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); } public static string RowPrevious(int id, string search = "") { return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&navRow=previous&ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); } public static string RowNext(int id, string search = "") { return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&navRow=next&ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
 
     }

@@ -8,24 +8,33 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxAuditAttachment.2.cs
     [Table("tbTaxAuditAttachment", Schema = "dbo")]
+    #endif
     public partial class TaxAuditAttachment
     {
+        #if REPEAT // built in TaxAuditAttachment.2.cs
         public string _ModelName { get { return "TaxAuditAttachment"; } }
         public string _TableName { get { return "tbTaxAuditAttachment"; } }
         public string _SelectSQL { get { return "select * from [dbo].[vTaxAuditAttachment]"; } }
+        #endif
         private static string sTable = "tbTaxAuditAttachment";
 
+        #if REPEAT // built in TaxAuditAttachment.2.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("Table", "").Replace("ExtensionData", "").Replace(",", "");
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("Table", "").Replace("ExtensionData", "").Replace("True", "true").Replace("False", "false").Replace("\t", ",");
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditAttachment.2.cs
         public string ToStringUrlParameters(
          bool withParents = false
         )
@@ -47,11 +56,14 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + ",")
                 + "";
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("TaxAuditFK=", "").Replace("TaxAuditFK=,", "").Replace(",", "");
         }
+        #endif
 
         [ForeignKey("TaxAuditFK")]
         [InverseProperty("TaxAuditAttachmentTaxAuditFKs")]

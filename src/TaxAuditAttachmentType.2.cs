@@ -16,7 +16,9 @@ namespace ErpWeb.Services.Models
 		public bool IsRequired { get; set; }
 		public bool IsActive { get; set; }
 		public int SysRowID { get; set; }
+		#if REPEAT // built in TaxAuditAttachmentType.cs
 		public System.Nullable<int> SysRowVersion { get; set; }
+		#endif
 		public System.Nullable<short> SysBranchID { get; set; }
 		public bool IsDeleted { get; set; }
 		public System.Nullable<int> CreatedBy { get; set; }

@@ -11,7 +11,6 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Globalization;
     using System.Threading.Tasks;
-    using c = ErpWeb.Services.MyCode.Configs;
     
     // TaxAuditAttachmentType
     /// <summary>
@@ -21,6 +20,7 @@ namespace ErpWeb.Services.Models
     public partial class TaxAuditAttachmentType
     {
     	
+    	#if REPEAT // built in TaxAuditAttachmentType.2.cs
     	public int EntryID { get; set; }
     	public string TaxAuditAttachmentTypeName { get; set; }
     	public bool IsRequired { get; set; }
@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
     	public int? UpdatedBy { get; set; }
     	public DateTime? UpdatedOn { get; set; }
     	public bool IsDeleted { get; set; }
+    	#endif
     	public long SysRowVersion { get; set; }
     
     	public TaxAuditAttachmentType() { } // Constructor
@@ -66,11 +67,13 @@ namespace ErpWeb.Services.Models
 
         #region " _ / Search /_ "
         
+        #if REPEAT // built in TaxAuditAttachmentType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) // Search All:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
     				'" + Utils.valNull(search) + @"', 'ALL',
     				" + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
     
     	public static string RowFirst(int id, string search = "") // Search FIRST Record:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// Each _1 property is the start of a range and each _2 property is the end. Only the numeric
     /// pairs are range-checked.
     /// </summary>
-    public class TaxAuditAttachment_Search
+    public partial class TaxAuditAttachment_Search
     {
         public TaxAuditAttachment_Search()
         {
@@ -49,18 +49,18 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Int32? EntryID_2 { get; set; }
         [Display(Name = "TaxAuditFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "TaxAuditFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "TaxAuditFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Int32? TaxAuditFK_2 { get; set; }
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_2 { get; set; }
         [Display(Name = "FileSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Int32? FileSize_2 { get; set; }
         [Display(Name = "MimeType")]
         [MaxLength(150)]
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         [Display(Name = "AttachmentType")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public Int32? AttachmentType_2 { get; set; }
 
         /// <summary>
@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         /// "&amp;EntryID=10&amp;EntryID_2=20". Null numbers are left out. The text fields are
         /// tested only for null, so an empty string is still sent.
         /// </summary>
+        #if REPEAT // built in TaxAuditAttachment_Search.cs
         public string Search()
         {
             return "/api/data?sp=" + SysDataSP + "&userLogin=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -102,5 +103,6 @@ namespace ErpWeb.Services.Models
                 (!AttachmentType_2.HasValue ? "" : "&AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
                 "";
         }
+        #endif
     }
 }

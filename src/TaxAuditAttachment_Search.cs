@@ -52,7 +52,9 @@ namespace ErpWeb.Services.Models
         
         private string ModelName = ErpWeb.Services.MyCode.Utils.sTableTaxAuditAttachment;
 
+        #if REPEAT // built in TaxAuditAttachment_Search.2.cs
         public TaxAuditAttachment_Search() { }
+        #endif
 
         public string Search()
         {

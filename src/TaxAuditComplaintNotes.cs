@@ -11,7 +11,6 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Globalization;
     using System.Threading.Tasks;
-    using c = ErpWeb.Services.MyCode.Configs;
     
     // TaxAuditComplaintNotes
     /// <summary>

@@ -6,11 +6,10 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.Globalization;
 	using System.Web.Mvc;
-	using ErpWeb.Services.Common;
 	using ErpWeb.Services.MyCode;
 	
 	[Table("tbTaxAuditComplaintNotesAttachment", Schema = "dbo")]
-	public class TaxAuditComplaintNotesAttachment
+	public partial class TaxAuditComplaintNotesAttachment
 	{
 		public TaxAuditComplaintNotesAttachment()
 		{
@@ -75,14 +74,17 @@ namespace ErpWeb.Services.Models
 		[MaxLength(150)]
 		public string SysRef { get; set; }
 		
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.cs
 		public string _ModelName { get { return "TaxAuditComplaintNotesAttachment"; } }
 		public string _TableName { get { return "tbTaxAuditComplaintNotesAttachment"; } }
 		public string _SelectSQL { get { return "select * from tbTaxAuditComplaintNotesAttachment "; } }
+		#endif
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("\\/", "/").Replace("?", "/").Replace("&", "");
 		}
 
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			string json = ToStringUrlParameters(withParents).Replace("\\/", "/").Replace("?", "/");
@@ -92,6 +94,7 @@ namespace ErpWeb.Services.Models
 				.Replace("\"ModelName\"", "\"_ModelName\"")
 			;
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -121,6 +124,7 @@ namespace ErpWeb.Services.Models
 				+ "/";
 		}
 		
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters()
@@ -128,6 +132,7 @@ namespace ErpWeb.Services.Models
 			       .Replace("/", "")
 			       .Replace("&", "");
 		}
+		#endif
 
 		string _Base64Data;
 		public string Base64Data
@@ -226,7 +231,7 @@ namespace ErpWeb.Services.Models
 		}
 	} //TaxAuditComplaintNotesAttachment
 	
-	public class TaxAuditComplaintNotesAttachment_Search
+	public partial class TaxAuditComplaintNotesAttachment_Search
 	{
 		private string _SysDataSP = "sptbTaxAuditComplaintNotesAttachment_Rpt2";
 		public string SysDataSP

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxAuditComplaintNotesAttachment_Search
     {
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
 						(!this.AttachmentType_1.HasValue ? "" : " AND [AttachmentType] >= " + MyCode.Utils.valNull(this.AttachmentType_1.ToString(), true) + "") +
 						(!this.AttachmentType_2.HasValue ? "" : " AND [AttachmentType] <= " + MyCode.Utils.valNull(this.AttachmentType_2.ToString(), true) + "");
 		}
+		#endif
 
     }
 

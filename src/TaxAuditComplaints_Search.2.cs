@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -7,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxAuditComplaints_Search
+    public partial class TaxAuditComplaints_Search
     {
         public TaxAuditComplaints_Search()
         {
@@ -89,9 +88,11 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "EXEC TaxAuditComplaints_Search"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TaxAuditComplaints_Search.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + " " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (!(EntryID_1.HasValue) ? "" : global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (!(TaxAuditFK_1.HasValue) ? "" : global::A.OTWB.B(618997) + Utils.valNull(TaxAuditFK_1.ToString(), true)) + (!(TaxAuditFK_2.HasValue) ? "" : global::A.OTWB.B(619034) + Utils.valNull(TaxAuditFK_2.ToString(), true)) + (!(TaxAuditComplaintTypeFK_1.HasValue) ? "" : global::A.OTWB.B(621782) + Utils.valNull(TaxAuditComplaintTypeFK_1.ToString(), true)) + (!(TaxAuditComplaintTypeFK_2.HasValue) ? "" : global::A.OTWB.B(621845) + Utils.valNull(TaxAuditComplaintTypeFK_2.ToString(), true)) + (!(ComplaintDate_1.HasValue) ? "" : global::A.OTWB.B(296324) + Utils.valNull(Utils.ToDateString(ComplaintDate_1))) + (!(ComplaintDate_2.HasValue) ? "" : global::A.OTWB.B(296367) + Utils.valNull(Utils.ToDateString(ComplaintDate_2))) + (ComplaintTitle_1 == null ? "" : global::A.OTWB.B(294310) + Utils.valNull(ComplaintTitle_1, false)) + (ComplaintDetails_1 == null ? "" : global::A.OTWB.B(294355) + Utils.valNull(ComplaintDetails_1, false)) + (!(ResolvedDate_1.HasValue) ? "" : global::A.OTWB.B(296496) + Utils.valNull(Utils.ToDateString(ResolvedDate_1))) + (!(ResolvedDate_2.HasValue) ? "" : global::A.OTWB.B(296537) + Utils.valNull(Utils.ToDateString(ResolvedDate_2))) + (!(AssignedToStaffFK_1.HasValue) ? "" : global::A.OTWB.B(296578) + Utils.valNull(AssignedToStaffFK_1.ToString(), true)) + (!(AssignedToStaffFK_2.HasValue) ? "" : global::A.OTWB.B(296629) + Utils.valNull(AssignedToStaffFK_2.ToString(), true));
         }
+        #endif
     }
 }

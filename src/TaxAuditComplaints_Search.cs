@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxAuditComplaints_Search
     {
+        #if REPEAT // built in TaxAuditComplaints_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? TaxAuditFK_1 { get; set; }
         public int? TaxAuditComplaintTypeFK_1 { get; set; }
@@ -22,12 +23,15 @@ namespace ErpWeb.Services.Models
         public string ComplaintDetails_2 { get; set; }
         public DateTime? ResolvedDate_2 { get; set; }
         public int? AssignedToStaffFK_2 { get; set; }
+        #endif
 
 		private string searchVersion = "SearchExtV1";
 		
+		#if REPEAT // built in TaxAuditComplaints_Search.2.cs
 		public TaxAuditComplaints_Search()
         {
         }
+		#endif
 
         public string Search()
         {

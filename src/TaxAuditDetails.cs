@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
 
     public partial class TaxAuditDetails_Search
     {
+        #if REPEAT // built in TaxAuditDetails_Search.cs
         public int? EntryID_1 { get; set; }
         public int? TaxAuditFK_1 { get; set; }
         public int? IncomeSourceFK_1 { get; set; }
@@ -198,12 +199,14 @@ namespace ErpWeb.Services.Models
         public DateTime? PayableDueDate_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
     private string searchVersion = "SearchExtV1";
 
         public TaxAuditDetails_Search()
         {
         }
+        #if REPEAT // built in TaxAuditDetails_Search.cs
         public string Search()
         {
             return
@@ -211,5 +214,6 @@ namespace ErpWeb.Services.Models
 			+ (EntryID_1 == null ? "" : @"""EntryID1"":""" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : @"""EntryID2"":""" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (TaxAuditFK_1 == null ? "" : @"""TaxAuditFK1"":""" + MyCode.Utils.valNull(TaxAuditFK_1.ToString(), true)) + (TaxAuditFK_2 == null ? "" : @"""TaxAuditFK2"":""" + MyCode.Utils.valNull(TaxAuditFK_2.ToString(), true)) + (IncomeSourceFK_1 == null ? "" : @"""IncomeSourceFK1"":""" + MyCode.Utils.valNull(IncomeSourceFK_1.ToString(), true)) + (IncomeSourceFK_2 == null ? "" : @"""IncomeSourceFK2"":""" + MyCode.Utils.valNull(IncomeSourceFK_2.ToString(), true)) + (TaxableItemFK_1 == null ? "" : @"""TaxableItemFK1"":""" + MyCode.Utils.valNull(TaxableItemFK_1.ToString(), true)) + (TaxableItemFK_2 == null ? "" : @"""TaxableItemFK2"":""" + MyCode.Utils.valNull(TaxableItemFK_2.ToString(), true)) + (CurrencyFK_1 == null ? "" : @"""CurrencyFK1"":""" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + (CurrencyFK_2 == null ? "" : @"""CurrencyFK2"":""" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + (TaxableAmount_1 == null ? "" : @"""TaxableAmount1"":""" + MyCode.Utils.valNull(TaxableAmount_1.ToString(), true)) + (TaxableAmount_2 == null ? "" : @"""TaxableAmount2"":""" + MyCode.Utils.valNull(TaxableAmount_2.ToString(), true)) + (TaxPayableAmount_1 == null ? "" : @"""TaxPayableAmount1"":""" + MyCode.Utils.valNull(TaxPayableAmount_1.ToString(), true)) + (TaxPayableAmount_2 == null ? "" : @"""TaxPayableAmount2"":""" + MyCode.Utils.valNull(TaxPayableAmount_2.ToString(), true)) + (PayableDueDate_1 == null ? "" : @"""PayableDueDate1"":""" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_1))) + (PayableDueDate_2 == null ? "" : @"""PayableDueDate2"":""" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_2))) + (BillDetailsFK_1 == null ? "" : @"""BillDetailsFK1"":""" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) + (BillDetailsFK_2 == null ? "" : @"""BillDetailsFK2"":""" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))
                    ;
         }
+        #endif
     }
 }

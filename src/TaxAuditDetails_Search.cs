@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for tax audit detail records. Each field has a _1 lower bound and a _2 upper
     /// bound, and any of them may be left null.
     /// </summary>
-    public class TaxAuditDetails_Search
+    public partial class TaxAuditDetails_Search
     {
         /// <summary>
         /// RegularExpression checks the value's string form, so a null passes and a negative number

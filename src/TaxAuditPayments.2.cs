@@ -11,8 +11,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxAuditPayments.cs
 	[Table("tbTaxAuditPayments", Schema = "dbo")]
-	public class TaxAuditPayments
+	#endif
+	public partial class TaxAuditPayments
 	{
 
 		[Key]
@@ -103,60 +105,78 @@ namespace ErpWeb.Services.Models
 		}
 
         private TaxAudit _TaxAuditTaxAuditFK;
+        #if REPEAT // built in TaxAuditPayments.cs
         [InverseProperty("TaxAuditPaymentsTaxAuditFKs")]
         [ForeignKey("TaxAuditFK")]
 	    public virtual TaxAudit TaxAuditTaxAuditFK
         {
             get { return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit("Select * from [dbo].[tbTaxAudit] WITH (NOLOCK) where EntryID = " + TaxAuditFK).Result[0]); }
 	    }
+        #endif
         private static string _SysDataSP = "SP_G_REPORT_DATA";
 	    public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+	    #if REPEAT // built in TaxAuditPayments.cs
 	    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Execute " + SysDataSP + " 'All Row', '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+	    #endif
 
+        #if REPEAT // built in TaxAuditPayments.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Execute " + SysDataSP + " 'First Row', '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditPayments.cs
         public static string RowLast(int id, string search = "")
         {
             return "Execute " + SysDataSP + " 'Last Row', '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditPayments.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Execute " + SysDataSP + " 'Previous Row', '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditPayments.cs
         public static string RowNext(int id, string search = "")
         {
             return "Execute " + SysDataSP + " 'Next Row', '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         private Currency _CurrencyCurrencyFK;
+        #if REPEAT // built in TaxAuditPayments.cs
         [InverseProperty("TaxAuditPaymentsCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
 	    public virtual Currency CurrencyCurrencyFK
         {
             get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from [dbo].[tbCurrency] WITH (NOLOCK) where EntryID = " + CurrencyFK).Result[0]); }
 	    }
+        #endif
         private BankAccount _BankAccountBankAccountFK;
+        #if REPEAT // built in TaxAuditPayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("TaxAuditPaymentsBankAccountFKs")]
 	    public virtual BankAccount BankAccountBankAccountFK
         {
             get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from [dbo].[tbBankAccount] WITH (NOLOCK) where EntryID = " + BankAccountFK).Result[0]); }
 	    }
+        #endif
         private Customer _CustomerPaidBy;
+        #if REPEAT // built in TaxAuditPayments.cs
         [InverseProperty("TaxAuditPaymentsPaidBys")]
         [ForeignKey("PaidBy")]
 	    public virtual Customer CustomerPaidBy
         {
             get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from [dbo].[tbCustomer] WITH (NOLOCK) where EntryID = " + PaidBy).Result[0]); }
 	    }
+        #endif
     }
 
 }

@@ -12,7 +12,9 @@ namespace ErpWeb.Services.Models
 	[Table("tbTaxAuditPayments",Schema="dbo")]
 	public partial class TaxAuditPayments
 	{
+		#if REPEAT // built in TaxAuditPayments.2.cs
 		private static string SysDataSP = "spTaxAuditPayments_SysData";
+		#endif
 		#region Columns
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _entryID;
@@ -58,11 +60,13 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Children
+        #if REPEAT // built in TaxAuditPayments.2.cs
         [DebuggerStepThrough]
         public virtual async Task<ICollection<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiariesTaxAuditPaymentsFKs(string sqlFilter="")
         {
             return await DTO.TaxAuditPaymentsBeneficiaries(sqlFilter + "TaxAuditPaymentsFK = " + EntryID.ToString());
         }
+        #endif
 
 		#endregion
 
@@ -151,9 +155,10 @@ namespace ErpWeb.Services.Models
 		#endregion
 	}
 
-	public class TaxAuditPayments_Search
+	public partial class TaxAuditPayments_Search
 	{
 		#region Columns
+        #if REPEAT // built in Custom.Services.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -194,11 +199,15 @@ namespace ErpWeb.Services.Models
         public int? PaidBy_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? PaidBy_2;
+        #endif
 		#endregion
 
+        #if REPEAT // built in Custom.Services.cs
         private string SysDataSP = "spTaxAuditPayments_SysData";
+        #endif
         public TaxAuditPayments_Search(){}
 
+		#if REPEAT // built in Custom.Services.cs
 		public string Search()
 		{
             return "exec " +SysDataSP+
@@ -223,5 +232,6 @@ namespace ErpWeb.Services.Models
 			", @PaidBy_1="+ErpWeb.Services.MyCode.Utils.valNull(PaidBy_1.ToString(),true)+
 			", @PaidBy_2="+ErpWeb.Services.MyCode.Utils.valNull(PaidBy_2.ToString(),true);
 		}
+		#endif
 	}
 }

@@ -7,10 +7,14 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in Custom.Services.cs
 	[Table("tbTaxAuditPaymentsBeneficiaries",Schema="dbo")]
+	#endif
 	public partial class TaxAuditPaymentsBeneficiaries
 	{
+		#if REPEAT // built in Custom.Services.cs
 		private static string SysDataSP = "spTaxAuditPaymentsBeneficiaries_SysData";
+		#endif
 		#region Columns
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _entryID;
@@ -46,6 +50,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Parents Properties
+        #if REPEAT // built in Custom.Services.cs
         [InverseProperty("TaxAuditPaymentsBeneficiariesTaxAuditPaymentsFKs"), ForeignKey("TaxAuditPaymentsFK")]
         public virtual TaxAuditPayments TaxAuditPaymentsTaxAuditPaymentsFK
         {
@@ -64,10 +69,12 @@ namespace ErpWeb.Services.Models
                    (_taxPayerBeneficiary = DTO.TaxPayer("EntryID = " + Beneficiary.ToString()).Result[0]);
             }
         }
+        #endif
 		#endregion
 
 		#region Data Methods
         
+        #if REPEAT // built in Custom.Services.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
         {
             return "exec " +SysDataSP +
@@ -76,7 +83,9 @@ namespace ErpWeb.Services.Models
                 ",@Search = " +ErpWeb.Services.MyCode.Utils.valNull(search)+ ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
                 + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+		#if REPEAT // built in Custom.Services.cs
 		public static string RowFirst(int id,string search = "")
 		{
             return "exec " +SysDataSP + 
@@ -104,6 +113,7 @@ namespace ErpWeb.Services.Models
 			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+		#endif
 
 		#endregion
  

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Data;
 
 namespace ErpWeb.Services.Models
 {
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// Holds the search form's start and end filters and turns the ones that are set into the
     /// lookup procedure's query string.
     /// </summary>
-    public class TaxAuditProcessingAction_Search
+    public partial class TaxAuditProcessingAction_Search
     {
         /// <summary>
         /// RegularExpression passes a null value, so a blank filter is valid. A negative number

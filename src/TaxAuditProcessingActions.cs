@@ -258,10 +258,11 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class TaxAuditProcessingAction_Search
+    public partial class TaxAuditProcessingAction_Search
     {
         #region Search properties
 
+        #if REPEAT // built in TaxAuditProcessingAction_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -277,10 +278,14 @@ namespace ErpWeb.Services.Models
         public int? DurationUnit_2 { get; set; }
         public string SortOrder_1 { get; set; }
         public bool? IsRequired_1 { get; set; }
+        #endif
         #endregion
 
+        #if REPEAT // built in TaxAuditProcessingAction_Search.cs
         private string SysDataSP = "TaxAuditProcessingAction_SysDataSP";
+        #endif
 
+        #if REPEAT // built in TaxAuditProcessingAction_Search.cs
         public string Search()
         {
             return @"exec " + SysDataSP + @" 
@@ -302,5 +307,6 @@ namespace ErpWeb.Services.Models
                 + (SortOrder_1 != null ? @",@SortOrder_1 = " + Utils.valNull(SortOrder_1) : "")
                 + (IsRequired_1.HasValue ? @",@IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
+        #endif
     }
 }

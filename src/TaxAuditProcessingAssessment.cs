@@ -187,6 +187,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
     public partial class TaxAuditProcessingAssessment_Search
     {
         // START: Search Properties --------------------------------------
+        #if REPEAT // built in TaxAuditProcessingAssessment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? TaxAuditProcessingFK_1 { get; set; }
         public int? IncomeSourceFK_1 { get; set; }
@@ -207,6 +208,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         public DateTime? PayableDueDate_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
         private string _SysDataSP = "{SPACE}";
         //--------------------
         // END: Search Properties ----------------------------------------

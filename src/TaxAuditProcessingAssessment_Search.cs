@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    public class TaxAuditProcessingAssessment_Search
+    public partial class TaxAuditProcessingAssessment_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", quoted);
         }
 
+        #if REPEAT // built in TaxAuditProcessingAssessment.cs
         public string Search()
         {
             return "EXEC " + QuoteProcedureName(SysDataSP ?? "") + " @SessionID=" + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID) + ", @PageID=" + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID)
@@ -140,5 +141,6 @@ namespace ErpWeb.Services.Models
 				    + ((this.BillDetailsFK_2.HasValue) ? ", @BillDetailsFK2=" + MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), true) : "")
 				;
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [Table("tbTaxAuditProcessingPayments", Schema = "dbo")]
-public class TaxAuditProcessingPayments
+public partial class TaxAuditProcessingPayments
 {
 	public TaxAuditProcessingPayments()
     {
@@ -152,6 +152,7 @@ public class TaxAuditProcessingPayments
 		private get { return _SysDataSP; }
 		set { _SysDataSP = value; }
 	}
+	#if REPEAT // built in TaxAuditProcessingPayments.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
 		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "   		         " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -172,6 +173,7 @@ public class TaxAuditProcessingPayments
 	{
 		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
+	#endif
 }
 
 }

@@ -8,14 +8,21 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 	[Table("tbTaxAuditProcessingPayments", Schema = "dbo")]
+	#endif
 	public partial class TaxAuditProcessingPayments
 	{
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		private static string _SysDataSP = "spEntries_TaxAuditProcessingPayments";
+		#endif
 
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		public async virtual Task<ICollection<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs(string sqlFilter = "") => await DTExec.Table<TaxAuditProcessingPaymentsBeneficiaries>($"SELECT * FROM tbTaxAuditProcessingPaymentsBeneficiaries x WHERE {sqlFilter}");
+		#endif
 
 		private TaxAuditProcessing _TaxAuditProcessingFK;
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		[ForeignKey("TaxAuditProcessingFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsTaxAuditProcessingFKs")]
 		public virtual TaxAuditProcessing TaxAuditProcessingTaxAuditProcessingFK {
@@ -23,8 +30,10 @@ namespace ErpWeb.Services.Models
 				return _TaxAuditProcessingFK ?? (_TaxAuditProcessingFK = DTO.TaxAuditProcessing("EntryID=" + TaxAuditProcessingFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		private Currency _CurrencyFK;
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		[InverseProperty("TaxAuditProcessingPaymentsCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK {
@@ -32,8 +41,10 @@ namespace ErpWeb.Services.Models
 				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		private BankAccount _BankAccountFK;
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK {
@@ -41,8 +52,10 @@ namespace ErpWeb.Services.Models
 				return _BankAccountFK ?? (_BankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		private Customer _PaidBy;
+		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("TaxAuditProcessingPaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy {
@@ -50,6 +63,7 @@ namespace ErpWeb.Services.Models
 				return _PaidBy ?? (_PaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "SELECT * FROM " + SysDataSP + "("

@@ -5,12 +5,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
 	[Table("tbTaxAuditProcessingPaymentsBeneficiaries", Schema = "dbo")]
+	#endif
 	public partial class TaxAuditProcessingPaymentsBeneficiaries
 	{
 		private static string _SysDataSP = "spEntries_TaxAuditProcessingPaymentsBeneficiaries";
 
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
 		private TaxAuditProcessingPayments _TaxAuditProcessingPaymentsFK;
+		#endif
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
 		[ForeignKey("TaxAuditProcessingPaymentsFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs")]
 		public virtual TaxAuditProcessingPayments TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK {
@@ -18,8 +23,12 @@ namespace ErpWeb.Services.Models
 				return _TaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
 		private TaxPayer _Beneficiary;
+		#endif
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
 		[ForeignKey("Beneficiary")]
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesBeneficiarys")]
 		public virtual TaxPayer TaxPayerBeneficiary {
@@ -27,6 +36,7 @@ namespace ErpWeb.Services.Models
 				return _Beneficiary ?? (_Beneficiary = DTO.TaxPayer("EntryID=" + Beneficiary.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "SELECT * FROM " + SysDataSP + "("

@@ -7,14 +7,16 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for Search in TaxAuditProcessingPaymentsBeneficiaries
     /// </summary>
-    public class TaxAuditProcessingPaymentsBeneficiaries_Search
+    public partial class TaxAuditProcessingPaymentsBeneficiaries_Search
     {
         private string sysDataSP = "erp_pdBspTaxAuditProcessingPaymentsBeneficiaries";
 
         /// <summary>
         /// Constructor function for initialization
         /// </summary>
+        #if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries_Search.cs
         public TaxAuditProcessingPaymentsBeneficiaries_Search() { }
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -8,15 +8,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxAuditProcessingPayments_Search
+	public partial class TaxAuditProcessingPayments_Search
 	{
 
 		#region Sys
 		public string SysDataSP { private get; set; } = "dbo.TaxAuditProcessingPayments_php";
+		#if REPEAT // built in TaxAuditProcessingPayments_Search.cs
 		public string Search()
 		{ 
 			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}, @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}, @TaxAuditProcessingFK_1={Utils.valNull(TaxAuditProcessingFK_1.ToString(), true)}, @TaxAuditProcessingFK_2={Utils.valNull(TaxAuditProcessingFK_2.ToString(), true)}, @AmountPaid_1={Utils.valNull(AmountPaid_1.ToString(), true)}, @AmountPaid_2={Utils.valNull(AmountPaid_2.ToString(), true)}, @CurrencyFK_1={Utils.valNull(CurrencyFK_1.ToString(), true)}, @CurrencyFK_2={Utils.valNull(CurrencyFK_2.ToString(), true)}, @TransDate_1={Utils.valNull(Utils.ToDateString(TransDate_1))}, @TransDate_2={Utils.valNull(Utils.ToDateString(TransDate_2))}, @ValueDate_1={Utils.valNull(Utils.ToDateString(ValueDate_1))}, @ValueDate_2={Utils.valNull(Utils.ToDateString(ValueDate_2))}, @BankAccountFK_1={Utils.valNull(BankAccountFK_1.ToString(), true)}, @BankAccountFK_2={Utils.valNull(BankAccountFK_2.ToString(), true)}, @PaymentRef_1={Utils.valNull(PaymentRef_1, false)}, @ReceiptRef_1={Utils.valNull(ReceiptRef_1, false)}, @PaidBy_1={Utils.valNull(PaidBy_1.ToString(), true)}, @PaidBy_2={Utils.valNull(PaidBy_2.ToString(), true)}";
 		}
+		#endif
 		#endregion Sys
 
 		private int? _EntryID_1;

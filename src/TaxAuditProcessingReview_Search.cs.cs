@@ -9,12 +9,13 @@ namespace ErpWeb.Services.Models {
    /// <summary>
    /// Search filter built from start and end pairs for each column.
    /// </summary>
-   public class TaxAuditProcessing_Search {
+   public partial class TaxAuditProcessing_Search {
 
        /// <summary>
        /// The pattern is checked against the number's text, so a negative id such as -4 fails
        /// because of its minus sign.
        /// </summary>
+       #if REPEAT // built in SecSysDataContext.cs
        [Display(Name = "EntryID")]
        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
        public int? EntryID_1 { get; set; }
@@ -27,10 +28,12 @@ namespace ErpWeb.Services.Models {
        [Display(Name = "ActionBy")]
        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
        public int? ActionBy_1 { get; set; }
+       #endif
        /// <summary>
        /// Dates show as two-digit day, short month name and four-digit year, in edit boxes as well
        /// as on display.
        /// </summary>
+       #if REPEAT // built in SecSysDataContext.cs
        [DataType(DataType.Date)]
        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
        [Display(Name = "DateStarted")]
@@ -39,16 +42,20 @@ namespace ErpWeb.Services.Models {
        [DataType(DataType.Date)]
        [Display(Name = "DateCompleted")]
        public DateTime? DateCompleted_1 { get; set; }
+       #endif
        /// <summary>
        /// Notes are limited to 150 characters at validation.
        /// </summary>
+       #if REPEAT // built in SecSysDataContext.cs
        [MaxLength(150)]
        [Display(Name = "Notes")]
        public string Notes_1 { get; set; }
+       #endif
        /// <summary>
        /// Each _2 property is the upper end of a range whose lower end is the matching _1 property.
        /// GenericCompare rejects an end below the start, so 5 to 3 fails.
        /// </summary>
+       #if REPEAT // built in SecSysDataContext.cs
        [Display(Name = "EntryID")]
        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -65,6 +72,7 @@ namespace ErpWeb.Services.Models {
        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
        [GenericCompare(CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
        public int? ActionBy_2 { get; set; }
+       #endif
        [Display(Name = "DateStarted")]
        [DataType(DataType.Date)]
        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -75,9 +83,11 @@ namespace ErpWeb.Services.Models {
        [GenericCompare(CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
        [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
        public DateTime? DateCompleted_2 { get; set; }
+       #if REPEAT // built in SecSysDataContext.cs
        [Display(Name = "Notes")]
        [MaxLength(150)]
        public string Notes_2 { get; set; }
+       #endif
 
         private string _SysDataSP = "usp_TaxAuditProcessingReview";
         public string SysDataSP

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Model TaxAuditTeamAgent mapped TO table [dbo].[tbTaxAuditTeamAgent]
     /// </summary>
     [Table("tbTaxAuditTeamAgent", Schema = "dbo")]
-    public class TaxAuditTeamAgent
+    public partial class TaxAuditTeamAgent
     {
         private TaxAudit taxAuditTaxAuditFK;
 
@@ -261,6 +261,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in TaxAuditTeamAgent_List.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "{\"SP\":\"" + SysDataSP + "\"" +
@@ -270,7 +271,9 @@ namespace ErpWeb.Services.Models
                     ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                     ",\"Limit\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent_List.cs
         public static string RowFirst(int id, string search = "")
         {
             return "{\"SP\":\"" + SysDataSP + "\"" +
@@ -279,7 +282,9 @@ namespace ErpWeb.Services.Models
                     ",\"Search\":\"" + Utils.valNull(search) + "\"" +
                     ",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent_List.cs
         public static string RowLast(int id, string search = "")
         {
             return "{\"SP\":\"" + SysDataSP + "\"" +
@@ -288,7 +293,9 @@ namespace ErpWeb.Services.Models
                     ",\"Search\":\"" + Utils.valNull(search) + "\"" +
                     ",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent_List.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "{\"SP\":\"" + SysDataSP + "\"" +
@@ -297,7 +304,9 @@ namespace ErpWeb.Services.Models
                     ",\"Search\":\"" + Utils.valNull(search) + "\"" +
                     ",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent_List.cs
         public static string RowNext(int id, string search = "")
         {
             return "{\"SP\":\"" + SysDataSP + "\"" +
@@ -306,5 +315,6 @@ namespace ErpWeb.Services.Models
                     ",\"Search\":\"" + Utils.valNull(search) + "\"" +
                     ",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

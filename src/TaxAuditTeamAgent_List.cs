@@ -9,7 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxAuditTeamAgent.cs
 	[Table("tbTaxAuditTeamAgent", Schema="dbo")]
+	#endif
     public partial class TaxAuditTeamAgent
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private System.Int32 _EntryID;
@@ -30,20 +32,27 @@ namespace ErpWeb.Services.Models
         private LicensedCustomer _LicensedCustomerAgent;
 
         private static string _SearchModelName = "TaxAuditTeamAgent_Search";
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         public string _ModelName { get { return "TaxAuditTeamAgent"; } }
         public string _TableName { get { return "tbTaxAuditTeamAgent"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbTaxAuditTeamAgent "; } }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("TaxAuditTeamAgent?", "").Replace("TaxAuditTeamAgent[]", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("TaxAuditTeamAgent?", "").Replace("TaxAuditTeamAgent[]", "").Replace(@"""", @"\""").Replace(", ", ", ").Replace(@"=""", @""":""");
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "TaxAuditTeamAgent?"
@@ -63,7 +72,9 @@ namespace ErpWeb.Services.Models
                 + ""
                 ;
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("TaxAuditTeamAgent?", "").Replace("TaxAuditTeamAgent[]", "").Replace("=", "");
@@ -72,7 +83,9 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.TaxAgentRating_X(sqlFilter + "  AND (TaxAuditTeamAgentFK = " + this.EntryID + ")");
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         [ForeignKey("TaxAuditFK")]
         [InverseProperty("TaxAuditTeamAgentTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK {
@@ -80,7 +93,9 @@ namespace ErpWeb.Services.Models
                 return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X(" AND EntryID=" + TaxAuditFK.ToString())[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxAuditTeamAgent.cs
         [ForeignKey("Agent")]
         [InverseProperty("TaxAuditTeamAgentAgents")]
         public virtual LicensedCustomer LicensedCustomerAgent {
@@ -88,6 +103,7 @@ namespace ErpWeb.Services.Models
                 return Agent < 1 ? null : _LicensedCustomerAgent ?? (_LicensedCustomerAgent = DTO.LicensedCustomer_X(" AND EntryID=" + Agent.ToString())[0]);
             }
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// that Search executes.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class TaxAuditTeamAgent_Search
+    public partial class TaxAuditTeamAgent_Search
     {
         #region Fields
 
@@ -48,30 +48,30 @@ namespace ErpWeb.Services.Models
         /// property. For example, EntryID_1 = 10 with EntryID_2 = 5 fails with the message below.
         /// </summary>
         [Display(Name = "EntryID")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "TaxAuditFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "TaxAuditFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "TaxAuditFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? TaxAuditFK_2 { get; set; }
 
         [Display(Name = "Agent")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "Agent_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "Agent_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? Agent_2 { get; set; }
 
         [DataType(DataType.Date)]
         [Display(Name = "DateStarted")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateStarted_2 { get; set; }
 
         [DataType(DataType.Date)]
         [Display(Name = "DateEnded")]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateEnded_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateEnded_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateEnded_2 { get; set; }
 
         [Display(Name = "IsTeamLeader")]
@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion Sys Data
 
+        #if REPEAT // built in TaxAuditTeamAgent_Search.cs
         public string Search()
         {
             // The user entry ID and session ID go first as positional arguments, because T-SQL
@@ -115,5 +116,6 @@ namespace ErpWeb.Services.Models
             // Returns the command text only; the caller runs it.
             return strSearchSQL;
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxAuditTeamStaff_Search
+	public partial class TaxAuditTeamStaff_Search
 	{
 
 		[Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxAudit_Search
+    public partial class TaxAudit_Search
     {
 
 
@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public int? EntryID_1 { get; set; }
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "CustomerTaxAuthorityFK")]
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public int? CustomerTaxAuthorityFK_1 { get; set; } 
         [Display(Name = "CustomerTaxAuthorityFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "CustomerTaxAuthorityFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CustomerTaxAuthorityFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CustomerTaxAuthorityFK_2 { get; set; }
 
         [Display(Name = "AuditTypeFK")]
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         public int? AuditTypeFK_1 { get; set; } 
         [Display(Name = "AuditTypeFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AuditTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AuditTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AuditTypeFK_2 { get; set; }
 
         [Display(Name = "AuditLocationFK")]
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public int? AuditLocationFK_1 { get; set; } 
         [Display(Name = "AuditLocationFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AuditLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AuditLocationFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AuditLocationFK_2 { get; set; }
 
         [Display(Name = "PeriodCoveredStart")]
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "PeriodCoveredStart")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "PeriodCoveredStart_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PeriodCoveredStart_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? PeriodCoveredStart_2 { get; set; }
 
         [Display(Name = "PeriodCoveredEnd")]
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "PeriodCoveredEnd")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "PeriodCoveredEnd_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "PeriodCoveredEnd_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? PeriodCoveredEnd_2 { get; set; }
 
         [Display(Name = "AssignedBy")]
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public int? AssignedBy_1 { get; set; } 
         [Display(Name = "AssignedBy")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AssignedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "AssignedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? AssignedBy_2 { get; set; }
 
         [Display(Name = "ExpectedStartDate")]
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ExpectedStartDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "ExpectedStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ExpectedStartDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ExpectedStartDate_2 { get; set; }
 
         [Display(Name = "ExpectedReportDate")]
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ExpectedReportDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "ExpectedReportDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ExpectedReportDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ExpectedReportDate_2 { get; set; }
 
         [Display(Name = "DateAuditStarted")]
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DateAuditStarted")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateAuditStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateAuditStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateAuditStarted_2 { get; set; }
 
         [Display(Name = "DateAuditEnded")]
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DateAuditEnded")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateAuditEnded_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateAuditEnded_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateAuditEnded_2 { get; set; }
 
         [Display(Name = "DateReportSubmitted")]
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DateReportSubmitted")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateReportSubmitted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateReportSubmitted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateReportSubmitted_2 { get; set; }
 
 

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public TaxAudit_Search() { }
 
+        #if REPEAT // built in TaxAudit_Search.2.cs
         public string Search()
         {
             return ""
@@ -122,5 +123,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : " ,@a25=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
                 ;
         }
+        #endif
     }
 }// ErpWeb.Services.Models.TaxAudit_Search

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxAuthority", Schema = "dbo")]
-    public class TaxAuthority
+    public partial class TaxAuthority
     {
         private AddressCountry _AddressCountryAddressCountryFK;
         private AddressState _AddressStateAddressStateFK;
@@ -94,10 +94,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("&", ", ").Replace("?", "[").Replace("=", "");
         }
+        #if REPEAT // built in TaxAuthority.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "{").Replace("=", ":\t") + "}";
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -187,6 +189,7 @@ namespace ErpWeb.Services.Models
 
         #region Parents
 
+        #if REPEAT // built in TaxAuthority.cs
         [ForeignKey("AddressCountryFK")]
         [InverseProperty("TaxAuthorityAddressCountryFKs")]
         public virtual AddressCountry AddressCountryAddressCountryFK
@@ -196,7 +199,9 @@ namespace ErpWeb.Services.Models
                 return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("WHERE ID=" + AddressCountryFK)[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.cs
         [ForeignKey("AddressStateFK")]
         [InverseProperty("TaxAuthorityAddressStateFKs")]
         public virtual AddressState AddressStateAddressStateFK
@@ -206,7 +211,9 @@ namespace ErpWeb.Services.Models
                 return !AddressStateFK.HasValue ? null : _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("WHERE ID=" + AddressStateFK)[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.cs
         [ForeignKey("AddressTownFK")]
         [InverseProperty("TaxAuthorityAddressTownFKs")]
         public virtual AddressTown AddressTownAddressTownFK
@@ -216,7 +223,9 @@ namespace ErpWeb.Services.Models
                 return !AddressTownFK.HasValue ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("WHERE ID=" + AddressTownFK)[0]);
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.cs
         [ForeignKey("CorporateFK")]
         [InverseProperty("TaxAuthorityCorporateFKs")]
         public virtual Corporate CorporateCorporateFK
@@ -226,6 +235,7 @@ namespace ErpWeb.Services.Models
                 return !CorporateFK.HasValue ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("WHERE EntryID=" + CorporateFK)[0]);
             }
         }
+        #endif
 
         #endregion Parents
 
@@ -240,11 +250,13 @@ namespace ErpWeb.Services.Models
 
         private static string SqlText(string value) => value?.Replace("'", "''");
 
+        #if REPEAT // built in TaxAuthority.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','FIRST',{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','LAST',{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','PREVIOUS',{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','NEXT',{id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
         #endregion SysData
     }

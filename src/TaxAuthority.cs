@@ -4,51 +4,85 @@ namespace ErpWeb.Services.Models
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
 
+    #if REPEAT // built in TaxAuthority.2.cs
     [Table("tbTaxAuthority", Schema = "dbo")]
+    #endif
     public partial class TaxAuthority
     {
         /// <summary>
         /// EntryID: Primary Key
         /// </summary>
+        #if REPEAT // built in TaxAuthority.2.cs
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public string TaxAuthorityName { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int AddressCountryFK { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int? AddressStateFK { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int? AddressTownFK { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public int? CorporateFK { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         private AddressCountry _AddressCountryAddressCountryFK;
         private AddressState _AddressStateAddressStateFK;
         private AddressTown _AddressTownAddressTownFK;
         private Corporate _CorporateCorporateFK;
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public string _ModelName => "TaxAuthority";
         public string _TableName => "tbTaxAuthority";
         public string _SelectSQL => "SELECT * FROM vTaxAuthority";
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "&").Replace("/TaxAuthorityController/", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -59,15 +93,19 @@ namespace ErpWeb.Services.Models
                 .Replace("^", "}");
         }
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?{(EntryID >= 1 ? "EntryID=" + EntryID + "&amp;" : "EntryID=-1&amp;")}{(string.IsNullOrEmpty(TaxAuthorityName) ? "TaxAuthorityName=&amp;" : "TaxAuthorityName=" + TaxAuthorityName + "&amp;")}{(AddressCountryFK < 1 ? "" : (withParents ? "AddressCountryAddressCountryFK=" + AddressCountryAddressCountryFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressCountryFK=" + AddressCountryFK + "&amp;"))}{(AddressStateFK == null ? "" : (withParents ? "AddressStateAddressStateFK=" + AddressStateAddressStateFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressStateFK=" + AddressStateFK + "&amp;"))}{(AddressTownFK == null ? "" : (withParents ? "AddressTownAddressTownFK=" + AddressTownAddressTownFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressTownFK=" + AddressTownFK + "&amp;"))}{(CreatedBy == null ? "CreatedBy=&amp;" : "CreatedBy=" + CreatedBy + "&amp;")}{(CreatedOn == null ? "CreatedOn=&amp;" : "CreatedOn=" + CreatedOn + "&amp;")}{(UpdatedBy == null ? "UpdatedBy=&amp;" : "UpdatedBy=" + UpdatedBy + "&amp;")}{(UpdatedOn == null ? "UpdatedOn=&amp;" : "UpdatedOn=" + UpdatedOn + "&amp;")}IsDeleted=&amp;IsDeleted={IsDeleted}&amp;SysRowVersion=&amp;SysRowVersion={SysRowVersion}&amp;{(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&amp;")}{(CorporateFK == null ? "" : (withParents ? "CorporateCorporateFK=" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "&amp;" : "CorporateFK=" + CorporateFK + "&amp;"))}";
         }
+        #endif
 
+        #if REPEAT // built in TaxAuthority.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "");
         }
+        #endif
 
         #region Generated Relationships
 
@@ -139,45 +177,71 @@ namespace ErpWeb.Services.Models
 
     public partial class TaxAuthority_Search
     {
+        #if REPEAT // built in TaxAuthority_Search.cs
         public string Search()
         {
             return $"{"/*<2>*/EXEC "}{SysDataSP}{"TaxAuthority_X @UserEntryID="}{Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@UserUserID="}{Utils.GetSessionValue(Sessions.SessionID, "0")}{(EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))}{(TaxAuthorityName_1 == null ? "" : ",@TaxAuthorityName_1=" + Utils.valNull(TaxAuthorityName_1, false))}{(AddressCountryFK_1 == null ? "" : ",@AddressCountryFK_1=" + Utils.valNull(AddressCountryFK_1.ToString(), true))}{(AddressCountryFK_2 == null ? "" : ",@AddressCountryFK_2=" + Utils.valNull(AddressCountryFK_2.ToString(), true))}{(AddressStateFK_1 == null ? "" : ",@AddressStateFK_1=" + Utils.valNull(AddressStateFK_1.ToString(), true))}{(AddressStateFK_2 == null ? "" : ",@AddressStateFK_2=" + Utils.valNull(AddressStateFK_2.ToString(), true))}{(AddressTownFK_1 == null ? "" : ",@AddressTownFK_1=" + Utils.valNull(AddressTownFK_1.ToString(), true))}{(AddressTownFK_2 == null ? "" : ",@AddressTownFK_2=" + Utils.valNull(AddressTownFK_2.ToString(), true))}{(CorporateFK_1 == null ? "" : ",@CorporateFK_1=" + Utils.valNull(CorporateFK_1.ToString(), true))}{(CorporateFK_2 == null ? "" : ",@CorporateFK_2=" + Utils.valNull(CorporateFK_2.ToString(), true))}";
         }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressCountryFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressCountryFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressStateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressStateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressTownFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             AddressTownFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             CorporateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             CorporateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public int?
             EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public string
             TaxAuthorityName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxAuthority_Search.cs
         public string
             TaxAuthorityName_2 { get; set; }
+        #endif
     }
 }

@@ -3,7 +3,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxAuthority_Search
+	public partial class TaxAuthority_Search
 	{
 		
 private int? _EntryID_1;

@@ -8,7 +8,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in SystemCls.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbTaxCategory", Schema = "dbo")]
+	#endif
 	public partial class TaxCategory
 	{
 		//Backing Field For Column [tbTaxCategory].[EntryID]
@@ -56,6 +58,7 @@ namespace ErpWeb.Services.Models
 		private static string _SysDataSP = "";
 		
 		//.....................INTERNAL....................
+		#if REPEAT // built in SystemCls.cs
 		public string _ModelName
 		{
 		    get { return nameof(TaxCategory);}
@@ -68,16 +71,21 @@ namespace ErpWeb.Services.Models
 		{
 		    get { return "SELECT * FROM dbo.tbTaxCategory";} 
 		}
+		#endif
 		
+		#if REPEAT // built in SystemCls.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("=", "");
 		}
+		#endif
 		
+		#if REPEAT // built in SystemCls.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("\"", @"\""").Replace("&", "\",\"").Replace("?", "{\"");
 		}
+		#endif
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -94,61 +102,79 @@ namespace ErpWeb.Services.Models
 			+ "."
 ;
 		}		
+		#if REPEAT // built in SystemCls.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace(".", "").Replace("&", "");
 		}
+		#endif
 		
+		#if REPEAT // built in SystemCls.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<TaxCategory>> TaxCategoryParentFKs(string sqlFilter="")
 		{	
 			return null;
 		}
+		#endif
 				
+		#if REPEAT // built in SystemCls.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryTaxCategoryFKs(string sqlFilter="")
 		{	
 			return null;
 		}
+		#endif
 				
 		
 		//.....................PUBLIC FOREIGN KEYS EXPANDED HEADERS....................
+		#if REPEAT // built in SystemCls.cs
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxCategoryParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxCategory TaxCategoryParentFK
 		{
 			get { return ParentFK.HasValue ? _TaxCategoryParentFK??= DTO.TaxCategory_X("&entryid=" + ParentFK)[0] : null;}
 		}
+		#endif
 		
 		
 		//.....................PUBLIC STATIC METHODS....................
 		// Get Many To Client	
+		#if REPEAT // built in SystemCls.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in SystemCls.cs
 		public static string RowFirst(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in SystemCls.cs
 		public static string RowLast(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
 		}	 
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in SystemCls.cs
 		public static string RowPrevious(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in SystemCls.cs
 		public static string RowNext(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+        #if REPEAT // built in SystemCls.cs
         public string Search()
         {
             return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
@@ -46,5 +47,6 @@ namespace ErpWeb.Services.Models
               + (!ParentFK_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true))
 		      + "";
         }
+        #endif
 	}
 }

@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxClassification", Schema = "dbo")]
-    public class TaxClassification
+    public partial class TaxClassification
     {
         #region Primitive properties
         

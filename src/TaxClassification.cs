@@ -8,7 +8,9 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxClassification.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbTaxClassification", Schema = "dbo")]
+	#endif
 	public partial class TaxClassification
 	{
 		//Backing Field For Column [tbTaxClassification].[EntryID]
@@ -55,11 +57,14 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string  _SysRef;
 
+		#if REPEAT // built in TaxClassification.2.cs
 		private TaxClassification _TaxClassificationParentFK;
+		#endif
 
 		private static string _SysDataSP = "";
 		
 		//.....................INTERNAL....................
+		#if REPEAT // built in TaxClassification.2.cs
 		public string _ModelName
 		{
 		    get { return nameof(TaxClassification);}
@@ -72,12 +77,16 @@ namespace ErpWeb.Services.Models
 		{
 		    get { return "SELECT * FROM dbo.tbTaxClassification";} 
 		}
+		#endif
 		
+		#if REPEAT // built in TaxClassification.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("=", "");
 		}
+		#endif
 		
+		#if REPEAT // built in TaxClassification.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("\"", @"\""").Replace("&", "\",\"").Replace("?", "{\"");
@@ -103,63 +112,82 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace(".", "").Replace("&", "");
 		}
+		#endif
 		
+		#if REPEAT // built in TaxClassification.2.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
 		{	
 			return null;
 		}
+		#endif
 				
+		#if REPEAT // built in TaxClassification.2.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
 		{	
 			return null;
 		}
+		#endif
 				
+		#if REPEAT // built in TaxClassification.2.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<TaxClassification>> TaxClassificationParentFKs(string sqlFilter="")
 		{	
 			return null;
 		}
+		#endif
 				
 		
 		//.....................PUBLIC FOREIGN KEYS EXPANDED HEADERS....................
+		#if REPEAT // built in TaxClassification.2.cs
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxClassificationParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxClassification TaxClassificationParentFK
 		{
 			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("&entryid=" + ParentFK)[0] : null;}
 		}
+		#endif
 		
 		
 		//.....................PUBLIC STATIC METHODS....................
 		// Get Many To Client	
+		#if REPEAT // built in TaxClassification.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowFirst(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowLast(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
 		}	 
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowPrevious(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		
 		// Get To Client	
+		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowNext(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

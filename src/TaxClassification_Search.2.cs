@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxClassification_Search
+    public partial class TaxClassification_Search
     {
         #region Primitive properties
         
@@ -30,13 +30,13 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "ParentFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ParentFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage="End value must be greater than or equal to start value")]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? ParentFK_2 { get; set; }
 
@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         #endregion
 		public string SysDataSP { private get; set; } = "SysData";  
         #region Partial methods
+        #if REPEAT // built in TaxClassification_Search.cs
         public string Search()
         {
             return "call "+SysDataSP+"('TaxClassification', 'SELECT * FROM [dbo].[tavTaxClassification]', 'UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + "; SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ""
@@ -62,6 +63,7 @@ namespace ErpWeb.Services.Models
             + (ClassName_1 == null ? "" : "; ClassName_1=" + Utils.valNull(ClassName_1, false))
             + (Notes_1 == null ? "" : "; Notes_1=" + Utils.valNull(Notes_1, false));
         }
+        #endif
         #endregion
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// customer (PayeeFK).
     /// </summary>
     [Table("tbTaxCodePayee", Schema = "dbo")]
-     public class TaxCodePayee
+     public partial class TaxCodePayee
     {
              
          /// <summary>
@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
             /// empty strings. Numbers use the invariant culture so the digits do not depend on the
             /// thread culture. For example, ALL("x", 2) ends with "&amp;pageNo=2&amp;pageSize=25".
             /// </summary>
+            #if REPEAT // built in TaxCodePayee.cs
             public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {
                 return "?SysDataSP=" + SysDataSP
@@ -148,11 +149,13 @@ namespace ErpWeb.Services.Models
                                             + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                             "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+            #endif
 
             /// <summary>
             /// The four row builders share the prefix of ALL and differ only in the last key
             /// (rowFirst, rowLast, rowPrevious, rowNext), which carries id as the anchor row.
             /// </summary>
+            #if REPEAT // built in TaxCodePayee.cs
             public static string RowFirst(int id, string search = "")
             {
                 return "?SysDataSP=" + SysDataSP
@@ -161,8 +164,10 @@ namespace ErpWeb.Services.Models
                                            + "&search=" + Utils.valNull(search)
                                            + "&rowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+            #endif
 
 
+            #if REPEAT // built in TaxCodePayee.cs
             public static string RowLast(int id, string search = "")
             {
                 return "?SysDataSP=" + SysDataSP
@@ -171,8 +176,10 @@ namespace ErpWeb.Services.Models
                                             + "&search=" + Utils.valNull(search)
                                             + "&rowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+            #endif
 
 
+            #if REPEAT // built in TaxCodePayee.cs
             public static string RowPrevious(int id, string search = "")
             {
                 return "?SysDataSP=" + SysDataSP
@@ -181,7 +188,9 @@ namespace ErpWeb.Services.Models
                                             + "&search=" + Utils.valNull(search)
                                             + "&rowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+            #endif
 
+            #if REPEAT // built in TaxCodePayee.cs
             public static string RowNext(int id, string search = "")
             {
                 return "?SysDataSP=" + SysDataSP
@@ -190,5 +199,6 @@ namespace ErpWeb.Services.Models
                                             + "&search=" + Utils.valNull(search)
                                             + "&rowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
+            #endif
     }             
 }

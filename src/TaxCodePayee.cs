@@ -13,24 +13,34 @@ namespace ErpWeb.Services.Models
 {
         #pragma warning disable CS1591
 
+    #if REPEAT // built in TaxCodePayee.2.cs
     [Table("tbTaxCodePayee", Schema = "dbo")]
-    public class TaxCodePayee
+    #endif
+    public partial class TaxCodePayee
     {
         public TaxCodePayee()
         {
         }
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         public string _ModelName { get { return "TaxCodePayee"; } }
         public string _TableName { get { return "tbTaxCodePayee"; } }
         public string _SelectSQL { get { return "select * from vTaxCodePayee "; } }
         public static string SysDataSP { private get; set; } = "";
+        #endif
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         public int TaxCodePayerFK { get; set; }
+        #endif
 
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         public int PayeeFK { get; set; }
+        #endif
 
 
         public Nullable<int> UserAdd { get; set; }
@@ -53,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         public string oxLockState { get; set; }
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         private TaxCodePayer _TaxCodePayerTaxCodePayerFK;
         [ForeignKey("TaxCodePayerFK")]
         [InverseProperty("TaxCodePayeeTaxCodePayerFKs")]
@@ -63,7 +74,9 @@ namespace ErpWeb.Services.Models
                 return _TaxCodePayerTaxCodePayerFK == null ? (_TaxCodePayerTaxCodePayerFK = DTO.TaxCodePayer("where EntryID=" + TaxCodePayerFK.ToString()).Result[0]) : _TaxCodePayerTaxCodePayerFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxCodePayee.2.cs
         private Customer _CustomerPayeeFK;
         [InverseProperty("TaxCodePayeePayeeFKs")]
         [ForeignKey("PayeeFK")]
@@ -74,6 +87,7 @@ namespace ErpWeb.Services.Models
                 return _CustomerPayeeFK == null ? (_CustomerPayeeFK = DTO.Customer("where EntryID=" + PayeeFK.ToString()).Result[0]) : _CustomerPayeeFK;
             }
         }
+        #endif
 
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {

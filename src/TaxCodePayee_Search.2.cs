@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// This is a range search. Each field has a start bound (_1) and an end bound (_2), and either
     /// may be left null.
     /// </summary>
-    public class TaxCodePayee_Search
+    public partial class TaxCodePayee_Search
     {
          [Display(Name="EntryID")]
          [RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         /// side that was set. For example, EntryID_1=10 alone adds just "&amp;EntryID_1=10" after
         /// the session keys.
         /// </summary>
+        #if REPEAT // built in TaxCodePayee_Search.cs
         public string Search()
         {
             return "?SysDataSP=" + SysDataSP
@@ -59,6 +60,7 @@ namespace ErpWeb.Services.Models
                                         + (PayeeFK_1== null?"": ("&" + "PayeeFK_1=" + Utils.valNull(PayeeFK_1.ToString(),true)))
                                         + (PayeeFK_2== null?"": ("&" + "PayeeFK_2=" + Utils.valNull(PayeeFK_2.ToString(),true)));
         }
+        #endif
 
     }
 }

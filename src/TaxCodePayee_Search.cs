@@ -12,17 +12,23 @@ namespace ErpWeb.Services.Models
 {
         #pragma warning disable CS1591
 
-        public class TaxCodePayee_Search
+        public partial class TaxCodePayee_Search
         {
+          #if REPEAT // built in TaxCodePayee_Search.2.cs
           public Nullable<int> EntryID_1 { get; set; }
           public Nullable<int> TaxCodePayerFK_1 { get; set; }
           public Nullable<int> PayeeFK_1 { get; set; }
+          #endif
 
+          #if REPEAT // built in TaxCodePayee_Search.2.cs
           public Nullable<int> EntryID_2 { get; set; }
           public Nullable<int> TaxCodePayerFK_2 { get; set; }
           public Nullable<int> PayeeFK_2 { get; set; }
+          #endif
 
+          #if REPEAT // built in TaxCodePayee_Search.2.cs
           public string SysDataSP { private get; set; } = "";
+          #endif
           public string Search()
           {
             return @"

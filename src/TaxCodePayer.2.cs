@@ -11,13 +11,15 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models {
     [Table("tbTaxCodePayer", Schema = "dbo")]
-    public class TaxCodePayer {
+    public partial class TaxCodePayer {
         private Customer _CustomerPayerFK;
         private TaxTransType _TaxTransTypeTaxTransTypeFK;
         private Employee _EmployeeReviewedBy;
         private Employee _EmployeeApprovedBy;
+        #if REPEAT // built in TaxCodePayer.cs
         public TaxCodePayer() {
         }
+        #endif
         #region Fields
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Key]
@@ -79,6 +81,7 @@ namespace ErpWeb.Services.Models {
         public string _ModelName { get { return "taxCodePayer"; } }
         public string _TableName { get { return "tbTaxCodePayer"; } }
         public string _SelectSQL { get { return "select * from vwTaxCodePayer"; } }
+        #if REPEAT // built in TaxCodePayer.cs
         public virtual async Task<ICollection<TaxCodePayee >> TaxCodePayeeTaxCodePayerFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " and " + sqlFilter;
             return await DTO.TaxCodePayee("select * from vwTaxCodePayee where TaxCodePayerFK = " + this.EntryID.ToString() + sqlFilter + " order by EntryId desc");
@@ -113,8 +116,10 @@ namespace ErpWeb.Services.Models {
                 return _EmployeeApprovedBy != null ? _EmployeeApprovedBy : _EmployeeApprovedBy = DTO.Employee("select * from vwEmployee where EntryID = " + ApprovedBy.ToString()).Result[0];
             }
         }
+        #endif
         private static string _SysDataSP = "spTaxCodePayer";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in TaxCodePayer.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25) {
             return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,5 +135,6 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PkNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

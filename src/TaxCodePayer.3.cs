@@ -11,9 +11,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxCodePayer_Search
+	public partial class TaxCodePayer_Search
 	{
+		#if REPEAT // built in TaxCodePayer_Search.cs
 		public TaxCodePayer_Search(){ }
+		#endif
 
 		        [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
 [Display(Name = "EntryID")]
@@ -92,9 +94,11 @@ namespace ErpWeb.Services.Models
 
     #region tabels
     [Table("tbTaxTransType", Schema="dbo")]
-    public class TaxTransType
+    public partial class TaxTransType
     {
+        #if REPEAT // built in TaxTransType.cs
         public TaxTransType(){ }
+        #endif
 
         // Properties
                 public static string SysDataSP { private get; set; } = Constants.ErpDbName() + "." + Constants.ErpDbGeneralSchema() + ".tbl_TaxTransType";

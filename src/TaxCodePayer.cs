@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxCodePayer.2.cs
     [Table("tbTaxCodePayer", Schema = "dbo")]
+    #endif
     public partial class TaxCodePayer
     {
         public TaxCodePayer()
@@ -21,14 +23,18 @@ namespace ErpWeb.Services.Models
 
         // ### Template Properties and Methods START ###
 
+        #if REPEAT // built in TaxCodePayer.2.cs
         private Customer _CustomerPayerFK;
         private TaxTransType _TaxTransTypeTaxTransTypeFK;
         private Employee _EmployeeReviewedBy;
         private Employee _EmployeeApprovedBy;
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.2.cs
         public string _ModelName { get { return "TaxCodePayer"; } }
         public string _TableName { get { return "tbTaxCodePayer"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbTaxCodePayer "; } }
+        #endif
 
         public async virtual System.Threading.Tasks.Task<ICollection<TaxCodePayee>> TaxCodePayeeTaxCodePayerFKs(string sqlFilter = "")
         {
@@ -97,7 +103,9 @@ namespace ErpWeb.Services.Models
         // ### Template Properties and Methods END ###
 
         // ### Transaction Method START ###
+        #if REPEAT // built in TaxCodePayer.2.cs
         public static string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @CloudUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @ReportName = '" + "VendorViewPayment" + "', @UserFilter = '', @DocPK = '', @Search = '" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);

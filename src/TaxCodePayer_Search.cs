@@ -6,13 +6,14 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxCodePayer_Search
+    public partial class TaxCodePayer_Search
     {
         public TaxCodePayer_Search()
         {
 
         }
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
         public string Search()
         {
@@ -23,39 +24,72 @@ namespace ErpWeb.Services.Models
             return search_str;
 
         }
+        #endif
         // ### Advanced Search Properties and Methods START ###
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? PayerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? PayerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? TaxTransTypeFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? TaxTransTypeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public string TaxCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public string TaxCode_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? ReviewedBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? ReviewedBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public DateTime? ReviewedOn_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public DateTime? ReviewedOn_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? ApprovedBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public int? ApprovedBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public DateTime? ApprovedOn_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public DateTime? ApprovedOn_2 { get; set; }
+        #endif
 
         // ### Advanced Search Properties and Methods END ###
 

@@ -3,7 +3,7 @@ using System;
 namespace ErpWeb.Services.Models
 {
   [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxFiling", Schema = "dbo")]
-  public class TaxFiling
+  public partial class TaxFiling
   {
     
     private static string SYSDataSP = "sysDataJson";
@@ -242,29 +242,39 @@ namespace ErpWeb.Services.Models
       return (Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(search)) ?? "").Replace("'", "''");
     }
     
+    #if REPEAT // built in TaxFiling.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return $"exec dbo.{SysDataSP} 'tbTaxFiling','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, null)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, null)}','{SearchLiteral(search)}',{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
     
+    #if REPEAT // built in TaxFiling.cs
     public static string RowFirst(int id, string search = "")
     {
       return $"exec dbo.{SysDataSP} 'tbTaxFiling','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, null)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, null)}','{SearchLiteral(search)}','FIRST',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
     
+    #if REPEAT // built in TaxFiling.cs
     public static string RowLast(int id, string search = "")
     {
       return $"exec dbo.{SysDataSP} 'tbTaxFiling','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, null)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, null)}','{SearchLiteral(search)}','LAST',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
     
+    #if REPEAT // built in TaxFiling.cs
     public static string RowPrevious(int id, string search = "")
     {
       return $"exec dbo.{SysDataSP} 'tbTaxFiling','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, null)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, null)}','{SearchLiteral(search)}','PREVIOUS',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
     
+    #if REPEAT // built in TaxFiling.cs
     public static string RowNext(int id, string search = "")
     {
       return $"exec dbo.{SysDataSP} 'tbTaxFiling','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, null)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, null)}','{SearchLiteral(search)}','NEXT',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
+    #endif
   }
 }

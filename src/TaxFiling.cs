@@ -7,9 +7,12 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxFiling.2.cs
 	[Table("tbTaxFiling", Schema = "dbo")]
-	public class TaxFiling
+	#endif
+	public partial class TaxFiling
 	{
+		#if REPEAT // built in TaxFiling.2.cs
 		public virtual int EntryID { get; set; }
 		public virtual int CustomerTaxAuthorityFK { get; set; }
 		public virtual int FilingTypeFK { get; set; }
@@ -27,37 +30,51 @@ namespace ErpWeb.Services.Models
 		public virtual int? TaxClearanceFK { get; set; }
 		public virtual string AssessmentReference { get; set; }
 		public virtual string Notes { get; set; }
+		#endif
 
 		private CustomerTaxAuthority _CustomerTaxAuthority;
 		private FilingType _FilingType;
 		private TaxClearance _TaxClearance;
+		#if REPEAT // built in TaxFiling.2.cs
 		private static string SysDataSP = "";
+		#endif
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public string _ModelName { get { return "TaxFiling"; } }
 		public string _TableName { get { return "tbTaxFiling"; } }
 		public string _SelectSQL { get { return "SELECT * FROM vTaxFiling "; } }
+		#endif
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&op=", ":").Replace("&f=", ",").Replace("&EntryDeleted=", "");
 		}
+		#endif
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&op=", ":").Replace("&f=", ",").Replace(",{", "{").Replace("{,", "{").Replace(",,", ",");
 		}
+		#endif
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&EntryID=" + (EntryID < 1 ? "NULL" : "" + EntryID + "")  + "" + (CustomerTaxAuthorityFK < 1 ? "" : (!withParents ? "&CustomerTaxAuthorityFK=" + CustomerTaxAuthorityFK + "" : "&CustomerTaxAuthorityCustomerTaxAuthorityFK=" + CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_CustomerTaxAuthority=false"))  + "" + (FilingTypeFK < 1 ? "" : (!withParents ? "&FilingTypeFK=" + FilingTypeFK + "" : "&FilingTypeFilingTypeFK=" + FilingTypeFilingTypeFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_FilingType=false"))  + "&PeriodCoveredStart=" + PeriodCoveredStart + "&PeriodCoveredEnd=" + PeriodCoveredEnd + "" + (FilingDueDate == null ? "&FilingDueDate=NULL" : "&FilingDueDate=" + FilingDueDate + "") + "&ActualFilingDate=" + ActualFilingDate + "" + (CreatedBy == null ? "&CreatedBy=NULL" : "&CreatedBy=" + CreatedBy + "") + (CreatedOn == null ? "&CreatedOn=NULL" : "&CreatedOn=" + CreatedOn + "") + (UpdatedBy == null ? "&UpdatedBy=NULL" : "&UpdatedBy=" + UpdatedBy + "") + (UpdatedOn == null ? "&UpdatedOn=NULL" : "&UpdatedOn=" + UpdatedOn + "") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "" + (string.IsNullOrEmpty(SysRef) ? "&SysRef=NULL" : "&SysRef=" + SysRef + "") + (TaxClearanceFK == null ? "" : (!withParents ? "&TaxClearanceFK=" + TaxClearanceFK + "" : "&TaxClearanceTaxClearanceFK=" + TaxClearanceTaxClearanceFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_TaxClearance=false"))  + "" + (string.IsNullOrEmpty(AssessmentReference) ? "&AssessmentReference=NULL" : "&AssessmentReference=" + AssessmentReference + "") + (string.IsNullOrEmpty(Notes) ? "&Notes=NULL" : "&Notes=" + Notes + "") + "&EntryDeleted=";
 		}
+		#endif
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&EntryID=NULL", "").Replace("&EntryDeleted=", "").Replace("&op=", "");
 		}
+		#endif
 
 
+		#if REPEAT // built in TaxFiling.2.cs
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TaxFilingAttachment>> TaxFilingAttachmentTaxFilingFKs(string sqlFilter = "")
 		{
 			return await DataAccess.LoadDependentsFromDB< TaxFilingAttachment>(this, "vTaxFilingAttachment", "TaxFilingFK=" + EntryID, sqlFilter);
@@ -78,7 +95,9 @@ namespace ErpWeb.Services.Models
 		{
 			return await DataAccess.LoadDependentsFromDB< TaxFilingProcessingException>(this, "vTaxFilingProcessingException", "TaxFilingFK=" + EntryID, sqlFilter);
 		}
+		#endif
 
+        #if REPEAT // built in TaxFiling.2.cs
         [InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
         public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get { return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthority ?? (_CustomerTaxAuthority = DTO.CustomerTaxAuthority_X("EntryID=" + CustomerTaxAuthorityFK)[0]) : null; } }
@@ -88,6 +107,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxFilingTaxClearanceFKs")]
         [ForeignKey("TaxClearanceFK")]
         public virtual TaxClearance TaxClearanceTaxClearanceFK { get { return TaxClearanceFK == null ? null : _TaxClearance ?? (_TaxClearance = DTO.TaxClearance_X("EntryID=" + TaxClearanceFK)[0]); } }
+        #endif
 
 
 
@@ -128,8 +148,9 @@ namespace ErpWeb.Services.Models
 
 	}
 
-	public class TaxFiling_Search
+	public partial class TaxFiling_Search
 	{
+		#if REPEAT // built in TaxFiling_Search.cs
 		public virtual int? EntryID_1 { get; set; }
 		public virtual int? EntryID_2 { get; set; }
 		public virtual int? CustomerTaxAuthorityFK_1 { get; set; }
@@ -150,11 +171,13 @@ namespace ErpWeb.Services.Models
 		public virtual string AssessmentReference_2 { get; set; }
 		public virtual string Notes_1 { get; set; }
 		public virtual string Notes_2 { get; set; }
+		#endif
 
 		private string SysDataSP = "";
 
 		public TaxFiling_Search() { }
 
+		#if REPEAT // built in TaxFiling_Search.cs
 		public string Search()
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
@@ -162,6 +185,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, " +
 				"@UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + "" + (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))  + (CustomerTaxAuthorityFK_1 == null ? "" : ", @CustomerTaxAuthorityFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) + (CustomerTaxAuthorityFK_2 == null ? "" : ", @CustomerTaxAuthorityFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true))  + (FilingTypeFK_1 == null ? "" : ", @FilingTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_1.ToString(), true)) + (FilingTypeFK_2 == null ? "" : ", @FilingTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_2.ToString(), true))  + (PeriodCoveredStart_1 == null ? "" : ", @PeriodCoveredStart_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredStart_1))) + (PeriodCoveredStart_2 == null ? "" : ", @PeriodCoveredStart_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredStart_2))) + (PeriodCoveredEnd_1 == null ? "" : ", @PeriodCoveredEnd_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_1))) + (PeriodCoveredEnd_2 == null ? "" : ", @PeriodCoveredEnd_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_2))) + (FilingDueDate_1 == null ? "" : ", @FilingDueDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDueDate_1))) + (FilingDueDate_2 == null ? "" : ", @FilingDueDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDueDate_2))) + (ActualFilingDate_1 == null ? "" : ", @ActualFilingDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualFilingDate_1))) + (ActualFilingDate_2 == null ? "" : ", @ActualFilingDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualFilingDate_2))) + (TaxClearanceFK_1 == null ? "" : ", @TaxClearanceFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TaxClearanceFK_1.ToString(), true)) + (TaxClearanceFK_2 == null ? "" : ", @TaxClearanceFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(TaxClearanceFK_2.ToString(), true))  + (AssessmentReference_1 == null ? "" : ", @AssessmentReference_1=" + ErpWeb.Services.MyCode.Utils.valNull(AssessmentReference_1)) + (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1));
 		}
+		#endif
 
 	}
 }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     [Table("tbTaxFilingAttachment", Schema = "dbo")]
-    public class TaxFilingAttachment
+    public partial class TaxFilingAttachment
     {
         public static string SysDataSP { private get; set; } = "Sys_Data_TaxFilingAttachment";
 
@@ -107,7 +107,9 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get => "TaxFilingAttachment"; }
         public string _TableName { get => "tbTaxFilingAttachment"; }
+        #if REPEAT // built in TaxFilingAttachment.cs
         public string _SelectSQL { get => "select * from [dbo].[vwTaxFilingAttachment]"; }
+        #endif
         #endregion
 
         public override string ToString()
@@ -115,11 +117,14 @@ namespace ErpWeb.Services.Models
 		    return ToStringUrlParameters().Replace(@"?", "").Replace(@"&amp;", ",").Replace(@"&", "");
 	    }
 	    
+	    #if REPEAT // built in TaxFilingAttachment.cs
 	    public string ToStringJson(bool withParents = true)
 	    {
 		    return ToStringUrlParameters(withParents).Replace(@"?", "").Replace(@"&amp;", ",").Replace(@"=", ":").Replace(@";", "\";").Replace(@":", ":\"");
 	    }
+	    #endif
 
+		#if REPEAT // built in TaxFilingAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
         {
 	        return "?"
@@ -139,6 +144,7 @@ namespace ErpWeb.Services.Models
 						+ (string.IsNullOrEmpty(SysRef) ? "" : @"SysRef=" + SysRef + "&amp;")
 						+ @"";
         }
+		#endif
 
 	    public string ToStringUrl()
 	    {
@@ -146,7 +152,7 @@ namespace ErpWeb.Services.Models
 	    }
 	}
 
-	public class TaxFilingAttachment_Search
+	public partial class TaxFilingAttachment_Search
 	{
 		public string SysDataSP { private get; set; } = "Sys_Data_TaxFilingAttachment";
 

@@ -6,11 +6,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxFilingAttachment.2.cs
     [Table("tbTaxFilingAttachment", Schema = "dbo")]
-    public class TaxFilingAttachment
+    #endif
+    public partial class TaxFilingAttachment
     {
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public string _ModelName { get { return "TaxFilingAttachment"; } }
         public string _TableName { get { return "tbTaxFilingAttachment"; } }
+        #endif
 
         public string _SelectSQL { get { return @"select ""TaxFilingAttachment"".*
 ,(""CreatedByJ"".""FirstName""  || ' ' || ""CreatedByJ"".""LastName"")  AS _CreatedBy
@@ -38,6 +42,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
  left join ""tbTaxFilingAttachmentType"" ""azTaxFilingAttachmentType"" on ""azTaxFilingAttachmentType"".""EntryID"" =""TaxFilingAttachment"".""AttachmentType"" 
 ";
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public int EntryID { get; set; }
         public int TaxFilingFK { get; set; }
         public string Filename { get; set; }
@@ -52,15 +57,18 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         public string FilePath { get; set; }
 
         
         #region Conversions
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=null&", "=&").Replace("{}", "{[recursed]}").Replace("&amp;", "&");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -99,39 +107,50 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
             );
         }
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("=&", "").Replace("=", "").Replace("&amp;", "");
         }
+        #endif
 
         #endregion Conversions
 
         #region Navigation
 
         TaxFiling taxFilingTaxFilingFK; 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         [InverseProperty("TaxFilingAttachmentTaxFilingFKs")]
         [ForeignKey("TaxFilingFK")]
         public virtual TaxFiling TaxFilingTaxFilingFK { get { return (TaxFilingFK >= 1) ? taxFilingTaxFilingFK = taxFilingTaxFilingFK == null ? DTO.TaxFiling_X("EntryID= " + TaxFilingFK.ToString())[0] : taxFilingTaxFilingFK : null; } }
+        #endif
 
         TaxFilingAttachmentType taxFilingAttachmentTypeAttachmentType; 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         [InverseProperty("TaxFilingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual TaxFilingAttachmentType TaxFilingAttachmentTypeAttachmentType { get { return (AttachmentType != null) ? taxFilingAttachmentTypeAttachmentType = taxFilingAttachmentTypeAttachmentType == null ? DTO.TaxFilingAttachmentType_X("EntryID= " + AttachmentType.ToString())[0] : taxFilingAttachmentTypeAttachmentType : null; } }
+        #endif
         #endregion Navigation
 
         #region SQL
 
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @pageNo={pageNo}, @pageSize={pageSize}");
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""first"", @id={id}");
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""last"", @id={id}");
@@ -144,11 +163,13 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""next"", @id={id}");
         }
+        #endif
 
         #endregion SQL
     }
-    public class TaxFilingAttachment_Search
+    public partial class TaxFilingAttachment_Search
     {
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? TaxFilingFK_1 { get; set; }
@@ -163,6 +184,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         public string Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
 
         string _SelectSQL = @"select ""TaxFilingAttachment"".*
@@ -180,6 +202,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
 
 
         #region SQL
+        #if REPEAT // built in TaxFilingAttachment.2.cs
         public string Search()
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}")
@@ -196,6 +219,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
                 + (AttachmentType_2 == null ? "" : $@", @AttachmentType_2={valNull(AttachmentType_2.ToString(), true)}")
                 ;
         }
+        #endif
         #endregion SQL
     }
 }

@@ -1,11 +1,10 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Skeletons;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Net.Http;
 using System.Web;
-using static ErpWeb.Services.DTO;
+using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
@@ -160,16 +159,19 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
-	public class TaxFilingDetails_Search
+	public partial class TaxFilingDetails_Search
 	{
 		private string _sysDataSP = "SYS_DATA_SP";
 
+		#if REPEAT // built in TaxFilingDetails_Search.cs
 		public string SysDataSP { get { return _sysDataSP; } }
+		#endif
 
 		public TaxFilingDetails_Search()
 		{
 		}
 
+		#if REPEAT // built in TaxFilingDetails_Search.cs
 		public string Search()
 		{
 			return "SET FMTONLY OFF;EXEC " + SysDataSP
@@ -195,7 +197,9 @@ namespace ErpWeb.Services.Models
 				+ (!BillDetailsFK_2.HasValue ? "" : ",@BillDetailsFK_2= " + Utils.valNull(BillDetailsFK_2.ToString(), true))
 				+ "";
 		}
+		#endif
 
+		#if REPEAT // built in TaxFilingDetails_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? TaxFilingFK_1 { get; set; }
@@ -214,5 +218,6 @@ namespace ErpWeb.Services.Models
 		public DateTime? PayableDueDate_2 { get; set; }
 		public int? BillDetailsFK_1 { get; set; }
 		public int? BillDetailsFK_2 { get; set; }
+		#endif
 	}
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// procedure name stays at its default unless server code assigns it.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class TaxFilingDetails_Search
+    public partial class TaxFilingDetails_Search
     {
 
         /// <summary>

@@ -3,9 +3,11 @@
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxFilingPayments_Search
+	public partial class TaxFilingPayments_Search
 	{
+#if REPEAT // built in TaxFilingPayments.cs
 public TaxFilingPayments_Search(){}
+#endif
         [System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? EntryID_1 { get; set; }
@@ -56,33 +58,33 @@ public TaxFilingPayments_Search(){}
         [System.ComponentModel.DataAnnotations.Display(Name="IceCheckFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? IceCheckFK_1 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? EntryID_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "TaxFilingFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "TaxFilingFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="TaxFilingFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? TaxFilingFK_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "ExpectedAmount_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ExpectedAmount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="ExpectedAmount")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         public System.Decimal? ExpectedAmount_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="CurrencyFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? CurrencyFK_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "ExpectedDate_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ExpectedDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="ExpectedDate")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         public System.DateTime? ExpectedDate_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "RemittingBankFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "RemittingBankFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="RemittingBankFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? RemittingBankFK_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "ReceivingBankFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ReceivingBankFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="ReceivingBankFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? ReceivingBankFK_2 { get; set; }
@@ -95,26 +97,26 @@ public TaxFilingPayments_Search(){}
         [System.ComponentModel.DataAnnotations.MaxLength(150)]
         [System.ComponentModel.DataAnnotations.Display(Name="Notes")]
         public System.String Notes_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "AmountReceived_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "AmountReceived_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="AmountReceived")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency)]
         public System.Decimal? AmountReceived_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "DateReceived_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "DateReceived_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="DateReceived")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         public System.DateTime? DateReceived_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "DateConfirmed_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "DateConfirmed_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="DateConfirmed")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         public System.DateTime? DateConfirmed_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="PaidBy")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? PaidBy_2 { get; set; }
-        [ErpWeb.Services.Common.GenericCompare(CompareToPropertyName = "IceCheckFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "IceCheckFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [System.ComponentModel.DataAnnotations.Display(Name="IceCheckFK")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public System.Int32? IceCheckFK_2 { get; set; }

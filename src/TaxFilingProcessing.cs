@@ -213,111 +213,138 @@ namespace ErpWeb.Services.Models
     public partial class TaxFilingProcessing_Search
     {
         int? entryID_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? EntryID_1
         {
             get => this.entryID_1;
             set => this.entryID_1 = value;
         }
+        #endif
 
         int? entryID_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? EntryID_2
         {
             get => this.entryID_2;
             set => this.entryID_2 = value;
         }
+        #endif
 
         int? taxFilingFK_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? TaxFilingFK_1
         {
             get => this.taxFilingFK_1;
             set => this.taxFilingFK_1 = value;
         }
+        #endif
 
         int? taxFilingFK_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? TaxFilingFK_2
         {
             get => this.taxFilingFK_2;
             set => this.taxFilingFK_2 = value;
         }
+        #endif
 
         int? taxFilingProcessingActionFK_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? TaxFilingProcessingActionFK_1
         {
             get => this.taxFilingProcessingActionFK_1;
             set => this.taxFilingProcessingActionFK_1 = value;
         }
+        #endif
 
         int? taxFilingProcessingActionFK_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? TaxFilingProcessingActionFK_2
         {
             get => this.taxFilingProcessingActionFK_2;
             set => this.taxFilingProcessingActionFK_2 = value;
         }
+        #endif
 
         int? actionBy_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? ActionBy_1
         {
             get => this.actionBy_1;
             set => this.actionBy_1 = value;
         }
+        #endif
 
         int? actionBy_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int? ActionBy_2
         {
             get => this.actionBy_2;
             set => this.actionBy_2 = value;
         }
+        #endif
 
         DateTime? dateStarted_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? DateStarted_1
         {
             get => this.dateStarted_1;
             set => this.dateStarted_1 = value;
         }
+        #endif
 
         DateTime? dateStarted_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? DateStarted_2
         {
             get => this.dateStarted_2;
             set => this.dateStarted_2 = value;
         }
+        #endif
 
         DateTime? dateCompleted_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? DateCompleted_1
         {
             get => this.dateCompleted_1;
             set => this.dateCompleted_1 = value;
         }
+        #endif
 
         DateTime? dateCompleted_2;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public DateTime? DateCompleted_2
         {
             get => this.dateCompleted_2;
             set => this.dateCompleted_2 = value;
         }
+        #endif
 
         string notes_1;
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public string Notes_1
         {
             get => this.notes_1;
             set => this.notes_1 = value;
         }
+        #endif
 
         public string ModelName { get; set; } = "TaxFilingProcessing";
 
+        #if REPEAT // built in TaxFilingProcessing_Search.cs
         public string Search()
             => new string[] {
                            "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"','"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+ (this.EntryID_1.HasValue == false ? "" : " and [EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
@@ -333,5 +360,6 @@ namespace ErpWeb.Services.Models
 (this.DateCompleted_1.HasValue == false ? "" : " and [DateCompleted] >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_1))) +
 (this.DateCompleted_2.HasValue == false ? "" : " and [DateCompleted] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_2))) +
 (this.Notes_1 == null ?  "" : " and [Notes] like '%" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false)) }.Aggregate(String.Concat);
+        #endif
     }
 }

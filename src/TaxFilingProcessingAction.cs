@@ -286,6 +286,7 @@ namespace ErpWeb.Services.Models {
 
         #region Search Methods
 
+        #if REPEAT // built in TaxFilingProcessingAction_Search.cs
         public string Search() {
             return @"EXEC " + SysDataSP + @" @UserID="  + Utils.GetSessionValue(Sessions.UserEntryID, @"1")
                 + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, @"1")
@@ -305,6 +306,7 @@ namespace ErpWeb.Services.Models {
                 + (SortOrder_1 == null ? "" : @", @SortOrder_1=" + Utils.valNull(SortOrder_1, fieldIsNumber:false))
                 + (!IsRequired_1.HasValue ? "" : @", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), fieldIsNumber:true));
         }
+        #endif
         #endregion
 
     }

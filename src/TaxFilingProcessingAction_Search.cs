@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxFilingProcessingAction_Search
+    public partial class TaxFilingProcessingAction_Search
     {
         #region properties
 

@@ -3,7 +3,6 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
 
-    using ErpWeb.Services.Security;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Globalization;

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// procedure name that Search puts after EXEC.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class TaxFilingProcessingAssessment_Search
+    public partial class TaxFilingProcessingAssessment_Search
     {
         #region properties
 
@@ -18,7 +18,9 @@ namespace ErpWeb.Services.Models
         /// Each filter field comes in a pair: the _1 property is the start of the range and the _2
         /// property is its end.
         /// </summary>
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _EntryID_1;
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -27,7 +29,9 @@ namespace ErpWeb.Services.Models
             get { return _EntryID_1; }
             set { _EntryID_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _TaxFilingProcessingFK_1;
+        #endif
 
         [Display(Name = "TaxFilingProcessingFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -36,7 +40,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxFilingProcessingFK_1; }
             set { _TaxFilingProcessingFK_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _IncomeSourceFK_1;
+        #endif
 
         [Display(Name = "IncomeSourceFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -45,7 +51,9 @@ namespace ErpWeb.Services.Models
             get { return _IncomeSourceFK_1; }
             set { _IncomeSourceFK_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _TaxableItemFK_1;
+        #endif
 
         [Display(Name = "TaxableItemFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -54,7 +62,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxableItemFK_1; }
             set { _TaxableItemFK_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _CurrencyFK_1;
+        #endif
 
         [Display(Name = "CurrencyFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -63,7 +73,9 @@ namespace ErpWeb.Services.Models
             get { return _CurrencyFK_1; }
             set { _CurrencyFK_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private decimal? _TaxableAmount_1;
+        #endif
 
         [Display(Name = "TaxableAmount")]
         [DataType(DataType.Currency)]
@@ -73,7 +85,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxableAmount_1; }
             set { _TaxableAmount_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private decimal? _TaxPayableAmount_1;
+        #endif
 
         [Display(Name = "TaxPayableAmount")]
         [DataType(DataType.Currency)]
@@ -83,7 +97,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxPayableAmount_1; }
             set { _TaxPayableAmount_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private DateTime? _PayableDueDate_1;
+        #endif
 
         [Display(Name = "PayableDueDate")]
         [DataType(DataType.Date)]
@@ -93,7 +109,9 @@ namespace ErpWeb.Services.Models
             get { return _PayableDueDate_1; }
             set { _PayableDueDate_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _BillDetailsFK_1;
+        #endif
 
         [Display(Name = "BillDetailsFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -102,7 +120,9 @@ namespace ErpWeb.Services.Models
             get { return _BillDetailsFK_1; }
             set { _BillDetailsFK_1 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _EntryID_2;
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -112,7 +132,9 @@ namespace ErpWeb.Services.Models
             get { return _EntryID_2; }
             set { _EntryID_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _TaxFilingProcessingFK_2;
+        #endif
 
         [GenericCompare(CompareToPropertyName = "TaxFilingProcessingFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "TaxFilingProcessingFK")]
@@ -122,7 +144,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxFilingProcessingFK_2; }
             set { _TaxFilingProcessingFK_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _IncomeSourceFK_2;
+        #endif
 
         [Display(Name = "IncomeSourceFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -132,7 +156,9 @@ namespace ErpWeb.Services.Models
             get { return _IncomeSourceFK_2; }
             set { _IncomeSourceFK_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _TaxableItemFK_2;
+        #endif
 
         [GenericCompare(CompareToPropertyName = "TaxableItemFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "TaxableItemFK")]
@@ -142,7 +168,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxableItemFK_2; }
             set { _TaxableItemFK_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _CurrencyFK_2;
+        #endif
 
         [GenericCompare(CompareToPropertyName = "CurrencyFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "CurrencyFK")]
@@ -152,7 +180,9 @@ namespace ErpWeb.Services.Models
             get { return _CurrencyFK_2; }
             set { _CurrencyFK_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private decimal? _TaxableAmount_2;
+        #endif
 
         [Display(Name = "TaxableAmount")]
         [DataType(DataType.Currency)]
@@ -163,7 +193,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxableAmount_2; }
             set { _TaxableAmount_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private decimal? _TaxPayableAmount_2;
+        #endif
 
         [GenericCompare(CompareToPropertyName = "TaxPayableAmount_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "TaxPayableAmount")]
@@ -174,7 +206,9 @@ namespace ErpWeb.Services.Models
             get { return _TaxPayableAmount_2; }
             set { _TaxPayableAmount_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private DateTime? _PayableDueDate_2;
+        #endif
 
         [Display(Name = "PayableDueDate")]
         [DataType(DataType.Date)]
@@ -185,7 +219,9 @@ namespace ErpWeb.Services.Models
             get { return _PayableDueDate_2; }
             set { _PayableDueDate_2 = value; }
         }
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         private int? _BillDetailsFK_2;
+        #endif
 
         [GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -225,6 +261,7 @@ namespace ErpWeb.Services.Models
         /// arguments are named, so their order here does not matter to SQL Server, but any new
         /// argument must be named too.
         /// </summary>
+        #if REPEAT // built in TaxFilingProcessingAssessment.cs
         public string Search()
         {
             // The procedure name is concatenated as is, so it must stay a plain identifier set in
@@ -251,6 +288,7 @@ namespace ErpWeb.Services.Models
             (BillDetailsFK_1.HasValue ? ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
             (BillDetailsFK_2.HasValue ? ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }
+        #endif
 
         /// <summary>
         /// Doubles each single quote so the value stays inside one T-SQL quoted literal, e.g. a'b

@@ -3,7 +3,6 @@ using System;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.Uam;
 
 namespace ErpWeb.Services.Models
 {

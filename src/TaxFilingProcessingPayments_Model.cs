@@ -10,7 +10,6 @@ using System.Net.Http.Headers;
 
 using System.Web;
 using ErpWeb.Services.MyCode;
-using Microsoft.SqlServer.Types;
 
 using static A.OTWB;
 using ErpWeb.Services.Models;
@@ -96,6 +95,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = B(631833);
 
 	  public TaxFilingProcessingPayments_Search() { }
+      #if REPEAT // built in TaxFilingProcessingPayments_Search.cs
       public string Search() 
       {
          return  B(5722) + SysDataSP + B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + 
@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
             (BillDetailsFK_2 == null ? "" : B(229688) + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true)) + 
             "";
       }
+      #endif
 
 
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// request values never choose which procedure runs.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class TaxFilingProcessingPayments_Search
+    public partial class TaxFilingProcessingPayments_Search
     {
         /// <summary>
         /// The pattern is matched against the number's text, so a negative value such as -3 fails

@@ -3,13 +3,11 @@ using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.SqlClient;
-using ErpWeb.Models.MyClasses;
 using ErpWeb.Services.MyCode;
-using Common;
 namespace ErpWeb.Services.Models
 {
     #region Search
-    public class TaxFilingProcessing_Search
+    public partial class TaxFilingProcessing_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

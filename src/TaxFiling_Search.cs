@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class TaxFiling_Search
+	public partial class TaxFiling_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -106,7 +106,9 @@ namespace ErpWeb.Services.Models
 		public string Notes_2 { get; set; }
 
 		string _SysDataSP = StaticMessages.SP_Search_Prefix + StaticMessages.TaxFiling;
+		#if REPEAT // built in TaxFiling.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

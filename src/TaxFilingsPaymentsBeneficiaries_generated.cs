@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 	// Generated from the file: ErpWeb.Services\Models\TaxFilingsPaymentsBeneficiaries.cs
 
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbTaxFilingsPaymentsBeneficiaries", Schema="dbo")]
-	public class TaxFilingsPaymentsBeneficiaries
+	public partial class TaxFilingsPaymentsBeneficiaries
 	{
 		public TaxFilingsPaymentsBeneficiaries()
 		{
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 	
 	// Generated from the file: ErpWeb.Services\Models\TaxFilingsPaymentsBeneficiaries.cs
 
-	public class TaxFilingsPaymentsBeneficiaries_Search
+	public partial class TaxFilingsPaymentsBeneficiaries_Search
 	{
 	
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -223,6 +223,7 @@ namespace ErpWeb.Services.Models
 		private string sysDataSP = "prSysTaxFilingsPaymentsBeneficiaries";
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+		#if REPEAT // built in TaxFilingsPaymentsBeneficiaries_Search.cs
 		public string Search()
 		{
 			return "" + 
@@ -240,6 +241,7 @@ namespace ErpWeb.Services.Models
 		public TaxFilingsPaymentsBeneficiaries_Search()
 		{
 		}
+		#endif
 	}
 	
 }

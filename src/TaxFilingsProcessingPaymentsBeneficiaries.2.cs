@@ -1,4 +1,3 @@
-using ErpWeb.MyCode;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -9,11 +8,10 @@ using System.Data;
 using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
-using ServiceReference;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxFilingsProcessingPaymentsBeneficiaries", Schema = "dbo")]
-    public class TaxFilingsProcessingPaymentsBeneficiaries
+    public partial class TaxFilingsProcessingPaymentsBeneficiaries
     {
         #region - Schema -
 
@@ -208,7 +206,7 @@ namespace ErpWeb.Services.Models
     }
 
     #region " QBE class "
-    public class TaxFilingsProcessingPaymentsBeneficiaries_Search
+    public partial class TaxFilingsProcessingPaymentsBeneficiaries_Search
     {
         #region Field Order
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -9,14 +9,19 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     /// <summary><i>Source: [tbTaxFilingsProcessingPaymentsBeneficiaries] [Table]</i></summary>
+    #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
     [Table("tbTaxFilingsProcessingPaymentsBeneficiaries", Schema = "dbo")]
+    #endif
     public partial class TaxFilingsProcessingPaymentsBeneficiaries
     {
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         private TaxFilingProcessingPayments _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
         private TaxPayer _TaxPayerBeneficiary;
+        #endif
         private static string _SysDataSP = "dbo.tbTaxFilingsProcessingPaymentsBeneficiaries";
 
         /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.TaxFilingProcessingPaymentsFK (nullable:False)</summary>
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         [ForeignKey("TaxFilingProcessingPaymentsFK")]
         [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesTaxFilingProcessingPaymentsFKs")]
         public virtual TaxFilingProcessingPayments TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK
@@ -27,8 +32,10 @@ namespace ErpWeb.Services.Models
                 return _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
             }
         }
+        #endif
 
         /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.Beneficiary (nullable:False)</summary>
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         [ForeignKey("Beneficiary")]
         [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesBeneficiarys")]
         public virtual TaxPayer TaxPayerBeneficiary
@@ -39,31 +46,42 @@ namespace ErpWeb.Services.Models
                 return _TaxPayerBeneficiary;
             }
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     /// <summary>.Net Class obj for [dbo].[tbTaxFilingsProcessingPaymentsBeneficiaries_Search]</summary>
@@ -74,6 +92,7 @@ namespace ErpWeb.Services.Models
         public TaxFilingsProcessingPaymentsBeneficiaries_Search()
         {
         }
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -88,5 +107,6 @@ namespace ErpWeb.Services.Models
                 ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + 
                 "";
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxNoticeAttachment", Schema = "dbo")]
-    public class TaxNoticeAttachment
+    public partial class TaxNoticeAttachment
     {
 #pragma warning disable 1591    // no XML warnings
 
@@ -129,6 +129,7 @@ FOR JSON PATH ";}
                 .Replace(",_EntryText", "\r\n }");
         }
 
+        #if REPEAT // built in TaxNoticeAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -149,6 +150,7 @@ FOR JSON PATH ";}
 (string.IsNullOrEmpty(SysRef) ? "" : @"&this.SysRef="+ SysRef ) +
 @""; 
         }
+        #endif
 
         public string ToStringUrl()
         {

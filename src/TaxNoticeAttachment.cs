@@ -10,7 +10,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxNoticeAttachment.2.cs
 	[Table("tbTaxNoticeAttachment", Schema = "dbo")]
+	#endif
 	public partial class TaxNoticeAttachment 
 	{
 		#region Constants & DataMembers
@@ -61,6 +63,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Public Properties
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public int TaxNoticeFK { get { return _TaxNoticeFK; } set { _TaxNoticeFK = value; } }
 		public string Filename { get { return _Filename; } set { _Filename = value; } }
@@ -75,8 +78,10 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		#endif
 		#endregion
 
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public string _ModelName { get { return "TaxNoticeAttachment"; } }		
 		public string _TableName { get { return "tbTaxNoticeAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbTaxNoticeAttachment "; } }
@@ -88,6 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("=", ":").Replace("]", "}").Replace("[", "{");
 		}
+		#endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             string returnStr = ""
@@ -124,26 +130,33 @@ namespace ErpWeb.Services.Models
             ;
             return returnStr;
         }
+        #if REPEAT // built in TaxNoticeAttachment.2.cs
         public string ToStringUrl()
         {
             string returnStr = ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
             return returnStr;
         }
+        #endif
 
 		#region Many to One (Parents)
 		private TaxNotice _TaxNoticeTaxNoticeFK;
+        #if REPEAT // built in TaxNoticeAttachment.2.cs
         [ForeignKey("TaxNoticeFK")]
         [InverseProperty("TaxNoticeAttachmentTaxNoticeFKs")]
         public virtual TaxNotice TaxNoticeTaxNoticeFK { get { if (TaxNoticeFK < 1) return null; else return _TaxNoticeTaxNoticeFK = _TaxNoticeTaxNoticeFK ?? DTO.TaxNotice_X("EntryID=" + TaxNoticeFK.ToString())[0]; } }
+        #endif
 		        
 				private TaxNoticeAttachmentType _TaxNoticeAttachmentTypeAttachmentType;
+        #if REPEAT // built in TaxNoticeAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("TaxNoticeAttachmentAttachmentTypes")]
         public virtual TaxNoticeAttachmentType TaxNoticeAttachmentTypeAttachmentType { get { if ((!AttachmentType.HasValue)) return null; else return _TaxNoticeAttachmentTypeAttachmentType = _TaxNoticeAttachmentTypeAttachmentType ?? DTO.TaxNoticeAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]; } }		
+        #endif
 		
 		#endregion
 
 	#region Utils For All Models (SQL Parameters)
+	#if REPEAT // built in TaxNoticeAttachment.2.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return " SELECT * FROM dbo." + 
@@ -153,7 +166,9 @@ namespace ErpWeb.Services.Models
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
 			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+	#endif
 
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -161,7 +176,9 @@ namespace ErpWeb.Services.Models
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
 			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -169,7 +186,9 @@ namespace ErpWeb.Services.Models
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
 			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -177,7 +196,9 @@ namespace ErpWeb.Services.Models
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
 			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in TaxNoticeAttachment.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -185,6 +206,7 @@ namespace ErpWeb.Services.Models
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
 			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion		
 	}

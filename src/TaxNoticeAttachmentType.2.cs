@@ -9,8 +9,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxNoticeAttachmentType.cs
     [Table("tbTaxNoticeAttachmentType", Schema = "dbo")]
-    public class TaxNoticeAttachmentType
+    #endif
+    public partial class TaxNoticeAttachmentType
     {
 
         #region Constructors
@@ -25,7 +27,9 @@ namespace ErpWeb.Services.Models
         #region Fields
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private int _EntryID;
+        #endif
 
         [System.ComponentModel.DataAnnotations.Key]
         [System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
@@ -39,7 +43,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private string _TaxNoticeAttachmentTypeName;
+        #endif
 
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.MaxLength(150)]
@@ -52,7 +58,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private bool _IsRequired;
+        #endif
 
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.Display(Name = "Required?")]
@@ -64,7 +72,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private int? _CreatedBy;
+        #endif
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "Created By")]
@@ -76,7 +86,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private DateTime? _CreatedOn;
+        #endif
 
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
@@ -89,7 +101,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private int? _UpdatedBy;
+        #endif
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "Updated By")]
@@ -101,7 +115,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private DateTime? _UpdatedOn;
+        #endif
 
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
@@ -114,7 +130,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private bool _IsDeleted;
+        #endif
 
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.Display(Name = "Deleted?")]
@@ -126,7 +144,9 @@ namespace ErpWeb.Services.Models
 
 
         // Tax Notice Attachment Type
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         private long _SysRowVersion;
+        #endif
 
         [System.Web.Mvc.HiddenInput]
         [System.ComponentModel.DataAnnotations.Display(Name = "Sys Row Version")]
@@ -189,10 +209,12 @@ namespace ErpWeb.Services.Models
         }
 
         //Returns parameters without question mark prefix or ampersands
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("=", "");
         }
+        #endif
 
         #endregion Methods
 
@@ -214,30 +236,40 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "_SysDataSP";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Pos='1', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Pos='0', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Pos='3', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @Pos='4', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
         #endregion Static
     }

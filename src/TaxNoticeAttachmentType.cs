@@ -31,18 +31,27 @@ namespace ErpWeb.Services.Models
         private Int64 _SysRowVersion;
 
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         static string _SysDataSP = "sp_TaxNoticeAttachmentType";
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public string _ModelName { get { return "TaxNoticeAttachmentType"; } }
         public string _TableName { get { return "tbTaxNoticeAttachmentType"; } }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public string _SelectSQL { get { return "SELECT EntryID, TaxNoticeAttachmentTypeName, IsRequired, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM dbo.tbTaxNoticeAttachmentType"; } }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace(",", "");
         }
+        #endif
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public string ToStringJson( bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace("\"_TaxNoticeAttachmentAttachmentTypeListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
@@ -62,6 +71,7 @@ namespace ErpWeb.Services.Models
                 "\"SysRowVersion\":" + SysRowVersion.ToString()+
                   "}";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -71,11 +81,13 @@ namespace ErpWeb.Services.Models
                 .Replace(",", "") ;
         }
 
+        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await TaxNoticeAttachment.FetchData(-1
                 , $"AND (dboTaxNoticeAttachment.AttachmentTypeID = {EntryID}) {sqlFilter}");
         }
+        #endif
 
         #region Rows DataRow (ALL, RowFirst, RowLast, RowPrevious, RowNext) ==============
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxNoticeAttachment_Search
+    public partial class TaxNoticeAttachment_Search
     {
 
 

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	public partial class TaxNoticeAttachment_Search 
 	{
 		#region Constants & DataMembers
+				#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
 				private int? _EntryID_1;
 				private int? _EntryID_2;
 				private int? _TaxNoticeFK_1;
@@ -26,9 +27,11 @@ namespace ErpWeb.Services.Models
 				private string _Notes_2;
 				private int? _AttachmentType_1;
 				private int? _AttachmentType_2;
+				#endif
 		private string _SQL = "";
 		#endregion
 		#region Public Properties
+						#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
 						public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 						public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 						public int? TaxNoticeFK_1 { get { return _TaxNoticeFK_1; } set { _TaxNoticeFK_1 = value; } }
@@ -43,8 +46,10 @@ namespace ErpWeb.Services.Models
 		public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
 						public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
 						public int? AttachmentType_2 { get { return _AttachmentType_2; } set { _AttachmentType_2 = value; } }
+						#endif
 		#endregion  
 		#region Public Methods
+		#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
 		public string Search()
 		{
 			return " SELECT * FROM dbo." + 
@@ -64,6 +69,7 @@ namespace ErpWeb.Services.Models
 			/*AttachmentType_2*/		(AttachmentType_2 == null ? "" : " AND AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true)) ;
 			
 		}
+		#endif
 		#endregion // Public Methods
 	}
 }

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         {}
 
         #region Search DataRow ====================================
+        #if REPEAT // built in TaxNoticeDelivery_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -211,6 +212,7 @@ namespace ErpWeb.Services.Models
                 + (ReceivedBy_1.HasValue ? ", @ReceivedBy_1=" + Utils.valNull(ReceivedBy_1.ToString(), true) : "")
                 + (ReceivedBy_2.HasValue ? ", @ReceivedBy_2=" + Utils.valNull(ReceivedBy_2.ToString(), true) : "");
         }
+        #endif
         #endregion
     }
 }

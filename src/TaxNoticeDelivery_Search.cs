@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search filters for tax notice deliveries, each given as a start and end pair.
     /// </summary>
-    public class TaxNoticeDelivery_Search
+    public partial class TaxNoticeDelivery_Search
     {
         /// <summary>
         /// The pattern checks the number's text form, so a negative value such as -5 fails while an
@@ -60,7 +60,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Notes")]
         [MaxLength(2000)]
         public string Notes_2 { get; set; }
+        #if REPEAT // built in TaxNoticeDelivery.cs
         string _SysDataSP = "TaxNoticeDelivery_SelectView";
+        #endif
         /// <summary>
         /// Callers may point the search at another procedure, but the name is checked only when
         /// Search runs.

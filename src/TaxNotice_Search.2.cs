@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxNotice_Search
+    public partial class TaxNotice_Search
     {
 #pragma warning disable 1591    // no XML warnings
 
@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in TaxNotice_Search.cs
         public string Search()
         {
             return
@@ -69,6 +70,7 @@ $@"EXEC {SysDataSP}
     (DateIssued_2.HasValue ? @",@DateIssued_2 = " + Utils.valNull(Utils.ToDateString(DateIssued_2)) : "") +
     (Notes_1 != null ? @",@Notes_1 = " + Utils.valNull(Notes_1, false) : "");
         }
+        #endif
 
 #pragma warning restore 1591  // XML Comments
     }

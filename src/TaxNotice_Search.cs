@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 		private string _SQL = "";
 		#endregion
 		#region Public Properties
+						#if REPEAT // built in TaxNotice_Search.2.cs
 						public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 						public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 						public int? CustomerTaxAuthorityFK_1 { get { return _CustomerTaxAuthorityFK_1; } set { _CustomerTaxAuthorityFK_1 = value; } }
@@ -36,6 +37,7 @@ namespace ErpWeb.Services.Models
 						public int? NoticeTypeFK_2 { get { return _NoticeTypeFK_2; } set { _NoticeTypeFK_2 = value; } }
 		public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
 		public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
+						#endif
 		#endregion  
 		#region Public Methods
 		public string Search()

@@ -6,8 +6,10 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxPayer.cs
     [Table("tbTaxPayer", Schema = "dbo")]
-    public class TaxPayer
+    #endif
+    public partial class TaxPayer
     {
         [Key]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -70,8 +72,11 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in TaxPayer.cs
         private Customer _CustomerFK;
+        #endif
 
+        #if REPEAT // built in TaxPayer.cs
         [InverseProperty("TaxPayerCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
@@ -81,6 +86,7 @@ namespace ErpWeb.Services.Models
                 return _CustomerFK ?? (_CustomerFK = DTO.Customer("/*WHERET*/t0.EntryID = " + CustomerFK.ToString()).Result[0]);
             }
         }
+        #endif
 
         public TaxPayer()
         {
@@ -172,31 +178,41 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in TaxPayer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @TableName= N'TaxPayer', @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxPayer.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxPayer.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxPayer.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
 
+        #if REPEAT // built in TaxPayer.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
+        #endif
     }
 }

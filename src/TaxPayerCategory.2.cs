@@ -7,8 +7,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxPayerCategory.cs
     [Table("tbTaxPayerCategory", Schema = "dbo")]
-    public class TaxPayerCategory {
+    #endif
+    public partial class TaxPayerCategory {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity), Display(Name = "Id")]
@@ -49,6 +51,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
 
+        #if REPEAT // built in TaxPayerCategory.cs
         public string _ModelName { get { return "TaxPayerCategory"; } }
         public string _TableName { get { return "tbTaxPayerCategory"; } }
         public string _SelectSQL { get { return "select *, '' as Chk from tbTaxPayerCategory X"; } }
@@ -96,6 +99,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #endif
         private CustomerTaxAuthority _CustomerTaxAuthorityCustomerTaxAuthorityFK;
 
         [InverseProperty("TaxPayerCategoryTaxCategoryFKs")]
@@ -113,6 +117,7 @@ namespace ErpWeb.Services.Models
 
         private static string _sysDataSP = "AA_Data_Work";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }               
+        #if REPEAT // built in TaxPayerCategory.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -133,5 +138,6 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

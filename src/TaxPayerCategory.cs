@@ -43,7 +43,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Caches the parent tax authority after its first lookup.
         /// </summary>
+        #if REPEAT // built in TaxPayerCategory.2.cs
         private CustomerTaxAuthority _CustomerTaxAuthorityCustomerTaxAuthorityFK;
+        #endif
 
         /// <summary>
         /// Caches the parent tax category after its first lookup.
@@ -74,6 +76,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in TaxPayerCategory.2.cs
         [ForeignKey("TaxCategoryFK")]
         [InverseProperty("TaxPayerCategoryTaxCategoryFKs")]
         public virtual TaxCategory TaxCategoryTaxCategoryFK
@@ -85,6 +88,7 @@ namespace ErpWeb.Services.Models
                 return TaxCategoryFK >= 1 ? _TaxCategory_TaxCategory_TaxCategoryFK ?? (_TaxCategory_TaxCategory_TaxCategoryFK = DTO.TaxCategory_X(" AND EntryID = " + TaxCategoryFK.ToString())[0]) : null;
             }
         }
+        #endif
 
 
         #endregion Parent
@@ -281,6 +285,7 @@ namespace ErpWeb.Services.Models
         /// Unlike TaxPayer_Search, an unset filter is left out entirely rather than sent empty, so
         /// the server receives only the bounds actually given.
         /// </summary>
+        #if REPEAT // built in TaxPayerCategory_Search.cs
         public string Search()
         {
             return
@@ -295,6 +300,7 @@ namespace ErpWeb.Services.Models
                 + (!TaxCategoryFK_1.HasValue ? "" : ", TaxCategoryFK_1: " + Utils.valNull(TaxCategoryFK_1.ToString(), true))
                 + (!TaxCategoryFK_2.HasValue ? "" : ", TaxCategoryFK_2: " + Utils.valNull(TaxCategoryFK_2.ToString(), true));
         }
+        #endif
     }
 
 }

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Shared;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -7,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxPayerCategory_Search
+    public partial class TaxPayerCategory_Search
     {
         #region BASE_VARIABLE
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

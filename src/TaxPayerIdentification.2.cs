@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Shared;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -10,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxPayerIdentification", Schema = "dbo")]
-    public class TaxPayerIdentification
+    public partial class TaxPayerIdentification
     {
         #region BASE_VARIABLE
         public static string SysDataSP { private get; set; } = $"{SettingsValue.SysDocTypeSearchSP.TaxPayerIdentification}";
@@ -79,21 +78,29 @@ namespace ErpWeb.Services.Models
         private Corporate _corporateIssuedBy;
         private AddressState _addressStateStateOfIssue;
 
+        #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("TaxPayerFK")]
         [InverseProperty("TaxPayerIdentificationTaxPayerFKs")]
         public virtual TaxPayer TaxPayerTaxPayerFK { get { if (_taxPayerTaxPayerFK == null) _taxPayerTaxPayerFK = DTO.TaxPayer($"@pEntryID={TaxPayerFK}").Result[0]; return _taxPayerTaxPayerFK; } }
+        #endif
 
+        #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("IdentificationTypeFK")]
         [InverseProperty("TaxPayerIdentificationIdentificationTypeFKs")]
         public virtual IdentificationType IdentificationTypeIdentificationTypeFK { get { if (_identificationTypeIdentificationTypeFK == null) _identificationTypeIdentificationTypeFK = DTO.IdentificationType($"@pEntryID={IdentificationTypeFK}").Result[0]; return _identificationTypeIdentificationTypeFK; } }
+        #endif
 
+        #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("IssuedBy")]
         [InverseProperty("TaxPayerIdentificationIssuedBys")]
         public virtual Corporate CorporateIssuedBy { get { if (_corporateIssuedBy == null) _corporateIssuedBy = DTO.Corporate($"@pEntryID={IssuedBy}").Result[0]; return _corporateIssuedBy; } }
+        #endif
 
+        #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("StateOfIssue")]
         [InverseProperty("TaxPayerIdentificationStateOfIssues")]
         public virtual AddressState AddressStateStateOfIssue { get { if (_addressStateStateOfIssue == null) _addressStateStateOfIssue = DTO.AddressState($"@pEntryID={StateOfIssue}").Result[0]; return _addressStateStateOfIssue; } }
+        #endif
         #endregion
 
         #region GENERATED_CODE_EXTENDED

@@ -1,10 +1,12 @@
 using System.Globalization;
-using static ErpWeb.Services.DTO;
+using static ErpWeb.Services.Models.DTO;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxPayerIdentification.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxPayerIdentification", Schema = "dbo")]
+    #endif
     public partial class TaxPayerIdentification
     {
         private TaxPayer _TaxPayerTaxPayerFK;
@@ -94,6 +96,7 @@ namespace ErpWeb.Services.Models
         /// CRLF, then the user and session parameters. For example, pageNo 2 and pageSize 25 end
         /// the text with "&amp;_PageNo=2&amp;_PageSize=25".
         /// </summary>
+        #if REPEAT // built in TaxPayerIdentification.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // The invariant culture keeps page numbers free of locale digits or signs, so the
@@ -102,50 +105,59 @@ namespace ErpWeb.Services.Models
                    Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                    "&_Search=" + Utils.valNull(search) + "&_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Requests the first row for the current search. The id is sent as "_RowFirst", and the
         /// session values must already be set.
         /// </summary>
+        #if REPEAT // built in TaxPayerIdentification.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Requests the last row for the current search. It uses the same header and session prefix
         /// as ALL.
         /// </summary>
+        #if REPEAT // built in TaxPayerIdentification.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Requests the row before id within the filtered set. Keep the search text the same as the
         /// list's search so navigation stays inside it.
         /// </summary>
+        #if REPEAT // built in TaxPayerIdentification.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Requests the row after id within the filtered set, using the same search text as the
         /// list.
         /// </summary>
+        #if REPEAT // built in TaxPayerIdentification.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 

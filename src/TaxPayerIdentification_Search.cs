@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using A;
 using ErpWeb.Services.MyCode;
-using static Common; 
+using static ErpWeb.Services.Models.Common; 
 
 namespace ErpWeb.Services.Models
 {
-	public class TaxPayerIdentification_Search
+	public partial class TaxPayerIdentification_Search
 	{
 		private int? _EntryID_1;
 
@@ -134,10 +134,12 @@ namespace ErpWeb.Services.Models
 		private string _SysDataSP = global::A.OTWB.B(634857);
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+		#if REPEAT // built in TaxPayerIdentification.cs
 		public string Search()
 		{
 			return global::A.OTWB.B(5722) + this.SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16669) + Utils.valNull(this.EntryID_1.ToString(), true) + global::A.OTWB.B(16700) + Utils.valNull(this.EntryID_2.ToString(), true) + global::A.OTWB.B(634914) + Utils.valNull(this.TaxPayerFK_1.ToString(), true) + global::A.OTWB.B(634951) + Utils.valNull(this.TaxPayerFK_2.ToString(), true) + global::A.OTWB.B(343156) + Utils.valNull(this.IdentificationTypeFK_1.ToString(), true) + global::A.OTWB.B(343213) + Utils.valNull(this.IdentificationTypeFK_2.ToString(), true) + global::A.OTWB.B(343270) + Utils.valNull(this.IssuedBy_1.ToString(), true) + global::A.OTWB.B(343303) + Utils.valNull(this.IssuedBy_2.ToString(), true) + global::A.OTWB.B(343336) + Utils.valNull(this.RefCode_1, false) + global::A.OTWB.B(343367) + Utils.valNull(Utils.ToDateString(this.IssuedDate_1)) + global::A.OTWB.B(343404) + Utils.valNull(Utils.ToDateString(this.IssuedDate_2)) + global::A.OTWB.B(343441) + Utils.valNull(Utils.ToDateString(this.ExpiryDate_1)) + global::A.OTWB.B(343478) + Utils.valNull(Utils.ToDateString(this.ExpiryDate_2)) + global::A.OTWB.B(343515) + Utils.valNull(this.StateOfIssue_1.ToString(), true) + global::A.OTWB.B(343556) + Utils.valNull(this.StateOfIssue_2.ToString(), true);
 		}
+		#endif
 	}
 
 }

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxPayer_Search{ 
+    public partial class TaxPayer_Search{ 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -52,10 +52,12 @@ namespace ErpWeb.Services.Models
 
         private string _sysDataSP = "dal.TaxPayer_SEL_tran";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }               
+        #if REPEAT // built in TaxPayer.cs
         public string Search()
         {
             return
  @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", " +   ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), AddComma: true) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), AddComma: true) + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), AddComma: true) + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), AddComma: true) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRegistered_1)) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRegistered_2)) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateDefunct_1)) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateDefunct_2)) + ErpWeb.Services.MyCode.Utils.valNull(TaxID_1, AddComma: false) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1);
         }
+        #endif
     }
 }

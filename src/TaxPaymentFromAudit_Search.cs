@@ -1,14 +1,13 @@
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Required;
 
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Linq;
     using System.Text;
-    using static ErpWeb.Services.Common;
+    using static ErpWeb.Services.Models.Common;
     
     public class TaxPaymentFromAudit_Search
     {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using A;
-using Common;
 
 
 namespace ErpWeb.Services.Models

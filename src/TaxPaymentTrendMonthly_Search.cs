@@ -2,7 +2,6 @@ namespace ErpWeb.Services.Models
 {
     using System;
     
-    using Services.Common;
     using MyCode;
     using A;
 

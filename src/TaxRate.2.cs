@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
             ).Replace("<br>", "<br/>");
         }
 
+        #if REPEAT // built in TaxRate.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "<amp>"
@@ -127,6 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("<amp>", "").Replace("<amp>", "").Replace("<amp>", "");
         }
+        #endif
         private Models.TaxType _TaxTypeTaxTypeFK;
         [ForeignKey("TaxTypeFK")]
         [InverseProperty("TaxRateTaxTypeFKs")]
@@ -165,6 +167,7 @@ namespace ErpWeb.Services.Models
 
     public partial class TaxRate
     {
+        #if REPEAT // built in TaxRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " 'ALL', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -185,9 +188,10 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'NEXT', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
     }
-    public class TaxRate_Search
+    public partial class TaxRate_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -252,6 +256,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in TaxRate_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " 'ALL', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -269,5 +274,6 @@ namespace ErpWeb.Services.Models
                  + (StartMonth_2.HasValue ? ",StartMonth_2=" + MyCode.Utils.valNull(StartMonth_2.ToString(), v: true) : "")
              + "";
         }
+        #endif
     }
 }

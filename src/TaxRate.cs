@@ -1,24 +1,36 @@
 using System;
 using System.Globalization;
-using static ErpWeb.Services.DTO;
+using static ErpWeb.Services.Models.DTO;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxRate.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxRate", Schema = "dbo")]
+    #endif
     public partial class TaxRate
     {
+        #if REPEAT // built in TaxRate.2.cs
         private TaxType _TaxTypeTaxTypeFK;
+        #endif
 
+        #if REPEAT // built in TaxRate.2.cs
         private TaxAuthority _TaxAuthorityTaxAuthorityFK;
+        #endif
 
         #region TaxRate
 
+        #if REPEAT // built in TaxRate.2.cs
         public string _ModelName { get { return "TaxRate"; } }
+        #endif
 
+        #if REPEAT // built in TaxRate.2.cs
         public string _TableName { get { return "tbTaxRate"; } }
+        #endif
 
+        #if REPEAT // built in TaxRate.2.cs
         public string _SelectSQL { get { return "Exec sp.TaxRate"; } }
+        #endif
 
 
         /// <summary>
@@ -26,19 +38,23 @@ namespace ErpWeb.Services.Models
         /// "TaxRate". The "&amp;&amp;" join left between fields is dropped. For example, EntryID 5
         /// yields text that starts "TaxRate_EntryID=5".
         /// </summary>
+        #if REPEAT // built in TaxRate.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters (false).Replace("&TaxRate", "TaxRate").Replace("TaxRate?", "TaxRate&").Replace("&&", "");
         }
+        #endif
 
         /// <summary>
         /// By default this expands each parent into its own parameter string, which triggers the
         /// lazy parent lookups. SysRef and retValue are then joined with commas instead of "&amp;".
         /// </summary>
+        #if REPEAT // built in TaxRate.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters (withParents).Replace("&TaxRate", "TaxRate").Replace("TaxRate?", "TaxRate&").Replace("&SysRef", ",SysRef").Replace("&retValue", ",retValue").Replace("&&", "");
         }
+        #endif
 
         /// <summary>
         /// Fields below 1 or null are left out entirely. IsDeleted and SysRowVersion are always
@@ -86,6 +102,7 @@ namespace ErpWeb.Services.Models
     /// This is parent to table TaxRate
     /// with 1-to-1 multiplicity
     /// </summary>
+    #if REPEAT // built in TaxRate.2.cs
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxRateTaxTypeFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxTypeFK")]
         public virtual TaxType TaxTypeTaxTypeFK
@@ -98,11 +115,13 @@ namespace ErpWeb.Services.Models
                        (_TaxTypeTaxTypeFK = DTO.TaxType_X("?_=TaxType&_EntryID=" + TaxTypeFK.ToString())[0]);
             }
         }
+    #endif
 
         /// <summary>
         /// This is parent to table TaxRate
         /// with 1-to-1 multiplicity
         /// </summary>
+        #if REPEAT // built in TaxRate.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxAuthorityFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxRateTaxAuthorityFKs")]
         public virtual TaxAuthority TaxAuthorityTaxAuthorityFK
@@ -115,6 +134,7 @@ namespace ErpWeb.Services.Models
                        (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("?_=TaxAuthority&_EntryID=" + TaxAuthorityFK.ToString())[0]);
             }
         }
+        #endif
         #region Generics
 
         /// <summary>

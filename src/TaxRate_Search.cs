@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in TaxRate.2.cs
         public int? EntryID_1 { get; set; }
         public int? TaxTypeFK_1 { get; set; }
         public int? TaxAuthorityFK_1 { get; set; }
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
         public decimal? AppliedRate_2 { get; set; }
         public short? StartYear_2 { get; set; }
         public byte? StartMonth_2 { get; set; }
+        #endif
 
         public string Search()
         {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Dynamic;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common;
 using System.Security;
 using ErpWeb.Services.MyCode;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Dal;
 using System.Data.SqlClient;
 using System.Web.Mvc;
 using System.Globalization;

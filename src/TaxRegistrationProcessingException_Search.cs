@@ -4,14 +4,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Localization;
 
 using System.Data.Common;
 using System.Web.Mvc;
 
 using ErpWeb.Services.Models;
 
-using Resources;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
 	#region APIs Search
 	
-	public class TaxResidency_Search {
+	public partial class TaxResidency_Search {
 		public TaxResidency_Search() {  }
 		
 		/// <summary>

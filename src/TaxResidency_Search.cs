@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxResidency_Search
     {
+        #if REPEAT // built in TaxResidency_Search.2.cs
         public string Search()
         {
             return "exec "+ SysDataSP +" "
@@ -23,5 +24,6 @@ namespace ErpWeb.Services.Models
                 + (ResidencyID_1 == null ? "" : ", @ResidencyID_1 = " + Utils.valNull(ResidencyID_1, false))
                 + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
         }
+        #endif
     }
 }

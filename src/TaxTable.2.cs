@@ -13,7 +13,7 @@ using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table(name: "tbTaxTable", Schema = "dbo")]
-    public class TaxTable
+    public partial class TaxTable
     {
         #region fields
         
@@ -79,7 +79,9 @@ namespace ErpWeb.Services.Models
 
 		public string _ModelName { get { return "TaxTable"; } }
         public string _TableName { get { return "tbTaxTable"; } }
+        #if REPEAT // built in TaxTable.cs
         public string _SelectSQL { get { return "EXEC erp_tbTaxTable_SELECT "; } }
+        #endif
 
 		#endregion
 
@@ -94,6 +96,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace(",", "~!~").Replace(":", "|!|").Replace("\"", "\'");
         }
 		
+		#if REPEAT // built in TaxTable.cs
 		public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -111,6 +114,7 @@ namespace ErpWeb.Services.Models
 			"SysRowVersion=" + SysRowVersion + "&" + 
 			"";
 		}
+		#endif
 		
 		public string ToStringUrl()
         {
@@ -185,7 +189,7 @@ namespace ErpWeb.Services.Models
 		#endregion
     }
 
-	public class TaxTable_Search	{
+	public partial class TaxTable_Search	{
 		#region fields
 		
 		[Display(Name = "EntryID")]

@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TaxTable.2.cs
 	[Table("tbTaxTable", Schema = "dbo")]
+	#endif
 	public partial class TaxTable
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -41,8 +43,10 @@ namespace ErpWeb.Services.Models
 
 		private static string PK = "EntryID";
 
+		#if REPEAT // built in TaxTable.2.cs
 		public string _ModelName { get { return "TaxTable"; } }
 		public string _TableName { get { return "tbTaxTable"; } }
+		#endif
 
 		public string _SelectSQL { get { return @"
 					SELECT [tbTaxTable].[EntryID]
@@ -59,15 +63,19 @@ namespace ErpWeb.Services.Models
 					, [tbTaxTable].[SysRowVersion]
 					FROM [tbTaxTable]" ; } }
 
+		#if REPEAT // built in TaxTable.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("%", "%25").Replace("&", "%26").Replace("=", "");
 		}
+		#endif
 
+		#if REPEAT // built in TaxTable.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("%", "%25").Replace("&", "%26").Replace("=", "").Replace("\"", "\\\"").Replace("\r\n", "<br />").Replace("\n", "<br />");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -88,11 +96,14 @@ namespace ErpWeb.Services.Models
 			;
 		}
 
+		#if REPEAT // built in TaxTable.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "").Replace("=", "");
 		}
+		#endif
 
+		#if REPEAT // built in TaxTable.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + ".TaxTableALL @AppID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -113,6 +124,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".TaxTableALL @AppID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 	}
 
 	public partial class TaxTable_Search
@@ -150,6 +162,7 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in TaxTable.2.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + ".TaxTableALL @AppID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -167,5 +180,6 @@ namespace ErpWeb.Services.Models
                  (TaxDeducted_2 == null ? "" : "&TaxDeducted_2=" + Utils.valNull(TaxDeducted_2.ToString(), true)) 
                  +"";
 		}
+		#endif
 	}
 }

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-public  class TaxTransBillsPayments_Search
+public  partial class TaxTransBillsPayments_Search
 {
 #region "CompareToProperty"
     #region "EntryID"
@@ -164,10 +164,12 @@ public  class TaxTransBillsPayments_Search
     #endregion
 #endregion
     private string _SysDataSP = Constants.StrTaxSystemStoredProcedureName;
+    #if REPEAT // built in TaxTransBillsPayments_Search.cs
     public string SysDataSP {
         private get { return this._SysDataSP; }
         set { this._SysDataSP = value; }
     }
+    #endif
     public string Search()
     {
         return SysDataSP + " @P_OP_ACTION='Select', @P_XML='" + "@P_UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)

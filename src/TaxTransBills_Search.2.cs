@@ -4,11 +4,13 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     /// <summary>Model for TaxTransBills search inputs. Contains mapping or user START and END search criteria </summary>
-    public class TaxTransBills_Search
+    public partial class TaxTransBills_Search
     {
         #region class propertes
 
+        #if REPEAT // built in TaxTransBills_Search.cs
         public string SysDataSP { private get; set; } = "sp_TaxTransBills_Search";
+        #endif
 
         #endregion
 

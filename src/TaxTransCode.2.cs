@@ -12,7 +12,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
   [Table("tbTaxTransCode", Schema="dbo")]
-  public class TaxTransCode
+  public partial class TaxTransCode
   {
     private int entryID;
     [Key]
@@ -70,12 +70,15 @@ namespace ErpWeb.Services.Models
     public string _TableName { get { return "tbTaxTransCode"; } }
     public string _SelectSQL { get { return @"SELECT * FROM [tbTaxTransCode]"; } }
     private CustomerBankAccount customerBankAccountPayerFK;
+    #if REPEAT // built in TaxTransCode.cs
     [InverseProperty("TaxTransCodePayerFKs")]
     [ForeignKey("PayerFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayerFK {
       get { return customerBankAccountPayerFK ?? (customerBankAccountPayerFK = DTO.CustomerBankAccount($"[EntryID]={PayerFK}").Result[0]); }
     }
+    #endif
     private CustomerBankAccount customerBankAccountPayeeFK;
+    #if REPEAT // built in TaxTransCode.cs
     [InverseProperty("TaxTransCodePayeeFKs")]
     [ForeignKey("PayeeFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayeeFK {
@@ -84,9 +87,12 @@ namespace ErpWeb.Services.Models
     public virtual async Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransCodeFKs(string sqlFilter = "") {
       return (await DTO.TaxTransDetails(sqlFilter));
     }
+    #endif
     
     private static string sysDataSP = "sysTblTaxTransCodeSP";
+    #if REPEAT // built in TaxTransCode.cs
     public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+    #endif
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
       return @"SELECT *
                FROM [" + SysDataSP + @"]

@@ -9,7 +9,9 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxTransCode.2.cs
     [Table("tbTaxTransCode", Schema = "dbo")]
+    #endif
     public partial class TaxTransCode
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -45,11 +47,17 @@ namespace ErpWeb.Services.Models
 
         #region --[ Model Description ]--
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public string _ModelName { get { return "TaxTransCode"; } }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public string _TableName { get { return "tbTaxTransCode"; } }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public string _SelectSQL { get { return "SELECT [tbTaxTransCode].* FROM [dbo].[tbTaxTransCode] "; } }
+        #endif
 
         #endregion
 
@@ -104,40 +112,50 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_All\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_First\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Last\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Previous\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransCode.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Next\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class TaxTransCode_Search
@@ -175,6 +193,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TaxTransCode_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Search\", " +
@@ -187,6 +206,7 @@ namespace ErpWeb.Services.Models
                 (PayeeFK_2 != null ? ", @PayeeFK_2 = " + Utils.valNull(PayeeFK_2.ToString(), true) : "") +
                 (TaxCode_1 != null ? ", @TaxCode_1 = " + Utils.valNull(TaxCode_1, false) : "");
         }
+        #endif
     }
 
 }

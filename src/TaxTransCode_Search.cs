@@ -4,9 +4,11 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxTransCode_Search
+    public partial class TaxTransCode_Search
     {
+        #if REPEAT // built in TaxTransCode.cs
         string _SysDataSP = "[splDatasetTaxTransCodes]";
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -44,7 +46,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(50)]
         [Display(Name = "TaxCode")]
         public string TaxCode_2 { get; set; }
+        #if REPEAT // built in TaxTransCode.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -141,8 +141,9 @@ namespace ErpWeb.Services.Models
         }
 
     }
-    public class TaxTransDeductions_Search
+    public partial class TaxTransDeductions_Search
     {
+        #if REPEAT // built in TaxTransDeductions_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? TaxTransDepositFK_1 { get; set; }
@@ -157,9 +158,11 @@ namespace ErpWeb.Services.Models
         public DateTime? DatePosted_2 { get; set; }
         public string BankUniqueTransRef_1 { get; set; }
         public string BankUniqueTransRef_2 { get; set; }
+        #endif
 
         string _SysDataSP = A.OTWB.B(953206);
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #if REPEAT // built in TaxTransDeductions_Search.cs
         public string Search()
         {
             return $"{A.OTWB.B(5722)}{SysDataSP}{A.OTWB.B(16373)}{Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))}{A.OTWB.B(16392)}{Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))}"
@@ -178,5 +181,6 @@ namespace ErpWeb.Services.Models
                 + $"{(BankUniqueTransRef_1 == null ? "" : $"{A.OTWB.B(953577)}{Utils.valNull(BankUniqueTransRef_1, false)}")}"
                 ;
         }
+        #endif
     }
 }

@@ -7,11 +7,10 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using ErpWeb.Services.Models;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxTransDeductions_Search
+    public partial class TaxTransDeductions_Search
     {
 
         #region Single Search
@@ -113,14 +112,18 @@ namespace ErpWeb.Services.Models
         public string BankUniqueTransRef_2 { get; set; }
         #endregion
 
+        #if REPEAT // built in TaxTransDeductions.cs
         private string _SysDataSP = "ERP_TaxTransDeductions_Search";
+        #endif
        
 
         /// <summary>
         /// The getter is private, so only Search reads it. Callers may point the search at another
         /// procedure, which then has to accept the same keys.
         /// </summary>
+        #if REPEAT // built in TaxTransDeductions.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {

@@ -1,5 +1,5 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +9,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
     // NOT crud, used for searching
-    public class TaxTransDeposit_Search
+    public partial class TaxTransDeposit_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -68,7 +68,9 @@ namespace ErpWeb.Services.Models
         public string PayerNuban_2 { get; set; } = null;
 
         private string _sysDataSP = "TaxTransDeposit.FilterSys";
+        #if REPEAT // built in TaxTransDeposit_Search.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
         public string Search()
         {
             return

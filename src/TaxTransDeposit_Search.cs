@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Search model for TaxTransDeposit
 		/// </summary>
+        #if REPEAT // built in TaxTransDeposit_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Mode='Search',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") 
@@ -38,6 +39,7 @@ namespace ErpWeb.Services.Models
                 + (DateReceived_2 == null ? "" : ",@DateReceived_2=" + @Utils.valNull(Utils.ToDateString(DateReceived_2)))
                 + (PayerNuban_1 == null ? "" : ",@PayerNuban_1=" + @Utils.valNull(PayerNuban_1, false)) + "";
         }
+        #endif
 
         #endregion
     }

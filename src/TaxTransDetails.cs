@@ -94,40 +94,50 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_All\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_First\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_Last\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_Previous\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_Next\", " +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                    ", @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class TaxTransDetails_Search
@@ -165,6 +175,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TaxTransDetails_Model.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransDetails_Search\", " +
@@ -177,6 +188,7 @@ namespace ErpWeb.Services.Models
                 (TaxTransTypeFK_2 != null ? ", @TaxTransTypeFK_2 = " + Utils.valNull(TaxTransTypeFK_2.ToString(), true) : "") +
                 (IsPayerLiable_1 != null ? ", @IsPayerLiable_1 = " + Utils.valNull(IsPayerLiable_1.ToString(), true) : "");
         }
+        #endif
     }
 
 }

@@ -9,14 +9,20 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxTransDetails.cs
     [Table("tbTaxTransDetails", Schema = "dbo")]
-    public class TaxTransDetails
+    #endif
+    public partial class TaxTransDetails
     {
+        #if REPEAT // built in TaxTransDetails.cs
         static string _SysDataSP = "[splDatasetTaxTransDetailss]";    // Stored Procedure that handle data    
+        #endif
 
+        #if REPEAT // built in TaxTransDetails.cs
         public string _ModelName { get { return "TaxTransDetails"; } }
         public string _TableName { get { return "tbTaxTransDetails"; } }
         public string _SelectSQL { get { return "exec [splDatasetTaxTransDetailss] '<search></search>'"; } }                                                   
+        #endif
 
 
         [Display(Name = "Id")]
@@ -30,6 +36,7 @@ namespace ErpWeb.Services.Models
         [Required]
         [ForeignKey("TaxTransCodeTaxTransCodeFK")]
         public int TaxTransCodeFK { get; set; }   
+        #if REPEAT // built in TaxTransDetails.cs
         [InverseProperty("TaxTransDetailsTaxTransCodeFKs")]
         [ForeignKey("TaxTransCodeFK")]
         public virtual TaxTransCode TaxTransCodeTaxTransCodeFK
@@ -37,11 +44,13 @@ namespace ErpWeb.Services.Models
             get { return _TaxTransCodeTaxTransCodeFK ??= DTO.TaxTransCode($"<search><EntryID>{TaxTransCodeFK}</EntryID></search>").Result[0]; }
         }
         TaxTransCode _TaxTransCodeTaxTransCodeFK;
+        #endif
 
         [Display(Name = "Tax Trans Type")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Required]
         public int TaxTransTypeFK { get; set; }   
+        #if REPEAT // built in TaxTransDetails.cs
         [InverseProperty("TaxTransDetailsTaxTransTypeFKs")]
         [ForeignKey("TaxTransTypeFK")]
         public virtual TaxTransType TaxTransTypeTaxTransTypeFK
@@ -49,6 +58,7 @@ namespace ErpWeb.Services.Models
             get { return _TaxTransTypeTaxTransTypeFK ??= DTO.TaxTransType($"<search><EntryID>{TaxTransTypeFK}</EntryID></search>").Result[0]; }
         }
         TaxTransType _TaxTransTypeTaxTransTypeFK;
+        #endif
 
         [Display(Name = "Payer Liable?")]
         [Required]
@@ -84,7 +94,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+		#if REPEAT // built in TaxTransDetails.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
         {
@@ -139,10 +151,12 @@ namespace ErpWeb.Services.Models
                 $"</search>'";
         }	    
     }
-    public class TaxTransDetails_Search
+    public partial class TaxTransDetails_Search
     {
 				    	    
+        #if REPEAT // built in TaxTransDetails.cs
         string _SysDataSP = "[splDatasetTaxTransDetailss]";
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -176,7 +190,9 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "IsPayerLiable")]
         public bool? IsPayerLiable_2 { get; set; }
+        #if REPEAT // built in TaxTransDetails.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -11,7 +11,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models {
 	[Table("tbTaxTransPayeeNuban", Schema="dbo")]
-	public class TaxTransPayeeNuban
+	public partial class TaxTransPayeeNuban
 	{
 		public TaxTransPayeeNuban(){
 		}
@@ -73,18 +73,23 @@ namespace ErpWeb.Services.Models {
 		[Display(Name="Sys Ref")]
         public string SysRef { get; set; }
 
+		#if REPEAT // built in TaxTransPayeeNuban.cs
 		public string _ModelName { get { return "TaxTransPayeeNuban"; } }
         public string _TableName { get { return "tbTaxTransPayeeNuban"; } }
 		public string _SelectSQL { get { return "[EntryID], [TaxTransPayeeFK], [CbnCode], [NUBAN], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [Sys_RowVersion] AS SysRowVersion, [SysRef]"; } }
+		#endif
 
 		//# <ToString>
+		#if REPEAT // built in TaxTransPayeeNuban.cs
 		public override string ToString() {
             return this.ToStringUrlParameters().Replace("?","").Replace("&", ",").Replace("&EntryID=0","");
 		}
+		#endif
 		public string ToStringJson(bool withParents = true)
 		{
             return this.ToStringUrlParameters(withParents).Replace("?","").Replace("&", ",").Replace("=", ":").Replace("=True", ":True").Replace("&EntryID=0","");
 		}
+        #if REPEAT // built in TaxTransPayeeNuban.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?"
 				+ (EntryID < 1 ? "" : "&" + "EntryID" + "=" + EntryID.ToString())			
@@ -100,6 +105,7 @@ namespace ErpWeb.Services.Models {
 				+ "&" + "Sys_RowVersion" + "=" + SysRowVersion.ToString()
 				+ (String.IsNullOrEmpty(SysRef) ? "&SysRef=" : "&" + "SysRef" + "=" + SysRef);
 		}
+        #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
@@ -143,6 +149,7 @@ namespace ErpWeb.Services.Models {
         //#<custom_user_code>
 
 		private static string _SysDataSP ="[TaxTransPayeeNuban]";
+        #if REPEAT // built in TaxTransPayeeNuban.cs
         public static string SysDataSP { 
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
@@ -162,6 +169,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N'" + MyCode.Utils.valNull(search) + "', @NavOption = 'Next', @CurrentId = " + id.ToString();
 		}
+        #endif
 		//#<End>
         //#</custom_user_code>
     }

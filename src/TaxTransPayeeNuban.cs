@@ -10,11 +10,15 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// ADDITIONAL
+	#if REPEAT // built in TaxTransPayeeNuban.2.cs
 	[Table("tbTaxTransPayeeNuban", Schema = "dbo")]
+	#endif
 	public partial class TaxTransPayeeNuban
 	{
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		public TaxTransPayeeNuban() { } 		// CONSTRUCTOR
 		private static string _SysDataSP = "dbo.spxTaxTransPayeeNuban_X";
+		#endif
 
 		public string _ModelName
 		{
@@ -36,10 +40,12 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("?", "").Replace("&", ";").Replace(",", "");
 		}
 
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ";").Replace("\"", "&quot;").Replace("'", "&#39;").Replace("<", "&lt;");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents=false)
 		{
@@ -61,19 +67,26 @@ namespace ErpWeb.Services.Models
 			;
 		}
 
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(",", "");
 		}
+		#endif
 
 		// RELATIONSHIPS ============================================================================================
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		public virtual async Task<ICollection<TaxTransDeposit>> TaxTransDepositTaxTransPayeeNubanFKs(string sqlFilter="")
 		{
 			return Task.Run(()=>DTO.TaxTransDeposit_X(" WHERE TaxTransPayeeNubanFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
+		#endif
 
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		private TaxTransPayee _TaxTransPayeeTaxTransPayeeFK;
+		#endif
 
+		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		[ForeignKey("TaxTransPayeeFK"), InverseProperty("TaxTransPayeeNubanTaxTransPayeeFKs")]
 		public virtual TaxTransPayee TaxTransPayeeTaxTransPayeeFK 
 		{ 
@@ -82,6 +95,7 @@ namespace ErpWeb.Services.Models
 				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X(" WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString())[0];
 			}
 		}
+		#endif
 
 		// SYSTEM ===================================================================================================
 		public static string SysDataSP

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models {
-    public class TaxTransPayee_Search
+    public partial class TaxTransPayee_Search
     {
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]     
@@ -57,12 +57,15 @@ namespace ErpWeb.Services.Models {
 		[MaxLength(250)]
 		public string Notes_2 { get; set; }
 		
+		#if REPEAT // built in TaxTransPayee.cs
 		private string _SysDataSP = "[TaxTransPayeeNuban]";
         public string SysDataSP { 
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
+		#if REPEAT // built in TaxTransPayee.cs
 		public string Search()
 		{
             return 
@@ -78,5 +81,6 @@ namespace ErpWeb.Services.Models {
 				(Notes_1 == null ? "" : " AND [Notes] LIKE dbo.WildCard(N'" + MyCode.Utils.valNull(Notes_1, false) + "') ")+
 			"";
 		}
+		#endif
 	}
 }

@@ -4,77 +4,104 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using MyErp.Services.MyCode.AdoNet;
 using Newtonsoft.Json;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
 
 
+    #if REPEAT // built in Search.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxTransTaxType", Schema = "dbo")]
-    public class TaxTransTaxType
+    #endif
+    public partial class TaxTransTaxType
     {
 
 
+        #if REPEAT // built in Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Key]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [MaxLength(150)]
         [Required]
         [Display(Name = "Tax Type Name")]
         public string TaxTypeName { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Currency)]
         [Display(Name = "Tax Rate")]
         public decimal? TaxRate { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Required]
         [Display(Name = "Monthly Invoiced?")]
         public bool IsMonthlyInvoiced { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Required]
         [Display(Name = "Annualy Invoiced?")]
         public bool IsAnnualyInvoiced { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Required]
         [Display(Name = "Transaction Based?")]
         public bool IsTransactionBased { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Created By")]
         public int? CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Display(Name = "Created On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Display(Name = "Updated On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Required]
         [Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         [Display(Name = "Sys Row Version")]
         [HiddenInput]
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in Search.cs
         public string _ModelName { get { return "TaxTransTaxType"; } }
         public string _TableName { get { return "tbTaxTransTaxType"; } }
         public string _SelectSQL { get { return "exec dbo.tbTaxTransTaxType_Select @SysDataSP,@UserEntryID,@SessionID,@WhoGotAccess"; } }
+        #endif
 
+        #if REPEAT // built in Search.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("/", "").Replace("=", "").Replace("&", "");
@@ -104,7 +131,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("/", "").Replace("&SessionID=", "").Replace("=", "");
         }
+        #endif
 
+        #if REPEAT // built in Search.cs
         private static string M = "TaxTransTaxType_Select"; public static string SysDataSP { private get { return M; } set { M = value; } }
         public virtual async Task<ICollection<ErpWeb.Services.Models.TaxTransTaxDetails>> TaxTransTaxDetailsTaxTransTaxTypeFKs(string sqlFilter = "")
         {
@@ -158,5 +187,6 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -6,74 +6,100 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxTransTaxType_Search
+    public partial class TaxTransTaxType_Search
     {
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "TaxTypeName")]
         [MaxLength(150)]
         public string TaxTypeName_1 { get; set; }
+        #endif
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "TaxRate")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         public decimal? TaxRate_1 { get; set; }
+        #endif
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsMonthlyInvoiced")]
         public bool? IsMonthlyInvoiced_1 { get; set; }
+        #endif
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsAnnualyInvoiced")]
         public bool? IsAnnualyInvoiced_1 { get; set; }
+        #endif
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsTransactionBased")]
         public bool? IsTransactionBased_1 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "TaxTypeName")]
         [MaxLength(150)]
         public string TaxTypeName_2 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "TaxRate")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "TaxRate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? TaxRate_2 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsMonthlyInvoiced")]
         public bool? IsMonthlyInvoiced_2 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsAnnualyInvoiced")]
         public bool? IsAnnualyInvoiced_2 { get; set; }
+        #endif
 
 
         
+        #if REPEAT // built in Search.cs
         [Display(Name = "IsTransactionBased")]
         public bool? IsTransactionBased_2 { get; set; }
+        #endif
 
         string sysDataSP = "Sys.spSys_FormList_TaxTransTaxType";
+        #if REPEAT // built in Search.cs
         public string SysDataSP { private get => this.sysDataSP; set => this.sysDataSP = IsProcedureName(value) ? value : throw new ArgumentException("Invalid stored procedure name.", nameof(value)); }
+        #endif
 
         private static bool IsProcedureName(string name)
         {
@@ -81,6 +107,7 @@ namespace ErpWeb.Services.Models
                 && Regex.IsMatch(name, @"^(\[[^\[\]]+\]|[A-Za-z_][A-Za-z0-9_@#$]*)(\.(\[[^\[\]]+\]|[A-Za-z_][A-Za-z0-9_@#$]*)){0,3}$");
         }
 
+        #if REPEAT // built in Search.cs
         public string Search()
         {            
             return "EXECUTE " + SysDataSP
@@ -96,6 +123,7 @@ namespace ErpWeb.Services.Models
                  + (!IsTransactionBased_1.HasValue ? "" : ",@IsTransactionBased_1=" + Utils.valNull(IsTransactionBased_1.ToString(), true))
                  ;   
         }
+        #endif
 
     }
 

@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TaxCodePayer.3.cs
     [Table("tbTaxTransType", Schema = "dbo")]
+    #endif
     public partial class TaxTransType
     {
         public TaxTransType()
@@ -21,21 +23,26 @@ namespace ErpWeb.Services.Models
 
         // ### Template Properties and Methods START ###
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public string _ModelName { get { return "TaxTransType"; } }
         public string _TableName { get { return "tbTaxTransType"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbTaxTransType "; } }
+        #endif
 
+        #if REPEAT // built in TaxCodePayer.3.cs
         public async virtual System.Threading.Tasks.Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransTypeFKs(string sqlFilter = "")
         {
 
             return await DTO.TaxTransDetails("SELECT * FROM dbo.tbTaxTransDetails WHERE TaxTransTypeFK = " + TaxTransTypePK.ToString() + " " + sqlFilter);
 
         }
+        #endif
 
 
         // ### Template Properties and Methods END ###
 
         // ### Transaction Method START ###
+        #if REPEAT // built in TaxCodePayer.3.cs
         public static string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -61,6 +68,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + " @CloudUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @ReportName = '" + "VendorViewPayment" + "', @UserFilter = '', @DocPK = '', @Search = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         // ### Transaction Method END ###
 

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxType", Schema = "dbo")]
-    public class TaxType {
+    public partial class TaxType {
 		public TaxType() {}
 		[Display(Name = "Id")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -99,6 +99,7 @@ From
 			dbo.tbTaxType";
 				}
 		}
+		#if REPEAT // built in TaxType.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("?", "&").Replace(":", "=").Replace("/", "");
 		}
@@ -125,6 +126,7 @@ From
 			"IsPaidToFederal:" + IsPaidToFederal.ToString() + "/" +
 			"";
 		}
+		#endif
 		public string ToStringUrl() {
 			string _Params = ToStringUrlParameters();
 			return _Params.Replace("?", "").Replace("EntryID:", "").Replace("/", "");
@@ -194,6 +196,7 @@ From
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in TaxType_Ext.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "Exec " + TaxType.SysDataSP + " 'All'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N'" + Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -209,6 +212,7 @@ From
 		public static string RowNext(int id, string search = "") {
 			return "Exec " + TaxType.SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N'" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		[ForeignKey("PaymentFrequencyFK")]
 		[InverseProperty("TaxTypePaymentFrequencyFKs")]
 		public virtual Frequency FrequencyPaymentFrequencyFK {

@@ -11,12 +11,16 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// There are no comments for TaxType in the schema.
   /// </summary>
+  #if REPEAT // built in TaxType.2.cs
   [Table("tbTaxType", Schema="dbo")]
+  #endif
   public partial class TaxType
   {
+    #if REPEAT // built in TaxType.2.cs
     public string _ModelName => "TaxType";
     public string _TableName => "tbTaxType";
     public string _SelectSQL => "select * from [dbo].[vTaxTypes]";
+    #endif
 #region Initialization
 
     public override string ToString()
@@ -65,10 +69,12 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// All parameters in URL format that are required for HTTP GET and POST calls.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public string ToStringUrl()
     {
       return this.ToStringUrlParameters(withParents:false).Replace("{","").Replace("'","").Replace("}","");
     }
+    #endif
 
 #endregion
 #region Methods
@@ -85,11 +91,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  AccountTax records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<AccountTax>> AccountTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<AccountTax> accounttaxs = await DTO.AccountTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return accounttaxs;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  BillItemTax via BillItemTax.TaxTypeFK.
@@ -103,11 +111,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  BillItemTax records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<BillItemTax>> BillItemTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<BillItemTax> billitemtaxs = await DTO.BillItemTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return billitemtaxs;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  CustomerTaxAuthority via CustomerTaxAuthority.TaxTypeFK.
@@ -121,11 +131,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  CustomerTaxAuthority records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<CustomerTaxAuthority>> CustomerTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<CustomerTaxAuthority> customertaxauthoritys = await DTO.CustomerTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return customertaxauthoritys;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  EmployeeTaxAuthority via EmployeeTaxAuthority.TaxTypeFK.
@@ -139,11 +151,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  EmployeeTaxAuthority records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<EmployeeTaxAuthority> employeetaxauthoritys = await DTO.EmployeeTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return employeetaxauthoritys;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  JobTax via JobTax.TaxTypeFK.
@@ -157,11 +171,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  JobTax records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<JobTax>> JobTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<JobTax> jobtaxs = await DTO.JobTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return jobtaxs;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxPaymentExpected via TaxPaymentExpected.TaxTypeFK.
@@ -175,11 +191,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentExpected records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentExpected> taxpaymentexpecteds = await DTO.TaxPaymentExpected_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymentexpecteds;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxPaymentFromAudit via TaxPaymentFromAudit.TaxTypeFK.
@@ -193,11 +211,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentFromAudit records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentFromAudit> taxpaymentfromaudits = await DTO.TaxPaymentFromAudit_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymentfromaudits;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxPaymentTrendAnnual via TaxPaymentTrendAnnual.TaxTypeFK.
@@ -211,11 +231,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentTrendAnnual records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentTrendAnnual> taxpaymenttrendannuals = await DTO.TaxPaymentTrendAnnual_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymenttrendannuals;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxPaymentTrendMonthly via TaxPaymentTrendMonthly.TaxTypeFK.
@@ -229,11 +251,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentTrendMonthly records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentTrendMonthly> taxpaymenttrendmonthlys = await DTO.TaxPaymentTrendMonthly_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymenttrendmonthlys;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxRate via TaxRate.TaxTypeFK.
@@ -247,11 +271,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxRate records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxRate>> TaxRateTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxRate> taxrates = await DTO.TaxRate_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxrates;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  TaxRemittanceAccount via TaxRemittanceAccount.TaxTypeFK.
@@ -265,11 +291,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxRemittanceAccount records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxRemittanceAccount> taxremittanceaccounts = await DTO.TaxRemittanceAccount_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxremittanceaccounts;
     }
+    #endif
 
     /// <summary>
     /// Get  Children Records  UserTaxAuthority via UserTaxAuthority.TaxTypeFK.
@@ -283,11 +311,13 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  UserTaxAuthority records that belong to this TaxType record.
     /// </returns>
+    #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<UserTaxAuthority>> UserTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<UserTaxAuthority> usertaxauthoritys = await DTO.UserTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return usertaxauthoritys;
     }
+    #endif
 
 #endregion
 
@@ -295,6 +325,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// dbo.tbTaxType (PaymentFrequencyFK) via InverseProperty TaxTypePaymentFrequencyFKs des dbo.tbFrequency (EntryID).
     /// </summary>
+    #if REPEAT // built in TaxType.2.cs
     [ForeignKey("PaymentFrequencyFK")]
     [InverseProperty("TaxTypePaymentFrequencyFKs")]
     public virtual Frequency FrequencyPaymentFrequencyFK
@@ -304,10 +335,12 @@ namespace ErpWeb.Services.Models
         return this.PaymentFrequencyFK < 1 ? null : this._FrequencyPaymentFrequencyFK ?? (this._FrequencyPaymentFrequencyFK = DTO.Frequency_X("EntryID=" + this.PaymentFrequencyFK.ToString())[0]);
       }
     }
+    #endif
 
     /// <summary>
     /// dbo.tbTaxType (AccountChartFK) via InverseProperty TaxTypeAccountChartFKs des dbo.tbGLChart (EntryID).
     /// </summary>
+    #if REPEAT // built in TaxType.2.cs
     [ForeignKey("AccountChartFK")]
     [InverseProperty("TaxTypeAccountChartFKs")]
     public virtual GLChart GLChartAccountChartFK
@@ -317,6 +350,7 @@ namespace ErpWeb.Services.Models
         return !this.AccountChartFK.HasValue ? null : this._GLChartAccountChartFK ?? (this._GLChartAccountChartFK = DTO.GLChart_X("EntryID=" + this.AccountChartFK.ToString())[0]);
       }
     }
+    #endif
 #endregion
 
 #region Private Variables
@@ -370,9 +404,13 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool _IsPaidToFederal;
 
+    #if REPEAT // built in TaxType.2.cs
     private Frequency _FrequencyPaymentFrequencyFK;
+    #endif
 
+    #if REPEAT // built in TaxType.2.cs
     private GLChart _GLChartAccountChartFK;
+    #endif
 
 #endregion
   }

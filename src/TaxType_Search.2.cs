@@ -1,10 +1,9 @@
 using System.Web;
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TaxType_Search
+    public partial class TaxType_Search
     {
         public TaxType_Search() { }
         [Display(Name = "EntryID")]

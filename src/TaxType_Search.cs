@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool? _IsPaidToFederal_2;
 
+    #if REPEAT // built in TaxType_Search.2.cs
     public string Search()
     {
       return "SET NOCOUNT ON " + SysDataSP + " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -82,5 +83,6 @@ namespace ErpWeb.Services.Models
         (!this.IsPaidToLocal_1.HasValue ? "" : ", @IsPaidToLocal_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsPaidToLocal_1.ToString(), true) ) +
         (!this.IsPaidToFederal_1.HasValue ? "" : ", @IsPaidToFederal_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsPaidToFederal_1.ToString(), true) )              ;
     }
+    #endif
   }
 }

@@ -1,5 +1,3 @@
-using Common;
-using ErpModel.Extensions;
 using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     #region [Dto Object {TelephoneExpenses}] 
     [Table("tbTelephoneExpenses", Schema = "dbo")]
-    public class TelephoneExpenses 
+    public partial class TelephoneExpenses 
     {
         public TelephoneExpenses()
         {

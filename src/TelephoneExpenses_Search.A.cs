@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TelephoneExpenses_Search
+    public partial class TelephoneExpenses_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TelephoneExpenses_Search.cs
         public string Search()
         {
             return "exec  " + SysDataSP + "_SysTelephoneExpenses_Search "
@@ -131,5 +132,6 @@ namespace ErpWeb.Services.Models
                 + ", @Notes_1  =  " + Utils.valNull(Notes_1, false)
             ;
         }
+        #endif
     }
 }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         private string _Notes_1;
         private string _Notes_2;
 
+        #if REPEAT // built in TelephoneExpenses_Search.A.cs
         public int? EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
         public int? GLTransFK_1 { get => _GLTransFK_1; set => _GLTransFK_1 = value; }
         public decimal? Amount_1 { get => _Amount_1; set => _Amount_1 = value; }
@@ -42,7 +43,9 @@ namespace ErpWeb.Services.Models
         public string SupplierRef_1 { get => _SupplierRef_1; set => _SupplierRef_1 = value; }
         public int? JobFK_1 { get => _JobFK_1; set => _JobFK_1 = value; }
         public string Notes_1 { get => _Notes_1; set => _Notes_1 = value; }
+        #endif
 
+        #if REPEAT // built in TelephoneExpenses_Search.A.cs
         public int? EntryID_2 { get => _EntryID_2; set => _EntryID_2 = value; }
         public int? GLTransFK_2 { get => _GLTransFK_2; set => _GLTransFK_2 = value; }
         public decimal? Amount_2 { get => _Amount_2; set => _Amount_2 = value; }
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
         public string SupplierRef_2 { get => _SupplierRef_2; set => _SupplierRef_2 = value; }
         public int? JobFK_2 { get => _JobFK_2; set => _JobFK_2 = value; }
         public string Notes_2 { get => _Notes_2; set => _Notes_2 = value; }
+        #endif
 
         /// <summary>
         /// The text of this field is not used by Search, which reads SysDataSP.

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Util.DataValidator;
 
 namespace ErpWeb.Services.Models
 {
 	
-	public class TellerValidation_Search
+	public partial class TellerValidation_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -108,6 +107,7 @@ namespace ErpWeb.Services.Models
 		private string m_SysDataSP = "sys_data_search_criteria";
 		
 		
+		#if REPEAT // built in TellerValidation_Search.cs
 		public string Search()
 		{
 			return "EXECUTE " + SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" 
@@ -129,5 +129,6 @@ namespace ErpWeb.Services.Models
 						+ (!AttemptCount_1.HasValue ? "" : " ,@AttemptCount>=" + Utils.valNull(AttemptCount_1.ToString(), true))
 						+ (!AttemptCount_2.HasValue ? "" : " ,@AttemptCount<=" + Utils.valNull(AttemptCount_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -8,11 +8,13 @@ namespace ErpWeb.Services.Models
     {
         private string sysDataSP = OTWB.B(180203);
 
+        #if REPEAT // built in TellerValidation_Search.2.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

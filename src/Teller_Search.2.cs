@@ -5,7 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class Teller_Search
+    public partial class Teller_Search
     {
         string sysDataSP = "SystemData_TellerSearch";
         [Display(Name = "EntryID")]
@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
         #region search methods
+        #if REPEAT // built in Teller_Search.cs
         public string Search()
         {
             string s = "EXECUTE " + SysDataSP;
@@ -81,6 +82,7 @@ namespace ErpWeb.Services.Models
             s += ((IsAdmin_1.HasValue) ? ",@IsAdmin_1=" + Utils.valNull(IsAdmin_1.ToString(), true) : "");
             return s;
         }
+        #endif
         #endregion
     }
 }

@@ -36,7 +36,9 @@ private bool? _IsAdmin_2;//less or equal to
 
 #endregion
 private string _SysDataSP = "[CE_WebApp]";
+#if REPEAT // built in Teller_Search.2.cs
 public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+#endif
 
 public string Search()
 {

@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTestimonial", Schema = "dbo")]
-    public class Testimonial
+    public partial class Testimonial
     {
         #region Model
         private int _EntryID;
@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
         #endregion Model
 
         #region ToString
+        #if REPEAT // built in Testimonial.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "?").Replace("&", ""); ;
@@ -120,6 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "?").Replace("=", ":").Replace("'", "\"");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -139,10 +141,12 @@ namespace ErpWeb.Services.Models
              + "SysRowVersion=" + _SysRowVersion.ToString()
              + "";
         }
+        #if REPEAT // built in Testimonial.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("||", "").Replace("&", "");
         }
+        #endif
         #endregion ToString
 
         #region SysData
@@ -162,26 +166,34 @@ namespace ErpWeb.Services.Models
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #if REPEAT // built in Testimonial.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nav=first,@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Testimonial.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nav=last,@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in Testimonial.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@vid=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
          
 
+        #if REPEAT // built in Testimonial.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nid=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion SysData
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Testimonial_Search
+    public partial class Testimonial_Search
     {
         #region Search
         private int? _EntryID_1;

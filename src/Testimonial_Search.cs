@@ -1,8 +1,11 @@
 namespace ErpWeb.Services.Models;
 
-public class Testimonial_Search {
+public partial class Testimonial_Search {
+    #if REPEAT // built in Testimonial_Search.2.cs
     public string SysDataSP { private get; set; } = $"dbo.[spTestimonialSearch]";
+    #endif
 
+    #if REPEAT // built in Testimonial_Search.2.cs
     public int? EntryID_1 { get; set; } = null;
     public int? EntryID_2 { get; set; } = null;
     public string FullName_1 { get; set; } = null;
@@ -19,7 +22,9 @@ public class Testimonial_Search {
     public string CommentsBody_2 { get; set; } = null;
     public string EmailAddress_2 { get; set; } = null;
     public string ipAddress_2 { get; set; } = null;
+    #endif
 
+    #if REPEAT // built in Testimonial_Search.2.cs
     public string Search() {
         var returnValue = $"exec {SysDataSP} " +
             $"@UserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', " +
@@ -35,4 +40,5 @@ public class Testimonial_Search {
             ((ipAddress_1 == null) ? "" : $", @ipAddress_1 = {MyCode.Utils.valNull(ipAddress_1, forSql: false)}");
         return returnValue;
     }
+    #endif
 }

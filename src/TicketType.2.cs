@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.Sec;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -15,7 +14,7 @@ namespace ErpWeb.Services.Models
 	#region TicketType
 
 	[Table("tbTicketType", Schema = "dbo")]
-    public class  TicketType{
+    public partial class  TicketType{
 
         public TicketType()
         {
@@ -128,6 +127,7 @@ namespace ErpWeb.Services.Models
 
         #region Relationships
 
+        #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<EventsFare>> EventsFareTicketTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -137,8 +137,10 @@ namespace ErpWeb.Services.Models
       
             return await DTO.EventsFare($"select A.* from EventsFare A where A.TicketTypeFK = {EntryID}{sqlFilter}");
         }
+        #endif
 
 
+        #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<EventsTicket>> EventsTicketTicketTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -148,8 +150,10 @@ namespace ErpWeb.Services.Models
       
             return await DTO.EventsTicket($"select A.* from EventsTicket A where A.TicketTypeFK = {EntryID}{sqlFilter}");
         }
+        #endif
 
 
+        #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<RouteFare>> RouteFareTicketTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -159,8 +163,10 @@ namespace ErpWeb.Services.Models
       
             return await DTO.RouteFare($"select A.* from RouteFare A where A.TicketTypeFK = {EntryID}{sqlFilter}");
         }
+        #endif
 
 
+        #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<TripTicket>> TripTicketTicketTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -170,6 +176,7 @@ namespace ErpWeb.Services.Models
       
             return await DTO.TripTicket($"select A.* from TripTicket A where A.TicketTypeFK = {EntryID}{sqlFilter}");
         }
+        #endif
 
 
 
@@ -218,7 +225,7 @@ namespace ErpWeb.Services.Models
 
     #region TicketType_Search
 
-    public class TicketType_Search
+    public partial class TicketType_Search
     {
         public TicketType_Search()
         {

@@ -12,7 +12,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TicketType.2.cs
     [Table("tbTicketType", Schema="dbo")]
+    #endif
     public partial class TicketType
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -35,11 +37,14 @@ namespace ErpWeb.Services.Models
         private static string SelectSQL = "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) ";
 
         #region Properties
+        #if REPEAT // built in TicketType.2.cs
         public string _ModelName { get { return "TicketType"; } }
         public string _TableName { get { return "dbo.tbTicketType"; } }
         public string _SelectSQL { get { return "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) "; } }
+        #endif
         #endregion Properties
 
+        #if REPEAT // built in TicketType.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\r", "<br/>").Replace("\n", "").Replace("\"", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\r", "<br/>").Replace("\n", "").Replace("\\", "<br/>").Replace("'", "&apos; ").Replace("\" ", "&quot "); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -56,6 +61,7 @@ namespace ErpWeb.Services.Models
                     ;
         }
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("&", "").Replace("TicketType", "").Replace("\"", ""); }
+        #endif
 
         #region DataFrames
         public virtual async Task<ICollection<EventsFare>> EventsFareTicketTypeFKs(string sqlFilter = "")
@@ -243,6 +249,7 @@ namespace ErpWeb.Services.Models
 
         #region exec_sp
 
+        #if REPEAT // built in TicketType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
         public static string RowFirst (int id, string search = "")
@@ -253,6 +260,7 @@ namespace ErpWeb.Services.Models
         { return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @PrevID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+        #endif
         #endregion exec_sp
     }
 
@@ -269,6 +277,7 @@ namespace ErpWeb.Services.Models
 
         private string SelectSQL = "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) ";
 
+        #if REPEAT // built in TicketType.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID)
@@ -276,5 +285,6 @@ namespace ErpWeb.Services.Models
             + (EntryID_2 != null ? ("@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) : "")
             + (TicketTypeName_1 != null ? ("@TicketTypeName_1'" + Utils.valNull(TicketTypeName_1, false)) : "");
         }
+        #endif
     }
 }

@@ -10,7 +10,6 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Globalization;
     using System.Diagnostics;
-    using ErpWeb.Services.Interfaces;
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services.Models;
 

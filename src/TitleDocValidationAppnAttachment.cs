@@ -9,7 +9,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TitleDocValidationAppnAttachmentModels.cs
     [Table("tbTitleDocValidationAppnAttachment", Schema = "dbo")]
+    #endif
     public partial class TitleDocValidationAppnAttachment
     {
         #region Attributes
@@ -55,6 +57,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("{", "").Replace("False", "false").Replace("True", "true").Replace("System.", "");
         }
 
+        #if REPEAT // built in TitleDocValidationAppnAttachmentModels.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string sParameters = "";
@@ -76,6 +79,7 @@ namespace ErpWeb.Services.Models
             sParameters += "}";                                                 // json object
             return sParameters;
         }
+        #endif
 
         public string ToStringUrl()                      
         {

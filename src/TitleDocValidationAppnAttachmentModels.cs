@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTitleDocValidationAppnAttachment", Schema = "dbo")]
-    public class TitleDocValidationAppnAttachment
+    public partial class TitleDocValidationAppnAttachment
     {
 
         #region --Local Properties----
@@ -81,20 +81,26 @@ namespace ErpWeb.Services.Models
         public string Base64Data { get; set; }
         #endregion
         #region --Other Properties----
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public string _ModelName { get { return "TitleDocValidationAppnAttachment"; } }
         public string _TableName { get { return "tbTitleDocValidationAppnAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM TitleDocValidationAppnAttachment"; } }
+        #endif
         #endregion
         #region --Overrides----
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public override string ToString() 
         {
             return this.ToStringUrlParameters().Replace("?EntryID=","").Replace("&TitleDocValidationAppnFK=", "").Replace("&Filename","");
         }
+        #endif
 
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public string ToStringJson(bool withParents = true) 
         {
             return this.ToStringUrlParameters(withParents).Replace("?EntryID=","").Replace("&TitleDocValidationAppnFK=", "").Replace("&Filename","").Replace("null", "''").Replace("%20"," ");
         }
+        #endif
         
         public string ToStringUrlParameters(bool withParents=false) 
         {
@@ -118,16 +124,19 @@ namespace ErpWeb.Services.Models
 			(String.IsNullOrEmpty(SysRef) ? "&SysRef=null" : "&SysRef=" + SysRef + ""),
 			"");
         }
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public string ToStringUrl() 
         {
             return this.ToStringUrlParameters(false).Replace("?EntryID=","").Replace("&TitleDocValidationAppnFK=", "").Replace("&Filename","");
         }
+        #endif
         #endregion
         #region --Navigation Properties---- 
         
         private TitleDocValidationAppn _titleDocValidationAppnTitleDocValidationAppnFK;
         private TitleDocValidationAppnAttachmentType _titleDocValidationAppnAttachmentTypeAttachmentType;
         
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         [InverseProperty("TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs")]
 		[ForeignKey("TitleDocValidationAppnFK")]
         public virtual TitleDocValidationAppn TitleDocValidationAppnTitleDocValidationAppnFK
@@ -137,7 +146,9 @@ namespace ErpWeb.Services.Models
                 return this.TitleDocValidationAppnFK < 1 ? null : _titleDocValidationAppnTitleDocValidationAppnFK ?? (this._titleDocValidationAppnTitleDocValidationAppnFK = DTO.TitleDocValidationAppn_X("SELECT * FROM dbo.TitleDocValidationAppn WHERE EntryID=" + TitleDocValidationAppnFK.ToString())[0]);
             }
         }
+        #endif
         
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         [InverseProperty("TitleDocValidationAppnAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
         public virtual TitleDocValidationAppnAttachmentType TitleDocValidationAppnAttachmentTypeAttachmentType
@@ -147,9 +158,12 @@ namespace ErpWeb.Services.Models
                 return !this.AttachmentType.HasValue ? null : _titleDocValidationAppnAttachmentTypeAttachmentType ?? (this._titleDocValidationAppnAttachmentTypeAttachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM dbo.TitleDocValidationAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
+        #endif
         #endregion
         
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string SysDataSP { private get; set; } = "sp_ListSearchPaging_dbo_TitleDocValidationAppnAttachment";
+        #endif
         
 		#region --Helper Functions for Search/Paging---
 		
@@ -160,45 +174,55 @@ namespace ErpWeb.Services.Models
         /// - pageNo, 1 by default
         /// - pageSize, 25 by default
         /// </summary>
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @PageNumber = ", pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), @", @PageSize = ", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
+        #endif
 		
 		/// <summary>
         /// Returns an EXEC statement to retrieve the first row based on search criteria.
         /// </summary>
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowFirstFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
 
 		/// <summary>
         /// Returns an EXEC statement to retrieve the last row based on search criteria.
         /// </summary>
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowLastFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
 		/// <summary>
         /// Returns an EXEC statement to retrieve the row before id based on search criteria.
         /// </summary>
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowPreviousFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
 		
 		/// <summary>
         /// Returns an EXEC statement to retrieve the row after id based on search criteria.
         /// </summary>
+        #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowNextFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        #endif
 		#endregion
     }
     
-    public class TitleDocValidationAppnAttachment_Search
+    public partial class TitleDocValidationAppnAttachment_Search
     {
         
         [Display(Name = "EntryID")]

@@ -166,11 +166,13 @@ namespace ErpWeb.Services.Models
 
         private string sysDataSP = "spSysData";
 
+        #if REPEAT // built in TitleDocValidationAppnProcessing_Search.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
         public string Search()
         {

@@ -190,13 +190,14 @@ namespace ErpWeb.Services.Models {
         }
     }
     
-        public class TitleDocValidationAppnProcessingAction_Search
+        public partial class TitleDocValidationAppnProcessingAction_Search
     {
         public TitleDocValidationAppnProcessingAction_Search() { }
 
         private string _SysDataSP = "uspSysViewData";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TitleDocValidationAppnProcessingAction_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -212,7 +213,9 @@ namespace ErpWeb.Services.Models {
         public int? DurationUnit_2 { get; set; }
         public string SortOrder_1 { get; set; }
         public bool? IsRequired_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TitleDocValidationAppnProcessingAction_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -234,5 +237,6 @@ namespace ErpWeb.Services.Models {
             + (SortOrder_1 == null ? "" : "@SortOrder_1=" + Utils.valNull(SortOrder_1, false))
             + (!IsRequired_1.HasValue ? "" : "@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        #endif
     }
 }

@@ -2,9 +2,11 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class TitleDocValidationAppnProcessingAction_Search
+	public partial class TitleDocValidationAppnProcessingAction_Search
 	{
+		#if REPEAT // built in TitleDocValidationAppnProcessingAction.cs
 		public TitleDocValidationAppnProcessingAction_Search() { }
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { set; get; }
@@ -65,8 +67,10 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "IsRequired")]
 		public bool? IsRequired_2 { set; get; }
 
+        #if REPEAT // built in TitleDocValidationAppnProcessingAction.cs
         string _SysDataSP = "FillTitleDocValidationAppnProcessingAction_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -15,10 +15,8 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
 
     using ErpWeb.Services;
-    using ErpWeb.Services.Models_Search;
     using ErpWeb.Services.Controllers;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.MyResource;
 	
 	/// <summary>
 	/// There are no comments for Models.TitleDocValidationAppnProcessingException in the schema.
@@ -338,7 +336,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for Models.TitleDocValidationAppnProcessingException_Search in the schema.
     /// </summary>
-    public  class TitleDocValidationAppnProcessingException_Search
+    public  partial class TitleDocValidationAppnProcessingException_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
@@ -359,115 +357,141 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// There are no comments for EntryID in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? EntryID_1 {
 			get { return _EntryID_1; }
 			set { if (_EntryID_1 != value) { _EntryID_1 = value; } }
 		}
+		#endif
 		
 		// EntryID
 		/// <summary>
 		/// There are no comments for EntryID in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? EntryID_2 {
 			get { return _EntryID_2; }
 			set { if (_EntryID_2 != value) { _EntryID_2 = value; } }
 		}
+		#endif
 		
 		// TitleDocValidationAppnFK
 		/// <summary>
 		/// There are no comments for TitleDocValidationAppnFK in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? TitleDocValidationAppnFK_1 {
 			get { return _TitleDocValidationAppnFK_1; }
 			set { if (_TitleDocValidationAppnFK_1 != value) { _TitleDocValidationAppnFK_1 = value; } }
 		}
+		#endif
 		
 		// TitleDocValidationAppnFK
 		/// <summary>
 		/// There are no comments for TitleDocValidationAppnFK in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? TitleDocValidationAppnFK_2 {
 			get { return _TitleDocValidationAppnFK_2; }
 			set { if (_TitleDocValidationAppnFK_2 != value) { _TitleDocValidationAppnFK_2 = value; } }
 		}
+		#endif
 		
 		// ExceptionTypeFK
 		/// <summary>
 		/// There are no comments for ExceptionTypeFK in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? ExceptionTypeFK_1 {
 			get { return _ExceptionTypeFK_1; }
 			set { if (_ExceptionTypeFK_1 != value) { _ExceptionTypeFK_1 = value; } }
 		}
+		#endif
 		
 		// ExceptionTypeFK
 		/// <summary>
 		/// There are no comments for ExceptionTypeFK in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public int? ExceptionTypeFK_2 {
 			get { return _ExceptionTypeFK_2; }
 			set { if (_ExceptionTypeFK_2 != value) { _ExceptionTypeFK_2 = value; } }
 		}
+		#endif
 		
 		// DateRaised
 		/// <summary>
 		/// There are no comments for DateRaised in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public DateTime? DateRaised_1 {
 			get { return _DateRaised_1; }
 			set { if (_DateRaised_1 != value) { _DateRaised_1 = value; } }
 		}
+		#endif
 		
 		// DateRaised
 		/// <summary>
 		/// There are no comments for DateRaised in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public DateTime? DateRaised_2 {
 			get { return _DateRaised_2; }
 			set { if (_DateRaised_2 != value) { _DateRaised_2 = value; } }
 		}
+		#endif
 		
 		// DateResolved
 		/// <summary>
 		/// There are no comments for DateResolved in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public DateTime? DateResolved_1 {
 			get { return _DateResolved_1; }
 			set { if (_DateResolved_1 != value) { _DateResolved_1 = value; } }
 		}
+		#endif
 		
 		// DateResolved
 		/// <summary>
 		/// There are no comments for DateResolved in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public DateTime? DateResolved_2 {
 			get { return _DateResolved_2; }
 			set { if (_DateResolved_2 != value) { _DateResolved_2 = value; } }
 		}
+		#endif
 		
 		// ExceptionNotes
 		/// <summary>
 		/// There are no comments for ExceptionNotes in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public string ExceptionNotes_1 {
 			get { return _ExceptionNotes_1; }
 			set { if (_ExceptionNotes_1 != value) { _ExceptionNotes_1 = value; } }
 		}
+		#endif
 		
 		// ResolutionNotes
 		/// <summary>
 		/// There are no comments for ResolutionNotes in the schema.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public string ResolutionNotes_1 {
 			get { return _ResolutionNotes_1; }
 			set { if (_ResolutionNotes_1 != value) { _ResolutionNotes_1 = value; } }
 		}
+		#endif
 
 		/// <summary>
 		/// Per instance here, unlike the static copy on the model class. It has the same default
 		/// procedure name.
 		/// </summary>
+		#if REPEAT // built in TitleDocValidationAppnProcessingException_Search.cs
 		public string SysDataSP { private get; set; } = @"ERp_TitleDocValidationAppnProcessingExceptionX";
+		#endif
 
 		/// <summary>
 		/// Starts with SP, UserID and SessID. Then only the criteria that are not null are

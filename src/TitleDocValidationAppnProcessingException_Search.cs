@@ -1,11 +1,10 @@
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TitleDocValidationAppnProcessingException_Search
+    public partial class TitleDocValidationAppnProcessingException_Search
     {
 	    #region Private Variables
 
@@ -86,7 +85,7 @@ namespace ErpWeb.Services.Models
     }
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2
     {
        get { return _EntryID2; }
@@ -94,7 +93,7 @@ namespace ErpWeb.Services.Models
     }
         [Display(Name = "TitleDocValidationAppnFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "TitleDocValidationAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "TitleDocValidationAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? TitleDocValidationAppnFK_2
     {
        get { return _TitleDocValidationAppnFK2; }
@@ -102,7 +101,7 @@ namespace ErpWeb.Services.Models
     }
         [Display(Name = "ExceptionTypeFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "ExceptionTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ExceptionTypeFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? ExceptionTypeFK_2
     {
        get { return _ExceptionTypeFK2; }
@@ -111,7 +110,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DateRaised")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateRaised_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateRaised_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateRaised_2
     {
        get { return _DateRaised2; }
@@ -120,7 +119,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "DateResolved")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "DateResolved_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateResolved_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? DateResolved_2
     {
        get { return _DateResolved2; }
@@ -154,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         #region Public Methods
 
+        #if REPEAT // built in TitleDocValidationAppnProcessingException.cs
         public string Search()
         {
 			return "exec " + SysDataSP +
@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 					(ExceptionNotes_1 == null ? "" : " ,@ExceptionNotes1 = " + Services.MyCode.Utils.valNull(ExceptionNotes_1, false)) +
 					(ResolutionNotes_1 == null ? "" : " ,@ResolutionNotes1 = " + Services.MyCode.Utils.valNull(ResolutionNotes_1, false));
 		}
+        #endif
 
 		#endregion
 

@@ -4,13 +4,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Web.Security;
 using ErpWeb.Services;
 using Newtonsoft.Json.Linq;
-using Common;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class TitleDocValidationAppnProcessing_Search
+    public partial class TitleDocValidationAppnProcessing_Search
     {
         private string _SysDataSP = OTWB.B(1089626);
         public string SysDataSP
@@ -78,6 +77,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string Notes_2 { get; set; }
 
+        #if REPEAT // built in TitleDocValidationAppnProcessing.cs
         public string Search()
         {
 			return @"EXEC " + SysDataSP + @" 
@@ -98,5 +98,6 @@ namespace ErpWeb.Services.Models
 , @DateCompleted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2)) : "")+ (Notes_1 != null ? @"
 , @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
 		}
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-       public class TitleDocValidationAppn_Search 
+       public partial class TitleDocValidationAppn_Search 
     {
 
         
@@ -140,10 +140,12 @@ _SysDataSP = value;
 	}
 
 
+	#if REPEAT // built in TitleDocValidationAppn_Search.cs
 	public string Search()
 	{
 	return "EXEC " + QuoteProcedureName(SysDataSP) + " NULL" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +(EntryID_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : "")  +(EntryID_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) : "")  +(AddressLocationFK_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(),true) : "")  +(AddressLocationFK_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2.ToString(),true) : "")  +(ApplicantFK_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ApplicantFK_1.ToString(),true) : "")  +(ApplicantFK_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ApplicantFK_2.ToString(),true) : "")  +(DateSubmitted_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSubmitted_1)) : "")  +(DateSubmitted_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSubmitted_2)) : "")  +(DateCompleted_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1)) : "")  +(DateCompleted_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2)) : "")  +(BillDetailsFK_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(),true) : "")  +(BillDetailsFK_2 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(),true) : "");
 	}
+	#endif
 
 
      }

@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
-    using ErpWeb.Services.Interfaces;
     using ErpWeb.Services.MyCode;
 	using ErpWeb.Services.Models;
 	
@@ -17,13 +16,17 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in TitleDocValidationAppn_Search.2.cs
         private string _SysDataSP = "asp_Data";
+        #endif
 
+        #if REPEAT // built in TitleDocValidationAppn_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         
 
 

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTodoChatAttachment", Schema = "dbo")]
-    public class TodoChatAttachment
+    public partial class TodoChatAttachment
     {
         public TodoChatAttachment()
         {
@@ -141,7 +141,9 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName => "TodoChatAttachment";
         public string _TableName => "tbTodoChatAttachment";
+        #if REPEAT // built in TodoChatAttachment.cs
         public string _SelectSQL => "SELECT * FROM [dbo].[tbTodoChatAttachment]";
+        #endif
 
 
 

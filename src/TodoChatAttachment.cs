@@ -3,9 +3,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in TodoChatAttachment.2.cs
 	[Table("tbTodoChatAttachment", Schema = "dbo")]
-	public class TodoChatAttachment
+	#endif
+	public partial class TodoChatAttachment
 	{
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public int EntryID { get; set; }
         public int TodoChatFK { get; set; }
         public string Filename { get; set; }
@@ -20,10 +23,13 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         public string FilePath { get; set; }
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public string _ModelName { get { return "TodoChatAttachment"; } }
         public string _TableName { get { return "dbo.tbTodoChatAttachment"; } }
+        #endif
         public string _SelectSQL
         {
             get
@@ -34,17 +40,22 @@ FROM       dbo.tbTodoChatAttachment
             }
         }
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("amp;","").Replace("secret=","").Replace("&","");
         }
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
 return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=", "")
 .Replace("&", "Ξ").Replace("=", @""":""").Replace("Ξ", @""",""");
         }
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -64,12 +75,16 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
 + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : $"SysRef={SysRef}&")
 + "";
         }
+        #endif
         
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         [ForeignKey("TodoChatFK")]
         [InverseProperty("TodoChatAttachmentTodoChatFKs")]
         public virtual TodoChat TodoChatTodoChatFK
@@ -77,7 +92,9 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
                 get { return TodoChatFK < 1 ? null : _TodoChatTodoChatFK ?? (_TodoChatTodoChatFK = DTO.TodoChat_X("WHERE    EntryID = " + TodoChatFK.ToString())[0]); }
 }
 private TodoChat _TodoChatTodoChatFK;
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         [InverseProperty("TodoChatAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual TodoChatAttachmentType TodoChatAttachmentTypeAttachmentType
@@ -86,7 +103,9 @@ private TodoChat _TodoChatTodoChatFK;
 }
 private TodoChatAttachmentType _TodoChatAttachmentTypeAttachmentType;
         private static string SysDataSP = "tb";
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment.2.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {
 return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -107,5 +126,6 @@ return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCod
         {
 return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + "@intNext=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

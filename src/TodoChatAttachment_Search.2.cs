@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {   
-    public class TodoChatAttachment_Search
+    public partial class TodoChatAttachment_Search
     {       
         #region Search Fields
 

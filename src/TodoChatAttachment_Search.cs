@@ -4,13 +4,16 @@ namespace ErpWeb.Services.Models {
     public partial class TodoChatAttachment_Search
     {
         public TodoChatAttachment_Search() {}
+        #if REPEAT // built in TodoChatAttachment_Search.2.cs
         private string _SysDataSP = "[dbo].[spTodoChatAttachment_Search]";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in TodoChatAttachment_Search.2.cs
         public string Search() {
             return $"SQL:EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'" +
                 $"{(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}" +
@@ -25,5 +28,6 @@ namespace ErpWeb.Services.Models {
                 $"{(!AttachmentType_1.HasValue ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true))}" +
                 $"{(!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))}";
         }
+        #endif
     }
 }

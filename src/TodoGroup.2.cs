@@ -5,16 +5,22 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TodoGroup_Search
+    public partial class TodoGroup_Search
     {
+        #if REPEAT // built in TodoGroup.3.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
         public string SearchPhrase { get; set; }
+        #if REPEAT // built in TodoGroup.3.cs
         public int? ChatUserFK_1 { get; set; }
         public int? ChatUserFK_2 { get; set; }
         public string GroupName_1 { get; set; }
+        #endif
         string _SysDataSP = "Services.PZ_TodoGroup_List";
+        #if REPEAT // built in TodoGroup.3.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public TodoGroup_Search() { }
         public string Search()
         {

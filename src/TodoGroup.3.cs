@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTodoGroup", Schema = "dbo")]
-    public class TodoGroup
+    public partial class TodoGroup
     {
 
         public string _ModelName { get { return "TodoGroup"; } }
@@ -51,10 +51,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("model.", "").Replace("DateTime?", "DateTime").Replace("&", "");
         }
+        #if REPEAT // built in TodoGroup.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("model.", "").Replace("DateTime?", "DateTime").Replace("=", ":").Replace("&", ",").Replace(",}", "}");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" + 
@@ -182,7 +184,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Used for search operation
     /// </summary>
-    public class TodoGroup_Search
+    public partial class TodoGroup_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -217,6 +219,7 @@ namespace ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in TodoGroup.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "    @Mode='all', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -226,5 +229,6 @@ namespace ErpWeb.Services.Models
                    (ChatUserFK_2.HasValue          ?   "      AND ChatUserFK <= "         + Utils.valNull(ChatUserFK_2.ToString(), true) : "")            +
                    (GroupName_1 == null ? "" : "      AND GroupName LIKE '%" + Utils.valNull(GroupName_1, false));
     }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTodoRecurring", Schema = "dbo")]
-    public class TodoRecurring
+    public partial class TodoRecurring
     {
         // constructor
         public TodoRecurring()
@@ -95,10 +95,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&quot;", "");
         }
 
+        #if REPEAT // built in TodoRecurring.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("<!", "<").Replace("!>", ">").Replace("!@#", "&");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -122,19 +124,23 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&quot;", "");
         }
         //Properties
+        #if REPEAT // built in TodoRecurring.cs
         [InverseProperty("TodoRecurringTodoFKs")]
         [ForeignKey("TodoFK")]
         public virtual Todo TodoTodoFK
         {
             get { return TodoFK >= 1 ? _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("EntryID=" + TodoFK.ToString())[0]) : null; }
         }
+        #endif
 
+        #if REPEAT // built in TodoRecurring.cs
         [InverseProperty("TodoRecurringFrequencyFKs")]
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK
         {
             get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("EntryID=" + FrequencyFK.ToString())[0]) : null; }
         }
+        #endif
 
         //CRUD Stored Procedures
         static string _SysDataSP = "TodoRecurring_X";

@@ -1,12 +1,11 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Common;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class TodoRecurring_Search
+    public partial class TodoRecurring_Search
     {
 
         [Display(Name = "EntryID")]
@@ -57,6 +56,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in TodoRecurring_Search.cs
         public string Search()
         {
             return "SELECT * FROM " + this.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
             + (StartDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))) + (StartDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
             + (EndDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + (EndDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)));
         }
+        #endif
 
     }
 }

@@ -6,7 +6,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class TodoRecurring_Search // Model class for: TodoRecurring
     {
+        #if REPEAT // built in TodoRecurring_Search.2.cs
         public String SysDataSP { private get; set; } = "spApi_TodoRecurring";
+        #endif
 
         public string Search()
         {

@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using ErpWeb.Data.BLL;
-using ErpWeb.Data.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class Todo_Search
+	public partial class Todo_Search
 	{
 		[Display(Name="EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -32,11 +30,11 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateCompleted_1 { get; set; } // StartDTValue
 
 		[Display(Name="EntryID")]
-		[GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=ErpWeb.Data.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_2 { get; set; } // EndValue
 		[Display(Name="ChatUserFK")]
-		[GenericCompare(CompareToPropertyName="ChatUserFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=ErpWeb.Data.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="ChatUserFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ChatUserFK_2 { get; set; } // EndValue
 		[Display(Name="TodoTask")]
@@ -44,18 +42,18 @@ namespace ErpWeb.Services.Models
 		public string TodoTask_2 { get; set; } // EndValue
 		[Display(Name="DueDate")]
 		[DataType(DataType.Date)]
-		[GenericCompare(CompareToPropertyName="DueDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=ErpWeb.Data.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="DueDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
 		public DateTime? DueDate_2 { get; set; } // EndDTValue
 		[Display(Name="DueTime")]
-		[GenericCompare(CompareToPropertyName="DueTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=ErpWeb.Data.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="DueTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? DueTime_2 { get; set; } // EndValue
 		[Display(Name="IsCancelled")]
 		public bool? IsCancelled_2 { get; set; } // EndValue
 		[Display(Name="DateCompleted")]
 		[DataType(DataType.Date)]
-		[GenericCompare(CompareToPropertyName="DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=ErpWeb.Data.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName="DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
 		public DateTime? DateCompleted_2 { get; set; } // EndDTValue
 
@@ -66,9 +64,11 @@ namespace ErpWeb.Services.Models
 		    set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in Todo_Search.cs
 		public string Search()
 		{
 			return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") + (ChatUserFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ChatUserFK_1.ToString(), true) + "") + (ChatUserFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ChatUserFK_2.ToString(), true) + "") + (TodoTask_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TodoTask_1, false) + "") + (DueDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)) + "") + (DueDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)) + "") + (DueTime_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DueTime_1.ToString(), true) + "") + (DueTime_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DueTime_2.ToString(), true) + "") + (IsCancelled_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IsCancelled_1.ToString(), true) + "") + (DateCompleted_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1)) + "") + (DateCompleted_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2)) + "");
 		}
+		#endif
 	}
 }

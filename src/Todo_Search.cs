@@ -4,7 +4,9 @@ namespace ErpWeb.Services.Models
 {
 	public partial class Todo_Search
 	{
+		#if REPEAT // built in Todo_Search.2.cs
 		public string SysDataSP { private get; set; } = "SysData";
+		#endif
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionUserName='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +

@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.Sys;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -111,64 +110,116 @@ namespace ErpWeb.Services.Models {
     // Search Class
 
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class TopUpGloResponse_Search {
+    public partial class TopUpGloResponse_Search {
         string _SysDataSP = OTWB.B(199481);
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string SysDataSP {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? TopupGloTransFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ErsReference_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ResultCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ResultDescription_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public decimal? RequestedTopupAmount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public decimal? SenderAccountBalance_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string status_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string Msisdn_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? PurchaseCount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ProductDetailsSerialKey_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public DateTime? ProductDetailsExpiryDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? TopupGloTransFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ErsReference_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ResultCode_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ResultDescription_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public decimal? RequestedTopupAmount_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public decimal? SenderAccountBalance_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string status_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string Msisdn_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public int? PurchaseCount_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string ProductDetailsSerialKey_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public DateTime? ProductDetailsExpiryDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TopUpGloResponse_Search.cs
         public string Search() {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (!TopupGloTransFK_1.HasValue ? "" : OTWB.B(199526) + Utils.valNull(TopupGloTransFK_1.ToString(), true)) + (!TopupGloTransFK_2.HasValue ? "" : OTWB.B(199573) + Utils.valNull(TopupGloTransFK_2.ToString(), true)) + (ErsReference_1 == null ? "" : OTWB.B(199620) + Utils.valNull(ErsReference_1, false)) + (ResultCode_1 == null ? "" : OTWB.B(199661) + Utils.valNull(ResultCode_1, false)) + (!RequestedTopupAmount_1.HasValue ? "" : OTWB.B(199698) + Utils.valNull(RequestedTopupAmount_1.ToString(), true)) + (!RequestedTopupAmount_2.HasValue ? "" : OTWB.B(199755) + Utils.valNull(RequestedTopupAmount_2.ToString(), true)) + (!SenderAccountBalance_1.HasValue ? "" : OTWB.B(199812) + Utils.valNull(SenderAccountBalance_1.ToString(), true)) + (!SenderAccountBalance_2.HasValue ? "" : OTWB.B(199869) + Utils.valNull(SenderAccountBalance_2.ToString(), true)) + (status_1 == null ? "" : OTWB.B(199926) + Utils.valNull(status_1, false)) + (Msisdn_1 == null ? "" : OTWB.B(199955) + Utils.valNull(Msisdn_1, false)) + (!PurchaseCount_1.HasValue ? "" : OTWB.B(191049) + Utils.valNull(PurchaseCount_1.ToString(), true)) + (!PurchaseCount_2.HasValue ? "" : OTWB.B(191092) + Utils.valNull(PurchaseCount_2.ToString(), true)) + (ProductDetailsSerialKey_1 == null ? "" : OTWB.B(199984) + Utils.valNull(ProductDetailsSerialKey_1, false)) + (!ProductDetailsExpiryDate_1.HasValue ? "" : OTWB.B(200047) + Utils.valNull(Utils.ToDateString(ProductDetailsExpiryDate_1))) + (!ProductDetailsExpiryDate_2.HasValue ? "" : OTWB.B(200112) + Utils.valNull(Utils.ToDateString(ProductDetailsExpiryDate_2)));
         }
+        #endif
     }
 }

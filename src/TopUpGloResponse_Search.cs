@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TopUpGloResponse_Search
+    public partial class TopUpGloResponse_Search
     {
 
         private int? _EntryID_1;
@@ -247,7 +247,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TopUpGloResponse.cs
         private string _SysDataSP = "sp_TopUpGloResponse_Search";
+        #endif
         public string SysDataSP
         {
             private get { return this._SysDataSP; }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class TopUpGloTransDetails_Search
+	public partial class TopUpGloTransDetails_Search
     {		
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -145,12 +145,15 @@ namespace ErpWeb.Services.Models
 		public Nullable<DateTime> ProductDetailsExpiryDate_2 { get; set; }	
 		
 		private string sysDataSP = "spTopUpGlo_TopUpGloTransDetails_Search";
+		#if REPEAT // built in TopUpGloTransDetails_Search.cs
 		public string SysDataSP { set { sysDataSP = value; } private get { return sysDataSP; } }	
+		#endif
 
         /// <summary>
         /// Full content of the search statement
         /// </summary>
         /// <returns>The SQL statement</returns>
+        #if REPEAT // built in TopUpGloTransDetails_Search.cs
         public string Search()
 		{
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) 
@@ -178,5 +181,6 @@ namespace ErpWeb.Services.Models
 				+ (ProductDetailsExpiryDate_1.HasValue ? ",@ProductDetailsExpiryDate_1=" + Utils.valNull(Utils.ToDateString(ProductDetailsExpiryDate_1)) : "")
 				+ (ProductDetailsExpiryDate_2.HasValue ? ",@ProductDetailsExpiryDate_2=" + Utils.valNull(Utils.ToDateString(ProductDetailsExpiryDate_2)) : "");
         }
+        #endif
 	}
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search parameters for TopUpGloTransDetails
     /// </summary>
-    public class TopUpGloTransDetails_Search
+    public partial class TopUpGloTransDetails_Search
     {
         private string _SysDataSP { get; set; } = "net_spSysData";
 
@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in TopUpGloTransDetails_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? TopUpGloTransFK_1 { get; set; } = null;
@@ -36,8 +37,10 @@ namespace ErpWeb.Services.Models
         public string ErsReference_2 { get; set; } = null;
         public string ResultCode_1 { get; set; } = null;
         public string ResultCode_2 { get; set; } = null;
+        #endif
         public string ResultMessage_1 { get; set; } = null;
         public string ResultMessage_2 { get; set; } = null;
+        #if REPEAT // built in TopUpGloTransDetails_Search.2.cs
         public decimal? SenderAccountBalance_1 { get; set; } = null;
         public decimal? SenderAccountBalance_2 { get; set; } = null;
         public string status_1 { get; set; } = null;
@@ -48,6 +51,7 @@ namespace ErpWeb.Services.Models
         public string ProductDetailsSerialKey_2 { get; set; } = null;
         public DateTime? ProductDetailsExpiryDate_1 { get; set; } = null;
         public DateTime? ProductDetailsExpiryDate_2 { get; set; } = null;
+        #endif
 
         public string Search()
         {

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// All the search fields for TopupGloPrincipal in the schema.
     /// </summary>
-    public class TopupGloPrincipal_Search
+    public partial class TopupGloPrincipal_Search
     {
         private string _SysDataSP = "ERPDesign";
         public string SysDataSP
@@ -179,59 +179,87 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// There are no comments for EntryID in the schema. Use the range properties to search from-to values such as EntryID = EntryID =& EntryID <= EntryID_2.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public int? EntryID_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for EntryID in the schema. Use the range properties to search from-to values such as EntryID >= EntryID =& EntryID <= EntryID_2.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public int? EntryID_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrincipalId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrincipalId_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrincipalId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrincipalId_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrincipalType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrincipalType_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrincipalType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrincipalType_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrinciplaUserId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrinciplaUserId_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for PrinciplaUserId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string PrinciplaUserId_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for AccountType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string AccountType_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for AccountType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string AccountType_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for TopupAccountId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string TopupAccountId_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for TopupAccountId in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public string TopupAccountId_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for CustomerFK in the schema. Use the range properties to search from-to values such as CustomerFK = CustomerFK =& CustomerFK <= CustomerFK_2.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public int? CustomerFK_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for CustomerFK in the schema. Use the range properties to search from-to values such as CustomerFK >= CustomerFK =& CustomerFK <= CustomerFK_2.
         /// </summary>
+        #if REPEAT // built in TopupGloPrincipal_Search.cs
         public int? CustomerFK_2 {get; set;}
+        #endif
 
         #endregion
         #region Methods

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     ///  Search fields
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class TopupGloPrincipal_Search
+    public partial class TopupGloPrincipal_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -71,13 +71,16 @@ namespace ErpWeb.Services.Models
         public int? CustomerFK_2 { get; set; }
 
         private string sysDataSP { get; set; } = "TopupGloPrincipalsSP";
+        #if REPEAT // built in TopupGloPrincipal.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
 
+        #if REPEAT // built in TopupGloPrincipal.cs
         public string Search()
         {
             return "Exec " + SysDataSP
@@ -94,5 +97,6 @@ namespace ErpWeb.Services.Models
                     +(CustomerFK_2 == null ? "" : ", @CustomerFK_2=" + CustomerFK_2.ToString().valNull(true))
                     ;
         }
+        #endif
     }
 }

@@ -12,14 +12,18 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TopupGloProduct.2.cs
     [Table("tbTopupGloProduct", Schema = "dbo")]
-    public class TopupGloProduct
+    #endif
+    public partial class TopupGloProduct
     {
         #region Attributes & Properties
+        #if REPEAT // built in TopupGloProduct.2.cs
         static string SysDataSP = "SP_SysData000";
         public string _ModelName { get { return "TopupGloProduct"; } }
         public string _TableName { get { return "tbTopupGloProduct"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.vwTopupGloProduct"; } }
+        #endif
         int _EntryID;
         [Editable(false), DebuggerBrowsable(DebuggerBrowsableState.Never), DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID
@@ -31,84 +35,131 @@ namespace ErpWeb.Services.Models
             }
         }
         string _ProductId;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250), Required]
         public string ProductId { get { return _ProductId; } set { _ProductId = value; } }
+        #endif
         string _ProductType;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250), Required]
         public string ProductType { get { return _ProductType; } set { _ProductType = value; } }
+        #endif
         int? _CreatedBy;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        #endif
         DateTime? _CreatedOn;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        #endif
         int? _UpdatedBy;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        #endif
         DateTime? _UpdatedOn;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        #endif
         bool _IsDeleted;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        #endif
         long _SysRowVersion;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(false), DebuggerBrowsable(DebuggerBrowsableState.Never), ConcurrencyCheck]
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        #endif
         int? _TopupGloRequestFK;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DisplayName("TopupGloRequest"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? TopupGloRequestFK { get { return _TopupGloRequestFK; } set { _TopupGloRequestFK = value; } }
+        #endif
         string _SysRef;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250)]
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        #endif
         decimal? _FixedAmount;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), Column(TypeName = "decimal(19,2)")]
         public decimal? FixedAmount { get { return _FixedAmount; } set { _FixedAmount = value; } }
+        #endif
         int? _ParentFK;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DisplayName("Parent"), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        #endif
         int? _NewValidity;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? NewValidity { get { return _NewValidity; } set { _NewValidity = value; } }
+        #endif
         string _NewDataPlan;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250)]
         public string NewDataPlan { get { return _NewDataPlan; } set { _NewDataPlan = value; } }
+        #endif
         int? _OldValidity;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? OldValidity { get { return _OldValidity; } set { _OldValidity = value; } }
+        #endif
         string _OldDataPlan;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250)]
         public string OldDataPlan { get { return _OldDataPlan; } set { _OldDataPlan = value; } }
+        #endif
         int? _GloPlanID;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int? GloPlanID { get { return _GloPlanID; } set { _GloPlanID = value; } }
+        #endif
         string _ServiceProvider;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250)]
         public string ServiceProvider { get { return _ServiceProvider; } set { _ServiceProvider = value; } }
+        #endif
         string _Vendor;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), StringLength(250)]
         public string Vendor { get { return _Vendor; } set { _Vendor = value; } }
+        #endif
         decimal? _UserCommissionPercent;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never), Column(TypeName = "decimal(19,2)")]
         public decimal? UserCommissionPercent { get { return _UserCommissionPercent; } set { _UserCommissionPercent = value; } }
+        #endif
         DateTime? _DateConfirmed;
+        #if REPEAT // built in TopupGloProduct.2.cs
         [Editable(true), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        #endif
         TopupGloRequest TopupGloRequestFKNavigation;
         TopupGloProduct TopupGloProductParentFKNavigation;
         #endregion Attributes & Properties
 
         #region Methods
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("=", " : ").Replace(": null", "");
         }
+        #endif
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\",\"").Replace("=", "\":\"").Replace("EntryID", "id");
         }
+        #endif
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -137,11 +188,14 @@ namespace ErpWeb.Services.Models
                 + ((DateConfirmed == null) ? "" : "&DateConfirmed=" + DateConfirmed.ToString())
                 ;
         }
+        #endif
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
+        #endif
         //--------------------------
         [InverseProperty("TopupGloProductTopupGloRequestFKs"), ForeignKey("TopupGloRequestFK")]
         public virtual TopupGloRequest TopupGloRequestTopupGloRequestFK
@@ -152,20 +206,26 @@ namespace ErpWeb.Services.Models
             }
         }
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopupGloProduct>> TopupGloProductParentFKs(string sqlFilter = "")
         {
             return DTO.TopupGloProduct_X("ParentFK=" + EntryID.ToString() + sqlFilter);
         }
+        #endif
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransProductFKs(string sqlFilter = "")
         {
             return DTO.TopupGloTrans_X("ProductFK=" + EntryID.ToString() + sqlFilter);
         }
+        #endif
         //--------------------------
+        #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopupGloProductFKs(string sqlFilter = "")
         {
             return DTO.TopUpGloTransDetails_X("TopupGloProductFK=" + EntryID.ToString() + sqlFilter);
         }
+        #endif
         //--------------------------
         [InverseProperty("TopupGloProductParentFKs"), ForeignKey("ParentFK")]
         public virtual TopupGloProduct TopupGloProductParentFK

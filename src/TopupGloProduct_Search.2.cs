@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using ErpWeb.Services.Common;
 using System.Web.Script.Serialization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -8,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class TopupGloProduct_Search
+    public partial class TopupGloProduct_Search
     {
         string _SysDataSP = ErpWeb.Services.MyCode.Utils.SysDataSP;
         [Display(Name = "EntryID")]

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTopupGloRequest", Schema = "dbo")]
-    public class TopupGloRequest
+    public partial class TopupGloRequest
     {
         private static string sysDataSP { get; set; } = "TopupGloRequestsSP";
         public static string SysDataSP
@@ -74,10 +74,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in TopupGloRequest.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "&").Replace("DisplayMode=Delete", "?").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Parameters to be used in the http get dat transfer for defaults of a row for create

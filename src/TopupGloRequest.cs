@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for TopupGloRequest in the schema.
     /// </summary>
+    #if REPEAT // built in TopupGloRequest.2.cs
     [Table("tbTopupGloRequest", Schema = "dbo")]
+    #endif
     public partial class TopupGloRequest
     {
         #region Private
@@ -36,6 +38,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters.Replace("?", "{").Replace("{, ", "{").Replace("\"", "");
         }
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public string ToStringJson(bool withParents = true)
         {
             string ToStringUrlParameters = this.ToStringUrlParameters(withParents);
@@ -57,12 +60,15 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
+        #endif
         #endregion
 
         #region Table Info:
+        #if REPEAT // built in TopupGloRequest.2.cs
         public string _ModelName { get { return "TopupGloRequest"; } }
         public string _TableName { get { return "tbTopupGloRequest"; } }
         public string _SelectSQL { get { return "select * from tbTopupGloRequest"; } }
+        #endif
         #endregion
 
         #region Shared routines:
@@ -79,32 +85,42 @@ namespace ErpWeb.Services.Models
 
         #region Methods - SP
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // can use SQLBuilder or any SQL library please make sure to respect security when writing your SQL Statements
             // you can use all kinds of filtering
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_All {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowLast(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowNext(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
         #endregion
 
         #region Overrides
@@ -115,7 +131,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// All the search fields for TopupGloRequest in the schema.
     /// </summary>
-    public class TopupGloRequest_Search
+    public partial class TopupGloRequest_Search
     {
         private string _SysDataSP = "ERPDesign";
         public string SysDataSP
@@ -131,19 +147,27 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// There are no comments for EntryID in the schema. Use the range properties to search from-to values such as EntryID = EntryID =& EntryID <= EntryID_2.
         /// </summary>
+        #if REPEAT // built in TopupGloRequest_Search.cs
         public int? EntryID_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for EntryID in the schema. Use the range properties to search from-to values such as EntryID >= EntryID =& EntryID <= EntryID_2.
         /// </summary>
+        #if REPEAT // built in TopupGloRequest_Search.cs
         public int? EntryID_2 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for RequestType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloRequest_Search.cs
         public string RequestType_1 {get; set;}
+        #endif
         /// <summary>
         /// There are no comments for RequestType in the schema.
         /// </summary>
+        #if REPEAT // built in TopupGloRequest_Search.cs
         public string RequestType_2 {get; set;}
+        #endif
 
         #endregion
         #region Methods

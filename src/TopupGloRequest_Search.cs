@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     ///  Search fields
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class TopupGloRequest_Search
+    public partial class TopupGloRequest_Search
     {
 
         [Display(Name ="EntryID")]
@@ -32,13 +32,16 @@ namespace ErpWeb.Services.Models
         public string RequestType_2 { get; set; }
 
         private string sysDataSP { get; set; } = "TopupGloRequestsSP";
+        #if REPEAT // built in TopupGloRequest.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
 
+        #if REPEAT // built in TopupGloRequest.cs
         public string Search()
         {
             return "Exec " + SysDataSP
@@ -49,5 +52,6 @@ namespace ErpWeb.Services.Models
                     +((RequestType_1 ?? null) == null ? "" : ", @RequestType_1=" + RequestType_1.valNull(false))
                     ;
         }
+        #endif
     }
 }

@@ -3,9 +3,11 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class TopupGloTrans_Search
+	public partial class TopupGloTrans_Search
 	{
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _EntryID_1 = null;
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1
@@ -14,7 +16,9 @@ namespace ErpWeb.Services.Models
 			set { _EntryID_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _EntryID_2 = null;
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(EntryID_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -24,7 +28,9 @@ namespace ErpWeb.Services.Models
 			set { _EntryID_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _SenderFK_1 = null;
+		#endif
 		[Display(Name = "SenderFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? SenderFK_1
@@ -33,7 +39,9 @@ namespace ErpWeb.Services.Models
 			set { _SenderFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _SenderFK_2 = null;
+		#endif
 		[Display(Name = "SenderFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(SenderFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -43,7 +51,9 @@ namespace ErpWeb.Services.Models
 			set { _SenderFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _TopupFK_1 = null;
+		#endif
 		[Display(Name = "TopupFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? TopupFK_1
@@ -52,7 +62,9 @@ namespace ErpWeb.Services.Models
 			set { _TopupFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _TopupFK_2 = null;
+		#endif
 		[Display(Name = "TopupFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(TopupFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -62,7 +74,9 @@ namespace ErpWeb.Services.Models
 			set { _TopupFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ProductFK_1 = null;
+		#endif
 		[Display(Name = "ProductFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ProductFK_1
@@ -71,7 +85,9 @@ namespace ErpWeb.Services.Models
 			set { _ProductFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ProductFK_2 = null;
+		#endif
 		[Display(Name = "ProductFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(ProductFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -81,7 +97,9 @@ namespace ErpWeb.Services.Models
 			set { _ProductFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		decimal? _Amount_1 = null;
+		#endif
 		[Display(Name = "Amount")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -91,7 +109,9 @@ namespace ErpWeb.Services.Models
 			set { _Amount_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		decimal? _Amount_2 = null;
+		#endif
 		[Display(Name = "Amount")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -102,7 +122,9 @@ namespace ErpWeb.Services.Models
 			set { _Amount_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _CurrencyFK_1 = null;
+		#endif
 		[Display(Name = "CurrencyFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CurrencyFK_1
@@ -111,7 +133,9 @@ namespace ErpWeb.Services.Models
 			set { _CurrencyFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _CurrencyFK_2 = null;
+		#endif
 		[Display(Name = "CurrencyFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(CurrencyFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -121,7 +145,9 @@ namespace ErpWeb.Services.Models
 			set { _CurrencyFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		DateTime? _TransDate_1 = null;
+		#endif
 		[Display(Name = "TransDate")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -131,7 +157,9 @@ namespace ErpWeb.Services.Models
 			set { _TransDate_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		DateTime? _TransDate_2 = null;
+		#endif
 		[Display(Name = "TransDate")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -142,7 +170,9 @@ namespace ErpWeb.Services.Models
 			set { _TransDate_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ChannelFK_1 = null;
+		#endif
 		[Display(Name = "ChannelFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ChannelFK_1
@@ -151,7 +181,9 @@ namespace ErpWeb.Services.Models
 			set { _ChannelFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ChannelFK_2 = null;
+		#endif
 		[Display(Name = "ChannelFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(ChannelFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -161,7 +193,9 @@ namespace ErpWeb.Services.Models
 			set { _ChannelFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _ClientComment_1 = null;
+		#endif
 		[Display(Name = "ClientComment")]
 		[MaxLength(500)]
 		public string ClientComment_1
@@ -170,7 +204,9 @@ namespace ErpWeb.Services.Models
 			set { _ClientComment_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _ClientComment_2 = null;
+		#endif
 		[Display(Name = "ClientComment")]
 		[MaxLength(500)]
 		public string ClientComment_2
@@ -179,7 +215,9 @@ namespace ErpWeb.Services.Models
 			set { _ClientComment_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ClientFK_1 = null;
+		#endif
 		[Display(Name = "ClientFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ClientFK_1
@@ -188,7 +226,9 @@ namespace ErpWeb.Services.Models
 			set { _ClientFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ClientFK_2 = null;
+		#endif
 		[Display(Name = "ClientFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(ClientFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -198,7 +238,9 @@ namespace ErpWeb.Services.Models
 			set { _ClientFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _InitiatorPrincipalId_1 = null;
+		#endif
 		[Display(Name = "InitiatorPrincipalId")]
 		[MaxLength(100)]
 		public string InitiatorPrincipalId_1
@@ -207,7 +249,9 @@ namespace ErpWeb.Services.Models
 			set { _InitiatorPrincipalId_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _InitiatorPrincipalId_2 = null;
+		#endif
 		[Display(Name = "InitiatorPrincipalId")]
 		[MaxLength(100)]
 		public string InitiatorPrincipalId_2
@@ -216,7 +260,9 @@ namespace ErpWeb.Services.Models
 			set { _InitiatorPrincipalId_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _Password_1 = null;
+		#endif
 		[Display(Name = "Password")]
 		[MaxLength(100)]
 		public string Password_1
@@ -225,7 +271,9 @@ namespace ErpWeb.Services.Models
 			set { _Password_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		string _Password_2 = null;
+		#endif
 		[Display(Name = "Password")]
 		[MaxLength(100)]
 		public string Password_2
@@ -234,7 +282,9 @@ namespace ErpWeb.Services.Models
 			set { _Password_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		bool? _PrepareOnly_1 = null;
+		#endif
 		[Display(Name = "PrepareOnly")]
 		public bool? PrepareOnly_1
 		{
@@ -242,7 +292,9 @@ namespace ErpWeb.Services.Models
 			set { _PrepareOnly_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		bool? _PrepareOnly_2 = null;
+		#endif
 		[Display(Name = "PrepareOnly")]
 		public bool? PrepareOnly_2
 		{
@@ -250,7 +302,9 @@ namespace ErpWeb.Services.Models
 			set { _PrepareOnly_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _SettingsFK_1 = null;
+		#endif
 		[Display(Name = "SettingsFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? SettingsFK_1
@@ -259,7 +313,9 @@ namespace ErpWeb.Services.Models
 			set { _SettingsFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _SettingsFK_2 = null;
+		#endif
 		[Display(Name = "SettingsFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(SettingsFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -269,7 +325,9 @@ namespace ErpWeb.Services.Models
 			set { _SettingsFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ReceiverFK_1 = null;
+		#endif
 		[Display(Name = "ReceiverFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? ReceiverFK_1
@@ -278,7 +336,9 @@ namespace ErpWeb.Services.Models
 			set { _ReceiverFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _ReceiverFK_2 = null;
+		#endif
 		[Display(Name = "ReceiverFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(ReceiverFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -288,7 +348,9 @@ namespace ErpWeb.Services.Models
 			set { _ReceiverFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _PurchaseCount_1 = null;
+		#endif
 		[Display(Name = "PurchaseCount")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? PurchaseCount_1
@@ -297,7 +359,9 @@ namespace ErpWeb.Services.Models
 			set { _PurchaseCount_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _PurchaseCount_2 = null;
+		#endif
 		[Display(Name = "PurchaseCount")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(PurchaseCount_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -307,7 +371,9 @@ namespace ErpWeb.Services.Models
 			set { _PurchaseCount_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _IcepaymentFK_1 = null;
+		#endif
 		[Display(Name = "IcepaymentFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? IcepaymentFK_1
@@ -316,7 +382,9 @@ namespace ErpWeb.Services.Models
 			set { _IcepaymentFK_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		int? _IcepaymentFK_2 = null;
+		#endif
 		[Display(Name = "IcepaymentFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[GenericCompare(CompareToPropertyName = nameof(IcepaymentFK_1), OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -326,7 +394,9 @@ namespace ErpWeb.Services.Models
 			set { _IcepaymentFK_2 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		DateTime? _DateConfirmed_1 = null;
+		#endif
 		[Display(Name = "DateConfirmed")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -336,7 +406,9 @@ namespace ErpWeb.Services.Models
 			set { _DateConfirmed_1 = value; }
 		}
 
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		DateTime? _DateConfirmed_2 = null;
+		#endif
 		[Display(Name = "DateConfirmed")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -359,6 +431,7 @@ namespace ErpWeb.Services.Models
 				_sysDataSP = value;
 			}
 		}
+		#if REPEAT // built in TopupGloTrans_Search.cs
 		public string Search()
 		{
 			string search = SysDataSP +
@@ -399,6 +472,7 @@ namespace ErpWeb.Services.Models
 
 			return search;
 		}
+		#endif
 
 	}
 }

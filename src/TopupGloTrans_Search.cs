@@ -15,11 +15,13 @@ namespace ErpWeb.Services.Models
         /// SysDataSP has a private getter, so callers can set it but only Search reads it back. It
         /// defaults to "MyERP" until a caller replaces it.
         /// </summary>
+        #if REPEAT // built in TopupGloTrans_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysdatasP; }
             set { _SysdatasP = value; }
         }
+        #endif
 
         /// <summary>
         /// Builds the filter text sent with a search request. Each filter is appended only when it

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.DTOBase;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -138,6 +137,7 @@ namespace ErpWeb.Services.Models
 	{
 		private string _SysDataSP = "zSPSysTrafficViolation";
 
+		#if REPEAT // built in TrafficViolation_Search.cs
 		public int? EntryID_1 { get; set; } = null;
 		public int? EntryID_2 { get; set; } = null;
 		public int? VehicleFK_1 { get; set; } = null;
@@ -158,7 +158,9 @@ namespace ErpWeb.Services.Models
 		public int? BillDetailsFK_2 { get; set; } = null;
 		public int? VehicleImageFK_1 { get; set; } = null;
 		public int? VehicleImageFK_2 { get; set; } = null;
+		#endif
 
+		#if REPEAT // built in TrafficViolation_Search.cs
 		public string Search() => "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 			+ (!EntryID_1.HasValue ? "" : ", @RetAttachmentCount=null" + ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
@@ -183,6 +185,7 @@ namespace ErpWeb.Services.Models
 			+ (!VehicleImageFK_2.HasValue ? "" : ", @VehicleImageFK_2=" + Utils.valNull(this.VehicleImageFK_2.ToString(), true))
 
 		;
+		#endif
 	}
 }
 #pragma warning restore IDE1006 // Naming Styles

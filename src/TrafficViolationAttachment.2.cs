@@ -4,13 +4,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbTrafficViolationAttachment", Schema = "dbo")]
-    public class TrafficViolationAttachment
+    public partial class TrafficViolationAttachment
     {
         private TrafficViolation _TrafficViolationTrafficViolationFK;
 

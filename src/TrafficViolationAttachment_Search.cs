@@ -1,11 +1,11 @@
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class TrafficViolationAttachment_Search
+    public partial class TrafficViolationAttachment_Search
     {
 
         #region Properties
@@ -90,15 +90,19 @@ namespace ErpWeb.Services.Models
         #endregion
         private string _SysDataSP = "[spGetTrafficViolationAttachment]";
 
+        #if REPEAT // built in TrafficViolationAttachment.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         #endregion
 
         #region Override
+        #if REPEAT // built in TrafficViolationAttachment.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isText: true)) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isText: true)) + (TrafficViolationFK_1 == null ? "" : ",@TrafficViolationFK_1=" + Utils.valNull(TrafficViolationFK_1.ToString(), isText: true)) + (TrafficViolationFK_2 == null ? "" : ",@TrafficViolationFK_2=" + Utils.valNull(TrafficViolationFK_2.ToString(), isText: true)) + ((Filename_1 != null) ? (",@Filename_1=" + Utils.valNull(Filename_1, isText: false)) : "") + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), isText: true)) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), isText: true)) + ((MimeType_1 != null) ? (",@MimeType_1=" + Utils.valNull(MimeType_1, isText: false)) : "") + ((Notes_1 != null) ? (",@Notes_1=" + Utils.valNull(Notes_1, isText: false)) : "") + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), isText: true)) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), isText: true));
         }
+        #endif
         #endregion
 
     }

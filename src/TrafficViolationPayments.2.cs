@@ -5,7 +5,7 @@ using System.Diagnostics;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbTrafficViolationPayments", Schema = "dbo")]
-	public class TrafficViolationPayments
+	public partial class TrafficViolationPayments
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _entryID;

@@ -9,11 +9,16 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in TrafficViolationPayments.2.cs
     [Table("tbTrafficViolationPayments", Schema = "dbo")]
-    public class TrafficViolationPayments
+    #endif
+    public partial class TrafficViolationPayments
     {
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         static string SysDataSP = "SYSDATA_TRAFFICVIOLATIONPAYMENTS";
+        #endif
         #region "Properties"
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         public int EntryID { get; set; }
         public int TrafficViolationFK { get; set; }
         public DateTime TransDate { get; set; }
@@ -30,41 +35,51 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
         public string Notes { get; set; }
 
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         [ForeignKey("TrafficViolationFK")]
         [InverseProperty("TrafficViolationPaymentsTrafficViolationFKs")]
         public virtual TrafficViolation TrafficViolationTrafficViolationFK
         {
             get { return _TrafficViolationTrafficViolationFK ??= DTO.TrafficViolation($"tbTrafficViolation_EntryID={this.TrafficViolationFK}").Result[0]; }
         }
+        #endif
         TrafficViolation _TrafficViolationTrafficViolationFK;
 
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("TrafficViolationPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
         {
             get { return _BankAccountBankAccountFK ??= DTO.BankAccount($"tbBankAccount_EntryID={this.BankAccountFK}").Result[0]; }
         }
+        #endif
         BankAccount _BankAccountBankAccountFK;
 
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("TrafficViolationPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
             get { return _CurrencyCurrencyFK ??= DTO.Currency($"tbCurrency_EntryID={this.CurrencyFK}").Result[0]; }
         }
+        #endif
         Currency _CurrencyCurrencyFK;
 
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("TrafficViolationPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
         {
             get { return _CustomerPaidBy ??= DTO.Customer($"tbCustomer_EntryID={this.PaidBy}").Result[0]; }
         }
+        #endif
         Customer _CustomerPaidBy;
         #endregion
         #region "Parameters"
+        #if REPEAT // built in TrafficViolationPayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"dbo.{SysDataSP}_SP '{{'\"Parameters\"':[{{'\"Name\"':'\"UserEntryID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.UserEntryID)}'}},{{'\"Name\"':'\"SessionID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.SessionID)}'}},{{'\"Name\"':'\"_Search\"','\"Value\"':'{Utils.valNull(search)}'}},{{'\"Name\"':'\"_PageNo\"','\"Value\"':'{pageNo}'}},{{'\"Name\"':'\"_PageSize\"','\"Value\"':'{pageSize}";
@@ -85,12 +100,14 @@ namespace ErpWeb.Services.Models
         {
             return $"dbo.{SysDataSP}_SP '{{'\"Parameters\"':[{{'\"Name\"':'\"UserEntryID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.UserEntryID)}'}},{{'\"Name\"':'\"SessionID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.SessionID)}'}},{{'\"Name\"':'\"_Search\"','\"Value\"':'{Utils.valNull(search)}'}},{{'\"Name\"':'\"_Change\"','\"Value\"':'<<<Next>>>'}},{{'\"Name\"':'\"_CurrentID\"','\"Value\"':'{id}";
         }
+        #endif
         #endregion
     }
-    public class TrafficViolationPayments_Search
+    public partial class TrafficViolationPayments_Search
     {
         string SysDataSP = "SYSDATA_TRAFFICVIOLATIONPAYMENTS";
         #region "Properties"
+        #if REPEAT // built in TrafficViolationPayments_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? TrafficViolationFK_1 { get; set; }
@@ -111,6 +128,7 @@ namespace ErpWeb.Services.Models
         public int? CurrencyFK_2 { get; set; }
         public int? PaidBy_1 { get; set; }
         public int? PaidBy_2 { get; set; }
+        #endif
         #endregion
         #region "Parameters"
         public string Search()

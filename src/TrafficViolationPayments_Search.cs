@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Utils;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class TrafficViolationPayments_Search
+    public partial class TrafficViolationPayments_Search
     {
         private string _SysDataSP = "PaymentScreenGetData";
 
@@ -91,10 +90,14 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PaidBy_2 { get; set; }
 
+        #if REPEAT // built in TrafficViolationPayments.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in TrafficViolationPayments.cs
         public string Search() {
                 return @"exec " + @SysDataSP + @" @LoggedUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'" + @",  @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + @", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + @", @TrafficViolationFK_1=" + MyCode.Utils.valNull(TrafficViolationFK_1.ToString(), true) + @", @TrafficViolationFK_2=" + MyCode.Utils.valNull(TrafficViolationFK_2.ToString(), true) + @", @TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + @", @TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + @", @ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + @", @ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + @", @BankAccountFK_1=" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + @", @BankAccountFK_2=" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + @", @Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true) + @", @Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true) + @", @PaymentRef_1=" + MyCode.Utils.valNull(PaymentRef_1, false) + @", @ReceiptRef_1=" + MyCode.Utils.valNull(ReceiptRef_1, false) + @", @CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + @", @CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + @", @PaidBy_1=" + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + @", @PaidBy_2=" + MyCode.Utils.valNull(PaidBy_2.ToString(), true) + @"";
         }
+        #endif
     }
 }

@@ -2,12 +2,11 @@ using System.ComponentModel.DataAnnotations;
 using System;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class TrafficViolation_Search
+    public partial class TrafficViolation_Search
     {
         public TrafficViolation_Search() { }
 
@@ -105,7 +104,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "VehicleImageFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? VehicleImageFK_2 { get; set; }
 
+        #if REPEAT // built in TrafficViolation.cs
         private string _SysDataSP = "[TrafficViolation_Select]";
+        #endif
 
         public string SysDataSP
         {

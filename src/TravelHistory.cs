@@ -383,16 +383,19 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class TravelHistory_Search
+    public partial class TravelHistory_Search
     {
         public TravelHistory_Search()
         {
            
         }
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public string SysDataSP { private get; set; } = "torveVanControllerEmployeSP";
+        #endif
 
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " +
@@ -424,57 +427,108 @@ namespace ErpWeb.Services.Models
                 (this.ExpatriateQuotaFK_1 == null ? "" : ";ExpatriateQuotaFK_1 " + Utils.valNull(this.ExpatriateQuotaFK_1.ToString(), true)) +
                 (this.ExpatriateQuotaFK_2 == null ? "" : ";ExpatriateQuotaFK_2 " + Utils.valNull(this.ExpatriateQuotaFK_2.ToString(), true));
         }
+        #endif
 
 
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? NoncorporateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? NoncorporateFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DepartureTownFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DepartureTownFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DestinationTownFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DestinationTownFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public DateTime? DapartureDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public DateTime? DapartureDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public DateTime? ArrivalDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public DateTime? ArrivalDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? TransporterFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? TransporterFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public string TransporterTripRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? EmployerFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? EmployerFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? TravellingPassport_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? TravellingPassport_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DepartureResidence_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DepartureResidence_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DestinationResidence_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? DestinationResidence_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? ExpatriateQuotaFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in TravelHistory_Search.cs
         public int? ExpatriateQuotaFK_2 { get; set; }
+        #endif
     }
 }

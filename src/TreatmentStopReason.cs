@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Common;
 
 namespace ErpWeb.Services.Models
 {

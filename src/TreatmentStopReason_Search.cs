@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 
 namespace  ErpWeb.Services.Models
 {

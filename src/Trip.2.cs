@@ -14,7 +14,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTrip", Schema = "dbo")]
-    public class Trip
+    public partial class Trip
     {
         [Key]
         [Display(Name = "Id")]
@@ -111,8 +111,10 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "Trip"; } }
         public string _TableName { get { return "tbTrip"; } }
+        #if REPEAT // built in Trip.cs
         public string _SelectSQL { get { return "SELECT * FROM tbTrip "
             + "WHERE _EntryID = "; } }
+        #endif
 
         public override string ToString()
         {
@@ -235,6 +237,7 @@ namespace ErpWeb.Services.Models
           + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search)
           + "', '" + pageNo.ToString(CultureInfo.InvariantCulture)
           + "', " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        #if REPEAT // built in Trip.cs
         public static string RowFirst(Int32 id, string search = "")
         { return @"exec " + SysDataSP + " 'First'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(Int32 id, string search = "")
@@ -243,6 +246,7 @@ namespace ErpWeb.Services.Models
         { return @"exec " + SysDataSP + " 'Previous'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(Int32 id, string search = "")
         { return @"exec " + SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
         private static string SearchLiteral(string search)
         {

@@ -12,50 +12,91 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in Trip.2.cs
 	[Table("tbTrip", Schema = "dbo")]
-	public class Trip
+	#endif
+	public partial class Trip
 	{
+		#if REPEAT // built in Trip.2.cs
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public int RouteFK { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public int VehicleFK { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime StartTime { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public int DriverFK { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime? EndTime { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime? EstimatedStartTime { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime? EstimatedEndTime { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public decimal? EstimatedDistance { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public decimal? ActualDistance { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public string SysRef { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public decimal? EstimatedFare { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public decimal? ActualFare { get; set; }
+		#endif
 
 		#region Inner Model Handles
 
 
+		#if REPEAT // built in Trip.2.cs
 		[ForeignKey("RouteFK")]
 		[InverseProperty("TripRouteFKs")]
 		public virtual Route RouteRouteFK
@@ -65,8 +106,10 @@ namespace ErpWeb.Services.Models
 				return RouteFK < 1 ? null : _RouteRouteFK ?? (_RouteRouteFK = DTO.Route_X($" and Row._EntryID={RouteFK}")[0]);
 			}
 		}
+		#endif
 		private Route _RouteRouteFK;
 
+		#if REPEAT // built in Trip.2.cs
 		[InverseProperty("TripVehicleFKs")]
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK
@@ -76,8 +119,10 @@ namespace ErpWeb.Services.Models
 				return VehicleFK < 1 ? null : _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X($" and Row._EntryID={VehicleFK}")[0]);
 			}
 		}
+		#endif
 		private Vehicle _VehicleVehicleFK;
 
+		#if REPEAT // built in Trip.2.cs
 		[InverseProperty("TripDriverFKs")]
 		[ForeignKey("DriverFK")]
 		public virtual DrivingLicense DrivingLicenseDriverFK
@@ -87,6 +132,7 @@ namespace ErpWeb.Services.Models
 				return DriverFK < 1 ? null : _DrivingLicenseDriverFK ?? (_DrivingLicenseDriverFK = DTO.DrivingLicense_X($" and Row._EntryID={DriverFK}")[0]);
 			}
 		}
+		#endif
 		private DrivingLicense _DrivingLicenseDriverFK;
 
 
@@ -94,8 +140,10 @@ namespace ErpWeb.Services.Models
 
 		#region Model Generation Additon 
 
+		#if REPEAT // built in Trip.2.cs
 		public string _ModelName => "Trip";
 		public string _TableName => "tbTrip";
+		#endif
 		public string _SelectSQL
 		{
 			get
@@ -127,16 +175,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in Trip.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(":null", $":\"null\"").Replace("?\u0026", $"?").Replace("\u0026\u0026", $"&");
 		}
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace(":null", $":\"null\"").Replace("?\u0026", $"?").Replace("&&", "&").Replace("&\"", $"\"").Replace("\":\"", $"\": ");
 		}
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ("?"
@@ -162,54 +215,67 @@ namespace ErpWeb.Services.Models
 				+ $""
 			);
 		}
+		#endif
 
+		#if REPEAT // built in Trip.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
+		#endif
 
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripPassengers.TripFK
 		/// </summary>
+		#if REPEAT // built in Trip.2.cs
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripPassengers_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
 			return _;
 		}
+		#endif
 
 
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripRating.TripFK
 		/// </summary>
+		#if REPEAT // built in Trip.2.cs
 		public virtual async Task<ICollection<TripRating>> TripRatingTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripRating_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
 			return _;
 		}
+		#endif
 
 
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripTicket.TripFK
 		/// </summary>
+		#if REPEAT // built in Trip.2.cs
 		public virtual async Task<ICollection<TripTicket>> TripTicketTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripTicket_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
 			return _;
 		}
+		#endif
 
 
 		#region SysDataSP_Wrapper_Methods
 
 		private static string _SysDataSP = "SysDataSP";
+		#if REPEAT // built in Trip.2.cs
 		public static string SysDataSP => _SysDataSP;
+		#endif
 
 		/// <summary>
 		/// SysDataSP Wrapper SP:- [dbo].[spf_Trips_Select] Pager!
 		/// </summary>
+		#if REPEAT // built in Trip.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 'spf_Trips_Select', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search= " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		/// <summary>
 		/// SysDataSP Wrapper SP:- [dbo].[spf_Trips_Select] Pager!
@@ -252,66 +318,116 @@ namespace ErpWeb.Services.Models
 	}
 
 	// Trip_Search
-	public class Trip_Search
+	public partial class Trip_Search
 	{
 
 		public Trip_Search()
 		{
 		}
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? RouteFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? RouteFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? VehicleFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? VehicleFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? StartTime_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? StartTime_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? DriverFK_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public int? DriverFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EndTime_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EndTime_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EstimatedStartTime_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EstimatedStartTime_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EstimatedEndTime_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public DateTime? EstimatedEndTime_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? EstimatedDistance_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? EstimatedDistance_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? ActualDistance_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? ActualDistance_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? EstimatedFare_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? EstimatedFare_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? ActualFare_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Trip_Search.cs
 		public decimal? ActualFare_2 { get; set; }
+		#endif
 
 
+		#if REPEAT // built in Trip_Search.cs
 		public string Search()
 		{
 			return "EXEC " + Trip.SysDataSP + " 'spf_Trips_Select', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (RouteFK_1.HasValue ? ", @RouteFK_1=" + Utils.valNull(RouteFK_1.ToString(), true) : "") + (RouteFK_2.HasValue ? ", @RouteFK_2=" + Utils.valNull(RouteFK_2.ToString(), true) : "") + (VehicleFK_1.HasValue ? ", @VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true) : "") + (VehicleFK_2.HasValue ? ", @VehicleFK_2=" + Utils.valNull(VehicleFK_2.ToString(), true) : "") + (StartTime_1.HasValue ? ", @StartTime_1=" + Utils.valNull(Utils.ToDateString(StartTime_1)) : "") + (StartTime_2.HasValue ? ", @StartTime_2=" + Utils.valNull(Utils.ToDateString(StartTime_2)) : "") + (DriverFK_1.HasValue ? ", @DriverFK_1=" + Utils.valNull(DriverFK_1.ToString(), true) : "") + (DriverFK_2.HasValue ? ", @DriverFK_2=" + Utils.valNull(DriverFK_2.ToString(), true) : "") + (EndTime_1.HasValue ? ", @EndTime_1=" + Utils.valNull(Utils.ToDateString(EndTime_1)) : "") + (EndTime_2.HasValue ? ", @EndTime_2=" + Utils.valNull(Utils.ToDateString(EndTime_2)) : "") + (EstimatedStartTime_1.HasValue ? ", @EstimatedStartTime_1=" + Utils.valNull(Utils.ToDateString(EstimatedStartTime_1)) : "") + (EstimatedStartTime_2.HasValue ? ", @EstimatedStartTime_2=" + Utils.valNull(Utils.ToDateString(EstimatedStartTime_2)) : "") + (EstimatedEndTime_1.HasValue ? ", @EstimatedEndTime_1=" + Utils.valNull(Utils.ToDateString(EstimatedEndTime_1)) : "") + (EstimatedEndTime_2.HasValue ? ", @EstimatedEndTime_2=" + Utils.valNull(Utils.ToDateString(EstimatedEndTime_2)) : "") + (EstimatedDistance_1.HasValue ? ", @EstimatedDistance_1=" + Utils.valNull(EstimatedDistance_1.ToString(), true) : "") + (EstimatedDistance_2.HasValue ? ", @EstimatedDistance_2=" + Utils.valNull(EstimatedDistance_2.ToString(), true) : "") + (ActualDistance_1.HasValue ? ", @ActualDistance_1=" + Utils.valNull(ActualDistance_1.ToString(), true) : "") + (ActualDistance_2.HasValue ? ", @ActualDistance_2=" + Utils.valNull(ActualDistance_2.ToString(), true) : "") + (EstimatedFare_1.HasValue ? ", @EstimatedFare_1=" + Utils.valNull(EstimatedFare_1.ToString(), true) : "") + (EstimatedFare_2.HasValue ? ", @EstimatedFare_2=" + Utils.valNull(EstimatedFare_2.ToString(), true) : "") + (ActualFare_1.HasValue ? ", @ActualFare_1=" + Utils.valNull(ActualFare_1.ToString(), true) : "") + (ActualFare_2.HasValue ? ", @ActualFare_2=" + Utils.valNull(ActualFare_2.ToString(), true) : "");
 		}
+		#endif
 
 	}
 	// End Of Class

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Every field is an optional bound: _1 is the start of a range and _2 is its end.
     /// </summary>
-    public class TripPassengers_Search
+    public partial class TripPassengers_Search
     {
         /// <summary>
         /// Keep a parameterless constructor so MVC model binding can create this type.

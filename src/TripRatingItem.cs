@@ -1,4 +1,3 @@
-using ErpWeb.Services.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

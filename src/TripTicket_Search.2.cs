@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class TripTicket_Search
+    public partial class TripTicket_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ChatLoginFK")]
         public int? ChatLoginFK_2 { get; set; }
         public string SysDataSP { private get; set; } = "App.mTripTicketsFiltered";
+        #if REPEAT // built in TripTicket_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -96,6 +97,7 @@ namespace ErpWeb.Services.Models
                     (ChatLoginFK_1 == null ? "" : ", @ChatLoginFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ChatLoginFK_1.ToString())) +
                     (ChatLoginFK_2 == null ? "" : ", @ChatLoginFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ChatLoginFK_2.ToString()));
         }
+        #endif
         private static string ToSqlStringLiteral(string value)
         {
             return "N'" + value.Replace("'", "''") + "'";

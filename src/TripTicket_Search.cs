@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 	{
 		private string _sysDataSP = "";
 		public TripTicket_Search() {}
+		#if REPEAT // built in TripTicket_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? TripFK_1 { get; set; }
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
 		public string TicketID_2 { get; set; }
 		public int? ChatLoginFK_1 { get; set; }
 		public int? ChatLoginFK_2 { get; set; }
+		#endif
 		public string _Class => "Debtors.Services/Models/TripTicket_Search["+"EntryID="+(EntryID_1 == null ? "null" : EntryID_1.ToString()) +"&TripFK="+(TripFK_1 == null ? "null" : TripFK_1.ToString()) +"&FareTypeFK="+(FareTypeFK_1 == null ? "null" : FareTypeFK_1.ToString()) +"&TicketTypeFK="+(TicketTypeFK_1 == null ? "null" : TicketTypeFK_1.ToString()) +"&TicketTenorFK="+(TicketTenorFK_1 == null ? "null" : TicketTenorFK_1.ToString()) +"&AmountPaid="+(AmountPaid_1 == null ? "null" : AmountPaid_1.ToString()) +"&TransactionFee="+(TransactionFee_1 == null ? "null" : TransactionFee_1.ToString()) +"&TicketID="+(TicketID_1 == null ? "null" : TicketID_1) +"&ChatLoginFK="+(ChatLoginFK_1 == null ? "null" : ChatLoginFK_1.ToString()) +"]";
 
 		public string Search()

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Common = ErpWeb.Services.MyCode.Common;
 using Commons = ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
 	/// Search criteria for trips. Each field has a lower bound ending in _1 and an upper bound
 	/// ending in _2, and either end of a range may be left empty.
 	/// </summary>
-	public class Trip_Search
+	public partial class Trip_Search
 	{
 		/// <summary>
 		/// The trailing space separates the procedure name from the first argument that Search

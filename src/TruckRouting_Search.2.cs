@@ -1,22 +1,18 @@
 using System;
 using Newtonsoft.Json;
-using ErpBase.Models;
 using ErpWeb.Services;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Data.Common;
 using System.Data.SqlClient;
-using static ErpWeb.Controllers.System.SecurityController;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpBase.Models.System;
-using Common;
 using Newtonsoft.Json.Linq;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace ErpWeb.Services.Models
 {
-    public class TruckRouting_Search
+    public partial class TruckRouting_Search
     {
         int? _EntryID_1, _WasteTruckFK_1, _AddressStreetFK_1;
         [Display(Name = "EntryID")]
@@ -70,6 +66,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "TruckRouting";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in TruckRouting_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP +
@@ -88,5 +85,6 @@ namespace ErpWeb.Services.Models
                 (DriverFK_1.HasValue ? " and DriverFK=" + Utils.valNull(DriverFK_1.ToString(), true) : "") +
                 (DriverFK_2.HasValue ? " and DriverFK<=" + Utils.valNull(DriverFK_2.ToString(), true) : "");
         }
+        #endif
     }
 }

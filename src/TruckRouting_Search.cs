@@ -3,59 +3,85 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TruckRouting_Search
+    public partial class TruckRouting_Search
     {
+        #if REPEAT // built in TruckRouting_Search.2.cs
         private string SysDataSP = "spTruckRouting";
+        #endif
 
         //Properties
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: WasteTruckFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? WasteTruckFK_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: WasteTruckFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? WasteTruckFK_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: AddressStreetFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? AddressStreetFK_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: AddressStreetFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? AddressStreetFK_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: ArrivalDateTime (Date/Time)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public DateTime? ArrivalDateTime_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: ArrivalDateTime (Date/Time)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public DateTime? ArrivalDateTime_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: DepartureDateTime (Date/Time)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public DateTime? DepartureDateTime_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: DepartureDateTime (Date/Time)
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public DateTime? DepartureDateTime_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: DriverFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? DriverFK_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: DriverFK
         /// </summary>
+        #if REPEAT // built in TruckRouting_Search.2.cs
         public int? DriverFK_2 { get; set; }
+        #endif
 
         #region Queries
         //SEARCH

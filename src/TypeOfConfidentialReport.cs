@@ -12,10 +12,14 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Type of confidential report: Criminal, administrational, production etc.
     /// </summary>
+    #if REPEAT // built in Security_Model.cs
     [Table(name: "tbTypeOfConfidentialReport", Schema = "dbo")]
-    public class TypeOfConfidentialReport
+    #endif
+    public partial class TypeOfConfidentialReport
     {
+        #if REPEAT // built in Security_Model.cs
         private static string SysDataSP = "spTypeOfConfidentialReport";
+        #endif
 
         //Model
         public string _ModelName
@@ -35,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
 
         //Properties
+        #if REPEAT // built in Security_Model.cs
         [Required()]
         public int EntryID { get; set; }
         [Nullable()]
@@ -51,6 +56,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         [Required()]
         public long SysRowVersion { get; set; }
+        #endif
 
         #region Serializer
         public override string ToString()
@@ -80,16 +86,19 @@ namespace ErpWeb.Services.Models
         ;
         }
 
+        #if REPEAT // built in Security_Model.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(@"&","").Replace(@"""",@"").Replace(@"""",@""); //For Urls
         }
+        #endif
         #endregion
 
         #region Serialize all children subobjects
         /// <summary>
         /// Collection of confidential reports. Fields: ConfidentialReport.EntryID, ConfidentialReport.TypeOfConfidentialReportFK
         /// </summary>
+        #if REPEAT // built in Security_Model.cs
         public virtual async Task<ICollection<ConfidentialReport>> ConfidentialReportTypeOfConfidentialReportFKs(string sqlFilter="") {
             var rows = new List<ConfidentialReport>();  //Connect to Table fields
             rows.Add(null); //Add first empty row - none is selected
@@ -98,6 +107,7 @@ namespace ErpWeb.Services.Models
             );
             return rows;
         }
+        #endif
 
         #endregion
 

@@ -2,27 +2,37 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class TypeOfConfidentialReport_Search
+    public partial class TypeOfConfidentialReport_Search
     {
+        #if REPEAT // built in Security_Model.cs
         private string SysDataSP = "spTypeOfConfidentialReport";
+        #endif
 
         //Properties
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
+        #if REPEAT // built in Security_Model.cs
         public int? EntryID_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
+        #if REPEAT // built in Security_Model.cs
         public int? EntryID_2 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: TypeOfConfidentialReportName
         /// </summary>
+        #if REPEAT // built in Security_Model.cs
         public string TypeOfConfidentialReportName_1 { get; set; }
+        #endif
         /// <summary>
         /// FILTER: TypeOfConfidentialReportName
         /// </summary>
+        #if REPEAT // built in Security_Model.cs
         public string TypeOfConfidentialReportName_2 { get; set; }
+        #endif
 
         #region Queries
         //SEARCH

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 
 

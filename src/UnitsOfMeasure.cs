@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	/// Class that represents the table
 	/// </summary>
 	[Table("tbUnitsOfMeasure", Schema="dbo")]
-	public class UnitsOfMeasure
+	public partial class UnitsOfMeasure
 	{
 		public UnitsOfMeasure()
 		{
@@ -142,10 +142,12 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("=null", "=Null").Replace("?", "").Replace("'", @"''").Replace(@"\", @"\\").Replace(@"""", @"\""");
 		}
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" + (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID.ToString() + "&") + (ParentFK == null ? "" : (withParents == false ? "ParentFK=" + ParentFK.ToString() + "&" : @"UnitsOfMeasureParentFK=" + UnitsOfMeasureParentFK.ToStringUrlParameters(withParents) + @"&")) + (string.IsNullOrEmpty(UnitsOfMeasureName) ? @"UnitsOfMeasureName=""""&" : @"UnitsOfMeasureName=" + UnitsOfMeasureName + "&") + (EquivParentQuantity == null ? @"EquivParentQuantity=null&" : @"EquivParentQuantity=" + EquivParentQuantity.ToString() + "&") + (CreatedBy == null ? @"CreatedBy=null&" : @"CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? @"CreatedOn=null&" : @"CreatedOn=" + CreatedOn.ToString() + "&") + (UpdatedBy == null ? @"UpdatedBy=null&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? @"UpdatedOn=null&" : @"UpdatedOn=" + UpdatedOn.ToString() + "&") + @"IsDeleted=" + IsDeleted.ToString() + @"&" + @"SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? @"SysRef=""""&" : @"SysRef=" + SysRef + "&") + "";
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -313,35 +315,47 @@ namespace ErpWeb.Services.Models
 			return await DTO.UnitsOfMeasure("Select * from tbUnitsOfMeasure where ParentFK = " + this.EntryID + sqlFilter + "");
 		}
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP + " @Action='ALL', @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @Action='RowFirst', @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @Action='RowLast', @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @Action='RowPrevious', @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @Action='RowNext', @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) + ", @Id = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 
 		UnitsOfMeasure _UnitsOfMeasureParentFK;
+		#if REPEAT // built in UnitsOfMeasureModel.cs
 		[ForeignKey("ParentFK"), InverseProperty("UnitsOfMeasureParentFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureParentFK
 		{ get { return ParentFK==null ? null : _UnitsOfMeasureParentFK ?? (_UnitsOfMeasureParentFK = DTO.UnitsOfMeasure_X("Select * from tbUnitsOfMeasure  Where EntryID = " + ParentFK.ToString())[0]);} }
+		#endif
 
 	}
 }

@@ -12,7 +12,9 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in UnitsOfMeasure.cs
     [Table("tbUnitsOfMeasure", Schema = "dbo")]
+    #endif
 	public partial class UnitsOfMeasure {
 
 		#region Columns One - to - One or Start of a One To Many 
@@ -45,12 +47,16 @@ namespace ErpWeb.Services.Models
 		private static string _SelectSP = "[MyPortal].[tbUnitsOfMeasure_Select]";
 
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public string _ModelName => "UnitsOfMeasure";
 		public string _TableName => "tbUnitsOfMeasure";
 		public string _SelectSQL => $@"[MyPortal].[tbUnitsOfMeasure_Select]";
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public override string ToString() => ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ": ") + "}";		
+		#endif
 		public string ToStringUrlParameters(bool withParents = false) => $"?Id={(EntryID < 1 ? "0" : EntryID.ToString() + "&")}" +
 									(ParentFK.HasValue ? 
 										(withParents ? 
@@ -68,7 +74,9 @@ namespace ErpWeb.Services.Models
 									$"&SysRowVersion=" + SysRowVersion.ToString() +
 									$"&SysRef={(string.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "'")}"
 									;
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+		#endif
 
 		#region Many - to - One
 
@@ -84,51 +92,97 @@ namespace ErpWeb.Services.Models
 
 		#region One - to - Many
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BankDeposit>> BankDepositUnitsOfMeasureFKs(string sqlFilter = "") => await BankDeposit.BankDeposit_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BankPayment>> BankPaymentUnitsOfMeasureFKs(string sqlFilter = "") => await BankPayment.BankPayment_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionUnitsOfMeasureFKs(string sqlFilter = "") => await BankTransaction.BankTransaction_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledCacItem.BilledCacItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledCustomerItem.BilledCustomerItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledMeterItem.BilledMeterItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledPropertyItem.BilledPropertyItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledStockItem>> BilledStockItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledStockItem.BilledStockItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemUnitsOfMeasureFKs(string sqlFilter = "") => await BilledVehicleItem.BilledVehicleItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionUnitsOfMeasureFKs(string sqlFilter = "") => await CreditNotesTransaction.CreditNotesTransaction_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<GLTrans>> GLTransUnitsOfMeasureFKs(string sqlFilter = "") => await GLTrans.GLTran_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesUnitsOfMeasureFKs(string sqlFilter = "") => await GoodsReceivedNotes.GoodsReceivedNotes_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsUnitsOfMeasureFKs(string sqlFilter = "") => await InvoiceDetails.InvoiceDetail_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<InvoiceItem>> InvoiceItemUnitsOfMeasureFKs(string sqlFilter = "") => await InvoiceItem.InvoiceItem_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsUnitsOfMeasureFKs(string sqlFilter = "") => await InvoiceRequestDetails.InvoiceRequestDetail_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsUnitsOfMeasureFKs(string sqlFilter = "") => await InvoiceRequestQuotesDetails.InvoiceRequestQuotesDetail_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyUnitsOfMeasureFKs(string sqlFilter = "") => await JobFuelSupply.JobFuelSupply_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<JobSupplies>> JobSuppliesUnitsOfMeasureFKs(string sqlFilter = "") => await JobSupplies.JobSupplies_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelUnitsOfMeasureFKs(string sqlFilter = "") => await JobVehicleFuel.JobVehicleFuel_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<MeetingResource>> MeetingResourceUnitsOfMeasureFKs(string sqlFilter = "") => await MeetingResource.MeetingResource_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentUnitsOfMeasureFKs(string sqlFilter = "") => await PatientTreatment.PatientTreatment_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<PriceCatalog>> PriceCatalogUnitsOfMeasureFKs(string sqlFilter = "") => await PriceCatalog.PriceCatalog_X("--filteronly starts here" + sqlFilter);
+		#endif
 
+		#if REPEAT // built in UnitsOfMeasure.cs
 		public virtual async Task<ICollection<UnitsOfMeasure>> UnitsOfMeasureParentFKs(string sqlFilter = "") => await UnitsOfMeasure.UnitsOfMeasure_X("--filteronly starts here" + sqlFilter);
+		#endif
 		#endregion One - to - Many
 		#region Static CRUD Methods
 

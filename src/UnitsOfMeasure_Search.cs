@@ -6,9 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ErpWeb.BLL.Models.Base;
-using Common;
-using DataLayer.Models;
 
 namespace ErpWeb.Services.Models
 {
@@ -16,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Each field has a _1 (from) and _2 (to) property. All are nullable, so an empty field sets no
     /// bound.
     /// </summary>
-    public class UnitsOfMeasure_Search
+    public partial class UnitsOfMeasure_Search
     {
         //----------------------------------- Properties & Foreign Key Values ---------------------------------//
 
@@ -105,6 +102,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "SaveOrGetUnitsOfMeasureSearchViewModel";
 
         //--------------------------------- Methods --------------------//
+        #if REPEAT // built in UnitsOfMeasure.Search.cs
         public string Search()
         {
             // A null filter adds no key at all, so the request names only the bounds that were
@@ -115,5 +113,6 @@ namespace ErpWeb.Services.Models
                 ",\"PaginationInfo\":{\"IsPaged\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", \"Settings\" : { }, \"PageNo\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
 + ((EntryID_1 == null) ? "" : ", \"EntryID_1\":" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "" : ", \"EntryID_2\":" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((ParentFK_1 == null) ? "" : ", \"ParentFK_1\":" + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + ((ParentFK_2 == null) ? "" : ", \"ParentFK_2\":" + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)) + ((UnitsOfMeasureName_1 == null) ? "" : ", \"UnitsOfMeasureName_1\":" + ErpWeb.Services.MyCode.Utils.valNull(UnitsOfMeasureName_1, false)) + ((EquivParentQuantity_1 == null) ? "" : ", \"EquivParentQuantity_1\":" + ErpWeb.Services.MyCode.Utils.valNull(EquivParentQuantity_1.ToString(), true)) + ((EquivParentQuantity_2 == null) ? "" : ", \"EquivParentQuantity_2\":" + ErpWeb.Services.MyCode.Utils.valNull(EquivParentQuantity_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbUserDataAttachment", Schema = "dbo")]
-    public class UserDataAttachment
+    public partial class UserDataAttachment
     {
         public UserDataAttachment()
         {
@@ -114,10 +114,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("&", "~and~").Replace("=", "~equals~").Replace("/", "");
         }
 
+        #if REPEAT // built in UserDataAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&", "~and~").Replace("=", "~equals~").Replace("\"", "~quotation~").Replace("'", "~quote~").Replace("/", "~forwardslash~");
         }
+        #endif
 
         //Create for url parameters
         public string ToStringUrlParameters (bool withParents = false)
@@ -187,10 +189,12 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="search">Search String</param>
         /// <returns></returns>
+        #if REPEAT // built in UserDataAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get First 
@@ -198,20 +202,24 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in UserDataAttachment.cs
         public static string RowFirst (int id, string search="")
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Get Last
         /// </summary>
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in UserDataAttachment.cs
         public static string RowLast(int id, string search="")
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get Previous
@@ -219,10 +227,12 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in UserDataAttachment.cs
         public static string RowPrevious (int id, string search="")
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")  + ", @Search = " + Utils.valNull(search) + ", @ToPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Get next
@@ -230,10 +240,12 @@ namespace ErpWeb.Services.Models
         /// <param name="id"></param>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in UserDataAttachment.cs
         public static string RowNext (int id, string search="")
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
     }
 }

@@ -9,15 +9,20 @@ namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// Maps to dbo.tbUserDataAttachment, while _TableName reports the name without the "tb" prefix.
 	/// </summary>
+	#if REPEAT // built in UserDataAttachment.2.cs
 	[Table("tbUserDataAttachment", Schema = "dbo")]
-	public class UserDataAttachment {
+	#endif
+	public partial class UserDataAttachment {
     
 		
+		#if REPEAT // built in UserDataAttachment.2.cs
 		public String _ModelName { get { return "UserDataAttachment"; } }
 		public String _TableName { get { return "UserDataAttachment"; } }  
 		public string _SelectSQL { get { return "SELECT * FROM tbUserDataAttachment"; } }
+		#endif
 
 		// Properties
+		#if REPEAT // built in UserDataAttachment.2.cs
 		public int EntryID { get; set; } // Primary Key
 		public int UserDataFK { get; set; }
 		public string Filename { get; set; }
@@ -32,23 +37,32 @@ namespace ErpWeb.Services.Models {
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		#endif
 		public string SysHashCheckSum { get; set; }
 
         // Link to Parents
+        #if REPEAT // built in UserDataAttachment.2.cs
         private UserData _UserDataUserDataFK;
+        #endif
         /// <summary>
         /// These backing fields cache the lazily loaded parents. They are never reset when
         /// UserDataFK or AttachmentType changes afterwards.
         /// </summary>
+        #if REPEAT // built in UserDataAttachment.2.cs
         private UserDataAttachmentType _UserDataAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in UserDataAttachment.2.cs
         private static string SysDataSP = "";
+        #endif
 
 
+	  	#if REPEAT // built in UserDataAttachment.2.cs
 	  	public override string ToString() { 
 			// Turns "&amp;" back into "&" and removes every "?". That includes any "?" inside
 			// Filename, MimeType or SysRef, not only the leading one.
 			return ToStringUrlParameters().Replace("&amp;", "&").Replace("&quot;", "\"").Replace("?", ""); }
+	  	#endif
 		public string ToStringJson(bool withParents = true) { 
 			// Parents are included by default, so calling this can trigger database reads for the
 			// owning user and attachment type. Every "=" and "&" is rewritten, including any
@@ -63,6 +77,7 @@ namespace ErpWeb.Services.Models {
         /// written. With withParents, the parent's own string, starting with its "?", is inlined in
         /// place of the key, for example "?EntryID=3&amp;amp;?EntryID=7&amp;amp;...".
         /// </summary>
+        #if REPEAT // built in UserDataAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
             string url =
                 "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&amp;")
@@ -82,17 +97,21 @@ namespace ErpWeb.Services.Models {
 				+ "";
             return url;
         }
+        #endif
 		/// <summary>
 		/// Removing "amp;" turns each "&amp;amp;" into "&amp;". It would also strip the text "amp;"
 		/// from inside a value.
 		/// </summary>
+		#if REPEAT // built in UserDataAttachment.2.cs
 		public string ToStringUrl() { 
 			return ToStringUrlParameters().Replace("?", "").Replace("amp;", "").Replace("&quot;", "");
 		}
+		#endif
 
 
         // Link to Parents
 
+        #if REPEAT // built in UserDataAttachment.2.cs
         [ForeignKey("UserDataFK")]
         [InverseProperty("UserDataAttachmentUserDataFKs")]
         public virtual UserData UserDataUserDataFK {
@@ -102,11 +121,13 @@ namespace ErpWeb.Services.Models {
                 return UserDataFK < 1 ? null : this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X("EntryID=" + UserDataFK)[0]);
             }
         }
+        #endif
 
         /// <summary>
         /// AttachmentType is nullable, so an attachment may have no type. The getter below then
         /// returns null without a lookup.
         /// </summary>
+        #if REPEAT // built in UserDataAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("UserDataAttachmentAttachmentTypes")]
         public virtual UserDataAttachmentType UserDataAttachmentTypeAttachmentType {
@@ -115,6 +136,7 @@ namespace ErpWeb.Services.Models {
                 return AttachmentType == null ? null : this._UserDataAttachmentTypeAttachmentType ?? (this._UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("EntryID=" + AttachmentType)[0]);
             }
         }
+        #endif
        
 
 

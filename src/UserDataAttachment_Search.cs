@@ -6,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class UserDataAttachment_Search
+    public partial class UserDataAttachment_Search
     {
 
         #region Properties
@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "pUserDataAttachment_Browser";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in Services.2.cs
         public string Search()
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -101,6 +102,7 @@ namespace ErpWeb.Services.Models
 
             "";
         }
+        #endif
 
     }
 }

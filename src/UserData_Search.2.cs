@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 namespace ErpWeb.Services.Models
 {
 	//Search parameter model -- Some fields are nullable
-	public class UserData_Search
+	public partial class UserData_Search
 	{
 
 		#region Properties
@@ -197,10 +197,12 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 		#endregion
 
+		#if REPEAT // built in UserData_Search.cs
 		public string Search()
 		{
 			return "" + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
 			"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 .ToString(), true) : "") + (EntryID_2.HasValue ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (Email_1 != null ? ",@Email_1=" + ErpWeb.Services.MyCode.Utils.valNull(Email_1, false) : "") + (FirstName_1 != null ? ",@FirstName_1=" + ErpWeb.Services.MyCode.Utils.valNull(FirstName_1, false) : "") + (MiddleName_1 != null ? ",@MiddleName_1=" + ErpWeb.Services.MyCode.Utils.valNull(MiddleName_1, false) : "") + (LastName_1 != null ? ",@LastName_1=" + ErpWeb.Services.MyCode.Utils.valNull(LastName_1, false) : "") + (DisplayName_1 != null ? ",@DisplayName_1=" + ErpWeb.Services.MyCode.Utils.valNull(DisplayName_1, false) : "") + (TitleFK_1 != null ? ",@TitleFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TitleFK_1.ToString(), true) : "") + (TitleFK_2 != null ? ",@TitleFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(TitleFK_2.ToString(), true) : "") + (BirthDate_1 != null ? ",@BirthDate_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BirthDate_1)) : "") + (BirthDate_2 != null ? ",@BirthDate_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BirthDate_2)) : "") + (CompanyName_1 != null ? ",@CompanyName_1=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyName_1, false) : "") + (IsAdmin_1 != null ? ",@IsAdmin_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsAdmin_1.ToString(), true) : "") + (IsActive_1 != null ? ",@IsActive_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsActive_1.ToString(), true) : "") + (IsEmailVerified_1 != null ? ",@IsEmailVerified_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsEmailVerified_1.ToString(), true) : "") + (IsSuspended_1 != null ? ",@IsSuspended_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsSuspended_1.ToString(), true) : "") + (IsAgreeWithTermsAndConditions_1 != null ? ",@IsAgreeWithTermsAndConditions_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsAgreeWithTermsAndConditions_1.ToString(), true) : "") + (IsSubscribeToNewsLetter_1 != null ? ",@IsSubscribeToNewsLetter_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsSubscribeToNewsLetter_1.ToString(), true) : "") + (EmailGuid_1 != null ? ",@EmailGuid_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailGuid_1, false) : "") + (Password_1 != null ? ",@Password_1=" + ErpWeb.Services.MyCode.Utils.valNull(Password_1, false) : "") + (ReadOnlyPassword_1 != null ? ",@ReadOnlyPassword_1=" + ErpWeb.Services.MyCode.Utils.valNull(ReadOnlyPassword_1, false) : "") + (SmsPassword_1 != null ? ",@SmsPassword_1=" + ErpWeb.Services.MyCode.Utils.valNull(SmsPassword_1, false) : "") + (ipAddress_1 != null ? ",@ipAddress_1=" + ErpWeb.Services.MyCode.Utils.valNull(ipAddress_1, false) : "") + (IsEmployee_1 != null ? ",@IsEmployee_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsEmployee_1.ToString(), true) : "") + (IsCustomer_1 != null ? ",@IsCustomer_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsCustomer_1.ToString(), true) : "") + (DeviceToken_1 != null ? ",@DeviceToken_1=" + ErpWeb.Services.MyCode.Utils.valNull(DeviceToken_1, false) : "") + "";
 		}
+		#endif
 	}
 	}

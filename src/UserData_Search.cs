@@ -9,14 +9,17 @@ namespace ErpWeb.Services.Models {
     /// Builds the query string for a user search. Each property that is null is left out, so only
     /// the criteria the caller set are sent.
     /// </summary>
-    public class UserData_Search {
+    public partial class UserData_Search {
       // Search
 
+			#if REPEAT // built in UserData_Search.2.cs
 			public int? EntryID_1 { get; set; }
+			#endif
 			/// <summary>
 			/// The _1/_2 pairs on numeric and date fields look like range bounds, but the receiving
 			/// side decides how each pair is matched.
 			/// </summary>
+			#if REPEAT // built in UserData_Search.2.cs
 			public int? EntryID_2 { get; set; }
 			public string Email_1 { get; set; }
 			public string FirstName_1 { get; set; }
@@ -62,10 +65,13 @@ namespace ErpWeb.Services.Models {
 			public bool? IsEmployee_2 { get; set; }
 			public bool? IsCustomer_2 { get; set; }
 			public string DeviceToken_2 { get; set; }
+			#endif
       /// <summary>
       /// The SP value heads every query string this class builds, before the session values.
       /// </summary>
+      #if REPEAT // built in UserData_Search.2.cs
       private string SysDataSP = "";
+      #endif
       // /Search
   
       public string Search() {

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
     
 namespace ErpWeb.Services.Models{
     [Table("tbUserDevice",Schema="dbo")]
-    public class UserDevice 
+    public partial class UserDevice 
     {
         public UserDevice()
         {
@@ -125,14 +125,17 @@ namespace ErpWeb.Services.Models{
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CustomerPhoneFK { get; set; }
 
+        #if REPEAT // built in UserDevice.cs
         public string _ModelName => @"UserDevice";
         public string _TableName => @"tbUserDevice";
         public string _SelectSQL => @"SELECT * FROM [dbo].[fnUserDevice]() ";
+        #endif
 
         #endregion
         
         #region ToString ...
         
+        #if REPEAT // built in UserDevice.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?","").Replace("&","&amp;").Replace("\"","");
@@ -174,6 +177,7 @@ namespace ErpWeb.Services.Models{
         {
             return ToStringUrlParameters(false).Replace("?","").Replace("~","").Replace("&","");
         }
+        #endif
 
         #endregion
         
@@ -254,6 +258,7 @@ namespace ErpWeb.Services.Models{
         private NfcCard _NfcCardDefaultNfcCardFK;
         private CustomerPhone _CustomerPhoneCustomerPhoneFK;
         
+        #if REPEAT // built in UserDevice.cs
         [InverseProperty("UserDeviceCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
@@ -263,7 +268,9 @@ namespace ErpWeb.Services.Models{
                 if(CustomerFK >= 1){ return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM [dbo].[fnCustomer]() WHERE EntryID = " + CustomerFK)[0]); }else{ return null; }
             }
         }
+        #endif
 
+        #if REPEAT // built in UserDevice.cs
         [InverseProperty("UserDeviceDefaultNfcCardFKs")]
         [ForeignKey("DefaultNfcCardFK")]
         public virtual NfcCard NfcCardDefaultNfcCardFK
@@ -273,7 +280,9 @@ namespace ErpWeb.Services.Models{
                 if(DefaultNfcCardFK != null){ return _NfcCardDefaultNfcCardFK ?? (_NfcCardDefaultNfcCardFK = DTO.NfcCard_X(@"SELECT * FROM [dbo].[fnNfcCard]() WHERE EntryID = " + DefaultNfcCardFK)[0]); }else{ return null; }
             }
         }
+        #endif
 
+        #if REPEAT // built in UserDevice.cs
         [InverseProperty("UserDeviceCustomerPhoneFKs")]
         [ForeignKey("CustomerPhoneFK")]
         public virtual CustomerPhone CustomerPhoneCustomerPhoneFK
@@ -283,6 +292,7 @@ namespace ErpWeb.Services.Models{
                 if(CustomerPhoneFK != null){ return _CustomerPhoneCustomerPhoneFK ?? (_CustomerPhoneCustomerPhoneFK = DTO.CustomerPhone_X(@"SELECT * FROM [dbo].[fnCustomerPhone]() WHERE EntryID = " + CustomerPhoneFK)[0]); }else{ return null; }
             }
         }
+        #endif
 
         #endregion
 
@@ -291,11 +301,14 @@ namespace ErpWeb.Services.Models{
 
         public static string SysDataSP {private get; set;} = @"spUserDevice";
 
+        #if REPEAT // built in UserDevice.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec "+ SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in UserDevice.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"exec "+ SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @First = " + id.ToString(CultureInfo.InvariantCulture);
@@ -312,6 +325,7 @@ namespace ErpWeb.Services.Models{
         {
             return @"exec "+ SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @Next = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

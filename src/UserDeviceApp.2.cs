@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -10,10 +9,12 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbUserDeviceApp", Schema = "dbo")]
-	public class UserDeviceApp
+	public partial class UserDeviceApp
 	{
 		static string _sysDataSP = "UI_Table_PR";
+		#if REPEAT // built in UserDeviceApp.cs
 		public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+		#endif
 
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 		[Display(Name = "Id")]
@@ -103,6 +104,7 @@ namespace ErpWeb.Services.Models
 		public string _ModelName { get { return "UserDeviceApp"; } }
 		public string _TableName { get { return "tbUserDeviceApp"; } }
 		public string _SelectSQL { get { return "SELECT * from _BL_UserDeviceApp_V "; } }
+		#if REPEAT // built in UserDeviceApp.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "{").Replace("&", ",").Replace("=", "");
@@ -132,22 +134,28 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("}", "").Replace("&", "");
 		}
+		#endif
 
+		#if REPEAT // built in UserDeviceApp.cs
 		[ForeignKey("UserDeviceFK")]
 		[InverseProperty("UserDeviceAppUserDeviceFKs")]
 		public virtual UserDevice UserDeviceUserDeviceFK
 		{
 			get { return UserDeviceFK < 1 ? null : _UserDeviceUserDeviceFK == null ? (_UserDeviceUserDeviceFK = DTO.UserDevice_X("EntryID=" + UserDeviceFK.ToString())[0]) : _UserDeviceUserDeviceFK; }
 		}
+		#endif
 		private UserDevice _UserDeviceUserDeviceFK;
+		#if REPEAT // built in UserDeviceApp.cs
 		[ForeignKey("MobileAppFK")]
 		[InverseProperty("UserDeviceAppMobileAppFKs")]
 		public virtual MobileApp MobileAppMobileAppFK
 		{
 			get { return MobileAppFK < 1 ? null : _MobileAppMobileAppFK == null ? (_MobileAppMobileAppFK = DTO.MobileApp_X("EntryID=" + MobileAppFK.ToString())[0]) : _MobileAppMobileAppFK; }
 		}
+		#endif
 		private MobileApp _MobileAppMobileAppFK;
 
+		#if REPEAT // built in UserDeviceApp.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','ALL'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -168,5 +176,6 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','NEXT'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

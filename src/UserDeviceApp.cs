@@ -6,15 +6,19 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in UserDeviceApp.2.cs
   [Table("tbUserDeviceApp", Schema = "dbo")]
+  #endif
   public partial class UserDeviceApp
   {
     public UserDeviceApp()
     {
     }
+    #if REPEAT // built in UserDeviceApp.2.cs
     public string _ModelName { get { return "UserDeviceApp"; } }
     public string _TableName { get { return "tbUserDeviceApp"; } }
     public string _SelectSQL { get { return "<select sql>"; } }
+    #endif
     public override string ToString()
     {
       // Braces become %7b and %7d and quotes are dropped, so the text can travel in a URL query
@@ -57,8 +61,10 @@ namespace ErpWeb.Services.Models
       return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
     }
     //navigation
+    #if REPEAT // built in UserDeviceApp.2.cs
     private UserDevice _UserDeviceUserDeviceFK;
     private MobileApp _MobileAppMobileAppFK;
+    #endif
     [InverseProperty("UserDeviceAppUserDeviceFKs")]
     [ForeignKey("UserDeviceFK")]
     public virtual UserDevice UserDeviceUserDeviceFK

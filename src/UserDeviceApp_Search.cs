@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
     /// Search form model for user-device-app rows. Each filter has a _1 start bound and a _2 end
     /// bound.
     /// </summary>
-    public class UserDeviceApp_Search
+    public partial class UserDeviceApp_Search
     {
         #region Public Properties
         /// <summary>
@@ -44,7 +44,9 @@ namespace ErpWeb.Services.Models
 		/// Outside code can set this to swap the procedure name but cannot read it. Search is the
 		/// only reader.
 		/// </summary>
+		#if REPEAT // built in UserDeviceApp.Search.cs
 		public string SysDataSP { private get; set; } = "spRal_Ent_UserDeviceApp";
+		#endif
 		#endregion
 		
 		/// <summary>
@@ -52,6 +54,7 @@ namespace ErpWeb.Services.Models
 		/// tags, then one "|Name=value" segment per filter. Unset filters are left out rather than
 		/// sent empty.
 		/// </summary>
+		#if REPEAT // built in UserDeviceApp.Search.cs
 		public string Search()
 		    {
 		        return SysDataSP + "|CALLERSESSIONID=" +
@@ -67,6 +70,7 @@ namespace ErpWeb.Services.Models
                        (InstalledAppVersion_1 != null ? "|InstalledAppVersion_1=" + MyCode.Utils.valNull(InstalledAppVersion_1, false) : "")
                    ;
         }
+		#endif
     }    
     
 }

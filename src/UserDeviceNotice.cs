@@ -1,12 +1,10 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Attributes;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
 using System.Web.Mvc;
-using ErpWeb.Services.MyCode.Models;
 using System.Globalization;
 
 //Main table in Model (UserDeviceNotice)

@@ -1,12 +1,7 @@
 #region Using Directives
 
-using ErpWeb.Services.RI;
-using ErpWeb.Services.ViewModels.Identity;
 using ErpWeb.Services.MyCode;
 
-using DataAccessSchema;
-using DataAccessSchema.Tables.Pk;
-using DataAccessSchema.Extenders;
 
 using System.Diagnostics.CodeAnalysis;
 
@@ -133,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public String SysDataSP { private get; set; } = ConfigurationManager.AppSettings["ADO.SystemDataSource"].ToString();
 
+        #if REPEAT // built in UserDeviceNotice_Search.cs
         public string Search()
         {
 
@@ -140,5 +136,6 @@ namespace ErpWeb.Services.Models
                 ;
 
         }
+        #endif
     }
 }

@@ -4,11 +4,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Web;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class UserDevice_Search
+    public partial class UserDevice_Search
     {
         public string SysDataSP
         {
@@ -557,6 +557,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
+        #if REPEAT // built in UserDevice_Search.cs
         public string Search()
         {
             string Search = "exec " + this.SysDataSP + ".UserDevice_Search " +
@@ -590,6 +591,7 @@ namespace ErpWeb.Services.Models
                             (CustomerPhoneFK_2 == null ? "" : ",@CustomerPhoneFK_2=" + Utils.valNull(CustomerPhoneFK_2.ToString(), true)) +
                             ""; return Search;
         }
+        #endif
         #endregion
     }
 }

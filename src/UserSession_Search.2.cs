@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class UserSession_Search
+    public partial class UserSession_Search
     {
         string _SysDataSP = "[UserSessionUpdate]";
         public UserSession_Search()
@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in UserSession_Search.cs
         public string Search()
         {
             string sSQL = "";
@@ -133,5 +134,6 @@ namespace ErpWeb.Services.Models
 
             return sSQL;
         }
+        #endif
     }
 }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class UserSession_Search
     {
+        #if REPEAT // built in UserSession_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string ipAddress_1 { get; set; }
         public int? UserDataFK_1 { get; set; }
@@ -25,7 +26,9 @@ namespace ErpWeb.Services.Models
         public bool? IsAdminRole_1 { get; set; }
         public bool? IsEmployeeRole_1 { get; set; }
         public int? ACLRoleFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in UserSession_Search.2.cs
         public int? EntryID_2 { get; set; }
         public string ipAddress_2 { get; set; }
         public int? UserDataFK_2 { get; set; }
@@ -40,6 +43,7 @@ namespace ErpWeb.Services.Models
         public bool? IsAdminRole_2 { get; set; }
         public bool? IsEmployeeRole_2 { get; set; }
         public int? ACLRoleFK_2 { get; set; }
+        #endif
 
         public string Search()
         {

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class UserTaxAuthority_Search
+    public partial class UserTaxAuthority_Search
     {
 
         public UserTaxAuthority_Search() { }
@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in UserTaxAuthority_Search.cs
         public string Search()
         {
             return "exec "
@@ -117,5 +118,6 @@ namespace ErpWeb.Services.Models
                 + (TaxID_1 == null ? "" : ", @TaxID_start = " + ErpWeb.Services.MyCode.Utils.valNull(TaxID_1, false))
                 ;
         }
+        #endif
     }
 }

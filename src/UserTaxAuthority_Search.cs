@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class UserTaxAuthority_Search
     {
+        #if REPEAT // built in UserTaxAuthority_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? UserDataFK_1 { get; set; }
         public int? TaxAuthorityFK_1 { get; set; }
@@ -18,7 +19,9 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_1 { get; set; }
         public DateTime? DateStopped_1 { get; set; }
         public string TaxID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in UserTaxAuthority_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? UserDataFK_2 { get; set; }
         public int? TaxAuthorityFK_2 { get; set; }
@@ -26,6 +29,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateStopped_2 { get; set; }
         public string TaxID_2 { get; set; }
+        #endif
 
         public string Search()
         {

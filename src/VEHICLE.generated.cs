@@ -72,10 +72,12 @@ namespace ErpWeb.Services.Models
         /// the continuation. The sql text is passed through unchanged, so any values in it must
         /// already be safe to embed.
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParking>> VehicleOvernightParking(string sql)
         {
             return VehicleOvernightParking(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous twin of the method above; it gets its reader from Utils.W instead of
@@ -130,10 +132,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee rows; the mapping itself runs synchronously after the await.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFee>> VehicleOvernightParkingFee(string sql)
         {
             return VehicleOvernightParkingFee(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for fee rows, through Utils.W.
@@ -187,10 +191,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the attachment-type lookup rows.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(string sql)
         {
             return VehicleOvernightParkingFeeAAttachmentType(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for the attachment-type lookup rows.
@@ -238,10 +244,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee attachments.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachment(string sql)
         {
             return VehicleOvernightParkingFeeAttachment(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for fee attachments.
@@ -294,10 +302,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee payments.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(string sql)
         {
             return VehicleOvernightParkingFeePayments(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for fee payments.
@@ -353,10 +363,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for ownership changes.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChange>> VehicleOwnershipChange(string sql)
         {
             return VehicleOwnershipChange(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for ownership changes.
@@ -412,10 +424,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for ownership-change attachments.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeAttachment>> VehicleOwnershipChangeAttachment(string sql)
         {
             return VehicleOwnershipChangeAttachment(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for ownership-change attachments.
@@ -467,10 +481,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the ownership-change attachment-type lookup.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType(string sql)
         {
             return VehicleOwnershipChangeAttachmentType(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for the ownership-change attachment-type lookup.
@@ -517,10 +533,12 @@ namespace ErpWeb.Services.Models
         /// Async loader for ownership-change fees. It passes the awaited reader to the overload
         /// that takes a SqlDataReader.
         /// </summary>
+        #if REPEAT // built in DTO.327.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeFee>> VehicleOwnershipChangeFee(string sql)
         {
             return VehicleOwnershipChangeFee(await Utils.RD(sql));
         }
+        #endif
 
         /// <summary>
         /// Synchronous loader for ownership-change fees, through Utils.W.

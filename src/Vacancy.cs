@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models {
 	{
 		public Vacancy_Search() { }
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " " 
@@ -156,39 +157,74 @@ namespace ErpWeb.Services.Models {
 			+ (ExpiryDate_1.HasValue ? ", @ExpiryDate_1 = " + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "")  
 			+ (ExpiryDate_2.HasValue ? ", @ExpiryDate_2 = " + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "");
 		} 
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int32? EntryID_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int32? EntryID_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int32? CorporateOfficer_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int32? CorporateOfficer_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public DateTime? RequiredBy_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public DateTime? RequiredBy_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int16? NumberRequired_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Int16? NumberRequired_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public string TitleOfPosition_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public string PreferredSex_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Byte? MinAge_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Byte? MinAge_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Byte? MaxAge_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Byte? MaxAge_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public Boolean? IsApprovalComplete_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public DateTime? ExpiryDate_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in Vacancy_Search.cs
 		public DateTime? ExpiryDate_2 { get; set; }
+		#endif
 	}
 }

@@ -10,17 +10,21 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVacancyAttachment", Schema = "dbo")]
-    public class VacancyAttachment
+    public partial class VacancyAttachment
     {
+        #if REPEAT // built in TEMPDOO.cs
         public VacancyAttachment() { }
         static string _SysDataSP = "ERPnet__VacancyAttachments";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP =value; } }
+        #endif
 
+        #if REPEAT // built in TEMPDOO.cs
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Key]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         public int EntryID { get; set; }
+        #endif
 
         [ForeignKey("VacancyVacancyFK")]
         [Display(Name = "Vacancy")]
@@ -38,17 +42,23 @@ namespace ErpWeb.Services.Models
         [Required]
         public string Filename { get; set; }
 
+        #if REPEAT // built in TEMPDOO.cs
         [Display(Name = "File Size")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize { get; set; }
+        #endif
 
+        #if REPEAT // built in TEMPDOO.cs
         [Display(Name = "Mime Type")]
         [MaxLength(150)]
         public string MimeType { get; set; }
+        #endif
 
+        #if REPEAT // built in TEMPDOO.cs
         [MaxLength(150)]
         [Display(Name = "Notes")]
         public string Notes { get; set; }        
+        #endif
 
         [Display(Name = "Created By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -95,7 +105,9 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #if REPEAT // built in TEMPDOO.cs
         Vacancy _VacancyVacancyFK;
+        #endif
         [ForeignKey("AttachmentType")]
         [InverseProperty("VacancyAttachmentAttachmentTypes")]
         public virtual VacancyAttachmentType VacancyAttachmentTypeAttachmentType
@@ -109,22 +121,30 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        #if REPEAT // built in TEMPDOO.cs
         VacancyAttachmentType _VacancyAttachmentTypeAttachmentType;
+        #endif
 
         public string Base64Data { get; set; }
+        #if REPEAT // built in TEMPDOO.cs
         public string _ModelName { get { return "VacancyAttachment"; } }
         public string _TableName { get { return "tbVacancyAttachment"; } }
         public string _SelectSQL { get { return "select "+ _TableName + ".Entry_ID EntryID, "+ _TableName + ".Vacancy_FK VacancyFK, "+ _TableName + ".Filename Filename, "+ _TableName + ".File_Size FileSize, "+ _TableName + ".Mime_Type MimeType, "+ _TableName + ".Notes Notes, "+ _TableName + ".Attachment_Type AttachmentType, "+ _TableName + ".Created_By CreatedBy, "+ _TableName + ".Created_On CreatedOn, "+ _TableName + ".Updated_By UpdatedBy, "+ _TableName + ".Updated_On UpdatedOn, "+ _TableName + ".Deleted Deleted, "+ _TableName + ".SysRowVersion SysRowVersion, "+ _TableName + ".Sys_Ref SysRef from "+ _TableName; } }
+        #endif
 
+        #if REPEAT // built in TEMPDOO.cs
         public override string ToString()
 		{
             return ToStringUrlParameters().Replace("?", "").Replace("&", "$").Replace("&", "");
         }
+        #endif
         // builds the parameters string
+        #if REPEAT // built in TEMPDOO.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "$").Replace("EntryID", "entryID").Replace("=", ":").Replace("VacancyFK", "vacancyFK");
         }
+        #endif
         // builds the parameters string
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -151,44 +171,58 @@ namespace ErpWeb.Services.Models
             + "";
         }
         // builds the parameters string for hyper links
+        #if REPEAT // built in TEMPDOO.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&","").Replace("=", "");
         }
+        #endif
 
 
+        #if REPEAT // built in TEMPDOO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) //getAll
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'all', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
         
+        #if REPEAT // built in TEMPDOO.cs
         public static string RowFirst(int id, string search = "") //getFirst
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'row.first', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
         
+        #if REPEAT // built in TEMPDOO.cs
         public static string RowLast(int id, string search = "") //getLast
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'row.last', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
         
+        #if REPEAT // built in TEMPDOO.cs
         public static string RowPrevious(int id, string search = "") //getPrevious
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'row.previous', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
         
+        #if REPEAT // built in TEMPDOO.cs
         public static string RowNext(int id, string search = "") //getNext
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'row.next', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
 
     }
-    public class VacancyAttachment_Search
+    public partial class VacancyAttachment_Search
 	{
+        #if REPEAT // built in TEMPDOO.cs
         public VacancyAttachment_Search() { }
         string _SysDataSP = "ERPnet__VacancyAttachments";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP =value; } }
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -220,17 +254,17 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
 
         [Display(Name = "VacancyFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "VacancyFK_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "VacancyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? VacancyFK_2 { get; set; }
 
         [Display(Name = "AttachmentType")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AttachmentType_2 { get; set; }
 
         [Display(Name = "Filename")]
@@ -239,7 +273,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "FileSize")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? FileSize_2 { get; set; }
 
         [Display(Name = "MimeType")]
@@ -250,6 +284,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Notes")]
         public string Notes_2 { get; set; }        
 
+        #if REPEAT // built in TEMPDOO.cs
         public string Search()
 		{
             return "exec dbo."+ SysDataSP+ " @sysaction = 'all', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" 
@@ -266,5 +301,6 @@ namespace ErpWeb.Services.Models
                 + (AttachmentType_2 != null ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true) + "" : "")
                 +"";
         }
+        #endif
     }
 }

@@ -6,9 +6,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Threading.Tasks;
-    using static MyCode.Enums;
     using System.Globalization;
-    using POST;
 
 
     [Table("tbVacancyAttachmentType", Schema = "dbo")]

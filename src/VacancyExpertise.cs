@@ -4,9 +4,7 @@ namespace ErpWeb.Services.Models
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using static MyCode.Enums;
     using System.Globalization;
-    using POST;
 
 
     [Table("tbVacancyExpertise", Schema = "dbo")]

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
   using System.ComponentModel.DataAnnotations;
   using System.Web;
 
-  public class VacancyProcessing_Search
+  public partial class VacancyProcessing_Search
   {
     
     private int? _EntryID_1;

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
         public VacancyProcessing_Search() { }
         #endregion
 
+        #if REPEAT // built in VacancyProcessing_Search.2.cs
         public string Search()
         {
             return $"EXEC [dbo].[{SysDataSP}_Select] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : (", @Notes_1=" + Utils.valNull(Notes_1, false)))
                 ;
         }
+        #endif
 
     }
 }

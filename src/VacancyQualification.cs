@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using System.Web.Http;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DTO;
 
 namespace ErpWeb.Services.Models
 {

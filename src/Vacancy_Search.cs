@@ -5,12 +5,11 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Converters;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Vacancy_Search
+    public partial class Vacancy_Search
     {
         #region Private Properties
 

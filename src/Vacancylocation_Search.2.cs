@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Filter model in which every field has an optional start (_1) and end (_2) value.
     /// </summary>
-    public class Vacancylocation_Search
+    public partial class Vacancylocation_Search
     {
         // Fields from Table
         [Display(Name = "EntryID")]

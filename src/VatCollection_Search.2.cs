@@ -4,13 +4,11 @@ using System;
 
 
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class VatCollection_Search
+    public partial class VatCollection_Search
     {
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -139,10 +137,12 @@ namespace ErpWeb.Services.Models
 		public  string Notes_2 { get; set; }
 
 	private string sysDataSP = A.OTWB.B(927019);
+	#if REPEAT // built in VatCollection_Search.cs
 	public string SysDataSP {
 			private get{return sysDataSP;}
 			set { sysDataSP = value; }
 		}
+	#endif
 	public string Search()
 		{
 			return 

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in VatCollection_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP +
@@ -48,5 +49,6 @@ namespace ErpWeb.Services.Models
                      (VatRemittanceFK_2.HasValue ? ",@A1196       = " + Utils.valNull(VatRemittanceFK_2.ToString(), true) : "") +
                      (Notes_1 != null ? ",@A9011       = " + Utils.valNull(Notes_1) : "");
         }
+        #endif
     }
 }

@@ -242,17 +242,20 @@ namespace ErpWeb.Services.Models	 {
     /// Filter object for the same procedure. Each field has a _1 and a _2 form, and only those that
     /// are set are sent.
     /// </summary>
-    public class VatFiling_Search
+    public partial class VatFiling_Search
     {
         /// <summary>
         /// Must name the same procedure as VatFiling.sysDataSP, since both build calls to it.
         /// </summary>
         private string sysDataSP = "spVatFiling_SysData";
 
+        #if REPEAT // built in VatFiling_Search.cs
         public VatFiling_Search()
         {
         }
+        #endif
 
+        #if REPEAT // built in VatFiling_Search.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerTaxAuthorityFK_1 { get; set; }
         public DateTime? PeriodCoveredStart_1 { get; set; }
@@ -273,6 +276,7 @@ namespace ErpWeb.Services.Models	 {
         public decimal? VatOutFromPurchases_2 { get; set; }
         public int? VatBillDetailsFK_2 { get; set; }
         public int? SalesTaxBillDetailsFK_2 { get; set; }
+        #endif
 
         public string SysDataSP
         {
@@ -282,6 +286,7 @@ namespace ErpWeb.Services.Models	 {
             }
         }
 
+        #if REPEAT // built in VatFiling_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -306,6 +311,7 @@ namespace ErpWeb.Services.Models	 {
                    + (!SalesTaxBillDetailsFK_1.HasValue ? "" : ",@SalesTaxBillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SalesTaxBillDetailsFK_1.ToString(), true))
                    + (!SalesTaxBillDetailsFK_2.HasValue ? "" : ",@SalesTaxBillDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(SalesTaxBillDetailsFK_2.ToString(), true));
         }
+        #endif
 
     }
 }

@@ -14,7 +14,7 @@ using System.Globalization;
 	/// This maps to the tbVatFilingAttachment table in the / sql server database.
 	/// </summary>
 	[Table("tbVatFilingAttachment", Schema = "dbo")]
-	public class VatFilingAttachment
+	public partial class VatFilingAttachment
 	{
 		private static string _sysDataSP = Constants.wcGetDataSP;
 
@@ -151,15 +151,21 @@ using System.Globalization;
 		/// <summary>
 		/// Model Name
 		/// </summary>
+		#if REPEAT // built in VatFilingAttachment.cs
 		public string _ModelName { get { return "VatFilingAttachment"; } }
+		#endif
 		/// <summary>
 		/// Table Name
 		/// </summary>
+		#if REPEAT // built in VatFilingAttachment.cs
 		public string _TableName { get { return "tbVatFilingAttachment"; } }
+		#endif
 		/// <summary>
 		/// This is copied from the sproc used for selection
 		/// </summary>
+		#if REPEAT // built in VatFilingAttachment.cs
 		public string _SelectSQL { get { return "SELECT VatFilingAttachment.* FROM VatFilingAttachment "; } }
+		#endif
 
 		#region toString
 
@@ -182,6 +188,7 @@ using System.Globalization;
 		///<summary>
 		/// This is used build url parameters from the current object for passing to an http get
 		///</summary>
+		#if REPEAT // built in VatFilingAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
         {
             var url = "?";
@@ -203,6 +210,7 @@ using System.Globalization;
             
             return url;
         }
+		#endif
 
 		///<summary>
 		/// This is used build url parameters from the current object for passing to an http get
@@ -302,7 +310,7 @@ using System.Globalization;
 	/// This maps to the tbVatFilingAttachment table in the / sql server database.
 	/// This class is used to define search parameters on the tbVatFilingAttachment table
 	/// </summary>
-	public class VatFilingAttachment_Search
+	public partial class VatFilingAttachment_Search
 	{
 		private string _sysDataSP = Constants.wcGetDataSP;
 

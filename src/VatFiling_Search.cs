@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// bound and the _2 property the upper bound. A null bound means that end of the range is not
     /// filtered.
     /// </summary>
-    public class VatFiling_Search
+    public partial class VatFiling_Search
     {
         public VatFiling_Search()
         {
@@ -110,7 +110,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Callers can set the procedure name but cannot read it back. Search() is the only reader.
         /// </summary>
+        #if REPEAT // built in VatFiling.cs
         public string SysDataSP { private get; set; } = "PDA_VatFiling_S";
+        #endif
         /// <summary>
         /// Builds the procedure request as one pipe-delimited string: a leading pipe, the procedure
         /// name, the user ID and the session ID, then the filter values in a fixed order. Values

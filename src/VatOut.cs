@@ -6,11 +6,8 @@ using System.Linq;
 using System.Web;
 using ErpWeb.Services.Models;
 using System.Globalization;
-using static ErpWeb.Services.Static.DB;
-using ErpWeb.Services.MyCode.ExceptionHandling;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
-using Province = ErpWeb.Services.Models.Province;
 using System.Drawing.Drawing2D;
 
 
@@ -245,8 +242,9 @@ namespace ErpWeb.Services.Models
     
     }
 
-    public class VatOut_Search
+    public partial class VatOut_Search
     {
+        #if REPEAT // built in VatOut_Search.cs
         public int? EntryID_1 { get; set; }
         public int? VatFilingFK_1 { get; set; }
         public string TransRef_1 { get; set; }
@@ -269,6 +267,7 @@ namespace ErpWeb.Services.Models
         public decimal? VatIncluded_2 { get; set; }
         public int? SettlementTypeFK_2 { get; set; }
         public int? IcePaymentFK_2 { get; set; }
+        #endif
 
         private string _procedureName = global::A.OTWB.B(653755);
 

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class VatOut_Search
+    public partial class VatOut_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in VatOut.cs
         public string Search()
         {
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, this.GetType()) + " " + Utils.GetSessionValue(Sessions.SessionID, this.GetType()) +
@@ -125,5 +126,6 @@ namespace ErpWeb.Services.Models
             (IcePaymentFK_2 == null ? "" : " " + Utils.valNull(IcePaymentFK_2.ToString(), true)) +
             "";
         }
+        #endif
     }
 }

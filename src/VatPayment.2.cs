@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     
     #region VatPayment
     [Table("tbVatPayment", Schema = "dbo")]
-    public class VatPayment
+    public partial class VatPayment
     {
         public VatPayment()
         {
@@ -82,17 +82,20 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
         
+        #if REPEAT // built in VatPayment.cs
         [InverseProperty("VatPaymentVatFilingFKs")]
         [ForeignKey("VatFilingFK")]
         public virtual ErpWeb.Services.Models.VatFiling VatFilingVatFilingFK
         {
             get { return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling("EntryID=" + VatFilingFK.ToString()).Result[0]); }
         }
+        #endif
         private ErpWeb.Services.Models.VatFiling _VatFilingVatFilingFK;
         #endregion
         
         public static string SysDataSP { private get; set; } = "rptVatPayment";
         
+        #if REPEAT // built in VatPayment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
@@ -100,39 +103,48 @@ namespace ErpWeb.Services.Models
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+        #endif
         
+        #if REPEAT // built in VatPayment.cs
         public static string RowFirst(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
             ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @first = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
         
+        #if REPEAT // built in VatPayment.cs
         public static string RowLast(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
             ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @last = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
         
+        #if REPEAT // built in VatPayment.cs
         public static string RowPrevious(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
             ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @prev = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
         
+        #if REPEAT // built in VatPayment.cs
         public static string RowNext(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
             ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @next = " + id.ToString(CultureInfo.InvariantCulture);
+        #endif
     }
     #endregion
     
     #region VatPayment_Search
-    public class VatPayment_Search
+    public partial class VatPayment_Search
     {
         public VatPayment_Search()
         {
@@ -199,6 +211,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         public string SysDataSP { private get; set; } = "rptVatPayment";
+        #if REPEAT // built in VatPayment.cs
         public string Search() =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
@@ -213,6 +226,7 @@ namespace ErpWeb.Services.Models
             ", @PaymentDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_2)) +
             ", @PaymentRef_1 = " + MyCode.Utils.valNull(PaymentRef_1, false) +
             ", @ReceiptRef_1 = " + MyCode.Utils.valNull(ReceiptRef_1, false);
+        #endif
     }
     #endregion
 }

@@ -1,6 +1,4 @@
-using ErpWeb.Services.DataTransferObjects;
 using ErpWeb.Services.MyCode;
-using SQLDBKit;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -11,24 +9,31 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VatPayment.2.cs
 	[Table("tbVatPayment", Schema = "dbo")]
+	#endif
 	public partial class VatPayment
 	{
 		private VatFiling vatFilingVatFilingFK;
 		private static string sysDataSP = "VatPaymentData";
 
+		#if REPEAT // built in VatPayment.2.cs
 		[StringLength(36)]
 		public string EntryID { get; set; }
+		#endif
 		[Required]
 		public int EntryUserFK { get; set; }
 		[Required]
 		public System.DateTime EntryByWeb { get; set; } = DateTime.Now;
 		[Required]
 		public System.DateTime EntryDate { get; set; } = DateTime.Now;
+		#if REPEAT // built in VatPayment.2.cs
 		[StringLength(36)]
 		[ForeignKey(nameof(VatFilingVatFilingFK))]
 		[DisplayName("Vat Filing - FK")]
 		public string VatFilingFK { get; set; }
+		#endif
+		#if REPEAT // built in VatPayment.2.cs
 		[DisplayName("Amount Paid")]
 		[Required]
 		public decimal AmountPaid { get; set; }
@@ -42,6 +47,7 @@ namespace ErpWeb.Services.Models
 		[StringLength(36)]
 		[DisplayName("Receipt Ref")]
 		public string ReceiptRef { get; set; }
+		#endif
 		public int? EditUserFK { get; set; }
 		public System.DateTime? EditDate { get; set; }
 		public bool EnvID { get; set; }
@@ -119,16 +125,22 @@ namespace ErpWeb.Services.Models
 	{
 		private string sysDataSP = "VatPaymentData";
 
+		#if REPEAT // built in VatPayment.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		#endif
+		#if REPEAT // built in VatPayment.2.cs
 		public string VatFilingFK_1 { get; set; }
 		public string VatFilingFK_2 { get; set; }
+		#endif
+		#if REPEAT // built in VatPayment.2.cs
 		public decimal? AmountPaid_1 { get; set; }
 		public decimal? AmountPaid_2 { get; set; }
 		public System.DateTime? PaymentDate_1 { get; set; }
 		public System.DateTime? PaymentDate_2 { get; set; }
 		public string PaymentRef_1 { get; set; }
 		public string ReceiptRef_1 { get; set; }
+		#endif
 		public string Search()
 		{
 			var Opt =

@@ -160,7 +160,9 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Notes_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK_2;
 		private string _SysDataSP = "sp_VatRemittance_";
+		#if REPEAT // built in VatRemittance_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 		// RECORD LIST BY TEXT SEARCH
 		public string Search()
 		{

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 /// <summary>
 /// The Search object for VatRemittance
 /// </summary>
-public class VatRemittance_Search
+public partial class VatRemittance_Search
 {
     
     
@@ -99,6 +99,7 @@ public class VatRemittance_Search
             _sysDataSP = value;
         }
     }
+    #if REPEAT // built in VatRemittance.cs
     public string Search() {       
         return $"EXEC {SysDataSP} @CurrentUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" + 
             (EntryID_1.HasValue == false ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
@@ -116,5 +117,6 @@ public class VatRemittance_Search
             (VatFilingFK_1.HasValue == false ? "" : " , @VatFilingFK_1 = " + Utils.valNull(VatFilingFK_1.ToString(), true)) + 
             (VatFilingFK_2.HasValue == false ? "" : " , @VatFilingFK_2 = " + Utils.valNull(VatFilingFK_2.ToString(), true));
     }
+    #endif
 }
 }

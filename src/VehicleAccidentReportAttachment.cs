@@ -12,8 +12,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents the VehicleAccidentReportAttachment type
     /// </summary>
+    #if REPEAT // built in Company.super.partial.cs
     [Table("tbVehicleAccidentReportAttachment", Schema = "dbo")]
-    public class VehicleAccidentReportAttachment
+    #endif
+    public partial class VehicleAccidentReportAttachment
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="VehicleAccidentReportAttachment" /> type.
@@ -173,10 +175,12 @@ namespace ErpWeb.Services.Models
         /// return the existing instance as a string, including any child objects.
         /// </summary>
         /// <returns>String.</returns>
+        #if REPEAT // built in Company.super.partial.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&amp;", "&").Replace("&lt;", "<").Replace("=null", "");
         }
+        #endif
 
         /// <summary>
         /// return the existing instance as a JSON string, including any child objects.
@@ -192,6 +196,7 @@ namespace ErpWeb.Services.Models
         /// return the existing instance as a string, including any child objects.
         /// </summary>
         /// <returns>String.</returns>
+        #if REPEAT // built in Company.super.partial.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -213,26 +218,31 @@ namespace ErpWeb.Services.Models
                 + "&Base64Data="
                 ;
         }
+        #endif
 
         /// <summary>
         /// return the existing instance as a string, including any child objects.
         /// </summary>
         /// <returns>String.</returns>
+        #if REPEAT // built in Company.super.partial.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("Base64Data=", "").Replace("=null", "");
         }
+        #endif
 
         /// <summary>
         /// Gets the cached foreign key object referenced by the property <see cref="VehicleAccidentReportFK" />.
         /// </summary>
         /// <value>The VehicleAccidentReportVehicleAccidentReportFK.</value>
+        #if REPEAT // built in Company.super.partial.cs
         [InverseProperty("VehicleAccidentReportAttachmentVehicleAccidentReportFKs")]
         [ForeignKey("VehicleAccidentReportFK")]
         public virtual VehicleAccidentReport VehicleAccidentReportVehicleAccidentReportFK
         {
             get { return VehicleAccidentReportFK < 1 ? null : (_mVehicleAccidentReportVehicleAccidentReportFK ?? (_mVehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X("EntryID=" + VehicleAccidentReportFK)[0])) ; }
         }
+        #endif
         
         private VehicleAccidentReport _mVehicleAccidentReportVehicleAccidentReportFK; //cache field
 
@@ -240,14 +250,17 @@ namespace ErpWeb.Services.Models
         /// Gets the cached foreign key object referenced by the property <see cref="AttachmentType" />.
         /// </summary>
         /// <value>The VehicleAccidentReportAttachmentTypeAttachmentType.</value>
+        #if REPEAT // built in Company.super.partial.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleAccidentReportAttachmentAttachmentTypes")]
         public virtual VehicleAccidentReportAttachmentType VehicleAccidentReportAttachmentTypeAttachmentType
         {
             get { return AttachmentType.HasValue ? (_mVehicleAccidentReportAttachmentTypeAttachmentType ?? (_mVehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X("EntryID=" + AttachmentType)[0])) : null ; }
         }
+        #endif
         
         private VehicleAccidentReportAttachmentType _mVehicleAccidentReportAttachmentTypeAttachmentType; //cache field
+        #if REPEAT // built in Company.super.partial.cs
         public static string SysDataSP { private get; set; } = "dbo.spGet_VehicleAccidentReportAttachment_2DSearch";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -269,21 +282,26 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nextSibling=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
     
     /// <summary>
     /// Represents the VehicleAccidentReportAttachment_Search type
     /// </summary>
-    public class VehicleAccidentReportAttachment_Search
+    public partial class VehicleAccidentReportAttachment_Search
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="VehicleAccidentReportAttachment_Search" /> type.
         /// </summary>
+        #if REPEAT // built in Company.super.partial.cs
         public VehicleAccidentReportAttachment_Search()
         {
         }
+        #endif
         
+        #if REPEAT // built in Company.super.partial.cs
         public string SysDataSP { private get; set; } = "dbo.spGet_VehicleAccidentReportAttachment_2DSearch";
+        #endif
 
         /// <summary>
         /// Gets or sets the EntryID.
@@ -401,6 +419,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AttachmentType_2 { get; set; }
         
+        #if REPEAT // built in Company.super.partial.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -417,5 +436,6 @@ namespace ErpWeb.Services.Models
             + (!AttachmentType_2.HasValue ? "" : "&AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

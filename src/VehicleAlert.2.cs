@@ -4,12 +4,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Services.Common;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbVehicleAlert", Schema = "dbo")]
-	public class VehicleAlert 
+	public partial class VehicleAlert 
 	{
 	    public VehicleAlert()
 	    {
@@ -25,11 +24,13 @@ namespace ErpWeb.Services.Models
 				return "tbVehicleAlert";
 			}
 		}
+		#if REPEAT // built in VehicleAlert.cs
 		public string _SelectSQL {
 			get {
 				return "select * from [dbo].[tbVehicleAlert] where EntryID=";
 			}
 		}
+		#endif
 
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)] // Indicates identity column (default)
@@ -93,10 +94,12 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace("=", ":").Replace("#", "?").Replace("&", ",").Replace(",?", "}").Replace("?", "{");
 		}		
+		#if REPEAT // built in VehicleAlert.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" + (EntryID >= 1 ? "entryid=" + EntryID.ToString() + "&" : "entryid=&") + (VehicleFK < 1 ? "" : withParents ? "vehiclefk=VehicleVehicleFK." + VehicleVehicleFK.ToStringUrlParameters(withParents) + "&" : "vehiclefk=" + VehicleFK.ToString() + "&") + (AlertTypeFK < 1 ? "" : withParents ? "alerttypefk=AlertTypeAlertTypeFK." + AlertTypeAlertTypeFK.ToStringUrlParameters(withParents) + "&" : "alerttypefk=" + AlertTypeFK.ToString() + "&") + "dateraised=" + DateRaised.ToString() + "&" + (!DateCleared.HasValue ? "datecleared=&" : "datecleared=" + DateCleared.ToString() + "&") + (string.IsNullOrEmpty(AlertDetails) ? "alertdetails=&" : "alertdetails=" + AlertDetails + "&") + (!CreatedBy.HasValue ? "createdby=&" : "createdby=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "createdon=&" : "createdon=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "updatedby=&" : "updatedby=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "updatedon=&" : "updatedon=" + UpdatedOn.ToString() + "&") + "isdeleted=" + IsDeleted.ToString() + "&sysrowversion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "sysref=&" : "sysref=" + SysRef + "&") + "#"; 
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("?", "").Replace("#", "").Replace("&", "");
@@ -153,6 +156,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in VehicleAlert.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@tablename='" + "tbVehicleAlert" + "' ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -173,5 +177,6 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@tablename='" + "tbVehicleAlert" + "' ,@position='next' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
+		#endif
 	}
 }

@@ -10,38 +10,70 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// VehicleAlert
+	#if REPEAT // built in VehicleAlert.2.cs
 	[Table("tbVehicleAlert", Schema = "dbo")]
-	public class VehicleAlert
+	#endif
+	public partial class VehicleAlert
 	{
+		#if REPEAT // built in VehicleAlert.2.cs
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public int VehicleFK { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public int AlertTypeFK { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public DateTime DateRaised { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public DateTime? DateCleared { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string AlertDetails { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public long SysRowVersion { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string SysRef { get; set; }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string _ModelName { get { return "VehicleAlert"; } }
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string _TableName { get { return "tbVehicleAlert"; } }
+		#endif
 
 		public string _SelectSQL { get { return @"
 				SELECT 
@@ -62,15 +94,19 @@ namespace ErpWeb.Services.Models
 			"; } }
 
 		// Override ToString
+		#if REPEAT // built in VehicleAlert.2.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("&quot;", "\"").Replace("%23", "+").Replace("&aacute;", "");
 		}
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("%23", " ").Replace("&aacute;", @"\").Replace("&nbsp;", "&").Replace("&nbsp2;", "/");
 		}
+		#endif
 
 		// Used in URLS passing field values
 		public string ToStringUrlParameters(bool withParents = false)
@@ -94,12 +130,15 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Used for Urls and controls
+		#if REPEAT // built in VehicleAlert.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("+", "").Replace("&", "").Replace("&quot;", "");
 		}
+		#endif
 
 		// VehicleVehicleFK, relationship many-to-one
+		#if REPEAT // built in VehicleAlert.2.cs
 		[ForeignKey("VehicleFK")]
 		[InverseProperty("VehicleAlertVehicleFKs")]
 		public virtual Vehicle VehicleVehicleFK
@@ -109,9 +148,11 @@ namespace ErpWeb.Services.Models
 				return this.VehicleFK < 1 ? null : _VehicleVehicleFK == null ? _VehicleVehicleFK = DTO.Vehicle_X("EntryID=" + this.VehicleFK.ToString())[0] : _VehicleVehicleFK;
 			}
 		}
+		#endif
 		private Vehicle _VehicleVehicleFK;
 
 		// AlertTypeAlertTypeFK, relationship many-to-one
+		#if REPEAT // built in VehicleAlert.2.cs
 		[ForeignKey("AlertTypeFK")]
 		[InverseProperty("VehicleAlertAlertTypeFKs")]
 		public virtual AlertType AlertTypeAlertTypeFK
@@ -121,17 +162,22 @@ namespace ErpWeb.Services.Models
 				return this.AlertTypeFK < 1 ? null : _AlertTypeAlertTypeFK == null ? _AlertTypeAlertTypeFK = DTO.AlertType_X("EntryID=" + this.AlertTypeFK.ToString())[0] : _AlertTypeAlertTypeFK;
 			}
 		}
+		#endif
 		private AlertType _AlertTypeAlertTypeFK;
 
 		// Stored Procedures
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		private static string _SysDataSP = "System_data_Model_SP";
+		#endif
 
+		#if REPEAT // built in VehicleAlert.2.cs
 		public static string SysDataSP
 		{
 			private get {return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		// Models access methods
 
@@ -182,8 +228,9 @@ namespace ErpWeb.Services.Models
 
 
 
-	public class VehicleAlert_Search
+	public partial class VehicleAlert_Search
 	{
+		#if REPEAT // built in VehicleAlert_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? VehicleFK_1 { get; set; }
@@ -196,14 +243,17 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateCleared_2 { get; set; }
 		public string AlertDetails_1 { get; set; }
 		public string AlertDetails_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "System_data_Model_SP";
 
+		#if REPEAT // built in VehicleAlert_Search.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 		public string Search()
 		{
 			return "exec " + SysDataSP + 

@@ -3,15 +3,16 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehicleAlert_Search
+	public partial class VehicleAlert_Search
 	{
 		public VehicleAlert_Search(){ }
+		#if REPEAT // built in VehicleAlert.cs
 		private string _SysDataSP = "dbo.spSysData"; 
+		#endif
 		public string SysDataSP
 		{
 			private get
@@ -69,9 +70,11 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "AlertDetails")]
 	  	public string AlertDetails_2 { get; set; }
 	  	
+		#if REPEAT // built in VehicleAlert.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" + (!VehicleFK_1.HasValue ? "" : ",@VehicleFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true)) + "" + (!VehicleFK_2.HasValue ? "" : ",@VehicleFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(), true)) + "" + (!AlertTypeFK_1.HasValue ? "" : ",@AlertTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(AlertTypeFK_1.ToString(), true)) + "" + (!AlertTypeFK_2.HasValue ? "" : ",@AlertTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(AlertTypeFK_2.ToString(), true)) + "" + (!DateRaised_1.HasValue ? "" : ",@DateRaised_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_1))) + "" + (!DateRaised_2.HasValue ? "" : ",@DateRaised_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2))) + "" + (!DateCleared_1.HasValue ? "" : ",@DateCleared_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCleared_1))) + "" + (!DateCleared_2.HasValue ? "" : ",@DateCleared_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCleared_2))) + "";
 		}
+		#endif
 	}
 }

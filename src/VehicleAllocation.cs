@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations; 
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Validation;
 using ErpWeb.Services.Models;
 using System.ComponentModel.DataAnnotations.Schema;
 

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Web;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleAllocation_Search
+    public partial class VehicleAllocation_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? entryID1;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Validation;
 
 namespace ErpWeb.Services.Models
 {
@@ -11,6 +10,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in VehicleAllocation_Search.2.cs
 		public string Search() {
 		return "EXEC " + SysDataSP +
 			" @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -29,5 +29,6 @@ namespace ErpWeb.Services.Models
 			(this.DateRetrieved_2.HasValue ? ", @DateRetrieved_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRetrieved_2)) : "") +
 			(Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
 		}
+		#endif
 }
 }

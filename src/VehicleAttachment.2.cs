@@ -12,12 +12,14 @@ namespace ErpWeb.Services.Models
     // Database Model VehicleAttachment
     // ----------------------------------------
     [Table("tbVehicleAttachment", Schema = "dbo")]
-    public class VehicleAttachment
+    public partial class VehicleAttachment
     {
         // Model Specific
+        #if REPEAT // built in VehicleAttachment.cs
         public string _ModelName { get { return "VehicleAttachment"; } }
         public string _TableName { get { return "tbVehicleAttachment"; } }
         public string _SelectSQL { get { return "EntryID, VehicleFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, Base64Data"; } }
+        #endif
         
         static string _SysDataSP = "spSys_Data_All";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
@@ -112,16 +114,21 @@ namespace ErpWeb.Services.Models
         public string Base64Data { get; set; }
 
         // Object Methods
+        #if REPEAT // built in VehicleAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(".0000", "").Replace("+00:00", "Z").Replace("''", "");   // Especially for INT(s)/NULL(s) in URL
         }
+        #endif
 
+        #if REPEAT // built in VehicleAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(".0000", "").Replace("+00:00", "Z").Replace(":False",":false").Replace(":True",":true").Replace("'","\"");   // Especially for INT(s)/NULL(s) in URL
         }
+        #endif
         
+        #if REPEAT // built in VehicleAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
            return "" +
@@ -140,6 +147,7 @@ namespace ErpWeb.Services.Models
                 $"SysRowVersion={SysRowVersion}" + ", " +
                 $"SysRef={(string.IsNullOrEmpty(SysRef) ? "null" : $"'{SysRef}'")}";                                    
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -147,13 +155,17 @@ namespace ErpWeb.Services.Models
         }
 
         // Parents
+        #if REPEAT // built in VehicleAttachment.cs
         [ForeignKey("VehicleFK")]
         [InverseProperty("VehicleAttachmentVehicleFKs")]
         public virtual Vehicle VehicleVehicleFK { get => VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK = DTO.Vehicle_X("EntryID=" + VehicleFK)[0]); }
+        #endif
         Vehicle vehicleVehicleFK;
+        #if REPEAT // built in VehicleAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleAttachmentAttachmentTypes")]
         public virtual VehicleAttachmentType VehicleAttachmentTypeAttachmentType { get => !AttachmentType.HasValue ? null : vehicleAttachmentTypeAttachmentType ?? (vehicleAttachmentTypeAttachmentType = DTO.VehicleAttachmentType_X("EntryID=" + AttachmentType)[0]); }
+        #endif
         VehicleAttachmentType vehicleAttachmentTypeAttachmentType;
     }
 }

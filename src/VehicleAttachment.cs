@@ -2,7 +2,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleAttachment.2.cs
     [Table("tbVehicleAttachment", Schema = "dbo")]
+    #endif
     public partial class VehicleAttachment
     {
         public string _ModelName
@@ -57,10 +59,12 @@ namespace ErpWeb.Services.Models
                 + ""
             ;
         }
+        #if REPEAT // built in VehicleAttachment.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
         }
+        #endif
 
 
         private Vehicle _VehicleVehicleFK;
@@ -88,6 +92,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType != null ? _VehicleAttachmentTypeAttachmentType : null;
             }
         }
+        #if REPEAT // built in VehicleAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -108,5 +113,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @Next_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 }

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 #pragma warning disable 1591
 
@@ -9,7 +8,7 @@ namespace ErpWeb.Services.Models
     // ----------------------------------------
     // Model VehicleAttachment_Search
     // ----------------------------------------
-    public class VehicleAttachment_Search
+    public partial class VehicleAttachment_Search
     {
         // Additional Methods
         string sysDataSP = "spSys_Data_All";

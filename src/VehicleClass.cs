@@ -1,4 +1,3 @@
-using ErpWeb.Services.MyCode.DataFilters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleDriver", Schema = "dbo")]
-    public class VehicleDriver
+    public partial class VehicleDriver
     {
         #region [ Main Record Properties ]
         [Display(Name = "Id")]
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class VehicleDriver_Search
+    public partial class VehicleDriver_Search
     {
         #region [ Properties ]
         [Display(Name = "EntryID")]

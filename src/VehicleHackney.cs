@@ -164,8 +164,9 @@ namespace ErpWeb.Services.Models
     }
     
     // VehicleHackney_Search
-    public class VehicleHackney_Search
+    public partial class VehicleHackney_Search
     {
+        #if REPEAT // built in VehicleHackney_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VehicleFK_1 { get; set; }
@@ -180,10 +181,13 @@ namespace ErpWeb.Services.Models
         public int? IssuedBy_2 { get; set; }
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
         #region sys
         private string _SysDataSP = "proc_Rpt_VehicleHackney";
+        #if REPEAT // built in VehicleHackney_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

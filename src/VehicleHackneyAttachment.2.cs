@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
 	/* VehicleHackneyAttachment.cs */
 	[Table("tbVehicleHackneyAttachment", Schema = "dbo")]
-	public class VehicleHackneyAttachment
+	public partial class VehicleHackneyAttachment
 	{
 		#region entity-properties
 		/// <summary>
@@ -122,24 +122,28 @@ namespace ErpWeb.Services.Models
 		///   defined by the foreign 'VehicleHackneyFK' and related 'EntryID'
 		///   by getting the object from context.
 		/// </summary>
+		#if REPEAT // built in VehicleHackneyAttachment.cs
 		[ForeignKey("VehicleHackneyFK")]
 		[InverseProperty("VehicleHackneyAttachmentVehicleHackneyFKs")]
 		public virtual VehicleHackney VehicleHackneyVehicleHackneyFK
 		{
 			get { return this.VehicleHackneyFK<1 ? null : _VehicleHackneyVehicleHackneyFK==null ? (_VehicleHackneyVehicleHackneyFK= DTO.VehicleHackney_X("EntryID=" + this.VehicleHackneyFK)[0]) :_VehicleHackneyVehicleHackneyFK; }
 		}
+		#endif
 		VehicleHackney _VehicleHackneyVehicleHackneyFK;
 		/// <summary>
 		///   will return the "related" <see cref="VehicleHackneyAttachmentType"/> object
 		///   defined by the foreign 'AttachmentType' and related 'EntryID'
 		///   by getting the object from context.
 		/// </summary>
+		#if REPEAT // built in VehicleHackneyAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("VehicleHackneyAttachmentAttachmentTypes")]
 		public virtual VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeAttachmentType
 		{
 			get { return this.AttachmentType==null ? null : _VehicleHackneyAttachmentTypeAttachmentType==null ? (_VehicleHackneyAttachmentTypeAttachmentType= DTO.VehicleHackneyAttachmentType_X("EntryID=" + this.AttachmentType)[0]) :_VehicleHackneyAttachmentTypeAttachmentType; }
 		}
+		#endif
 		VehicleHackneyAttachmentType _VehicleHackneyAttachmentTypeAttachmentType;
 
 		#endregion relationship-properties
@@ -168,7 +172,7 @@ namespace ErpWeb.Services.Models
 
 	}
 
-	public class VehicleHackneyAttachment_Search
+	public partial class VehicleHackneyAttachment_Search
 	{
 
 		#region entity-search-properties
@@ -232,10 +236,12 @@ namespace ErpWeb.Services.Models
 		#endregion entity-search-properties
 
 		#region search-method
+		#if REPEAT // built in VehicleHackneyAttachment.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1 + "", true)) + (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2 + "", true)) + (this.VehicleHackneyFK_1 == null ? "" : ", @VehicleHackneyFK_1=" + Utils.valNull(this.VehicleHackneyFK_1 + "", true)) + (this.VehicleHackneyFK_2 == null ? "" : ", @VehicleHackneyFK_2=" + Utils.valNull(this.VehicleHackneyFK_2 + "", true)) + (this.Filename_1 == null ? "" : ", @Filename_1=" + Utils.valNull(this.Filename_1, false)) + (this.FileSize_1 == null ? "" : ", @FileSize_1=" + Utils.valNull(this.FileSize_1 + "", true)) + (this.FileSize_2 == null ? "" : ", @FileSize_2=" + Utils.valNull(this.FileSize_2 + "", true)) + (this.MimeType_1 == null ? "" : ", @MimeType_1=" + Utils.valNull(this.MimeType_1, false)) + (this.Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(this.Notes_1, false)) + (this.AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1 + "", true)) + (this.AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2 + "", true)) + "";
 		}
+		#endif
 		#endregion search-method
 	}
 }

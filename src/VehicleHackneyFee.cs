@@ -235,12 +235,13 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class VehicleHackneyFee_Search
+    public partial class VehicleHackneyFee_Search
     {
 	    public string SysDataSP { private get; set; } = "SP_tbVehicleHackneyFee_Select2";
 
 	    
 	    
+	    #if REPEAT // built in VehicleHackneyFee_Search.cs
 	    public Int32? EntryID_1 { private get; set; }
 	    public Int32? EntryID_2 { private get; set; }
 	    public Int32? VehicleClassFK_1 { private get; set; }
@@ -257,8 +258,10 @@ namespace ErpWeb.Services.Models
 	    public DateTime? ExpiryDate_2 { private get; set; }
 	    public Int32? PostingChartFK_1 { private get; set; }
 	    public Int32? PostingChartFK_2 { private get; set; }
+	    #endif
 	    
 
+	    #if REPEAT // built in VehicleHackneyFee_Search.cs
 	    public string Search()
 	    {
 		    var sql = "EXEC " + SysDataSP +
@@ -282,6 +285,7 @@ namespace ErpWeb.Services.Models
 				    (PostingChartFK_2 == null ? "" : ",@PostingChartFKto = " + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true));
 		    return sql;
 	    }
+	    #endif
 
     }
 }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Search filter where each _1 property is the lower bound and the matching _2 property the
     /// upper bound of one range; either end may be left empty.
     /// </summary>
-    public class VehicleHackneyFee_Search
+    public partial class VehicleHackneyFee_Search
     {
         /// <summary>
         /// The pattern admits only digits, so a negative number fails validation; null passes,
@@ -109,7 +109,9 @@ namespace ErpWeb.Services.Models
         /// Callers may replace the stored procedure name but cannot read it back; it is always the
         /// first value in the search string.
         /// </summary>
+        #if REPEAT // built in VehicleHackneyFee.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         /// <summary>
         /// Builds the parameter string for the data query: stored procedure name, current user and
         /// session first, then the filled-in bounds.

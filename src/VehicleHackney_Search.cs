@@ -6,9 +6,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleHackney_Search
+    public partial class VehicleHackney_Search
     {
+        #if REPEAT // built in VehicleHackney.cs
         string _SysDataSP = global::A.OTWB.B(1287158);
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -81,6 +83,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "BillDetailsFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? BillDetailsFK_2 { get; set; }
 
+        #if REPEAT // built in VehicleHackney.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
@@ -99,5 +102,6 @@ namespace ErpWeb.Services.Models
             + (BillDetailsFK_2 == null ? "" : global::A.OTWB.B(229688) + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
             ;
         }
+        #endif
     }
 }

@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endregion
 
+        #if REPEAT // built in VehicleImage_Search.cs
         public string Search()
         {
             return "EXEC " + this.SysDataSP 
@@ -231,5 +232,6 @@ namespace ErpWeb.Services.Models
         + ((Lng_2.HasValue) ? ", @Lng_2 = " + MyCode.Utils.valNull(Lng_2.ToString(), dbNull: true) + "" : "")
         +""; // ./ sql values
         } // ./ function Search
+        #endif
     } // ./ class VehicleImage.Search
 } // ./ namespace ErpWeb.Services.Models

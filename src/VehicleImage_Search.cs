@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleImage_Search 
+    public partial class VehicleImage_Search 
     {
         private int? _EntryID_1;
 
@@ -177,7 +177,9 @@ namespace ErpWeb.Services.Models
         public decimal? Lng_2 { get { return _Lng_2; } set { _Lng_2 = value; } }
 
         private string _sysDataSP = "ERP.VehicleImagesGetJSON";
+        #if REPEAT // built in VehicleImage.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+        #endif
 
 
         public string Search()

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleInspectionAttachment", Schema = "dbo")]
-    public class VehicleInspectionAttachment
+    public partial class VehicleInspectionAttachment
     {
 
         public VehicleInspectionAttachment()
@@ -210,7 +210,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
 
     #region VehicleInspectionAttachment_Search
 
-    public class VehicleInspectionAttachment_Search
+    public partial class VehicleInspectionAttachment_Search
     {
         private string _SysDataSP = "spData";
 

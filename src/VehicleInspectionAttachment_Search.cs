@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
         public VehicleInspectionAttachment_Search()
         {
         }
+        #if REPEAT // built in VehicleInspectionAttachment.2.cs
         public string Search() => "EXEC [dbo].[VehicleInspectionAttachment_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0"))
                         + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
                         + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
@@ -20,5 +21,6 @@ namespace ErpWeb.Services.Models
                         + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1))
                         + (!AttachmentType_1.HasValue ? "" : "," + Utils.valNull(AttachmentType_1.ToString(), true))
                         + (!AttachmentType_2.HasValue ? "" : "," + Utils.valNull(AttachmentType_2.ToString(), true));
+        #endif
     }
 }

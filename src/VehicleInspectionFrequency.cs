@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
         /// Each field has a _1 and _2 bound forming a range; a null bound is omitted so that side
         /// stays open. IsCommericalUse has only one bound since a flag needs no range.
         /// </summary>
+        #if REPEAT // built in VehicleInspectionFrequency_Search.cs
         public string Search()
         {
             return "/" + SysDataSP +
@@ -193,5 +194,6 @@ namespace ErpWeb.Services.Models
                 (PostingChartFK_1 == null ? "" : "&PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true)) +
                 (PostingChartFK_2 == null ? "" : "&PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true));
         }
+        #endif
     }
 }

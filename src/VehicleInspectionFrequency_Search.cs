@@ -1,7 +1,7 @@
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -9,10 +9,12 @@ namespace ErpWeb.Services.Models
        /// Search criteria for vehicle inspection frequency rows. Each filter is a nullable pair of
        /// _1 and _2 values, and a null value means that end is not applied.
        /// </summary>
-       public class VehicleInspectionFrequency_Search 
+       public partial class VehicleInspectionFrequency_Search 
      {
         
+        #if REPEAT // built in VehicleInspectionFrequency.cs
         public VehicleInspectionFrequency_Search(){}
+        #endif
         
 		 
        

@@ -10,8 +10,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleInspectionPayments.cs
     [Table("tbVehicleInspectionPayments", Schema = "dbo")]
-    public class VehicleInspectionPayments
+    #endif
+    public partial class VehicleInspectionPayments
     {
         private VehicleInspection _VehicleInspectionVehicleInspectionFK;
         private BankAccount _BankAccountBankAccountFK;
@@ -100,6 +102,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in VehicleInspectionPayments.cs
         [InverseProperty("VehicleInspectionPaymentsVehicleInspectionFKs")]
         [ForeignKey("VehicleInspectionFK")]
         public virtual VehicleInspection VehicleInspectionVehicleInspectionFK
@@ -136,6 +139,7 @@ namespace ErpWeb.Services.Models
                 return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("locateEntryID=" + PaidBy).Result[0]);
             }
         }
+        #endif
 
 
         #region Sys Data Service Procedures
@@ -145,6 +149,7 @@ namespace ErpWeb.Services.Models
             private get { return __SysDataSP; }
             set { __SysDataSP = value; }
         }
+        #if REPEAT // built in VehicleInspectionPayments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
@@ -191,6 +196,7 @@ namespace ErpWeb.Services.Models
                                ", @Search = " + Utils.valNull(search) +
                                ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
 }

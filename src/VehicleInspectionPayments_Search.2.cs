@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleInspectionPayments_Search
+    public partial class VehicleInspectionPayments_Search
     {
         public VehicleInspectionPayments_Search()
         { 
@@ -45,31 +45,31 @@ namespace ErpWeb.Services.Models
         [Display(Name = "PaidBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? PaidBy_1 { get; set; }        [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "VehicleInspectionFK_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "VehicleInspectionFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "VehicleInspectionFK")]
         public int? VehicleInspectionFK_2 { get; set; }
         [Display(Name = "TransDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "TransDate_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "TransDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? TransDate_2 { get; set; }
         [Display(Name = "ValueDate")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "ValueDate_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "ValueDate_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? ValueDate_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "BankAccountFK_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "BankAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "BankAccountFK")]
         public int? BankAccountFK_2 { get; set; }
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-        [GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "Amount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public decimal? Amount_2 { get; set; }
         [Display(Name = "PaymentRef")]
         [MaxLength(50)]
@@ -79,11 +79,11 @@ namespace ErpWeb.Services.Models
         public string ReceiptRef_2 { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CurrencyFK")]
-        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "CurrencyFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? CurrencyFK_2 { get; set; }
         [Display(Name = "PaidBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName =global::ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "PaidBy_1", OperatorName =Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PaidBy_2 { get; set; }
 		private string _SysDataSP = "FIVehicleInspectionPayments_Search";
         public String SysDataSP
@@ -92,9 +92,11 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in VehicleInspectionPayments_Search.cs
         public string Search()
         {
             return " EXEC [" + this.SysDataSP + "] " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionFK_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionFK_2.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2))+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1))+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2))+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1, false)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(ReceiptRef_1, false)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(PaidBy_1.ToString(), true)+ " ,  " + global::ErpWeb.Services.MyCode.Utils.valNull(PaidBy_2.ToString(), true);
         }
+        #endif
     }
 }

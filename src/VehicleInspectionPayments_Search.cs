@@ -56,7 +56,9 @@ namespace ErpWeb.Services.Models
 		private string sysDataSP = "Models.VehicleInspectionPayments_Data";
 		#endregion
 
+		#if REPEAT // built in VehicleInspectionPayments_Search.2.cs
 		public VehicleInspectionPayments_Search() { }
+		#endif
 
 		/// <summary>
 		/// Build SQL and Set Values

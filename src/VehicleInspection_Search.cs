@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 		public VehicleInspection_Search() {}
 
 
+		#if REPEAT // built in VehicleInspection_Search.2.cs
 		public string Search()
 		{
 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }" +
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
 				"";
 
 		}
+		#endif
 
 	}
 }

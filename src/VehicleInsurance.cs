@@ -153,9 +153,10 @@ namespace ErpWeb.Services.Models
 
     // SEARCH
 
-    public class VehicleInsurance_Search
+    public partial class VehicleInsurance_Search
     {
 
+        #if REPEAT // built in VehicleInsurance_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VehicleFK_1 { get; set; }
@@ -174,13 +175,17 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         public int? VehicleTypeFK_1 { get; set; }
         public int? VehicleTypeFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VehicleInsurance_Search.cs
         private string SysDataSP = "dbo.spGetVehicleInsurance";
+        #endif
 
         public VehicleInsurance_Search()
         {
         }
 
+        #if REPEAT // built in VehicleInsurance_Search.cs
         public string Search() =>
             $"EXEC {SysDataSP}" +
             $" UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
@@ -203,6 +208,7 @@ namespace ErpWeb.Services.Models
             $"{(!VehicleTypeFK_1.HasValue ? "" : ", VehicleTypeFK_1 = " + MyCode.Utils.valNull(VehicleTypeFK_1.ToString(), true))}" +
             $"{(!VehicleTypeFK_2.HasValue ? "" : ", VehicleTypeFK_2 = " + MyCode.Utils.valNull(VehicleTypeFK_2.ToString(), true))}" +
             "";
+        #endif
 
     }
 

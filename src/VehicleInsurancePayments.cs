@@ -16,7 +16,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleInsurancePayments", Schema = "dbo")]
-    public class VehicleInsurancePayments
+    public partial class VehicleInsurancePayments
     {
         public VehicleInsurancePayments()
         {
@@ -31,9 +31,11 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [ForeignKey("VehicleInsuranceVehicleInsuranceFK")]
         public int VehicleInsuranceFK { get; set; }
+        #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsVehicleInsuranceFKs")]
         [ForeignKey("VehicleInsuranceFK")]
         public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return vehicleInsuranceVehicleInsuranceFK!=null ? vehicleInsuranceVehicleInsuranceFK : (vehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance("EntryID="+VehicleInsuranceFK.ToString()).Result[0]); } }
+        #endif
 
         [Required()]
         [Display(Name = "Trans Date")]
@@ -48,9 +50,11 @@ namespace ErpWeb.Services.Models
         [Required()]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int BankAccountFK { get; set; }
+        #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("VehicleInsurancePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK { get { return bankAccountBankAccountFK!=null ? bankAccountBankAccountFK : (bankAccountBankAccountFK = DTO.BankAccount("EntryID="+BankAccountFK.ToString()).Result[0]); } }
+        #endif
 
         [Display(Name = "Amount")]
         [DataType(DataType.Currency)]
@@ -67,16 +71,20 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Currency")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CurrencyFK { get; set; }
+        #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleInsurancePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result[0]); } }
+        #endif
 
         [Display(Name = "Paid By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? PaidBy { get; set; }
+        #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("EntryID="+PaidBy.ToString()).Result[0]); } }
+        #endif
 
         [Display(Name = "Created By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 	/// Holds optional from/to search ranges. Each _1 property is the lower bound and the matching
 	/// _2 property the upper bound. Search turns the filled ones into a stored procedure call.
 	/// </summary>
-	public class VehicleInsuranceRate_Search
+	public partial class VehicleInsuranceRate_Search
 	{
 		#region Constructor
 		public VehicleInsuranceRate_Search()
@@ -128,10 +128,12 @@ public DateTime? DateEnded_2 {get;set;}
 		/// <summary>
 		/// Can be set but not read from outside the class, so set it before calling Search.
 		/// </summary>
+		#if REPEAT // built in VehicleInsuranceRate_Search.cs
 		public string SysDataSP {
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }
 		}
+		#endif
 		#endregion						
 			
 		#region Methods

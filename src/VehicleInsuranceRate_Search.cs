@@ -5,8 +5,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehicleInsuranceRate_Search
+	public partial class VehicleInsuranceRate_Search
 	{
+		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? InsuranceCompany_1 { get; set; }
@@ -21,14 +22,17 @@ namespace ErpWeb.Services.Models
 		public Decimal? Premium_2 { get; set; }
 		public DateTime? DateEnded_1 { get; set; }
 		public DateTime? DateEnded_2 { get; set; }
+		#endif
 		/// <summary>
 		/// Defaults to the rate module's procedure; Search quotes it before use.
 		/// </summary>
 		private string _SysDataSP = "modVehicleInsuranceRate";
 
+		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
 		public VehicleInsuranceRate_Search()
 		{
 		}
+		#endif
 
 		/// <summary>
 		/// The getter is private, so callers can point the search at another procedure but cannot
@@ -40,6 +44,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
 		public string Search()
 		{
 			// Parameters are passed by name, so the order of the filters here need not match the
@@ -65,6 +70,7 @@ namespace ErpWeb.Services.Models
 			
 			return query_param_str;
 		}
+		#endif
 
 		/// <summary>
 		/// Each dot-separated part is bracket-quoted on its own, so "dbo.modX" becomes

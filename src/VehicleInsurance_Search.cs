@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class VehicleInsurance_Search
+	public partial class VehicleInsurance_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? entryID1;

@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 	[Table("tbVehicleLicenseFeeAttachment", Schema = "dbo")]
-	public class VehicleLicenseFeeAttachment {
+	public partial class VehicleLicenseFeeAttachment {
 
 		public VehicleLicenseFeeAttachment() {
 
@@ -218,6 +218,7 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region Foreign Keys
+        #if REPEAT // built in VehicleLicenseFeeAttachment.cs
         [ForeignKey("VehicleLicenseFeeFK")]
         [InverseProperty("VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs")]
         public virtual VehicleLicenseFee VehicleLicenseFeeVehicleLicenseFeeFK {
@@ -227,8 +228,10 @@ namespace ErpWeb.Services.Models {
                 return _VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
+        #endif
         VehicleLicenseFee _VehicleLicenseFeeVehicleLicenseFeeFK;
 
+        #if REPEAT // built in VehicleLicenseFeeAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleLicenseFeeAttachmentAttachmentTypes")]
         public virtual VehicleLicenseFeeAttachmentType VehicleLicenseFeeAttachmentTypeAttachmentType {
@@ -238,6 +241,7 @@ namespace ErpWeb.Services.Models {
                 return _VehicleLicenseFeeAttachmentTypeAttachmentType;
             }
         }
+        #endif
         VehicleLicenseFeeAttachmentType _VehicleLicenseFeeAttachmentTypeAttachmentType;
 
         #endregion

@@ -9,17 +9,23 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
     [Table("tbVehicleLicenseFeeAttachment", Schema="dbo")]
+    #endif
     public partial class VehicleLicenseFeeAttachment
     {
         private static string _AppDataSourceID = "E83F6EEA-62C6-42D7-A7C8-F4E884614B4C";
 
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public string _ModelName { get { return "VehicleLicenseFeeAttachment"; } }
         public string _TableName { get { return "tbVehicleLicenseFeeAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbVehicleLicenseFeeAttachment"; } }
+        #endif
 
         #region FK
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         private VehicleLicenseFee _VehicleLicenseFeeVehicleLicenseFeeFK;
+        #endif
         [ForeignKey("VehicleLicenseFeeFK")]
 [InverseProperty("VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs")]
         
@@ -32,7 +38,9 @@ namespace ErpWeb.Services.Models
                 return this._VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         private VehicleLicenseFeeAttachmentType _VehicleLicenseFeeAttachmentTypeAttachmentType;
+        #endif
         [ForeignKey("AttachmentType")]
 [InverseProperty("VehicleLicenseFeeAttachmentAttachmentTypes")]
         
@@ -48,11 +56,14 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Actions
 
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @TopRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -65,11 +76,14 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowPrevious = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowNext = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }
@@ -81,10 +95,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in VehicleLicenseFeeAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".tbVehicleLicenseFeeAttachment_search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) + "" + ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) + "" + ", @VehicleLicenseFeeFK_1 = " + Utils.valNull(this.VehicleLicenseFeeFK_1.ToString(), true) + "" + ", @VehicleLicenseFeeFK_2 = " + Utils.valNull(this.VehicleLicenseFeeFK_2.ToString(), true) + "" + ", @Filename_1 = " + Utils.valNull(this.Filename_1) + "" + ", @FileSize_1 = " + Utils.valNull(this.FileSize_1.ToString(), true) + "" + ", @FileSize_2 = " + Utils.valNull(this.FileSize_2.ToString(), true) + "" + ", @MimeType_1 = " + Utils.valNull(this.MimeType_1) + "" + ", @Notes_1 = " + Utils.valNull(this.Notes_1) + "" + ", @AttachmentType_1 = " + Utils.valNull(this.AttachmentType_1.ToString(), true) + "" + ", @AttachmentType_2 = " + Utils.valNull(this.AttachmentType_2.ToString(), true);
         }
+        #endif
     }
 }
 

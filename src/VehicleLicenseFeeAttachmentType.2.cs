@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleLicenseFeeAttachmentType", Schema = "dbo")]
-    public class VehicleLicenseFeeAttachmentType
+    public partial class VehicleLicenseFeeAttachmentType
     {
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -95,7 +95,7 @@ $@"EXEC {SysDataSP} @UserEntryID ={ Utils.GetSessionValue(Sessions.UserEntryID)}
         }
     }
 
-    public class VehicleLicenseFeeAttachmentType_Search
+    public partial class VehicleLicenseFeeAttachmentType_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

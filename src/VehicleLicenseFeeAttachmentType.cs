@@ -12,28 +12,37 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
     [Table("tbVehicleLicenseFeeAttachmentType", Schema="dbo")]
+    #endif
     public partial class VehicleLicenseFeeAttachmentType
     {
         private static string _AppDataSourceID = "E59E7F1B-6210-4C37-9F7C-53915A92C5A9";
 
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public string _ModelName { get { return "VehicleLicenseFeeAttachmentType"; } }
         public string _TableName { get { return "tbVehicleLicenseFeeAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbVehicleLicenseFeeAttachmentType"; } }
+        #endif
 
         #region FK
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await DTO.VehicleLicenseFeeAttachment("AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
+        #endif
         #endregion
         #region Actions
 
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @TopRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -46,11 +55,14 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowPrevious = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowNext = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }
@@ -62,10 +74,12 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".tbVehicleLicenseFeeAttachmentType_search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) + "" + ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) + "" + ", @VehicleLicenseFeeAttachmentTypeName_1 = " + Utils.valNull(this.VehicleLicenseFeeAttachmentTypeName_1) + "" + ", @IsRequired_1 = " + Utils.valNull(this.IsRequired_1.ToString(), true);
         }
+        #endif
     }
 }
 

@@ -10,11 +10,13 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-	public class VehicleLicenseFeeAttachment_Search {
+	public partial class VehicleLicenseFeeAttachment_Search {
 
+		#if REPEAT // built in VehicleLicenseFeeAttachment.cs
 		public VehicleLicenseFeeAttachment_Search() {
 
 		}
+		#endif
 
 		private string _SysDataSP = "spVehicleLicenseFeeAttachment";
 		public string SysDataSP {

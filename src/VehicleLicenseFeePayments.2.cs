@@ -9,8 +9,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleLicenseFeePayments.cs
     [Table(name: "tbVehicleLicenseFeePayments", Schema = "dbo")]
-    public class VehicleLicenseFeePayments
+    #endif
+    public partial class VehicleLicenseFeePayments
     {
         public VehicleLicenseFeePayments()
         {

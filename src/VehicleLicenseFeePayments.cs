@@ -44,18 +44,25 @@ private Boolean _IsDeleted;
 private Int64 _SysRowVersion;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private String _ModelName;
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		private VehicleLicenseFee _VehicleLicenseFeeVehicleLicenseFeeFK = null;
 		private BankAccount _BankAccountBankAccountFK = null;
+		#endif
 		
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		private Currency _CurrencyCurrencyFK = null;
 		private Customer _CustomerPaidBy = null;
+		#endif
 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		private static string SysDataSP = "";
+		#endif
 
 
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("VehicleLicenseFeeVehicleLicenseFeeFK")
 		/// </summary> 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		[InverseProperty("VehicleLicenseFeePaymentsVehicleLicenseFeeFKs")]
 		[ForeignKey("VehicleLicenseFeeFK")]
 		public virtual VehicleLicenseFee VehicleLicenseFeeVehicleLicenseFeeFK
@@ -65,9 +72,11 @@ private String _ModelName;
 				return this._VehicleLicenseFeeVehicleLicenseFeeFK ?? (this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID = "+this.VehicleLicenseFeeFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("BankAccountBankAccountFK")
 		/// </summary> 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("VehicleLicenseFeePaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK
@@ -77,9 +86,11 @@ private String _ModelName;
 				return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("EntryID = "+this.BankAccountFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("CurrencyCurrencyFK")
 		/// </summary> 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleLicenseFeePaymentsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
@@ -89,9 +100,11 @@ private String _ModelName;
 				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("EntryID = "+this.CurrencyFK.ToString()).Result[0]);
 			}
 		}
+		#endif
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("CustomerPaidBy")
 		/// </summary> 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("VehicleLicenseFeePaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy
@@ -101,32 +114,43 @@ private String _ModelName;
 				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("EntryID = "+this.PaidBy.ToString()).Result[0]);
 			}
 		}
+		#endif
 
 		
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "','" +Utils.valNull(search) +"'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 
@@ -173,7 +197,9 @@ private Int32? _CurrencyFK_2 = null;
 private Int32? _PaidBy_1 = null;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private Int32? _PaidBy_2 = null;
+		#if REPEAT // built in VehicleLicenseFeePayments_Search.cs
 		private string SysDataSP = "";
+		#endif
 					
 
 		public string Search()

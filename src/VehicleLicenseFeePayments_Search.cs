@@ -1,14 +1,13 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public  class VehicleLicenseFeePayments_Search
+    public  partial class VehicleLicenseFeePayments_Search
     {
 		#region Properties
 		private int? _EntryID1;
@@ -240,12 +239,14 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in VehicleLicenseFeePayments.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", @VehicleLicenseFeeFK_1 = " + MyCode.Utils.valNull(VehicleLicenseFeeFK_1.ToString(), true) + ", @VehicleLicenseFeeFK_2 = " + MyCode.Utils.valNull(VehicleLicenseFeeFK_2.ToString(), true) + ", @TransDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + ", @TransDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + ", @ValueDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + ", @ValueDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + ", @BankAccountFK_1 = " + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ", @BankAccountFK_2 = " + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + ", @Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(), true) + ", @Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(), true) + ", @PaymentRef_1 = " + MyCode.Utils.valNull(PaymentRef_1) + ", @ReceiptRef_1 = " + MyCode.Utils.valNull(ReceiptRef_1) + ", @CurrencyFK_1 = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + ", @CurrencyFK_2 = " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + ", @PaidBy_1 = " + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + ", @PaidBy_2 = " + MyCode.Utils.valNull(PaidBy_2.ToString(), true) + "";
 
 
 		}
+        #endif
 
 
 		#endregion

@@ -2,7 +2,6 @@ using CSys = A.OTWB;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using Common;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
 /// procedure text. Only the initializer or code that sets it directly can change it.
 /// </summary>
 [Bind(Exclude = "SysDataSP")]
-public class VehicleLicenseFee_Search 
+public partial class VehicleLicenseFee_Search 
 {
 
 	/// <summary>

@@ -12,12 +12,15 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models;
 
-	public class VehicleLicenseFee_Search
+	public partial class VehicleLicenseFee_Search
 	{
+	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
 	    public VehicleLicenseFee_Search (){
 	    }
+	    #endif
 	    
 		
+		#if REPEAT // built in VehicleLicenseFee_Search.2.cs
 		public string Search() {
 			return $"{ SysDataSP }[tbVehicleLicenseFeeSearch]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}"
 			+ $"{(EntryID_1.HasValue ? " and A.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(),true) : "")}"
@@ -37,7 +40,9 @@ namespace ErpWeb.Services.Models;
 			+ $"{(PostingChartFK_1.HasValue ? " and A.[PostingChartFK] >= " + Utils.valNull(PostingChartFK_1.ToString(),true) : "")}"
 			+ $"{(PostingChartFK_2.HasValue ? " and A.[PostingChartFK] <= " + Utils.valNull(PostingChartFK_2.ToString(),true) : "")}";
 		}
+		#endif
 		#region Integer.
+	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? EntryID_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -58,16 +63,20 @@ namespace ErpWeb.Services.Models;
 		public int? PostingChartFK_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? PostingChartFK_2 {get; set;}
+	    #endif
 		#endregion Integer
 
 		#region Decimal.
+	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public decimal? LicenseFee_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public decimal? LicenseFee_2 {get; set;}
+	    #endif
 		#endregion Decimal
 
 		#region DateTime.
+	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? StartDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -76,10 +85,13 @@ namespace ErpWeb.Services.Models;
 		public DateTime? ExpiryDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? ExpiryDate_2 {get; set;}
+	    #endif
 		#endregion DateTime
     
 		#region String.
+	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 	    public string SysDataSP {get;set;} = "sp";
+	    #endif
 		#endregion String
 	}

@@ -3,24 +3,19 @@ using System.Web;
 using System.Security.Cryptography;
 using System.Data.Odbc;
 using System.Data.SqlClient;
-using One.DataAccess;
-using One.Business;
-using Common;
-using static Common.Validator;
-using static Common.ScalarHandler;
-using Common.General.TypeParsing;
-using static Cryptography.Encryption;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class VehicleLicense_Search
+    public partial class VehicleLicense_Search
     {
         private string _sysdataSp = "sp_SysSearchCondiLogic";
 
+        #if REPEAT // built in VehicleLicense_Search.cs
         public VehicleLicense_Search() { }
+        #endif
 
          //EntryID
 

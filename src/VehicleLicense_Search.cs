@@ -12,12 +12,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models;
 
-	public class VehicleLicense_Search
+	public partial class VehicleLicense_Search
 	{
 	    public VehicleLicense_Search (){
 	    }
 	    
 		
+		#if REPEAT // built in VehicleLicense_Search.2.cs
 		public string Search() {
 			return $"{ SysDataSP }[tbVehicleLicenseSearch]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}"
 			+ $"{(EntryID_1.HasValue ? " and A.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(),true) : "")}"
@@ -34,7 +35,9 @@ namespace ErpWeb.Services.Models;
 			+ $"{(BillDetailsFK_1.HasValue ? " and B.[BillDetailsFK] >= " + Utils.valNull(BillDetailsFK_1.ToString(),true) : "")}"
 			+ $"{(BillDetailsFK_2.HasValue ? " and B.[BillDetailsFK] <= " + Utils.valNull(BillDetailsFK_2.ToString(),true) : "")}";
 		}
+		#endif
 		#region Integer.
+	    #if REPEAT // built in VehicleLicense_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? EntryID_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -51,9 +54,11 @@ namespace ErpWeb.Services.Models;
 		public int? BillDetailsFK_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? BillDetailsFK_2 {get; set;}
+	    #endif
 		#endregion Integer
 
 		#region DateTime.
+	    #if REPEAT // built in VehicleLicense_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? LicenseStartDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -62,12 +67,15 @@ namespace ErpWeb.Services.Models;
 		public DateTime? LicenseExpiryDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? LicenseExpiryDate_2 {get; set;}
+	    #endif
 		#endregion DateTime
     
 		#region String.
+	    #if REPEAT // built in VehicleLicense_Search.2.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public string LicenseNumber_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 	    public string SysDataSP {get;set;} = "sp";
+	    #endif
 		#endregion String
 	}

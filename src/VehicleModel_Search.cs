@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehicleModel_Search
+	public partial class VehicleModel_Search
 	{
 		//-----------------------------------------------------------------------------------
 		// Filter for [Vehicle]

@@ -15,7 +15,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOvernightParking", Schema = "dbo")]
-    public class VehicleOvernightParking
+    public partial class VehicleOvernightParking
     {
         private  static String sysDataSP = "usSL_VehicleOvernightParking";
 

@@ -12,7 +12,9 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VehicleOvernightParking.2.cs
 	[Table("tbVehicleOvernightParking", Schema="dbo")]
+	#endif
 	public partial class VehicleOvernightParking
 	{
 		private VehicleClass VehicleClass;
@@ -23,78 +25,98 @@ namespace ErpWeb.Services.Models
 		/// Parent ErpWeb.Services.Models.VehicleClass pointed by [VehicleOvernightParking].([VehicleClassFK]) (FK_VehicleOvernightParking_VehicleClass)
 		/// </summary>
 		/// <returns>Returns the related ErpWeb.Services.Models.VehicleClass</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingVehicleClassFKs")]
 		[ForeignKey("VehicleClassFK")]
 		public virtual VehicleClass VehicleClassVehicleClassFK { get { return VehicleClass ?? (VehicleClass = DTO.VehicleClass("EntryID = " + this.VehicleClassFK.ToString()).Result[0]); } }
+		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.AddressLocation pointed by [VehicleOvernightParking].([AddressLocationFK]) (FK_VehicleOvernightParking_AddressLocation)
 		/// </summary>
 		/// <returns>Returns the related ErpWeb.Services.Models.AddressLocation</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
 		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocation ?? (AddressLocation = DTO.AddressLocation("EntryID = " + this.AddressLocationFK.ToString()).Result[0]); } }
+		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Currency pointed by [VehicleOvernightParking].([CurrencyFK]) (FK_VehicleOvernightParking_Currency)
 		/// </summary>
 		/// <returns>Returns the related ErpWeb.Services.Models.Currency</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK { get { return Currency ?? (Currency = DTO.Currency("EntryID = " + this.CurrencyFK.ToString()).Result[0]); } }
+		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Frequency pointed by [VehicleOvernightParking].([FeeFrequencyFK]) (FK_VehicleOvernightParking_Frequency)
 		/// </summary>
 		/// <returns>Returns the related ErpWeb.Services.Models.Frequency</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[ForeignKey("FeeFrequencyFK")]
 		[InverseProperty("VehicleOvernightParkingFeeFrequencyFKs")]
 		public virtual Frequency FrequencyFeeFrequencyFK { get { return Frequency ?? (Frequency = DTO.Frequency("EntryID = " + this.FeeFrequencyFK.ToString()).Result[0]); } }
+		#endif
 		/// <summary>
 		/// Child ErpWeb.Services.Models.VehicleOvernightParkingFee collection pointed by FK_VehicleOvernightParkingFee_VehicleOvernightParking ([VehicleOvernightParkingFee].([VehicleOvernightParkingFK]))
 		/// </summary>
 		/// <returns>Returns the related ErpWeb.Services.Models.VehicleOvernightParkingFee collection</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFee>> VehicleOvernightParkingFeeVehicleOvernightParkingFKs(string sqlFilter = "")
 		{
 			return await DTO.VehicleOvernightParkingFee("VehicleOvernightParkingFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
 		}
+		#endif
 		/// <summary>
 		/// Builds the command that lists a page of ErpWeb.Services.Models.VehicleOvernightParking
 		/// </summary>
 		/// <returns>Returns the command text</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + "spu_WebSelectDataTablePagination 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '', " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		#endif
 		/// <summary>
 		/// Builds the command that moves to the first ErpWeb.Services.Models.VehicleOvernightParking
 		/// </summary>
 		/// <returns>Returns the command text</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		/// <summary>
 		/// Builds the command that moves to the last ErpWeb.Services.Models.VehicleOvernightParking
 		/// </summary>
 		/// <returns>Returns the command text</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		/// <summary>
 		/// Builds the command that moves to the previous ErpWeb.Services.Models.VehicleOvernightParking
 		/// </summary>
 		/// <returns>Returns the command text</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 		/// <summary>
 		/// Builds the command that moves to the next ErpWeb.Services.Models.VehicleOvernightParking
 		/// </summary>
 		/// <returns>Returns the command text</returns>
+		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		private static string SysDataSP = "sysData.";
+		#endif
 	}
 }

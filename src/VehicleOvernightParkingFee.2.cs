@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOvernightParkingFee", Schema = "dbo")]
-    public class VehicleOvernightParkingFee
+    public partial class VehicleOvernightParkingFee
     {
 
         private VehicleOvernightParking _VehicleOvernightParkingVehicleOvernightParkingFK;

@@ -9,12 +9,10 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.DAL;
 using System.Web.Mvc;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.IO;
-using DatabaseFunctions;
 
 namespace ErpWeb.Services.Models
 {
@@ -24,7 +22,7 @@ namespace ErpWeb.Services.Models
     /// list and navigate these rows.
     /// </summary>
     [Table("tbVehicleOvernightParkingFeeAttachment", Schema="dbo")]
-    public class VehicleOvernightParkingFeeAttachment
+    public partial class VehicleOvernightParkingFeeAttachment
     {
         public VehicleOvernightParkingFeeAttachment()
         {

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.DAL;
 using System.Web.Mvc;
 using System.Net.Http;
-using DatabaseFunctions;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -13,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This is a poco that will be used to generate the search results
     /// </summary>
-    public class VehicleOvernightParkingFeeAttachment_Search
+    public partial class VehicleOvernightParkingFeeAttachment_Search
     {
         public VehicleOvernightParkingFeeAttachment_Search()
         {
@@ -119,10 +117,12 @@ namespace ErpWeb.Services.Models
     /// value reaches. A null number becomes an empty string before valNull(numeric:true) sees it.
     /// For example, EntryID_1 = 5 and EntryID_2 = 9 produce Param0 and Param1 from "5" and "9".
     /// </summary>
+    #if REPEAT // built in VehicleOvernightParkingFeeAttachment.cs
     public string Search()
     {
         return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={EntryID_1.ToString().valNull(numeric:true)}&Param1={EntryID_2.ToString().valNull(numeric:true)}&Param2={VehicleOvernightParkingFeeFK_1.ToString().valNull(numeric:true)}&Param3={VehicleOvernightParkingFeeFK_2.ToString().valNull(numeric:true)}&Param4={Filename_1.valNull()}&Param5={FileSize_1.ToString().valNull(numeric:true)}&Param6={FileSize_2.ToString().valNull(numeric:true)}&Param7={MimeType_1.valNull()}&Param8={Notes_1.valNull()}&Param9={AttachmentType_1.ToString().valNull(numeric:true)}&Param10={AttachmentType_2.ToString().valNull(numeric:true)}";
     }
+    #endif
     #endregion
 }
 }

@@ -8,7 +8,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOvernightParkingFeePayments", Schema = "dbo")]
-    public class VehicleOvernightParkingFeePayments
+    public partial class VehicleOvernightParkingFeePayments
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity), Key, Display(Name = "Id")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

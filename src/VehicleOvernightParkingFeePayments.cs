@@ -7,12 +7,15 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
     [Table("tbVehicleOvernightParkingFeePayments", Schema = "dbo")]
+    #endif
     public partial class VehicleOvernightParkingFeePayments
     {
         /// <summary>
         /// Gets the parent table for VehicleOvernightParkingFeeFK.
         /// </summary>
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         [ForeignKey("VehicleOvernightParkingFeeFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs")]
         public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
@@ -20,10 +23,12 @@ namespace ErpWeb.Services.Models
             get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result[0]); }
         }
         VehicleOvernightParkingFee _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
+        #endif
 
         /// <summary>
         /// Gets the parent table for BankAccountFK.
         /// </summary>
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -31,10 +36,12 @@ namespace ErpWeb.Services.Models
             get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from BankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result[0]); }
         }
         BankAccount _BankAccountBankAccountFK;
+        #endif
 
         /// <summary>
         /// Gets the parent table for CurrencyFK.
         /// </summary>
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -42,10 +49,12 @@ namespace ErpWeb.Services.Models
             get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result[0]); }
         }
         Currency _CurrencyCurrencyFK;
+        #endif
 
         /// <summary>
         /// Gets the parent table for PaidBy.
         /// </summary>
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         [InverseProperty("VehicleOvernightParkingFeePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
@@ -53,30 +62,41 @@ namespace ErpWeb.Services.Models
             get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result[0]); }
         }
         Customer _CustomerPaidBy;
+        #endif
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

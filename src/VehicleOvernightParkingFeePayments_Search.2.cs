@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleOvernightParkingFeePayments_Search
+    public partial class VehicleOvernightParkingFeePayments_Search
     {
         private string _SysDataSP = "VehicleOvernightParkingFeePayments_ByParam";
         #region Search & Paging Output

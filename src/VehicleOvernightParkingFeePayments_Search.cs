@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 
         string _SqlSP = "EXEC [zfn_VehicleOvernightParkingFeePaymentsSearch]";
 
+        #if REPEAT // built in VehicleOvernightParkingFeePayments_Search.2.cs
         public string Search()
         {
             return $"{_SqlSP} '{SysDataSP}', '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'," +
@@ -27,5 +28,6 @@ namespace ErpWeb.Services.Models
                 ;
 
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOwnershipChangeAttachment", Schema = "dbo")]
-    public class VehicleOwnershipChangeAttachment
+    public partial class VehicleOwnershipChangeAttachment
     {
         public VehicleOwnershipChangeAttachment() { }
 
@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
+        #if REPEAT // built in VehicleOwnershipChangeBL.cs
         [InverseProperty("VehicleOwnershipChangeAttachmentVehicleOwnershipChangeFKs")]
         [ForeignKey("VehicleOwnershipChangeFK")]
         public virtual VehicleOwnershipChange VehicleOwnershipChangeVehicleOwnershipChangeFK
@@ -98,7 +99,9 @@ namespace ErpWeb.Services.Models
                 return _VehicleOwnershipChangeFK >= 1 ? (_VehicleOwnershipChangeVehicleOwnershipChangeFK ?? (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X("WHERE [dbo].[tbvehicleownershipchange].[vehicleownershipchangeid] = " + _VehicleOwnershipChangeFK.ToString())[0])) : null;
             }
         }
+        #endif
 
+        #if REPEAT // built in VehicleOwnershipChangeBL.cs
         [InverseProperty("VehicleOwnershipChangeAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual VehicleOwnershipChangeAttachmentType VehicleOwnershipChangeAttachmentTypeAttachmentType
@@ -108,6 +111,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType.HasValue ? (_VehicleOwnershipChangeAttachmentTypeAttachmentType ?? (_VehicleOwnershipChangeAttachmentTypeAttachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("WHERE [dbo].[tbvehicleownershipchangeattachmenttype].[maintcertificatetypeid] = " + _AttachmentType.ToString())[0])) : null;
             }
         }
+        #endif
 
         static string _SysDataSP = "tbVehicleOwnershipChangeAttachment_Search";
         /// <summary>SysDataSP</summary>

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class VehicleOwnershipChangeAttachment_Search
+    public partial class VehicleOwnershipChangeAttachment_Search
     {
         public VehicleOwnershipChangeAttachment_Search() { }
 

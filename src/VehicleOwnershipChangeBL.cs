@@ -5,8 +5,9 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleOwnershipChange_Search
+    public partial class VehicleOwnershipChange_Search
     {
+        #if REPEAT // built in VehicleOwnershipChange_Search.cs
         public int? EntryID_1 { get; set; }
         public int? VehicleFK_1 { get; set; }
         public int? TransferFrom_1 { get; set; }
@@ -27,8 +28,10 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         public decimal? ConsiderationAmount_2 { get; set; }
         public int? CurrencyFK_2 { get; set; }
+        #endif
         private string SysDataSP = "";
 
+        #if REPEAT // built in VehicleOwnershipChange_Search.cs
         public string Search()
         {
             string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -54,10 +57,14 @@ namespace ErpWeb.Services.Models
                 (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true));
             return s;
         }
+        #endif
     }
+    #if REPEAT // built in VehicleOwnershipChangeAttachment.cs
     [Table("tbVehicleOwnershipChangeAttachment", Schema = "dbo")]
-    public class VehicleOwnershipChangeAttachment
+    #endif
+    public partial class VehicleOwnershipChangeAttachment
     {
+        #if REPEAT // built in VehicleOwnershipChangeAttachment.cs
         public int EntryID { get; set; }
         public int VehicleOwnershipChangeFK { get; set; }
         public string Filename { get; set; }
@@ -72,9 +79,11 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         public string FileContent { get; set; }
         private VehicleOwnershipChange _vehicleOwnershipChange;
         private VehicleOwnershipChangeAttachmentType _attachmentType;
+        #if REPEAT // built in VehicleOwnershipChangeAttachment.cs
         private static string SysDataSP = "";
         public string _ModelName { get { return "VehicleOwnershipChangeAttachment"; } }
         public string _TableName { get { return "tbVehicleOwnershipChangeAttachment"; } }
@@ -100,6 +109,7 @@ namespace ErpWeb.Services.Models
               + "&ParamSplit=";
         }
         public string ToStringUrl() { return this.ToStringUrlParameters(false).Replace("?EntryID=", "").Replace("&ParamSplit=", "").Replace("&", ""); }
+        #endif
         #region Navigation
         [ForeignKey("VehicleOwnershipChangeFK"), InverseProperty("VehicleOwnershipChangeAttachmentVehicleOwnershipChangeFKs")]
         public virtual VehicleOwnershipChange VehicleOwnershipChangeVehicleOwnershipChangeFK
@@ -126,16 +136,19 @@ namespace ErpWeb.Services.Models
         #endregion
         #region CRUD Methods
         #region SELECT
+        #if REPEAT // built in VehicleOwnershipChangeAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_last=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_prev=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_next=" + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
         #endregion
         #endregion
     }
-    public class VehicleOwnershipChangeAttachment_Search
+    public partial class VehicleOwnershipChangeAttachment_Search
     {
+        #if REPEAT // built in VehicleOwnershipChangeAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? VehicleOwnershipChangeFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -151,7 +164,9 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? AttachmentType_2 { get; set; }
         private string SysDataSP = "";
+        #endif
 
+        #if REPEAT // built in VehicleOwnershipChangeAttachment_Search.cs
         public string Search()
         {
             string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -168,5 +183,6 @@ namespace ErpWeb.Services.Models
                 (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
             return s;
         }
+        #endif
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleOwnershipChangeFeePayments", Schema = "dbo")]
     	 
-    	 public  class VehicleOwnershipChangeFeePayments
+    	 public  partial class VehicleOwnershipChangeFeePayments
     	{
     		public VehicleOwnershipChangeFeePayments() {}
 
@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
     		public String SysRef { get; set; }
 
             private VehicleOwnershipChangeFee _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
+            #if REPEAT // built in VehicleOwnershipChangeFeePayments.cs
             [ForeignKey("VehicleOwnershipChangeFeeFK")]
             [InverseProperty("VehicleOwnershipChangeFeePaymentsVehicleOwnershipChangeFeeFKs")]
             public virtual VehicleOwnershipChangeFee VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK
@@ -141,6 +142,7 @@ namespace ErpWeb.Services.Models
                 return _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
             }
             } 
+            #endif
 
             private BankAccount _BankAccountBankAccountFK;
             [ForeignKey("BankAccountFK")]

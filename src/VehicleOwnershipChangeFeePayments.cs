@@ -8,13 +8,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
 	[Table("tbVehicleOwnershipChangeFeePayments", Schema = "dbo")]
+	#endif
 	public partial class VehicleOwnershipChangeFeePayments
 	{
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
 		private VehicleOwnershipChangeFee _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
 		private BankAccount _BankAccountBankAccountFK;
 		private Currency _CurrencyCurrencyFK;
 		private Customer _CustomerPaidBy;
+		#endif
 		private static string sConnStr = Constants.DB_CONN_MAZAD;
 		
 		
@@ -39,6 +43,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK { 
@@ -51,7 +56,9 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK;
             }
         }
+		#endif
 
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK { 
@@ -64,7 +71,9 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK;
             }
         }
+		#endif
 
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy { 
@@ -77,6 +86,7 @@ namespace ErpWeb.Services.Models
                 return _CustomerPaidBy;
             }
         }
+		#endif
 
         
         /// <summary>
@@ -84,37 +94,47 @@ namespace ErpWeb.Services.Models
         /// are written with the invariant culture, so they stay plain digits under any UI culture.
         /// With the defaults, the request asks for page 1 with 25 rows.
         /// </summary>
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIB + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.cPARIC + pageSize.ToString(CultureInfo.InvariantCulture);    
         }
+        #endif
         
         /// <summary>
         /// RowFirst, RowLast, RowPrevious and RowNext build the same session and search prefix and
         /// differ only in the key placed before id. That key tells the back end which way to step
         /// from the row with this id inside the search result.
         /// </summary>
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowFirst (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIId + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowLast (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIId + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowPrevious (int id, string search = "")
         {
             // The search text is passed again on each step, so stepping stays within the rows the
             // user filtered.
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB  + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIIId + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowNext (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIVId + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
 	}
 }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
-public class VehicleOwnershipChangeFeePayments_Search
+public partial class VehicleOwnershipChangeFeePayments_Search
 {
     
     private int? _EntryID_1;
@@ -351,11 +351,13 @@ public class VehicleOwnershipChangeFeePayments_Search
         }
     }
 
+    #if REPEAT // built in VehicleOwnershipChangeFeePayments_Search.cs
     public string Search()
     {
         string SQL = "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) +", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) +", @VehicleOwnershipChangeFeeFK_1=" + Utils.valNull(VehicleOwnershipChangeFeeFK_1.ToString(), true) +", @VehicleOwnershipChangeFeeFK_2=" + Utils.valNull(VehicleOwnershipChangeFeeFK_2.ToString(), true) +", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)) +", @TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2)) +", @ValueDate_1=" + Utils.valNull(Utils.ToDateString(ValueDate_1)) +", @ValueDate_2=" + Utils.valNull(Utils.ToDateString(ValueDate_2)) +", @BankAccountFK_1=" + Utils.valNull(BankAccountFK_1.ToString(), true) +", @BankAccountFK_2=" + Utils.valNull(BankAccountFK_2.ToString(), true) +", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true) +", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true) +", @PaymentRef_1=" + Utils.valNull(PaymentRef_1, false) +", @ReceiptRef_1=" + Utils.valNull(ReceiptRef_1, false) +", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) +", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) +", @PaidBy_1=" + Utils.valNull(PaidBy_1.ToString(), true) +", @PaidBy_2=" + Utils.valNull(PaidBy_2.ToString(), true);
     return SQL;
 }
+    #endif
 
 }
 }

@@ -5,11 +5,13 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleOwnershipChangeFee_Search
+    public partial class VehicleOwnershipChangeFee_Search
     {
+        #if REPEAT // built in VehicleOwnershipChangeFee_Search.cs
         public VehicleOwnershipChangeFee_Search()
         {
         }
+        #endif
 
 
 		[RegularExpression("^\\d+$", ErrorMessage="Please enter only numbers")]
@@ -100,6 +102,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in VehicleOwnershipChangeFee_Search.cs
 		public string Search()
 		{
 			return this.SysDataSP +
@@ -123,5 +126,6 @@ namespace ErpWeb.Services.Models
 				 + ((this.PostingChartFK_2 == null)? "" : (", @PostingChartFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PostingChartFK_2.ToString(), true)))
 			;		
 		}
+		#endif
     }
 }

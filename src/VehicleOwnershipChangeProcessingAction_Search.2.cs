@@ -4,15 +4,12 @@ using ErpWeb.Services.Controllers;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
-using Common;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using WMModel;
-using WM_Model;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleOwnershipChangeProcessingAction_Search
+    public partial class VehicleOwnershipChangeProcessingAction_Search
     {
 
     #region Search properties
@@ -165,6 +162,7 @@ namespace ErpWeb.Services.Models
         ///</summary> 
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in VehicleOwnershipChangeProcessingAction_Search.cs
         public string Search()
         {
             return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}'," +
@@ -186,6 +184,7 @@ namespace ErpWeb.Services.Models
                 $"{(IsRequired_1 == null ? string.Empty : $",{ Utils.valNull(IsRequired_1.ToString(), true)}" )}"
                 ;
         }
+        #endif
     }
 
 

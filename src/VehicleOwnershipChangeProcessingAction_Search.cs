@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in VehicleOwnershipChangeProcessingAction_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         public string SortOrder_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public bool? IsRequired_2 { get; set; }
+        #endif
         #endregion
 
         #region Methods

@@ -5,13 +5,15 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Dynamic;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehicleOwnershipChangeProcessing_Search
+	public partial class VehicleOwnershipChangeProcessing_Search
 	{
+		#if REPEAT // built in VehicleOwnershipChangeProcessing_Search.cs
 		public VehicleOwnershipChangeProcessing_Search() { }
+		#endif
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }
@@ -82,6 +84,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "sys.spSearch_VehicleOwnershipChangeProcessing";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in VehicleOwnershipChangeProcessing_Search.cs
         public string Search()
 		{
 			string SearchString = SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID);
@@ -101,5 +104,6 @@ namespace ErpWeb.Services.Models
 			SearchString += (Notes_1 == null ? "" : ",@Notes1=" + Utils.valNull(Notes_1, false));
 			return SearchString;
 		}
+        #endif
 	}
 }

@@ -1,12 +1,10 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.SPs;
 using System;
-using MyResources;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
-{    public class VehicleOwnershipChange_Search
+{    public partial class VehicleOwnershipChange_Search
     {
     #region Template_Logic
 
@@ -155,7 +153,9 @@ namespace ErpWeb.Services.Models
     /// The write-only prefix that the caller sets before Search runs. It defaults to empty, so an
     /// unset prefix makes the string start directly at " command".
     /// </summary>
+    #if REPEAT // built in VehicleOwnershipChangeBL.cs
     public string SysDataSP { private get; set; } = "";
+    #endif
 
     public string Search()
     {

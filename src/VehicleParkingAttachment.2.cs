@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 #pragma warning disable 1591
 
 	    [System.ComponentModel.DataAnnotations.Schema.Table("tbVehicleParkingAttachment", Schema="dbo")]
-	    public class VehicleParkingAttachment
+	    public partial class VehicleParkingAttachment
     {
     
     
@@ -149,10 +149,12 @@ FROM tbVehicleParkingAttachment AS a
     {
         return ToStringUrlParameters().Replace("?","").Replace("&amp;","&").Replace("&","");
     }
+    #if REPEAT // built in VehicleParkingAttachment.cs
     public string ToStringJson(bool withParents=true)
     {
        return ToStringUrlParameters(withParents).Replace("?", "").Replace("&amp;", "&").Replace("&", ",").Replace("=", ":").Replace("^", "'");
     }
+    #endif
     public string ToStringUrlParameters(bool withParents=false)
     {
     return "?" + 

@@ -6,21 +6,31 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleParkingAttachment.2.cs
     [Table("tbVehicleParkingAttachment", Schema = "dbo")]
+    #endif
     public partial class VehicleParkingAttachment
     {
         #region Model Properties
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string _ModelName => "vehicleParkingAttachment";
+        #endif
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string _TableName => "tbVehicleParkingAttachment";
+        #endif
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string _SelectSQL => DTO.SelectSQL_Default(typeof(VehicleParkingAttachment));
+        #endif
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&VehicleParkingFK=,", "&").Replace("AttachmentType=", "&").Replace("!", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -28,6 +38,7 @@ namespace ErpWeb.Services.Models
                                                        .Replace("tureey!", "&VehicleParkingVehicleParkingFK=").Replace("&!", ",{");
         }
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&EntryID=" + (this.EntryID < 1 ? ",!!," : EntryID + "!") + "&VehicleParkingFK=" + (this.VehicleParkingFK < 1 ? "," : withParents == false ? VehicleParkingFK + "!" : "tureey!!" + this.VehicleParkingVehicleParkingFK.ToStringUrlParameters(withParents) + "tureey!") + "&Filename=" + (string.IsNullOrEmpty(this.Filename) ? "," : Filename + "!") + "&FileSize=" + (this.FileSize == null ? "," : FileSize + "!") + "&MimeType=" + (string.IsNullOrEmpty(this.MimeType) ? "," : MimeType + "!") + "&Notes=" + (string.IsNullOrEmpty(this.Notes) ? "," : Notes + "!") + "&AttachmentType=" + (this.AttachmentType == null ? "" : withParents == false ? AttachmentType + "!" : "tureet!!" + this.VehicleParkingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "tureey!") + "&CreatedBy=" + (this.CreatedBy == null ? "," : CreatedBy + "!") + "&CreatedOn=" + (this.CreatedOn == null ? "," : CreatedOn + "!") + "&UpdatedBy=" + (this.UpdatedBy == null ? "," : UpdatedBy + "!") + "&UpdatedOn=" + (this.UpdatedOn == null ? "," : UpdatedOn + "!") + "&IsDeleted=false,"
@@ -37,17 +48,21 @@ namespace ErpWeb.Services.Models
 
                 + "&!"; // last
         }
+        #endif
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("!", "");
         }
+        #endif
 
         #endregion Model Properties
 
 
         #region Navigation properties
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         private VehicleParking _VehicleParkingVehicleParkingFK;
         [ForeignKey("VehicleParkingFK")]
         [InverseProperty("VehicleParkingAttachmentVehicleParkingFKs")]
@@ -55,7 +70,9 @@ namespace ErpWeb.Services.Models
         {
             get => VehicleParkingFK < 1 ? null : _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("Select_Row_Default @EntryID=" + VehicleParkingFK)[0]);
         }
+        #endif
 
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         private VehicleParkingAttachmentType _VehicleParkingAttachmentTypeAttachmentType;
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleParkingAttachmentAttachmentTypes")]
@@ -63,10 +80,12 @@ namespace ErpWeb.Services.Models
         {
             get => AttachmentType == null ? null : _VehicleParkingAttachmentTypeAttachmentType ?? (_VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("Select_Row_Default @EntryID=" + AttachmentType)[0]);
         }
+        #endif
         #endregion
 
 
         #region SelectCommands
+        #if REPEAT // built in VehicleParkingAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @ModelName='vehicleParkingAttachment', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -87,6 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName='vehicleParkingAttachment', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @NextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion SelectCommands
     }
 }

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
 using ErpWeb.Services.MyCode;
 
-	public class VehicleParkingAttachment_Search
+	public partial class VehicleParkingAttachment_Search
     {
         private string _SysDataSP = "tbVehicleParkingAttachment_SearchAll";
         public string SysDataSP
@@ -64,6 +64,7 @@ using ErpWeb.Services.MyCode;
 		[GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public System.Nullable<int> AttachmentType_2 { get; set; }
 
+        #if REPEAT // built in VehicleParkingAttachment.Search.cs
         public string Search()
         {
         return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") +
@@ -80,6 +81,7 @@ using ErpWeb.Services.MyCode;
             (!AttachmentType_2.HasValue ? "" : ("," + Utils.valNull(AttachmentType_2.ToString(),true))) +
             "";
         }
+        #endif
 
     }
 }

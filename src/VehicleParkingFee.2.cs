@@ -3,13 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Validation;
 using System.Data;
-using MVCERP.Services;
 namespace  ErpWeb.Services.Models
 {
 	[Table("tbVehicleParkingFee", Schema = "dbo")]
-	public class VehicleParkingFee 
+	public partial class VehicleParkingFee 
 
 	{
 		private VehicleClass _VehicleClassVehicleClassFK;
@@ -81,6 +79,7 @@ namespace  ErpWeb.Services.Models
 		private static string _SysDataSP = GeneratedVelnovioDataCommand.CommandVehicleParkingFee_Website.ToString();
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		
+		#if REPEAT // built in VehicleParkingFee.cs
 		public static string ALL(  string search = "", int pageNo = 1, int pageSize = 25 )
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
@@ -96,7 +95,9 @@ namespace  ErpWeb.Services.Models
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowFirst = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
+		#endif
 		
+		#if REPEAT // built in VehicleParkingFee.cs
 		public static string RowLast( int id,string search = "" )
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
@@ -111,7 +112,9 @@ namespace  ErpWeb.Services.Models
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowPrevious = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
+		#endif
 		
+		#if REPEAT // built in VehicleParkingFee.cs
 		public static string RowNext( int id, string search = "")
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP + " @EntryIDSession = " 
@@ -119,21 +122,30 @@ namespace  ErpWeb.Services.Models
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowNext = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
+		#endif
 		
+		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("VehicleClassFK")]
 		[InverseProperty("VehicleParkingFeeVehicleClassFKs")]
 		public virtual VehicleClass VehicleClassVehicleClassFK { get { return _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass("EntryID-" + VehicleClassFK.ToString()).Result[0]); } }
+		#endif
 
+		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("ParkingLocationFK")]
 		[InverseProperty("VehicleParkingFeeParkingLocationFKs")]
 		public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation("EntryID-" + ParkingLocationFK.ToString()).Result[0]); } }
+		#endif
 
+		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleParkingFeeCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK { get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result[0]); } }
+		#endif
 
+		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("FeeFrequencyFK")]
 		[InverseProperty("VehicleParkingFeeFeeFrequencyFKs")]
 		public virtual Frequency FrequencyFeeFrequencyFK { get { return _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency("EntryID-" + FeeFrequencyFK.ToString()).Result[0]); } }
+		#endif
 	}
 }

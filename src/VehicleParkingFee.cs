@@ -6,7 +6,9 @@ using System.Linq;
 using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VehicleParkingFee.2.cs
 	[Table("tbVehicleParkingFee", Schema = "dbo")]
+	#endif
 	public partial class VehicleParkingFee
 	{
 		private VehicleClass cachedVehicleClass;

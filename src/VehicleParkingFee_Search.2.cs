@@ -5,17 +5,16 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Data;
 using System.Web;
-using Common;
-using MVCERP.Services;
 namespace  ErpWeb.Services.Models
 {
-	public class VehicleParkingFee_Search 
+	public partial class VehicleParkingFee_Search 
 
 	{
 		
 		private string _SysDataSP = GeneratedVelnovioDataCommand.CommandVehicleParkingFee_Website.ToString();
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		
+		#if REPEAT // built in VehicleParkingFee_Search.cs
 		public string Search()
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
@@ -36,6 +35,7 @@ namespace  ErpWeb.Services.Models
 + ",@EffectiveDate2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EffectiveDate_2));
 			  
 		}
+		#endif
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1 { get; set; }

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehicleParkingPayments",Schema ="dbo")]
-    public class VehicleParkingPayments
+    public partial class VehicleParkingPayments
     {
         public VehicleParkingPayments(){}
 
@@ -89,37 +89,45 @@ namespace ErpWeb.Services.Models
 
 
         private VehicleParking _VehicleParkingVehicleParkingFK;
+        #if REPEAT // built in VehicleParkingPayments.cs
         [ForeignKey(nameof(VehicleParkingFK))]
         [InverseProperty("VehicleParkingPaymentsVehicleParkingFKs")]
         public virtual VehicleParking VehicleParkingVehicleParkingFK 
         {
           get => _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking("Where EntryID = " + VehicleParkingFK).Result[0]);
         }
+        #endif
 
         private BankAccount _BankAccountBankAccountFK;
+        #if REPEAT // built in VehicleParkingPayments.cs
         [ForeignKey(nameof(BankAccountFK))]
         [InverseProperty("VehicleParkingPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK 
         { 
           get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK).Result[0]);
         }
+        #endif
 
         private Currency _CurrencyCurrencyFK;
+        #if REPEAT // built in VehicleParkingPayments.cs
         [ForeignKey(nameof(CurrencyFK))]
         [InverseProperty("VehicleParkingPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK 
         {
           get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK).Result[0]);
         }
+        #endif
 
 
         private Customer _CustomerPaidBy;
+        #if REPEAT // built in VehicleParkingPayments.cs
         [ForeignKey(nameof(PaidBy))]
         [InverseProperty("VehicleParkingPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy 
         {
            get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy).Result[0]);
         }
+        #endif
 
 
         static  string sys;
@@ -135,6 +143,7 @@ namespace ErpWeb.Services.Models
             }       
         }
 
+        #if REPEAT // built in VehicleParkingPayments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 1" +
@@ -145,7 +154,9 @@ namespace ErpWeb.Services.Models
                               ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""
                               ;
         }
+        #endif
 
+        #if REPEAT // built in VehicleParkingPayments.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 1" +
@@ -181,5 +192,6 @@ namespace ErpWeb.Services.Models
                               ",@id=" + id.ToString(CultureInfo.InvariantCulture) + ""
                               ;
         }
+        #endif
     }
 }

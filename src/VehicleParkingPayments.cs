@@ -6,7 +6,9 @@ using System.Linq;
 using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VehicleParkingPayments.2.cs
 	[Table("tbVehicleParkingPayments", Schema = "dbo")]
+	#endif
 	public partial class VehicleParkingPayments
 	{
 		private VehicleParking cachedVehicleParking;

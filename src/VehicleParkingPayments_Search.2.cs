@@ -1,12 +1,12 @@
 namespace ErpWeb.Services.Models
 {
-    using Common;
+    using static Common;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Diagnostics;
 
-    public class VehicleParkingPayments_Search
+    public partial class VehicleParkingPayments_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? entryId1;
@@ -245,6 +245,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in VehicleParkingPayments_Search.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + this.SysDataSP
@@ -269,5 +270,6 @@ namespace ErpWeb.Services.Models
                 + global::A.OTWB.B(290645) + Utils.valNull(this.PaidBy_1.ToString(), true)
                 + global::A.OTWB.B(290674) + Utils.valNull(this.PaidBy_2.ToString(), true);
         }
+        #endif
     }
 }

@@ -9,9 +9,11 @@ namespace ErpWeb.Services.Models
 	{
 		private string permissionResources = "";
 
+		#if REPEAT // built in VehicleParkingPayments_Search.2.cs
 		public VehicleParkingPayments_Search()
 		{
 		}
+		#endif
 
 		public string Search()
 		{

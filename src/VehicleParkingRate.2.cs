@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models {
    /// There are no comments for ErpWeb.Services.Models.VehicleParkingRate in the schema.
    /// </summary>
     [Table(name:"tbVehicleParkingRate", Schema="dbo")]
-    public class VehicleParkingRate {
+    public partial class VehicleParkingRate {
 
         private VehicleClass _vehicleClass;
         private ParkingLocation _parkingLocation;
@@ -243,9 +243,12 @@ namespace ErpWeb.Services.Models {
         public string _SelectSQL { get { return "spVehicleParkingRate_AL"; } }
 
         // Pass the schema details to the client
+        #if REPEAT // built in VehicleParkingRate.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("=", ":").Replace("&", ",").Replace("DateTerm?", "DateTime?").Replace("bool?", "bool").Replace("int?", "number");
+        #endif
 
         // Specifically used for passing Conditions as parameters in a URL request
+        #if REPEAT // built in VehicleParkingRate.cs
         public override string ToString() => ToStringUrlParameters().Replace("undefined", "").Replace("null", "").Replace("&", "");
         public string ToStringUrl() => ToStringUrlParameters().Replace("&amp;", "").Replace("&", "");
         public string ToStringUrlParameters(bool withParents = false) => "&"
@@ -279,6 +282,7 @@ namespace ErpWeb.Services.Models {
             + "IsFreeParking=" + (IsFreeParking).ToString() + "&"
             + "FreeParkingMinutes=" + (!FreeParkingMinutes.HasValue ? "" : (FreeParkingMinutes).ToString() + "&")
             + "";
+        #endif
 
         /// <summary>
         /// Tables with relationships to this table
@@ -306,7 +310,9 @@ namespace ErpWeb.Services.Models {
         /// <returns>ALL records in the table.</returns>
         static string _sysDataSP = "prcVehicleParkingRate";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in VehicleParkingRate.cs
         public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) => "execute " + SysDataSP + " @p1='sal', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4='" + Utils.valNull(search) + "', @p5=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @p6=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         /// <summary>
         /// Returns the first row in a query result based on the condition passed in.
@@ -314,7 +320,9 @@ namespace ErpWeb.Services.Models {
         /// <param name="id">entryID</param>
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>First Row in the query result.</returns>
+        #if REPEAT // built in VehicleParkingRate.cs
         public static string RowFirst(int id, string search = "") => "execute " + SysDataSP + " @p1='frw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4='" + Utils.valNull(search) + "', @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
 
         /// <summary>
         /// Returns the last row in a query result based on the condition passed in.
@@ -322,7 +330,9 @@ namespace ErpWeb.Services.Models {
         /// <param name="id">entryID</param>
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Last Row in the query result.</returns>
+        #if REPEAT // built in VehicleParkingRate.cs
         public static string RowLast(int id, string search = "") => "execute " + SysDataSP + " @p1='lrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4='" + Utils.valNull(search) + "', @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
 
         /// <summary>
         /// Returns the row directly preceeding the entryID passed in based on the search criteris passed in.
@@ -330,7 +340,9 @@ namespace ErpWeb.Services.Models {
         /// <param name="id">entryID</param>
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Row directly preceeding the entryID passed in based on the search criteris passed in.</returns>
+        #if REPEAT // built in VehicleParkingRate.cs
         public static string RowPrevious(int id, string search = "") => "execute " + SysDataSP + " @p1='prw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4='" + Utils.valNull(search) + "', @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
 
         /// <summary>
         /// Returns the row directly after the entryID passed in based on the search criteris passed in.
@@ -338,6 +350,8 @@ namespace ErpWeb.Services.Models {
         /// <param name="id">entryID</param>
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Row directly after the entryID passed in based on the search criteris passed in.</returns>
+        #if REPEAT // built in VehicleParkingRate.cs
         public static string RowNext(int id, string search = "") => "execute " + SysDataSP + " @p1='nrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4='" + Utils.valNull(search) + "', @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        #endif
    }
 }

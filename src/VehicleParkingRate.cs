@@ -12,7 +12,9 @@ using Globalization = System.Globalization;
 //VehicleParkingRate
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VehicleParkingRate.2.cs
     [Table("tbVehicleParkingRate", Schema ="dbo")]
+    #endif
     public partial class VehicleParkingRate  
     {
         #region nonColumnFeilds
@@ -25,9 +27,13 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private int _vehicleClassFK; //VehicleClassFK
          
+        #if REPEAT // built in VehicleParkingRate.2.cs
         private  VehicleClass _vehicleClass; 
+        #endif
          
+        #if REPEAT // built in VehicleParkingRate.2.cs
         private  ParkingLocation _parkingLocation; 
+        #endif
          
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<DateTime>  _effectiveDate; //EffectiveDate
@@ -35,7 +41,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _daysOfWeekFK; //DaysOfWeekFK
          
+        #if REPEAT // built in VehicleParkingRate.2.cs
         private  DaysOfWeek _daysOfWeek; 
+        #endif
          
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<DateTime>  _specificDate; //SpecificDate
@@ -49,7 +57,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _currencyFK; //CurrencyFK
          
+        #if REPEAT // built in VehicleParkingRate.2.cs
         private  Currency _currency; 
+        #endif
          
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<decimal>  _parkingRateHalfHour; //ParkingRateHalfHour
@@ -84,7 +94,9 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _postingChartFK; //PostingChartFK
          
+        #if REPEAT // built in VehicleParkingRate.2.cs
         private  PostingChart _postingChart; 
+        #endif
          
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _createdBy; //CreatedBy
@@ -115,9 +127,11 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #region Schema
+        #if REPEAT // built in VehicleParkingRate.2.cs
         public string _ModelName { get { return "VehicleParkingRateModel"; } }
         public string _TableName { get { return "VehicleParkingRate"; } }
         public string _SelectSQL { get { return Sql; } }
+        #endif
         private static string Sql = "select VehicleParkingRate.EntryID, VehicleParkingRate.VehicleParkingRateID, VehicleParkingRate.VehicleClassFK, VehicleParkingRate.ParkingLocationFK, VehicleParkingRate.EffectiveDate, VehicleParkingRate.DaysOfWeekFK, VehicleParkingRate.SpecificDate, VehicleParkingRate.StartHour, VehicleParkingRate.EndHour, VehicleParkingRate.CurrencyFK, VehicleParkingRate.ParkingRateHalfHour, VehicleParkingRate.ParkingRate1Hour, VehicleParkingRate.ParkingRate3Hours, VehicleParkingRate.ParkingRate6Hours, VehicleParkingRate.ParkingRate12Hours, VehicleParkingRate.ParkingRate24Hours, VehicleParkingRate.ParkingRate1Week, VehicleParkingRate.ParkingRate2Weeks, VehicleParkingRate.ParkingRate1Month, VehicleParkingRate.ParkingRate3Months, VehicleParkingRate.PostingChartFK, VehicleParkingRate.CreatedBy, VehicleParkingRate.CreatedOn, VehicleParkingRate.UpdatedBy, VehicleParkingRate.UpdatedOn, VehicleParkingRate.IsDeleted, VehicleParkingRate.SysRowVersion, VehicleParkingRate.SysRef, VehicleParkingRate.IsFreeParking, VehicleParkingRate.FreeParkingMinutes";
         #endregion
         
@@ -205,25 +219,35 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #region Foreign Keys to this model
+        #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("VehicleClassFK")]
         [InverseProperty("VehicleParkingRateVehicleClassFKs")]
         public virtual VehicleClass VehicleClassVehicleClassFK { get { return (this.VehicleClassFK < 1 ) ? null : (_vehicleClass == null ? _vehicleClass = DTO.VehicleClass_X("EntryID=" + VehicleClassFK)[0]: _vehicleClass); }  }
+        #endif
 
+        #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("ParkingLocationFK")]
         [InverseProperty("VehicleParkingRateParkingLocationFKs")]
         public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return (this.ParkingLocationFK < 1 ) ? null : (_parkingLocation == null ? _parkingLocation = DTO.ParkingLocation_X("EntryID=" + ParkingLocationFK)[0]: _parkingLocation); }  }
+        #endif
 
+        #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("DaysOfWeekFK")]
         [InverseProperty("VehicleParkingRateDaysOfWeekFKs")]
         public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { return (!this.DaysOfWeekFK.HasValue ) ? null : (_daysOfWeek == null ? _daysOfWeek = DTO.DaysOfWeek_X("EntryID=" + DaysOfWeekFK)[0]: _daysOfWeek); }  }
+        #endif
 
+        #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleParkingRateCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return (!this.CurrencyFK.HasValue ) ? null : (_currency == null ? _currency = DTO.Currency_X("EntryID=" + CurrencyFK)[0]: _currency); }  }
+        #endif
 
+        #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("VehicleParkingRatePostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { get { return (!this.PostingChartFK.HasValue ) ? null : (_postingChart == null ? _postingChart = DTO.PostingChart_X("EntryID=" + PostingChartFK)[0]: _postingChart); }  }
+        #endif
         #endregion
         
         #region StoredProcedures

@@ -8,7 +8,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehicleParkingRate_Search
+    public partial class VehicleParkingRate_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -238,6 +238,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in Models.Search.VehicleParkingRate_Replace.cs
         public string Search()
         {
             var result = SysDataSP + " " +
@@ -289,5 +290,6 @@ namespace ErpWeb.Services.Models
 
             return result;
         }
+        #endif
     }
 }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
   /// Search criteria for parking records. Each field has a start (_1) and an end (_2) bound.
   /// Search() turns the bounds into a text call to the procedure named by SysDataSP.
   /// </summary>
-  public class VehicleParking_Search
+  public partial class VehicleParking_Search
   {
     /// <summary>
     /// The start and end bounds share a display name, so validation messages for either bound name
@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
     /// prepaid vehicle. Changing this order changes which value the procedure receives in each
     /// position.
     /// </summary>
+    #if REPEAT // built in 756.Search.cs
     public string Search()
     {
       // A null bound adds an empty string. This method puts no comma between bound values, so any
@@ -128,5 +129,6 @@ namespace ErpWeb.Services.Models
       // "VehicleParkingDataSearch,0,12,345,1,".
       return SysDataSP + ",0," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ValueType.Numeric) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ValueType.Numeric) + ",1," + (EntryID_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (VehicleFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true)) + (VehicleFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(), true)) + (ParkingLocationFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ParkingLocationFK_1.ToString(), true)) + (ParkingLocationFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ParkingLocationFK_2.ToString(), true)) + (EntryTime_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EntryTime_1))) + (EntryTime_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EntryTime_2))) + (ExitTime_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExitTime_1))) + (ExitTime_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExitTime_2))) + (ParkingAttendantFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ParkingAttendantFK_1.ToString(), true)) + (ParkingAttendantFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ParkingAttendantFK_2.ToString(), true)) + (ExpectedDurationFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ExpectedDurationFK_1.ToString(), true)) + (ExpectedDurationFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(ExpectedDurationFK_2.ToString(), true)) + (BillDetailsFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) + (BillDetailsFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true)) + (PrepaidParkingVehicleFK_1 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(PrepaidParkingVehicleFK_1.ToString(), true)) + (PrepaidParkingVehicleFK_2 == null ? "" : ErpWeb.Services.MyCode.Utils.valNull(PrepaidParkingVehicleFK_2.ToString(), true));
     }
+    #endif
   }
 }

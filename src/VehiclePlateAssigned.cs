@@ -14,7 +14,6 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using MyCode;
-    using static MyCode.DB;
     using static MyCode.Utils;
 
     ///<summary>

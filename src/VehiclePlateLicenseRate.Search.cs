@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 	/// Search filter where each column has an optional lower bound (_1) and upper bound (_2).
 	/// Either bound may be null, and a null bound does not restrict the search.
 	/// </summary>
-	public class VehiclePlateLicenseRate_Search
+	public partial class VehiclePlateLicenseRate_Search
 	{
 
 		/// <summary>

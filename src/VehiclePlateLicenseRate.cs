@@ -176,8 +176,9 @@ namespace ErpWeb.Services.Models
     /// Range filter: each field pair _1 and _2 bounds one column, and a null side is left out of
     /// the request.
     /// </summary>
-    public class VehiclePlateLicenseRate_Search
+    public partial class VehiclePlateLicenseRate_Search
     {
+        #if REPEAT // built in VehiclePlateLicenseRate.Search.cs
         public int? EntryID_1 { get; set; }
         public int? IssuingCompanyFK_1 { get; set; }
         public int? VehicleTypeFK_1 { get; set; }
@@ -194,6 +195,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; }
         public DateTime? DateEnded_2 { get; set; }
         public int? BillItemFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// Per instance, unlike the static value on the entity, so each search object can target
@@ -201,10 +203,15 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private string _SysDataSP = "asi.pErpWeb_Data";
 
+        #if REPEAT // built in VehiclePlateLicenseRate.Search.cs
         public VehiclePlateLicenseRate_Search() { }
+        #endif
 
+        #if REPEAT // built in VehiclePlateLicenseRate.Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in VehiclePlateLicenseRate.Search.cs
         public string Search()
         {
             // Numbers go through their default ToString, so decimals follow the current culture.
@@ -228,5 +235,6 @@ namespace ErpWeb.Services.Models
                 + $"{(BillItemFK_2.HasValue ? $"&BillItemFK_2={Utils.valNull(BillItemFK_2.ToString(), true)}" : "")}"
         ;
         }
+        #endif
     }
 }

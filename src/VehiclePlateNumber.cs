@@ -7,7 +7,7 @@ using System;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehiclePlateNumberAppnAttachment", Schema = "dbo")]
-    public class VehiclePlateNumberAppnAttachment 
+    public partial class VehiclePlateNumberAppnAttachment 
     {
         private VehiclePlateNumberAppn _VehiclePlateNumberAppnVehiclePlateNumberAppnFK;
         private VehiclePlateNumberAppnAttachmentType _VehiclePlateNumberAppnAttachmentTypeAttachmentType;
@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in VehiclePlateNumberAppnAttachment.cs
         [InverseProperty("VehiclePlateNumberAppnAttachmentVehiclePlateNumberAppnFKs")]
         [ForeignKey("VehiclePlateNumberAppnFK")]
         public virtual VehiclePlateNumberAppn VehiclePlateNumberAppnVehiclePlateNumberAppnFK
@@ -151,6 +152,7 @@ namespace ErpWeb.Services.Models
     return AttachmentType == null? null : _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
             }
         }
+        #endif
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -200,7 +202,7 @@ namespace ErpWeb.Services.Models
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
-    public class VehiclePlateNumberAppnAttachment_Search
+    public partial class VehiclePlateNumberAppnAttachment_Search
     {
         public VehiclePlateNumberAppnAttachment_Search()
         {

@@ -142,13 +142,14 @@ namespace ErpWeb.Services.Models
 		}
 	}
 	
-	public class VehiclePlateNumberAppn_Search
+	public partial class VehiclePlateNumberAppn_Search
 	{
 		public VehiclePlateNumberAppn_Search()
 		{
 		
 		}
 
+		#if REPEAT // built in VehiclePlateNumberAppn_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? VehicleFK_1 { get; set; }
 		public int? ApplicantFK_1 { get; set; }
@@ -163,7 +164,9 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateSubmitted_2 { get; set; }
 		public DateTime? DateCompleted_2 { get; set; }
 		public int? BillDetailsFK_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in VehiclePlateNumberAppn_Search.cs
 		public string SysDataSP {private get; set;} = "spReturnrecords";
 		public string Search() 
 		{
@@ -183,5 +186,6 @@ namespace ErpWeb.Services.Models
 			+ (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true) + "")
 ;
 		}
+		#endif
 	}
 }

@@ -7,8 +7,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class VehiclePlateNumberAppnAttachment_Search {
         #region DTO
+        #if REPEAT // built in VehiclePlateNumber.cs
         public string SysDataSP { private get; set; } = "dbo.tbVehiclePlateNumberAppnAttachment";
+        #endif
         // SELECT: Search parameters
+        #if REPEAT // built in VehiclePlateNumber.cs
         public string Search() {
             return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -23,6 +26,7 @@ namespace ErpWeb.Services.Models {
 				+ (AttachmentType_1.HasValue ? "," + Utils.valNull(AttachmentType_1.ToString(), true) : "")
 				+ (AttachmentType_2.HasValue ? "," + Utils.valNull(AttachmentType_2.ToString(), true) : "");
 		}
+        #endif
         #endregion
     }
 }

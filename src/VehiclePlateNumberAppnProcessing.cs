@@ -214,6 +214,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region Search
+        #if REPEAT // built in VehiclePlateNumberAppnProcessing_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @pQueryType = 'SEARCH', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, ""+1)+ ",  @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "new_session")
@@ -234,6 +235,7 @@ namespace ErpWeb.Services.Models
             );
 
         }
+        #endif
         #endregion Search
     }
 

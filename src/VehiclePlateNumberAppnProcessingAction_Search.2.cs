@@ -3,12 +3,16 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class VehiclePlateNumberAppnProcessingAction_Search
+    public partial class VehiclePlateNumberAppnProcessingAction_Search
     {
         private string _SysDataSP = "SysDataVehiclePlateNumberAppnProcessingAction_GetList";
+        #if REPEAT // built in VehiclePlateNumberAppnProcessingAction_Search.cs
         public VehiclePlateNumberAppnProcessingAction_Search() { }
+        #endif
 
+        #if REPEAT // built in VehiclePlateNumberAppnProcessingAction_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -86,6 +90,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "IsRequired")]
         public bool? IsRequired_2 { get; set; }
 
+        #if REPEAT // built in VehiclePlateNumberAppnProcessingAction_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @CurrentEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@CurrentSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
@@ -103,5 +108,6 @@ namespace ErpWeb.Services.Models
                 (SortOrder_1 == null ? "" : ", @SortOrder_1 = " + Utils.valNull(SortOrder_1, false)) +
                 (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        #endif
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
-	public class VehiclePlateNumberAppnProcessingException_Search
+	public partial class VehiclePlateNumberAppnProcessingException_Search
 	{
       [Display(Name = "EntryID")]
       [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.SPParams;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehiclePlateNumberAppnProcessing_Search
+	public partial class VehiclePlateNumberAppnProcessing_Search
 	{
 		int? _EntryID_1;
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -143,8 +142,10 @@ namespace ErpWeb.Services.Models
 			set => _Notes_2 = value;
 		}
 
+		#if REPEAT // built in VehiclePlateNumberAppnProcessing.cs
 		string _SysDataSP = "dbo.";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		/// <summary>
 		///Used for search ONLY! Concatenate query conditions based on on whether or not a value has been assigned to a variable.

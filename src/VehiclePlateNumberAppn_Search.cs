@@ -8,12 +8,14 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Part of the Fancy Plate Number Vehicle Search.
     /// </summary>
-    public class VehiclePlateNumberAppn_Search   
+    public partial class VehiclePlateNumberAppn_Search   
     {
 
+        #if REPEAT // built in VehiclePlateNumberAppn.cs
         public VehiclePlateNumberAppn_Search()
         {          
         }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -1,7 +1,5 @@
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Codes;
-using ErpWeb.Services.Models.Sync;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -9,12 +9,10 @@ using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Net.Http;
 using ErpWeb.Services.Models;
-using static ErpWeb.Misc_Data.Misc_Data;
-using ErpWeb.ClassLib;
 
 namespace ErpWeb.Services.Models
 {
-	public class VehicleRegistrationRate_Search
+	public partial class VehicleRegistrationRate_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,7 +8,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.DbApi;
 
 namespace ErpWeb.Services.Models
 {
@@ -17,13 +16,16 @@ namespace ErpWeb.Services.Models
 	/// Amount_1 and Amount_2). How a pair is matched, as a range or otherwise, is left to the
 	/// stored procedure named in SysDataSP.
 	/// </summary>
-	public class VehicleRegistrationRate_Search
+	public partial class VehicleRegistrationRate_Search
 	{
 		/// <summary>
 		/// Outside code can set this but not read it. Only Search reads it, as the SP_Models value.
 		/// </summary>
+		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
 		public string SysDataSP { private get; set; } = "dbo.sp_tbVehicleRegistrationRates_API";
+		#endif
 	
+		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? RegisterCompanyFK_1 { get; set; }
@@ -38,6 +40,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateEnded_2 { get; set; }
 		public int? BillItemFK_1 { get; set; }
 		public int? BillItemFK_2 { get; set; }
+		#endif
 
 		/// <summary>
 		/// Builds the query string. The procedure name, current user and session always come first,
@@ -46,6 +49,7 @@ namespace ErpWeb.Services.Models
 		/// parameters. Amounts use decimal.ToString, so the decimal separator follows the current
 		/// culture.
 		/// </summary>
+		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
 		public string Search()
 		{
 			return $@"SP_Models='{SysDataSP}'" + 
@@ -66,5 +70,6 @@ namespace ErpWeb.Services.Models
 				(BillItemFK_1.HasValue       ? $@"&BillItemFK_1={Utils.valNull(BillItemFK_1.ToString(), true)}" : "") +
 				(BillItemFK_2.HasValue       ? $@"&BillItemFK_2={Utils.valNull(BillItemFK_2.ToString(), true)}" : "");
 		}
+		#endif
 	}
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class VehicleRegistration_Search
+    public partial class VehicleRegistration_Search
     {
         private int? _EntryID_1;
         private int? _VehicleFK_1;

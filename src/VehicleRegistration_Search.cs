@@ -8,7 +8,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.DbApi;
 
 namespace ErpWeb.Services.Models
 {
@@ -16,10 +15,13 @@ namespace ErpWeb.Services.Models
 	/// Filters for registration records. They use the same _1/_2 naming as the rate search but go
 	/// to the registrations procedure.
 	/// </summary>
-	public class VehicleRegistration_Search
+	public partial class VehicleRegistration_Search
 	{
+		#if REPEAT // built in VehicleRegistration_Search.2.cs
 		public string SysDataSP { private get; set; } = "dbo.sp_tbVehicleRegistrations_API";
+		#endif
 	
+		#if REPEAT // built in VehicleRegistration_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? VehicleFK_1 { get; set; }
@@ -36,14 +38,17 @@ namespace ErpWeb.Services.Models
 		public decimal? Amount_2 { get; set; }
 		public int? BillItemFK_1 { get; set; }
 		public int? BillItemFK_2 { get; set; }
+		#endif
 		/// <summary>
 		/// Text filter. Unlike the nullable number and date filters, it is skipped only when null,
 		/// so an empty string is still sent as a parameter.
 		/// </summary>
+		#if REPEAT // built in VehicleRegistration_Search.2.cs
 		public string RegistrationNumber_1 { get; set; } 
 		public string RegistrationNumber_2 { get; set; }
 		public int? BillDetailsFK_1 { get; set; }
 		public int? BillDetailsFK_2 { get; set; }
+		#endif
 
 		/// <summary>
 		/// Builds the query string with procedure, user and session first, then each set filter in
@@ -51,6 +56,7 @@ namespace ErpWeb.Services.Models
 		/// valNull's flag true, and the registration number with the flag false. An unset filter
 		/// adds nothing, so the procedure sees no parameter at all rather than an empty one.
 		/// </summary>
+		#if REPEAT // built in VehicleRegistration_Search.2.cs
 		public string Search()
 		{
 			return $@"SP_Models='{SysDataSP}'" + 
@@ -76,5 +82,6 @@ namespace ErpWeb.Services.Models
 				(BillDetailsFK_1.HasValue       ? $@"&BillDetailsFK_1={Utils.valNull(BillDetailsFK_1.ToString(), true)}" : "") +
 				(BillDetailsFK_2.HasValue       ? $@"&BillDetailsFK_2={Utils.valNull(BillDetailsFK_2.ToString(), true)}" : "");
 		}
+		#endif
 	}
 }

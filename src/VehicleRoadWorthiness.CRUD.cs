@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomMessages;
 using ErpWeb.Services.Models;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models

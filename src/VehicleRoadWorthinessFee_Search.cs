@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

@@ -1,8 +1,6 @@
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Common.Attributes;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {

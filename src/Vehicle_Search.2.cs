@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public  class Vehicle_Search
+    public  partial class Vehicle_Search
     {
         #region Range
 
@@ -313,6 +313,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "Vehicle_SysData_4oGrid";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         
+        #if REPEAT // built in Vehicle_Search.cs
         public string Search()
         {
             string str = "EXEC " + SysDataSP +
@@ -349,6 +350,7 @@ namespace ErpWeb.Services.Models
             str += ParentFK_2 == null ? "" : ",@intParentFK_2=" + Utils.valNull( ParentFK_2.ToString(), true );
             return str;
         }
+        #endif
         
     }
 }

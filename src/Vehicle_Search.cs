@@ -7,10 +7,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Vehicle_Search
+    public partial class Vehicle_Search
 	{
+		#if REPEAT // built in Vehicle_Search.2.cs
 		string SysDataSP = "con8";
+		#endif
 		
+		#if REPEAT // built in Vehicle_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public string ChassisNumber_1 { get; set; }
 		public string TagID_1 { get; set; }
@@ -29,7 +32,9 @@ namespace ErpWeb.Services.Models
 		public string Notes_1 { get; set; }
 		public short? YearOfManufacture_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
+		#endif
 		
+		#if REPEAT // built in Vehicle_Search.2.cs
 		public int? EntryID_2 { get; set; }
 		public string ChassisNumber_2 { get; set; }
 		public string TagID_2 { get; set; }
@@ -48,6 +53,7 @@ namespace ErpWeb.Services.Models
 		public string Notes_2 { get; set; }
 		public short? YearOfManufacture_2 { get; set; }
 		public int? ParentFK_2 { get; set; }
+		#endif
 		
 /// <summary>
 		/// Search 

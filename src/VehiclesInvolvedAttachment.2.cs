@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVehiclesInvolvedAttachment", Schema = "dbo")]
-    public class VehiclesInvolvedAttachment
+    public partial class VehiclesInvolvedAttachment
     {
         #region Private Fields =============================
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -180,24 +180,30 @@ namespace ErpWeb.Services.Models
         #endregion Public Properties ==========================
         #region CSV ============================
         #region ToString
+        #if REPEAT // built in VehiclesInvolvedAttachment.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace(@"'null'", "NULL").Replace(@"'DateTime'", "GETDATE()").Replace(@"&crlf", "");
         }
+        #endif
         #endregion ToString
         #region ToStringJson
+        #if REPEAT // built in VehiclesInvolvedAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"'null'", "NULL").Replace(@"'DateTime'", "GETDATE()").Replace(@"?", @"{").Replace(@"&", @"},{").Replace(@"=", @":");
         }
+        #endif
         #endregion ToStringJson
         #region ToStringUrlParameters
+        #if REPEAT // built in VehiclesInvolvedAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string strParams = "?";
             strParams += $"{(EntryID < 1 ? "" : @"?EntryID=" + EntryID.ToString() + @"")}{((VehiclesInvolvedFK < 1 ? "" : withParents ? (@"?VehiclesInvolvedVehiclesInvolvedFK=" + VehiclesInvolvedVehiclesInvolvedFK.ToStringUrlParameters(withParents) + @"") : (@"?VehiclesInvolvedFK=" + VehiclesInvolvedFK.ToString() + @"")))}{((Filename == null || string.IsNullOrEmpty(Filename)) ? "" : (@"?Filename=" + Filename + @""))}{(!FileSize.HasValue ? "" : (@"?FileSize=" + FileSize.ToString() + @""))}{(MimeType == null || string.IsNullOrEmpty(MimeType) ? "" : (@"?MimeType=" + MimeType + @""))}{(Notes == null || string.IsNullOrEmpty(Notes) ? "" : (@"?Notes=" + Notes + @""))}{(AttachmentType.HasValue ? (withParents ? (@"?VehiclesInvolvedAttachmentTypeAttachmentType=" + VehiclesInvolvedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + @"") : (@"?AttachmentType=" + AttachmentType.ToString() + @"")) : "")}{(CreatedBy.HasValue ? (@"?CreatedBy=" + CreatedBy.ToString() + @"") : @"?CreatedBy='null'")}{(CreatedOn.HasValue ? (@"?CreatedOn=" + CreatedOn.ToString() + @"") : @"?CreatedOn='null'")}{(UpdatedBy.HasValue ? (@"?UpdatedBy=" + UpdatedBy.ToString() + @"") : @"?UpdatedBy='null'")}{(UpdatedOn.HasValue ? (@"?UpdatedOn=" + UpdatedOn.ToString() + @"") : @"?UpdatedOn='null'")}{(@"?IsDeleted=" + IsDeleted.ToString())}{(@"?SysRowVersion=" + SysRowVersion.ToString() + @"")}{(SysRef == null || string.IsNullOrEmpty(SysRef) ? "&SysRef='null'" : (@"?SysRef=" + SysRef + @""))}{('&' + "crlf")}";
             return strParams;
         }
+        #endif
         #endregion ToStringUrlParameters
         #region ToStringUrl
         public string ToStringUrl()
@@ -255,6 +261,7 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in VehiclesInvolvedAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -275,10 +282,11 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @rowID=-" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion SysData
     }
 
-    public class VehiclesInvolvedAttachment_Search
+    public partial class VehiclesInvolvedAttachment_Search
     {
         #region Public Properties =======================
         [Display(Name = "EntryID")]
@@ -342,12 +350,14 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
+        #if REPEAT // built in VehiclesInvolvedAttachment_Search.cs
         public string Search()
         {
             var sql = $"{ @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) }{(EntryID_1 == null ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))}{(VehiclesInvolvedFK_1 == null ? "" : ", @VehiclesInvolvedFK_1='" + Utils.valNull(VehiclesInvolvedFK_1.ToString(), true))}{(VehiclesInvolvedFK_2 == null ? "" : ", @VehiclesInvolvedFK_2='" + Utils.valNull(VehiclesInvolvedFK_2.ToString(), true))}{(Filename_1 == null ? "" : ", @Filename_1='" + Utils.valNull(Filename_1))}{(FileSize_1 == null ? "" : ", @FileSize_1='" + Utils.valNull(FileSize_1.ToString(), true))}{(FileSize_2 == null ? "" : ", @FileSize_2='" + Utils.valNull(FileSize_2.ToString(), true))}{(MimeType_1 == null ? "" : ", @MimeType_1='" + Utils.valNull(MimeType_1))}{(Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1))}{(AttachmentType_1 == null ? "" : ", @AttachmentType_1='" + Utils.valNull(AttachmentType_1.ToString(), true))}{(AttachmentType_2 == null ? "" : ", @AttachmentType_2='" + Utils.valNull(AttachmentType_2.ToString(), true))}";
 
             return sql;
         }
+        #endif
         #endregion SysData
     }
 }

@@ -2,60 +2,96 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
  
 namespace ErpWeb.Services.Models {
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [Table("tbVehiclesInvolvedAttachment", Schema="dbo")]
+   #endif
    public partial class VehiclesInvolvedAttachment {
    
+    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
     public string _ModelName      { get { return A.OTWB.B(677549); } }
+    #endif
 
+    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
     public string _TableName      { get { return A.OTWB.B(677602); } }
+    #endif
 
+    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
     public string _SelectSQL      { get { return A.OTWB.B(677659); } }
+    #endif
 
     private  static	string _RoleTablesList		= A.OTWB.B(678046);
         
     #region model
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int _EntryID;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int _VehiclesInvolvedFK;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _Filename;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _FileSize;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _MimeType;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _Notes;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _AttachmentType;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _CreatedBy;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    DateTime? _CreatedOn;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _UpdatedBy;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    DateTime? _UpdatedOn;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    bool _IsDeleted;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    long _SysRowVersion;  
+   #endif
 
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _SysRef;  
+   #endif
 
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _FileData;  
@@ -66,6 +102,7 @@ namespace ErpWeb.Services.Models {
    ///<summary>
    /// VehiclesInvolved
    ///</summary>
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [ForeignKey("VehiclesInvolvedFK")]
    [InverseProperty("VehiclesInvolvedAttachmentVehiclesInvolvedFKs")]
    public virtual VehiclesInvolved VehiclesInvolvedVehiclesInvolvedFK {
@@ -78,11 +115,13 @@ namespace ErpWeb.Services.Models {
         return _VehiclesInvolvedFKVehiclesInvolved;
      }
    }
+   #endif
    
    VehiclesInvolvedAttachmentType _AttachmentTypeVehiclesInvolvedAttachmentType;
    ///<summary>
    /// VehiclesInvolvedAttachmentType
    ///</summary>
+   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
    [ForeignKey("AttachmentType")]
    [InverseProperty("VehiclesInvolvedAttachmentAttachmentTypes")]
    public virtual VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentTypeAttachmentType {
@@ -95,6 +134,7 @@ namespace ErpWeb.Services.Models {
         return _AttachmentTypeVehiclesInvolvedAttachmentType;
      }
    }
+   #endif
    
 
         #region Methods
@@ -144,10 +184,12 @@ namespace ErpWeb.Services.Models {
                 A.OTWB.B(16224);
         }
         
+        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), A.OTWB.B(4394)).Replace(A.OTWB.B(16224), A.OTWB.B(4394)).Replace(A.OTWB.B(6461), A.OTWB.B(4394));
         }
+        #endif
 
         #endregion Methods
 

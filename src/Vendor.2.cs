@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
 	// Vendor
 	[Table("tbVendor", Schema="dbo")]
-	public class Vendor
+	public partial class Vendor
 	{
 		public Vendor()
 		{
@@ -52,11 +52,17 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Display(Name="Sys Ref"), System.ComponentModel.DataAnnotations.MaxLength(150)]
 		public string SysRef { get; set; } // SysRef
 
+		#if REPEAT // built in Vendor.cs
 		public string _ModelName { get { return "Vendor"; } }
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public string _TableName { get { return "tbVendor"; } }
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVendor"; } }
+		#endif
 
 
 		public override string ToString()
@@ -120,30 +126,40 @@ namespace ErpWeb.Services.Models
 		private static string _SysDataSP = "PR_Vendor";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+		#if REPEAT // built in Vendor.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public static string RowFirst(int id,string search = "")
 		{
 			return "exec " + SysDataSP + " 'First', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public static string RowLast(int id,string search = "")
 		{
 			return "exec " + SysDataSP + " 'Last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public static string RowPrevious(int id,string search = "")
 		{
 			return "exec " + SysDataSP + " 'Previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in Vendor.cs
 		public static string RowNext(int id,string search = "")
 		{
 			return "exec " + SysDataSP + " 'Next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 	}

@@ -12,9 +12,12 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using System.Threading.Tasks;
 
+    #if REPEAT // built in Vendor.2.cs
     [Table("tbVendor", Schema = "dbo")]
-    public class Vendor
+    #endif
+    public partial class Vendor
     { 
+        #if REPEAT // built in Vendor.2.cs
         [Required][Key][Display(Name = "")][DataType(DataTypeExt.PK)][ColumnAttributeDox(Description = "VendorPK database PK field. SlotUnique; part of composite index.  VendorFK database FK field. Key. SlotUnique; part of composite index.  EntryID INT database field. Key; unique; part of composite index. ")] public int EntryID { get; set; }
         [Required()][Display(Name = "Customer")][ForeignKey("Customers")][ColumnAttributeDox(Description = "CustomerFK INT. Required= True; Indexed= True; Foreign Key Lookup: Customer.CustomerBizName;")] public int CustomerFK { get; set; }
         [Required()][Display(Name = "Approving Date")][DataType(DataTypeExt.CreatedDate)][ColumnAttributeDox(Description = "DateApproved Date of Vendor approval by administrator. Required= True; Default = DateTime.Today;")] public System.DateTime DateApproved { get; set; } = DateTime.Parse($"{DateTime.Today.ToString(Utils.DateFormatASPNETMVC)}");
@@ -26,9 +29,12 @@ namespace ErpWeb.Services.Models
         [Required()][Display(Name = "Is Deleted")][DataType(DataTypeExt.LabelAlert)][ColumnAttributeDox(Description = "IsDeleted BIT Required= True; Default = False;")] public bool IsDeleted { get; set; } = bool.Parse($"{false}");
         [Required()][Timestamp()][Display(Name = "Row Version")][ColumnAttributeDox(Description = "The record version used for DB checks on locked records. SysRowVersion BIGINT . Key;")] public long SysRowVersion { get; set; }
         [Display(Name = "Reference #")][ColumnAttributeDox(Description = "SysRef NVARCHAR(255) NULL.")] public string SysRef { get; set; }
+        #endif
 
         private Customer CustomerCustomerFKBackingField;
+        #if REPEAT // built in Vendor.2.cs
         private static string SysDataSP = "";
+        #endif
 
         public string _ModelName
         {
@@ -43,6 +49,7 @@ namespace ErpWeb.Services.Models
             get { return "SELECT  A.* FROM  tbVendor AS A ";
         }
         }
+        #if REPEAT // built in Vendor.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "ξ").Replace("?", "ǂ").Replace("\"", "");
@@ -51,7 +58,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&", "ξ").Replace("?", "ǂ").Replace("\"", "\\\"").Replace("[", "\\[").Replace("]", "\\]");
         }
+        #endif
 
+        #if REPEAT // built in Vendor.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -81,13 +90,16 @@ namespace ErpWeb.Services.Models
                 return await DTO.VendorCard_X("    WHERE "+(string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ")+"A.VendorFK = " + EntryID + "");
             } catch (Exception) { return null; }
         }
+        #endif
 
         /// <summary>Gets the Customer that is assigned to this model</summary>
+        #if REPEAT // built in Vendor.2.cs
         [InverseProperty("VendorCustomerFKs")][ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {
             get { return CustomerFK >= 1 ? CustomerCustomerFKBackingField ?? (CustomerCustomerFKBackingField = DTO.Customer_X("WHERE A.EntryID = " + CustomerFK.ToString())[0]) : null; }
         }
+        #endif
 
         /// <summary>Gets the paged search command for Vendor records</summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -12,9 +12,11 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// VendorCard search fields
     /// </summary>
-    public class VendorCard_Search
+    public partial class VendorCard_Search
     {
+        #if REPEAT // built in VendorCard_Search.cs
         public VendorCard_Search() { }
+        #endif
 
 
         [Display(Name = "EntryID")]
@@ -108,6 +110,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         string _sysDataSP = "dbo.VendorCard_ALL";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #if REPEAT // built in VendorCard_Search.cs
         public string Search()
         {
             return $@"SELECT *, TotalRecords = COUNT(*) OVER() 
@@ -127,6 +130,7 @@ namespace ErpWeb.Services.Models
                 (DailyLimitCr_1 != null ? " AND DailyLimitCr >= "+Utils.valNull(DailyLimitCr_1.ToString(), true) : "") +
                 (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2.ToString(), true) : "");
         }
+        #endif
     }
 
     /// <summary>
@@ -186,16 +190,20 @@ namespace ErpWeb.Services.Models
 
         public string _TableName { get { return "tbViolationType"; } }
 
+        #if REPEAT // built in ViolationType.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbViolationType]"; } }
+        #endif
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(boolTrue, septTrue).Replace(boolFalse, septFalse).Replace(septNull, "");
         }
 
+        #if REPEAT // built in ViolationType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(boolTrue, septTrue).Replace(boolFalse, septFalse).Replace(septEverySep, septEverySepReplace).Replace(septSep, septJsonReplace).Replace(septFrontBack, "");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -211,10 +219,12 @@ namespace ErpWeb.Services.Models
             septParam +
                 SysRowVersion.ToString() + septNull;
         }
+        #if REPEAT // built in ViolationType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(sept, "").Replace(septParam, "").Replace(septNull, "");
         }
+        #endif
 
         /// <summary>
         /// Over schema related TrafficVios via ViolationTypeFK
@@ -234,34 +244,44 @@ namespace ErpWeb.Services.Models
         private static string _sysDataSP = "dbo.ViolationType_ALL";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in ViolationType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return sql1 +
                 $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in ViolationType.cs
         public static string RowFirst(int id, string search = "")
         {
             return sql1 +
                 $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in ViolationType.cs
         public static string RowLast(int id, string search = "")
         {
             return sql1 +
                 $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,-{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in ViolationType.cs
         public static string RowPrevious(int id, string search = "")
         {
             return sql1 +
                 $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in ViolationType.cs
         public static string RowNext(int id, string search = "")
         {
             return sql1 +
                 $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 }

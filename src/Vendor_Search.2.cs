@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.ComponentModel.DataAnnotations;
 
-	public class Vendor_Search
+	public partial class Vendor_Search
 	{
 
 		[System.ComponentModel.DataAnnotations.Display(Name="EntryID"), System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
         #region SysMethod(s)
+        #if REPEAT // built in Vendor_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
 				 + (DateSuspended_2 == null ? "" : (", @DateSuspended_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSuspended_2)) ))
             ;
         }
+        #endif
         #endregion
 	}
 }

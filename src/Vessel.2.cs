@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbVessel", Schema = "dbo")]
-	public class Vessel
+	public partial class Vessel
 	{
 		
 		[Key]
@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
 		public string _TableName { get { return "tbVessel"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVessel WHERE IsDeleted = 0"; } }
 		
+		#if REPEAT // built in Vessel.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(" ", "%20").Replace(":", "%3A").Replace("&", "");
@@ -151,6 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace(" ", "%20").Replace(":", "%3A").Replace("{", "%7b").Replace("}", "%7d").Replace("%26_jsv%22%3a%bool%3atrue", "");
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
@@ -179,10 +181,12 @@ namespace ErpWeb.Services.Models
 			(string.IsNullOrEmpty(SysRef) ? "&" + "SysRef=" : "&" + "SysRef=" + SysRef + "") +
 			"";
 		}
+				#if REPEAT // built in Vessel.cs
 				public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
 		}
+				#endif
 
 		public virtual async Task<ICollection<VesselAttachment>> VesselAttachmentVesselFKs(string sqlFilter = "")
 		{

@@ -3,10 +3,11 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Security;
 namespace ErpWeb.Services.Models;
 
+#if REPEAT // built in VesselAttachment.3.cs
 [Table("tbVesselAttachment", Schema = "dbo")]
+#endif
 public partial class VesselAttachment
 {
     private Vessel _VesselVesselFK;
@@ -19,10 +20,12 @@ public partial class VesselAttachment
 
     public string _SelectSQL => "dbo.vwVesselAttachment";
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public override string ToString()
     {
         return ToStringUrlParameters().Replace("VesselAttachment?", "VesselAttachment|").Replace("VesselAttachment_", "").Replace("&", "");
     }
+    #endif
 
     public string ToStringJson(bool withParents = true)
     {
@@ -30,10 +33,12 @@ public partial class VesselAttachment
             .Replace("=", "$");
     }
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "VesselAttachment?" + ((EntryID < 1) ? "EntryID=" : ("EntryID=" + EntryID + "&")) + ((VesselFK < 1) ? "" : (withParents ? ("VesselVesselFK_" + VesselVesselFK.ToStringUrlParameters(withParents) + "&") : ("VesselFK=" + VesselFK + "&"))) + (string.IsNullOrEmpty(Filename) ? "Filename&" : ("Filename=" + Filename + "&")) + ((!FileSize.HasValue) ? "FileSize&" : ("FileSize=" + FileSize + "&")) + (string.IsNullOrEmpty(MimeType) ? "MimeType&" : ("MimeType=" + MimeType + "&")) + (string.IsNullOrEmpty(Notes) ? "Notes&" : ("Notes=" + Notes + "&")) + ((!AttachmentType.HasValue) ? "" : (withParents ? ("VesselAttachmentTypeAttachmentType_" + VesselAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&") : ("AttachmentType=" + AttachmentType + "&"))) + ((!CreatedBy.HasValue) ? "CreatedBy&" : ("CreatedBy=" + CreatedBy + "&")) + ((!CreatedOn.HasValue) ? "CreatedOn&" : ("CreatedOn=" + CreatedOn + "&")) + ((!UpdatedBy.HasValue) ? "UpdatedBy&" : ("UpdatedBy=" + UpdatedBy + "&")) + ((!UpdatedOn.HasValue) ? "UpdatedOn&" : ("UpdatedOn=" + UpdatedOn + "&")) + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&" + ((string.IsNullOrEmpty(SysRef)) ? "SysRef" : ("SysRef=" + SysRef + "&")) + "&";
     }
+    #endif
 
     public string ToStringUrl()
     {
@@ -75,28 +80,38 @@ public partial class VesselAttachment
     } = "select * from dbo.vwVesselAttachment";
 
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return "exec " + SysDataSP + " @LangID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserName='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @PI=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PS=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public static string RowFirst(int id, string search = "")
     {
         return "exec " + SysDataSP + " @LangID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserName='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public static string RowLast(int id, string search = "")
     {
         return "exec " + SysDataSP + " @LangID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserName='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public static string RowPrevious(int id, string search = "")
     {
         return "exec " + SysDataSP + " @LangID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserName='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 
+    #if REPEAT // built in VesselAttachment.3.cs
     public static string RowNext(int id, string search = "")
     {
         return "exec " + SysDataSP + " @LangID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserName='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    #endif
 }

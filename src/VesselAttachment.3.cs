@@ -8,12 +8,14 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbVesselAttachment", Schema = "dbo")]
-    public class VesselAttachment
+    public partial class VesselAttachment
     {
         private static string _SysDataSP = "spVesselAttachment_SysData";
 
+        #if REPEAT // built in VesselAttachment.2.cs
         private Vessel _VesselVesselFK;
         private VesselAttachmentType _VesselAttachmentTypeAttachmentType;
+        #endif
 
         public VesselAttachment() { }
 
@@ -103,11 +105,13 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ": ");
         }
 
+        #if REPEAT // built in VesselAttachment.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("{", "[").Replace("}", "]").Replace("'", "\"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -132,24 +136,32 @@ namespace ErpWeb.Services.Models
             return str;
         }
 
+        #if REPEAT // built in VesselAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in VesselAttachment.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [InverseProperty("VesselAttachmentVesselFKs")]
         [ForeignKey("VesselFK")]
         public virtual Vessel VesselVesselFK { get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0]); } }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment.2.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselAttachmentAttachmentTypes")]
         public virtual VesselAttachmentType VesselAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _VesselAttachmentTypeAttachmentType ?? (_VesselAttachmentTypeAttachmentType = DTO.VesselAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); } }
+        #endif
         
         // The name of the DataBase StoredProcedure that populates the table
+        #if REPEAT // built in VesselAttachment.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -202,96 +214,128 @@ namespace ErpWeb.Services.Models
                     ;
         }
 
+        #if REPEAT // built in VesselAttachment.2.cs
         public string _ModelName { get { return "VesselAttachment"; } }
         public string _TableName { get { return "tbVesselAttachment"; } } 
         public string _SelectSQL { get { return "tbVesselAttachment.*"; } }
+        #endif
     }
 
     /// <summary>
     /// Search Filter model
     /// </summary>
-    public class VesselAttachment_Search
+    public partial class VesselAttachment_Search
     {
 
         public VesselAttachment_Search() { }
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "VesselFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? VesselFK_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "FileSize")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "MimeType")]
         [MaxLength(150)]
         public string MimeType_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(150)]
         public string Notes_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "AttachmentType")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AttachmentType_1 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "VesselFK")]
         [GenericCompare(CompareToPropertyName = "VesselFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? VesselFK_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "Filename")]
         [MaxLength(250)]
         public string Filename_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "FileSize")]
         [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "MimeType")]
         [MaxLength(150)]
         public string MimeType_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "Notes")]
         [MaxLength(150)]
         public string Notes_2 { get; set; }
+        #endif
 
 
+        #if REPEAT // built in VesselAttachment_Search.cs
         [Display(Name = "AttachmentType")]
         [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? AttachmentType_2 { get; set; }
+        #endif
 
 
         // The name of the DataBase StoredProcedure that populates the table
         private string _SysDataSP = "spVesselAttachment_SysData";
+        #if REPEAT // built in VesselAttachment_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

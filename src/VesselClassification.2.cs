@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
      using System;
     
     [Table("tbVesselClassification", Schema="dbo")]
-    public class VesselClassification
+    public partial class VesselClassification
     {
         private static string _SysDataSP = "vessel_classification_";
         private Vessel _VesselVesselFK;
@@ -88,10 +88,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace("|", "<br/>");
         }
 
+        #if REPEAT // built in VesselClassification.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?&EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + (this.VesselFK < 1 ? "" : (withParents ? "|VesselFK.Vessel=" + this.VesselVesselFK.ToStringUrlParameters(withParents) + "---" : "&VesselFK=" + this.VesselFK.ToString())) + (this.VesselClassFK < 1 ? "" : (withParents ? "|VesselClassFK.VesselClass=" + this.VesselClassVesselClassFK.ToStringUrlParameters(withParents) + "---" : "&VesselClassFK=" + this.VesselClassFK.ToString())) + "&DateStarted=" + this.DateStarted.ToString() + (!this.DateStopped.HasValue ? "" : "&DateStopped=" + this.DateStopped.ToString()) + (!this.CreatedBy.HasValue ? "" : "&CreatedBy=" + this.CreatedBy.ToString()) + (!this.CreatedOn.HasValue ? "" : "&CreatedOn=" + this.CreatedOn.ToString()) + (!this.UpdatedBy.HasValue ? "" : "&UpdatedBy=" + this.UpdatedBy.ToString()) + (!this.UpdatedOn.HasValue ? "" : "&UpdatedOn=" + this.UpdatedOn.ToString()) + "&IsDeleted=" + this.IsDeleted.ToString() + "&SysRowVersion=" + this.SysRowVersion.ToString() + (string.IsNullOrEmpty(this.SysRef) ? "" : "&SysRef=" + this.SysRef) + "|SysRef=";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -99,42 +101,54 @@ namespace ErpWeb.Services.Models
         }
 
     
+        #if REPEAT // built in VesselClassification.cs
         [ForeignKey("VesselFK")]
         [InverseProperty("VesselClassificationVesselFKs")]
         public virtual Vessel VesselVesselFK { get { return this.VesselFK < 1 ? null : (_VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("?&EntryID>=" + this.VesselFK.ToString())[0])); } }
         [ForeignKey("VesselClassFK")]
         [InverseProperty("VesselClassificationVesselClassFKs")]
         public virtual VesselClass VesselClassVesselClassFK { get { return this.VesselClassFK < 1 ? null : (_VesselClassVesselClassFK ?? (_VesselClassVesselClassFK = DTO.VesselClass_X("?&EntryID>=" + this.VesselClassFK.ToString())[0])); } }
+        #endif
     
         public static string SysDataSP { private get {return _SysDataSP;} set{_SysDataSP = value;} }
 
+        #if REPEAT // built in VesselClassification.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselClassification.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search='" + Utils.valNull(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselClassification.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search='" + Utils.valNull(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselClassification.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search='" + Utils.valNull(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselClassification.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search='" + Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
-    public class VesselClassification_Search
+    public partial class VesselClassification_Search
     {
         private string _SysDataSP = "vessel_classification_";
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -190,9 +204,11 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in VesselClassification_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) + (!VesselFK_1.HasValue ? "" : ", @VesselFK_1='" + Utils.valNull(VesselFK_1.ToString(), true)) + (!VesselFK_2.HasValue ? "" : ", @VesselFK_2='" + Utils.valNull(VesselFK_2.ToString(), true)) + (!VesselClassFK_1.HasValue ? "" : ", @VesselClassFK_1='" + Utils.valNull(VesselClassFK_1.ToString(), true)) + (!VesselClassFK_2.HasValue ? "" : ", @VesselClassFK_2='" + Utils.valNull(VesselClassFK_2.ToString(), true)) + (!DateStarted_1.HasValue ? "" : ", @DateStarted_1='" + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (!DateStarted_2.HasValue ? "" : ", @DateStarted_2='" + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (!DateStopped_1.HasValue ? "" : ", @DateStopped_1='" + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : ", @DateStopped_2='" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
+        #endif
     }
 }

@@ -9,12 +9,16 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Classification of a Vessel (Table: tbVesselClassification)
     /// </summary>
+    #if REPEAT // built in VesselClassification.2.cs
     [Table("tbVesselClassification", Schema = "dbo")]
+    #endif
     public partial class VesselClassification
     {
+        #if REPEAT // built in VesselClassification.2.cs
         private Vessel _VesselVesselFK;
         private VesselClass _VesselClassVesselClassFK;
         private static string _SysDataSP = "usp_VesselClassification";
+        #endif
 
         public VesselClassification() { }
 
@@ -23,38 +27,50 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Model_Name>
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public string _ModelName =>   nameof(VesselClassification);
+        #endif
 
         /// <summary>
         /// Table_or_View_Name>
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public string _TableName =>   nameof(VesselClassification);
+        #endif
 
         /// <summary>
         /// SQL for Select Operations>
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// SQL for Select Operations>
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public string _SelectSQL => _SysDataSP;
+        #endif
 
         /// <summary>
         /// Overridden ToString(): Will generate the set of all properties with values (if not empty)
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"","'").Replace("?","").Replace("<br>",""); 
         }
+        #endif
         /// <summary>
         /// string for Json structure. 
         /// <para>Param withParents: if true, includes the set of default navigational result set</para>
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("?", "").Replace("&","\",\"").Replace("=","\":\""); 
         }
+        #endif
 
         /// <summary>
         /// Will generate the set of all properties, if not empty, as the UrlParameter string
@@ -81,10 +97,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Will generate the set of all properties, if not empty, as the UrlParameter string
         /// </summary>
+        #if REPEAT // built in VesselClassification.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?","").Replace("<br>","").Replace("<br>","");
         }
+        #endif
 
         #region ======================== Parent Properties =========================
         /// <summary>

@@ -8,14 +8,17 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Classification of a Vessel (Table: tbVesselClassification)
     /// </summary>
-    public class VesselClassification_Search
+    public partial class VesselClassification_Search
     {
         public VesselClassification_Search() { }
 
+        #if REPEAT // built in VesselClassification.2.cs
         public string SysDataSP { private get; set; } = "usp_VesselClassification";
+        #endif
 
         #region =============================== Filter functions example ==========================================
 
+        #if REPEAT // built in VesselClassification.2.cs
         public int? EntryID_1 { get; set; } /// Just EntryIDs greater than or equal to this value
         public int? EntryID_2 { get; set; } /// Just EntryIDs less than or equal to this value
         public int? VesselFK_1 { get; set; } /// Just VesselFKs greater than or equal to this value
@@ -26,6 +29,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStarted_2 { get; set; } /// Just DateStarteds less than or equal to this value
         public DateTime? DateStopped_1 { get; set; } /// Just DateStoppeds greater than or equal to this value
         public DateTime? DateStopped_2 { get; set; } /// Just DateStoppeds less than or equal to this value
+        #endif
 
         /// <summary>
         /// Builds the search call with every filter that is set

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
 
     [Table("tbVesselCrewCertificationAttachmentType", Schema = "dbo")]
-    public class VesselCrewCertificationAttachmentType
+    public partial class VesselCrewCertificationAttachmentType
     {
         public VesselCrewCertificationAttachmentType()
         {
@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
         #region RelatedNavigationProperties
 
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.cs
         public virtual async Task<ICollection<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
@@ -124,6 +125,7 @@ namespace ErpWeb.Services.Models
 
             return data;
         }
+        #endif
 
 
 

@@ -11,11 +11,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
     [Table("tbVesselCrewCertificationAttachmentType", Schema = "dbo")]
+    #endif
     public partial class VesselCrewCertificationAttachmentType // table: tbVesselCrewCertificationAttachmentType
     {
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string SysDataSP { private get; set; } = "pgVesselCrewCertificationAttachmentTypeRows";
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
@@ -47,18 +51,23 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public VesselCrewCertificationAttachmentType()
         {
         }
+        #endif
 
 
 
 
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public string _ModelName { get { return "VesselCrewCertificationAttachmentType"; } }
         public string _TableName { get { return "tbVesselCrewCertificationAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbVesselCrewCertificationAttachmentType"; } }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", String.Empty).Replace("EntryID=", "Id=").Replace("?", String.Empty);
@@ -67,7 +76,9 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("EntryID=", "Id=").Replace("?", "{ ").Replace("=", " : ").Replace($"CreatedBy_User", "UserCreatedBy");
         }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
@@ -85,6 +96,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("null", "");
         }
+        #endif
 
         public virtual async Task<ICollection<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
@@ -99,6 +111,7 @@ namespace ErpWeb.Services.Models
                 $"{sqlFilter}"));
         }
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * " +
@@ -109,7 +122,9 @@ namespace ErpWeb.Services.Models
                 $"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * " +
@@ -119,7 +134,9 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * " +
@@ -129,7 +146,9 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * " +
@@ -139,7 +158,9 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * " +
@@ -149,6 +170,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
 
     }
 }

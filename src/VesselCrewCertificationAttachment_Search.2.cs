@@ -1,10 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselCrewCertificationAttachment_Search
+    public partial class VesselCrewCertificationAttachment_Search
     {
         public VesselCrewCertificationAttachment_Search()
         {

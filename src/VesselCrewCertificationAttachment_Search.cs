@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     public partial class VesselCrewCertificationAttachment_Search
     {
 
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
         public string SysDataSP { private get; set; } = "pgVesselCrewCertificationAttachmentRows";
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_1;
@@ -57,14 +59,17 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
         public VesselCrewCertificationAttachment_Search()
         {
         }
+        #endif
 
 
 
 
 
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
         public string Search()
         {
             return "SELECT * " +
@@ -83,6 +88,7 @@ namespace ErpWeb.Services.Models
                 $"{(!AttachmentType_1.HasValue ? "" : $" AND p.AttachmentType >= " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))}" +
                 $"{(!AttachmentType_2.HasValue ? "" : $" AND p.AttachmentType <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))}";
         }
+        #endif
 
     }
 }

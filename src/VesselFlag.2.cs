@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
   // DATABASE TABLE
   [Table("tbVesselFlag", Schema = "dbo")]
-  public class VesselFlag
+  public partial class VesselFlag
   {
     public VesselFlag() { }
 

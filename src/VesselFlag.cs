@@ -7,7 +7,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VesselFlag.2.cs
     [Table("tbVesselFlag", Schema = "dbo")]
+    #endif
     public partial class VesselFlag
     {
         #region Prop
@@ -49,27 +51,38 @@ namespace ErpWeb.Services.Models
 		private string _SysRef;
 		#endregion Prop
 		
+		#if REPEAT // built in VesselFlag.2.cs
 		private Vessel _VesselVesselFK = null;
 		private AddressCountry _AddressCountryFlagFK = null;
         public VesselFlag() { }
+		#endif
 
+		#if REPEAT // built in VesselFlag.2.cs
 		private static string _SysDataSP = @"dbo.S_SP_SELECT_ERP_SELECT_SP_FOR_API";
+		#endif
 
+		#if REPEAT // built in VesselFlag.2.cs
 		public string _ModelName => "VesselFlag";
 		public string _TableName => "tbVesselFlag";
 		public string _SelectSQL => "SELECT tbVesselFlag.* FROM dbo.tbVesselFlag ";
+		#endif
 
 
         /// <returns>URL formated parameters of the <see cref="VesselFlag"/> object.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "''").Replace("=&", "=null&").Replace("=", "");
         }
+        #endif
 
         /// <returns>JSON formated parameters of the <see cref="VesselFlag"/> object.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("'", "''").Replace("=&", "=null&").Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "{\"");
+        #endif
 
         /// <returns>VesselFlag object URL formated parameters.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "?" + (EntryID<1? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
@@ -86,15 +99,21 @@ namespace ErpWeb.Services.Models
              + (string.IsNullOrEmpty(SysRef) == true? "SysRef=" : "SysRef=" + SysRef + "&")
              + "&";
         }
+        #endif
 
         /// <summary> Returns the <see cref="VesselFlag"/> object without default values.</summary>
+        #if REPEAT // built in VesselFlag.2.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        #endif
 
+		#if REPEAT // built in VesselFlag.2.cs
 		public async virtual System.Threading.Tasks.Task<ICollection<VesselFlagAttachment>> VesselFlagAttachmentVesselFlagFKs(string sqlFilter = "")
         {
             return await DTO.VesselFlagAttachment_FK_VesselFlagFK(EntryID.ToString(), sqlFilter);
         }
+		#endif
 		
+		#if REPEAT // built in VesselFlag.2.cs
 		[ForeignKey("VesselFK")]
         [InverseProperty("VesselFlagVesselFKs")]
         public virtual Vessel VesselVesselFK
@@ -105,7 +124,9 @@ namespace ErpWeb.Services.Models
                 return _VesselVesselFK = _VesselVesselFK ?? DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0];
             }
         }
+		#endif
 		
+		#if REPEAT // built in VesselFlag.2.cs
 		[ForeignKey("FlagFK")]
         [InverseProperty("VesselFlagFlagFKs")]
         public virtual AddressCountry AddressCountryFlagFK
@@ -116,6 +137,7 @@ namespace ErpWeb.Services.Models
                 return _AddressCountryFlagFK = _AddressCountryFlagFK ?? DTO.AddressCountry_X("EntryID=" + FlagFK.ToString())[0];
             }
         }
+		#endif
 
         #region Others
 
@@ -125,27 +147,39 @@ namespace ErpWeb.Services.Models
         /// <para>0) Propriété utilisée lors de l'appel des Stored Procedure Select_Rows</para>
         /// </remarks>
         /// <example>[VesselFlag.SysDataSP ="MyDataBase.dbo.MyProcedure"]</example>
+        #if REPEAT // built in VesselFlag.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <returns>All rows of the EntryDate <see cref="VesselFlag"/> fields.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
 
         /// <returns>First row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public static string RowFirst(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         /// <returns>Last row of the EntryDate <see cref="VesselFlag"/> fields.</returns> 
+        #if REPEAT // built in VesselFlag.2.cs
         public static string RowLast(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
    
         /// <returns>Previous row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public static string RowPrevious(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
         /// <returns>Next row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
+        #if REPEAT // built in VesselFlag.2.cs
         public static string RowNext(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         #endregion
     }
@@ -176,7 +210,9 @@ namespace ErpWeb.Services.Models
 		private string _SysDataSP = @"dbo.S_SP_SELECT_ERP_SELECT_SP_FOR_API";
         #region Prop
 		
+		#if REPEAT // built in VesselFlag_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
         #endregion Prop
 
         /// <returns> SQL search formated parameters.</returns>

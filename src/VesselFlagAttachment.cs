@@ -6,7 +6,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in Data.VesselFlagAttachment.cs
     [Table("tbVesselFlagAttachment", Schema = "dbo")]
+    #endif
     public partial class VesselFlagAttachment
     {
         #region Prop
@@ -56,15 +58,19 @@ namespace ErpWeb.Services.Models
 		private string _Filedata;
 		#endregion Prop
 		
+		#if REPEAT // built in Data.VesselFlagAttachment.cs
 		private VesselFlag _VesselFlagVesselFlagFK = null;
 		private VesselFlagAttachmentType _VesselFlagAttachmentTypeAttachmentType = null;
+		#endif
         public VesselFlagAttachment() { }
 
 		private static string _SysDataSP = @"dbo.S_SP_SELECT_ERP_SELECT_SP_FOR_API";
 
+		#if REPEAT // built in Data.VesselFlagAttachment.cs
 		public string _ModelName => "VesselFlagAttachment";
 		public string _TableName => "tbVesselFlagAttachment";
 		public string _SelectSQL => "SELECT tbVesselFlagAttachment.* FROM dbo.tbVesselFlagAttachment ";
+		#endif
 
 
         /// <returns>URL formated parameters of the <see cref="VesselFlagAttachment"/> object.</returns>
@@ -74,9 +80,12 @@ namespace ErpWeb.Services.Models
         }
 
         /// <returns>JSON formated parameters of the <see cref="VesselFlagAttachment"/> object.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("'", "''").Replace("=&", "=null&").Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "{\"");
+        #endif
 
         /// <returns>VesselFlagAttachment object URL formated parameters.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "?" + (EntryID<1? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
@@ -95,9 +104,12 @@ namespace ErpWeb.Services.Models
              + (string.IsNullOrEmpty(SysRef) == true? "SysRef=" : "SysRef=" + SysRef + "&")
              + "&";
         }
+        #endif
 
         /// <summary> Returns the <see cref="VesselFlagAttachment"/> object without default values.</summary>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        #endif
 
 		
 		[ForeignKey("VesselFlagFK")]
@@ -130,27 +142,39 @@ namespace ErpWeb.Services.Models
         /// <para>0) Propriété utilisée lors de l'appel des Stored Procedure Select_Rows</para>
         /// </remarks>
         /// <example>[VesselFlagAttachment.SysDataSP ="MyDataBase.dbo.MyProcedure"]</example>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <returns>All rows of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
 
         /// <returns>First row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowFirst(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         /// <returns>Last row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns> 
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowLast(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
    
         /// <returns>Previous row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowPrevious(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
         /// <returns>Next row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
+        #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowNext(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
         #endregion
     }

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-	public class VesselFlagAttachment_Search {
+	public partial class VesselFlagAttachment_Search {
 		private string _SysDataSP;
 		
 		public string SysDataSP {
@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models {
 			;
 		}
 
+		#if REPEAT // built in Data.VesselFlagAttachment_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? VesselFlagFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -46,5 +47,6 @@ namespace ErpWeb.Services.Models {
 		public string MimeType_2 { get; set; }
 		public string Notes_2 { get; set; }
 		public int? AttachmentType_2 { get; set; }
+		#endif
 	}
 }

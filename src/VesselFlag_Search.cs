@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
   // SEARCH ENTITY
-  public class VesselFlag_Search
+  public partial class VesselFlag_Search
   {
     public VesselFlag_Search() {}
 
@@ -55,7 +55,9 @@ namespace ErpWeb.Services.Models
     public DateTime? DateStopped_2 { get; set; }
 
 
+    #if REPEAT // built in VesselFlag.cs
     string _SysDataSP = @"spVesselFlag_SysData";
+    #endif
     public string SysDataSP
     {
       set
@@ -70,6 +72,7 @@ namespace ErpWeb.Services.Models
 
     // FUNCTIONS
 
+    #if REPEAT // built in VesselFlag.cs
     public string Search() {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
         ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -85,5 +88,6 @@ namespace ErpWeb.Services.Models
         (!DateStopped_2.HasValue ? "" : ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
         "";
     }
+    #endif
   } //EOF 
 } //MyNamspace

@@ -9,12 +9,14 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVesselNameAppnAttachment", Schema = "dbo")]
-    public class VesselNameAppnAttachment
+    public partial class VesselNameAppnAttachment
     {
         private VesselNameAppn _VesselNameAppnVesselNameAppnFK;
         private VesselNameAppnAttachmentType _VesselNameAppnAttachmentTypeAttachmentType;
 
+        #if REPEAT // built in VesselNameAppnAttachment.cs
         public VesselNameAppnAttachment() { }
+        #endif
 
         /// <summary>
         /// Gets or sets the value of EntryID.
@@ -232,7 +234,9 @@ namespace ErpWeb.Services.Models
 
 
         static string _SysDataSP = "ErpDataSP.";
+        #if REPEAT // built in VesselNameAppnAttachment.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -261,7 +265,7 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class VesselNameAppnAttachment_Search
+    public partial class VesselNameAppnAttachment_Search
     {
         /// <summary>
         /// Gets or sets start value for search on EntryID.
@@ -367,7 +371,9 @@ namespace ErpWeb.Services.Models
 
 
         string _SysDataSP = "ErpDataSP.";
+        #if REPEAT // built in VesselNameAppnAttachment.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public String Search()
         {

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselNameAppnProcessingException_Search
+    public partial class VesselNameAppnProcessingException_Search
     {
         #region START_OF_CLASS
         #region PROPERTIES
@@ -22,11 +22,15 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ExceptionTypeFK")]
         public Nullable<int> ExceptionTypeFK_1 { get; set; }
 
+        #if REPEAT // built in VesselNameAppnProcessingException_Search.cs
         [Display(Name = "DateRaised"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> DateRaised_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselNameAppnProcessingException_Search.cs
         [Display(Name = "DateResolved"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> DateResolved_1 { get; set; }
+        #endif
 
         [MaxLength(800)]
         [Display(Name = "ExceptionNotes")]
@@ -51,11 +55,15 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> ExceptionTypeFK_2 { get; set; }
 
+        #if REPEAT // built in VesselNameAppnProcessingException_Search.cs
         [Display(Name = "DateRaised"), DataType(DataType.Date), GenericCompare(CompareToPropertyName = "DateRaised_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> DateRaised_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselNameAppnProcessingException_Search.cs
         [Display(Name = "DateResolved"), DataType(DataType.Date), GenericCompare(CompareToPropertyName = "DateResolved_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value"), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> DateResolved_2 { get; set; }
+        #endif
 
         [MaxLength(800)]
         [Display(Name = "ExceptionNotes")]

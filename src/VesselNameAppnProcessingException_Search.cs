@@ -5,39 +5,51 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	public class VesselNameAppnProcessingException_Search
+	public partial class VesselNameAppnProcessingException_Search
 	{
 		#region "Persisted properties"
 
 		int? _EntryID_1;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("EntryID_1 is required")]
 		[Display(Name="EntryID_1")]
 		public int? EntryID_1 { get { return this._EntryID_1; } set { this._EntryID_1 = value; } }
+		#endif
 
 		int? _VesselNameAppnExceptions_2;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("EntryID_2 is required")]
 		[Display(Name="EntryID_2")]
 		public int? EntryID_2 { get { return this._VesselNameAppnExceptions_2; } set { this._VesselNameAppnExceptions_2 = value; } }
+		#endif
 
 		int? _VesselNameAppn_FK_1;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("VesselNameAppnFK_1 is required")]
 		[Display(Name="VesselNameAppnFK_1")]
 		public int? VesselNameAppnFK_1 { get { return this._VesselNameAppn_FK_1; } set { this._VesselNameAppn_FK_1 = value; } }
+		#endif
 
 		int? _VesselNameAppn_FK_2;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("VesselNameAppnFK_2 is required")]
 		[Display(Name="VesselNameAppnFK_2")]
 		public int? VesselNameAppnFK_2 { get { return this._VesselNameAppn_FK_2; } set { this._VesselNameAppn_FK_2 = value; } }
+		#endif
 
 		int? _ExceptionType_FK_1;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("ExceptionTypeFK_1 is required")]
 		[Display(Name="ExceptionTypeFK_1")]
 		public int? ExceptionTypeFK_1 { get { return this._ExceptionType_FK_1; } set { this._ExceptionType_FK_1 = value; } }
+		#endif
 
 		int? _ExceptionType_FK_2;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Common.IsRequired("ExceptionTypeFK_2 is required")]
 		[Display(Name="ExceptionTypeFK_2")]
 		public int? ExceptionTypeFK_2 { get { return this._ExceptionType_FK_2; } set { this._ExceptionType_FK_2 = value; } }
+		#endif
 
 		DateTime? _DateRaised_1;
 		[Common.IsRequired("DateRaised_1 is required")]
@@ -60,12 +72,16 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateResolved_2 { get { return this._DateResolved_2; } set { this._DateResolved_2 = value; } }
 
 		string _ExceptionNotes_1;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Display(Name="ExceptionNotes_1")]
 		public string ExceptionNotes_1 { get { return this._ExceptionNotes_1; } set { this._ExceptionNotes_1 = value; } }
+		#endif
 
 		string _ResolutionNotes_1;
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		[Display(Name="ResolutionNotes_1")]
 		public string ResolutionNotes_1 { get { return this._ResolutionNotes_1; } set { this._ResolutionNotes_1 = value; } }
+		#endif
 
 		#endregion "Persisted properties"
 
@@ -73,9 +89,12 @@ namespace ErpWeb.Services.Models
 		#region "Standard Code"
 
 
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		public string SysDataSP { private get; set; } = "sputilGlobalEXTENDED";
+		#endif
 
 
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
 		public string Search() { return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
 						+ (this.EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") 
 						+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) 
@@ -89,6 +108,7 @@ namespace ErpWeb.Services.Models
 						+ (!this.DateResolved_2.HasValue ? "" : ", @DateResolved_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateResolved_2))) 
 						+ (this.ExceptionNotes_1 == null ? "" : ", @ExceptionNotes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.ExceptionNotes_1, false))
 						+ (this.ResolutionNotes_1 == null ? "" : ", @ResolutionNotes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.ResolutionNotes_1, false)) ; }
+		#endif
 
 
 		#endregion "Standard Code"

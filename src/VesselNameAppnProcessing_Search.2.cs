@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Web;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 
 {
-    public class VesselNameAppnProcessing_Search
+    public partial class VesselNameAppnProcessing_Search
 
     {
 
@@ -57,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public string Notes_1 { get; set; }
 
-        [Common.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [Display(Name = "EntryID")]
 
@@ -65,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public int? EntryID_2 { get; set; }
 
-        [Common.GenericCompare(CompareToPropertyName = "VesselNameAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "VesselNameAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [RegularExpression(pattern: @"^\d+$" , ErrorMessage = "Please enter only numbers")]
 
@@ -73,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public int? VesselNameAppnFK_2 { get; set; }
 
-        [Common.GenericCompare(CompareToPropertyName = "VesselNameAppnProcessingActionFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "VesselNameAppnProcessingActionFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [RegularExpression(pattern: @"^\d+$" , ErrorMessage = "Please enter only numbers")]
 
@@ -81,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public int? VesselNameAppnProcessingActionFK_2 { get; set; }
 
-        [Common.GenericCompare(CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "ActionBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]
 
@@ -91,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 
-        [Common.GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateStarted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [DataType(DataType.Date)]
 
@@ -101,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 
-        [Common.GenericCompare(CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DateCompleted_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         [DataType(DataType.Date)]
 

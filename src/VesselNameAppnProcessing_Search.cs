@@ -12,8 +12,11 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+        #if REPEAT // built in VesselNameAppnProcessing_Search.2.cs
         public string SysDataSP { private get; set; } = "SPahVesselNameAppnProcessing";
+        #endif
 
+        #if REPEAT // built in VesselNameAppnProcessing_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -34,5 +37,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
             + "";
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselName_Search
+    public partial class VesselName_Search
     {
         public VesselName_Search()
         {
@@ -55,8 +55,11 @@ namespace ErpWeb.Services.Models
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "VesselNameAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? VesselNameAppnFK_2 { get; set; }
 
+        #if REPEAT // built in DataModels.cs
         private string SysDataSP_ = "[VesselName_GetList]"; public string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
+        #endif
 
+        #if REPEAT // built in DataModels.cs
         public string Search()
         {
             string search_criteria =
@@ -76,5 +79,6 @@ namespace ErpWeb.Services.Models
                 ;
             return search_criteria;
         }
+        #endif
     }
 }

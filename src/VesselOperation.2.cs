@@ -8,8 +8,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VesselOperation.cs
     [Table("tbVesselOperation", Schema = "dbo")]
-    public class VesselOperation
+    #endif
+    public partial class VesselOperation
     {
         #region START_OF_CLASS
         #region CONSTRUCTOR
@@ -21,41 +23,65 @@ namespace ErpWeb.Services.Models
         #endregion CONSTRUCTOR
         #region PROPERTIES
 
+        #if REPEAT // built in VesselOperation.cs
         [Key, Display(Name = "Id"), DatabaseGenerated(DatabaseGeneratedOption.Identity), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Required, Display(Name = "Vessel"), ForeignKey("VesselVesselFK"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int VesselFK { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Required, Display(Name = "Operational Area"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int OperationalAreaFK { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Required, Display(Name = "Date Started"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime DateStarted { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Display(Name = "Date Stopped"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? DateStopped { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Display(Name = "Created By"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> CreatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Display(Name = "Created On"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> CreatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Display(Name = "Updated By"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> UpdatedBy { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Display(Name = "Updated On"), DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> UpdatedOn { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [Required, Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [HiddenInput, Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         [MaxLength(150), Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
+        #endif
         public string _ModelName
         {
             get
@@ -82,9 +108,13 @@ namespace ErpWeb.Services.Models
         #endregion PROPERTIES
         #region METHODS
 
+        #if REPEAT // built in VesselOperation.cs
         public override string ToString() { return ToStringUrlParameters().Replace("=<br />", "=").Replace("<br />", ", ").Replace("&", ""); }
+        #endif
 
+        #if REPEAT // built in VesselOperation.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=<br />", "=").Replace("<br />", ", ").Replace("<br>", ", ").Replace("&", "\",").Replace("=", ":\""); }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -114,14 +144,18 @@ namespace ErpWeb.Services.Models
 
         private Vessel _VesselVesselFK;
 
+        #if REPEAT // built in VesselOperation.cs
         [ForeignKey("VesselFK"), InverseProperty("VesselOperationVesselFKs")]
         public virtual Vessel VesselVesselFK { get { if (VesselFK < 1) { return null; } return _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0]); } }
+        #endif
 
 		
         private OperationalArea _OperationalAreaOperationalAreaFK;
 
+        #if REPEAT // built in VesselOperation.cs
         [ForeignKey("OperationalAreaFK"), InverseProperty("VesselOperationOperationalAreaFKs")]
         public virtual OperationalArea OperationalAreaOperationalAreaFK { get { if (OperationalAreaFK < 1) { return null; } return _OperationalAreaOperationalAreaFK ?? (_OperationalAreaOperationalAreaFK = DTO.OperationalArea_X("EntryID=" + OperationalAreaFK.ToString())[0]); } }
+        #endif
 		
         #endregion AUTOGEN_NAV_PROP
         #region LOADPAGE_SEARCH

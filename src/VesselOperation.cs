@@ -12,7 +12,7 @@ using Microsoft.SqlServer.Server;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVesselOperation", Schema = "dbo")]
-    public class VesselOperation
+    public partial class VesselOperation
     {
 
         #region "Persisted properties"
@@ -116,13 +116,18 @@ namespace ErpWeb.Services.Models
 
         #region "SQL"
 
+        #if REPEAT // built in VesselOperation.2.cs
         public string _ModelName { get { return "VesselOperations"; } }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public string _TableName { get { return "tbVesselOperation"; } }
+        #endif
 
         /// <summary>
         /// Optional SQL SELECT override
         /// </summary>
+        #if REPEAT // built in VesselOperation.2.cs
         public string _SelectSQL
         {
             get
@@ -130,6 +135,7 @@ namespace ErpWeb.Services.Models
                 return "SELECT *, EntryID As ObjectID FROM tbVesselOperation WITH (NOLOCK)";
             }
         }
+        #endif
 
         #endregion
 
@@ -146,6 +152,7 @@ namespace ErpWeb.Services.Models
                 .Replace("=", " : ").Replace("%97", "-").Replace("%94", "");
         }
 
+        #if REPEAT // built in VesselOperation.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -162,52 +169,67 @@ namespace ErpWeb.Services.Models
                 + "DateStarted=" + this.DateStarted.ToString() + "&" + "DateStopped=" + (!this.DateStopped.HasValue ? "$$undefined$$" : this.DateStopped.ToString() + "&") + "CreatedBy=" + (!this.CreatedBy.HasValue ? "$$undefined$$" : this.CreatedBy.ToString() + "&") + "CreatedOn=" + (!this.CreatedOn.HasValue ? "$$undefined$$" : this.CreatedOn.ToString() + "&") + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "$$undefined$$" : this.UpdatedBy.ToString() + "&") + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "$$undefined$$" : this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=$$undefined$$" : "SysRef=" + this.SysRef + "&")
                 + "$$END$$";
         }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("$$END$$", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
         #region "Data Layer"
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string SysDataSP { private get; set; } = "sputilGlobalEXTENDED";
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + "' ,'" + pageNo.ToString(CultureInfo.InvariantCulture) + "' ," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "," 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + "' ,'1' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + "' ,'2' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + "' ,'3' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VesselOperation.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + "' ,'4' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion
     }

@@ -14,7 +14,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 #pragma warning disable CA2100
+	#if REPEAT // built in ModelCreate.cs
 	[Table("tbVesselOwnershipAppnAttachment", Schema = "dbo")]
+	#endif
 	public partial class VesselOwnershipAppnAttachment
 	{
 		#region POCO Properties
@@ -66,20 +68,28 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		#if REPEAT // built in ModelCreate.cs
 		private VesselOwnershipAppn _VesselOwnershipAppnVesselOwnershipAppnFK;
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		private VesselOwnershipAppnAttachmentType _VesselOwnershipAppnAttachmentTypeAttachmentType;
+		#endif
 
 		public VesselOwnershipAppnAttachment() { }
 		
+		#if REPEAT // built in ModelCreate.cs
 		public string _ModelName => nameof(VesselOwnershipAppnAttachment);
 		public string _TableName => "dbo.tbVesselOwnershipAppnAttachment";
 		public string _SelectSQL => "SELECT VesselOwnershipAppnAttachment.* FROM dbo.tbVesselOwnershipAppnAttachment VesselOwnershipAppnAttachment";
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(@"&", @"").Replace(@"?", @"").Replace(@"=", @"");
 		}
+		#endif
 
 		public string ToStringJson(bool withParents = true)
 		{
@@ -107,10 +117,12 @@ namespace ErpWeb.Services.Models
 				+ $"";
 		}
 
+		#if REPEAT // built in ModelCreate.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(@"?",@"").Replace(@"&", @"").Replace(@"=", @"");
 		}
+		#endif
 
 		#region POCO Navigation Properties
 
@@ -149,36 +161,48 @@ namespace ErpWeb.Services.Models
 		
 		// Headers can have multiple stored procedures for a single model.
 		private static string _SysDataSP = "GetVesselOwnershipAppnAttachmentData";
+		#if REPEAT // built in ModelCreate.cs
 		public static string SysDataSP 
 		{ 
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 		
+		#if REPEAT // built in ModelCreate.cs
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC dbo." + SysDataSP + @" 'All', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		public static string RowFirst (int id, string search = "")
 		{
 			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		public static string RowLast (int id, string search = "")
 		{
 			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		public static string RowPrevious (int id, string search = "")
 		{
 			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in ModelCreate.cs
 		public static string RowNext (int id, string search = "")
 		{
 			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 	}
 
@@ -230,7 +254,9 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		#if REPEAT // built in ModelCreate.cs
 		public string SysDataSP { private get; set; } = "GetVesselOwnershipAppnAttachmentData";
+		#endif
 
 		public string Search ()
 		{

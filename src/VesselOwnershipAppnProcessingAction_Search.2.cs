@@ -5,11 +5,10 @@ namespace ErpWeb.Services.Models
     using System.Web;
     using System.Web.Mvc;
     
-    using ErpWeb.Services.Data;
     using ErpWeb.Services.Models;
     using ErpWeb.Services.MyCode;
     
-    public class VesselOwnershipAppnProcessingAction_Search
+    public partial class VesselOwnershipAppnProcessingAction_Search
     {
         //Search additional fields
 

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Javascript;
 using System;
 using System.Diagnostics;
 using System.Globalization;

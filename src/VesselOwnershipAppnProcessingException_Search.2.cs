@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
 
 
-    public class VesselOwnershipAppnProcessingException_Search
+    public partial class VesselOwnershipAppnProcessingException_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in VesselOwnershipAppnProcessingException_Search.cs
         public string Search()
         {
             return " EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + (!EntryID_1.HasValue ? ""
@@ -97,5 +98,6 @@ namespace ErpWeb.Services.Models
 : ",@ExceptionNotes_1=" + Utils.valNull(this.ExceptionNotes_1, false)) + (this.ResolutionNotes_1 == null ? ""
 : ",@ResolutionNotes_1=" + Utils.valNull(this.ResolutionNotes_1, false));
         }
+        #endif
     }
 }

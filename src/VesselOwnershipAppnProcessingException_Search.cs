@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Javascript;
 using System;
 using System.Diagnostics;
 using System.Web;
@@ -41,7 +40,9 @@ namespace ErpWeb.Services.Models
         //
         // Summary:
         //     DefaultSysDataSP
+        #if REPEAT // built in VesselOwnershipAppnProcessingException_Search.2.cs
         public string SysDataSP { private get { return _DefaultSysDataSP; } set { _DefaultSysDataSP = value; } }
+        #endif
         #endregion
         #region Partial methods
         //

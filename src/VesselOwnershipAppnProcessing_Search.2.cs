@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselOwnershipAppnProcessing_Search
+    public partial class VesselOwnershipAppnProcessing_Search
     {
         public VesselOwnershipAppnProcessing_Search()
         {
@@ -94,7 +93,9 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get => _Notes_2; set => _Notes_2 = value; }
 
         private string _SysDataSP = "sysData";
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         public string Search()
         {

@@ -5,41 +5,71 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
-    public class VesselOwnershipAppnProcessing_Search
+    public partial class VesselOwnershipAppnProcessing_Search
     {
         private string sysDataSP = "SysDataSP";
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public VesselOwnershipAppnProcessing_Search()
         {
         }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? VesselOwnershipAppnFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? VesselOwnershipAppnProcessingActionFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? ActionBy_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public DateTime? DateStarted_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public DateTime? DateCompleted_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? VesselOwnershipAppnFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? VesselOwnershipAppnProcessingActionFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public int? ActionBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public DateTime? DateStarted_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public DateTime? DateCompleted_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public string Notes_2 { get; set; }
+        #endif
 
         public string SysDataSP
         {
@@ -49,6 +79,7 @@ namespace ErpWeb.Services.Models
                 this.sysDataSP = value;
         }
 
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
         public string Search()
         {
             string[] parts = new string[] { $"EXEC {this.SysDataSP} N`VesselOwnershipAppnProcessing`,`{Utils.GetSessionValue(Sessions.UserEntryID, "1")}`,`{Utils.GetSessionValue(Sessions.SessionID, "1")}",
@@ -68,5 +99,6 @@ namespace ErpWeb.Services.Models
              };
             return string.Concat(parts);
         }
+        #endif
     }
 }

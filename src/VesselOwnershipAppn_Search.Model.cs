@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselOwnershipAppn_Search
+    public partial class VesselOwnershipAppn_Search
     {
         #region Variables
         // these are single value search parameters
@@ -79,73 +79,97 @@ namespace ErpWeb.Services.Models
         /// SearchType: from EntryID
         /// SearchClause: EntryID = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? EntryID_1 { get => _EntryID_1; set => _EntryID_1 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: to EntryID
         /// SearchClause: EntryID &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? EntryID_2 { get => _EntryID_2; set => _EntryID_2 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: from VesselRegisterFK
         /// SearchClause: VesselRegisterFK = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? VesselRegisterFK_1 { get => _VesselRegisterFK_1; set => _VesselRegisterFK_1 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: to VesselRegisterFK
         /// SearchClause: VesselRegisterFK &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? VesselRegisterFK_2 { get => _VesselRegisterFK_2; set => _VesselRegisterFK_2 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: from ApplicantFK
         /// SearchClause: ApplicantFk = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? ApplicantFK_1 { get => _ApplicantFK_1; set => _ApplicantFK_1 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: to ApplicantFK
         /// SearchClause: ApplicantFk &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? ApplicantFK_2 { get => _ApplicantFK_2; set => _ApplicantFK_2 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: from DateSubmitted
         /// SearchClause: DateSubmitted = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public DateTime? DateSubmitted_1 { get => _DateSubmitted_1; set => _DateSubmitted_1 = value; }
+        #endif
 
 		/// <summary>
         /// SearchType: to DateSubmitted
         /// SearchClause: DateSubmitted &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public DateTime? DateSubmitted_2 { get => _DateSubmitted_2; set => _DateSubmitted_2 = value; }
+        #endif
 
 		/// <summary>
         /// SearchType: from DateCompleted
         /// SearchClause: DateCompleted = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public DateTime? DateCompleted_1 { get => _DateCompleted_1; set => _DateCompleted_1 = value; }
+        #endif
 
 		/// <summary>
         /// SearchType: to DateCompleted
         /// SearchClause: DateCompleted &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public DateTime? DateCompleted_2 { get => _DateCompleted_2; set => _DateCompleted_2 = value; }
+        #endif
 
 		/// <summary>
         /// SearchType: from BillDetailsFK
         /// SearchClause: BillDetailsFK = '[Value1]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? BillDetailsFK_1 { get => _BillDetailsFK_1; set => _BillDetailsFK_1 = value; }
+        #endif
 
         /// <summary>
         /// SearchType: to BillDetailsFK
         /// SearchClause: BillDetailsFK &lt;= '[Value2]' 
         /// </summary>
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public int? BillDetailsFK_2 { get => _BillDetailsFK_2; set => _BillDetailsFK_2 = value; }
+        #endif
 
         private string _SysDataSP = DataGateway.SysDataSP;
 
@@ -154,6 +178,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SearchMethod
+        #if REPEAT // built in VesselOwnershipAppn_Search.cs
         public string Search()
         {
            return "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
@@ -172,6 +197,7 @@ namespace ErpWeb.Services.Models
                     (BillDetailsFK_1 == null ? "" : ",@prmBillDetailsFK = " + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
                     (BillDetailsFK_2 == null ? "" : ",@prmBillDetailsFK2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
+        #endif
         #endregion
 
     } // class VesselOwnershipAppn_Search

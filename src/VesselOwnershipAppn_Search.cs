@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselOwnershipAppn_Search
+    public partial class VesselOwnershipAppn_Search
     {
         public VesselOwnershipAppn_Search() { }
 
@@ -67,8 +67,10 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? BillDetailsFK_2 { get; set; }
 
+        #if REPEAT // built in VesselOwnershipAppn_Search.Model.cs
         private string _SysDataSP = "VesselOwnershipAppn_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

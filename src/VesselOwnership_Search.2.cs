@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search form for vessel ownership records: each field has an optional start bound (_1) and
     /// end bound (_2), and each bound that is set narrows the search.
     /// </summary>
-    public class VesselOwnership_Search
+    public partial class VesselOwnership_Search
     {
         public VesselOwnership_Search()
         {

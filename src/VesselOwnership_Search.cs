@@ -10,8 +10,9 @@ using System.Linq.Expressions;
 namespace ErpWeb.Services.Models
 {
 [Bind(Exclude = "SysDataSP")]
-public class VesselOwnership_Search
+public partial class VesselOwnership_Search
     {
+        #if REPEAT // built in VesselOwnership_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VesselRegisterFK_1 { get; set; }
@@ -22,7 +23,9 @@ public class VesselOwnership_Search
         public int? PercentHolding_2 { get; set; }
         public int? VesselOwnershipAppnFK_1 { get; set; }
         public int? VesselOwnershipAppnFK_2 { get; set; }
+        #endif
         private string sysDataSP = "[usp_VesselOwnership_Search]";
+        #if REPEAT // built in VesselOwnership_Search.2.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }
@@ -45,5 +48,6 @@ public class VesselOwnership_Search
             (!VesselOwnershipAppnFK_1.HasValue ? "" : ", @VesselOwnershipAppnFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true)) +
             (!VesselOwnershipAppnFK_2.HasValue ? "" : ", @VesselOwnershipAppnFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(VesselOwnershipAppnFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
     #endregion Class VesselRegisterAppn
 
     #region Class VesselRegisterAppn_Search
-    public class VesselRegisterAppn_Search
+    public partial class VesselRegisterAppn_Search
     {
         #region Constructor 
 
@@ -267,29 +267,53 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? VesselFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? VesselFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? ApplicantFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? ApplicantFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public DateTime? DateSubmitted_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public DateTime? DateSubmitted_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public DateTime? DateCompleted_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public DateTime? DateCompleted_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? BillDetailsFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
         #endregion Properties
 
@@ -308,10 +332,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Search
         /// </summary>
+        #if REPEAT // built in VesselRegisterAppn_Search.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1 == null ? "" : A.OTWB.B(16669) + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : A.OTWB.B(16700) + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (VesselFK_1 == null ? "" : A.OTWB.B(957827) + MyCode.Utils.valNull(VesselFK_1.ToString(), true)) + (VesselFK_2 == null ? "" : A.OTWB.B(957860) + MyCode.Utils.valNull(VesselFK_2.ToString(), true)) + (ApplicantFK_1 == null ? "" : A.OTWB.B(476738) + MyCode.Utils.valNull(ApplicantFK_1.ToString(), true)) + (ApplicantFK_2 == null ? "" : A.OTWB.B(476777) + MyCode.Utils.valNull(ApplicantFK_2.ToString(), true)) + (DateSubmitted_1 == null ? "" : A.OTWB.B(544652) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSubmitted_1))) + (DateSubmitted_2 == null ? "" : A.OTWB.B(544695) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSubmitted_2))) + (DateCompleted_1 == null ? "" : A.OTWB.B(192288) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateCompleted_1))) + (DateCompleted_2 == null ? "" : A.OTWB.B(192331) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateCompleted_2))) + (BillDetailsFK_1 == null ? "" : A.OTWB.B(229645) + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) + (BillDetailsFK_2 == null ? "" : A.OTWB.B(229688) + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
+        #endif
         #endregion AdditionalMembers
     }
     #endregion Class VesselRegisterAppn_Search

@@ -3,8 +3,10 @@ namespace ErpWeb.Services.Models
 {
 	/// <summary>Class VesselRegisterAppnAttachment</summary>
 
+	#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 	[global::System.ComponentModel.DataAnnotations.Schema.Table("tbVesselRegisterAppnAttachment", Schema="dbo")]
-	public class VesselRegisterAppnAttachment
+	#endif
+	public partial class VesselRegisterAppnAttachment
 	{
 		private VesselRegisterAppn VesselRegisterAppnFK_VesselRegisterAppn;
 		private VesselRegisterAppnAttachmentType AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType;
@@ -13,97 +15,137 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string SysDataSP { private get; set; } = global::A.OTWB.B(974787);
+		#endif
 	
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', {pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowFirst(int id, string search = "") 
 		{
 			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 0, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowLast(int id, string search = "") 
 		{
 			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 1, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowPrevious(int id, string search = "") 
 		{
 			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 2, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowNext(int id, string search = "") 
 		{
 			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 3, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		#endif
 		
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Key]
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Id")]
 		[global::System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(global::System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
 		public int EntryID { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Required]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Vessel Register Appn")]
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("VesselRegisterAppnVesselRegisterAppnFK")]
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int VesselRegisterAppnFK { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.MaxLength(250)]
 		[global::System.ComponentModel.DataAnnotations.Required]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Filename")]
 		[global::System.ComponentModel.DataAnnotations.DataType(global::System.ComponentModel.DataAnnotations.DataType.MultilineText)]
 		public string Filename { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"File Size")]
 		public int? FileSize { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Mime Type")]
 		[global::System.ComponentModel.DataAnnotations.MaxLength(150)]
 		public string MimeType { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.MaxLength(150)]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Notes")]
 		public string Notes { get; set; }
+		#endif
 
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Attachment Type")]
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? AttachmentType { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Created By")]
 		public int? CreatedBy { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Created On")]
 		[global::System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = @"{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[global::System.ComponentModel.DataAnnotations.DataType(global::System.ComponentModel.DataAnnotations.DataType.Date)]
 		public global::System.DateTime? CreatedOn { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Updated By")]
 		[global::System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? UpdatedBy { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Updated On")]
 		[global::System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = @"{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[global::System.ComponentModel.DataAnnotations.DataType(global::System.ComponentModel.DataAnnotations.DataType.Date)]
 		public global::System.DateTime? UpdatedOn { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Required]
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Deleted?")]
 		public bool IsDeleted { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Sys Row Version")]
 		[global::System.Web.Mvc.HiddenInput]
 		public long SysRowVersion { get; set; }
+		#endif
 		
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Display(Name = @"Sys Ref")]
 		[global::System.ComponentModel.DataAnnotations.MaxLength(150)]
 		public string SysRef { get; set; }
+		#endif
 		
         public string Base64Data { get; set; }
 
@@ -134,16 +176,20 @@ namespace ErpWeb.Services.Models
  		#endregion
 		
 		//Converts the basic Model object back to the appropriate string representation that can be used in a URL
+        #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public override string ToString()
         {
 			return ToStringUrlParameters().Replace(@global::A.OTWB.B(10112), @global::A.OTWB.B(4394)).Replace(@global::A.OTWB.B(15062), @global::A.OTWB.B(8419)).Replace(@global::A.OTWB.B(6461), @"");
         }
+        #endif
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
         //Keep the Parent details true that FKed to the StringURL returned 
+        #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public string ToStringJson(bool withParents = true)
         {
 			return ToStringUrlParameters(withParents).Replace(@global::A.OTWB.B(10112), @global::A.OTWB.B(4394)).Replace(@global::A.OTWB.B(15062), @global::A.OTWB.B(8419)).Replace(@global::A.OTWB.B(3788), @global::A.OTWB.B(11900)).Replace(@global::A.OTWB.B(15067), @global::A.OTWB.B(3604)).Replace(@global::A.OTWB.B(15074), @global::A.OTWB.B(15079));
         }
+        #endif
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
         //Keep the Parent details true that FKed to the StringURL returned 
         public string ToStringUrlParameters(bool withParents = false)
@@ -167,17 +213,20 @@ namespace ErpWeb.Services.Models
             @global::A.OTWB.B(16224);
         }
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
+        #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@global::A.OTWB.B(8419), @"").Replace(@global::A.OTWB.B(16224), @"")
                     .Replace(@global::A.OTWB.B(6461), @"");
         }
+        #endif
 		
 		#region ParentObjects
 
 		/// <summary>
 		/// Parent VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK subquery using VesselRegisterAppnFK
 		/// </summary>
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("VesselRegisterAppnAttachmentVesselRegisterAppnFKs")]
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("VesselRegisterAppnFK")]
 		public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK 
@@ -195,11 +244,13 @@ namespace ErpWeb.Services.Models
 				return this.VesselRegisterAppnFK_VesselRegisterAppn;
 			}
 		}
+		#endif
     
 
 		/// <summary>
 		/// Parent VesselRegisterAppnAttachmentType VesselRegisterAppnAttachmentTypeAttachmentType subquery using AttachmentType
 		/// </summary>
+		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("VesselRegisterAppnAttachmentAttachmentTypes")]
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
 		public virtual VesselRegisterAppnAttachmentType VesselRegisterAppnAttachmentTypeAttachmentType 
@@ -217,6 +268,7 @@ namespace ErpWeb.Services.Models
 				return this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType;
 			}
 		}
+		#endif
 		#endregion
 
     }

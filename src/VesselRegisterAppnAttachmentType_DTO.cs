@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.DAL;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
@@ -17,7 +16,6 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.DAL;
 
 namespace ErpWeb.Services.Models
 {

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using ErpWeb.Services.DAL;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
@@ -14,16 +13,17 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.DAL;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbVesselRegisterAppnAttachment", Schema = "dbo")]
-    public class VesselRegisterAppnAttachment 
+    public partial class VesselRegisterAppnAttachment 
     {
+        #if REPEAT // built in VesselRegisterAppnAttachment.Auto.cs
         public VesselRegisterAppnAttachment(){
 
         }
+        #endif
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int _EntryID;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int _VesselRegisterAppnFK;
@@ -47,19 +47,25 @@ namespace ErpWeb.Services.Models
 /// Gets - Model Name
 /// (For Datatable databinding)
 /// </summary>
+#if REPEAT // built in VesselRegisterAppnAttachment.Auto.cs
 public string _ModelName { get { return "VesselRegisterAppnAttachment";}}
+#endif
 
 /// <summary>
 /// Gets - SQL Table Name
 /// (For Datatable databinding)
 /// </summary>
+#if REPEAT // built in VesselRegisterAppnAttachment.Auto.cs
 public string _TableName { get { return "tbVesselRegisterAppnAttachment" ;}}
+#endif
 
 /// <summary>
 /// Gets - SQL select string
 /// (For Datatable databinding)
 /// </summary>
+#if REPEAT // built in VesselRegisterAppnAttachment.Auto.cs
 public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment].* FROM [dbo].[tbVesselRegisterAppnAttachment] [tbVesselRegisterAppnAttachment]" ;}}
+#endif
 
     /// <summary>
     /// [KEY] [Identity] - PK
@@ -222,6 +228,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         .Replace("{}","[]"); // change array parts to javascript object;
     }
 
+    #if REPEAT // built in VesselRegisterAppnAttachment.Auto.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "?"
@@ -241,6 +248,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         + (string.IsNullOrEmpty(this.SysRef)? "" +"&" : "SysRef=" + this.SysRef + "&")
         + "";
     }
+    #endif
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters()
@@ -391,7 +399,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
 
     }
 
-    public class VesselRegisterAppnAttachment_Search 
+    public partial class VesselRegisterAppnAttachment_Search 
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _entryID_1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _entryID_2;
@@ -411,11 +419,13 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         set {_entryID_1 = value;}
     }
 
+    #if REPEAT // built in VesselRegisterAppnAttachment.Search.Auto.cs
     public int? EntryID_2
     {
         get {return _entryID_2;}
         set {_entryID_2 = value;}
     }
+    #endif
 
     public int? VesselRegisterAppnFK_1
     {
@@ -423,11 +433,13 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         set {_vesselRegisterAppnFK_1 = value;}
     }
 
+    #if REPEAT // built in VesselRegisterAppnAttachment.Search.Auto.cs
     public int? VesselRegisterAppnFK_2
     {
         get {return _vesselRegisterAppnFK_2;}
         set {_vesselRegisterAppnFK_2 = value;}
     }
+    #endif
 
     public string Filename_1
     {
@@ -441,11 +453,13 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         set {_fileSize_1 = value;}
     }
 
+    #if REPEAT // built in VesselRegisterAppnAttachment.Search.Auto.cs
     public int? FileSize_2
     {
         get {return _fileSize_2;}
         set {_fileSize_2 = value;}
     }
+    #endif
 
     public string MimeType_1
     {
@@ -465,11 +479,13 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         set {_attachmentType_1 = value;}
     }
 
+    #if REPEAT // built in VesselRegisterAppnAttachment.Search.Auto.cs
     public int? AttachmentType_2
     {
         get {return _attachmentType_2;}
         set {_attachmentType_2 = value;}
     }
+    #endif
 
         private string _SysDataSP = "sp_tbVesselRegisterAppnAttachment" ;
         /// <summary>

@@ -4,10 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.DTO;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Models;
-using ErpWeb.Services.MyCode.Services;
 using A;
 
 namespace ErpWeb.Services.Models
@@ -117,12 +114,13 @@ namespace ErpWeb.Services.Models
 		#endregion
 
     } 
-    public class VesselRegisterAppnProcessingAction_Search
+    public partial class VesselRegisterAppnProcessingAction_Search
     {
 		private string sysDataSP = OTWB.B(976462);
         public VesselRegisterAppnProcessingAction_Search()
         {
         }
+		#if REPEAT // built in VesselRegisterAppnProcessingAction_Search.cs
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 		public string Search()
 		{
@@ -144,9 +142,11 @@ namespace ErpWeb.Services.Models
                 + (!IsRequired_1.HasValue ? "" : OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), true))
                 ;
 		}
+		#endif
 
 		#region Properties
 
+		#if REPEAT // built in VesselRegisterAppnProcessingAction_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ProcessingActionFK_1 { get; set; }
@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 		public int? DurationUnit_2 { get; set; }
 		public string SortOrder_1 { get; set; }
 		public bool? IsRequired_1 { get; set; }
+		#endif
 		#endregion
 
     } 

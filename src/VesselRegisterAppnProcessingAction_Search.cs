@@ -4,13 +4,14 @@ using System.Linq.Expressions;
 using s = ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselRegisterAppnProcessingAction_Search
+    public partial class VesselRegisterAppnProcessingAction_Search
     {
+        #if REPEAT // built in VesselRegisterAppnProcessingAction.cs
         string sysDataSP = "es_dbo_custVesselRegisterAppnProcessingAction_search";
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

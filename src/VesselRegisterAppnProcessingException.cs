@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value;  }  // WARNING: OVERWRITES DEFAULT SP NAME !!!
         }
 
+        #if REPEAT // built in VesselRegisterAppnProcessingException_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @FilterIsDeleted = -1"
@@ -138,6 +139,7 @@ namespace ErpWeb.Services.Models
                          + (ExceptionNotes_1 == null ? "" : ",@ExceptionNotes_1 = " + Utils.valNull(ExceptionNotes_1, false))
                          + (ResolutionNotes_1 == null ? "" : ",@ResolutionNotes_1 = " + Utils.valNull(ResolutionNotes_1, false));
         }
+        #endif
     }
     #endregion
 

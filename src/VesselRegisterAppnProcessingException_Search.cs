@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class VesselRegisterAppnProcessingException_Search
+    public partial class VesselRegisterAppnProcessingException_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -73,8 +73,10 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ResolutionNotes")]
         public string ResolutionNotes_2 { set; get; }
 
+        #if REPEAT // built in VesselRegisterAppnProcessingException.cs
         private string _SysDataSP = OTWB.B(976814);
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 
     using Newtonsoft.Json;
 
-    public class VesselRegisterAppnProcessing_Search
+    public partial class VesselRegisterAppnProcessing_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

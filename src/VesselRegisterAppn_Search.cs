@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.App_Code;
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -13,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class VesselRegisterAppn_Search
+    public partial class VesselRegisterAppn_Search
     {
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -83,11 +81,13 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
 
         private string _SysDataSP = "Asset.";
+        #if REPEAT // built in VesselRegisterAppn.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         public string Search()
         {
             string pstrReturn;

@@ -15,7 +15,9 @@ namespace ErpWeb.Services.Models
 
     #region Entity Data Class
 
+    #if REPEAT // built in Models_VesselRegisterAttachment.cs
     [Table("tbVesselRegisterAttachment", Schema = "dbo")]
+    #endif
     public partial class VesselRegisterAttachment
     {
         // * * * * * * * * * * * * * 
@@ -26,9 +28,11 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "[reportingzwv].[usrVesselRegisterAttachment_Wg70vg6dWkmWxy9YSq5Acw]";
         // * * * * * * * * * * * * * 
+        #if REPEAT // built in Models_VesselRegisterAttachment.cs
         public string _ModelName { get { return "VesselRegisterAttachment"; } }
         public string _TableName { get { return "tbVesselRegisterAttachment"; } }
         public string _SelectSQL { get { return "exec [reportingzwv].[usrVesselRegisterAttachment_Wg70vg6dWkmWxy9YSq5Acw] "; } }
+        #endif
 
         // * * * * * * * * * * * * * 
         public override string ToString()
@@ -74,14 +78,18 @@ namespace ErpWeb.Services.Models
 
         // * * * * * * * * * * * * * // * * *   Parent Tables  * * * * * * * * * * * * * // * * *
 
+        #if REPEAT // built in Models_VesselRegisterAttachment.cs
         [ForeignKey("VesselRegisterFK")]
         [InverseProperty("VesselRegisterAttachmentVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK { get {  if (VesselRegisterFK < 1) { return null; } if (_VesselRegister == null)  _VesselRegister = DTO.VesselRegister_X("EntryID=" + VesselRegisterFK.ToString())[0]; return _VesselRegister; } }
+        #endif
         private VesselRegister _VesselRegister;
 
+        #if REPEAT // built in Models_VesselRegisterAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselRegisterAttachmentAttachmentTypes")]
         public virtual VesselRegisterAttachmentType VesselRegisterAttachmentTypeAttachmentType { get {  if (AttachmentType == null) { return null; } if (_VesselRegisterAttachmentType == null)  _VesselRegisterAttachmentType = DTO.VesselRegisterAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]; return _VesselRegisterAttachmentType; } }
+        #endif
         private VesselRegisterAttachmentType _VesselRegisterAttachmentType;
 
         // * * * * * * * * * * * * * // * * *   Stored Procedure Parameters   * * * * * * * * * * * * * // * * *
@@ -99,10 +107,12 @@ namespace ErpWeb.Services.Models
                          + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                          + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); 
             }
+        #if REPEAT // built in Models_VesselRegisterAttachment.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterFirstEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterLastEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterPreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterNextEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        #endif
 
     }
     #endregion

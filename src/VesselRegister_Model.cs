@@ -255,6 +255,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#if REPEAT // built in VesselRegister_Search.cs
 		public string Search()
 		{
             return   "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
@@ -273,6 +274,7 @@ namespace ErpWeb.Services.Models
                      + (VesselRegisterAppnFK_2 == null ? "" : (",@VesselRegisterAppnFK_2=" + Utils.valNull(VesselRegisterAppnFK_2.ToString(), true)))
                      ;
 		}
+		#endif
 		#endregion Search Stored Procedures
 	}
 

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// It keeps its default unless code sets it.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class VesselRegister_Search
+    public partial class VesselRegister_Search
     {
        
         /// <summary>
@@ -88,7 +87,9 @@ namespace ErpWeb.Services.Models
         /// The getter is private, so only Search reads this value. The setter stays public so code
         /// can point the search at another procedure.
         /// </summary>
+        #if REPEAT // built in VesselRegister_Model.cs
         public string SysDataSP { private get; set; } = "HMS.dbo.Sel_VesselRegister";
+        #endif
 
         public string Search()
         {

@@ -1,11 +1,10 @@
 using System;
-using Common;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class Vessel_Search
+    public partial class Vessel_Search
     {
         private string _sysDataSp = "sys_IndexSearch";
 

@@ -12,11 +12,15 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in VendorCard_Search.2.cs
     [Table("tbViolationType", Schema = "dbo")]
+    #endif
     public partial class ViolationType
     {
+        #if REPEAT // built in VendorCard_Search.2.cs
         public string _ModelName => "ViolationType";
         public string _TableName => "tbViolationType";
+        #endif
         public string _SelectSQL => "SELECT tbViolationType.* "
                 +", UpdatedByUser_tbUser.FullName as 'UpdatedByUser'" // [UpdatedBy]; tbUser_UpdatedBy (tbUser)^p   
                 +", CreatedByUser_tbUser.FullName as 'CreatedByUser'" // [CreatedBy]; tbUser_CreatedBy (tbUser)^p   
@@ -26,48 +30,66 @@ namespace ErpWeb.Services.Models
                 +" WHERE (tbViolationType.IsDeleted=0) ";
 
         #region Properties
+        #if REPEAT // built in VendorCard_Search.2.cs
         [AllowHtml]
 		[Key]
 		[Editable(true)]
 		public int EntryID { get; set; }
+        #endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public string ViolationTypeName { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public Nullable<int> CreatedBy { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public Nullable<DateTime> CreatedOn { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public Nullable<int> UpdatedBy { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public Nullable<DateTime> UpdatedOn { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public bool IsDeleted { get; set; }
+		#endif
 
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		[AllowHtml]
 		public long SysRowVersion { get; set; }
+		#endif
 
 
 		#endregion  Properties
 
 		#region Encodes
 
+        #if REPEAT // built in VendorCard_Search.2.cs
         public override string ToString()
         {
 			return ToStringUrlParameters().Replace("\"", "&quot;").Replace("&", "&amp;").Replace("=null", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -75,6 +97,7 @@ namespace ErpWeb.Services.Models
                 .Replace("'","&#39;").Replace("<","&#60;").Replace(">","&#62;");
         }
 
+		#if REPEAT // built in VendorCard_Search.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?EntryID=" + ((EntryID >= 1)?"" + EntryID + "":"auto")
@@ -87,6 +110,7 @@ namespace ErpWeb.Services.Models
 				+ "&SysRowVersion=" + SysRowVersion 
 			;
 		}
+		#endif
 
         public string ToStringUrl()
         {
@@ -98,11 +122,13 @@ namespace ErpWeb.Services.Models
 
 		#region AsyncChilds
 
+        #if REPEAT // built in VendorCard_Search.2.cs
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationViolationTypeFKs(string sqlFilter="")
         {
             var crudStrings = cSql.CRUD_Strings(sqlFilter.ToString(), this, "ViolationTypeFK", true);
             return await DTO.TrafficViolation_POST_Async(DL.Mode.COMPLEX, SysDataSP, crudStrings);
         }
+        #endif
 
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){

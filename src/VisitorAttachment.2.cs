@@ -10,8 +10,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in VisitorAttachment.cs
   [Table("tbVisitorAttachment"  , Schema="dbo")]
-  public  class VisitorAttachment    
+  #endif
+  public  partial class VisitorAttachment    
   {
     private Visitor _VisitorVisitorFK;
     private VisitorAttachmentType _VisitorAttachmentTypeAttachmentType;
@@ -162,6 +164,7 @@ namespace ErpWeb.Services.Models
         .Replace("&pval;", "\"")
         .Replace("&apos;", "'");
     }
+    #if REPEAT // built in VisitorAttachment.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
       return ""
@@ -181,6 +184,7 @@ namespace ErpWeb.Services.Models
         + (string.IsNullOrEmpty(SysRef) ? "&SysRef=@NULL" : "&SysRef=" + SysRef + "&")
         + "";
     }
+    #endif
     public string ToStringUrl()
     {
       return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("\"", "");
@@ -188,15 +192,18 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// (Foreign key non persisted)
     /// </summary>
+    #if REPEAT // built in VisitorAttachment.cs
     [ForeignKey("VisitorFK")]
     [InverseProperty("VisitorAttachmentVisitorFKs")]
     public virtual Visitor VisitorVisitorFK
     {                
       get {return VisitorFK >= 1 ? _VisitorVisitorFK = _VisitorVisitorFK ?? DTO.Visitor_X("EntryID="+VisitorFK)[0] : null; }        
     }
+    #endif
     /// <summary>
     /// (Foreign key non persisted)
     /// </summary>
+    #if REPEAT // built in VisitorAttachment.cs
     [ForeignKey("AttachmentType")]
     [InverseProperty("VisitorAttachmentAttachmentTypes")]
     public virtual VisitorAttachmentType VisitorAttachmentTypeAttachmentType
@@ -223,6 +230,7 @@ namespace ErpWeb.Services.Models
     {
         return "exec " + SysDataSP + " @userId=\"" + Utils.GetSessionValue(Sessions.UserEntryID) + "\", @sessionId=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @searchText=\"" + Utils.valNull(search) + "\", @mode=\"next\", @id=" + id.ToString(CultureInfo.InvariantCulture);
     }
+    #endif
   }
 }
 #pragma warning restore CS0105

@@ -62,21 +62,31 @@ public partial class VisitorAttachment
 
     private static string sysDataSPField = "EntryID";
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public string _ModelName => "VisitorAttachment";
+    #endif
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public string _TableName => "tbVisitorAttachment";
+    #endif
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public string _SelectSQL => "select * from dbo.fnVisitorAttachment(@SessionID,@UserEntryID)";
+    #endif
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public override string ToString()
     {
         return ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace("\"", "");
     }
+    #endif
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace("'", "\\'").Replace("\r\n", " ").Replace("\n", " ");
     }
+    #endif
 
     public string ToStringUrlParameters(bool withParents = false)
     {
@@ -100,10 +110,12 @@ public partial class VisitorAttachment
             ;
     }
 
+    #if REPEAT // built in VisitorAttachment.2.cs
     public string ToStringUrl()
     {
         return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
     }
+    #endif
 
     [InverseProperty("VisitorAttachmentVisitorFKs")]
     [ForeignKey("VisitorFK")]

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-  public class VisitorAttachment_Search    
+  public partial class VisitorAttachment_Search    
   {
     private string _sysDataSP = "asUI_tbVisitorAttachment";
 
@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
       private get { return _sysDataSP;}
       set { _sysDataSP = value;}
     }
+    #if REPEAT // built in VisitorAttachment_Search.cs
     public string Search()
     {
       return "exec " + SysDataSP + " @userId=\"" + Utils.GetSessionValue(Sessions.UserEntryID) + "\", @sessionId=\"" + Utils.GetSessionValue(Sessions.SessionID)
@@ -81,6 +82,7 @@ namespace ErpWeb.Services.Models
         + (!AttachmentType_2.HasValue ? "": ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(),  true))
         + "";
     }
+    #endif
   }
 }
 #pragma warning restore CS0105

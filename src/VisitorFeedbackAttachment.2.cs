@@ -11,14 +11,16 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVisitorFeedbackAttachment", Schema = "dbo")]
-    public class VisitorFeedbackAttachment
+    public partial class VisitorFeedbackAttachment
 
     {
         public VisitorFeedbackAttachment() {
             
         }
         
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string SysDataSP { private get; set; } = "pr_VisitorFeedbackAttachment_SysData";
+        #endif
 
         #region Unmapped Properties
       
@@ -195,6 +197,7 @@ namespace ErpWeb.Services.Models
 
 
         #region SPFilters
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
@@ -202,34 +205,43 @@ namespace ErpWeb.Services.Models
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
 
 

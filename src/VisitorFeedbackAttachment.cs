@@ -8,19 +8,26 @@ using SCHEME = System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 	[Table("tbVisitorFeedbackAttachment", Schema = "dbo")]
+	#endif
 	public partial class VisitorFeedbackAttachment {
 		private VisitorFeedback mVisitorFeedbackVisitorFeedbackFK;
 		private VisitorFeedbackAttachmentType mVisitorFeedbackAttachmentTypeAttachmentType;
 
+		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		public VisitorFeedbackAttachment() { }
+		#endif
 
+		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		public string _ModelName { get { return "VisitorFeedbackAttachment"; } }
 		public string _TableName { get { return "tbVisitorFeedbackAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVisitorFeedbackAttachment "; } }
+		#endif
 
 		#region [ OverRidies ]
 
+		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters(false).Replace("&", "<br>").Replace("?", "").Replace(";", "")  ;
 			}
@@ -47,12 +54,16 @@ namespace ErpWeb.Services.Models
 				(String.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + ";") +
 				"";
 			}
+		#endif
 
+		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace(";", "");
 			}
+		#endif
 			#endregion
 		#region [ Objects / Parents ]
+		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		[InverseProperty("VisitorFeedbackAttachmentVisitorFeedbackFKs")]
 		[ForeignKey(nameof(VisitorFeedbackFK))]
 		public virtual VisitorFeedback VisitorFeedbackVisitorFeedbackFK {
@@ -63,6 +74,7 @@ namespace ErpWeb.Services.Models
 		public virtual VisitorFeedbackAttachmentType VisitorFeedbackAttachmentTypeAttachmentType {
 			get { return !this.AttachmentType.HasValue ? null : (this.mVisitorFeedbackAttachmentTypeAttachmentType ?? (this.mVisitorFeedbackAttachmentTypeAttachmentType = DTO.VisitorFeedbackAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0])); }
 			}
+		#endif
 			#endregion
 		#region [ Setter & Getters ]
 		private static string _SysDataSP = "ErpDataService";

@@ -8,12 +8,16 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class VisitorFeedbackAttachment_Search
+    public partial class VisitorFeedbackAttachment_Search
     {
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public VisitorFeedbackAttachment_Search() { }
+        #endif
         
 
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public string SysDataSP { private get; set; } = "pr_VisitorFeedbackAttachment_SysData";
+        #endif
 
 
         #region Local Database Fields
@@ -63,14 +67,14 @@ namespace ErpWeb.Services.Models
         [Display(Name = "EntryID")]
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]   //none of these values can be negative
-        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = global::ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Int32? EntryID_2 { get; set; }
 
 
         [Display(Name = "VisitorFeedbackFK")]
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]   //none of these values can be negative
-        [GenericCompare(CompareToPropertyName = "VisitorFeedbackFK_1", OperatorName = global::ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "VisitorFeedbackFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Int32? VisitorFeedbackFK_2 { get; set; }
 
 
@@ -82,7 +86,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "FileSize")]
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]   //none of these values can be negative
-        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = global::ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "FileSize_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Int32? FileSize_2 { get; set; }
 
 
@@ -99,7 +103,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AttachmentType")]
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]   //none of these values can be negative
-        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = global::ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+        [GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Int32? AttachmentType_2 { get; set; }
 
         #endregion
@@ -107,6 +111,7 @@ namespace ErpWeb.Services.Models
 
         //USED FOR LIST / SEARCH VIEWS, WHERE SPs ARE CALLED TO RETURN SETS
         #region SPFilters
+        #if REPEAT // built in VisitorFeedbackAttachment.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + 
@@ -123,6 +128,7 @@ namespace ErpWeb.Services.Models
                 ( AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true) : "" ) + 
                 "";
         }
+        #endif
         #endregion
     }
 }

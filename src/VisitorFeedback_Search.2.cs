@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    using Common;
+    using static Common;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json.Linq;
     using System;
@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
 
 
-    public class VisitorFeedback_Search
+    public partial class VisitorFeedback_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in VisitorFeedback_Search.cs
         public string Search()
         {
             return " exec "
@@ -89,6 +90,7 @@ namespace ErpWeb.Services.Models
                     ;
 
         }
+        #endif
 
     }
 }

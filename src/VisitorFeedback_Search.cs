@@ -5,7 +5,9 @@ namespace ErpWeb.Services.Models
 
 
         #region SP
+        #if REPEAT // built in VisitorFeedback_Search.2.cs
         public string SysDataSP { private get; set; } = Constants.SqlAPP_ + "VisitorFeedback_X";
+        #endif
         #endregion SP
 
         public string Search() {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class Visitor_Search
+    public partial class Visitor_Search
     {
 		public string SysDataSP
 		{
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "IsApproved")]
 		public bool? IsApproved_1 { get; set; }
 		[Display(Name = "EntryID")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_2 { get; set; }
 		[MaxLength(150)]
@@ -69,11 +69,11 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "DeviceID")]
 		public string DeviceID_2 { get; set; }
 		[Display(Name = "NfcCardFK")]
-		[GenericCompare(CompareToPropertyName = "NfcCardFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "NfcCardFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? NfcCardFK_2 { get; set; }
 		[Display(Name = "UserDeviceFK")]
-		[GenericCompare(CompareToPropertyName = "UserDeviceFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "UserDeviceFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? UserDeviceFK_2 { get; set; }
 		[MaxLength(850)]
@@ -81,19 +81,19 @@ namespace ErpWeb.Services.Models
 		public string GoogleStreetName_2 { get; set; }
 		[Display(Name = "Lat")]
 		[DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.000000000000}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "Lat_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "Lat_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? Lat_2 { get; set; }
 		[Display(Name = "Lng")]
 		[DataType(DataType.Currency), DisplayFormat(DataFormatString = "{0:0.000000000000}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "Lng_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "Lng_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? Lng_2 { get; set; }
 		[Display(Name = "EntryTime")]
 		[DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "EntryTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? EntryTime_2 { get; set; }
 		[Display(Name = "ExitTime")]
 		[DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "ExitTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "ExitTime_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? ExitTime_2 { get; set; }
 		[MaxLength(500)]
 		[Display(Name = "Purpose")]

@@ -99,6 +99,7 @@ public partial class Visitor_Search
 
     private string sysDataSPField = Visitor.SysDataSP;
 
+        #if REPEAT // built in Visitor_Search.2.cs
         public string Search()
     {
         return $"EXEC {SysDataSP}" 
@@ -128,6 +129,7 @@ public partial class Visitor_Search
             + (IsApproved_1 == null ? "" : ",@IsApproved_1=" + Utils.valNull(IsApproved_1.ToString(), true))
             ;
     }
+        #endif
 }
 
 }

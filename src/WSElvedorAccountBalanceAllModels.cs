@@ -8,8 +8,9 @@ namespace ErpWeb.Services.Models
     // --------------------------------------------------
 
     #region WsElvedorAccountBalanceAll_Search
-    public class WsElvedorAccountBalanceAll_Search
+    public partial class WsElvedorAccountBalanceAll_Search
     {
+        #if REPEAT // built in WsElvedorAccountBalanceAll.File.cs
         public int? EntryID_1 { get; set; }
         public int? WsElvedorApiFK_1 { get; set; }
         public string BatchId_1 { get; set; }
@@ -23,7 +24,9 @@ namespace ErpWeb.Services.Models
         public int? SenderFK_1 { get; set; }
         public DateTime? DateConfirmed_1 { get; set; }
         public int? CustomerMandateFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalanceAll.File.cs
         public int? EntryID_2 { get; set; }
         public int? WsElvedorApiFK_2 { get; set; }
         public string BatchId_2 { get; set; }
@@ -37,6 +40,7 @@ namespace ErpWeb.Services.Models
         public int? SenderFK_2 { get; set; }
         public DateTime? DateConfirmed_2 { get; set; }
         public int? CustomerMandateFK_2 { get; set; }
+        #endif
 
         string _SysDataSP = "dbSp";
 
@@ -235,8 +239,9 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region WsElvedorAccountBalanceAllTrans_Search
-    public class WsElvedorAccountBalanceAllTrans_Search
+    public partial class WsElvedorAccountBalanceAllTrans_Search
     {
+        #if REPEAT // built in WsElvedorAccountBalanceAllTrans_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WsElvedorAccountBalanceAllFK_1 { get; set; }
         public decimal? DrLedgerBal_1 { get; set; }
@@ -246,7 +251,9 @@ namespace ErpWeb.Services.Models
         public DateTime? BalDate_1 { get; set; }
         public decimal? DrAvailBal_1 { get; set; }
         public decimal? CrAvailBal_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalanceAllTrans_Search.cs
         public int? EntryID_2 { get; set; }
         public int? WsElvedorAccountBalanceAllFK_2 { get; set; }
         public decimal? DrLedgerBal_2 { get; set; }
@@ -256,6 +263,7 @@ namespace ErpWeb.Services.Models
         public DateTime? BalDate_2 { get; set; }
         public decimal? DrAvailBal_2 { get; set; }
         public decimal? CrAvailBal_2 { get; set; }
+        #endif
 
         string _SysDataSP = "dbSp";
 
@@ -266,7 +274,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsElvedorAccountBalanceAllTrans_Search.cs
         public WsElvedorAccountBalanceAllTrans_Search() { }
+        #endif
         public string Search()
         {
             return

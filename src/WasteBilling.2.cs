@@ -8,13 +8,11 @@ using System.Web;
 using System.Web.Mvc;
 
 using src = ErpWeb.Services.MyCode;
-using DTO = WebDataLayer.SqlServer.DTO;
-using DM = WebDataLayer.SqlServer.DM;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbWasteBilling", Schema = "dbo")]
-    public class WasteBilling
+    public partial class WasteBilling
     {
         public WasteBilling() { }
 

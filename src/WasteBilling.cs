@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Table tbWasteBilling PK is EntryID.
 	/// </summary>
+	#if REPEAT // built in WasteBilling.2.cs
 	[Table("tbWasteBilling", Schema = "dbo")]
+	#endif
 	public partial class WasteBilling
 	{	
 		//Declare data variables
@@ -33,6 +35,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Foreign keys where this table is the parent.
 		/// </summary>
+		#if REPEAT // built in WasteBilling.2.cs
 		private WasteCharge _WasteChargeWasteChargeFK;
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("WasteChargeFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("WasteBillingWasteChargeFKs")]
@@ -41,7 +44,9 @@ namespace ErpWeb.Services.Models
 			get
 			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(AC.Q(681387) + WasteChargeFK).Result[0]); }
 		}
+		#endif
 
+		#if REPEAT // built in WasteBilling.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + AC.Q(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -62,5 +67,6 @@ namespace ErpWeb.Services.Models
         {
             return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16597) + id.ToString(CultureInfo.InvariantCulture);            
         }
+		#endif
 	} 
 }

@@ -7,8 +7,10 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in EF_WasteBillingPayments.cs
     [Table("tbWasteBillingPayments", Schema = "dbo")]
-    public class WasteBillingPayments
+    #endif
+    public partial class WasteBillingPayments
     {
         #region "Properties"
 
@@ -98,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         #region "Relations"
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         [InverseProperty("WasteBillingPaymentsWasteBillingFKs")]
         [ForeignKey("WasteBillingFK")]
         public virtual WasteBilling WasteBillingWasteBillingFK
@@ -109,9 +112,13 @@ namespace ErpWeb.Services.Models
                 return _WasteBillingWasteBillingFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         private WasteBilling _WasteBillingWasteBillingFK;
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         [InverseProperty("WasteBillingPaymentsBankAccountFKs")]
         [ForeignKey("BankAccountFK")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -123,9 +130,13 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         private BankAccount _BankAccountBankAccountFK;
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         [InverseProperty("WasteBillingPaymentsCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
@@ -137,9 +148,13 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK;
             }
         }
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         private Currency _CurrencyCurrencyFK;
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         [InverseProperty("WasteBillingPaymentsPaidBys")]
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
@@ -151,13 +166,17 @@ namespace ErpWeb.Services.Models
                 return _CustomerPaidBy;
             }
         }
+        #endif
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         private Customer _CustomerPaidBy;
+        #endif
 
         #endregion "Relations"
 
         #region "Json Read Data"
 
+        #if REPEAT // built in EF_WasteBillingPayments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
@@ -168,6 +187,7 @@ namespace ErpWeb.Services.Models
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowFirst(int id, string search = "")
         {

@@ -2,13 +2,12 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Web;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.EF;
 
 namespace ErpWeb.Services.Models
 {
-    public class WasteBillingPayments_Search
+    public partial class WasteBillingPayments_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

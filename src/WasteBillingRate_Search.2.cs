@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// SysDataSP is never bound from the request, so it always keeps its initializer value.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WasteBillingRate_Search
+    public partial class WasteBillingRate_Search
     {
         #region EntryID
         /// <summary>

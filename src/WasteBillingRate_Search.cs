@@ -6,8 +6,9 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class WasteBillingRate_Search
+    public partial class WasteBillingRate_Search
     {
+        #if REPEAT // built in WasteBillingRate_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? AddressStreetFk_1 { get; set; }
         public int? PropertyUsageFK_1 { get; set; }
@@ -24,11 +25,15 @@ namespace ErpWeb.Services.Models
         public System.DateTime? StartDate_2 { get; set; }
         public System.DateTime? EndDate_2 { get; set; }
         public int? FrequencyFK_2 { get; set; }
+        #endif
 
         string _SysDataSP = "";
+        #if REPEAT // built in WasteBillingRate_Search.2.cs
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public WasteBillingRate_Search() { }
+        #if REPEAT // built in WasteBillingRate_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " "
@@ -52,6 +57,7 @@ namespace ErpWeb.Services.Models
                             + (!FrequencyFK_2.HasValue ? "" : ", @FrequencyFK2=" + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_2.ToString(), true))
                             ;
         }
+        #endif
 
 
 

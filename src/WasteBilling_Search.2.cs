@@ -5,12 +5,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 
 using src = ErpWeb.Services.MyCode;
-using DTO = WebDataLayer.SqlServer.DTO;
-using DM = WebDataLayer.SqlServer.DM;
 
 namespace ErpWeb.Services.Models
 {
-    public class WasteBilling_Search
+    public partial class WasteBilling_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	public partial class WasteBilling_Search
 	{
 		//Declare variables
+		#if REPEAT // built in WasteBilling_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WasteChargeFK_1 { get; set; }
@@ -16,14 +17,17 @@ namespace ErpWeb.Services.Models
 		public DateTime? DueDate_2 { get; set; }
 		public string WebGUID_1 { get; set; }
 		public bool? IsFullyPaid_1 { get; set; }
+		#endif
 		private string _ModelName = AC.Q(681488);
 
 		/// <summary>
 		/// Create Sql String to filter data.
 		/// </summary>  
+		#if REPEAT // built in WasteBilling_Search.2.cs
 		public string Search()
 		{
 			return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16669) + Utils.valNull(EntryID_1.ToString(), true) + AC.Q(16700) + Utils.valNull(EntryID_2.ToString(), true) + AC.Q(681525) + Utils.valNull(WasteChargeFK_1.ToString(), true) + AC.Q(681568) + Utils.valNull(WasteChargeFK_2.ToString(), true) + AC.Q(289111) + Utils.valNull(AmountDue_1.ToString(), true) + AC.Q(289146) + Utils.valNull(AmountDue_2.ToString(), true) + AC.Q(192125) + Utils.valNull(Utils.ToDateString(DueDate_1)) + AC.Q(192156) + Utils.valNull(Utils.ToDateString(DueDate_2)) + AC.Q(300905) + Utils.valNull(WebGUID_1, false) + AC.Q(362559) + Utils.valNull(IsFullyPaid_1.ToString(), true);
 		}
+		#endif
 	}
 }

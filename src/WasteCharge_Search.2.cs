@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WasteCharge_Search
+    public partial class WasteCharge_Search
     {
         private int? _EntryID;
         private int? _AddressLocationFK_1;

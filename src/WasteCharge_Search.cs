@@ -6,8 +6,9 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    public class WasteCharge_Search
+    public partial class WasteCharge_Search
     {
+        #if REPEAT // built in WasteCharge_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
         public int? OccupantFK_1 { get; set; }
@@ -28,10 +29,14 @@ namespace ErpWeb.Services.Models
         public decimal? AmountDue_2 { get; set; }
         public System.DateTime? DueDate_2 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WasteCharge_Search.2.cs
         string _SysDataSP = "";
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WasteCharge_Search.2.cs
         public WasteCharge_Search() { }
         public string Search()
         {
@@ -60,6 +65,7 @@ namespace ErpWeb.Services.Models
                             + (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK2=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))
                             ;
         }
+        #endif
 
 
 

@@ -9,9 +9,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
     {
+    #if REPEAT // built in ErpJune2025.Models.Services.cs
     [Table("tbWebServiceLogging", Schema = "dbo")]
+    #endif
     public partial class WebServiceLogging
     {
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public string _ModelName => "WebServiceLogging";
         public string _TableName => "tbWebServiceLogging";
         public string _SelectSQL => "[Ref.WebServiceLogging]";
@@ -20,6 +23,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false).Replace("&","").Replace("SR=","").Replace(";","");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -28,6 +32,7 @@ namespace ErpWeb.Services.Models
                             ;
         }
 
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public string ToStringUrlParameters(bool withParents = false )
         {
             return "SR="
@@ -50,8 +55,10 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false).Replace("SR=","").Replace("&ID=-1","").Replace(";","");
         }
+        #endif
 		
 		
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + @"
@@ -61,7 +68,9 @@ namespace ErpWeb.Services.Models
       ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
       ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + @"
@@ -70,7 +79,9 @@ namespace ErpWeb.Services.Models
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + @"
@@ -79,7 +90,9 @@ namespace ErpWeb.Services.Models
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + @"
@@ -88,7 +101,9 @@ namespace ErpWeb.Services.Models
       ,@Search=" + Utils.valNull(search) + @"
       ,@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in ErpJune2025.Models.Services.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + @"
@@ -97,6 +112,7 @@ namespace ErpWeb.Services.Models
       ,@Search=" + Utils.valNull(search) + @"
       ,@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 
 

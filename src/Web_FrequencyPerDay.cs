@@ -15,8 +15,10 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in FrequencyPerDay.cs
 	[Table("tbFrequencyPerDay", Schema = "dbo")]
-	public class FrequencyPerDay
+	#endif
+	public partial class FrequencyPerDay
 	{
 
 		#region Properties
@@ -85,9 +87,11 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Row Version")]
 		public long SysRowVersion { get; set; }
 
+		#if REPEAT // built in FrequencyPerDay.cs
 		public string _ModelName { get { return "FrequencyPerDay"; } }
 		public string _TableName { get { return "tbFrequencyPerDay"; } }
 		public string _SelectSQL { get { return @"SELECT * FROM [dbo].[tbFrequencyPerDay]"; } }
+		#endif
 
 		public override string ToString()
 		{
@@ -97,6 +101,7 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("=", ":").Replace("_0_", ".").Replace("_3_", "_");
 		}
+		#if REPEAT // built in FrequencyPerDay.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{"
@@ -114,6 +119,7 @@ namespace ErpWeb.Services.Models
 			+ "&SysRowVersion=" + (SysRowVersion.ToString()+"&")
 			+"}";
 		}
+		#endif
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");
@@ -125,6 +131,7 @@ namespace ErpWeb.Services.Models
 		#region SP names
 
 		private static string _SysDataSP = "SP_Get_SysData";
+		#if REPEAT // built in FrequencyPerDay.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
@@ -146,6 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @Command='RowNext', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 
@@ -157,7 +165,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-	public class FrequencyPerDay_Search
+	public partial class FrequencyPerDay_Search
 	{
 		#region Properties
 
@@ -230,8 +238,10 @@ namespace ErpWeb.Services.Models
 
 		#region Generated Methods
 
+		#if REPEAT // built in FrequencyPerDay_Search.cs
 		private string _SysDataSP = "SP_Get_SysData";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Command='Search', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'"

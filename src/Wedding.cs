@@ -1,4 +1,3 @@
-using Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

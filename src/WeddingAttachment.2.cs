@@ -10,7 +10,7 @@ using System.IO;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWeddingAttachment", Schema = "dbo")]
-    public class WeddingAttachment
+    public partial class WeddingAttachment
 	{
         public WeddingAttachment()
 		{
@@ -147,33 +147,43 @@ namespace ErpWeb.Services.Models
 		internal static string _SysDataSP;
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		
+		#if REPEAT // built in WeddingAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"ALL\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\",\"Search\":'" + Utils.valNull(search) + "', \"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in WeddingAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"FIRST\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\",\"Search\":'" + Utils.valNull(search) + "', \"Key1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in WeddingAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"LAST\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\",\"Search\":'" + Utils.valNull(search) + "', \"Key1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in WeddingAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"PREVIOUS\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\",\"Search\":'" + Utils.valNull(search) + "', \"Key1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 		
+		#if REPEAT // built in WeddingAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"NEXT\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\",\"Search\":'" + Utils.valNull(search) + "', \"Key1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 
-	public class WeddingAttachment_Search
+	public partial class WeddingAttachment_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]

@@ -4,26 +4,37 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WeddingAttachment.2.cs
     [Table("tbWeddingAttachment", Schema = "dbo")]
+    #endif
     public partial class WeddingAttachment
     {
+        #if REPEAT // built in WeddingAttachment.2.cs
         private Wedding _WeddingWeddingFK;
         private WeddingAttachmentType _WeddingAttachmentTypeAttachmentType;
+        #endif
 
+        #if REPEAT // built in WeddingAttachment.2.cs
         public string _ModelName {get { return "WeddingAttachment"; }}
         public string _TableName {get { return "tbWeddingAttachment"; }}
         public string _SelectSQL {get { return @"SELECT tbWeddingAttachment.* FROM tbWeddingAttachment "; }}
+        #endif
 
+        #if REPEAT // built in WeddingAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(((char)26) + "WeddingAttachment" + ((char)26) + "", ((char)26) + "WeddingAttachments" + ((char)26) + "").Replace(((char)26) + "ErpWeb.Services" + ((char)26) + ".", "").Replace("ErpWeb.Services.Models.", "");
         }
+        #endif
 
+        #if REPEAT // built in WeddingAttachment.2.cs
         public string ToStringJson(bool withParents=true)
         {
             return ToStringUrlParameters(withParents).Replace(((char)26) + "WeddingAttachment" + ((char)26) + "", ((char)26) + "WeddingAttachments" + ((char)26) + "").Replace(((char)26) + "ErpWeb.Services" + ((char)26) + ".", "").Replace("True", "true").Replace("False", "false").Replace("false,", "");
         }
+        #endif
 
+        #if REPEAT // built in WeddingAttachment.2.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return ((char)26) + "" +
@@ -47,15 +58,20 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace(((char)26) + "", "").Replace("", "").Replace(((char)26) + "", "");
         }
+        #endif
 
 
+        #if REPEAT // built in WeddingAttachment.2.cs
         [ForeignKey("WeddingFK")]
         [InverseProperty("WeddingAttachmentWeddingFKs")]
         public virtual Wedding WeddingWeddingFK { get { return WeddingFK >= 1 ?  _WeddingWeddingFK ?? (_WeddingWeddingFK = DTO.Wedding_X(" WHERE tbWedding.EntryID="+WeddingFK.ToString())[0]) : null; } }
+        #endif
         
+        #if REPEAT // built in WeddingAttachment.2.cs
         [InverseProperty("WeddingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual WeddingAttachmentType WeddingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ?  _WeddingAttachmentTypeAttachmentType ?? (_WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X(" WHERE tbWeddingAttachmentType.EntryID="+AttachmentType.ToString())[0]) : null; } }
+        #endif
         
 
         public static string ALL(
@@ -109,6 +125,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
     {
         public WeddingAttachment_Search() { }
         
+        #if REPEAT // built in WeddingAttachment.2.cs
         public string Search() {
             return @"
 EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -124,5 +141,6 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
 + (!AttachmentType_1.HasValue ? "" : "\n AND @AttachmentType_1="+MyCode.Utils.valNull(AttachmentType_1.ToString(),true))
 + (!AttachmentType_2.HasValue ? "" : "\n AND @AttachmentType_2="+MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
         }
+        #endif
     }
 }

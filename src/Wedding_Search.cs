@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class Wedding_Search
+    public partial class Wedding_Search
     {
         //START_MAIN_MODEL
 
@@ -37,10 +37,12 @@ namespace ErpWeb.Services.Models
 
 
         //START_PARAM_WRAP
+        #if REPEAT // built in Wedding.cs
         public string Search()
         {
             return ("exec dbo." + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, Common.Type_Decimal) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Common.Type_Decimal) + (!(EntryID_1 == null) ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (!(EntryID_2 == null) ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (!(Registry_1 == null) ? ", @Registry_1 = " + Utils.valNull(Registry_1.ToString(), true) : "") + (!(Registry_2 == null) ? ", @Registry_2 = " + Utils.valNull(Registry_2.ToString(), true) : "") + (!(Bride_1 == null) ? ", @Bride_1 = " + Utils.valNull(Bride_1.ToString(), true) : "") + (!(Bride_2 == null) ? ", @Bride_2 = " + Utils.valNull(Bride_2.ToString(), true) : "") + (!(Groom_1 == null) ? ", @Groom_1 = " + Utils.valNull(Groom_1.ToString(), true) : "") + (!(Groom_2 == null) ? ", @Groom_2 = " + Utils.valNull(Groom_2.ToString(), true) : "") + (!(WeddingDate_1 == null) ? ", @WeddingDate_1 = " + Utils.valNull(Utils.ToDateString(WeddingDate_1)) : "") + (!(WeddingDate_2 == null) ? ", @WeddingDate_2 = " + Utils.valNull(Utils.ToDateString(WeddingDate_2)) : "") + (!(Officiating_1 == null) ? ", @Officiating_1 = " + Utils.valNull(Officiating_1.ToString(), true) : "") + (!(Officiating_2 == null) ? ", @Officiating_2 = " + Utils.valNull(Officiating_2.ToString(), true) : "") + (!(Notes_1 == null) ? ", @Notes_1 = " + Utils.valNull(Notes_1, false) : "") + (!(BillDetailsFK_1 == null) ? ", @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") + (!(BillDetailsFK_2 == null) ? ", @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "") + (!(Applicant_1 == null) ? ", @Applicant_1 = " + Utils.valNull(Applicant_1.ToString(), true) : "") + (!(Applicant_2 == null) ? ", @Applicant_2 = " + Utils.valNull(Applicant_2.ToString(), true) : ""));
         }
+        #endif
         //END_PARAM_WRAP
     }
 }

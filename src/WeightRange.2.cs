@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.WebSysDBMySql;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWeightRange", Schema = "dbo")]
-	public class WeightRange
+	public partial class WeightRange
 	{
 		public WeightRange()
 		{
@@ -110,10 +109,12 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in WeightRange.cs
 		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "")
 		{if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
 			return await DTO.PickupDetailsExtra("exec dbo.syssel_ERP_PickupDetailsExtra_WeightRange " + this.EntryID.ToString() + sqlFilter );
 		} 
+		#endif
 		
 		#region StoreProcedures
 

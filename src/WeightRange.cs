@@ -12,24 +12,35 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+  #if REPEAT // built in WeightRange.2.cs
   [Table("tbWeightRange", Schema = "dbo")]
+  #endif
   public partial class WeightRange {
 
+    #if REPEAT // built in WeightRange.2.cs
     public string _ModelName { get { return "WeightRange"; } }  
     public string _TableName { get { return "tbWeightRange"; } }  
     public string _SelectSQL { get { return "select * from [tbWeightRange]"; } }
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     static string _SysDataSP = "tbWeightRangeSearch";
+    #endif
 
 
+    #if REPEAT // built in WeightRange.2.cs
     public override string ToString() {
       return ToStringUrlParameters().Replace(",", "_").Replace("$", "-").Replace(",", "");
     }
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public string ToStringJson(bool withParents = true) {
       return ToStringUrlParameters(withParents).Replace(",", "_").Replace("$", "-").Replace("\"", "\\\"").Replace("\t", " ").Replace("\n", " "); ;
     }
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public string ToStringUrlParameters(bool withParents = false)
      => ""
      + "$" + ((EntryID < 1) ? "" : ", @EntryID = " + EntryID.ToString() + ",")
@@ -43,8 +54,11 @@ namespace ErpWeb.Services.Models
      + ", @IsDeleted = " + IsDeleted.ToString() + ","
      + ", @SysRowVersion = " + SysRowVersion.ToString()
      + "";
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public string ToStringUrl() => ToStringUrlParameters().Replace("$", "").Replace(" = ","").Replace(",", ""); 
+    #endif
 
 
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "") {
@@ -53,6 +67,7 @@ namespace ErpWeb.Services.Models
       );
     }
 
+    #if REPEAT // built in WeightRange.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
@@ -60,34 +75,43 @@ namespace ErpWeb.Services.Models
      + ", @search = " + Utils.valNull(search)
      + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
      + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public static string RowFirst(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
      + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
      + ", @search = " + Utils.valNull(search)
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public static string RowLast(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
      + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
      + ", @search = " + Utils.valNull(search)
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public static string RowPrevious(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
      + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
      + ", @search = " + Utils.valNull(search)
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
+    #endif
 
+    #if REPEAT // built in WeightRange.2.cs
     public static string RowNext(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
      + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
      + ", @search = " + Utils.valNull(search)
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
+    #endif
   }
 
 
@@ -98,6 +122,7 @@ namespace ErpWeb.Services.Models
 
     private static string QuoteProcName(string name) => "[" + name?.Replace("]", "]]") + "]";
 
+    #if REPEAT // built in WeightRange_Search.cs
     public string Search() =>
     "exec " + QuoteProcName(SysDataSP) + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + "," + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
     (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) + 
@@ -107,5 +132,6 @@ namespace ErpWeb.Services.Models
     (StartWeightGm_2 == null ? "" : ", @StartWeightGm_2 = " + Utils.valNull(StartWeightGm_2.ToString(), true) ) + 
     (EndWeightGm_1 == null ? "" : ", @EndWeightGm_1 = " + Utils.valNull(EndWeightGm_1.ToString(), true) ) + 
     (EndWeightGm_2 == null ? "" : ", @EndWeightGm_2 = " + Utils.valNull(EndWeightGm_2.ToString(), true) );
+    #endif
   }
 }

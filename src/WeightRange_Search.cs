@@ -1,12 +1,11 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.WebSysDBMySql;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	public class WeightRange_Search
+	public partial class WeightRange_Search
 	{
 		public WeightRange_Search()
 		{
@@ -55,8 +54,10 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "EndWeightGm")]
 		public int? EndWeightGm_2 { get { return _EndWeightGm_2; } set { _EndWeightGm_2 = value; } }
 
+		#if REPEAT // built in WeightRange.cs
 		private string _SysDataSP = "syssel_ERP_PickupDetailsExtra_WeightRange";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		public string Search()
 		{

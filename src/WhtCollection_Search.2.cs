@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
-    public class WhtCollection_Search
+    public partial class WhtCollection_Search
     {
         private int? _EntryID_1;
         private int? _CollectedBy_1;
@@ -90,9 +90,11 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get => _Notes_2; set => _Notes_2 = value; }
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in WhtCollection_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1 == null ? "" : "," + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "," + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + (CollectedBy_1 == null ? "" : "," + MyCode.Utils.valNull(this.CollectedBy_1.ToString(), true)) + (CollectedBy_2 == null ? "" : "," + MyCode.Utils.valNull(this.CollectedBy_2.ToString(), true)) + (CollectedFrom_1 == null ? "" : "," + MyCode.Utils.valNull(this.CollectedFrom_1.ToString(), true)) + (CollectedFrom_2 == null ? "" : "," + MyCode.Utils.valNull(this.CollectedFrom_2.ToString(), true)) + (DateCollected_1 == null ? "" : "," + MyCode.Utils.valNull(this.DateCollected_1.ToDateString())) + (DateCollected_2 == null ? "" : "," + MyCode.Utils.valNull(this.DateCollected_2.ToDateString())) + (TransCount_1 == null ? "" : "," + MyCode.Utils.valNull(this.TransCount_1.ToString(), true)) + (TransCount_2 == null ? "" : "," + MyCode.Utils.valNull(this.TransCount_2.ToString(), true)) + (CurrencyFK_1 == null ? "" : "," + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true)) + (CurrencyFK_2 == null ? "" : "," + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true)) + (WhtAmount_1 == null ? "" : "," + MyCode.Utils.valNull(this.WhtAmount_1.ToString(), true)) + (WhtAmount_2 == null ? "" : "," + MyCode.Utils.valNull(this.WhtAmount_2.ToString(), true)) + (PrincipalAmount_1 == null ? "" : "," + MyCode.Utils.valNull(this.PrincipalAmount_1.ToString(), true)) + (PrincipalAmount_2 == null ? "" : "," + MyCode.Utils.valNull(this.PrincipalAmount_2.ToString(), true)) + (TransactionAmount_1 == null ? "" : "," + MyCode.Utils.valNull(this.TransactionAmount_1.ToString(), true)) + (TransactionAmount_2 == null ? "" : "," + MyCode.Utils.valNull(this.TransactionAmount_2.ToString(), true)) + (TransactionSourceFK_1 == null ? "" : "," + MyCode.Utils.valNull(this.TransactionSourceFK_1.ToString(), true)) + (TransactionSourceFK_2 == null ? "" : "," + MyCode.Utils.valNull(this.TransactionSourceFK_2.ToString(), true)) + (WhtRemittanceFK_1 == null ? "" : "," + MyCode.Utils.valNull(this.WhtRemittanceFK_1.ToString(), true)) + (WhtRemittanceFK_2 == null ? "" : "," + MyCode.Utils.valNull(this.WhtRemittanceFK_2.ToString(), true)) + (Notes_1 == null ? "" : "," + MyCode.Utils.valNull(this.Notes_1, false)));
         }
+        #endif
     }
 }

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWhtDeduction", Schema = "dbo")]
-    public class WhtDeduction
+    public partial class WhtDeduction
     {
         private Customer customerTaxPayer;
         private AddressState addressStateStateOfResidence;
@@ -84,22 +84,32 @@ namespace ErpWeb.Services.Models
         [DataType(DataType.MultilineText)]
         public string Notes { get; set; }
 
+        #if REPEAT // built in WhtDeduction.cs
         public string _ModelName { get { return "WhtDeduction"; } }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public string _TableName { get { return "tbWhtDeduction"; } }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public string _SelectSQL { get { return "SELECT * FROM WhtDeduction"; } }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"?", @"{").Replace(@"&", @""",""").Replace(@"=", @""":"""); ;
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"?", @"{").Replace(@"&", @""",""").Replace(@"=", @""":""").Replace(@"Sys_ERP_Entities.dbo.SplitMerge","")
                .Replace(@"dbo.", @"").Replace(@"""}}", @"""}");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -120,40 +130,54 @@ namespace ErpWeb.Services.Models
                 + "Notes=" + (String.IsNullOrEmpty(this.Notes) ? "" : this.Notes + "&");
         }
 
+        #if REPEAT // built in WhtDeduction.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"?", "").Replace(@"&", "");
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtDeductionAttachment>> WhtDeductionAttachmentWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtDeductionAttachment("?tblName=WhtDeductionAttachment&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtOnBankInterest("?tblName=WhtOnBankInterest&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtOnContract>> WhtOnContractWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtOnContract("?tblName=WhtOnContract&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtOnDividend>> WhtOnDividendWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtOnDividend("?tblName=WhtOnDividend&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtOnRent>> WhtOnRentWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtOnRent("?tblName=WhtOnRent&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
+        #if REPEAT // built in WhtDeduction.cs
         public async virtual Task<ICollection<WhtRemittance>> WhtRemittanceWhtDeductionFKs(string sqlFilter = "")
         {
             return await DTO.WhtRemittance("?tblName=WhtRemittance&WhtDeductionFK=" + this.EntryID + sqlFilter);
         }
+        #endif
 
         [InverseProperty("WhtDeductionTaxPayers")]
         [ForeignKey("TaxPayer")]

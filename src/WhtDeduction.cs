@@ -8,10 +8,13 @@ namespace ErpWeb.Services.Models
       using ErpWeb.Services.MyCode;
       using ErpWeb.Services.MyCode.Model;
 
+      #if REPEAT // built in WhtDeduction.2.cs
       [Table("tbWhtDeduction", Schema = "dbo")]
-      public class WhtDeduction
+      #endif
+      public partial class WhtDeduction
       {
           #region Table columns
+          #if REPEAT // built in WhtDeduction.2.cs
           public int EntryID { get; set; }
           public int TaxPayer { get; set; }
           public int StateOfResidence { get; set; }
@@ -26,6 +29,7 @@ namespace ErpWeb.Services.Models
           public string SysRef { get; set; }
           public string Reference { get; set; }
           public string Notes { get; set; }
+          #endif
           #endregion
 
           #region Table to store data retrieved from database
@@ -33,6 +37,7 @@ namespace ErpWeb.Services.Models
           private AddressState _AddressStateStateOfResidence;
           private Currency _CurrencyCurrencyFK;
 
+          #if REPEAT // built in WhtDeduction.2.cs
           [InverseProperty("WhtDeductionTaxPayers")]
           [ForeignKey("TaxPayer")]
           public virtual Customer CustomerTaxPayer
@@ -51,6 +56,7 @@ namespace ErpWeb.Services.Models
           {
               get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("CurrencyID:" + CurrencyFK)[0]); }
           }
+          #endif
           #endregion
 
           #region Db Table Info
@@ -85,10 +91,12 @@ namespace ErpWeb.Services.Models
                   .Replace("}", "%7d")
                   .Replace("^", "%5e");
           }
+          #if REPEAT // built in WhtDeduction.2.cs
           public string ToStringUrlParameters(bool withParents = false)
           {
               return "<<" + (EntryID < 1 ? "" : "EntryID=" + EntryID + ";") + (TaxPayer < 1 ? "" : withParents ? "TaxPayer!(" + CustomerTaxPayer.ToStringUrlParameters(withParents) + ");" : "TaxPayer=" + TaxPayer + ";") + (StateOfResidence < 1 ? "" : withParents ? "StateOfResidence!(" + AddressStateStateOfResidence.ToStringUrlParameters(withParents) + ");" : "StateOfResidence=" + StateOfResidence + ";") + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK!(" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ");" : "CurrencyFK=" + CurrencyFK + ";") + "DateDeducted=" + DateDeducted + ";" + (!CreatedBy.HasValue ? "CreatedBy=()" : "CreatedBy=" + CreatedBy + ";") + (!CreatedOn.HasValue ? "CreatedOn=()" : "CreatedOn=" + CreatedOn + ";") + (!UpdatedBy.HasValue ? "UpdatedBy=()" : "UpdatedBy=" + UpdatedBy + ";") + (!UpdatedOn.HasValue ? "UpdatedOn=()" : "UpdatedOn=" + UpdatedOn + ";") + "IsDeleted=" + IsDeleted + ";" + "SysRowVersion=" + SysRowVersion + ";" + (string.IsNullOrEmpty(SysRef) ? "SysRef=()" : "SysRef=" + SysRef + ";") + (string.IsNullOrEmpty(Reference) ? "Reference=()" : "Reference=" + Reference + ";") + (string.IsNullOrEmpty(Notes) ? "Notes=()" : "Notes=" + Notes + ";") + ">>";
           }
+          #endif
           public string ToStringUrl()
           {
               return ToStringUrlParameters(false)
@@ -132,6 +140,7 @@ namespace ErpWeb.Services.Models
           #endregion
 
           #region Try catch messages
+          #if REPEAT // built in WhtDeduction.2.cs
           public static string SysDataSP { private get; set; } = "tbl_WhtDeduction_List";
           public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
           {
@@ -158,12 +167,14 @@ namespace ErpWeb.Services.Models
               return "SELECT * FROM " + SysDataSP +
                   "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
           }
+          #endif
           #endregion
       }
 
-      public class WhtDeduction_Search
+      public partial class WhtDeduction_Search
       {
           #region Search columns
+          #if REPEAT // built in WhtDeduction_Search.cs
           public int? EntryID_1 { get; set; }
           public int? EntryID_2 { get; set; }
           public int? TaxPayer_1 { get; set; }
@@ -176,9 +187,11 @@ namespace ErpWeb.Services.Models
           public DateTime? DateDeducted_2 { get; set; }
           public string Reference_1 { get; set; }
           public string Notes_1 { get; set; }
+          #endif
           #endregion
 
           #region Try catch messages
+          #if REPEAT // built in WhtDeduction_Search.cs
           public string SysDataSP { private get; set; } = "tbl_WhtDeduction_List";
           public string Search()
           {
@@ -197,6 +210,7 @@ namespace ErpWeb.Services.Models
                   ((Reference_1 == null) ? "" : ",@Reference_1:" + Utils.valNull(Reference_1, false)) +
                   ((Notes_1 == null) ? "" : ",@Notes_1:" + Utils.valNull(Notes_1, false));
           }
+          #endif
           #endregion
       }
   #endregion

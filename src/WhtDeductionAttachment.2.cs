@@ -6,14 +6,18 @@ namespace ErpWeb.Services.Models
   /// Maps to dbo.tbWhtDeductionAttachment. The data annotations below drive both MVC validation and
   /// the labels shown in forms.
   /// </summary>
+  #if REPEAT // built in WhtDeductionAttachment.cs
   [System.ComponentModel.DataAnnotations.Schema.Table("tbWhtDeductionAttachment", Schema = "dbo")]
-  public class WhtDeductionAttachment
+  #endif
+  public partial class WhtDeductionAttachment
   {
     /// <summary>
     /// Static, so changing it re-points the command strings built by every method below. Only this
     /// class can read it.
     /// </summary>
+    #if REPEAT // built in WhtDeductionAttachment.cs
     public static string SysDataSP { private get; set; } = "WhtDeductionAttachment";
+    #endif
     [System.ComponentModel.DataAnnotations.Key]
     [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
     [System.ComponentModel.DataAnnotations.Display(Name = "Id")]
@@ -125,10 +129,12 @@ namespace ErpWeb.Services.Models
     /// "&amp;EntryID=7&amp;WhtDeductionFK=3&amp;Filename=a.pdf&amp;FileSize=MimeType=Notes=CreatedBy=CreatedOn=UpdatedBy=UpdatedOn=IsDeleted=False&amp;SysRowVersion=0&amp;SysRef=".
     /// Dates use the current culture.
     /// </summary>
+    #if REPEAT // built in WhtDeductionAttachment.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
       return string.Concat("&EntryID=", this.EntryID < 1 ? "" : this.EntryID.ToString() + "&", this.WhtDeductionFK < 1 ? "" : withParents ? "WhtDeductionFK=~" + this.WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents) + "~" : "WhtDeductionFK=" + this.WhtDeductionFK.ToString() + "&", "Filename=", string.IsNullOrEmpty(this.Filename) ? "" : "" + this.Filename + "&", "FileSize=", !this.FileSize.HasValue ? "" : "" + this.FileSize.ToString() + "&", "MimeType=", string.IsNullOrEmpty(this.MimeType) ? "" : "" + this.MimeType + "&", "Notes=", string.IsNullOrEmpty(this.Notes) ? "" : "" + this.Notes + "&", !this.AttachmentType.HasValue ? "" : withParents ? "AttachmentType=~" + this.WhtDeductionAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~" : "AttachmentType=" + this.AttachmentType.ToString() + "&", "CreatedBy=", !this.CreatedBy.HasValue ? "" : "" + this.CreatedBy.ToString() + "&", "CreatedOn=", !this.CreatedOn.HasValue ? "" : "" + this.CreatedOn.ToString() + "&", "UpdatedBy=", !this.UpdatedBy.HasValue ? "" : "" + this.UpdatedBy.ToString() + "&", "UpdatedOn=", !this.UpdatedOn.HasValue ? "" : "" + this.UpdatedOn.ToString() + "&", "IsDeleted=", this.IsDeleted.ToString(), "&SysRowVersion=", this.SysRowVersion, "&", "SysRef=", string.IsNullOrEmpty(this.SysRef) ? "" : "" + this.SysRef + "&", "");
     }
+    #endif
     public string ToStringUrl()
     {
       // The result has no "&" left between fields.

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         private WhtDeduction _EXTENSION_WhtDeductionFK;
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         [ForeignKey("WhtDeductionFK")] 
         [InverseProperty("WhtDeductionAttachmentWhtDeductionFKs")]
         public virtual WhtDeduction WhtDeductionWhtDeductionFK
@@ -72,12 +73,14 @@ namespace ErpWeb.Services.Models
                 else return null;
             }
         }
+        #endif
 
         #endregion
         #region FK  _AttachmentType
 
                 private WhtDeductionAttachmentType _EXTENSION_AttachmentType;
 
+        			#if REPEAT // built in WhtDeductionAttachment.2.cs
         			[InverseProperty("WhtDeductionAttachmentAttachmentTypes")] 
                     [ForeignKey("AttachmentType")] 
                     public virtual WhtDeductionAttachmentType WhtDeductionAttachmentTypeAttachmentType
@@ -89,6 +92,7 @@ namespace ErpWeb.Services.Models
                             else return null;
                         }
                     }
+        			#endif
 
 
 
@@ -104,26 +108,32 @@ namespace ErpWeb.Services.Models
 
         #region SysData CONFIG...
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public string _ModelName { get { return "WhtDeductionAttachment"; } }
         public string _TableName { get { return "tbWhtDeductionAttachment"; } }
         public string _SelectSQL { get { return "  sp_WhtDeductionAttachment_Header "; } }
+        #endif
         
         #endregion
 
         #region ToString() and ToStringUrl()
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public override String ToString()
         {
             return ToStringUrlParameters(false).Replace("\\", "☺").Replace("&", "☻").Replace("?", "");
         }
+        #endif
 
         
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\\", "☺").Replace("&", "☻").Replace("?", "").Replace("/", "☺☺")
                 .Replace(":", "Ǣ").Replace("#", "═");
         }
+        #endif
 
 
 
@@ -152,10 +162,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Creates a parameters for opening the edit page with a selected row
         /// </summary>
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
         
         #endregion
 
@@ -172,31 +184,41 @@ namespace ErpWeb.Services.Models
 
         #region Querying - WhtDeductionAttachment Rows via SP
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture));
         }
+        #endif
 
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
+        #endif
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
+        #endif
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP+ " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
+        #endif
 
+        #if REPEAT // built in WhtDeductionAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
+        #endif
 
         #endregion
 

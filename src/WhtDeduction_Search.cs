@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.Configuration;
 
-    public class WhtDeduction_Search
+    public partial class WhtDeduction_Search
     {
         public WhtDeduction_Search()
         {

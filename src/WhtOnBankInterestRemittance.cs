@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Globalization;
-using System.HtmlHelperExtensions;
 using System.Web;
 
 namespace ErpWeb.Services.Models

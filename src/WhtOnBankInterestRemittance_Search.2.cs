@@ -1,15 +1,15 @@
 using System;
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 /// Object: WhtOnBankInterestRemittance
 namespace ErpWeb.Services.Models
 {
-    public class WhtOnBankInterestRemittance_Search
+    public partial class WhtOnBankInterestRemittance_Search
     {
 
         #region private fields
+        #if REPEAT // built in WhtOnBankInterestRemittance_Search.cs
         private int? _EntryID_1;
         private int? _WhtOnBankInterestFK_1;
         private decimal? _AmountPaid_1;
@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         private string _PaymentRef_2;
         private string _ReceiptRef_2;
         private int? _PaidBy_2;
+        #endif
         private string _SysDataSP = "App_WhtOnBankInterestRemittance_Select";
         #endregion
 

@@ -1,7 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
-using System.HtmlHelperExtensions;
 using System.Web;
 
 namespace ErpWeb.Services.Models
@@ -53,6 +52,7 @@ namespace ErpWeb.Services.Models
         public WhtOnBankInterestRemittance_Search()
         {
         }
+        #if REPEAT // built in WhtOnBankInterestRemittance_Search.2.cs
         public string Search()
         {
             return ""
@@ -78,5 +78,6 @@ namespace ErpWeb.Services.Models
             + (this.PaidBy_2 == null ? "" : ", @PaidBy2 = " + Utils.valNull(this.PaidBy_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -1,6 +1,5 @@
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
-using System.HtmlHelperExtensions;
 using System.Web;
 
 namespace ErpWeb.Services.Models
@@ -41,6 +40,7 @@ namespace ErpWeb.Services.Models
         {
 
         }
+        #if REPEAT // built in WhtOnBankInterest_Search.2.cs
         public string Search()
         {
             return ""
@@ -62,5 +62,6 @@ namespace ErpWeb.Services.Models
             + (this.WhtDeducted_2 == null ? "" : ", @WhtDeducted2 = " + Utils.valNull(this.WhtDeducted_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

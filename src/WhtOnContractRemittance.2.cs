@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWhtOnContractRemittance", Schema = "dbo")]
-	public class WhtOnContractRemittance
+	public partial class WhtOnContractRemittance
 	{
 		public WhtOnContractRemittance()
         {
@@ -30,20 +30,26 @@ namespace ErpWeb.Services.Models
             return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pageno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=1, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=2, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=3, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowNext(int id, string search = "")
         {
@@ -140,6 +146,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in WhtOnContractRemittance.cs
         [ForeignKey("WhtOnContractFK")]
         [InverseProperty("WhtOnContractRemittanceWhtOnContractFKs")]
         public virtual WhtOnContract WhtOnContractWhtOnContractFK
@@ -153,9 +160,11 @@ namespace ErpWeb.Services.Models
                 return _WhtOnContractWhtOnContractFK;
             }
         }
+        #endif
         private WhtOnContract _WhtOnContractWhtOnContractFK;
         
         
+        #if REPEAT // built in WhtOnContractRemittance.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("WhtOnContractRemittanceCurrencyFKs")]
         public virtual ErpWeb.Services.Models.Currency CurrencyCurrencyFK
@@ -169,9 +178,11 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK;
             }
         }
+        #endif
         private ErpWeb.Services.Models.Currency _CurrencyCurrencyFK;
         
         
+        #if REPEAT // built in WhtOnContractRemittance.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("WhtOnContractRemittanceBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -185,9 +196,11 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK;
             }
         }
+        #endif
         private BankAccount _BankAccountBankAccountFK;
         
         
+        #if REPEAT // built in WhtOnContractRemittance.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("WhtOnContractRemittancePaidBys")]
         public virtual Customer CustomerPaidBy
@@ -201,6 +214,7 @@ namespace ErpWeb.Services.Models
                 return _CustomerPaidBy;
             }
         }
+        #endif
         private Customer _CustomerPaidBy;
 	}
 }

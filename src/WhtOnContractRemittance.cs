@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.MyCode.SysData;
 using System.Globalization;
 using System.Net.Http;
 using System.Globalization;
@@ -10,7 +9,9 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WhtOnContractRemittance.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnContractRemittance", Schema = "dbo")]
+	#endif
 	public partial class WhtOnContractRemittance
 	{
 
@@ -71,13 +72,21 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		private WhtOnContract _WhtOnContractWhtOnContractFK;
+		#endif
 
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		private Currency _CurrencyCurrencyFK;
+		#endif
 
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		private BankAccount _BankAccountBankAccountFK;
+		#endif
 
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		private Customer _CustomerPaidBy;
+		#endif
 
 		private static string SelectStatement = $@"Tr.*, 
 				_WhtOnContractFK.LookupDescription As WhtOnContractFKSch, _CurrencyFK.LookupDescription As CurrencyFKSch, _BankAccountFK.LookupDescription As BankAccountFKSch, _PaidBy.LookupDescription As PaidBySch FROM tbWhtOnContractRemittance Tr"; // --Don't miss any space before table name
@@ -148,10 +157,12 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 		public static string RowFirst(int id, string search = "")
 		{
@@ -169,10 +180,12 @@ namespace ErpWeb.Services.Models
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
 
 		}
+		#if REPEAT // built in WhtOnContractRemittance.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch {Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		#endif
 
 	}
 }

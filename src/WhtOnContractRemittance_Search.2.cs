@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class WhtOnContractRemittance_Search
+    public partial class WhtOnContractRemittance_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

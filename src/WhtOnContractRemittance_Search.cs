@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.MyCode.SysData;
 using System.Net.Http;
 using System.Web.UI;
 
@@ -81,6 +80,7 @@ namespace ErpWeb.Services.Models
 
 
 		public WhtOnContractRemittance_Search() { }
+		#if REPEAT // built in WhtOnContractRemittance_Search.2.cs
 		public string Search()
 		{
 
@@ -103,5 +103,6 @@ namespace ErpWeb.Services.Models
 , @PaidBy_1={Utils.valNull(PaidBy_1.ToString(), true)}
 , @PaidBy_2={Utils.valNull(PaidBy_2.ToString(), true)}";
 		}
+		#endif
 	}
 }

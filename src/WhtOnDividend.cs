@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.MyCode.SysData;
 using System.Globalization;
 using System.Net.Http;
 using System.Globalization;

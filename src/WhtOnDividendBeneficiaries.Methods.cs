@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return DTO.WhtOnDividendBeneficiaries(R);
         }
 
-        public static async Task<List<WhtOnDividendBeneficiaries>> All(string UserGuid, int Page, int RecordsPerPage)
+        public static async Task<List<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiaries(string UserGuid, int Page, int RecordsPerPage)
         {
             var R = await MyCode.Utils.V(WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage));
             return DTO.WhtOnDividendBeneficiaries(R);

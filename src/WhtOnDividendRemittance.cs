@@ -6,9 +6,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WhtOnDividendRemittance.2.cs
     [Table("tbWhtOnDividendRemittance", Schema="dbo")]
-    public class WhtOnDividendRemittance
+    #endif
+    public partial class WhtOnDividendRemittance
     {
+        #if REPEAT // built in WhtOnDividendRemittance.2.cs
         public int EntryID { get; set; }
         public int WhtOnDividendFK { get; set; }
         public int TaxAuthorityFK { get; set; }
@@ -21,10 +24,13 @@ namespace ErpWeb.Services.Models
         public string ReceiptRef { get; set; }
         public int? PaidBy { get; set; }
         public int? CreatedBy { get; set; }
+        #endif
         public DateTime? CreatedDate { get; set; }
         public int? ModifiedBy { get; set; }
         public DateTime? ModifiedDate { get; set; }
+        #if REPEAT // built in WhtOnDividendRemittance.2.cs
         public bool IsDeleted { get; set; }
+        #endif
         public long ID { get; set; }
         public string Remarks { get; set; }
 
@@ -34,6 +40,7 @@ namespace ErpWeb.Services.Models
         private BankAccount _BankAccount;
         private Customer _Customer;
 
+        #if REPEAT // built in WhtOnDividendRemittance.2.cs
         private static string SysDataSP = "spWhtOnDividendRemittance";
         public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesWhtOnDividendRemittanceFKs(string sqlFilter = "")
         {
@@ -84,6 +91,7 @@ namespace ErpWeb.Services.Models
                 return _Customer ?? (_Customer = DTO.Customer($" ID == {PaidBy}").Result[0]);
             }
         }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
             return @"EXEC " + SysDataSP + @" null,
 					@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest") + @",
@@ -126,8 +134,9 @@ namespace ErpWeb.Services.Models
 		}
     }
 
-    public class WhtOnDividendRemittance_Search
+    public partial class WhtOnDividendRemittance_Search
     {
+        #if REPEAT // built in WhtOnDividendRemittance_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WhtOnDividendFK_1 { get; set; }
         public int? TaxAuthorityFK_1 { get; set; }
@@ -150,8 +159,11 @@ namespace ErpWeb.Services.Models
         public string PaymentRef_2 { get; set; }
         public string ReceiptRef_2 { get; set; }
         public int? PaidBy_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WhtOnDividendRemittance_Search.cs
         private string SysDataSP = "spWhtOnDividendRemittance";
+        #endif
         public WhtOnDividendRemittance_Search() { }
 
         public string Search()

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// procedure name; only code can change it.
     /// </summary>
     [Bind(Exclude = "SysDataSP")]
-    public class WhtOnDividendRemittance_Search
+    public partial class WhtOnDividendRemittance_Search
     {
         /// <summary>
         /// Checks that the entered text contains digits only, so a minus sign or decimal point is
@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
             } 
         }
 
+        #if REPEAT // built in WhtOnDividendRemittance.cs
         public string Search()
         {
             // The request is built by string concatenation, so every value placed in it must
@@ -168,6 +169,7 @@ namespace ErpWeb.Services.Models
             "{\"SrchCol\":\"ReceiptRef\",\"Start\":" + MyCode.Utils.valNull(JsonText(this.ReceiptRef_1), false) + "}," + 
             "{\"SrchCol\":\"PaidBy\",\"Start\":" + MyCode.Utils.valNull(this.PaidBy_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.PaidBy_2.ToString(), true);
         }
+        #endif
 
         /// <summary>
         /// Escapes text for use inside a JSON string without adding the surrounding quotes. For

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// Every criterion is an optional pair: the _1 field is the lower bound and the _2 field is the
     /// upper bound. Leaving either field empty drops it from the call.
     /// </summary>
-    public class WhtOnDividend_Search
+    public partial class WhtOnDividend_Search
     {
         /// <summary>
         /// The pattern accepts digits only, so a value with a minus sign fails validation. This
@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models
         /// Builds the call as one string and reads the user entry ID and session ID through
         /// GetSessionValue on every call.
         /// </summary>
+        #if REPEAT // built in Tables.cs
         public string Search()
         {
             // Fragments are appended in a fixed order: user and session first, then each criterion
@@ -229,5 +230,6 @@ namespace ErpWeb.Services.Models
             // other fields.
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1.HasValue ? (global::A.OTWB.B(16669) + MyCode.Utils.valNull(EntryID_1.ToString(), omitQuotes: true)) : "") + (EntryID_2.HasValue ? (global::A.OTWB.B(16700) + MyCode.Utils.valNull(EntryID_2.ToString(), omitQuotes: true)) : "") + (WhtDeductionFK_1.HasValue ? (global::A.OTWB.B(685149) + MyCode.Utils.valNull(WhtDeductionFK_1.ToString(), omitQuotes: true)) : "") + (WhtDeductionFK_2.HasValue ? (global::A.OTWB.B(685194) + MyCode.Utils.valNull(WhtDeductionFK_2.ToString(), omitQuotes: true)) : "") + (DividendDeclaredBy_1.HasValue ? (global::A.OTWB.B(687498) + MyCode.Utils.valNull(DividendDeclaredBy_1.ToString(), omitQuotes: true)) : "") + (DividendDeclaredBy_2.HasValue ? (global::A.OTWB.B(687551) + MyCode.Utils.valNull(DividendDeclaredBy_2.ToString(), omitQuotes: true)) : "") + (Shareholding_1.HasValue ? (global::A.OTWB.B(687604) + MyCode.Utils.valNull(Shareholding_1.ToString(), omitQuotes: true)) : "") + (Shareholding_2.HasValue ? (global::A.OTWB.B(687645) + MyCode.Utils.valNull(Shareholding_2.ToString(), omitQuotes: true)) : "") + (StartPeriod_1.HasValue ? (global::A.OTWB.B(687686) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartPeriod_1))) : "") + (StartPeriod_2.HasValue ? (global::A.OTWB.B(687725) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartPeriod_2))) : "") + (EndPeriod_1.HasValue ? (global::A.OTWB.B(687764) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndPeriod_1))) : "") + (EndPeriod_2.HasValue ? (global::A.OTWB.B(687799) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndPeriod_2))) : "") + (DividendAmount_1.HasValue ? (global::A.OTWB.B(687834) + MyCode.Utils.valNull(DividendAmount_1.ToString(), omitQuotes: true)) : "") + (DividendAmount_2.HasValue ? (global::A.OTWB.B(687879) + MyCode.Utils.valNull(DividendAmount_2.ToString(), omitQuotes: true)) : "") + (DividendPaymentDate_1.HasValue ? (global::A.OTWB.B(687924) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DividendPaymentDate_1))) : "") + (DividendPaymentDate_2.HasValue ? (global::A.OTWB.B(687979) + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DividendPaymentDate_2))) : "") + (Registrar_1.HasValue ? (global::A.OTWB.B(688034) + MyCode.Utils.valNull(Registrar_1.ToString(), omitQuotes: true)) : "") + (Registrar_2.HasValue ? (global::A.OTWB.B(688069) + MyCode.Utils.valNull(Registrar_2.ToString(), omitQuotes: true)) : "") + (WhtDeducted_1.HasValue ? (global::A.OTWB.B(460141) + MyCode.Utils.valNull(WhtDeducted_1.ToString(), omitQuotes: true)) : "") + ((!WhtDeducted_2.HasValue) ? "" : (global::A.OTWB.B(460180) + MyCode.Utils.valNull(WhtDeducted_2.ToString(), omitQuotes: true)));
         }
+        #endif
     }
 }

@@ -2,7 +2,6 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using static ErpWeb.Services.MyCode.SysData;
 using System.Net.Http;
 using System.Web.UI;
 
@@ -80,6 +79,7 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in Tables.cs
 		public WhtOnDividend_Search() { }
 		public string Search()
 		{
@@ -105,5 +105,6 @@ namespace ErpWeb.Services.Models
 , @WhtDeducted_1={Utils.valNull(WhtDeducted_1.ToString(), true)}
 , @WhtDeducted_2={Utils.valNull(WhtDeducted_2.ToString(), true)}";
 		}
+		#endif
 	}
 }

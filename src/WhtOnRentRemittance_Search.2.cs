@@ -3,9 +3,6 @@
 */
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
-using ErpWeb.Services.Models.ORM;
-using static ErpWeb.Services.MyCode.Constants;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 
@@ -13,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 { 
-    public class WhtOnRentRemittance_Search 
+    public partial class WhtOnRentRemittance_Search 
     {
         public WhtOnRentRemittance_Search ()
         {

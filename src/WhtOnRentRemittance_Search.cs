@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WhtOnRentRemittance_Search
+    public partial class WhtOnRentRemittance_Search
     {
+        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? WhtOnRentFK_1 { get; set; } = null;
@@ -26,10 +27,14 @@ namespace ErpWeb.Services.Models
         public string ReceiptRef_2 { get; set; } = null;
         public int? PaidBy_1 { get; set; } = null;
         public int? PaidBy_2 { get; set; } = null;
+        #endif
 
+        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
         private string SysDataSP = "sp01_Data_JSON";
+        #endif
         ///<summary>Search
         /// </summary>
+        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
         public string Search()
         {
             string _Search = "EXEC " + SysDataSP + " '', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
@@ -56,5 +61,6 @@ namespace ErpWeb.Services.Models
             // Return Search Rule
             return _Search;
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Specialized;
@@ -13,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// Search model with an optional lower (_1) and upper (_2) bound per column. A bound left null
     /// adds nothing to the filter string built by Search.
     /// </summary>
-    public class WhtOnRent_Search
+    public partial class WhtOnRent_Search
     {
         /// <summary>
         /// Every backing field is nullable because null means the bound was not entered.

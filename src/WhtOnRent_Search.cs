@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         /// omitted rather than sent as null. The session parameters come first without a trailing
         /// separator, so each optional bound carries its own leading "&amp;amp;".
         /// </summary>
+        #if REPEAT // built in WhtOnRent_Search.2.cs
         public string Search() { return
              "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
@@ -74,5 +75,6 @@ namespace ErpWeb.Services.Models
                 (WhtDeducted_1 == null ? "" : "&amp;WhtDeducted_1=" + MyCode.Utils.valNull(WhtDeducted_1.ToString(), true)) +
                 (WhtDeducted_2 == null ? "" : "&amp;WhtDeducted_2=" + MyCode.Utils.valNull(WhtDeducted_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWhtRate", Schema = "dbo")]
-    public class WhtRate
+    public partial class WhtRate
     {
         public WhtRate()
         {
@@ -96,12 +96,14 @@ namespace ErpWeb.Services.Models
         public bool IsCorporate { get; set; }
 
 
+        #if REPEAT // built in WhtRate.cs
         [InverseProperty("WhtRateWhtTypeFKs")]
         [ForeignKey("WhtTypeFK")]
         public virtual WhtType WhtTypeWhtTypeFK
         {
             get { return WhtTypeFK < 1 ? null : _WhtTypeWhtTypeFK ?? (_WhtTypeWhtTypeFK = DTO.WhtType_X("{z}WhtType|[EntryID]=" + WhtTypeFK.ToString())[0]); }
         }
+        #endif
         private WhtType _WhtTypeWhtTypeFK;
 
         public string _ModelName
@@ -164,6 +166,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #if REPEAT // built in WhtRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch='" + Utils.valNull(search) + "', @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -184,5 +187,6 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch='" + Utils.valNull(search) + "', @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -5,18 +5,22 @@ using System.Web.UI;
 using System.Globalization;
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Code;
 
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WhtRate.2.cs
 	[Table("tbWhtRate", Schema = "dbo")]
-	public class WhtRate
+	#endif
+	public partial class WhtRate
 	{
+		#if REPEAT // built in WhtRate.2.cs
 		public WhtRate()
 		{
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public int EntryID { get; set; }
 		public int WhtTypeFK { get; set; }
 		public decimal AppliedRate { get; set; }
@@ -30,34 +34,48 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		public bool IsCorporate { get; set; }
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		private WhtType _WhtTypeWhtTypeFK;
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string _ModelName
 		{
 			get { return "WhtRate"; }
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string _TableName
 		{
 			get { return "tbWhtRate"; }
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string _SelectSQL
 		{
 			get { return "sp_EntryWhtRate"; }
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", ", ").Replace("=",": ").Replace("/", "");
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=",": ").Replace("true", "True").Replace("false", "False").Replace("\\", "");
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "/"
@@ -76,11 +94,14 @@ namespace ErpWeb.Services.Models
 			+ "IsCorporate=" + IsCorporate
 			+ "/";
 		}
+		#endif
 
+		#if REPEAT // built in WhtRate.2.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("/","").Replace("IsCorporate=true" ,"").Replace("&", "");
 		}
+		#endif
 
 		
 		
@@ -106,11 +127,13 @@ namespace ErpWeb.Services.Models
 		
 		static string spName = "sp_EntryWhtRate";
 
+		#if REPEAT // built in WhtRate.2.cs
 		public static string SysDataSP
 		{
 			private get { return spName; }
 			set { spName = value; }
 		}
+		#endif
 
 		public static string ALL(string search = "", int pageNo =1, int pageSize = 25)
 		{
@@ -162,8 +185,9 @@ namespace ErpWeb.Services.Models
 		#endregion sysdata
 	}
 
-	public class WhtRate_Search
+	public partial class WhtRate_Search
 	{
+		#if REPEAT // built in WhtRate_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? WhtTypeFK_1 { get; set; }
 		public decimal? AppliedRate_1 { get; set; }
@@ -176,8 +200,11 @@ namespace ErpWeb.Services.Models
 		public DateTime? StartDate_2 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
 		public bool? IsCorporate_2 { get; set; }
+		#endif
 
+		#if REPEAT // built in WhtRate_Search.cs
 		public WhtRate_Search(){}
+		#endif
 
 		private string spName = "sp_EntryWhtRate";
 

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WhtRate_Search
+    public partial class WhtRate_Search
     {
         public WhtRate_Search()
         {
@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         public bool? IsCorporate_2 { get; set; }
 
         private string _SysDataSP = "[1290/1009]";
+        #if REPEAT // built in WhtRate.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -92,5 +93,6 @@ namespace ErpWeb.Services.Models
             + (IsCorporate_1 == null ? "" : ", @[IsCorporate_1]=" + Utils.valNull(IsCorporate_1.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WhtRemittance_Search
+    public partial class WhtRemittance_Search
     {
 
         public WhtRemittance_Search()

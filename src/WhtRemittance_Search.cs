@@ -10,8 +10,11 @@ namespace ErpWeb.Services.Models
 {
     public  partial class WhtRemittance_Search
     {
+        #if REPEAT // built in WhtRemittance_Search.2.cs
         public  string SysDataSP { private get; set; } = "SP_WhtRemittance";
+        #endif
         #region " METHODS SEARCH(),  __RowNo "
+        #if REPEAT // built in WhtRemittance_Search.2.cs
         public string Search() => $"EXEC {SysDataSP} "+
         $"@xParam1={Utils.GetSessionValue(Sessions.UserEntryID)}, "+
         $"@xParam2={Utils.GetSessionValue(Sessions.SessionID)}" +
@@ -34,6 +37,7 @@ namespace ErpWeb.Services.Models
         (RemittanceRef_1   == null ? "" : $", @RemittanceRef_1={valNull(RemittanceRef_1,false)}") +
              (Notes_1   == null ? "" : $", @Notes_1={valNull(Notes_1,false)}")
           ;
+        #endif
         #endregion " METHODS SEARCH(),  __RowNo "
 
     #region " PROPERTIES  SEARCH("

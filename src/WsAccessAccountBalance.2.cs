@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsAccessAccountBalance", Schema = "dbo")]
-    public class WsAccessAccountBalance
+    public partial class WsAccessAccountBalance
     {
         private WsAccessAuthorizationToken __wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK;
 
@@ -21,7 +21,9 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public static string SysDataSP { private get; set; } = "qWsAccessAccountBalance";
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -149,22 +151,31 @@ namespace ErpWeb.Services.Models
 
         #region Methods
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public string _ModelName => "WsAccessAccountBalance";
+        #endif
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public string _TableName => "tbWsAccessAccountBalance";
+        #endif
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public string _SelectSQL => "sWsAccessAccountBalanceSel";
+        #endif
 
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", "&quot;").Replace("\t", "-").Replace("?", "");
         }
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(",", "&quot;").Replace("\t", "-").Replace("\n", "||").Replace("\r", "<>").Replace("&quot;&quot;", "null");
         }
+        #endif
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -198,6 +209,7 @@ namespace ErpWeb.Services.Models
                 + (!CrBookBal.HasValue ? "" : "CrBookBal=" + CrBookBal.ToString() + "&")
                 + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -205,15 +217,19 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         [ForeignKey("WsAccessAuthorizationTokenFK")]
         [InverseProperty("WsAccessAccountBalanceWsAccessAuthorizationTokenFKs")]
         public virtual WsAccessAuthorizationToken WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK
             => WsAccessAuthorizationTokenFK < 1 ? null : __wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? (__wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = DTO.WsAccessAuthorizationToken_X("EntryID=" + WsAccessAuthorizationTokenFK.ToString())[0]);
+        #endif
 
+        #if REPEAT // built in WsAccessAccountBalance.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsAccessAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
             => CustomerBankAccountFK < 1 ? null : __customerBankAccountCustomerBankAccountFK ?? (__customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]);
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

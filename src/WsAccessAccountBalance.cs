@@ -7,10 +7,14 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsAccessAccountBalance.2.cs
     [Table("tbWsAccessAccountBalance", Schema = "dbo")]
+    #endif
     public partial class WsAccessAccountBalance
     {
+        #if REPEAT // built in WsAccessAccountBalance.2.cs
         public WsAccessAccountBalance() { }
+        #endif
 
         /// <summary>
         /// Static, so setting SysDataSP changes the command prefix for every caller in the process,
@@ -41,10 +45,12 @@ namespace ErpWeb.Services.Models
         /// "∆" becomes "=" and every "&amp;" is removed, so the fields run together with no
         /// separator.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountBalance.2.cs
         public override String ToString()
         {
             return this.ToStringUrlParameters().Replace("Id=&", "v=4&").Replace("∆", "=").Replace("&", "");
         }
+        #endif
         public string ToStringJson(bool withParents=true)
         {
             // The steps run in order. "∆" becomes "=", then each "&" becomes "§", then "=§"
@@ -115,10 +121,12 @@ namespace ErpWeb.Services.Models
             + ("");
         }
 
+        #if REPEAT // built in WsAccessAccountBalance.2.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("=&", "");
         }
+        #endif
 
         WsAccessAuthorizationToken cWsAccessAuthorizationTokenWsAccessAuthorizationTokenFK;
         [ForeignKey("WsAccessAuthorizationTokenFK")]
@@ -159,14 +167,17 @@ namespace ErpWeb.Services.Models
         /// page size in ps. With pageNo 3 and pageSize 25 the text ends "&amp;sp=3&amp;ps=25".
         /// Invariant culture keeps the numbers free of group separators in any locale.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountBalance.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&sp=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&ps=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// The row navigation methods share the same prefix and search text. They differ only in
         /// the key that carries id: F for first, L for last, P for previous and N for next.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountBalance.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&F=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -183,5 +194,6 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.MyCode.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&N=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

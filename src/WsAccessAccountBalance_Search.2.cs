@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsAccessAccountBalance_Search
+    public partial class WsAccessAccountBalance_Search
     {
         private int? _EntryID_1;
 

@@ -2,8 +2,9 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsAccessAccountBalance_Search
+    public partial class WsAccessAccountBalance_Search
     {
+        #if REPEAT // built in WsAccessAccountBalance_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsAccessAuthorizationTokenFK_1 { get; set; }
@@ -36,7 +37,9 @@ namespace ErpWeb.Services.Models
         public decimal? CrBookBal_2 { get; set; }
         private string _SysDataSP = "SysDataSP_Model";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsAccessAccountBalance_Search.2.cs
         public string Search()
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -71,5 +74,6 @@ namespace ErpWeb.Services.Models
             (CrBookBal_1 == null ? "" : @",'CrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1.ToString(), true)) +
             (CrBookBal_2 == null ? "" : @",'CrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 	
 	[Table("tbWsAccessAccountStmtTrans", Schema="dbo")]
-    public class WsAccessAccountStmtTrans
+    public partial class WsAccessAccountStmtTrans
     {
         public WsAccessAccountStmtTrans()
         {
@@ -170,11 +170,14 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(false).Replace(@"?", @"").Replace(@"&", @", ").Replace(@"%2F", @"");
 		}
 	
+		#if REPEAT // built in WsAccessAccountStmtTrans.cs
 		public string ToStringJson(bool withParents = true) 
 		{
 			return ToStringUrlParameters(withParents).Replace(@"?", @"").Replace(@"&", @", ").Replace(@"""", @"\""").Replace(@"'", @"\'").Replace(@"""", @"'");
 		}
+		#endif
 	
+		#if REPEAT // built in WsAccessAccountStmtTrans.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "" +					 
@@ -209,6 +212,7 @@ namespace ErpWeb.Services.Models
 						(!CrClosingBalance.HasValue ? "" : "&CrClosingBalance=" + CrClosingBalance.ToString()) +
 			"";
 		}
+		#endif
 	
 		public string ToStringUrl()
 		{

@@ -9,11 +9,14 @@ namespace ErpWeb.Services.Models
     /// Transaction of an account statement. It represents the 
     /// database table [dbo].[WsAccessAccountStmtTrans].
     /// </summary>
+    #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
     [Table("tbWsAccessAccountStmtTrans", Schema = "dbo")]
-    public class WsAccessAccountStmtTrans
+    #endif
+    public partial class WsAccessAccountStmtTrans
     {
         #region Constructor and Properties
 
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public int EntryID { get; set; }
         public int WsAccessAccountStmtFK { get; set; }
         public string TrnRefNo { get; set; }
@@ -41,13 +44,18 @@ namespace ErpWeb.Services.Models
         public decimal? CrAvailableBalance { get; set; }
         public decimal? DrClosingBalance { get; set; }
         public decimal? CrClosingBalance { get; set; }
+        #endif
 
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         private WsAccessAccountStmt _WsAccessAccountStmtWsAccessAccountStmtFK;
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
+        #endif
 
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public string _ModelName => "WsAccessAccountStmtTrans";
         public string _TableName => "[dbo].[WsAccessAccountStmtTrans]";
         public string _SelectSQL => "SELECT * FROM [dbo].[WsAccessAccountStmtTrans]";
+        #endif
 
         #endregion
         #region Interface Methods
@@ -55,10 +63,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Converts to text formatted string.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public override string ToString() => ToStringUrlParameters()
             .Replace(",\"WsAccessAccountStmtFK\":\"\"", ",\"WsAccessAccountStmtFK\":{}")
             .Replace(",\"TransPartyBankAccountFK\":\"\"", ",\"TransPartyBankAccountFK\":{}")
             .Replace("?", "");
+        #endif
 
         /// <summary>
         /// Converts to JSON formtted string.
@@ -112,7 +122,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Converts to URL formatted string.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("{", "").Replace("?", "").Replace("}", "");
+        #endif
 
         #endregion
         #region Parents and Childrens
@@ -120,22 +132,26 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent FK of column WsAccessAccountStmtFK.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         [ForeignKey("WsAccessAccountStmtFK")]
         [InverseProperty("WsAccessAccountStmtTransWsAccessAccountStmtFKs")]
         public virtual WsAccessAccountStmt WsAccessAccountStmtWsAccessAccountStmtFK
         {
             get { return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK = _WsAccessAccountStmtWsAccessAccountStmtFK ?? DTO.WsAccessAccountStmt_X("SELECT * FROM WsAccessAccountStmt WHERE EntryID = " + WsAccessAccountStmtFK.ToString())[0]; }
         }
+        #endif
 
         /// <summary>
         /// Parent FK of column TransPartyBankAccountFK.
         /// </summary>
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsAccessAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
         {
             get { return TransPartyBankAccountFK.HasValue == false ? null : _CustomerBankAccountTransPartyBankAccountFK = _CustomerBankAccountTransPartyBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM CustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString())[0]; }
         }
+        #endif
 
         #endregion
         #region Methods
@@ -144,6 +160,7 @@ namespace ErpWeb.Services.Models
         /// Name of the data source used by the query builders below.
         /// </summary>
         static string _SysDataSP = "sp_WsAccessAccountStmtTrans";
+        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "" +
             "EXEC " + SysDataSP + " 'A',"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +"," 
@@ -161,6 +178,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") => "" +
             "EXEC " + SysDataSP + " 'A5'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "," 
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        #endif
 
 
         #endregion

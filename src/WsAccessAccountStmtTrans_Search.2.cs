@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsAccessAccountStmtTrans_Search
+    public partial class WsAccessAccountStmtTrans_Search
     {
         #region Properties
         [Display(Name = "EntryID")]

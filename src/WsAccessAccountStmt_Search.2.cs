@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsAccessAccountStmt_Search
+    public partial class WsAccessAccountStmt_Search
     {
         public WsAccessAccountStmt_Search() { }
 

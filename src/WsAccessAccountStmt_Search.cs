@@ -7,10 +7,13 @@ namespace ErpWeb.Services.Models
     /// to search. It represents the 
     /// database table [dbo].[WsAccessAccountStmt].
     /// </summary>
-    public class WsAccessAccountStmt_Search
+    public partial class WsAccessAccountStmt_Search
     {
+        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
         public string SysDataSP { private get; set; } = ErpWeb.Services.Models.WsAccessAccountStmt._SysDataSP;
+        #endif
 
+        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsAccessAuthorizationTokenFK_1 { get; set; }
@@ -31,7 +34,9 @@ namespace ErpWeb.Services.Models
         public string ResponseCode_1 { get; set; }
         public string ResponseMsg_1 { get; set; }
         public string ResponseDesc_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
         public string Search() => "" +
             "{" +
             "\"_search_fields\":" +
@@ -59,5 +64,6 @@ namespace ErpWeb.Services.Models
             (ResponseCode_1 == null ? "" : ",\"ResponseCode_1\":" + Services.MyCode.Utils.valNull(ResponseCode_1)) +
             (ResponseMsg_1 == null ? "" : ",\"ResponseMsg_1\":" + Services.MyCode.Utils.valNull(ResponseMsg_1)) +
             (ResponseDesc_1 == null ? "" : ",\"ResponseDesc_1\":" + Services.MyCode.Utils.valNull(ResponseDesc_1));
+        #endif
     }
 }

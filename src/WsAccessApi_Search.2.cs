@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsAccessApi_Search
+    public partial class WsAccessApi_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -7,7 +7,6 @@ using System.ComponentModel.DataAnnotations;
 
 
 using ErpWeb.Services.MyCode;
-using MelroTix.Db.Extensions;
 
 namespace ErpWeb.Services.Models
 {
@@ -102,12 +101,14 @@ namespace ErpWeb.Services.Models
 
         //Search Property
         public string SysDataSP { private get; set; } = "dbo.spSysDataII";
+        #if REPEAT // built in WsAccessAuthorizationToken_Search.cs
         public string Search() 
         {
             return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/Search',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "":",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "":",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsAccessApiFK_1 == null ? "":",@WsAccessApiFK_1=" + Utils.valNull(WsAccessApiFK_1.ToString(), true)) + (WsAccessApiFK_2 == null ? "":",@WsAccessApiFK_2=" + Utils.valNull(WsAccessApiFK_2.ToString(), true)) 
                 + (CustomerID_1 == null ? "":",@CustomerID_1=" + Utils.valNull(CustomerID_1,false)) + (UserName_1 == null ? "":",@UserName_1=" + Utils.valNull(UserName_1,false)) + (Password_1 == null ? "":",@Password_1=" + Utils.valNull(Password_1,false)) + (AppId_1 == null ? "":",@AppId_1=" + Utils.valNull(AppId_1,false)) + (ResponseCode_1 == null ? "":",@ResponseCode_1=" + Utils.valNull(ResponseCode_1,false)) + (ErrorMessage_1 == null ? "":",@ErrorMessage_1=" + Utils.valNull(ErrorMessage_1,false));
         }
+        #endif
 
       
     }

@@ -7,7 +7,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsAccessAuthorizationToken_Search
+    public partial class WsAccessAuthorizationToken_Search
 
     {
         public WsAccessAuthorizationToken_Search() { }
@@ -80,7 +80,9 @@ namespace ErpWeb.Services.Models
         public String ErrorMessage_2{ get; set; }
 
         private string _SysDataSP = "SysDataAccessShared_Read";
+        #if REPEAT // built in WsAccessAuthorizationToken_.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

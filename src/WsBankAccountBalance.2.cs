@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsBankAccountBalance", Schema = "dbo")]
-    public class WsBankAccountBalance
+    public partial class WsBankAccountBalance
     {
         #region Properties
         

@@ -7,9 +7,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
 #pragma warning disable 1591
 
+    #if REPEAT // built in WsBankAccountBalance.2.cs
     [Table("tbWsBankAccountBalance", Schema = "dbo")]
-    public class WsBankAccountBalance {
+    #endif
+    public partial class WsBankAccountBalance {
         #region Properties
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public int EntryID { get; set; }
         public int WsBankApiFK { get; set; }
         public string BatchId { get; set; }
@@ -34,6 +37,7 @@ namespace ErpWeb.Services.Models {
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion
 
         #region Constructor
@@ -49,28 +53,39 @@ namespace ErpWeb.Services.Models {
 
         #region Properties - Stored Procedure
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         private static string sysDataSP = Utils.sysDataSP;
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string SysDataSP {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public string _ModelName { get { return "WsBankAccountBalance"; } }
         public string _TableName { get { return "tbWsBankAccountBalance"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwWsBankAccountBalance"; } }
+        #endif
         #endregion
 
         #region ToString_Overrides
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("%22", "'").Replace("%5C", "\\").Replace("00000000000", "");
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("%22", "'").Replace("%5C", "\\").Replace("\"", "\\\"").Replace("%5C%22", "%22").Replace("&quo;", "\"");
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public string ToStringUrlParameters(Boolean withParents = false) {
             return "<<" +
             (this.EntryID >= 1 ? "&EntryID=" + this.EntryID.ToString() + "" : "&EntryID=") +
@@ -100,47 +115,64 @@ namespace ErpWeb.Services.Models {
             ""
             ;
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("<<", "").Replace("<", "").Replace("&", "");
         }
+        #endif
         #endregion
 
         #region Navigation Properties
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         [ForeignKey("WsBankApiFK")]
         [InverseProperty("WsBankAccountBalanceWsBankApiFKs")]
         public virtual WsBankApi WsBankApiWsBankApiFK {
             get { return this.WsBankApiFK < 1 ? null : this.WsBankApiRec ?? (this.WsBankApiRec = DTO.WsBankApi_X("EntryID=" + this.WsBankApiFK.ToString())[0]); }
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         [InverseProperty("WsBankAccountBalanceSenderFKs")]
         [ForeignKey("SenderFK")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK {
             get { return this.SenderFK < 1 ? null : this.CustomerBankAccountRec ?? (this.CustomerBankAccountRec = DTO.CustomerBankAccount_X("EntryID=" + this.SenderFK.ToString())[0]); }
         }
+        #endif
         #endregion
 
         #region Methods
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string RowLast(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
 
+        #if REPEAT // built in WsBankAccountBalance.2.cs
         public static string RowNext(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #endif
         #endregion
     }
 }

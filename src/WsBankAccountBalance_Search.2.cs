@@ -3,14 +3,12 @@ using System.ComponentModel.DataAnnotations;
 
 
 using ErpWeb.Services.MyCode;
-using Common;
-using ErpWeb.Services.MyCode.tableCode;
 
 
 
 namespace ErpWeb.Services.Models
 {
-	public class WsBankAccountBalance_Search
+	public partial class WsBankAccountBalance_Search
 	{
 		
 		public WsBankAccountBalance_Search ()
@@ -219,10 +217,12 @@ namespace ErpWeb.Services.Models
         #region Methods
 
 		
+		#if REPEAT // built in WsBankAccountBalance_Search.cs
 		public String Search()
 		{
 			return SysDataSP + ".SP_Search @iUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "System.String") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "System.String") + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true): "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true): "") + (WsBankApiFK_1.HasValue ? ", @WsBankApiFK_1 = " + Utils.valNull(WsBankApiFK_1.ToString(),true): "") + (WsBankApiFK_2.HasValue ? ", @WsBankApiFK_2 = " + Utils.valNull(WsBankApiFK_2.ToString(),true): "") + (BatchId_1 != null ? ", @BatchId_1 = " + Utils.valNull(BatchId_1,false): "") + (CustomerId_1 != null ? ", @CustomerId_1 = " + Utils.valNull(CustomerId_1,false): "") + (Username_1 != null ? ", @Username_1 = " + Utils.valNull(Username_1,false): "") + (Password_1 != null ? ", @Password_1 = " + Utils.valNull(Password_1,false): "") + (AccountNumber_1 != null ? ", @AccountNumber_1 = " + Utils.valNull(AccountNumber_1,false): "") + (Hash_1 != null ? ", @Hash_1 = " + Utils.valNull(Hash_1,false): "") + (Responsecode_1 != null ? ", @Responsecode_1 = " + Utils.valNull(Responsecode_1,false): "") + (Responsedesc_1 != null ? ", @Responsedesc_1 = " + Utils.valNull(Responsedesc_1,false): "") + (SenderFK_1.HasValue ? ", @SenderFK_1 = " + Utils.valNull(SenderFK_1.ToString(),true): "") + (SenderFK_2.HasValue ? ", @SenderFK_2 = " + Utils.valNull(SenderFK_2.ToString(),true): "") + (DrLedgerBal_1.HasValue ? ", @DrLedgerBal_1 = " + Utils.valNull(DrLedgerBal_1.ToString(),true): "") + (DrLedgerBal_2.HasValue ? ", @DrLedgerBal_2 = " + Utils.valNull(DrLedgerBal_2.ToString(),true): "") + (CrLedgerBal_1.HasValue ? ", @CrLedgerBal_1 = " + Utils.valNull(CrLedgerBal_1.ToString(),true): "") + (CrLedgerBal_2.HasValue ? ", @CrLedgerBal_2 = " + Utils.valNull(CrLedgerBal_2.ToString(),true): "") + (DrAvailBal_1.HasValue ? ", @DrAvailBal_1 = " + Utils.valNull(DrAvailBal_1.ToString(),true): "") + (DrAvailBal_2.HasValue ? ", @DrAvailBal_2 = " + Utils.valNull(DrAvailBal_2.ToString(),true): "") + (CrAvailBal_1.HasValue ? ", @CrAvailBal_1 = " + Utils.valNull(CrAvailBal_1.ToString(),true): "") + (CrAvailBal_2.HasValue ? ", @CrAvailBal_2 = " + Utils.valNull(CrAvailBal_2.ToString(),true): "") + (Ccy_1 != null ? ", @Ccy_1 = " + Utils.valNull(Ccy_1,false): "") + (BalDate_1.HasValue ? ", @BalDate_1 = " + Utils.valNull(Utils.ToDateString(BalDate_1)): "") + (BalDate_2.HasValue ? ", @BalDate_2 = " + Utils.valNull(Utils.ToDateString(BalDate_2)): "");
 		}
+		#endif
 	
 	
 	

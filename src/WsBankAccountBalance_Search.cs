@@ -5,11 +5,15 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsBankAccountBalance_Search
 	{
+		#if REPEAT // built in WsBankAccountBalance_Search.2.cs
 		string _SysDataSP = "[dbo].[z_Spy_WsBankAccountBalance]";
+		#endif
 
 		#region Model Properties
 
+		#if REPEAT // built in WsBankAccountBalance_Search.2.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		private  int? _EntryID_1;

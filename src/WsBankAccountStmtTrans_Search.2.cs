@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsBankAccountStmtTrans_Search
+	public partial class WsBankAccountStmtTrans_Search
 	{
 		public WsBankAccountStmtTrans_Search()
 		{

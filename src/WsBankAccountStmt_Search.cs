@@ -3,16 +3,17 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.Models;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
 	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-	public class WsBankAccountStmt_Search
+	public partial class WsBankAccountStmt_Search
 	{
 		
+#if REPEAT // built in WsBankAccountStmt.generated.cs
 string _SysDataSP = "mbridge";
 public string SysDataSP { private get { return _SysDataSP; } set{ _SysDataSP = value; } }
+#endif
 	[Display(Name = "EntryID")]
 				 [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]
 					public int? EntryID_1 {get; set;}

@@ -5,19 +5,19 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Sql;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWsBraberexApi", Schema = ("dbo"))]
-	public class WsBraberexApi
+	public partial class WsBraberexApi
 	{
 		#region Navigation Properties
 
 		/// <summary>
 		/// return - ICollection<WsBraberexPmtRequest> linked to this WsBraberexApi
 		/// </summary>
+		#if REPEAT // built in WsBraberexApi.cs
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestWsBraberexApiFKs (string sqlFilter = "")
 		{
 			if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith(Constants.strAndU))
@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
 			return await DTO.WsBraberexPmtRequest(@"SELECT * FROM [dbo].[tbWsBraberexPmtRequest] WHERE " + EntryID + sqlFilter + @" ORDER BY WsBraberexApi ASC");
 		}
+		#endif
 
 		#endregion Navigation Properties
 
@@ -281,19 +282,24 @@ namespace ErpWeb.Services.Models
 		/// Formats the object to a text string
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in WsBraberexApi.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("\"","\\\"").Replace("&amp;","&").Replace("%7B","");
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("\"","\\\"").Replace("&amp;","&").Replace("%2C", ",").Replace("%5B", "[").Replace("%5D", "]");
 		}
+		#endif
 		/// <summary>
 		/// Formats the object to a text string with parameterised names
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in WsBraberexApi.cs
 		public string ToStringUrlParameters(bool withParents= false)
 		{
 			return "&EntryID=" + ((EntryID >= 1) ? EntryID.ToString() + "%7B" : "") +
@@ -314,14 +320,17 @@ namespace ErpWeb.Services.Models
 			"&SysRowVersion=" + SysRowVersion +
 			"";
 		}
+		#endif
 		/// <summary>
 		/// Formats the object to a text string with parameterised names url encoded
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in WsBraberexApi.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&EntryID=","").Replace("&CreatedBy=","").Replace("%7B","");
 		}
+		#endif
 
 		#region MS SQL Server Stored Procedure Generation
 

@@ -18,16 +18,21 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// tbWsBraberexApi
+	#if REPEAT // built in WsBraberexApi.2.cs
 	[Table("tbWsBraberexApi", Schema= "dbo" )]
-	public class WsBraberexApi
+	#endif
+	public partial class WsBraberexApi
 	{
 		public WsBraberexApi()
 		{
 		}
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[Key]
 		public int EntryID {get;set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public string FunctionName {get; set;}
 		public string HttpEndPoint {get; set;}
 		public string HttpMethod {get; set;}
@@ -35,30 +40,45 @@ namespace ErpWeb.Services.Models
 		public string XmlRootHdr {get; set;}
 		public string XmlRootIn {get; set;}
 		public string XmlRootOut {get; set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[Editable(false)]
 		public string Notes {get; set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public string HttpResponseEndPoint {get; set;}
 		public int? CreatedBy {get; set;}
 		public DateTime? CreatedOn {get; set;}
 		public int? UpdatedBy {get; set;}
 		public DateTime? UpdatedOn {get; set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[Editable(false)]
 		public bool IsDeleted {get; set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[Editable(false)]
 		public long SysRowVersion {get; set;}
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[NotMapped]
 		public string _ModelName { get { return "WsBraberexApi"; } }
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[NotMapped]
 		public string _TableName { get { return "tbWsBraberexApi"; } }
+		#endif
 		
+		#if REPEAT // built in WsBraberexApi.2.cs
 		[NotMapped]
 		public string _SelectSQL { get { return "Select * From [dbo].tbWsBraberexApi"; } }
+		#endif
 		
 		
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestWsBraberexApiFKs(string sqlFilter = "")
@@ -122,36 +142,48 @@ namespace ErpWeb.Services.Models
 		}
 
 		static string _SysDataSP = "Ws.spApis";
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1= " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@EntryID2= " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 	
 }

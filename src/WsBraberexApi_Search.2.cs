@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
@@ -9,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsBraberexApi_Search
+    public partial class WsBraberexApi_Search
     {
         public WsBraberexApi_Search()
         {

@@ -1,11 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsBraberexPmtRequestTrans_Search
+    public partial class WsBraberexPmtRequestTrans_Search
     {
         //Start: Scalar properties
         [Display(Name = "EntryID")]

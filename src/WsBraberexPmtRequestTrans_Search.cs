@@ -4,12 +4,13 @@ using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    public class WsBraberexPmtRequestTrans_Search {
+    public partial class WsBraberexPmtRequestTrans_Search {
         public WsBraberexPmtRequestTrans_Search() {
         }
 
         #region Search variables
         private string _SysDataSP = "tbWsBraberexPmtRequestTrans_X";
+        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public int? EntryID_1{get;set;}
         public int? EntryID_2{get;set;}
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models {
         public int? EmployeeNetPayFK_2{get;set;}
         public DateTime? BraberexPostedDate_1{get;set;}
         public DateTime? BraberexPostedDate_2{get;set;}
+        #endif
         private static string QuoteProcName(string name) {
             string[] parts = (name ?? "").Split('.');
             for (int i = 0; i < parts.Length; i++) {
@@ -46,6 +48,7 @@ namespace ErpWeb.Services.Models {
             }
             return String.Join(".", parts);
         }
+        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.2.cs
         public string Search(){return "EXEC " + QuoteProcName(SysDataSP) + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
         + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(),true))
         + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(),true))
@@ -70,6 +73,7 @@ namespace ErpWeb.Services.Models {
         + (!BraberexPostedDate_1.HasValue ? "" : ", @BraberexPostedDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(BraberexPostedDate_1)))
         + (!BraberexPostedDate_2.HasValue ? "" : ", @BraberexPostedDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(BraberexPostedDate_2)))
         ;}
+        #endif
         #endregion
     }
 }

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     #region Generated Class for entity : [dbo].[WsBraberexPmtRequest]
 	// Generated on 4/3/2022 1:20:38 PM
 	#pragma warning disable CS8073
-    public class WsBraberexPmtRequest_Search
+    public partial class WsBraberexPmtRequest_Search
     {
         
 		string _SysDataSP = $"sp_s_EWorkFlowIni";
@@ -228,7 +228,9 @@ namespace ErpWeb.Services.Models
 		public int? IcePaymentFK_2{get; set;}
 		#endregion
 		
+		#if REPEAT // built in WsBraberexPmtRequest_Search.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 		/// <summary>
 		/// Builds SQL simple search condition
 		/// </summary>

@@ -6,10 +6,11 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsBrarerexAccountStmt_Search
+    public partial class WsBrarerexAccountStmt_Search
     {
         #region Model
 
+        #if REPEAT // built in WsBrarerexAccountStmt_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WsBrarerexApiFK_1 { get; set; }
         public string BatchId_1 { get; set; }
@@ -27,7 +28,9 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_1 { get; set; }
         public int? CustomerMandateFK_1 { get; set; }
         public int? IppFundingAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexAccountStmt_Search.cs
         public int? EntryID_2 { get; set; }
         public int? WsBrarerexApiFK_2 { get; set; }
         public string BatchId_2 { get; set; }
@@ -45,8 +48,11 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_2 { get; set; }
         public int? CustomerMandateFK_2 { get; set; }
         public int? IppFundingAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexAccountStmt_Search.cs
         public string SysDataSP { private get; set; } = "tbWsBrarerexAccountStmtSearch";
+        #endif
 
         public string Search()
         {

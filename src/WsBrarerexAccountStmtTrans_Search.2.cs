@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsBrarerexAccountStmtTrans_Search 
+    public partial class WsBrarerexAccountStmtTrans_Search 
     {
 
         #region "Properties"
@@ -163,10 +163,12 @@ namespace ErpWeb.Services.Models
 
         #region "Generics"
 
+        #if REPEAT // built in WsBrarerexAccountStmtTrans_Search.cs
         public string Search()
         {
             return SysDataSP + " "+ Utils.GetSessionValue(Utils.Sessions.UserEntryID, "0") + " " + Utils.GetSessionValue(Utils.Sessions.SessionID, "0") + " "+ (EntryID_1.HasValue ? " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (WsBrarerexAccountStmtFK_1.HasValue ? " AND WsBrarerexAccountStmtFK >= " + Utils.valNull(WsBrarerexAccountStmtFK_1.ToString(),true) : "") + (WsBrarerexAccountStmtFK_2.HasValue ? " AND WsBrarerexAccountStmtFK <= " + Utils.valNull(WsBrarerexAccountStmtFK_2.ToString(), true) : "") + (TransDate_1.HasValue ? " AND TransDate >= '" + Utils.valNull(Utils.ToDateString(TransDate_1)) : "") + (TransDate_2.HasValue ? " AND TransDate <= '" + Utils.valNull(Utils.ToDateString(TransDate_2)) : "") + (ValueDate_1.HasValue ? " AND ValueDate >= '" + Utils.valNull(Utils.ToDateString(ValueDate_1)) : "") + (ValueDate_2.HasValue ? " AND ValueDate <= '" + Utils.valNull(Utils.ToDateString(ValueDate_2)) : "") + (Debit_1.HasValue ? " AND Debit >= " + Utils.valNull(Debit_1.ToString(), true) : "") + (Debit_2.HasValue ? " AND Debit <= " + Utils.valNull(Debit_2.ToString(), true) : "") + (Credit_1.HasValue ? " AND Credit >= " + Utils.valNull(Credit_1.ToString(), true) : "") + (Credit_2.HasValue ? " AND Credit <= " + Utils.valNull(Credit_2.ToString(), true) : "") + (DrBalance_1.HasValue ? " AND DrBalance >= " + Utils.valNull(DrBalance_1.ToString(), true) : "") + (DrBalance_2.HasValue ? " AND DrBalance <= " + Utils.valNull(DrBalance_2.ToString(), true) : "") + (CrBalance_1.HasValue ? " AND CrBalance >= " + Utils.valNull(CrBalance_1.ToString(), true) : "") + (CrBalance_2.HasValue ? " AND CrBalance <= " + Utils.valNull(CrBalance_2.ToString(), true) : "") + (Remarks_1 != null ? " AND Remarks LIKE '" + Utils.valNull(Remarks_1, false) : "") + (Reference_1 != null ? " AND Reference LIKE '" + Utils.valNull(Reference_1, false) : "") + (TransPartyBankSortcode_1 != null ? " AND TransPartyBankSortcode LIKE '" + Utils.valNull(TransPartyBankSortcode_1, false) : "") + (TransPartyBankAccountNumber_1 != null ? " AND TransPartyBankAccountNumber LIKE '" + Utils.valNull(TransPartyBankAccountNumber_1, false) : "") + (TransPartyEmailCsv_1 != null ? " AND TransPartyEmailCsv LIKE '" + Utils.valNull(TransPartyEmailCsv_1, false) : "") + (TransPartyPhoneCsv_1 != null ? " AND TransPartyPhoneCsv LIKE '" + Utils.valNull(TransPartyPhoneCsv_1, false) : "") + (BankUniqueID_1 != null ? " AND BankUniqueID LIKE '" + Utils.valNull(BankUniqueID_1, false) : "") + (TransPartyBankAccountFK_1.HasValue ? " AND TransPartyBankAccountFK >= " + Utils.valNull(TransPartyBankAccountFK_1.ToString(),true) : "") + (TransPartyBankAccountFK_2.HasValue ? " AND TransPartyBankAccountFK <= " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true) : "");
         }
+        #endif
 
         private string _sysDataSP = "eSysSecuritySelectWithWhere_2_5";
         public string SysDataSP

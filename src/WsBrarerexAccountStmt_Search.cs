@@ -3,10 +3,10 @@ namespace ErpWeb.Services.Models {
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Diagnostics;
-    using Common;
+    using static Common;
 
 
-    public class WsBrarerexAccountStmt_Search
+    public partial class WsBrarerexAccountStmt_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _entryID1;
@@ -584,9 +584,11 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
+		#if REPEAT // built in WsBrarerexAccountStmt.Search.cs
 		public string Search()
 		{
 			return string.Concat("exec ", SysDataSP, " @EntryID=", Utils.GetSessionValue(Sessions.UserEntryID), ", @SessionID=", Utils.GetSessionValue(Sessions.SessionID), EntryID_1.HasValue ? ("@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isIntType: true)) : "", EntryID_2.HasValue ? ("@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isIntType: true)) : "", WsBrarerexApiFK_1.HasValue ? ("@WsBrarerexApiFK_1=" + Utils.valNull(WsBrarerexApiFK_1.ToString(), isIntType: true)) : "", WsBrarerexApiFK_2.HasValue ? ("@WsBrarerexApiFK_2=" + Utils.valNull(WsBrarerexApiFK_2.ToString(), isIntType: true)) : "", (BatchId_1 == null) ? "" : ("@BatchId_1='" + Utils.valNull(BatchId_1, isIntType: false)), (CustomerId_1 == null) ? "" : ("@CustomerId_1='" + Utils.valNull(CustomerId_1, isIntType: false)), (Username_1 == null) ? "" : ("@Username_1='" + Utils.valNull(Username_1, isIntType: false)), (Password_1 == null) ? "" : ("@Password_1='" + Utils.valNull(Password_1, isIntType: false)), (AccountNumber_1 == null) ? "" : ("@AccountNumber_1='" + Utils.valNull(AccountNumber_1, isIntType: false)), StartDate_1.HasValue ? ("@StartDate_1='" + Utils.valNull(Utils.ToDateString(StartDate_1))) : "", StartDate_2.HasValue ? ("@StartDate_2='" + Utils.valNull(Utils.ToDateString(StartDate_2))) : "", EndDate_1.HasValue ? ("@EndDate_1='" + Utils.valNull(Utils.ToDateString(EndDate_1))) : "", EndDate_2.HasValue ? ("@EndDate_2='" + Utils.valNull(Utils.ToDateString(EndDate_2))) : "", RequestDate_1.HasValue ? ("@RequestDate_1='" + Utils.valNull(Utils.ToDateString(RequestDate_1))) : "", RequestDate_2.HasValue ? ("@RequestDate_2='" + Utils.valNull(Utils.ToDateString(RequestDate_2))) : "", (Hash_1 == null) ? "" : ("@Hash_1='" + Utils.valNull(Hash_1, isIntType: false)), (Responsecode_1 == null) ? "" : ("@Responsecode_1='" + Utils.valNull(Responsecode_1, isIntType: false)), (Responsedesc_1 == null) ? "" : ("@Responsedesc_1='" + Utils.valNull(Responsedesc_1, isIntType: false)), SenderFK_1.HasValue ? ("@SenderFK_1=" + Utils.valNull(SenderFK_1.ToString(), isIntType: true)) : "", SenderFK_2.HasValue ? ("@SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(), isIntType: true)) : "", DateConfirmed_1.HasValue ? ("@DateConfirmed_1='" + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) : "", DateConfirmed_2.HasValue ? ("@DateConfirmed_2='" + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) : "", CustomerMandateFK_1.HasValue ? ("@CustomerMandateFK_1=" + Utils.valNull(CustomerMandateFK_1.ToString(), isIntType: true)) : "", CustomerMandateFK_2.HasValue ? ("@CustomerMandateFK_2=" + Utils.valNull(CustomerMandateFK_2.ToString(), isIntType: true)) : "", IppFundingAccountFK_1.HasValue ? ("@IppFundingAccountFK_1=" + Utils.valNull(IppFundingAccountFK_1.ToString(), isIntType: true)) : "", IppFundingAccountFK_2.HasValue ? ("@IppFundingAccountFK_2=" + Utils.valNull(IppFundingAccountFK_2.ToString(), isIntType: true)) : "");
 		}
+		#endif
 	}
 }

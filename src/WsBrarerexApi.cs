@@ -92,32 +92,55 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class WsBrarerexApi_Search
+    public partial class WsBrarerexApi_Search
     {
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public WsBrarerexApi_Search() { }
+        #endif
 
         public string SysDataSP { private get; set; } = "Sp.[cnsa_BrarerexApi]";
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string FunctionName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string HttpEndPoint_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string HttpMethod_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string XmlRoot_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string XmlRootUser_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string XmlRootTrans_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string HttpResponseEndPoint_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsBrarerexApi_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -133,5 +156,6 @@ namespace ErpWeb.Services.Models
 				(HttpResponseEndPoint_1 == null ? "": ", @pHttpResponseEndPoint_1 = " + Utils.valNull(HttpResponseEndPoint_1, false)) +
 				"";
         }
+        #endif
     }
 }

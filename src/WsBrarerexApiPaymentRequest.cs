@@ -289,11 +289,13 @@ namespace ErpWeb.Services.Models
 	}  
 	
 
-    public class WsBrarerexApiPaymentRequest_Search
+    public partial class WsBrarerexApiPaymentRequest_Search
     {
 		
 		#region Variables
+		   #if REPEAT // built in WsBrarerexApiPaymentRequest_Search.cs
 		   public string SysDataSP { private get; set; } = "SP_tbWsBrarerexApiPaymentRequest_Json";
+		   #endif
 		#endregion // Variables
 
         #region Search
@@ -389,19 +391,23 @@ namespace ErpWeb.Services.Models
 		{ 
 			get;set; 
 		}
+		#if REPEAT // built in WsBrarerexApiPaymentRequest_Search.cs
 		public DateTime? BatchDate_2 
 		{ 
 			get;set; 
 		}
+		#endif
 
         public decimal? TransactionSum_1 
 		{ 
 			get;set; 
 		}
+		#if REPEAT // built in WsBrarerexApiPaymentRequest_Search.cs
 		public decimal? TransactionSum_2 
 		{ 
 			get;set; 
 		}
+		#endif
 
         public string TransactionMode_1 
 		{ 
@@ -451,10 +457,12 @@ namespace ErpWeb.Services.Models
 		{ 
 			get;set; 
 		}
+		#if REPEAT // built in WsBrarerexApiPaymentRequest_Search.cs
 		public DateTime? DateConfirmed_2 
 		{ 
 			get;set; 
 		}
+		#endif
 
         public int? CustomerMandateFK_1 
 		{ 

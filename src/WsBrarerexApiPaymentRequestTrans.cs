@@ -261,6 +261,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP_; }
             set { _SysDataSP_ = value; }
         }
+        #if REPEAT // built in WsBrarerexApiPaymentRequestTrans_Search.cs
         public string Search()
         {
             return @"EXEC " + _SysDataSP_ + @" @flag='WsBrarerexApiPaymentRequestTrans_SEL_LIST'" +
@@ -288,5 +289,6 @@ namespace ErpWeb.Services.Models
                         ""
                         ;
         }
+        #endif
     }
 }

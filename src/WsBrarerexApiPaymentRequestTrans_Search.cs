@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.SysApp;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsBrarerexApiPaymentRequestTrans_Search
+	public partial class WsBrarerexApiPaymentRequestTrans_Search
 	{
 		//SearchParm Properties
 		[Display(Name = "EntryID")]
@@ -131,11 +130,13 @@ namespace ErpWeb.Services.Models
 		public string PaymentStatusRef_2 { get; set; }
 
 		private string v_SysDataSP =  ErpWeb.Services.MyCode.Common.DecodeSysData("eb9f8ceef49f8be8a582d6aeb28893cdedaafdfbef94b39ae587b9bebc90f6e79e8a81f3dfa3c647b1eede88976fefb39cc0cdf89e8a92c4929f8d5b9e9fa6dca1e194799b9a908cdf8a74b4bab19f8e3c829a9a8cdda1938ebe94c3b6b083a7c5bf8e8d968cb5dfa177aef097c26a9d4b929b828a8a608e7c608c8d97b0a68e598c6191bac3b6f9edc6");
+		#if REPEAT // built in WsBrarerexApiPaymentRequestTrans.cs
 		public string SysDataSP
 		{
 			private get { return  v_SysDataSP; }
 			set { v_SysDataSP = value; }
 		}
+		#endif
 
 		public string Search()
 		{

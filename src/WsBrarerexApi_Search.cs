@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsBrarerexApi_Search 
+	public partial class WsBrarerexApi_Search 
 	{
 		public WsBrarerexApi_Search()
 		{
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
 		[Display(  Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
-		[ErpWeb.Services.GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? EntryID_2 {get; set;}
 
 		[MaxLength(250)]
@@ -83,7 +83,9 @@ namespace ErpWeb.Services.Models
 		public string HttpResponseEndPoint_2 {get; set;}
 
 		string sysDataSP = "spWsBrarerexApi_Search";
+		#if REPEAT // built in WsBrarerexApi.cs
 		public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+		#endif
 
 		public string Search()
 		{

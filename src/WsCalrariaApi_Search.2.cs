@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>A search model.</summary>
-    public class WsCalrariaApi_Search
+    public partial class WsCalrariaApi_Search
     {
         
         /// <summary>Entry identifier.</summary>
@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary> Search. </summary> 
         /// <returns> A string. </returns> 
+        #if REPEAT // built in WsCalrariaApi_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " +
@@ -139,6 +140,7 @@ namespace ErpWeb.Services.Models
                  (Notes_1 == null ? "" : ",@Notes_1=" +  Utils.valNull(Notes_1, false)) +
                  (HttpResponseEndPoint_1 == null ? "" : ",@HttpResponseEndPoint_1=" +  Utils.valNull(HttpResponseEndPoint_1, false));
         }
+        #endif
 
     }
 }

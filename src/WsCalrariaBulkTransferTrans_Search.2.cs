@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Security;
 namespace ErpWeb.Services.Models {
-    public class WsCalrariaBulkTransferTrans_Search {
+    public partial class WsCalrariaBulkTransferTrans_Search {
         string _sysDataSP = "SysDataSP";
         int? _EntryID_1 = null;
         int? _WsCalrariaBulkTransferFK_1 = null;
@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models {
         [MaxLength(250)]
         [Display(Name = "Errors")]
         public string Errors_2 { get { return _Errors_2; } set { _Errors_2 = value; } }
+        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + (EntryID_1.HasValue == false ? "" : ",EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
@@ -170,5 +171,6 @@ namespace ErpWeb.Services.Models {
                 + (IsSuccessful_1.HasValue == false ? "" : ",IsSuccessful_1=" + Utils.valNull(IsSuccessful_1.ToString(), true))
                 + (Errors_1 == null ? "" : ",Errors_1=" + Utils.valNull(Errors_1, false));
         }
+        #endif
     }
 }

@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using ErpWeb.Services.models;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -12,14 +11,17 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     #region Json Serialization helper class
-    public class WsCalrariaBulkTransferTrans_Search
+    public partial class WsCalrariaBulkTransferTrans_Search
     {
         /// <summary>
         /// The procedure name can be replaced by callers but is read only by Search, so each
         /// instance may target a different selection procedure.
         /// </summary>
+        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.2.cs
         string _SysDataSP = "ErpWeb.sp_Select"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsCalrariaBulkTransferFK_1 { get; set; }
@@ -52,6 +54,7 @@ namespace ErpWeb.Services.Models
         public bool? IsSuccessful_2 { get; set; }
         public string Errors_1 { get; set; }
         public string Errors_2 { get; set; }
+        #endif
         #endregion
         /// <summary>
         /// Builds the text "Select:&lt;procedure&gt;:&lt;user&gt;:&lt;session&gt;:&lt;filters&gt;",

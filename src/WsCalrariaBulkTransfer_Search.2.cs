@@ -5,11 +5,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsCalrariaBulkTransfer_Search
+    public partial class WsCalrariaBulkTransfer_Search
     {
         #region Constructor
 
+        #if REPEAT // built in WsCalrariaBulkTransfer_Search.cs
         public WsCalrariaBulkTransfer_Search() { }
+        #endif
 
         #endregion
 

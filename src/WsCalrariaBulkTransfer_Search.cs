@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     public WsCalrariaBulkTransfer_Search()
     {
     }
+    #if REPEAT // built in WsCalrariaBulkTransfer_Search.2.cs
     string _SysDataSP = "dbo.SELECT";
     public string SysDataSP { private get { return _SysDataSP; } set { this._SysDataSP = value; } }
     public string Search()
@@ -43,5 +44,6 @@ namespace ErpWeb.Services.Models
         + (this.IppFundingAccountFK_2 == null ? "" : " ,@IppFundingAccountFK_2 = " + Utils.valNull(this.IppFundingAccountFK_2.ToString(), quote: true))
         + "";
     }
+    #endif
   }
 }

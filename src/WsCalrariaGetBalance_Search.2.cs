@@ -3,13 +3,14 @@ using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 
 using System.Linq.Expressions;
-using Common;
 
 namespace ErpWeb.Services.Models {
 	[Bind(Exclude = "SysDataSP")]
-	public class WsCalrariaGetBalance_Search {
+	public partial class WsCalrariaGetBalance_Search {
+		#if REPEAT // built in WsCalrariaGetBalance_Search.cs
 		public WsCalrariaGetBalance_Search() {
 		}
+		#endif
 		  
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -185,8 +186,10 @@ namespace ErpWeb.Services.Models {
 				this.sysDataSP = value;
 			}
 		}
+		#if REPEAT // built in WsCalrariaGetBalance_Search.cs
 		public string Search() {
 			return "EXEC " + this.SysDataSP + " " + "@PageSize=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@PageNumber=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + (this.WsCalrariaApiFK_1 == null ? "" : ",@WsCalrariaApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.WsCalrariaApiFK_1.ToString(), true)) + (this.WsCalrariaApiFK_2 == null ? "" : ",@WsCalrariaApiFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.WsCalrariaApiFK_2.ToString(), true)) + (this.AppId_1 == null ? "" : ",@AppId_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AppId_1, false)) + (this.AppKey_1 == null ? "" : ",@AppKey_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AppKey_1, false)) + (this.AccountNumber_1 == null ? "" : ",@AccountNumber_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AccountNumber_1, false)) + (this.BalanceDate_1 == null ? "" : ",@BalanceDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalanceDate_1))) + (this.BalanceDate_2 == null ? "" : ",@BalanceDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalanceDate_2))) + (this.StatusCode_1 == null ? "" : ",@StatusCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.StatusCode_1, false)) + (this.StatusMessage_1 == null ? "" : ",@StatusMessage_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.StatusMessage_1, false)) + (this.DrAvailableBalance_1 == null ? "" : ",@DrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.DrAvailableBalance_1.ToString(), true)) + (this.DrAvailableBalance_2 == null ? "" : ",@DrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.DrAvailableBalance_2.ToString(), true)) + (this.AccountName_1 == null ? "" : ",@AccountName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AccountName_1, false)) + (this.Nuban_1 == null ? "" : ",@Nuban_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_1, false)) + (this.BankSortCode_1 == null ? "" : ",@BankSortCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.BankSortCode_1, false)) + (this.AccountCurrency_1 == null ? "" : ",@AccountCurrency_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AccountCurrency_1, false)) + (this.DateOfBalance_1 == null ? "" : ",@DateOfBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateOfBalance_1))) + (this.DateOfBalance_2 == null ? "" : ",@DateOfBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateOfBalance_2))) + (this.CustomerBankAccountFK_1 == null ? "" : ",@CustomerBankAccountFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerBankAccountFK_1.ToString(), true)) + (this.CustomerBankAccountFK_2 == null ? "" : ",@CustomerBankAccountFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true)) + (this.CrAvailableBalance_1 == null ? "" : ",@CrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CrAvailableBalance_1.ToString(), true)) + (this.CrAvailableBalance_2 == null ? "" : ",@CrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CrAvailableBalance_2.ToString(), true)) + (this.DrBookBalance_1 == null ? "" : ",@DrBookBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.DrBookBalance_1.ToString(), true)) + (this.DrBookBalance_2 == null ? "" : ",@DrBookBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.DrBookBalance_2.ToString(), true)) + (this.CrBookBalance_1 == null ? "" : ",@CrBookBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CrBookBalance_1.ToString(), true)) + (this.CrBookBalance_2 == null ? "" : ",@CrBookBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CrBookBalance_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Generated Model - will be overriden if exists and RegenerateModels = True.
     /// Copy to ModelsPartial folders to persist
     /// </summary>
-    public class WsCalrariaGetBalance_Search
+    public partial class WsCalrariaGetBalance_Search
     {
         /*----------------------------------
          * START: SEARCH OPTIONS  
@@ -21,158 +21,232 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "[Erp.WsCalrariaGetBalance_Search]";
 
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string SysDataSP
         {
             set { _SysDataSP = value; }
             private get { return _SysDataSP; }
         }
+        #endif
 
 
         /// <summary>
         /// EntryID Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
         /// <summary>
         /// WsCalrariaApiFK Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? WsCalrariaApiFK_1 { get; set; }
+        #endif
         /// <summary>
         /// AppId Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AppId_1 { get; set; }
+        #endif
         /// <summary>
         /// AppKey Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AppKey_1 { get; set; }
+        #endif
         /// <summary>
         /// AccountNumber Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountNumber_1 { get; set; }
+        #endif
         /// <summary>
         /// BalanceDate Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public DateTime? BalanceDate_1 { get; set; }
+        #endif
         /// <summary>
         /// StatusCode Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string StatusCode_1 { get; set; }
+        #endif
         /// <summary>
         /// StatusMessage Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string StatusMessage_1 { get; set; }
+        #endif
         /// <summary>
         /// DrAvailableBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? DrAvailableBalance_1 { get; set; }
+        #endif
         /// <summary>
         /// AccountName Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountName_1 { get; set; }
+        #endif
         /// <summary>
         /// Nuban Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string Nuban_1 { get; set; }
+        #endif
         /// <summary>
         /// BankSortCode Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string BankSortCode_1 { get; set; }
+        #endif
         /// <summary>
         /// AccountCurrency Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountCurrency_1 { get; set; }
+        #endif
         /// <summary>
         /// DateOfBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public DateTime? DateOfBalance_1 { get; set; }
+        #endif
         /// <summary>
         /// CustomerBankAccountFK Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
         /// <summary>
         /// CrAvailableBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? CrAvailableBalance_1 { get; set; }
+        #endif
         /// <summary>
         /// DrBookBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? DrBookBalance_1 { get; set; }
+        #endif
         /// <summary>
         /// CrBookBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? CrBookBalance_1 { get; set; }
+        #endif
 
         /// <summary>
         /// EntryID Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
         /// <summary>
         /// WsCalrariaApiFK Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? WsCalrariaApiFK_2 { get; set; }
+        #endif
         /// <summary>
         /// AppId Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AppId_2 { get; set; }
+        #endif
         /// <summary>
         /// AppKey Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AppKey_2 { get; set; }
+        #endif
         /// <summary>
         /// AccountNumber Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountNumber_2 { get; set; }
+        #endif
         /// <summary>
         /// BalanceDate Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public DateTime? BalanceDate_2 { get; set; }
+        #endif
         /// <summary>
         /// StatusCode Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string StatusCode_2 { get; set; }
+        #endif
         /// <summary>
         /// StatusMessage Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string StatusMessage_2 { get; set; }
+        #endif
         /// <summary>
         /// DrAvailableBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? DrAvailableBalance_2 { get; set; }
+        #endif
         /// <summary>
         /// AccountName Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountName_2 { get; set; }
+        #endif
         /// <summary>
         /// Nuban Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string Nuban_2 { get; set; }
+        #endif
         /// <summary>
         /// BankSortCode Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string BankSortCode_2 { get; set; }
+        #endif
         /// <summary>
         /// AccountCurrency Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public string AccountCurrency_2 { get; set; }
+        #endif
         /// <summary>
         /// DateOfBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public DateTime? DateOfBalance_2 { get; set; }
+        #endif
         /// <summary>
         /// CustomerBankAccountFK Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public int? CustomerBankAccountFK_2 { get; set; }
+        #endif
         /// <summary>
         /// CrAvailableBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? CrAvailableBalance_2 { get; set; }
+        #endif
         /// <summary>
         /// DrBookBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? DrBookBalance_2 { get; set; }
+        #endif
         /// <summary>
         /// CrBookBalance Property
         /// </summary>
+        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
         public decimal? CrBookBalance_2 { get; set; }
+        #endif
 
 
 

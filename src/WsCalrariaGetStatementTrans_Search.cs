@@ -3,10 +3,13 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using System;
     
-    public class WsCalrariaGetStatementTrans_Search
+    public partial class WsCalrariaGetStatementTrans_Search
     {
+		#if REPEAT // built in MyCode.Model.WsCalrariaGetStatementTrans.cs
 		public string SysDataSP { private get; set; } = "srvCPS_Sys_GetData";
+		#endif
 		
+		#if REPEAT // built in MyCode.Model.WsCalrariaGetStatementTrans.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsCalrariaGetStatementFK_1 { get; set; }
@@ -35,7 +38,9 @@ namespace ErpWeb.Services.Models
 		public string BankUniqueID_2 { get; set; }
 		public int? TransPartyBankAccountFK_1 { get; set; }
 		public int? TransPartyBankAccountFK_2 { get; set; }
+		#endif
 
+        #if REPEAT // built in MyCode.Model.WsCalrariaGetStatementTrans.cs
         public string Search()
         {
             return "execute " + this.SysDataSP
@@ -64,6 +69,7 @@ namespace ErpWeb.Services.Models
 				+ (this.TransPartyBankAccountFK_1==null ? "" : ", @TransPartyBankAccountFK_1 = " + Utils.valNull(this.TransPartyBankAccountFK_1.ToString(), true))
 				+ (this.TransPartyBankAccountFK_2==null ? "" : ", @TransPartyBankAccountFK_2 = " + Utils.valNull(this.TransPartyBankAccountFK_2.ToString(), true));
         }
+        #endif
 		
     }
 }

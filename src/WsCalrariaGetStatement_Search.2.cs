@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsCalrariaGetStatement_Search
+    public partial class WsCalrariaGetStatement_Search
     {
         //Properties
         //Fields visible/ready to receive single information

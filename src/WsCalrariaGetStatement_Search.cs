@@ -6,11 +6,14 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-  public class WsCalrariaGetStatement_Search
+  public partial class WsCalrariaGetStatement_Search
   {
 
+    #if REPEAT // built in WsCalrariaGetStatement_Search.2.cs
     public string SysDataSP { private get; set; } = "procbtLocalAreaUnitWeb";
+    #endif
 
+    #if REPEAT // built in WsCalrariaGetStatement_Search.2.cs
     public int? EntryID_1{ get; set; }
     public int? EntryID_2{ get; set; }
     public int? WsCalrariaApiFK_1{ get; set; }
@@ -49,6 +52,7 @@ namespace ErpWeb.Services.Models
         ;
       return sqlQry;
     }
+    #endif
 
   }
 

@@ -1,9 +1,9 @@
 namespace ErpWeb.Services.Models
 {
     using System.ComponentModel.DataAnnotations;
-    using Common;
+    using static Common;
     using MyCode;
-    public class WsEcoApi_Search
+    public partial class WsEcoApi_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsEcoGetBalance_Search
+    public partial class WsEcoGetBalance_Search
     {
 
         private string _sysDataSP = global::A.OTWB.B(1230472);

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 
 	private String _SysDataSP = "dbo.WsEcoGetBalance_X";
 
+	#if REPEAT // built in WsEcoGetBalance_Search.2.cs
 	public String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 	public String Search()
 	{
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
 		(!CustomerBankAccountFK_2.HasValue ? "" : ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) 
 		;
 	}
+	#endif
 	#endregion
 
     }

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsEcoGetStatementTrans_Search
+    public partial class WsEcoGetStatementTrans_Search
     {
 
       [Display(Name="EntryID")]
@@ -132,7 +132,9 @@ namespace ErpWeb.Services.Models
 
 
   private string _SysDataSP = "qry_WsEcoGetStatementTrans";
+  #if REPEAT // built in WsEcoGetStatementTrans.cs
   public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+  #endif
 
 
 
@@ -140,6 +142,7 @@ namespace ErpWeb.Services.Models
 
 
 
+       #if REPEAT // built in WsEcoGetStatementTrans.cs
        public string Search()
        {
            string SQLWhereStr = $"{SysDataSP} " +
@@ -148,6 +151,7 @@ namespace ErpWeb.Services.Models
             ;
            return SQLWhereStr;
        }
+       #endif
 
     }
 

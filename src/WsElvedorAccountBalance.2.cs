@@ -5,12 +5,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
-using ErpWeb.Services.MyControllers;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsElvedorAccountBalance", Schema = "dbo")]
-    public class WsElvedorAccountBalance
+    public partial class WsElvedorAccountBalance
     {
         public WsElvedorAccountBalance() { }
 
@@ -173,11 +172,15 @@ namespace ErpWeb.Services.Models
 
         public string _SelectSQL { get { return "SELECT * FROM vWsElvedorAccountBalance"; } }
         #endregion
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public override string ToString() => this.ToStringUrlParameters().Replace("&", ",").Replace("=", ":").Replace("?", "");
         public string ToStringJson(bool withParents = true) => this.ToStringUrlParameters(withParents).Replace("&", ",").Replace("=", ":").Replace("WsElvedorApiWsElvedorApiWsElvedorApiFK", "WsElvedorApiWsElvedorApiFK").Replace("CreatedBy", "CreatedBy").Replace("UpdatedBy", "UpdatedBy");
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public string ToStringUrlParameters(bool withParents = false) => "?" + (EntryID < 1 ? "EntryID=" : $"EntryID={EntryID}") + (WsElvedorApiFK < 1 ? "" : withParents ? "&WsElvedorApiFK=" + $"{WsElvedorApiWsElvedorApiFK.ToStringUrlParameters(withParents)}" + '&' : "&WsElvedorApiFK=" + $"{WsElvedorApiFK}") + $"&BatchId={BatchId}&CustomerId={CustomerId}&Username={Username}&Password={Password}&AccountNumber={AccountNumber}&Hash={Hash}&Responsecode={Responsecode}&Responsedesc={Responsedesc}" + (SenderFK < 1 ? "" : withParents ? "&SenderFK=" + $"{CustomerBankAccountSenderFK.ToStringUrlParameters(withParents)}" + '&' : "&SenderFK=" + $"{SenderFK}") + $"&DrLedgerBal={DrLedgerBal}&CrLedgerBal={CrLedgerBal}&Ccy={Ccy}&BalDate={BalDate}&CreatedBy={CreatedBy}&CreatedOn={CreatedOn}&UpdatedBy={UpdatedBy}&UpdatedOn={UpdatedOn}&IsDeleted={IsDeleted}&SysRowVersion={SysRowVersion}&SysRef={SysRef}&DrAvailBal={DrAvailBal}&CrAvailBal={CrAvailBal}";
         public string ToStringUrl() => this.ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+        #endif
 
         #region Navigation properties
         [ForeignKey("WsElvedorApiFK")]
@@ -193,24 +196,34 @@ namespace ErpWeb.Services.Models
         #region DTO
 
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
       $"SELECT * FROM {SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "2")}','{Utils.GetSessionValue(Sessions.SessionID, "2")}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
+        #endif
 
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public static string RowFirst(int id, string search = "") =>
       $"SELECT * FROM {SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "2")}','{Utils.GetSessionValue(Sessions.SessionID, "2")}',{Utils.valNull(search)},-1,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
+        #endif
 
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public static string RowLast(int id, string search = "") =>
       $"SELECT * FROM {SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "2")}','{Utils.GetSessionValue(Sessions.SessionID, "2")}',{Utils.valNull(search)},+1,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
+        #endif
 
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public static string RowPrevious(int id, string search = "") =>
       $"SELECT * FROM {SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "2")}','{Utils.GetSessionValue(Sessions.SessionID, "2")}',{Utils.valNull(search)},-9999,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
+        #endif
 
 
+        #if REPEAT // built in WsElvedorAccountBalance.cs
         public static string RowNext(int id, string search = "") =>
       $"SELECT * FROM {SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "2")}','{Utils.GetSessionValue(Sessions.SessionID, "2")}',{Utils.valNull(search)},+9999,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
+        #endif
         #endregion
     }
 }

@@ -8,10 +8,14 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsElvedorAccountBalance.2.cs
     [Table("tbWsElvedorAccountBalance", Schema = "dbo")]
+    #endif
     public partial class WsElvedorAccountBalance
     {
+        #if REPEAT // built in WsElvedorAccountBalance.2.cs
         public WsElvedorAccountBalance() { }
+        #endif
 
 
         #region Properties
@@ -19,10 +23,12 @@ namespace ErpWeb.Services.Models
 
 
         private static string _SysDataSP = "dtp_WsElvedorAccountBalance_";
+        #if REPEAT // built in WsElvedorAccountBalance.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string _ModelName { get { return nameof(WsElvedorAccountBalance); } }
         public string _TableName { get { return "tbWsElvedorAccountBalance"; } }
         public string _SelectSQL { get { return "SELECT tbWsElvedorAccountBalance.* FROM api.tbWsElvedorAccountBalance"; } }
+        #endif
 
         #endregion
 
@@ -55,8 +61,10 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Represents the parent WsElvedorApi.EntryID field
         /// </summary>
+        #if REPEAT // built in WsElvedorAccountBalance.2.cs
         [ForeignKey("WsElvedorApiFK"), InverseProperty("WsElvedorAccountBalanceWsElvedorApiFKs")]
         public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : (_WsElvedorApiFK_EntryID_WsElvedorApi == null ? _WsElvedorApiFK_EntryID_WsElvedorApi = DTO.WsElvedorApi_X("WsElvedorApi.EntryID=" + WsElvedorApiFK.ToString())[0] : _WsElvedorApiFK_EntryID_WsElvedorApi); } }
+        #endif
 
         private WsElvedorApi _WsElvedorApiFK_EntryID_WsElvedorApi;
 
@@ -64,8 +72,10 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Represents the parent CustomerBankAccount.EntryID field
         /// </summary>
+        #if REPEAT // built in WsElvedorAccountBalance.2.cs
         [ForeignKey("SenderFK"), InverseProperty("WsElvedorAccountBalanceSenderFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : (_SenderFK_EntryID_CustomerBankAccount == null ? _SenderFK_EntryID_CustomerBankAccount = DTO.CustomerBankAccount_X("CustomerBankAccount.EntryID=" + SenderFK.ToString())[0] : _SenderFK_EntryID_CustomerBankAccount); } }
+        #endif
 
         private CustomerBankAccount _SenderFK_EntryID_CustomerBankAccount;
 

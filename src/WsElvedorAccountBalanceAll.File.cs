@@ -1,13 +1,12 @@
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.EncapsulatedSystemData;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorAccountBalanceAll_Search
+    public partial class WsElvedorAccountBalanceAll_Search
     {
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name="EntryID")]
@@ -122,10 +121,15 @@ namespace ErpWeb.Services.Models
 		public int? CustomerMandateFK_2 { get; set; } 
 
 
+		#if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
 		private string _SysDataSP = "sd_WsElvedorAccountBalanceAll__Search";
+		#endif
 
+		#if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+		#endif
 
+		#if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
 		public string Search()
 		{
 			return $"exec {SysDataSP}"
@@ -151,6 +155,7 @@ namespace ErpWeb.Services.Models
 				 + (CustomerMandateFK_1.HasValue ? $", @CustomerMandateFK_1={Utils.valNull(CustomerMandateFK_1.ToString(), true)}" : "")
 				 + (CustomerMandateFK_2.HasValue ? $", @CustomerMandateFK_2={Utils.valNull(CustomerMandateFK_2.ToString(), true)}" : "");
 		}
+		#endif
     }
 
 }

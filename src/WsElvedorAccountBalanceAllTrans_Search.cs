@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsElvedorAccountBalanceAllTrans_Search
+    public partial class WsElvedorAccountBalanceAllTrans_Search
     {
         public WsElvedorAccountBalanceAllTrans_Search()
         {
@@ -106,14 +106,19 @@ namespace ErpWeb.Services.Models
     
         //End :: New Properties
 
+        #if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
         private string _SysDataSP = "WsElvedorAccountBalanceAllTran_SearchsrcGetData ";/// Used As Search Procedure Only 
+        #endif
 
+        #if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WSElvedorAccountBalanceAllModels.cs
         public string Search()
         {
             return SysDataSP
@@ -137,6 +142,7 @@ namespace ErpWeb.Services.Models
                 + (CrAvailBal_2.HasValue ? ",@CrAvailBal_2=" + Utils.valNull(CrAvailBal_2.ToString(), true) : "")
                 ;
         }
+        #endif
     }
     
 

@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans_Search.cs
         public string Search() =>
             "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "" +
             (EntryID_1 != null ? ",'" + Utils.valNull(EntryID_1.ToString(), true) : "") +
@@ -204,5 +205,6 @@ namespace ErpWeb.Services.Models
             (BalDate_1 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(BalDate_1))) +
             (BalDate_2 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(BalDate_2))) +
             "";
+        #endif
     }
 }

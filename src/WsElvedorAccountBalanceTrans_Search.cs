@@ -2,92 +2,121 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsElvedorAccountBalanceTrans_Search
+    public partial class WsElvedorAccountBalanceTrans_Search
     {
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private string _SysDataSP = "Sys_WsElvedorAccountBalanceTrans_02";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private int? _EntryID_1;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private int? _WsElvedorAccountBalanceFK_1;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "WsElvedorAccountBalanceFK")]
         public int? WsElvedorAccountBalanceFK_1 { get { return _WsElvedorAccountBalanceFK_1; } set { _WsElvedorAccountBalanceFK_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private decimal? _LedgerBal_1;
+        #endif
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [Display(Name = "LedgerBal")]
         public decimal? LedgerBal_1 { get { return _LedgerBal_1; } set { _LedgerBal_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private decimal? _AvailBal_1;
+        #endif
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [Display(Name = "AvailBal")]
         public decimal? AvailBal_1 { get { return _AvailBal_1; } set { _AvailBal_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private string _Ccy_1;
+        #endif
         [Display(Name = "Ccy")]
         [MaxLength(10)]
         public string Ccy_1 { get { return _Ccy_1; } set { _Ccy_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private string _AccountNumber_1;
+        #endif
         [Display(Name = "AccountNumber")]
         [MaxLength(50)]
         public string AccountNumber_1 { get { return _AccountNumber_1; } set { _AccountNumber_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private DateTime? _BalDate_1;
+        #endif
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "BalDate")]
         public DateTime? BalDate_1 { get { return _BalDate_1; } set { _BalDate_1 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private int? _EntryID_2;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "EntryID")]
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private int? _WsElvedorAccountBalanceFK_2;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "WsElvedorAccountBalanceFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "WsElvedorAccountBalanceFK")]
         public int? WsElvedorAccountBalanceFK_2 { get { return _WsElvedorAccountBalanceFK_2; } set { _WsElvedorAccountBalanceFK_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private decimal? _LedgerBal_2;
+        #endif
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "LedgerBal_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "LedgerBal")]
         public decimal? LedgerBal_2 { get { return _LedgerBal_2; } set { _LedgerBal_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private decimal? _AvailBal_2;
+        #endif
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "AvailBal_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "AvailBal")]
         public decimal? AvailBal_2 { get { return _AvailBal_2; } set { _AvailBal_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private string _Ccy_2;
+        #endif
         [Display(Name = "Ccy")]
         [MaxLength(10)]
         public string Ccy_2 { get { return _Ccy_2; } set { _Ccy_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private string _AccountNumber_2;
+        #endif
         [Display(Name = "AccountNumber")]
         [MaxLength(50)]
         public string AccountNumber_2 { get { return _AccountNumber_2; } set { _AccountNumber_2 = value; } }
 
+        #if REPEAT // built in WsElvedorAccountBalanceTrans.cs
         private DateTime? _BalDate_2;
+        #endif
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [GenericCompare(CompareToPropertyName = "BalDate_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]

@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-	public class WsElvedorAccountBalance_Search
+	public partial class WsElvedorAccountBalance_Search
 	{
 		public WsElvedorAccountBalance_Search()
 		{

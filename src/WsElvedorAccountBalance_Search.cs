@@ -8,12 +8,15 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorAccountBalance_Search
+    public partial class WsElvedorAccountBalance_Search
     {
+        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
         public WsElvedorAccountBalance_Search()
         {
         }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsElvedorApiFK_1 { get; set; }
         public string BatchId_1 { get; set; }
@@ -31,7 +34,9 @@ namespace ErpWeb.Services.Models
         public DateTime? BalDate_1 { get; set; }
         public decimal? DrAvailBal_1 { get; set; }
         public decimal? CrAvailBal_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? WsElvedorApiFK_2 { get; set; }
         public string BatchId_2 { get; set; }
@@ -49,10 +54,14 @@ namespace ErpWeb.Services.Models
         public DateTime? BalDate_2 { get; set; }
         public decimal? DrAvailBal_2 { get; set; }
         public decimal? CrAvailBal_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
         string _SysDataSP = "WsElvedorAccountBalanceAll";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @SearchValue = N'', @Orderby = N'', @PageNo = 1, @PageSize = 10000, @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"
@@ -82,5 +91,6 @@ namespace ErpWeb.Services.Models
                 + (CrAvailBal_1    == null    ? "" : @", @CrAvailBal_1= "         + MyCode.Utils.valNull( CrAvailBal_1.ToString(),          true))
                 + (CrAvailBal_2    == null    ? "" : @", @CrAvailBal_2= "         + MyCode.Utils.valNull( CrAvailBal_2.ToString(),          true));
         }
+        #endif
     }
 }

@@ -182,9 +182,11 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class WsElvedorAccountStmt_Search
+    public partial class WsElvedorAccountStmt_Search
     {
+        #if REPEAT // built in WsElvedorAccountStmt_Search.cs
         public WsElvedorAccountStmt_Search() { }
+        #endif
         private string _SysDataSP = "erp.zsp_SysDataQuery";
         public string SysDataSP
         {
@@ -192,6 +194,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in WsElvedorAccountStmt_Search.cs
         public string Search()
         {
 
@@ -225,8 +228,10 @@ namespace ErpWeb.Services.Models
                 + (!IppFundingAccountFK_2.HasValue ? "" : ",@IppFundingAccountFK_2=" + Utils.valNull(IppFundingAccountFK_2.ToString(), true))
                 + "";
         }
+        #endif
 
         #region [-- Search properties --]
+        #if REPEAT // built in WsElvedorAccountStmt_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsElvedorApiFK_1 { get; set; }
@@ -251,6 +256,7 @@ namespace ErpWeb.Services.Models
         public int? CustomerMandateFK_2 { get; set; }
         public int? IppFundingAccountFK_1 { get; set; }
         public int? IppFundingAccountFK_2 { get; set; }
+        #endif
         #endregion [-- Search properties --]
     }
 }

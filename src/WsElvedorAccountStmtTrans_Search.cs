@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorAccountStmtTrans_Search
+    public partial class WsElvedorAccountStmtTrans_Search
     {
 
         #region EntryID
@@ -316,7 +316,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Procedure name to get Metadata
         /// </summary>
+        #if REPEAT // built in BackEndEntities.cs
         public string SysDataSP { private get { return v_SysDataSP; } set => v_SysDataSP = value; }
+        #endif
 
         public string Search()
         {

@@ -2,11 +2,10 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyModels;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorAccountStmt_Search
+    public partial class WsElvedorAccountStmt_Search
     {
         public WsElvedorAccountStmt_Search()
         {
@@ -302,7 +301,9 @@ namespace ErpWeb.Services.Models
             set;
         }
 
+        #if REPEAT // built in WsElvedorAccountStmt.cs
         public string SysDataSP { private get; set; }
+        #endif
 
         #endregion
         public string Search()

@@ -16,12 +16,12 @@ using System.Data.Entity.Infrastructure;
 using System.Data.SqlClient;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Models.CodeGen;
-using ErpWeb.Models.SysData;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in WsElvedorApi.cs
 	[Table("tbWsElvedorApi", Schema = "dbo")]
-	public class WsElvedorApi {
+	#endif
+	public partial class WsElvedorApi {
 
 		public WsElvedorApi() {
 		}
@@ -30,69 +30,96 @@ namespace ErpWeb.Services.Models {
 
 
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity)]
 		[Key]
 		[DisplayAttribute(Name = "Id")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int EntryID { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Function Name")]
 		[MaxLength(250)]
 		[DataType(DataType.MultilineText)]
 		[Required]
 		public string FunctionName { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Http End Point")]
 		[MaxLength(250)]
 		[DataType(DataType.MultilineText)]
 		[Required]
 		public string HttpEndPoint { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Http Method")]
 		[MaxLength(500)]
 		[DataType(DataType.MultilineText)]
 		[Required]
 		public string HttpMethod { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Xml Root")]
 		[MaxLength(50)]
 		public string XmlRoot { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Xml Root User")]
 		[MaxLength(50)]
 		public string XmlRootUser { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Xml Root Trans")]
 		[MaxLength(50)]
 		public string XmlRootTrans { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Notes")]
 		[MaxLength(250)]
 		[DataType(DataType.MultilineText)]
 		public string Notes { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Created By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CreatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Created On")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
 		public DateTime? CreatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Updated By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? UpdatedBy { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Updated On")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[DataType(DataType.Date)]
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Deleted?")]
 		[Required]
 		public bool IsDeleted { get; set; }
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "Sys Row Version")]
 		[HiddenInput]
 		public System.Int64 SysRowVersion { get; set; }
@@ -100,20 +127,24 @@ namespace ErpWeb.Services.Models {
 		[MaxLength(250)]
 		[DataType(DataType.MultilineText)]
 		public string HttpResponseEndPoint { get; set; }
+		#endif
 
 
 		#region Variables
 
 		private static string _SysDataSP = "sp_sd_TableGen";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#if REPEAT // built in WsElvedorApi.cs
 		public string _ModelName { get { return "WsElvedorApi"; } }
 		public string _TableName { get { return "tbWsElvedorApi"; } }
 		public string _SelectSQL { get { return @"SELECT EntryID,FunctionName,HttpEndPoint,HttpMethod,XmlRoot,XmlRootUser,XmlRootTrans,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,HttpResponseEndPoint FROM dbo.tbWsElvedorApi"; } }
+		#endif
 
 		#endregion
 
 		#region ToString
 
+		#if REPEAT // built in WsElvedorApi.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("?", "&").Replace("&Token=", "?").Replace("\r\n", "");
 		}
@@ -142,6 +173,7 @@ namespace ErpWeb.Services.Models {
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters().Replace("?", "").Replace("&Token=", "").Replace("\r\n", "");
 		}
+		#endif
 
 		#endregion
 
@@ -222,6 +254,7 @@ namespace ErpWeb.Services.Models {
 
 		#region Calls to SysData
 
+		#if REPEAT // built in WsElvedorApi.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -237,6 +270,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=next, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion
 

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
     {
         public string SysDataSP { private get; set; } = "dbo.api_WsElvedorApiUploadFile_Select";
 
+        #if REPEAT // built in WsElvedorApiUploadFile_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -186,5 +187,6 @@ namespace ErpWeb.Services.Models
                 (!IcePaymentFK_1.HasValue ? "" : ", @IcePaymentFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true) + "") +
                 (!IcePaymentFK_2.HasValue ? "" : ", @IcePaymentFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true) + "");
         }
+        #endif
     }
 }

@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,11 +8,13 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsElvedorApiUploadFile_Search
+	public partial class WsElvedorApiUploadFile_Search
 	{
 
 		string SP = OTWB.B(1017185);
+		#if REPEAT // built in WsElvedorApiUploadFile.cs
 		public string SysDataSP { private get { return SP; } set { SP = value; } }
+		#endif
 
 
 		[Display(Name = "EntryID")]

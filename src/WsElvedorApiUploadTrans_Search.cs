@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Bind(Exclude = "SysDataSP")]
-	public class WsElvedorApiUploadTrans_Search
+	public partial class WsElvedorApiUploadTrans_Search
 	{
 		[Display(Name= "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -147,10 +147,13 @@ namespace ErpWeb.Services.Models
 
 		
 		string _sysDataSP = "spws_ElvedorApiUploadTrans_searchSearch";
+		#if REPEAT // built in WsElvedorApiUploadTrans.cs
 		public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+		#endif
 		
 		
 		// Generate the Search Text
+		#if REPEAT // built in WsElvedorApiUploadTrans.cs
 		public string Search()
 		{
 			string SearchTxt = "Exec " + SysDataSP; 
@@ -176,6 +179,7 @@ namespace ErpWeb.Services.Models
 			
 			return SearchTxt;
 		}
+		#endif
 		
 	}
 }

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsElvedorApi_Search
 	{
+		#if REPEAT // built in WsElvedorApi.cs
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; } = null;
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
 			OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual,
 			CompareToPropertyName = "EntryID_1")]
 		public int? EntryID_2 { get; set; } = null;
+		#endif
 		[Display(Name = "FunctionName")]
 		[MaxLength(250)]
 		public string FunctionName_2 { get; set; } = null;
@@ -71,6 +73,7 @@ namespace ErpWeb.Services.Models
 	public partial class WsElvedorApi_Search
 	{
 		string sysDataSP = "Ws_ElvedorApiSearch";
+		#if REPEAT // built in WsElvedorApi.cs
 		public string Search()
 		{
 			return "exec " +
@@ -89,8 +92,11 @@ namespace ErpWeb.Services.Models
 				+ (HttpResponseEndPoint_1 != null ? "    ,@HttpResponseEndPoint1=" + MyCode.Utils.valNull(HttpResponseEndPoint_1, false) : "")
 ;
 		}
+		#endif
 
+		#if REPEAT // built in WsElvedorApi.cs
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+		#endif
 	}
 
 }

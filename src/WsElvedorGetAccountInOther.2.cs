@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsElvedorGetAccountInOther", Schema = "dbo")]
-    public class WsElvedorGetAccountInOther
+    public partial class WsElvedorGetAccountInOther
     {
         private WsElvedorApi _WsElvedorApiWsElvedorApiFK;
 
@@ -64,9 +64,11 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         //--Model Names
+        #if REPEAT // built in WsElvedorGetAccountInOther.cs
         public string _ModelName { get { return obf.Text.L_14618; } }
         public string _TableName { get { return obf.Text.L_11030; } }
         public string _SelectSQL { get { return obf.Text.L_11054; } }
+        #endif
 
         #endregion Properties
 
@@ -111,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         #region Functions
 
+        #if REPEAT // built in WsElvedorGetAccountInOther.cs
         [InverseProperty("WsElvedorGetAccountInOtherWsElvedorApiFKs"), ForeignKey("WsElvedorApiFK")]
         public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK
         {
@@ -119,10 +122,13 @@ namespace ErpWeb.Services.Models
                 return this.WsElvedorApiFK < 1 ? null : _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X(obf.Text.L_15740 + this.WsElvedorApiFK.ToString())[0]);
             }
         }
+        #endif
 
         #endregion Functions
 
+        #if REPEAT // built in WsElvedorGetAccountInOther.cs
         public static string SysDataSP { private get; set; } = obf.Text.L_1100761;
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -146,7 +152,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class WsElvedorGetAccountInOther_Search
+    public partial class WsElvedorGetAccountInOther_Search
     {
         #region Properties
 
@@ -205,8 +211,11 @@ namespace ErpWeb.Services.Models
         #endregion Properties
 
         #region Filters
+        #if REPEAT // built in DTO.199.cs
         public string SysDataSP { private get; set; } = obf.Text.L_1100761;
+        #endif
 
+        #if REPEAT // built in DTO.199.cs
         public string Search()
         {
             return
@@ -223,6 +232,7 @@ namespace ErpWeb.Services.Models
             (this.AccountName_1 == null ? "" : obf.Text.L_12659 + Utils.valNull(this.AccountName_1, false)) +
             "";
         }
+        #endif
         #endregion
     }
 }

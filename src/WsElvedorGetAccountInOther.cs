@@ -13,7 +13,9 @@ namespace ErpWeb.Services.Models
     #region CS
 
 
+    #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
     [Table("tbWsElvedorGetAccountInOther", Schema = "dbo")]
+    #endif
     public partial class WsElvedorGetAccountInOther
     {
         //===================================== LINQ 
@@ -36,12 +38,15 @@ namespace ErpWeb.Services.Models
         //===================================== Default\LINQ
 
 
+        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "§").Replace("?", "$").Replace(Constants.vbCrLf, "");
         }
+        #endif
 
 
+        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "§").Replace("?", "$").Replace("=", "µ").Replace("#", "º").Replace(Constants.vbCrLf, "");
@@ -66,12 +71,15 @@ namespace ErpWeb.Services.Models
                       + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" + Constants.vbCr + "&" : "SysRef=" + this.SysRef + "&")
                       + "";
         }
+        #endif
 
 
+        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("§", "").Replace("&", "");
         }
+        #endif
 
 
         //===================================== Parents
@@ -102,6 +110,7 @@ namespace ErpWeb.Services.Models
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -122,6 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
     #endregion
 }

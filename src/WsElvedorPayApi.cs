@@ -1,6 +1,5 @@
 namespace ErpWeb.Services.Models
 {
-    using ErpWeb.Model;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;

@@ -1,11 +1,8 @@
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using ErpWeb.Services.MyClasses;
 using Newtonsoft.Json;
-using ErpWeb.Views;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Controllers.Api;
 using ErpWeb.Services.Controllers;
 
 namespace ErpWeb.Services.Models
@@ -13,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsElvedorPayApi Class
     /// </summary>
-    public class WsElvedorPayApi_Search
+    public partial class WsElvedorPayApi_Search
     {
         private int? _EntryID;
         private string _FunctionName;

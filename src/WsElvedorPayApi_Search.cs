@@ -3,10 +3,13 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using System;
     
-    public class WsElvedorPayApi_Search
+    public partial class WsElvedorPayApi_Search
     {
+		#if REPEAT // built in WsElvedorPayApi_Search.2.cs
 		public string SysDataSP { private get; set; } = "srvCPS_Sys_GetData";
+		#endif
 		
+		#if REPEAT // built in WsElvedorPayApi_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public string FunctionName_1 { get; set; }
@@ -25,7 +28,9 @@ namespace ErpWeb.Services.Models
 		public string Notes_2 { get; set; }
 		public string HttpResponseEndPoint_1 { get; set; }
 		public string HttpResponseEndPoint_2 { get; set; }
+		#endif
 
+        #if REPEAT // built in WsElvedorPayApi_Search.2.cs
         public string Search()
         {
             return "execute " + this.SysDataSP
@@ -43,6 +48,7 @@ namespace ErpWeb.Services.Models
 				+ (this.Notes_1==null ? "" : ", @Notes_1 = " + Utils.valNull(this.Notes_1, false))
 				+ (this.HttpResponseEndPoint_1==null ? "" : ", @HttpResponseEndPoint_1 = " + Utils.valNull(this.HttpResponseEndPoint_1, false));
         }
+        #endif
 		
     }
 }

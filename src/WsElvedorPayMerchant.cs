@@ -202,12 +202,13 @@ namespace ErpWeb.Services.Models
     /// Holds range bounds for a search. The _1 and _2 pairs look like lower and upper values for
     /// the same column. Only set bounds are sent.
     /// </summary>
-    public class WsElvedorPayMerchant_Search
+    public partial class WsElvedorPayMerchant_Search
     {
         public WsElvedorPayMerchant_Search()
         {
         }
 
+        #if REPEAT // built in WsElvedorPayMerchant_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WsElvedorPayApiFK_1 { get; set; }
         public string MerchantName_1 { get; set; }
@@ -232,6 +233,7 @@ namespace ErpWeb.Services.Models
         public int? IcePaymentFK_2 { get; set; }
         public DateTime? DateConfirmed_2 { get; set; }
         public int? CustomerMandateFK_2 { get; set; }
+        #endif
 
         /// <summary>
         /// This is an instance value, unlike the static one on WsElvedorPayMerchant, so a change here
@@ -239,6 +241,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string SysDataSP { private get; set; } = "WsElvedorPayMerchant_X";
 
+        #if REPEAT // built in WsElvedorPayMerchant_Search.cs
         public string Search()
         {
             // Strings are skipped only when null, so an empty string is still sent as a filter.
@@ -247,5 +250,6 @@ namespace ErpWeb.Services.Models
             // Utils.ToDateString and numbers through the valNull overload that takes true.
             return "\"" + SysDataSP + "\"" +"?Action=SEARCH" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : "" + "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "" + "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!WsElvedorPayApiFK_1.HasValue ? "" : "" + "&WsElvedorPayApiFK_1=" + Utils.valNull(WsElvedorPayApiFK_1.ToString(), true)) + (!WsElvedorPayApiFK_2.HasValue ? "" : "" + "&WsElvedorPayApiFK_2=" + Utils.valNull(WsElvedorPayApiFK_2.ToString(), true)) + (MerchantName_1 is null ? "" : "" + "&MerchantName_1=" + Utils.valNull(MerchantName_1)) + (BatchId_1 is null ? "" : "" + "&BatchId_1=" + Utils.valNull(BatchId_1)) + (MerchantID_1 is null ? "" : "" + "&MerchantID_1=" + Utils.valNull(MerchantID_1)) + (MerchantPassword_1 is null ? "" : "" + "&MerchantPassword_1=" + Utils.valNull(MerchantPassword_1)) + (!SenderFK_1.HasValue ? "" : "" + "&SenderFK_1=" + Utils.valNull(SenderFK_1.ToString(), true)) + (!SenderFK_2.HasValue ? "" : "" + "&SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(), true)) + (GwayName_1 is null ? "" : "" + "&GwayName_1=" + Utils.valNull(GwayName_1)) + (!IsGwayFirst_1.HasValue ? "" : "" + "&IsGwayFirst_1=" + Utils.valNull(IsGwayFirst_1.ToString(), true)) + (!IcePaymentFK_1.HasValue ? "" : "" + "&IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (!IcePaymentFK_2.HasValue ? "" : "" + "&IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + (!DateConfirmed_1.HasValue ? "" : "" + "&DateConfirmed_1=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (!DateConfirmed_2.HasValue ? "" : "" + "&DateConfirmed_2=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) + (!CustomerMandateFK_1.HasValue ? "" : "" + "&CustomerMandateFK_1=" + Utils.valNull(CustomerMandateFK_1.ToString(), true)) + (!CustomerMandateFK_2.HasValue ? "" : "" + "&CustomerMandateFK_2=" + Utils.valNull(CustomerMandateFK_2.ToString(), true)) + "";
         }
+        #endif
     }
 }

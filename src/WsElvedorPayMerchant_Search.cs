@@ -5,11 +5,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorPayMerchant_Search
+    public partial class WsElvedorPayMerchant_Search
     {
+        #if REPEAT // built in WsElvedorPayMerchant.cs
         public WsElvedorPayMerchant_Search()
         {
         }
+        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -88,7 +90,9 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "CustomerMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CustomerMandateFK_2 { get; set; }
+        #if REPEAT // built in WsElvedorPayMerchant.cs
         public string SysDataSP { private get; set; } = "[Services].[sp_WsElvedorPayMerchant_Search]";
+        #endif
         public string Search()
         {
             return SysDataSP +

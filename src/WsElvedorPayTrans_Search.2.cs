@@ -3,9 +3,11 @@ namespace ErpWeb.Services.Models {
 	using System.ComponentModel.DataAnnotations;
 	using ErpWeb.Services.MyCode;
 	
-	public class WsElvedorPayTrans_Search {
+	public partial class WsElvedorPayTrans_Search {
 		
+		#if REPEAT // built in WsElvedorPayTrans_Search.cs
 		public string SysDataSP { private get; set; } = global::A.OTWB.B(1148673);
+		#endif
 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -142,9 +144,11 @@ namespace ErpWeb.Services.Models {
 		public string ResponseCode_2 { get; set; }
 
 		
+		#if REPEAT // built in WsElvedorPayTrans_Search.cs
 		public string Search() {
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1 == null ? "" : global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (WsElvedorPayMerchantFK_1 == null ? "" : global::A.OTWB.B(1148712) + Utils.valNull(WsElvedorPayMerchantFK_1.ToString(), true)) + (WsElvedorPayMerchantFK_2 == null ? "" : global::A.OTWB.B(1148765) + Utils.valNull(WsElvedorPayMerchantFK_2.ToString(), true)) + (PayingCustomerFK_1 == null ? "" : global::A.OTWB.B(429171) + Utils.valNull(PayingCustomerFK_1.ToString(), true)) + (PayingCustomerFK_2 == null ? "" : global::A.OTWB.B(429220) + Utils.valNull(PayingCustomerFK_2.ToString(), true)) + (TransRef_1 == null ? "" : global::A.OTWB.B(280470) + Utils.valNull(TransRef_1, false)) + (TransAmount_1 == null ? "" : global::A.OTWB.B(184290) + Utils.valNull(TransAmount_1.ToString(), true)) + (TransAmount_2 == null ? "" : global::A.OTWB.B(184329) + Utils.valNull(TransAmount_2.ToString(), true)) + (CurrencyFK_1 == null ? "" : global::A.OTWB.B(190519) + Utils.valNull(CurrencyFK_1.ToString(), true)) + (CurrencyFK_2 == null ? "" : global::A.OTWB.B(190556) + Utils.valNull(CurrencyFK_2.ToString(), true)) + (TransDate_1 == null ? "" : global::A.OTWB.B(184220) + Utils.valNull(Utils.ToDateString(TransDate_1))) + (TransDate_2 == null ? "" : global::A.OTWB.B(184255) + Utils.valNull(Utils.ToDateString(TransDate_2))) + (PaymentMethodFK_1 == null ? "" : global::A.OTWB.B(939842) + Utils.valNull(PaymentMethodFK_1.ToString(), true)) + (PaymentMethodFK_2 == null ? "" : global::A.OTWB.B(939889) + Utils.valNull(PaymentMethodFK_2.ToString(), true)) + (PaymentStatus_1 == null ? "" : global::A.OTWB.B(1081504) + Utils.valNull(PaymentStatus_1, false)) + (LastStatusCheckDate_1 == null ? "" : global::A.OTWB.B(1081547) + Utils.valNull(Utils.ToDateString(LastStatusCheckDate_1))) + (LastStatusCheckDate_2 == null ? "" : global::A.OTWB.B(1081602) + Utils.valNull(Utils.ToDateString(LastStatusCheckDate_2))) + (Narration_1 == null ? "" : global::A.OTWB.B(228331) + Utils.valNull(Narration_1, false)) + (Display_1 == null ? "" : global::A.OTWB.B(1148818) + Utils.valNull(Display_1, false)) + (PaymentStatusRef_1 == null ? "" : global::A.OTWB.B(1020924) + Utils.valNull(PaymentStatusRef_1, false)) + (ResponseDescription_1 == null ? "" : global::A.OTWB.B(939977) + Utils.valNull(ResponseDescription_1, false)) + (ResponseCode_1 == null ? "" : global::A.OTWB.B(939936) + Utils.valNull(ResponseCode_1, false));
 		}
+		#endif
 
 	}
 }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorTransactionRequery_Search
+    public partial class WsElvedorTransactionRequery_Search
     {
         // Beginning Code
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -4,8 +4,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorTransactionRequery_Search
     {
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.spWsElvedorTransactionRequeryData";
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Search()
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
@@ -26,30 +29,53 @@ namespace ErpWeb.Services.Models
                    (Responsecode_1 == null ? "" : "' AND Responsecode like '%" + Utils.valNull(Responsecode_1)) +
                    (Responsedesc_1 == null ? "" : "' AND Responsedesc like '%" + Utils.valNull(Responsedesc_1));
         }
+        #endif
 
         #region Properties
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public int? WsElvedorUploadFileTokenTransFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public int? WsElvedorUploadFileTokenTransFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string TransRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Customer_id_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Username_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Password_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Hash_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Responsecode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Responsedesc_1 { get; set; }
+        #endif
 
         #endregion Properties
     }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models {
 	using System.Data.SqlClient;
 	using ErpWeb.Services.MyCode;
 	
-		public class WsElvedorUploadFileJsonTrans_Search {	//Search
+		public partial class WsElvedorUploadFileJsonTrans_Search {	//Search
 	
 			#region formzoom
 
@@ -645,6 +645,7 @@ namespace ErpWeb.Services.Models {
 			}
 			private string _SysDataSP = "WsElvedorUploadFileJsonTransRpt";
 	
+			#if REPEAT // built in WsElvedorUploadFileJsonTrans_Search.cs
 			public string Search() {
 				string sqlStmt = @"RPT." + new SqlCommandBuilder().QuoteIdentifier(SysDataSP) + @" 'SEARCH', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @""
 
@@ -673,6 +674,7 @@ namespace ErpWeb.Services.Models {
 				#endregion
 				return sqlStmt;
 			}
+			#endif
 	
 		} 	
 }

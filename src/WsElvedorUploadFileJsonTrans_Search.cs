@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.ENUM;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -8,7 +7,9 @@ namespace ErpWeb.Services.Models
     public partial class WsElvedorUploadFileJsonTrans_Search
     {
         private string _sysDataSP = "dbo.sp_WsElvedorUploadFileJsonTranssELVEDOR_Select";
+        #if REPEAT // built in WsElvedorUploadFileJsonTrans_Search.2.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 using System.Web.Mvc.Html;
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorUploadFileJson_Search
+    public partial class WsElvedorUploadFileJson_Search
     {
         #region Properties
 
@@ -77,13 +77,13 @@ namespace ErpWeb.Services.Models
 
         public Nullable<int> IcePaymentFK_1 { get; set; }
 
-        [GenericCompareAttribute(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 
         public Nullable<int> EntryID_2 { get; set; }
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompareAttribute(CompareToPropertyName = "WsElvedorApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "WsElvedorApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "WsElvedorApiFK")]
 
         public Nullable<int> WsElvedorApiFK_2 { get; set; }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public string Hash_2 { get; set; }
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "SenderFK")]
-        [GenericCompareAttribute(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         public Nullable<int> SenderFK_2 { get; set; }
         [Display(Name = "Responsecode")]
@@ -125,39 +125,42 @@ namespace ErpWeb.Services.Models
 
         public string Token_2 { get; set; }
         [Display(Name = "DateConfirmed")]
-        [GenericCompareAttribute(CompareToPropertyName = "DateConfirmed_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "DateConfirmed_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
 
         public Nullable<DateTime> DateConfirmed_2 { get; set; }
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "CustomerMandateFK")]
-        [GenericCompareAttribute(CompareToPropertyName = "CustomerMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "CustomerMandateFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         public Nullable<int> CustomerMandateFK_2 { get; set; }
         [Display(Name = "IppFundingAccountFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompareAttribute(CompareToPropertyName = "IppFundingAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "IppFundingAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         public Nullable<int> IppFundingAccountFK_2 { get; set; }
         [Display(Name = "IceCheckFK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompareAttribute(CompareToPropertyName = "IceCheckFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "IceCheckFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 
         public Nullable<int> IceCheckFK_2 { get; set; }
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-        [GenericCompareAttribute(CompareToPropertyName = "IcePaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompareAttribute(CompareToPropertyName = "IcePaymentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "IcePaymentFK")]
 
         public Nullable<int> IcePaymentFK_2 { get; set; }
         string _SysDataSP = "Portal_Search_WsElvedorUploadFile";
+        #if REPEAT // built in WsElvedorUploadFileJsonTrans.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         #endregion
         #region Methods
+        #if REPEAT // built in WsElvedorUploadFileJsonTrans.cs
         public string Search()
         {
             return SysDataSP + " 'EntryID', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, SessionsDefaultValues.Default_UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, SessionsDefaultValues.Default_SessionID) + @"
@@ -185,6 +188,7 @@ namespace ErpWeb.Services.Models
                 " + (IcePaymentFK_1 == null ? "" : ", @IcePaymentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)) + @"
                 " + (IcePaymentFK_2 == null ? "" : ", @IcePaymentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true));
         }
+        #endif
         #endregion
     }
 }

@@ -215,7 +215,9 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _IppFundingAccountFK_2;
 
 		string _SysDataSP = "zSysData_Get";
+		#if REPEAT // built in WsElvedorUploadFileToken_Search.cs
 		public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+		#endif
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +

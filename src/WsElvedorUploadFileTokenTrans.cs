@@ -1,6 +1,5 @@
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.MyCode.ProxyClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

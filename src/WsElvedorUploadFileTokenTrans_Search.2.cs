@@ -1,12 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorUploadFileTokenTrans_Search
+    public partial class WsElvedorUploadFileTokenTrans_Search
     {
         public WsElvedorUploadFileTokenTrans_Search()
         {

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.ProxyClasses;
 using System;
 using System.Diagnostics;
 
@@ -7,7 +6,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorUploadFileTokenTrans_Search
     {
+        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.2.cs
         public WsElvedorUploadFileTokenTrans_Search() { }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
@@ -36,6 +37,7 @@ namespace ErpWeb.Services.Models
 
 
         string _SysDataSP = "spWsElvedorUploadFileTokenTrans_Get";
+        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -65,5 +67,6 @@ namespace ErpWeb.Services.Models
                 + "";
             
         }
+        #endif
     }
 }

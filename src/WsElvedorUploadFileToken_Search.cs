@@ -6,7 +6,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsElvedorUploadFileToken_Search
+    public partial class WsElvedorUploadFileToken_Search
     {
 
 
@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsElvedorUploadFileToken.cs
         public string Search()
         {
 
@@ -210,6 +211,7 @@ namespace ErpWeb.Services.Models
  ;
 
         }
+        #endif
 
     }
 

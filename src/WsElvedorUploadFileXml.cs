@@ -5,10 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ErpWeb.Services.ENUM;
 using ErpWeb.Services.MyCode;
 using MODEL = ErpWeb.Services.Models;
-using DTO = ErpWeb.Services.Models.DataAccess;
 
 namespace ErpWeb.Services.Models
 {

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 namespace ErpWeb.Services.Models
 {
-	public class WsElvedorUploadFileXmlTrans_Search
+	public partial class WsElvedorUploadFileXmlTrans_Search
 	{
 		public WsElvedorUploadFileXmlTrans_Search() { }
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -78,9 +78,11 @@ namespace ErpWeb.Services.Models
 		string _SysDataSP = "WsElvedorUploadFileXmlTrans_List";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+		#if REPEAT // built in WsElvedorUploadFileXmlTrans_Search.cs
 		public string Search()
 		{
 			return "execute " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(),true)) + (WsElvedorUploadFileXmlFK_1 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileXmlFK_1.ToString(),true)) + (WsElvedorUploadFileXmlFK_2 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileXmlFK_2.ToString(),true)) + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1.ToString(),true)) + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2.ToString(),true)) + (PaymentDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(PaymentDate_1))) + (PaymentDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(PaymentDate_2))) + (Reference_1 == null ? "" : ", " + Utils.valNull(Reference_1)) + (Remarks_1 == null ? "" : ", " + Utils.valNull(Remarks_1)) + (VendorCode_1 == null ? "" : ", " + Utils.valNull(VendorCode_1)) + (VendorName_1 == null ? "" : ", " + Utils.valNull(VendorName_1)) + (VendorAcctNumber_1 == null ? "" : ", " + Utils.valNull(VendorAcctNumber_1)) + (VendorBankCode_1 == null ? "" : ", " + Utils.valNull(VendorBankCode_1)) + (Hash_1 == null ? "" : ", " + Utils.valNull(Hash_1)) + (VendorFK_1 == null ? "" : ", " + Utils.valNull(VendorFK_1.ToString(),true)) + (VendorFK_2 == null ? "" : ", " + Utils.valNull(VendorFK_2.ToString(),true)) + (Responsecode_1 == null ? "" : ", " + Utils.valNull(Responsecode_1)) + (Responsedesc_1 == null ? "" : ", " + Utils.valNull(Responsedesc_1));
 		}
+		#endif
 	}
 }

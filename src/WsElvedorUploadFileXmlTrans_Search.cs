@@ -5,7 +5,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
+        #if REPEAT // built in WsElvedorUploadFileXmlTrans_Search.2.cs
         public string SysDataSP { set; private get; } = "dbo.sp4_WsElvedorUploadFileXmlTrans_X";
+        #endif
 
         /// <summary>
         /// Builds the exec statement for SysDataSP with the session values and every filter that is set.

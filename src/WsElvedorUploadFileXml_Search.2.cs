@@ -6,12 +6,11 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
 
     using Newtonsoft.Json;
-    using ErpWeb.Services.Interfaces;
     using ErpWeb.Services.MyCode;
 
     #endregion
 
-    public class WsElvedorUploadFileXml_Search
+    public partial class WsElvedorUploadFileXml_Search
     {
 		string sysDataSP = "Sp_Database_Insert_";
         #region ***** Variables Declaration *****
@@ -137,10 +136,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region ***** Normal Search Code *****
+        #if REPEAT // built in WsElvedorUploadFileXml_Search.cs
         public string Search()
         {
             return " exec " + this.SysDataSP + "WsElvedorUploadFileXml_Search @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionReference=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + (!EntryID_1.HasValue ? "" : ",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!WsElvedorApiFK_1.HasValue ? "" : ",@WsElvedorApiFK=" + Utils.valNull(WsElvedorApiFK_1.ToString(), true)) + (!WsElvedorApiFK_2.HasValue ? "" : ",@WsElvedorApiFK2=" + Utils.valNull(WsElvedorApiFK_2.ToString(), true)) + (CustomerId_1 == null ? "" : ",@CustomerId=" + Utils.valNull(CustomerId_1,false)) + (BatchId_1 == null ? "" : ",@BatchId=" + Utils.valNull(BatchId_1,false)) + (Username_1 == null ? "" : ",@Username=" + Utils.valNull(Username_1,false)) + (Password_1 == null ? "" : ",@Password=" + Utils.valNull(Password_1,false)) + (Hash_1 == null ? "" : ",@Hash=" + Utils.valNull(Hash_1,false)) + (!SenderFK_1.HasValue ? "" : ",@SenderFK=" + Utils.valNull(SenderFK_1.ToString(), true)) + (!SenderFK_2.HasValue ? "" : ",@SenderFK2=" + Utils.valNull(SenderFK_2.ToString(), true)) + (Responsecode_1 == null ? "" : ",@Responsecode=" + Utils.valNull(Responsecode_1,false)) + (Responsedesc_1 == null ? "" : ",@Responsedesc=" + Utils.valNull(Responsedesc_1,false)) + (Token_1 == null ? "" : ",@Token=" + Utils.valNull(Token_1,false)) + (!DateConfirmed_1.HasValue ? "" : ",@DateConfirmed=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (!DateConfirmed_2.HasValue ? "" : ",@DateConfirmed2=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) + (!CustomerMandateFK_1.HasValue ? "" : ",@CustomerMandateFK=" + Utils.valNull(CustomerMandateFK_1.ToString(), true)) + (!CustomerMandateFK_2.HasValue ? "" : ",@CustomerMandateFK2=" + Utils.valNull(CustomerMandateFK_2.ToString(), true)) + (!IppFundingAccountFK_1.HasValue ? "" : ",@IppFundingAccountFK=" + Utils.valNull(IppFundingAccountFK_1.ToString(), true)) + (!IppFundingAccountFK_2.HasValue ? "" : ",@IppFundingAccountFK2=" + Utils.valNull(IppFundingAccountFK_2.ToString(), true)) + (!IceCheckFK_1.HasValue ? "" : ",@IceCheckFK=" + Utils.valNull(IceCheckFK_1.ToString(), true)) + (!IceCheckFK_2.HasValue ? "" : ",@IceCheckFK2=" + Utils.valNull(IceCheckFK_2.ToString(), true)) + (!IcePaymentFK_1.HasValue ? "" : ",@IcePaymentFK=" + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (!IcePaymentFK_2.HasValue ? "" : ",@IcePaymentFK2=" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + "";
         }
+        #endif
         #endregion
 
     }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
         public WsElvedorUploadFileXml_Search() { }
 
         private string _SysDataSP = "sysETCpWsElvedorUploadFileXml";
+        #if REPEAT // built in WsElvedorUploadFileXml_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public string Search()
             => "exec [" + SysDataSP + "]';" +
             "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +

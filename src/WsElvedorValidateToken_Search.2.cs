@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsElvedorValidateToken_Search
+    public partial class WsElvedorValidateToken_Search
     {
         [Display(Name="EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

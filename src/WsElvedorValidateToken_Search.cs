@@ -4,16 +4,19 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsElvedorValidateToken_Search
+	public partial class WsElvedorValidateToken_Search
 	{
 	    #region Search
 
 	    private string _SysDataSP = "usp_2048_WsElvedorValidateToken_";
 
+	    #if REPEAT // built in WsElvedorValidateToken_Search.2.cs
 	    public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+	    #endif
 
 	    #region Filters
 
+		#if REPEAT // built in WsElvedorValidateToken_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsElvedorApiFK_1 { get; set; }
@@ -44,11 +47,13 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateConfirmed_2 { get; set; }
 		public int? CustomerMandateFK_1 { get; set; }
 		public int? CustomerMandateFK_2 { get; set; }
+		#endif
 
 		#endregion
  
 	    #region Result
 
+	    #if REPEAT // built in WsElvedorValidateToken_Search.2.cs
 	    public string Search()
 	    {
 	        string sqlExec = $"EXEC {SysDataSP}SEARCH " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")
@@ -77,6 +82,7 @@ namespace ErpWeb.Services.Models
         		;
 	        return sqlExec;
 	    }
+	    #endif
 	    #endregion
 
 	    #endregion

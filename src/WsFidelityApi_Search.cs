@@ -12,8 +12,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in WsFidelityApi_Search.2.cs
         public string SysDataSP { private get; set; } = "spSysData";
+        #endif
 
+        #if REPEAT // built in WsFidelityApi_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -30,6 +33,7 @@ namespace ErpWeb.Services.Models
              + ((HttpResponseEndPoint_1 == null) ? "" : ("@HttpResponseEndPoint_1 = " + Utils.valNull(HttpResponseEndPoint_1, false)))
              + "";
         }
+        #endif
 
 
 

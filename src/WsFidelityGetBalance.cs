@@ -236,10 +236,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
     }
-    public class WsFidelityGetBalance_Search
+    public partial class WsFidelityGetBalance_Search
     {
 
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string SysDataSP { private get; set; } = "sp_180_Get_Order_Summary_Data";
+        #endif
 
         public string Search()
         {
@@ -277,59 +279,113 @@ namespace ErpWeb.Services.Models
               ;
         }
 
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? WsFidelityApiFK_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? WsFidelityApiFK_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string ClientId_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string ClientKey_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string AccountNumber_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public DateTime? BalanceDate_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public DateTime? BalanceDate_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string StatusCode_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string StatusMessage_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? DrAvailableBalance_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? DrAvailableBalance_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string AccountName_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string Nuban_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string BankSortCode_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public string AccountCurrency_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public DateTime? DateOfBalance_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public DateTime? DateOfBalance_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public int? CustomerBankAccountFK_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? CrAvailableBalance_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? CrAvailableBalance_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? DrBookBalance_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? DrBookBalance_2 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? CrBookBalance_1 { get; set; }
+        #endif
       
+        #if REPEAT // built in WsFidelityGetBalance_Search.cs
         public decimal? CrBookBalance_2 { get; set; }
+        #endif
 
     }
 }

@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsFidelityGetBalance_Search 
+    public partial class WsFidelityGetBalance_Search 
     {
 
 #region Public Members
@@ -504,6 +504,7 @@ private int? _EntryID2 = null;
         }
 #endregion
 		#region Query
+        #if REPEAT // built in WsFidelityGetBalance.cs
         public string Search()
         {
 			return
@@ -539,6 +540,7 @@ private int? _EntryID2 = null;
 			(CrBookBalance_2 == null ? "" : " , @CrBookBalance2=" + MyCode.Utils.valNull(CrBookBalance_2.ToString(), true));
 
         }
+        #endif
 		#endregion
 #endregion
     }

@@ -118,11 +118,13 @@ public partial class WsFidelityGetStatement_Search
 {
 	#region Properties
 	private string _SysDataSP = "SysDataSP";
+	#if REPEAT // built in WsFidelityGetStatement.GenSearch.cs
 	public string SysDataSP {private get { return _SysDataSP;} set { _SysDataSP = value;} }
 	public string Search()
 	{
 		return "EXEC " + SysDataSP + " @Action='SEARCH'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + (EntryID_1==null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2==null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsFidelityApiFK_1==null ? "" : ",@WsFidelityApiFK_1=" + Utils.valNull(WsFidelityApiFK_1.ToString(), true)) + (WsFidelityApiFK_2==null ? "" : ",@WsFidelityApiFK_2=" + Utils.valNull(WsFidelityApiFK_2.ToString(), true)) + (AppId_1==null ? "" : ",@AppId=" + Utils.valNull(AppId_1, false)) + (AppKey_1==null ? "" : ",@AppKey=" + Utils.valNull(AppKey_1, false)) + (AccountNumber_1==null ? "" : ",@AccountNumber=" + Utils.valNull(AccountNumber_1, false)) + (StartDate_1==null ? "" : ",@StartDate_1=" + Utils.valNull(Utils.ToDateString(StartDate_1))) + (StartDate_2==null ? "" : ",@StartDate_2=" + Utils.valNull(Utils.ToDateString(StartDate_2))) + (EndDate_1==null ? "" : ",@EndDate_1=" + Utils.valNull(Utils.ToDateString(EndDate_1))) + (EndDate_2==null ? "" : ",@EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2))) + (StatusCode_1==null ? "" : ",@StatusCode=" + Utils.valNull(StatusCode_1, false)) + (StatusMessage_1==null ? "" : ",@StatusMessage=" + Utils.valNull(StatusMessage_1, false)) + (CustomerBankAccountFK_1==null ? "" : ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + (CustomerBankAccountFK_2==null ? "" : ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
 	}
+	#endif
 	#endregion
 } // End Partial Class
 } // End Namespace

@@ -101,10 +101,13 @@ namespace ErpWeb.Services.Models
     }
 
 
-    public class WsFidelityGetStatementTrans_Search
+    public partial class WsFidelityGetStatementTrans_Search
     {
+        #if REPEAT // built in WsFidelityGetStatementTrans_Search.cs
         public string SysDataSP { private get; set; } = "spWsFidelityGetStatementTrans_API";
+        #endif
 
+        #if REPEAT // built in WsFidelityGetStatementTrans_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsFidelityGetStatementFK_1 { get; set; }
@@ -130,8 +133,10 @@ namespace ErpWeb.Services.Models
         public decimal? DrBalance_2 { get; set; }
         public decimal? CrBalance_1 { get; set; }
         public decimal? CrBalance_2 { get; set; }
+        #endif
 
         #region SearchSQL
+        #if REPEAT // built in WsFidelityGetStatementTrans_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Mode = 'ALL', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
@@ -162,6 +167,7 @@ namespace ErpWeb.Services.Models
                 (CrBalance_2 == null ? "" : ", @CrBalance_2 = " + MyCode.Utils.valNull(CrBalance_2.ToString(), true)) +
                 "";
         }
+        #endif
         #endregion SearchSQL
     }
 }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsFidelityGetStatementTrans_Search
+    public partial class WsFidelityGetStatementTrans_Search
     {
 
         [Display(Name = "EntryID")]

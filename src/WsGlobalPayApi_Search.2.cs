@@ -1,10 +1,8 @@
 using System;
 using System.Web;
-using ErpWeb.Data;
-using ErpWeb.Models;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Support;
+using static ErpWeb.Services.Models.Support;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
@@ -13,7 +11,7 @@ namespace ErpWeb.Services.Models
 
     // This class searches WsGlobalPayApi records
 
-    public class WsGlobalPayApi_Search
+    public partial class WsGlobalPayApi_Search
 
     {
         public WsGlobalPayApi_Search()
@@ -103,6 +101,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsGlobalPayApi_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
@@ -119,5 +118,6 @@ namespace ErpWeb.Services.Models
                        + (HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1=" + Utils.valNull(HttpResponseEndPoint_1, false))
                 ;
         }
+        #endif
     }
 }

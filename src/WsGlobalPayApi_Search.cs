@@ -7,13 +7,17 @@ namespace ErpWeb.Services.Models
 	{
         #region sys
 
+        #if REPEAT // built in WsGlobalPayApi_Search.2.cs
         private string _SysDataSP = "sysWsGlobalPayApi";
+        #endif
 
+		#if REPEAT // built in WsGlobalPayApi_Search.2.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		public string Search()
 		{

@@ -21,7 +21,7 @@ using ST = System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models {
 	[Bind(Exclude = "SysDataSP")]
-	public class WsGlobalPayMerchant_Search {
+	public partial class WsGlobalPayMerchant_Search {
 		[DebuggerBrowsable(SK.Never)]
 		private int? z1_EntryID;
 		[RE(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "EntryID")]
@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
+		#if REPEAT // built in WsGlobalPayMerchant_Search.cs
 		public string Search() {
 			return "exec " + this.SysDataSP + " @SessionUserID='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID)
 			  + (EntryID_1 == null ? "" : ",@EntryID_1='" + valNull(EntryID_1.ToString(), true))
@@ -219,5 +220,6 @@ namespace ErpWeb.Services.Models {
 			  + (CustomerMandateFK_2 == null ? "" : ",@CustomerMandateFK_2='" + valNull(CustomerMandateFK_2.ToString(), true))
 			  ;
 		}
+		#endif
 	}
 }

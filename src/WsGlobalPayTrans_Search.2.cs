@@ -1,13 +1,11 @@
 namespace ErpWeb.Services.Models
 {
 	using System;
-	using ErpWeb.DBContext;
-	using ErpWeb.BL;
 	using ErpWeb.Services.MyCode;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
 	
-	public class WsGlobalPayTrans_Search
+	public partial class WsGlobalPayTrans_Search
 	{
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -98,6 +96,7 @@ namespace ErpWeb.Services.Models
 		string mySysDataSP = "sp_FormList_AE";
 		public string SysDataSP { set { mySysDataSP = value; } private get { return mySysDataSP; } }
 
+		#if REPEAT // built in WsGlobalPayTrans_Search.cs
 		public string Search()
 		{
 			return "  Where (1=1) "
@@ -125,5 +124,6 @@ namespace ErpWeb.Services.Models
 				+ (Narration_1 != null ? "  AND Narration LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Narration_1, false) : "")
 				+ (PaymentStatusRef_1 != null ? "  AND PaymentStatusRef = " + ErpWeb.Services.MyCode.Utils.valNull(PaymentStatusRef_1, false) : "");
 		}
+		#endif
 	}
 }

@@ -10,7 +10,9 @@ namespace ErpWeb.Services.Models
 
 
         //#########################
+        #if REPEAT // built in WsGlobalPayTrans_Search.2.cs
         public string SysDataSP { private get; set; } = "spToDataSetWsGlobalPayTrans";
+        #endif
 
         public string Search()
         {

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using A;
 
-    public  class WsHeritageAccountBalance_Search
+    public  partial class WsHeritageAccountBalance_Search
     { 
         public WsHeritageAccountBalance_Search()
         {
@@ -300,9 +300,11 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsHeritageAccountBalance_Search.cs
         public string Search()
         {
             return OTWB.B(5722) + this.SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue ? "" : OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!WsHeritageAuthorizationTokenFK_1.HasValue ? "" : OTWB.B(1170188) + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_1.ToString(), true)) + (!WsHeritageAuthorizationTokenFK_2.HasValue ? "" : OTWB.B(1170265) + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_2.ToString(), true)) + (BatchId_1 == null ? "" : OTWB.B(1019347) + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false)) + (!CustomerBankAccountFK_1.HasValue ? "" : OTWB.B(22706) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + (!CustomerBankAccountFK_2.HasValue ? "" : OTWB.B(22765) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + (!RequestDate_1.HasValue ? "" : OTWB.B(454121) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1))) + (!RequestDate_2.HasValue ? "" : OTWB.B(454160) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2))) + (!ResponseDate_1.HasValue ? "" : OTWB.B(1047120) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ResponseDate_1))) + (!ResponseDate_2.HasValue ? "" : OTWB.B(1047161) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ResponseDate_2))) + (Ccy_1 == null ? "" : OTWB.B(1096597) + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false)) + (AccountNumber_1 == null ? "" : OTWB.B(274096) + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false)) + (BankSortcode_1 == null ? "" : OTWB.B(1170342) + ErpWeb.Services.MyCode.Utils.valNull(BankSortcode_1, false)) + (!DrAvailBal_1.HasValue ? "" : OTWB.B(1096682) + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true)) + (!DrAvailBal_2.HasValue ? "" : OTWB.B(1096719) + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true)) + (!CrAvailBal_1.HasValue ? "" : OTWB.B(1096756) + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true)) + (!CrAvailBal_2.HasValue ? "" : OTWB.B(1096793) + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true)) + (ResponseCode_1 == null ? "" : OTWB.B(939936) + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false)) + (ResponseMsg_1 == null ? "" : OTWB.B(1170383) + ErpWeb.Services.MyCode.Utils.valNull(ResponseMsg_1, false)) + (ResponseDesc_1 == null ? "" : OTWB.B(1170422) + ErpWeb.Services.MyCode.Utils.valNull(ResponseDesc_1, false)) + (!DrBookBal_1.HasValue ? "" : OTWB.B(1170463) + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1.ToString(), true)) + (!DrBookBal_2.HasValue ? "" : OTWB.B(1170498) + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2.ToString(), true)) + (!CrBookBal_1.HasValue ? "" : OTWB.B(1170533) + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1.ToString(), true)) + (!CrBookBal_2.HasValue ? "" : OTWB.B(1170568) + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -7,8 +7,10 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsHeritageAccountBalance_Search  
 	{
+		#if REPEAT // built in WsHeritageAccountBalance_Search.2.cs
 		public WsHeritageAccountBalance_Search()
 		{ }
+		#endif
 
 		/// <summary>
 		/// This is an instance copy, independent of the static SysDataSP on the model. Setting one
@@ -16,11 +18,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private string _SysDataSP = "spFetchWsHeritageAccountBalance";
 
+		#if REPEAT // built in WsHeritageAccountBalance_Search.2.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 		 
 		public string Search()
 		{

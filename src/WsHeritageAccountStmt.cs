@@ -184,9 +184,11 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "z.sp_Data";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #if REPEAT // built in WsHeritageAccountStmt_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "dbmd158, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1 == null ? "" : ", EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsHeritageAuthorizationTokenFK_1 == null ? "" : ", WsHeritageAuthorizationTokenFK_1=" + Utils.valNull(WsHeritageAuthorizationTokenFK_1.ToString(), true)) + (WsHeritageAuthorizationTokenFK_2 == null ? "" : ", WsHeritageAuthorizationTokenFK_2=" + Utils.valNull(WsHeritageAuthorizationTokenFK_2.ToString(), true)) + (BatchId_1 == null ? "" : ", BatchId_1=" + Utils.valNull(BatchId_1)) + (CustomerBankAccountFK_1 == null ? "" : ", CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + (CustomerBankAccountFK_2 == null ? "" : ", CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + (AccountNumber_1 == null ? "" : ", AccountNumber_1=" + Utils.valNull(AccountNumber_1)) + (StartDate_1 == null ? "" : ", StartDate_1=" + Utils.valNull(Utils.ToDateString(StartDate_1))) + (StartDate_2 == null ? "" : ", StartDate_2=" + Utils.valNull(Utils.ToDateString(StartDate_2))) + (EndDate_1 == null ? "" : ", EndDate_1=" + Utils.valNull(Utils.ToDateString(EndDate_1))) + (EndDate_2 == null ? "" : ", EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2))) + (RequestDate_1 == null ? "" : ", RequestDate_1=" + Utils.valNull(Utils.ToDateString(RequestDate_1))) + (RequestDate_2 == null ? "" : ", RequestDate_2=" + Utils.valNull(Utils.ToDateString(RequestDate_2))) + (ResponseCode_1 == null ? "" : ", ResponseCode_1=" + Utils.valNull(ResponseCode_1)) + (ResponseMsg_1 == null ? "" : ", ResponseMsg_1=" + Utils.valNull(ResponseMsg_1)) + (ResponseDesc_1 == null ? "" : ", ResponseDesc_1=" + Utils.valNull(ResponseDesc_1));
         }
+        #endif
     }
 }

@@ -4,11 +4,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 using ErpWeb.Services.MyCode;
 
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-public class WsHeritageAccountStmtTrans_Search
+public partial class WsHeritageAccountStmtTrans_Search
 {
 	public WsHeritageAccountStmtTrans_Search() {
 		

@@ -6,14 +6,19 @@ namespace ErpWeb.Services.Models
     public partial class WsHeritageAccountStmtTrans_Search
     {
         //Empty Constructor
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
         public WsHeritageAccountStmtTrans_Search()
         {
         }
+        #endif
 
 #pragma warning disable
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
         public string SysDataSP { private get; set; } = "spDtSchema";
+        #endif
 #pragma warning restore
 
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'tbWsHeritageAccountStmtTrans','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
@@ -44,6 +49,7 @@ namespace ErpWeb.Services.Models
             + (CrTranBalance_2.HasValue ? ", " + MyCode.Utils.valNull(CrTranBalance_2.ToString(), true) + "" : "")
             + "";
         }
+        #endif
 
 
         //Search Inputs

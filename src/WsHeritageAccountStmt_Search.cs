@@ -1,15 +1,12 @@
-using ErpWeb.Services.MyCode.Converter;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using ErpWeb.Services.MyCode.CustomValidators.AppLibValidation;
-using ErpWeb.Services.MyCode.ClassModel;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsHeritageAccountStmt_Search
+    public partial class WsHeritageAccountStmt_Search
     {
 
         public WsHeritageAccountStmt_Search()
@@ -99,7 +96,9 @@ namespace ErpWeb.Services.Models
         public string ResponseDesc_2 { get; set; }
         #endregion
 
+        #if REPEAT // built in WsHeritageAccountStmt.cs
         public string SysDataSP { private get; set; } = "SYS_DATA_SP_NAME";
+        #endif
 
         public string Search() { return ("EXEC " + SysDataSP) + " 0 ,"
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","

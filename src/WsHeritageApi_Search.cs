@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsHeritageApi_Search
+	public partial class WsHeritageApi_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
@@ -66,8 +66,11 @@ namespace ErpWeb.Services.Models
 		[MaxLength(250)]
 [Display(Name = "HttpResponseEndPoint")]
 		public string HttpResponseEndPoint_2 { get; set; }
+		#if REPEAT // built in WsHeritageApi.cs
 		public string SysDataSP { private get; set; } = $"{Schemas.Sys}.{Procs.WsHeritageApi_Select}";
+		#endif
 
+		#if REPEAT // built in WsHeritageApi.cs
 		public string Search()
 		{
 			string sql = $"EXEC {SysDataSP} " +
@@ -86,5 +89,6 @@ namespace ErpWeb.Services.Models
 				(HttpResponseEndPoint_1 != null ? ", @HttpResponseEndPoint_1 = '" + (Utils.valNull(HttpResponseEndPoint_1, false)) : "");
 			return sql;
 		}
+		#endif
 	}
 }

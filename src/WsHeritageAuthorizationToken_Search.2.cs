@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// A search object is used to generate "where" conditions and set other search clauses and search parameters on objects of type WsHeritageAuthorizationToken in the database.
     /// </summary> 
-    public class WsHeritageAuthorizationToken_Search
+    public partial class WsHeritageAuthorizationToken_Search
     {
 
         /// <summary> Internal Storage for property</summary>
@@ -248,7 +248,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets or sets the name of the stored procedure used for the search.
         /// </summary>
+        #if REPEAT // built in WsHeritageAuthorizationToken_Search.cs
         public string SysDataSP { private get; set; } = "[dbo].[spSearch_WsHeritageAuthorizationToken]";
+        #endif
 
         /// <summary>
         /// Builds the SQL statement that calls the search stored procedure with the current search values.

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
 
         }
+        #if REPEAT // built in WsHeritageAuthorizationToken_Search.2.cs
         public string Search()
         {
             string sql = "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -34,6 +35,7 @@ namespace ErpWeb.Services.Models
             + (this.ErrorMessage_1 == null ? "" : ", @ErrorMessage_1 = " + Utils.valNull(this.ErrorMessage_1))            ;
             return sql;
         }
+        #endif
         #endregion
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsJalraviaAccountBalance_Search
+    public partial class WsJalraviaAccountBalance_Search
     {
         #region Declaration
  
@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
+        #if REPEAT // built in WsJalraviaAccountBalance_Search.cs
         public string Search()
         {
             return SysDataSP + @"[" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
@@ -236,6 +237,7 @@ namespace ErpWeb.Services.Models
                      (!IppFundingAccountFK_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true)) +
                      (!IppFundingAccountFK_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true));
         }
+        #endif
         #endregion
     }
 }

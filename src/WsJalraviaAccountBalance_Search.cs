@@ -11,16 +11,19 @@ namespace ErpWeb.Services.Models
 	/// _2 form a lower and upper bound of one range, while string fields carry only a single _1
 	/// value.
 	/// </summary>
-	public class WsJalraviaAccountBalance_Search
+	public partial class WsJalraviaAccountBalance_Search
 	{
 		/// <summary>
 		/// The setter is public but the getter is private, so callers may point the search at
 		/// another stored procedure but can read the name only through the query string that Search
 		/// builds.
 		/// </summary>
+		#if REPEAT // built in WsJalraviaAccountBalance_Search.2.cs
 		public String SysDataSP { private get; set; } = "uspWsJalraviaAccountBalance_S"; // Stored Procedure;
+		#endif
 
 		#region Parameters
+		#if REPEAT // built in WsJalraviaAccountBalance_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsJalraviaApiFK_1 { get; set; }
@@ -52,6 +55,7 @@ namespace ErpWeb.Services.Models
 		public int? CustomerMandateFK_2 { get; set; }
 		public int? IppFundingAccountFK_1 { get; set; }
 		public int? IppFundingAccountFK_2 { get; set; }
+		#endif
 		#endregion
 
 		/// <summary>

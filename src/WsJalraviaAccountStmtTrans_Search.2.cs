@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-   public class WsJalraviaAccountStmtTrans_Search
+   public partial class WsJalraviaAccountStmtTrans_Search
    {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in WsJalraviaAccountStmtTrans_Search.cs
         public String Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -171,5 +172,6 @@ namespace ErpWeb.Services.Models
                 (TransPartyBankAccountFK_1.HasValue ? A.OTWB.B(866219) + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true) : "") +
                 (TransPartyBankAccountFK_2.HasValue ? A.OTWB.B(866282) + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true) : "");
         }
+        #endif
    }
 }

@@ -16,11 +16,13 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsJalraviaAccountStmtTrans_Search.2.cs
         public string SysDataSP
         {
             private get { return _SPx; }
             set { _SPx = value; }
         }
+        #endif
 
 
         public string Search()

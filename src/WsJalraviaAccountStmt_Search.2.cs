@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using ErpWeb.Services.Models.Validation;
 using Newtonsoft.Json;
-using static ErpWeb.Services.Models.Enums;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsJalraviaAccountStmt_Search
+    public partial class WsJalraviaAccountStmt_Search
     {
         public WsJalraviaAccountStmt_Search()
         {
@@ -118,9 +116,12 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? IppFundingAccountFK_2 { get; set; }
 
+        #if REPEAT // built in WsJalraviaAccountStmt_Search.cs
         public string SysDataSP { private get; set; } = "";
+        #endif
 
         #region Search for WsJalraviaAccountStmt
+        #if REPEAT // built in WsJalraviaAccountStmt_Search.cs
         public string Search()
         {
             return "Select *, KCNT = Count(*) Over() from [WsJalraviaAccountStmt] where " + SysDataSP + " EntryID between " + 
@@ -146,6 +147,7 @@ namespace ErpWeb.Services.Models
             ((IppFundingAccountFK_1.HasValue) ? " and IppFundingAccountFK >= " + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "" ) +
             ((IppFundingAccountFK_2.HasValue) ? " and IppFundingAccountFK <= " + MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "" );
         }
+        #endif
         #endregion
     }
 }

@@ -1,7 +1,8 @@
 namespace ErpWeb.Services.Models
 {
-	public class WsJalraviaAccountStmt_Search
+	public partial class WsJalraviaAccountStmt_Search
     {
+        #if REPEAT // built in WsJalraviaAccountStmt_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsJalraviaApiFK_1 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? DateConfirmed_2 { get; set; }
         public int? CustomerMandateFK_2 { get; set; }
         public int? IppFundingAccountFK_2 { get; set; }
+        #endif
 
         //---- Search all Fields -------
         public string SysDataSP

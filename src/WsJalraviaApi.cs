@@ -7,7 +7,6 @@ using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using ErpWeb.Services.Models.Base;
 
 #region Base Model Template tables repoMdl.mdlFile.fdbTable.mtbTableAlias
 

@@ -9,8 +9,10 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
     [Table("tbWsNibssppApi", Schema = "dbo")]
-    public class WsNibssppApi
+    #endif
+    public partial class WsNibssppApi
     {
         public WsNibssppApi()
         {
@@ -50,14 +52,17 @@ namespace ErpWeb.Services.Models
             return str;
         }
 
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public string ToStringJson(bool withParents = true)
         {
             var str = ToStringUrlParameters(withParents);
             str = str.Replace("?", "").Replace("&", ",").Replace("=", ":").Replace("False", "false").Replace("True", "true").Replace("undefined", "null");
             return str;
         }
+        #endif
 
 
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string str = "?";
@@ -97,6 +102,7 @@ namespace ErpWeb.Services.Models
             str = str + "*";
             return str;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -109,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexAccountBalance>> WsSynenexAccountBalanceWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -120,10 +127,12 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexBalance>> WsSynenexBalanceWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -135,9 +144,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexBvn>> WsSynenexBvnWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -149,9 +160,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -163,9 +176,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexNameEnquiry>> WsSynenexNameEnquiryWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -177,9 +192,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -191,9 +208,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -205,9 +224,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -219,9 +240,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUserAccounts>> WsSynenexUserAccountsWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -233,9 +256,11 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
         /* Methods for Navigation Properties (Entity Framework)
         */
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUserNameReset>> WsSynenexUserNameResetWsNibssppApiFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
@@ -247,6 +272,7 @@ namespace ErpWeb.Services.Models
             );
             return lst;
         }//eof nav meth
+        #endif
 
 
         [Key]
@@ -329,7 +355,9 @@ namespace ErpWeb.Services.Models
 
 
         //----------------------------------------
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public static string SysDataSP { private get; set; } = "sysDataSp";
+        #endif
         //----------------------------------------
         private static string EscapeLiteral(string value)
         {

@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsNibssppApi_Search
+    public partial class WsNibssppApi_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -70,7 +70,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         [Display(Name = "HttpResponseEndPoint")]
         public string HttpResponseEndPoint_2 { get; set; }
+        #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi_Search.cs
         public string SysDataSP { private get; set; } = "zsp_NibssppApi_Srch";
+        #endif
         public string Search()
         {
             string Str = "exec " + SysDataSP + " " +

@@ -6,19 +6,15 @@ using System.Linq.Expressions;
 
 
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MySql;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Areas.pkDash.Controllers;
-using ErpWeb.Services.Scripts;
 
-using MyCode.ErpSql04;
 using System.Web.SessionState;
 
 
 namespace ErpWeb.Services.Models
 {
-  public class WsNqrAPI_Search
+  public partial class WsNqrAPI_Search
   {  
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -91,6 +87,7 @@ namespace ErpWeb.Services.Models
     public string  ResponseFields_2 { get; set; }
 		[Display(Name = "ResponseTransFields")]
     public string  ResponseTransFields_2 { get; set; }
+  #if REPEAT // built in WsNqrAPI.cs
   public  string SysDataSP{ private get; set;} = AppClass.mAppClass.Util.GetDataSP("WsNqrAPI");
     public string Search(){
       return " exec " + SysDataSP + " N'Search' " +
@@ -107,5 +104,6 @@ namespace ErpWeb.Services.Models
     ((Notes_1 == null)?"": ",@Notes_1 = " + MyCode.Utils.valNull(Notes_1, false)) +
     ((HttpResponseEndPoint_1 == null)?"": ",@HttpResponseEndPoint_1 = " + MyCode.Utils.valNull(HttpResponseEndPoint_1, false));
     }
+  #endif
 }
 }

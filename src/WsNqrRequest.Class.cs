@@ -5,12 +5,15 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WsNqrRequest.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWsNqrRequest", Schema = "dbo")]
+	#endif
 	public partial class WsNqrRequest
 	{
 		public WsNqrRequest(){}
 
 		#region Declarations
+		#if REPEAT // built in WsNqrRequest.cs
 		public int EntryID { get; set; }
 		public int WsNqrAPIFK { get; set; }
 		public string RequestGuid { get; set; }
@@ -72,6 +75,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateConfirmed { get; set; }
 		public string EdReference { get; set; }
 		public string ClientName { get; set; }
+		#endif
 		#endregion
 
 		#region Reference Navigation Properties

@@ -6,9 +6,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsNqrRequest
     {
+        #if REPEAT // built in WsNqrRequest.cs
         public string _ModelName { get { return "WsNqrRequest"; } }
         public string _TableName => "tbWsNqrRequest";
         public string _SelectSQL => "SELECT * FROM dbo.vwWsNqrRequests2";
+        #endif
 
         public override string ToString()
         {
@@ -29,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsNqrRequest.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?debug=1"
@@ -95,6 +98,7 @@ namespace ErpWeb.Services.Models
                 + $"&ClientName={(string.IsNullOrEmpty(ClientName) ? "" : ClientName + "+")}"
                 + "";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters()
@@ -122,30 +126,40 @@ namespace ErpWeb.Services.Models
             return search?.Replace("'", "''");
         }
 
+        #if REPEAT // built in WsNqrRequest.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequest.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequest.cs
         public static string RowLast(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=-9999999,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequest.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=-1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequest.cs
         public static string RowNext(int id, string search = "")
         {
             return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=+1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         #endregion
     }

@@ -6,13 +6,12 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.MyCode;
-using static ErpWeb.Services.MyCode.DTO;
+using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
    [Table("tbWsNqrRequest", Schema = "dbo")]
-   public class WsNqrRequest
+   public partial class WsNqrRequest
     {
       #pragma warning disable 1591
       [Display(Name = "Id")]
@@ -299,15 +298,19 @@ namespace ErpWeb.Services.Models
         get { return "SELECT *, getUtcDate() as _Timestamp from vWsNqrRequests As WsNqrRequest "; }
       }
       
+      #if REPEAT // built in WsNqrRequest.Extented.cs
       public override string ToString() 
       {
         return ToStringUrlParameters().Replace("new?", "Edit?").Replace("new/?", "Edit/?").Replace("&errorMsg=", "");
       }
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Extented.cs
       public string ToStringJson(bool withParents = true) 
       {
         return ToStringUrlParameters(withParents).Replace("new?", "Edit?").Replace("new/?", "Edit/?").Replace("%2F", "/").Replace("Edit%", "Edit/%").Replace("new%", "Edit/%");
       }
+      #endif
 
       ///<summary>For use in MyCode</summary>
       public string ToStringUrlParameters(bool withParents = false) 
@@ -379,16 +382,19 @@ namespace ErpWeb.Services.Models
               (String.IsNullOrEmpty(ClientName) ?  "" : ClientName) + "&errorMsg=";
       }
       
+      #if REPEAT // built in WsNqrRequest.Extented.cs
       public string ToStringUrl() 
       {
         return ToStringUrlParameters().Replace("new?", "").Replace("errorMsg=", "").Replace("&", "");
       }
+      #endif
       
       ///<summary>
       ///Dev can use in C# code or razor pages.
       ///</summary>
       ///<param name="sqlFilter">"","AND WHERE clause, Left, Right Joins etc". Just don't start with AND or OR on the string.</param>
       ///<returns>Expected Deposit ICollection.</returns>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositWsNqrRequestFKs(string sqlFilter="")
       {
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -397,12 +403,14 @@ namespace ErpWeb.Services.Models
         } 
         return await DTO.ExpectedDeposit("ExpectedDeposit As Z Where Z.WsNqrRequestFK = " + EntryID.ToString() + sqlFilter + " Order By EntryID DESC");
       }
+      #endif
         
       ///<summary>
       ///Dev can use in C# code or razor pages.
       ///</summary>
       ///<param name="sqlFilter">"","AND WHERE clause, Left, Right Joins etc". Just don't start with AND or OR on the string.</param>
       ///<returns>Ws Nqr Request Trans ICollection.</returns>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<WsNqrRequestTrans>> WsNqrRequestTransWsNqrRequestFKs(string sqlFilter="")
       {
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -411,12 +419,14 @@ namespace ErpWeb.Services.Models
         } 
         return await DTO.WsNqrRequestTrans("WsNqrRequestTrans As Z Where Z.WsNqrRequestFK = " + EntryID.ToString() + sqlFilter + " Order By EntryID DESC");
       }
+      #endif
         
       ///<summary>
       ///Dev can use in C# code or razor pages.
       ///</summary>
       ///<param name="sqlFilter">"","AND WHERE clause, Left, Right Joins etc". Just don't start with AND or OR on the string.</param>
       ///<returns>Ws Nqr Response ICollection.</returns>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<WsNqrResponse>> WsNqrResponseWsNqrRequestFKs(string sqlFilter="")
       {
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -425,11 +435,13 @@ namespace ErpWeb.Services.Models
         } 
         return await DTO.WsNqrResponse("WsNqrResponse As Z Where Z.WsNqrRequestFK = " + EntryID.ToString() + sqlFilter + " Order By EntryID DESC");
       }
+      #endif
         
       
       /// <summary>
       /// WsNqrAPIWsNqrAPIFK is FK Virtual instantiated on the fly that matches the WsNqrAPIWsNqrAPIFK=WsNqrAPIFK(having Get with Lazy Load).
       /// </summary>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       [ForeignKey("WsNqrAPIFK"), InverseProperty("WsNqrRequestWsNqrAPIFKs")]
       public virtual WsNqrAPI WsNqrAPIWsNqrAPIFK
       {
@@ -439,12 +451,16 @@ namespace ErpWeb.Services.Models
               WsNqrAPIFK.ToString())[0]) : _WsNqrAPIWsNqrAPIFK) : null);
         }
       }
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Class.cs
       private WsNqrAPI _WsNqrAPIWsNqrAPIFK = null;
+      #endif
       
       /// <summary>
       /// CustomerBankAccountPayerFK is FK Virtual instantiated on the fly that matches the CustomerBankAccountPayerFK=PayerFK(having Get with Lazy Load).
       /// </summary>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       [ForeignKey("PayerFK"), InverseProperty("WsNqrRequestPayerFKs")]
       public virtual CustomerBankAccount CustomerBankAccountPayerFK
       {
@@ -454,12 +470,16 @@ namespace ErpWeb.Services.Models
               PayerFK.ToString())[0]) : _CustomerBankAccountPayerFK));
         }
       }
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Class.cs
       private CustomerBankAccount _CustomerBankAccountPayerFK = null;
+      #endif
       
       /// <summary>
       /// CustomerBankAccountPayeeFK is FK Virtual instantiated on the fly that matches the CustomerBankAccountPayeeFK=PayeeFK(having Get with Lazy Load).
       /// </summary>
+      #if REPEAT // built in WsNqrRequest.Class.cs
       [ForeignKey("PayeeFK"), InverseProperty("WsNqrRequestPayeeFKs")]
       public virtual CustomerBankAccount CustomerBankAccountPayeeFK
       {
@@ -469,16 +489,23 @@ namespace ErpWeb.Services.Models
               PayeeFK.ToString())[0]) : _CustomerBankAccountPayeeFK));
         }
       }
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Class.cs
       private CustomerBankAccount _CustomerBankAccountPayeeFK = null;
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Extented.cs
       private static string _SysDataSP = "uspWsNqrRequestSEL";
+      #endif
       
+      #if REPEAT // built in WsNqrRequest.Extented.cs
       public static string SysDataSP
       {
         private get { return _SysDataSP; }
         set { _SysDataSP = value; }
       }
+      #endif
 
       ///<summary>For use in MyCode</summary> 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 

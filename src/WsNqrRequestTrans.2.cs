@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// links each line to its parent request.
     /// </summary>
     [Table("tbWsNqrRequestTrans", Schema = "dbo")]
-    public class WsNqrRequestTrans
+    public partial class WsNqrRequestTrans
     {
 		/*START [Select Statement]*/
 		public string _ModelName
@@ -279,6 +279,7 @@ namespace ErpWeb.Services.Models
         /*END [Class Definitions]*/
 
         /*START [Relationships]*/
+        #if REPEAT // built in WsNqrRequestTrans.cs
         [InverseProperty("WsNqrRequestTransWsNqrRequestFKs")]
         [ForeignKey("WsNqrRequestFK")]
         public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK
@@ -292,6 +293,7 @@ namespace ErpWeb.Services.Models
                 return (WsNqrRequestFK < 1) ? null : (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("?EntryID=" + WsNqrRequestFK.ToString())[0]));
             }
         }
+        #endif
 
         /// <summary>
         /// Cache for the parent lookup. It is filled on the first read of the relationship.
@@ -321,10 +323,12 @@ namespace ErpWeb.Services.Models
         /// request's session. pageNo and pageSize use the invariant culture, so the numbers never
         /// pick up culture-specific formatting.
         /// </summary>
+        #if REPEAT // built in WsNqrRequestTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Shares ALL's prefix. Only the last parameter changes: the id is sent under "first", and
         /// the other navigation methods use "last", "previous" or "next".

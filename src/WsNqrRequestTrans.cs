@@ -10,14 +10,19 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsNqrRequestTrans.2.cs
     [Table("tbWsNqrRequestTrans", Schema = "dbo")]
+    #endif
     public partial class WsNqrRequestTrans
     {
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         private WsNqrRequest _WsNqrRequestWsNqrRequestFK;
+        #endif
 
         public WsNqrRequestTrans() { }
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string _ModelName
         {
             get
@@ -25,7 +30,9 @@ namespace ErpWeb.Services.Models
                 return "WsNqrRequestTrans";
             }
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string _TableName
         {
             get
@@ -33,7 +40,9 @@ namespace ErpWeb.Services.Models
                 return "tbWsNqrRequestTrans";
             }
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string _SelectSQL
         {
             get
@@ -41,17 +50,23 @@ namespace ErpWeb.Services.Models
                 return "SELECT *, [SysProtected]=COALESCE(SysProtected,0) FROM dbo.tbWsNqrRequestTrans";
             }
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("{", "(").Replace("}", ")").Replace(char.ConvertFromUtf32(13), "");
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace(char.ConvertFromUtf32(13), "").Replace(System.Environment.NewLine, " ").Replace(char.ConvertFromUtf32(10), " ");
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -83,11 +98,14 @@ namespace ErpWeb.Services.Models
             "EdReference:" + ((string.IsNullOrEmpty(EdReference)) ? "null" : ('"' + EdReference + "\"")) + ',' +
             '}';
         }
+        #endif
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(char.ConvertFromUtf32(13), "");
         }
+        #endif
 
         [InverseProperty("WsNqrRequestTransWsNqrRequestFKs")]
         [ForeignKey("WsNqrRequestFK")]
@@ -105,8 +123,10 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         private static string _SysDataSP = "dbo.WsNqrRequestTrans_Data";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " 1,"
@@ -116,10 +136,12 @@ namespace ErpWeb.Services.Models
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #if REPEAT // built in WsNqrRequestTrans.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 
     public partial class WsNqrRequestTrans_Search
@@ -127,6 +149,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "dbo.WsNqrRequestTrans_Data";
 
+        #if REPEAT // built in WsNqrRequestTrans_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 1,"
@@ -158,6 +181,7 @@ namespace ErpWeb.Services.Models
             (usr_notes_1 == null ? "" : ", @usr_notes_1=" + Utils.valNull(usr_notes_1, false)) +
             (EdReference_1 == null ? "" : ", @EdReference_1=" + Utils.valNull(EdReference_1, false));
         }
+        #endif
     }
 
 

@@ -5,14 +5,12 @@ using ErpWeb.Services.MyCode;
 using System.Web;
 using System.Web.Mvc;
 using ErpWeb.Services.Models;
-using Common;
-using ErpWeb.Services.MyCode.GenericModels;
 
 namespace ErpWeb.Services.Models
 {
     #region WsNqrRequestTrans_Search_Model
 
-    public class WsNqrRequestTrans_Search
+    public partial class WsNqrRequestTrans_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -171,7 +169,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string EdReference_2 { get; set; }
 
+        #if REPEAT // built in WsNqrRequestTrans.cs
         public string SysDataSP { private get; set; } = "QryNqrRequestTrans";
+        #endif
         public string Search()
         {
             return SysDataSP

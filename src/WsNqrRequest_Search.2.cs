@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 	using Newtonsoft.Json;
     
 	[Bind(Exclude = "SysDataSP")]
-	public class WsNqrRequest_Search
+	public partial class WsNqrRequest_Search
 	{
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -374,8 +374,10 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "ErpGen_SysData_Json";
+        #if REPEAT // built in WsNqrRequest_Search.cs
         [JsonIgnore]
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
         public string Search()

@@ -2,8 +2,9 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsNqrRequest_Search
+    public partial class WsNqrRequest_Search
     {
+        #if REPEAT // built in WsNqrRequest_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsNqrAPIFK_1 { get; set; }
         public string RequestGuid_1 { get; set; }
@@ -58,7 +59,9 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_1 { get; set; }
         public string EdReference_1 { get; set; }
         public string ClientName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsNqrRequest_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? WsNqrAPIFK_2 { get; set; }
         public string RequestGuid_2 { get; set; }
@@ -113,6 +116,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_2 { get; set; }
         public string EdReference_2 { get; set; }
         public string ClientName_2 { get; set; }
+        #endif
 
         private string sysDataSP = global::A.OTWB.B(1355378);
 
@@ -122,6 +126,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsNqrRequest_Search.2.cs
         public string Search()
         {
             // построение по запроса по выборке данных
@@ -205,6 +210,7 @@ namespace ErpWeb.Services.Models
             + (ClientName_1 == null ? "" : ",@ClientName_1=" + ErpWeb.Services.MyCode.Utils.valNull(ClientName_1, false))
             ;
         }
+        #endif
     }
 
 }

@@ -13,7 +13,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWsNqrResponse", Schema = "dbo")]
-    public class WsNqrResponse
+    public partial class WsNqrResponse
     {
 		public WsNqrResponse()
 		{ 			
@@ -203,8 +203,10 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
 
+        #if REPEAT // built in WsNqrResponse.cs
         public string _ModelName { get { return "WsNqrResponse"; } }
         public string _TableName { get { return "tbWsNqrResponse"; } }
+        #endif
         public string _SelectSQL { get { return @"
 select  
 			[WsNqrResponse].[EntryID]
@@ -343,12 +345,14 @@ select
 
 
 
+        #if REPEAT // built in WsNqrResponse.cs
         [ForeignKey("WsNqrRequestFK")]
         [InverseProperty("WsNqrResponseWsNqrRequestFKs")]
         public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { 
 	        get { return WsNqrRequestFK < 1 ? null : 
             (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X($"Id = {WsNqrRequestFK}")[0])); }
         }
+        #endif
 
         
         public async virtual Task<ICollection<WsNqrResponseTrans>> WsNqrResponseTransWsNqrResponseFKs(string sqlFilter = "")
@@ -367,24 +371,34 @@ select
 			set { _SysDataSP = value; }
 		}
 
+        #if REPEAT // built in WsNqrResponse.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsNqrResponse.cs
         public static string RowFirst(int id, string search = ""){
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + Utils.valNull(search) + ", " + "0" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsNqrResponse.cs
         public static string RowLast(int id, string search = ""){
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + Utils.valNull(search) + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsNqrResponse.cs
         public static string RowPrevious(int id, string search = ""){
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + Utils.valNull(search) + ", " + "-1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsNqrResponse.cs
         public static string RowNext(int id, string search = ""){
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + Utils.valNull(search) + ", " + "+1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -1,6 +1,3 @@
-using ErpCore.Entities;
-using ErpCore.Interfaces;
-using ErpCore.MyCode;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -10,17 +7,23 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in WsNqrResponse.Model.cs
 [Table(name:"tbWsNqrResponse", Schema="dbo")]
+#endif
 public partial class WsNqrResponse
 {
+#if REPEAT // built in WsNqrResponse.Model.cs
 private WsNqrRequest _WsNqrRequestWsNqrRequestFK;
 public WsNqrResponse()
 { 
 }
+#endif
 /// <summary>
 /// This is the default procedure that every list and navigation call executes.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 private static string _SysDataSP = "spSysGetData";
+#endif
 public string _ModelName
 { get { return "WsNqrResponse"; } }
 public string _TableName
@@ -29,26 +32,33 @@ public string _TableName
 /// Soft-deleted rows, where IsDeleted is not 0, are always excluded. The trailing space lets
 /// callers append further conditions.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public string _SelectSQL
 { get { return "select * from dbo.tbWsNqrResponse where IsDeleted=0 "; } }
+#endif
 /// <summary>
 /// Uses the URL form without parents, so no request is loaded. It also strips every double quote
 /// from values.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public override string ToString()
 { return ToStringUrlParameters().Replace("{{", "").Replace("}}", "").Replace("\"", ""); }
+#endif
 /// <summary>
 /// withParents defaults to true here, unlike the URL form, so the request is fetched if it is not
 /// yet cached. "EntryGuid=" is removed before "=" becomes ": ", so the trailing guid marker leaves
 /// no key behind.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public string ToStringJson(bool withParents=true)
 { return ToStringUrlParameters(withParents).Replace("{{", "").Replace("}}", "").Replace("EntryGuid=","").Replace("=", ": ").Replace("|", ", "); }
+#endif
 /// <summary>
 /// Every field is emitted in a fixed order. A set value is closed with "{{" and an empty or null
 /// value with "=|". For example, EntryID 5 gives "EntryID=5{{" and EntryID 0 gives "EntryID=|". The
 /// other formatters strip or rewrite these markers, so keep them consistent with those methods.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public string ToStringUrlParameters(bool withParents = false) 
 { return "{{" + (EntryID < 1 ? "EntryID=|" : "EntryID=" + EntryID.ToString() + "{{")
 + (WsNqrRequestFK < 1 ? "" : withParents? "WsNqrRequestWsNqrRequestFK=" + WsNqrRequestWsNqrRequestFK.ToStringUrlParameters(withParents) + "|": "WsNqrRequestFK=" + WsNqrRequestFK.ToString() + "{{")
@@ -104,11 +114,14 @@ public string ToStringUrlParameters(bool withParents = false)
 + "SysRowVersion=" + SysRowVersion.ToString() + "{{"
 + (string.IsNullOrEmpty(SysRef)?"SysRef=|":"SysRef=" + SysRef + "{{")
 + "EntryGuid=|"; }
+#endif
 /// <summary>
 /// Drops the closing "EntryGuid=|" marker so it does not show up in the URL text.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public string ToStringUrl()
 { return ToStringUrlParameters().Replace("{{","").Replace("EntryGuid=|","").Replace("}}", ""); }
+#endif
 [ForeignKey("WsNqrRequestFK")]
 [InverseProperty("WsNqrResponseWsNqrRequestFKs")]
 public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK
@@ -127,7 +140,9 @@ return _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("top 1 * from tbWsNqrReq
 /// This is static, so setting it changes the procedure name for every caller. It can only be read
 /// from inside this class.
 /// </summary>
+#if REPEAT // built in WsNqrResponse.Model.cs
 public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } } 
+#endif
 /// <summary>
 /// Turns free search text into something that can sit inside a JSON string, which in turn sits
 /// inside a single-quoted T-SQL literal. A null search is treated as empty.

@@ -10,7 +10,7 @@ using System.Net.Mail;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsNqrResponseTrans", Schema = "dbo")]
-    public class WsNqrResponseTrans
+    public partial class WsNqrResponseTrans
     {
 
         public WsNqrResponseTrans()
@@ -146,16 +146,20 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbWsNqrResponseTrans"; } }
         public string _SelectSQL { get { return "SELECT tbWsNqrResponseTrans.EntryID FROM tbWsNqrResponseTrans with (nolock)"; } }
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("Id=", "id=").Replace("&amp;", "&").Replace("&#39;", "");
         }
+        #endif
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("Id=", "id=").Replace("&amp;", "&")
                 .Replace("&lt;", "[").Replace("&gt;", "]").Replace("{", "[").Replace("}", "]");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -190,10 +194,12 @@ namespace ErpWeb.Services.Models
             return x;
         }
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("EntryID=", "").Replace("&", "");
         }
+        #endif
 
         [ForeignKey("WsNqrResponseFK")]
         [InverseProperty("WsNqrResponseTransWsNqrResponseFKs")]
@@ -204,30 +210,40 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , '{Utils.valNull(search)}' , {pageNo.ToString(CultureInfo.InvariantCulture)} , {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , '{Utils.valNull(search)}' , {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , '{Utils.valNull(search)}' , {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , '{Utils.valNull(search)}' , {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
+        #if REPEAT // built in WsNqrTransaction.cs
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , '{Utils.valNull(search)}' , {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         #endregion
 

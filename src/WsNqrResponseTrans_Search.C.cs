@@ -1,4 +1,3 @@
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -6,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsNqrResponseTrans_Search
+    public partial class WsNqrResponseTrans_Search
     {
 		[Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsNqrResponse_Search
+    public partial class WsNqrResponse_Search
     {
         #region Conrol Variables
 
@@ -503,9 +503,12 @@ namespace ErpWeb.Services.Models
         [MaxLength(50)]
         public string order_sn_2 { get { return _order_sn_2; } set{ _order_sn_2 = value; }}
 
+        #if REPEAT // built in WsNqrResponse_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 
+        #if REPEAT // built in WsNqrResponse_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID_="+ Utils.GetSessionValue(Sessions.UserEntryID)+ ", @SessionID_=" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -568,5 +571,6 @@ namespace ErpWeb.Services.Models
                 (order_no_1 != null ? ", @order_no_1=" + Utils.valNull(order_no_1, false) : "") +
                 (order_sn_1 != null ? ", @order_sn_1=" + Utils.valNull(order_sn_1, false) : "");
         }
+        #endif
     }
 }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This file defines the class code for the Search procedure.  
     /// </summary>
-    public class WsNqrResponse_Search
+    public partial class WsNqrResponse_Search
     {
         private string sysDataSP = "__genericgetdata";
 
@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// First bound of each search filter.
         /// </summary>
+        #if REPEAT // built in WsNqrResponse_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsNqrRequestFK_1 { get; set; }
         public string ResponseGuid_1 { get; set; }
@@ -152,10 +153,12 @@ namespace ErpWeb.Services.Models
         public string TransactionLocation_1 { get; set; }
         public string order_no_1 { get; set; }
         public string order_sn_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Second bound of each search filter.
         /// </summary>
+        #if REPEAT // built in WsNqrResponse_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? WsNqrRequestFK_2 { get; set; }
         public string ResponseGuid_2 { get; set; }
@@ -202,5 +205,6 @@ namespace ErpWeb.Services.Models
         public string TransactionLocation_2 { get; set; }
         public string order_no_2 { get; set; }
         public string order_sn_2 { get; set; }
+        #endif
     }
 }

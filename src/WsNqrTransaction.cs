@@ -8,14 +8,19 @@ namespace ErpWeb.Services.Models
 {
     #region Models
 
+    #if REPEAT // built in WsNqrResponseTrans.cs
     [Table("tbWsNqrResponseTrans", Schema = "dbo")]
-    public class WsNqrResponseTrans
+    #endif
+    public partial class WsNqrResponseTrans
     {
+        #if REPEAT // built in WsNqrResponseTrans.cs
         public WsNqrResponseTrans()
         {
         }
+        #endif
 
         #region Generated Public Properties        
+        #if REPEAT // built in WsNqrResponseTrans.cs
         public int EntryID { get; set; }
         public int WsNqrResponseFK { get; set; }
         public int RowCnt { get; set; }
@@ -43,13 +48,16 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion
 
         #region Generated Table Method
 
+        #if REPEAT // built in WsNqrResponseTrans.cs
         public string _ModelName => "base.WsNqrResponseTrans";
         public string _TableName => "tbWsNqrResponseTrans";
         public string _SelectSQL => "WsNqrResponseTrans";
+        #endif
 
         #endregion
 
@@ -71,6 +79,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", ",")
                 .Replace(";", "");
         }
+        #if REPEAT // built in WsNqrResponseTrans.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -103,6 +112,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") +
                 ";";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
@@ -114,14 +124,18 @@ namespace ErpWeb.Services.Models
 
         #region Parent Property
 
+        #if REPEAT // built in WsNqrResponseTrans.cs
         private WsNqrResponse _WsNqrResponseWsNqrResponseFK;
+        #endif
 
+        #if REPEAT // built in WsNqrResponseTrans.cs
         [InverseProperty("WsNqrResponseTransWsNqrResponseFKs")]
         [ForeignKey("WsNqrResponseFK")]
         public virtual WsNqrResponse WsNqrResponseWsNqrResponseFK
         {
             get => WsNqrResponseFK < 1 ? null : (_WsNqrResponseWsNqrResponseFK = _WsNqrResponseWsNqrResponseFK ?? DTO.WsNqrResponse_X("AND EntryID = " + WsNqrResponseFK)[0]);
         }
+        #endif
         #endregion Parent Property
 
         #region Static Method
@@ -130,7 +144,9 @@ namespace ErpWeb.Services.Models
         /// Stored Procedure Name
         /// </summary>
         static string _SysDataSP = "Ws_WsNqrResponseTrans_1_x";
+        #if REPEAT // built in WsNqrResponseTrans.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
@@ -182,9 +198,10 @@ namespace ErpWeb.Services.Models
     }
 
     /* Seach_Model */
-    public class WsNqrResponseTrans_Search
+    public partial class WsNqrResponseTrans_Search
     {
         #region Generated Public Properties        
+        #if REPEAT // built in WsNqrResponseTrans_Search.C.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsNqrResponseFK_1 { get; set; }
@@ -225,14 +242,18 @@ namespace ErpWeb.Services.Models
         public string Sub_no_2 { get; set; }
         public DateTime? Time_1 { get; set; }
         public DateTime? Time_2 { get; set; }
+        #endif
         #endregion
 
         /// <summary>
         /// Stored Procedure Name
         /// </summary>
         string _SysDataSP = "Ws_WsNqrResponseTrans_1_x";
+        #if REPEAT // built in WsNqrResponseTrans_Search.C.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsNqrResponseTrans_Search.C.cs
         public string Search() {
             return "sp_MoreOne " + "'" + (SysDataSP ?? "").Replace("'", "''") + "'" +
                 " " + GetSessionValue(Sessions.UserEntryID, "0") +
@@ -265,6 +286,7 @@ namespace ErpWeb.Services.Models
                 "" + (Time_2 == null ? "" : ",'Time-bigEqual," + valNull(ToDateString(Time_2))) +
                 "";
         }
+        #endif
     }
     #endregion
 }

@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsPmtGateWayApi_Search
+    public partial class WsPmtGateWayApi_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -84,8 +84,11 @@ namespace ErpWeb.Services.Models
         [Display(Name = "HttpResponseEndPoint")]
         [MaxLength(250)]
         public string HttpResponseEndPoint_2 { get; set; }
+        #if REPEAT // built in WsPmtGateWayApi_Search.cs
         public string SysDataSP { private get; set; } = "wsPmtGateWayApi_Search";
+        #endif
 
+        #if REPEAT // built in WsPmtGateWayApi_Search.cs
         public string Search()
         {
             return $"exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}" +
@@ -106,5 +109,6 @@ namespace ErpWeb.Services.Models
                     $"{(HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1 = " + HttpResponseEndPoint_1.valNull())}" +
              "";
         }
+        #endif
     }
 }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Stored procedure: pmtGateWayApiSearch
     /// </summary>
-    public class WsPmtGateWayApi_Search
+    public partial class WsPmtGateWayApi_Search
     {
 
 
@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public WsPmtGateWayApi_Search() { }
 
+        #if REPEAT // built in WsPmtGateWayApi_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProviderNameFK_1 { get; set; }
@@ -34,8 +35,11 @@ namespace ErpWeb.Services.Models
         public string XmlRootIn_1 { get; set; }
         public string XmlRootOut_1 { get; set; }
         public string Notes_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsPmtGateWayApi_Search.2.cs
         public string HttpResponseEndPoint_1 { get; set; }
+        #endif
         public string Search()
         {
 

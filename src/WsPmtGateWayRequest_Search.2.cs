@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    using Common;
+    using static Common;
     using System;
     using System.ComponentModel.DataAnnotations;
     
@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// Filter model for a range search. Each _1 property is the start of a range and the matching
     /// _2 property is its end. Search turns the values that are set into one parameter string.
     /// </summary>
-    public  class WsPmtGateWayRequest_Search
+    public  partial class WsPmtGateWayRequest_Search
     {
         public WsPmtGateWayRequest_Search()
         {

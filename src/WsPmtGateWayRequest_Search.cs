@@ -5,9 +5,10 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsPmtGateWayRequest_Search
+    public partial class WsPmtGateWayRequest_Search
     {
        
+        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsPmtGateWayApiFK_1 { get; set; }
@@ -28,15 +29,19 @@ namespace ErpWeb.Services.Models
         public int? Eid_1 { get; set; }
         public int? Eid_2 { get; set; }
         public string ClientName_1 { get; set; }
+        #endif
 
 
         private string _SysDataSP = "ErpWebDataSP";
+        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
         public string Search()
         {
             return
@@ -63,5 +68,6 @@ namespace ErpWeb.Services.Models
             $"{(ClientName_1 == null ? "" : Utils.valNull(ClientName_1, false))}";
             
         }
+        #endif
     }
 }

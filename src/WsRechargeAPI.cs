@@ -151,10 +151,11 @@ namespace ErpWeb.Services.Models
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
     }
-	public class WsRechargeAPI_Search
+	public partial class WsRechargeAPI_Search
 	{
 		#region Properties
 
+        #if REPEAT // built in WsRechargeAPI_Search.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public string FunctionName_1 { get; set; } = null;
@@ -165,6 +166,7 @@ namespace ErpWeb.Services.Models
         public string XmlRootTrans_1 { get; set; } = null;
         public string Notes_1 { get; set; } = null;
         public string HttpResponseEndPoint_1 { get; set; } = null;
+        #endif
         public string CreatedBy_1 { get; set; } = null;
         public string CreatedOn_1 { get; set; } = null;
         public string CreatedOn_2 { get; set; } = null;
@@ -183,6 +185,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region Export
 		
+		#if REPEAT // built in WsRechargeAPI_Search.cs
 		public string Search()
 		{
 		
@@ -195,6 +198,7 @@ namespace ErpWeb.Services.Models
  + (FunctionName_1 == null ? "" :  ",@ProductType_1=" + ErpWeb.Services.MyCode.Utils.valNull(FunctionName_1,false) )  + (HttpEndPoint_1 == null ? "" :  ",@HttpEndPoint_1=" + ErpWeb.Services.MyCode.Utils.valNull(HttpEndPoint_1,false) )  + (HttpMethod_1 == null ? "" :  ",@HttpMethod_1=" + ErpWeb.Services.MyCode.Utils.valNull(HttpMethod_1,false) )  + (XmlRoot_1 == null ? "" :  ",@XmlRoot_1=" + ErpWeb.Services.MyCode.Utils.valNull(XmlRoot_1,false) )  + (XmlRootUser_1 == null ? "" :  ",@XmlRootUser_1=" + ErpWeb.Services.MyCode.Utils.valNull(XmlRootUser_1,false) )  + (XmlRootTrans_1 == null ? "" :  ",@XmlRootTrans_1=" + ErpWeb.Services.MyCode.Utils.valNull(XmlRootTrans_1,false) )  + (Notes_1 == null ? "" :  ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1,false) )  + (HttpResponseEndPoint_1 == null ? "" :  ",@HttpResponseEndPoint_1=" + ErpWeb.Services.MyCode.Utils.valNull(HttpResponseEndPoint_1,false) ) ;
 
 		}
+		#endif
 		#endregion
 	}
 }

@@ -6,7 +6,7 @@ using System.Data.Entity;
 using System.Data.Common;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.Common;
+using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
@@ -14,16 +14,20 @@ namespace ErpWeb.Services.Models
     /// Search criteria for recharge API endpoints. Each field has a _1 and a _2 copy so a form can
     /// hold a start and an end value. Only EntryID_2 is checked against its start.
     /// </summary>
-    public class WsRechargeAPI_Search
+    public partial class WsRechargeAPI_Search
     {
         #region Header
 
+        #if REPEAT // built in WsRechargeAPI.cs
         public WsRechargeAPI_Search() { }
+        #endif
         /// <summary>
         /// The setter is public but the getter is private, so callers can change which stored
         /// procedure the command names without reading it back. It defaults to "sysDataSelect".
         /// </summary>
+        #if REPEAT // built in WsRechargeAPI.cs
         public string SysDataSP { private get; set; } = "sysDataSelect";
+        #endif
 
         #endregion Header
 

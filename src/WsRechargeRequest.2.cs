@@ -17,11 +17,13 @@ namespace ErpWeb.Services.Models
     /// WsRechargeTrans children.
     /// </summary>
     [Table("tbWsRechargeRequest", Schema = "dbo")]
-    public class WsRechargeRequest
+    public partial class WsRechargeRequest
     {
         #region Header
 
+        #if REPEAT // built in WsRechargeRequest.cs
         public WsRechargeRequest() { }
+        #endif
 
         /// <summary>
         /// Static, so one value is shared by every command builder below. Setting it changes the
@@ -113,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         #region Class
 
+        #if REPEAT // built in WsRechargeRequest.cs
         public string _ModelName
         {
             get
@@ -120,6 +123,7 @@ namespace ErpWeb.Services.Models
                 return "WsRechargeRequest";
             }
         }
+        #endif
 
         public string _TableName
         {
@@ -130,6 +134,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsRechargeRequest.cs
         public string _SelectSQL
         {
             get
@@ -137,6 +142,7 @@ namespace ErpWeb.Services.Models
                 return "Select WsRechargeRequest.* From tbWsRechargeRequest WsRechargeRequest";
             }
         }
+        #endif
 
         /// <summary>
         /// To String For Update Parameters by Default
@@ -269,33 +275,39 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in WsRechargeRequest.cs
         public static string RowLast(int id, string search = "")
         {
             return "SP=" + SysDataSP + " Command=Select" + " UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
                         " Search=" + Utils.valNull(search) + " EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// Search Previous Record of WsRechargeRequest
         /// </summary>
         /// <param name="search"></param>
         /// <returns></returns>
+        #if REPEAT // built in WsRechargeRequest.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SP=" + SysDataSP + " Command=Select" + " UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
                         " Search=" + Utils.valNull(search) + " EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         /// <summary>
         /// 'Search Next Record of WsRechargeRequest
         /// </summary>
         /// <param name="search"></param>
         /// <returns></returns>        
+        #if REPEAT // built in WsRechargeRequest.cs
         public static string RowNext(int id, string search = "")
         {
             return "SP=" + SysDataSP + " Command=Select" + " UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
                         " Search=" + Utils.valNull(search) + " EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
         #endregion Store Procedure Commands
     }

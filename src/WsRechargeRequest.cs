@@ -12,12 +12,16 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WsRechargeRequest.2.cs
 	[Table("tbWsRechargeRequest",Schema ="dbo")]
+	#endif
 	public partial class WsRechargeRequest
 	{
 		#region properties
 		
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public int EntryID  { get; set; }
+		#endif
 
 		#region Code Behind
 		public string _ModelName
@@ -28,6 +32,7 @@ namespace ErpWeb.Services.Models
 			}
 			
 		}
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public string _TableName
 		{
 			get
@@ -36,6 +41,7 @@ namespace ErpWeb.Services.Models
 			}
 			
 		}
+		#endif
 		public string _SelectSQL
 		{
 			get
@@ -46,8 +52,11 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 		
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public int WsRechargeAPIFK  { get; set; }
+		#endif
 		
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public string LoginUser  { get; set; }
 		public string EncryptedPassword  { get; set; }
 		public string ResponseCode  { get; set; }
@@ -58,6 +67,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted  { get; set; }
 		public long SysRowVersion  { get; set; }
 		public string SysRef  { get; set; }
+		#endif
 		#endregion
 		private WsRechargeAPI cachedWsRechargeAPI = null;
 		#region ctor
@@ -67,6 +77,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region ToString
 		
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("\"","'").Replace("'{","{").Replace("}'","}");
@@ -100,10 +111,12 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {
 			return ToStringUrlParameters().Replace("{","").Replace("'}","").Replace("\"","");
 		}
+		#endif
 		#endregion
 		
 		#region parents
 		
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		[InverseProperty("WsRechargeRequestWsRechargeAPIFKs")]
 		[ForeignKey("WsRechargeAPIFK")]
 		public virtual WsRechargeAPI WsRechargeAPIWsRechargeAPIFK
@@ -113,17 +126,21 @@ namespace ErpWeb.Services.Models
 				(cachedWsRechargeAPI ?? (cachedWsRechargeAPI = DTO.WsRechargeAPI_X("Where EntryID="+WsRechargeAPIFK.ToString())[0]));
 			} 
 		} 
+		#endif
 	
 		#endregion
 		#region children
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public async virtual Task<ICollection<WsRechargeTrans>> WsRechargeTransWsRechargeRequestFKs(string sqlFilter="")
 		{
 		
 			return await DAL.WsRechargeTrans_XsAsync("select * from dbo.tbWsRechargeTrans"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					
 		}	
+		#endif
 		#endregion
 			//========================== Static User Functions
+		#if REPEAT // built in WsRechargeRequest.2.cs
 		public static string SysDataSP { private get; set; } = "xsp_SysData";
 		public static string ALL(string search="", int pageNo = 1,int pageSize = 25) {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeRequest_ALL',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
@@ -138,6 +155,7 @@ namespace ErpWeb.Services.Models
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
+		#endif
 		public static string RowLast(int id,string search="") {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeRequest_Last',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
 		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""

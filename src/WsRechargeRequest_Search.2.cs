@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRechargeRequest_Search
+    public partial class WsRechargeRequest_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = A.OTWB.B(1258668);
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
+        #if REPEAT // built in WsRechargeRequest_Search.cs
         public string Search()
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) 
@@ -64,6 +65,7 @@ namespace ErpWeb.Services.Models
 				+ (EncryptedPassword_1 == null ? "" : A.OTWB.B(28363) + Utils.valNull(EncryptedPassword_1, false) )
 				+ (ResponseCode_1 == null ? "" : A.OTWB.B(939936) + Utils.valNull(ResponseCode_1, false) );
 		}
+        #endif
     }
 
 }

@@ -4,8 +4,10 @@ namespace ErpWeb.Services.Models
 {
   public partial class WsRechargeRequest_Search
   {
+    #if REPEAT // built in WsRechargeRequest_Search.2.cs
     string _SysDataSP = "spData_WsRechargeRequests";
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    #endif
 
     public WsRechargeRequest_Search()
     {

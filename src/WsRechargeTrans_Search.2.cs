@@ -4,13 +4,11 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.Diagnostics.CodeAnalysis;
     using System.Web;
-    using Common;
+    using static Common;
     using ErpWeb.Services.MyCode;
-    using ReportSchema;
-    using ReportEngine;
 
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsRechargeTrans_Search
+    public partial class WsRechargeTrans_Search
     {
     
         [RegularExpression("^\\d+$", ErrorMessage ="Please enter only numbers")]
@@ -167,6 +165,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
     
+        #if REPEAT // built in WsRechargeTrans_Search.cs
         public string Search ()
         {
             return @"Exec " + this.SysDataSP +
@@ -198,5 +197,6 @@ namespace ErpWeb.Services.Models
                    (this.OrderCompleted_1.HasValue ? @", @OrderCompleted_1=" + Utils.valNull(Utils.ToDateString(this.OrderCompleted_1)) : "") +
                    (this.OrderCompleted_2.HasValue ? @", @OrderCompleted_2=" + Utils.valNull(Utils.ToDateString(this.OrderCompleted_2)) : "");
         }
+        #endif
     }
 }

@@ -6,12 +6,15 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.MyCode.Model;
 namespace ErpWeb.Services.Models
 {
-	public class WsRechargeTrans_Search
+	public partial class WsRechargeTrans_Search
 	{
+    #if REPEAT // built in WsRechargeTrans_Search.2.cs
     private string _SysDataSP = "Ws_RechargeTrans_Search";
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    #endif
 
 
+		#if REPEAT // built in WsRechargeTrans_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsRechargeRequestFK_1 { get; set; }
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? OrderReceived_2 { get; set; }
 		public DateTime? OrderCompleted_1 { get; set; }
 		public DateTime? OrderCompleted_2 { get; set; }
+		#endif
 		public WsRechargeTrans_Search()
 		{
 		}

@@ -214,8 +214,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SailentValue;
 
+        #if REPEAT // built in WsRegencyAPI_Search.cs
         public string SysDataSP { private get; set; } = Globals.DTOII_SPSSchema;
+        #endif
 
+        #if REPEAT // built in WsRegencyAPI_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ALL"
@@ -233,5 +236,6 @@ namespace ErpWeb.Services.Models
                  + (HttpResponseEndPoint_1 == null ? "" : ",@HttpResponseEndPoint=" + Utils.valNull(HttpResponseEndPoint_1))
                  + "";
         }
+        #endif
     }
 }

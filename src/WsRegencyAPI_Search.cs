@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     /// Search filter holding a _1 and a _2 value per column. For EntryID these are the lower and
     /// upper bounds of a range.
     /// </summary>
-    public class WsRegencyAPI_Search
+    public partial class WsRegencyAPI_Search
     {
         /// <summary>
         /// This is an instance field, unlike the static one in BusinessRule, so changing it affects
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Validation rejects an EntryID_2 smaller than EntryID_1.
         /// </summary>
-        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }

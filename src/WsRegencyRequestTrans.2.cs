@@ -7,7 +7,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsRegencyRequestTrans", Schema = "dbo")]
-    public class WsRegencyRequestTrans
+    public partial class WsRegencyRequestTrans
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -270,12 +270,15 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("&", "_X_").Replace("?", "_Y_").Replace("#", "");
         }
 
+        #if REPEAT // built in WsRegencyRequestTrans.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "_X_").Replace("?", "_Y_")
                 .Replace("\"", "\\\"").Replace("\n", @"\\n").Replace("\r", @"\\r");
         }
+        #endif
 
+        #if REPEAT // built in WsRegencyRequestTrans.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -324,6 +327,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "&ApiWsRegencyRequestTrans_X_SysRef" : "&ApiWsRegencyRequestTrans_X_SysRef=" + SysRef + "#") +
                 "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -333,6 +337,7 @@ namespace ErpWeb.Services.Models
         #region Parent
 
         private WsRegencyRequest WsRegencyRequestWsRegencyRequestFKParent;
+        #if REPEAT // built in WsRegencyRequestTrans.cs
         [ForeignKey("WsRegencyRequestFK")]
         [InverseProperty("WsRegencyRequestTransWsRegencyRequestFKs")]
         public virtual WsRegencyRequest WsRegencyRequestWsRegencyRequestFK
@@ -345,8 +350,10 @@ namespace ErpWeb.Services.Models
                 return WsRegencyRequestWsRegencyRequestFKParent ?? (WsRegencyRequestWsRegencyRequestFKParent = DTO.WsRegencyRequest_X("?ApiWsRegencyRequest_X_EntryID=" + WsRegencyRequestFK)[0]);
             }
         }
+        #endif
 
         private Customer CustomerCustomerFKParent;
+        #if REPEAT // built in WsRegencyRequestTrans.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("WsRegencyRequestTransCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -359,8 +366,10 @@ namespace ErpWeb.Services.Models
                 return CustomerCustomerFKParent ?? (CustomerCustomerFKParent = DTO.Customer_X("?ApiCustomer_X_EntryID=" + CustomerFK)[0]);
             }
         }
+        #endif
 
         private Vehicle VehicleVehicleFKParent;
+        #if REPEAT // built in WsRegencyRequestTrans.cs
         [ForeignKey("VehicleFK")]
         [InverseProperty("WsRegencyRequestTransVehicleFKs")]
         public virtual Vehicle VehicleVehicleFK
@@ -373,6 +382,7 @@ namespace ErpWeb.Services.Models
                 return VehicleVehicleFKParent ?? (VehicleVehicleFKParent = DTO.Vehicle_X("?ApiVehicle_X_EntryID=" + VehicleFK)[0]);
             }
         }
+        #endif
 
         #endregion
         public static string SysDataSP { private get; set; } = "spSysUserRowAccess_WsRegencyRequestTrans";

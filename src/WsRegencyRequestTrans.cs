@@ -1,4 +1,3 @@
-using BaseFormLibrary;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -7,7 +6,9 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
 	// WsRegencyRequestTrans
+	#if REPEAT // built in WsRegencyRequestTrans.2.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWsRegencyRequestTrans", Schema = "dbo")]
+	#endif
 	public partial class WsRegencyRequestTrans  
 	{
 		/// <summary>
@@ -21,19 +22,23 @@ namespace ErpWeb.Services.Models
         /// These names let shared code find the table and its single-row stored procedure without
         /// hard-coding them per model.
         /// </summary>
+        #if REPEAT // built in WsRegencyRequestTrans.2.cs
         public string _ModelName { get { return "WsRegencyRequestTrans";  } }
         public string _TableName { get { return "tbWsRegencyRequestTrans"; } }
         public string _SelectSQL { get { return "SP_tbWsRegencyRequestTrans_S1"; } }
+        #endif
 
 
         /// <summary>
         /// Removes every brace and comma, including any inside values. Parents are never expanded
         /// here because the default flag is false.
         /// </summary>
+        #if REPEAT // built in WsRegencyRequestTrans.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
         /// <summary>
         /// withParents defaults to true here, unlike the other writers, so calling this can query
         /// the database for all three parents. Every colon and comma is rewritten, including ones
@@ -106,10 +111,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gives the same text as ToString(); the false flag is only stated explicitly.
         /// </summary>
+        #if REPEAT // built in WsRegencyRequestTrans.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
         }
+        #endif
 
 		
 				
@@ -177,7 +184,9 @@ namespace ErpWeb.Services.Models
         /// The procedure name is static, so setting it changes the query for every instance and
         /// every request in the process. The getter is private, so only this class reads it.
         /// </summary>
+        #if REPEAT // built in WsRegencyRequestTrans.2.cs
         public static string SysDataSP { private get { return WsRegencyRequestTrans._spSysData; } set { WsRegencyRequestTrans._spSysData = value; } }
+        #endif
 
 		/// <summary>
 		/// Doubles each single quote so the search fits inside the quoted SQL literal below. For
@@ -194,6 +203,7 @@ namespace ErpWeb.Services.Models
 		/// from the session. Page numbers use the invariant culture so no locale digit grouping
 		/// ends up in the SQL text.
 		/// </summary>
+		#if REPEAT // built in WsRegencyRequestTrans.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -201,11 +211,13 @@ namespace ErpWeb.Services.Models
                 + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+		#endif
 		/// <summary>
 		/// Navigation calls pass a mode after the search: 1 first, 2 last, 3 previous, 4 next. The
 		/// id is the row to move from. All four must keep the same argument order as ALL, because
 		/// they share one procedure.
 		/// </summary>
+		#if REPEAT // built in WsRegencyRequestTrans.2.cs
 		public static string RowFirst(int id, string search="")
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
@@ -230,6 +242,7 @@ namespace ErpWeb.Services.Models
                 + ", '" + SqlText(search) + "'"
                 + ", '" + 4 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+		#endif
 		
 
 		/// <summary>

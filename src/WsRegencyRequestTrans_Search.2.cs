@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsRegencyRequestTrans_Search
+    public partial class WsRegencyRequestTrans_Search
     {
         public WsRegencyRequestTrans_Search()
         {
@@ -322,6 +322,7 @@ namespace ErpWeb.Services.Models
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #if REPEAT // built in WsRegencyRequestTrans_Search.cs
         public string Search()
         {
             return
@@ -375,5 +376,6 @@ namespace ErpWeb.Services.Models
                 (PolicyCover_1 == null ? "" : " ,@PolicyCover_1 = " + Utils.valNull(PolicyCover_1, false))
                 ;
         }
+        #endif
     }
 }

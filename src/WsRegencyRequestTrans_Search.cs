@@ -4,8 +4,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRegencyRequestTrans_Search
+	public partial class WsRegencyRequestTrans_Search
 	{
+		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? WsRegencyRequestFK_1 { get; set; }
 		public int? CustomerFK_1 { get; set; }
@@ -42,7 +43,9 @@ namespace ErpWeb.Services.Models
 		public string PolicyType_1 { get; set; }
 		public DateTime? PolicyStartDate_1 { get; set; }
 		public string PolicyCover_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
 		public int? EntryID_2 { get; set; }
 		public int? WsRegencyRequestFK_2 { get; set; }
 		public int? CustomerFK_2 { get; set; }
@@ -79,13 +82,16 @@ namespace ErpWeb.Services.Models
 		public string PolicyType_2 { get; set; }
 		public DateTime? PolicyStartDate_2 { get; set; }
 		public string PolicyCover_2 { get; set; }
+		#endif
 
 		private string _SysDataSP = "P_WsRegencyRequestTrans_Search";
+		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
 		public string SysDataSP 
 		{
 			private get { return this._SysDataSP; }
 			set { this._SysDataSP = value; }
 		}
+		#endif
 
 		public string Search()
 		{

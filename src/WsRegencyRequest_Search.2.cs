@@ -6,7 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRegencyRequest_Search
+    public partial class WsRegencyRequest_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -71,8 +71,11 @@ namespace ErpWeb.Services.Models
 
         
         private string sysDataSP = "locWsRegencyRequest_Search ";
+        #if REPEAT // built in WsRegencyRequest_Search.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsRegencyRequest_Search.cs
         public string Search()
         {
             return 
@@ -95,6 +98,7 @@ namespace ErpWeb.Services.Models
                 (Error_1 == null ? "" : ", @Error_S = " + Utils.valNull(Error_1, false)) +
                 (ErrorDescription_1 == null ? "" : ", @ErrorDescription_S = " + Utils.valNull(ErrorDescription_1, false));
         }
+        #endif
 
     }
 }

@@ -2,7 +2,9 @@ namespace ErpWeb.Services.Models
 {
   public partial class WsRegencyRequest_Search
   {
+    #if REPEAT // built in WsRegencyRequest_Search.2.cs
     private string sysDataSP = "Select";
+    #endif
 
     public WsRegencyRequest_Search()
     {

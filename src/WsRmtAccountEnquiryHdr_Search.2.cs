@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtAccountEnquiryHdr_Search 
+	public partial class WsRmtAccountEnquiryHdr_Search 
 	{
 #region Properties		
 
@@ -82,18 +82,22 @@ namespace ErpWeb.Services.Models
 		public int? SenderFK_2 { get; set; }
 
 		private string _SysDataSP = "WsRmtAccountEnquiryHdr_Search";
+		#if REPEAT // built in WsRmtAccountEnquiryHdr_Search.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 #endregion
 
 #region Methods		
+		#if REPEAT // built in WsRmtAccountEnquiryHdr_Search.cs
 		public string Search()
 		{
 			return "Exec " + SysDataSP + " @LoginUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID_PRM = " + Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString())) + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString())) + "" + (!WsRmtGatewayFunctionsFK_1.HasValue ? "" : ", @WsRmtGatewayFunctionsFK_1 = " + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString())) + "" + (!WsRmtGatewayFunctionsFK_2.HasValue ? "" : ", @WsRmtGatewayFunctionsFK_2 = " + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString())) + "" + (REQUEST_ID_1 == null ? "" : ", @REQUEST_ID_1 = " + Utils.valNull(REQUEST_ID_1, false)) + "" + (MERCHANT_ID_1 == null ? "" : ", @MERCHANT_ID_1 = " + Utils.valNull(MERCHANT_ID_1, false)) + "" + (REQUEST_TS_1 == null ? "" : ", @REQUEST_TS_1 = " + Utils.valNull(REQUEST_TS_1, false)) + "" + (REQUEST_HASH_1 == null ? "" : ", @REQUEST_HASH_1 = " + Utils.valNull(REQUEST_HASH_1, false)) + "" + (SenderName_1 == null ? "" : ", @SenderName_1 = " + Utils.valNull(SenderName_1, false)) + "" + (SenderId_1 == null ? "" : ", @SenderId_1 = " + Utils.valNull(SenderId_1, false)) + "" + (!SenderFK_1.HasValue ? "" : ", @SenderFK_1 = " + Utils.valNull(SenderFK_1.ToString())) + "" + (!SenderFK_2.HasValue ? "" : ", @SenderFK_2 = " + Utils.valNull(SenderFK_2.ToString()));
 		}
+		#endif
 
 #endregion
 	}

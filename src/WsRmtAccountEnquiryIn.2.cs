@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsRmtAccountEnquiryIn", Schema = "dbo")]
-    public class WsRmtAccountEnquiryIn
+    public partial class WsRmtAccountEnquiryIn
     {
         public WsRmtAccountEnquiryIn()
         {
@@ -87,13 +87,17 @@ namespace ErpWeb.Services.Models
 
         
 
+        #if REPEAT // built in WsRmtAccountEnquiryIn.cs
         public String _ModelName => "WsRmtAccountEnquiryIn";
         public String _TableName => "tbWsRmtAccountEnquiryIn";
+        #endif
 
 
 
 
+        #if REPEAT // built in WsRmtAccountEnquiryIn.cs
         public String _SelectSQL => " SELECT [tbWsRmtAccountEnquiryIn].[EntryID],[tbWsRmtAccountEnquiryIn].[WsRmtAccountEnquiryHdrFK],[tbWsRmtAccountEnquiryIn].[accountNo],[tbWsRmtAccountEnquiryIn].[bankCode],[tbWsRmtAccountEnquiryIn].[DatePosted],[tbWsRmtAccountEnquiryIn].[CreatedBy],[tbWsRmtAccountEnquiryIn].[CreatedOn],[tbWsRmtAccountEnquiryIn].[UpdatedBy],[tbWsRmtAccountEnquiryIn].[UpdatedOn],[tbWsRmtAccountEnquiryIn].[IsDeleted],[tbWsRmtAccountEnquiryIn].[SysRowVersion],[tbWsRmtAccountEnquiryIn].[SysRef],[tbWsRmtAccountEnquiryIn].[TransactionId] FROM [dbo].[tbWsRmtAccountEnquiryIn]";
+        #endif
 
         public override string ToString()
         {
@@ -104,6 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&", "/").Replace("=", "/").Replace("?", "").Replace("\"", "\\\"").Replace("/WsRmt", "WsRmt");
         }
+        #if REPEAT // built in WsRmtAccountEnquiryIn.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return   "?"
@@ -134,6 +139,7 @@ namespace ErpWeb.Services.Models
 + ((string.IsNullOrEmpty(TransactionId))?"" : "&TransactionId="+TransactionId+"")
 ;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -165,7 +171,9 @@ namespace ErpWeb.Services.Models
 
         #region customize procedure
         static string _SysDataSP = "[dbo].[spReadOnlyData]";
+        #if REPEAT // built in WsRmtAccountEnquiryIn.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -196,8 +204,9 @@ namespace ErpWeb.Services.Models
     }
 
     
-    public class WsRmtAccountEnquiryIn_Search
+    public partial class WsRmtAccountEnquiryIn_Search
     {
+        #if REPEAT // built in WsRmtAccountEnquiryIn_Search.cs
         public string SysDataSP { private get; set; } = "[dbo].[spReadOnlyData]";
         public string Search()
         {
@@ -213,6 +222,7 @@ namespace ErpWeb.Services.Models
             + (TransactionId_1 != null ? ",@TransactionId_1=" + Utils.valNull(TransactionId_1, false) : "")
             ;
         }
+        #endif
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "EntryID")]
         public int?  EntryID_1 { get; set; }

@@ -167,17 +167,21 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
-    public class WsRmtAccountEnquiryOut_Search
+    public partial class WsRmtAccountEnquiryOut_Search
     {
         string _sysDataSP = "spSysDataSrv_Ln";
         /// <summary> Name of sysDataSP - Set to specific SP to be used by DataX commands</summary>
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in WsRmtAccountEnquiryOut_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsRmtAccountEnquiryOut_Search.cs
         public int? WsRmtAccountEnquiryHdrFK_1 { get; set; }
         public int? WsRmtAccountEnquiryHdrFK_2 { get; set; }
+        #endif
 
         public string accountName { get; set; }
         public string accountNo { get; set; }
@@ -186,12 +190,14 @@ namespace ErpWeb.Services.Models
         public string status { get; set; }
         public string responseDescription { get; set; }
 
+        #if REPEAT // built in WsRmtAccountEnquiryOut_Search.cs
         public string accountName_1 { get; set; }
         public string accountNo_1 { get; set; }
         public string responseId_1 { get; set; }
         public string responseCode_1 { get; set; }
         public string status_1 { get; set; }
         public string responseDescription_1 { get; set; }
+        #endif
 
         /// <summary>
         /// SQL Stored Procedure <see cref="SysDataSP"/>.<para/>

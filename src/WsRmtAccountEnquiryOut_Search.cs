@@ -1,11 +1,10 @@
-using Common;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
     #region Search Class ******************************************************
 
-    public class WsRmtAccountEnquiryOut_Search
+    public partial class WsRmtAccountEnquiryOut_Search
     {
 
         private int? _EntryID_1;
@@ -88,6 +87,7 @@ namespace ErpWeb.Services.Models
         public string responseDescription_2 { get => _responseDescription_2; set => _responseDescription_2 = value; }
 
         private string _SysDataSP = "WsRmtAccountEnquiryOutSearch";
+        #if REPEAT // built in WsRmtAccountEnquiryOut.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
             (responseDescription_1 == null ? "" : ",@responseDescription_1=" + MyCode.Utils.valNull(responseDescription_1, false)) +
                 "";
         }
+        #endif
     }
     #endregion Search Class
 }

@@ -147,9 +147,11 @@ namespace ErpWeb.Services.Models
 		private string sysDataSP = "";
 		public string SysDataSP {private get { return sysDataSP; } set { sysDataSP = value; }}
 
+		#if REPEAT // built in WsRmtAddMerchantHdr_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Mode = 5, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_1.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_1 = " + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_2.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_2 = " + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true)) + ((REQUEST_ID_1 == null) ? "" : ", @REQUEST_ID = " + Utils.valNull(REQUEST_ID_1, false)) + ((REQUEST_TS_1 == null) ? "" : ", @REQUEST_TS = " + Utils.valNull(REQUEST_TS_1, false)) + ((REQUEST_HASH_1 == null) ? "" : ", @REQUEST_HASH = " + Utils.valNull(REQUEST_HASH_1, false)) + ((SenderName_1 == null) ? "" : ", @SenderName = " + Utils.valNull(SenderName_1, false)) + ((SenderId_1 == null) ? "" : ", @SenderId = " + Utils.valNull(SenderId_1, false)) + ((!SenderFK_1.HasValue) ? "" : ", @CustomerBankAccountSenderFK = " + Utils.valNull(SenderFK_1.ToString(), true)) + ((!SenderFK_2.HasValue) ? "" : ", @CustomerBankAccountSenderFK_2 = " + Utils.valNull(SenderFK_2.ToString(), true));
 		}
+		#endif
 	}
 }

@@ -4,10 +4,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-  public  class WsRmtAddMerchantHdr_Search
+  public  partial class WsRmtAddMerchantHdr_Search
  {
     #region Editable region
+#if REPEAT // built in WsRmtAddMerchantHdr.cs
 public string SysDataSP { private get; set; } = Reference.enSP;
+#endif
 #endregion Editable region
   [Display(Name = "EntryID")]
   [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -3,7 +3,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Web.UI;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Class;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
@@ -12,7 +11,7 @@ namespace ErpWeb.Services.Models
 /// Search filter with paired bounds: each "_1" property is the start of a range and the matching
 /// "_2" property is its end.
 /// </summary>
-public class WsRmtAddMerchantIn_Search
+public partial class WsRmtAddMerchantIn_Search
 {
 
 

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
         {
         }
         string SysData = "spLogin";
+        #if REPEAT // built in WsRmtAddMerchantIn_Search.cs
         public string SysDataSP { private get { return SysData; } set { SysData = value; } }
         public string Search()
         {
@@ -24,5 +25,6 @@ namespace ErpWeb.Services.Models
                 + (MerchantFK_1 == null ? "" : "@MerchantFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(MerchantFK_1.ToString(), true))
                 + (MerchantFK_2 == null ? "" : "@MerchantFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(MerchantFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         private string Q = "usp_SysData";
         public string SysDataSP { private get{return Q;} set{Q = value;} }
 
+        #if REPEAT // built in WsRmtAddMerchantOut_Search.cs
         public string Search()
 		{
 			return "exec " + this.SysDataSP + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"Search\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") +
@@ -113,5 +114,6 @@ namespace ErpWeb.Services.Models
 				(this.status_1 == null ? "" : ", \"status_1\":" + ErpWeb.Services.MyCode.Utils.valNull(this.status_1)) +
 				(this.responseDescription_1 == null ? "" : ", \"responseDescription_1\":" + ErpWeb.Services.MyCode.Utils.valNull(this.responseDescription_1));
 		}
+        #endif
     }
 }

@@ -8,11 +8,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtAddMerchantOut_Search
+    public partial class WsRmtAddMerchantOut_Search
     {
         #region Constructor 
 
+        #if REPEAT // built in WsRmtAddMerchantOut.cs
         public WsRmtAddMerchantOut_Search() { }
+        #endif
 
         #endregion
 
@@ -92,7 +94,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string responseDescription_2 { get { return _responseDescription_2; } set { _responseDescription_2 = value; } }
         private string _SysDataSP = "SysData_sp";
+        #if REPEAT // built in WsRmtAddMerchantOut.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         #endregion
 
         #region Methods

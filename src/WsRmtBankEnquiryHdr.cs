@@ -193,6 +193,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        #if REPEAT // built in WsRmtBankEnquiryHdr_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP + " 'WsRmtBankEnquiryHdr','Search','','','','','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" 
@@ -209,5 +210,6 @@ namespace ErpWeb.Services.Models
             + (!SenderFK_2.HasValue ? "" : ",@SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(), true))
          + "";
         }
+        #endif
     }
 }

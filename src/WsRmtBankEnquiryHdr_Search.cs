@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtBankEnquiryHdr_Search
+    public partial class WsRmtBankEnquiryHdr_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -74,12 +74,14 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> SenderFK_2 { get; set; }
 
+        #if REPEAT // built in WsRmtBankEnquiryHdr.cs
         string _SysDataSP = "dbo.WsRmtBankEnquiryHdr_Search";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
 
 

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsRmtBankEnquiryIn", Schema = "dbo")]
-    public class WsRmtBankEnquiryIn
+    public partial class WsRmtBankEnquiryIn
     {
         int _EntryID;
 		[Display(Name = "Id")]
@@ -120,18 +120,27 @@ namespace ErpWeb.Services.Models
         WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
 
         private static String _SysDataSP = "dbo.WsRmtBankEnquiryIn";
+        #if REPEAT // built in WsRmtBankEnquiryIn.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.cs
         public string _ModelName { get { return "app.WsRmtBankEnquiryIn"; } }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.cs
         public string _TableName { get { return "dbo.WsRmtBankEnquiryIn"; } }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.cs
         public string _SelectSQL { get { return "SELECT TOP(101) * FROM dbo.tbWsRmtBankEnquiryIn"; } }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace(":=", "=").Replace("@", "").Replace(",", "");
@@ -141,6 +150,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(":=", "=").Replace("@", "")
                 .Replace(",", "&").Replace("'", "%27").Replace("_fld_EntryID", "_fld_Id");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -162,12 +172,14 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("@", "").Replace("''", "").Replace(",", "");
         }
 
+		#if REPEAT // built in WsRmtBankEnquiryIn.cs
 		[ForeignKey("WsRmtBankEnquiryHdrFK")]
 		[InverseProperty("WsRmtBankEnquiryInWsRmtBankEnquiryHdrFKs")]
 		public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK
 		{
 		    get { return (WsRmtBankEnquiryHdrFK >= 1) ? _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = (DTO.WsRmtBankEnquiryHdr_X("@EntryID:=" + WsRmtBankEnquiryHdrFK.ToString()))[0] ) : null; }
 		}
+		#endif
 
         #region Static methods
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

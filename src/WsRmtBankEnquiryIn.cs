@@ -10,7 +10,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
     [Table("tbWsRmtBankEnquiryIn", Schema = "dbo")]
+    #endif
     public partial class WsRmtBankEnquiryIn
     {
 
@@ -37,7 +39,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
         WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
+        #endif
 
         public WsRmtBankEnquiryIn() {
         }
@@ -59,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return @"{"
                  + (EntryID < 1 ? "" : $@"'EntryID':" + EntryID + @",")
@@ -75,10 +80,13 @@ namespace ErpWeb.Services.Models
                 + @"}"
             ;
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("'", "").Replace(",}", "").Replace("{", "");
         }
+        #endif
 
         #region Urls - Parents
         [ForeignKey("WsRmtBankEnquiryHdrFK")]
@@ -104,7 +112,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
         static string _SysDataSP = "<SysDataSP:WsRmtBankEnquiryIn>";
+        #endif
         public static string SysDataSP {
             private get {
                 return _SysDataSP;
@@ -116,6 +126,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>ALL: range with no id
         /// </summary>
+        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -147,6 +158,7 @@ namespace ErpWeb.Services.Models
                                                            ",'" + Utils.valNull(search) + "'" +
                                                            ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion CRUD
 
 

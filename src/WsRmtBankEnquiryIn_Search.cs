@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtBankEnquiryIn_Search
     {
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryIn_Search.cs
         string _SysDataSP = "<SysDataSP:WsRmtBankEnquiryIn>";
+        #endif
 
         public WsRmtBankEnquiryIn_Search() {
         }
@@ -22,6 +24,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryIn_Search.cs
         public string Search() {
             return @"exec " + SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                         ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID)
@@ -34,5 +37,6 @@ namespace ErpWeb.Services.Models
                                       + (TransactionId_1 == null ? "" : @"','TransactionId_1=" + Utils.valNull(TransactionId_1, false))
                        ;
         }
+        #endif
     }
 }

@@ -10,7 +10,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
     [Table("tbWsRmtBankEnquiryOut", Schema = "dbo")]
+    #endif
     public partial class WsRmtBankEnquiryOut
     {
 
@@ -37,10 +39,14 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
+        #endif
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         public WsRmtBankEnquiryOut() {
         }
+        #endif
 
 
         public override string ToString() {
@@ -59,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return @"{"
                  + (EntryID < 1 ? "" : $@"'EntryID':" + EntryID + @",")
@@ -80,10 +87,13 @@ namespace ErpWeb.Services.Models
                 + @"}"
             ;
         }
+        #endif
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("'", "").Replace(",}", "").Replace("{", "");
         }
+        #endif
 
         #region Urls - Parents
         [ForeignKey("WsRmtBankEnquiryHdrFK")]
@@ -109,7 +119,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         static string _SysDataSP = "<SysDataSP:WsRmtBankEnquiryOut>";
+        #endif
         public static string SysDataSP {
             private get {
                 return _SysDataSP;
@@ -121,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>ALL: range with no id
         /// </summary>
+        #if REPEAT // built in DBModels.WsRmtBankEnquiryOut.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -152,6 +165,7 @@ namespace ErpWeb.Services.Models
                                                             ",'" + Utils.valNull(search) + "'" +
                                                             ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion CRUD
 
 

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     /// <summary> Searching class for ws_rmt_bank_enquiry_out </summary>
-    public class WsRmtBankEnquiryOut_Search
+    public partial class WsRmtBankEnquiryOut_Search
     {
         /// <summary> Primary Key </summary>
         [Display(Name = "EntryID")]
@@ -99,11 +99,13 @@ namespace ErpWeb.Services.Models
         public string responseDescription_2 { get; set; }
 
         private string _sysDataSP = "ws_rmt_bank_enquiry_out_s ";
+        #if REPEAT // built in Models.4.cs
         public string SysDataSP
         {
             private get { return _sysDataSP; }
             set { _sysDataSP = value; }
         }
+        #endif
 
         /// <summary> Build search query </summary>
         public string Search()

@@ -8,11 +8,13 @@ namespace ErpWeb.Services.Models
         public WsRmtBulkSendPaymentReqHdr_Search() { }
 
 	     		string _SysDataSP = "spRs_data ";
+		#if REPEAT // built in WsRmtBulkSendPaymentReqHdr_Search.generated.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+		#endif
 
 		public  string Search()
 		{            

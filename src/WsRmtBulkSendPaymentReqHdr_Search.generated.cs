@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtBulkSendPaymentReqHdr_Search   
+    public partial class WsRmtBulkSendPaymentReqHdr_Search   
     {	
  
 		#region "1st set fields"
@@ -138,11 +138,13 @@ namespace ErpWeb.Services.Models
             }
         }
 		
+		#if REPEAT // built in WsRmtBulkSendPaymentReqHdr_Search.cs
 		public string Search()
         { 
             return " and " +  
               SysDataSP + "(SessionUser => " + Utils.GetSessionValue(Sessions.UserEntryID, "0" ) + ",SessionID => " +  
               Utils.GetSessionValue(Sessions.SessionID , "0" )  + (EntryID_1 == null ?  "" : ",EntryID_1 => " + Utils.valNull(EntryID_1.ToString(), true))  + (EntryID_2 == null ?  "" : ",EntryID_2 => " + Utils.valNull(EntryID_2.ToString(), true)) + (WsRmtGatewayFunctionsFK_1 == null ?  "" : ",WsRmtGatewayFunctionsFK_1 => " + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true)) + (WsRmtGatewayFunctionsFK_2 == null ?  "" : ",WsRmtGatewayFunctionsFK_2 => " + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true)) + (REQUEST_ID_1 == null ?  "" : ",REQUEST_ID_1 => " + Utils.valNull(REQUEST_ID_1 , false)) + (MERCHANT_ID_1 == null ?  "" : ",MERCHANT_ID_1 => " + Utils.valNull(MERCHANT_ID_1 , false)) + (REQUEST_TS_1 == null ?  "" : ",REQUEST_TS_1 => " + Utils.valNull(REQUEST_TS_1 , false)) + (REQUEST_HASH_1 == null ?  "" : ",REQUEST_HASH_1 => " + Utils.valNull(REQUEST_HASH_1 , false)) + (SenderName_1 == null ?  "" : ",SenderName_1 => " + Utils.valNull(SenderName_1 , false)) + (SenderId_1 == null ?  "" : ",SenderId_1 => " + Utils.valNull(SenderId_1 , false)) + (SenderFK_1 == null ?  "" : ",SenderFK_1 => " + Utils.valNull(SenderFK_1.ToString(), true)) + (SenderFK_2 == null ?  "" : ",SenderFK_2 => " + Utils.valNull(SenderFK_2.ToString(), true)) + (IcePaymentFK_1 == null ?  "" : ",IcePaymentFK_1 => " + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (IcePaymentFK_2 == null ?  "" : ",IcePaymentFK_2 => " + Utils.valNull(IcePaymentFK_2.ToString(), true)) + (DateConfirmed_1 == null ?  "" : ",DateConfirmed_1 => " + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (DateConfirmed_2 == null ?  "" : ",DateConfirmed_2 => " + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) + (CustomerMandateFK_1 == null ?  "" : ",CustomerMandateFK_1 => " + Utils.valNull(CustomerMandateFK_1.ToString(), true)) + (CustomerMandateFK_2 == null ?  "" : ",CustomerMandateFK_2 => " + Utils.valNull(CustomerMandateFK_2.ToString(), true)) + (IppFundingAccountFK_1 == null ?  "" : ",IppFundingAccountFK_1 => " + Utils.valNull(IppFundingAccountFK_1.ToString(), true)) + (IppFundingAccountFK_2 == null ?  "" : ",IppFundingAccountFK_2 => " + Utils.valNull(IppFundingAccountFK_2.ToString(), true));
         }
+		#endif
 	}
 }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     #region Class => WsRmtBulkSendPaymentReqInDetails
     [Table("tbWsRmtBulkSendPaymentReqInDetails", Schema = "dbo")]
-    public class WsRmtBulkSendPaymentReqInDetails
+    public partial class WsRmtBulkSendPaymentReqInDetails
     {
         #region Fields
         private int _EntryID;
@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         /// pageNo and pageSize use InvariantCulture so the digits do not depend on the server
         /// locale. No range check is made, so 0 or a negative page is passed through as given.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + _SysDataSP + A.OTWB.B(16373) +
@@ -70,10 +71,12 @@ namespace ErpWeb.Services.Models
                 pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) +
                 pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Same prefix as ALL, with user, session and search. Only the last segment differs: it
         /// carries the direction and id instead of the paging values.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + _SysDataSP + A.OTWB.B(16373) +
@@ -81,9 +84,11 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
                 Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Like RowFirst apart from the direction segment.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + _SysDataSP + A.OTWB.B(16373) +
@@ -91,10 +96,12 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
                 Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Like RowFirst apart from the direction segment. id is the current record to step back
         /// from.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + _SysDataSP + A.OTWB.B(16373) +
@@ -102,10 +109,12 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
                 Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         /// <summary>
         /// Like RowFirst apart from the direction segment. id is the current record to step forward
         /// from.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + _SysDataSP + A.OTWB.B(16373) +
@@ -113,6 +122,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
                 Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
         #region Properties
         /// <summary>
@@ -324,9 +334,11 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public string _ModelName { get { return A.OTWB.B(985440); } }
         public string _TableName { get { return A.OTWB.B(985505); } }
         public string _SelectSQL { get { return A.OTWB.B(985574); } }
+        #endif
         #endregion
         #region ToString
         public override string ToString()
@@ -342,6 +354,7 @@ namespace ErpWeb.Services.Models
             // reordering them can change the result.
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             // Each field adds one of two fragments: the filled one when it has a value, the other
@@ -350,6 +363,7 @@ namespace ErpWeb.Services.Models
             // appear.
             return (A.OTWB.B(8419) + ((EntryID >= 1) ? (A.OTWB.B(15084) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(6461)) : A.OTWB.B(15109))) + ((WsRmtBulkSendPaymentReqInFK < 1) ? A.OTWB.B(4383) : (withParents) ? (A.OTWB.B(985746) + WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(985681) + WsRmtBulkSendPaymentReqInFK.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryName)) ? A.OTWB.B(985852) : (A.OTWB.B(985811) + beneficiaryName + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryEmail)) ? A.OTWB.B(985938) : (A.OTWB.B(985895) + beneficiaryEmail + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryBankCode)) ? A.OTWB.B(986032) : (A.OTWB.B(985983) + beneficiaryBankCode + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryAccountNumber)) ? A.OTWB.B(986142) : (A.OTWB.B(986083) + beneficiaryAccountNumber + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryBvn)) ? A.OTWB.B(986242) : (A.OTWB.B(986203) + beneficiaryBvn + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(beneficiaryLocation)) ? A.OTWB.B(986332) : (A.OTWB.B(986283) + beneficiaryLocation + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerName)) ? A.OTWB.B(986428) : (A.OTWB.B(986383) + originalPayerName + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerEmail)) ? A.OTWB.B(986522) : (A.OTWB.B(986475) + originalPayerEmail + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerPhone)) ? A.OTWB.B(986618) : (A.OTWB.B(986571) + originalPayerPhone + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerLocation)) ? A.OTWB.B(986720) : (A.OTWB.B(986667) + originalPayerLocation + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerBankCode)) ? A.OTWB.B(986828) : (A.OTWB.B(986775) + originalPayerBankCode + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerAccountNumber)) ? A.OTWB.B(986946) : (A.OTWB.B(986883) + originalPayerAccountNumber + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(originalPayerBvn)) ? A.OTWB.B(987054) : (A.OTWB.B(987011) + originalPayerBvn + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(narration)) ? A.OTWB.B(984730) : (A.OTWB.B(984701) + narration + A.OTWB.B(6461))) + ((amount < 1) ? A.OTWB.B(987122) : (A.OTWB.B(987099) + amount.ToString() + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(currencyCode)) ? A.OTWB.B(987182) : (A.OTWB.B(987147) + currencyCode + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(transRef)) ? A.OTWB.B(987246) : (A.OTWB.B(987219) + transRef + A.OTWB.B(6461))) + ((string.IsNullOrEmpty(paymentReference)) ? A.OTWB.B(987318) : (A.OTWB.B(987275) + paymentReference + A.OTWB.B(6461))) + ((BeneficiaryFK < 1) ? A.OTWB.B(4383) : (withParents) ? (A.OTWB.B(428496) + CustomerBankAccountBeneficiaryFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(428459) + BeneficiaryFK.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(6461))) + ((CreatedBy == null) ? A.OTWB.B(15897) : (A.OTWB.B(15868) + CreatedBy.ToString() + A.OTWB.B(6461))) + ((CreatedOn == null) ? A.OTWB.B(15957) : (A.OTWB.B(15928) + CreatedOn.ToString() + A.OTWB.B(6461))) + ((UpdatedBy == null) ? A.OTWB.B(16017) : (A.OTWB.B(15988) + UpdatedBy.ToString() + A.OTWB.B(6461))) + ((UpdatedOn == null) ? A.OTWB.B(16077) : (A.OTWB.B(16048) + UpdatedOn.ToString() + A.OTWB.B(6461))) + A.OTWB.B(16108) + IsDeleted.ToString() + A.OTWB.B(16137) + SysRowVersion.ToString() + A.OTWB.B(6461) + ((string.IsNullOrEmpty(SysRef)) ? A.OTWB.B(16199) : (A.OTWB.B(16176) + SysRef + A.OTWB.B(6461))) + A.OTWB.B(16224);
         }
+        #endif
         public string ToStringUrl()
         {
             // Three different markers are all mapped to the same text.

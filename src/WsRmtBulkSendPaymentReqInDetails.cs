@@ -12,20 +12,28 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsRmtBulkSendPaymentReqIn Model for table tbWsRmtBulkSendPaymentReqInDetails
     /// </summary>
+    #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
     [Table("tbWsRmtBulkSendPaymentReqInDetails", Schema = "dbo")]
+    #endif
     public partial class WsRmtBulkSendPaymentReqInDetails
     {
         /// <summary>
         /// Default Constructor
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         public WsRmtBulkSendPaymentReqInDetails() { }
+        #endif
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         private static string _SysDataSP = @"sp_Data";
+        #endif
 
         /// <summary>
         /// Base SP to use for All, Rowfirst, Rowlast, RowNext, RowPrevious.
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
         /// <summary>
         /// Model Name
@@ -65,20 +73,24 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// One line Express serialization /Deserialization of this object
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=\"null\"", "=\"\"").Replace(@"E""", @"E\""").Replace(@"&", "");
         }
+        #endif
 
         /// <summary>
         /// One line Express JSON serialization /Deserialization of this object
         /// </summary>
         /// <param name="withParents">Serialize with parent object?</param>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("=\"null\"", "=\"\"").Replace(@"E""", @"E\""").Replace("=", " : ").Replace("E\u005c\u0022,", "E\u005c\u0022")
                 .Replace("SysRowVersion : \"\"", "SysRowVersion : \u005c\u0022\u005C\u0022,");
         }
+        #endif
 
         /// <summary>
         /// One line Express URL Parameters serialization /Deserialization of this object
@@ -147,16 +159,21 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// One line Express URL Parameters serialization of this object without parent objects
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"E\""", "").Replace(@"&&", "").Replace(@"&", "");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         private WsRmtBulkSendPaymentReqIn _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK;
+        #endif
 
         /// <summary>
         /// Deferred Parent WsRmtBulkSendPaymentReqIn 
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         [ForeignKey("WsRmtBulkSendPaymentReqInFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqInDetailsWsRmtBulkSendPaymentReqInFKs")]
         public virtual WsRmtBulkSendPaymentReqIn WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK
@@ -167,10 +184,12 @@ namespace ErpWeb.Services.Models
             }
         }
         private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
+        #endif
 
         /// <summary>
         /// Deferred Parent CustomerBankAccount 
         /// </summary>
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
         [ForeignKey("BeneficiaryFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs")]
         public virtual CustomerBankAccount CustomerBankAccountBeneficiaryFK
@@ -180,6 +199,7 @@ namespace ErpWeb.Services.Models
               return  BeneficiaryFK < 1 ? (CustomerBankAccount)null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("EntryID=" + BeneficiaryFK.ToString())[0]);
             }
         }
+        #endif
         /// <summary>
         /// Call SP to Select Returns Many Rows for DropDown
         /// </summary>

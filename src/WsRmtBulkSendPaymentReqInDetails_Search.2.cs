@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// a start (_1) and an end (_2) property. Search() turns the criteria into the parameter string
     /// for the stored-procedure data call.
     /// </summary>
-    public class WsRmtBulkSendPaymentReqInDetails_Search
+    public partial class WsRmtBulkSendPaymentReqInDetails_Search
     {
         string sysDataSPName;
         /// <summary>

@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Routing;
 using Newtonsoft.Json;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models	
 {
-    public class  WsRmtBulkSendPaymentReqIn_Search
+    public partial class  WsRmtBulkSendPaymentReqIn_Search
     {
         string _SysDataSP = "rmtBulkSendPaymentReqIn_Search";
         public string SysDataSP {
@@ -94,6 +93,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CustomerBankAccountFK_2 { get; set; }
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqIn_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + 
@@ -117,5 +117,6 @@ namespace ErpWeb.Services.Models
 (!CustomerBankAccountFK_1.HasValue ? "" : "/**/,@CustomerBankAccountFKFrom = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true))+
 (!CustomerBankAccountFK_2.HasValue ? "" : "/**/,@CustomerBankAccountFKTo = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class WsRmtBulkSendPaymentReqIn_Search
     {
+        #if REPEAT // built in WsRmtBulkSendPaymentReqIn_Search.2.cs
         public string SysDataSP { private get; set; } = "";
+        #endif
 
         public string Search()
         {

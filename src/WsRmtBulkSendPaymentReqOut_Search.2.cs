@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 { 
-    public class WsRmtBulkSendPaymentReqOut_Search 
+    public partial class WsRmtBulkSendPaymentReqOut_Search 
     {
 
 
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 
 
     [Display(Name = "EntryID")]
-    [Common.GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+    [GenericCompare(CompareToPropertyName="EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
     public System.Nullable<int> EntryID_2
     {
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
 
 
     [Display(Name = "WsRmtBulkSendPaymentReqHdrFK")]
-    [Common.GenericCompare(CompareToPropertyName="WsRmtBulkSendPaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+    [GenericCompare(CompareToPropertyName="WsRmtBulkSendPaymentReqHdrFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
     public System.Nullable<int> WsRmtBulkSendPaymentReqHdrFK_2
     {
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 
 
     [Display(Name = "transDate")]
-    [Common.GenericCompare(CompareToPropertyName="transDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+    [GenericCompare(CompareToPropertyName="transDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
     [DataType(DataType.Date)]
     [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
     public System.Nullable<System.DateTime> transDate_2
@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
 
 
     [Display(Name = "paymentDate")]
-    [Common.GenericCompare(CompareToPropertyName="paymentDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
+    [GenericCompare(CompareToPropertyName="paymentDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
     [DataType(DataType.Date)]
     [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
     public System.Nullable<System.DateTime> paymentDate_2
@@ -442,6 +442,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Procedure Name
     /// </summary>
+    #if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.cs
     public string SysDataSP
     {
       private get
@@ -453,6 +454,7 @@ namespace ErpWeb.Services.Models
         _SysDataSP = value;
       }
     }
+    #endif
 
     public string Search() {
 

@@ -9,7 +9,9 @@ namespace ErpWeb.Services.Models
 		public WsRmtBulkSendPaymentReqOut_Search()
 		{
 		}
+		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.2.cs
 		private string _SysDataSP = "sp_autocomplete_json";
+		#endif
 		public string SysDataSP
 		{
 			private get
@@ -52,6 +54,7 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _responseDescription_1 = null;
 
+		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.2.cs
 		public string Search()
 		{
 			string _ret = "exec " + SysDataSP + " @SysData='[{\"_SchemaName\":\"dbo\",\"_TableName\":\"vwWsRmtBulkSendPaymentReqOut_Search\",\"Columns\":\"[_rowID],[_rowTotal],[EntryID],[WsRmtBulkSendPaymentReqHdrFK],[authorizationId],[transRef],[transDate],[paymentDate],[responseId],[responseCode],[status],[responseDescription],[PmtsinfRef],[Amount],[Threatlevel]\"}]',@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
@@ -71,6 +74,7 @@ namespace ErpWeb.Services.Models
 				(responseDescription_1 == null ? "" : " and responseDescription like '" + MyCode.Utils.valNull(responseDescription_1, false));
 			return _ret;
 		}
+		#endif
 
 	}
 

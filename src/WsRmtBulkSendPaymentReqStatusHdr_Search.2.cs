@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
-    public class WsRmtBulkSendPaymentReqStatusHdr_Search {
+    public partial class WsRmtBulkSendPaymentReqStatusHdr_Search {
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

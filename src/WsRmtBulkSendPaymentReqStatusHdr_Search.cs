@@ -10,8 +10,11 @@ namespace ErpWeb.Services.Models
 	public WsRmtBulkSendPaymentReqStatusHdr_Search()
 	{
 	}
+	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.2.cs
 	public string SysDataSP { set; private get; } = A.OTWB.B(989520);
+	#endif
 	
+	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.2.cs
 	public string Search()
 	{
 	    return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+
@@ -37,5 +40,6 @@ namespace ErpWeb.Services.Models
 		(CustomerMandateFK_2.HasValue ?     A.OTWB.B(224762)+Utils.valNull(CustomerMandateFK_2.ToString(), true) :"")+
 		"";
 	}
+	#endif
     }
 }

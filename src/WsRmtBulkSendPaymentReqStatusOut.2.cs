@@ -10,7 +10,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWsRmtBulkSendPaymentReqStatusOut", Schema = "dbo")]
-	public class WsRmtBulkSendPaymentReqStatusOut
+	public partial class WsRmtBulkSendPaymentReqStatusOut
 	{
 		public WsRmtBulkSendPaymentReqStatusOut()
 		{
@@ -149,6 +149,7 @@ FROM  [dbo].[tbWsRmtBulkSendPaymentReqStatusOut] WITH (NOLOCK) WHERE SysRef=SysR
 			}
 		}
 		public static string SysDataSP { private get { return SPDataSys; } set { SPDataSys = value; } }
+		#if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch='"+ Utils.valNull(search)  + "', @iDisplayStart="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@iDisplayLength="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -169,5 +170,6 @@ FROM  [dbo].[tbWsRmtBulkSendPaymentReqStatusOut] WITH (NOLOCK) WHERE SysRef=SysR
 		{
 			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch='"+ Utils.valNull(search) + "', @iRowNext=1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 	}
 }

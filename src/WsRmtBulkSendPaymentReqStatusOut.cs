@@ -5,7 +5,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
     [Table(name: "tbWsRmtBulkSendPaymentReqStatusOut", Schema = "dbo")]
+    #endif
     public partial class WsRmtBulkSendPaymentReqStatusOut
     {
 
@@ -13,10 +15,13 @@ namespace ErpWeb.Services.Models
 
         private WsRmtBulkSendPaymentReqStatusHdr _wsRmtBulkSendPaymentReqStatusHdr;
 
+       #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
        public WsRmtBulkSendPaymentReqStatusOut() {
         }
+       #endif
 
         private static string _SysDataSP = "ErpSys.Data.WsRmtBulkSendPaymentReqStatusOut.exe";
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         public string _ModelName { get { return "WsRmtBulkSendPaymentReqStatusOut"; } }
         public string _TableName { get { return "tbWsRmtBulkSendPaymentReqStatusOut"; } }
         public string _SelectSQL { get { return @"SELECT  [EntryID],[WsRmtBulkSendPaymentReqStatusHdrFK],[BulkRef],[DebitAccountToken],[TotalAmount],[StatusCode],[StatusMessage],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysUser],[SysRef],[ObsoleteRef] FROM ["+ _TableName + "] (nolock)  "; } }
@@ -24,12 +29,16 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("&}", "}").Replace("??", "?").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&}", "}").Replace("??", "?").Replace("&", "\", \"").Replace("=", "\": \"").Replace("?", "{ \"");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -53,10 +62,12 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("?","").Replace("=","").Replace("&","");
         }
+        #endif
         #endregion model
 
         #region Parent
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         [ForeignKey("WsRmtBulkSendPaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqStatusOutWsRmtBulkSendPaymentReqStatusHdrFKs")]
         public virtual WsRmtBulkSendPaymentReqStatusHdr WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK
@@ -74,12 +85,15 @@ namespace ErpWeb.Services.Models
                 return _wsRmtBulkSendPaymentReqStatusHdr;
             }
         }
+        #endif
 
         #endregion Parent
 
         #region parent data
 
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         public static string SysDataSP { set { _SysDataSP = value; }  private get { return _SysDataSP; } } 
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { 
             return "Exec " + SysDataSP 

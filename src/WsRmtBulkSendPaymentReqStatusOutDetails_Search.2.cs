@@ -6,7 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtBulkSendPaymentReqStatusOutDetails_Search
+    public partial class WsRmtBulkSendPaymentReqStatusOutDetails_Search
     {
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

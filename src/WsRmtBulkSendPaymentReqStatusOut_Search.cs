@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
-using GenericCompareAttribute = ErpWeb.Services.Common.GenericCompareAttribute;
+using GenericCompareAttribute = ErpWeb.Services.Models.GenericCompareAttribute;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtBulkSendPaymentReqStatusOut_Search 
+	public partial class WsRmtBulkSendPaymentReqStatusOut_Search 
 	{
 		public WsRmtBulkSendPaymentReqStatusOut_Search()
 		{
@@ -60,6 +59,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "statusMessage")]
 		public string statusMessage_2 { get; set; }
 		private string SPDataSys = "sys.sp_Tab_SelectByKeySys";
+		#if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.cs
 		public string SysDataSP { private get { return SPDataSys; } set { SPDataSys = value; } }
 		public string Search()
 		{
@@ -75,5 +75,6 @@ namespace ErpWeb.Services.Models
 				+ (statusCode_1 == null ? "" : " ,@statusCode_1=" + Utils.valNull(statusCode_1,false))
 				+ (statusMessage_1 == null ? "" : " ,@statusMessage_1=" + Utils.valNull(statusMessage_1 , false));
 		}
+		#endif
 	}
 }

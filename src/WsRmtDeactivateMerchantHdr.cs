@@ -10,7 +10,6 @@ using ErpWeb.Services.MyCode;
 using ErpWeb;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
-using ErpWeb.Entities;
 
 namespace ErpWeb.Services.Models
 {
@@ -199,7 +198,9 @@ int? _SenderFK_1;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 int? _SenderFK_2; 
      //--------------------------
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr_Search.cs
         public string SysDataSP { private get; set; } = "[ErpWeb.Services1.ZALLANIX_RMT_DATABASE]..TB_WSRMT_DEACTIVATE_MERCHANT_HDR_SP_DATA";
+        #endif
         public string Search()
         {
              return "exec " + SysDataSP + " "

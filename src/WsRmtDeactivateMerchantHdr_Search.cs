@@ -7,7 +7,7 @@ using MyCode = ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region WsRmtDeactivateMerchantHdr_Search
-    public class WsRmtDeactivateMerchantHdr_Search
+    public partial class WsRmtDeactivateMerchantHdr_Search
     {
         #region properties
         private string _sysDataSP = A.OTWB.B(991627);
@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +
@@ -40,6 +41,7 @@ namespace ErpWeb.Services.Models
                 (SenderFK_1 == null ? "" : A.OTWB.B(190321) + MyCode.Utils.valNull(SenderFK_1.ToString(), true)) +
                 (SenderFK_2 == null ? "" : A.OTWB.B(190354) + MyCode.Utils.valNull(SenderFK_2.ToString(), true));
         }
+        #endif
         #endregion
 
         #region : Foreign Keys
@@ -57,7 +59,9 @@ namespace ErpWeb.Services.Models
         #region : data properties
 
         #region - start close free range
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _EntryID_1 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1
@@ -66,7 +70,9 @@ namespace ErpWeb.Services.Models
             set { _EntryID_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _WsRmtGatewayFunctionsFK_1 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "WsRmtGatewayFunctionsFK")]
         public int? WsRmtGatewayFunctionsFK_1
@@ -75,7 +81,9 @@ namespace ErpWeb.Services.Models
             set { _WsRmtGatewayFunctionsFK_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private string _REQUEST_ID_1 = null;
+        #endif
         [MaxLength(500)]
         [Display(Name = "REQUEST_ID")]
         public string REQUEST_ID_1
@@ -84,7 +92,9 @@ namespace ErpWeb.Services.Models
             set { _REQUEST_ID_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private string _REQUEST_TS_1 = null;
+        #endif
         [MaxLength(500)]
         [Display(Name = "REQUEST_TS")]
         public string REQUEST_TS_1
@@ -93,7 +103,9 @@ namespace ErpWeb.Services.Models
             set { _REQUEST_TS_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private string _REQUEST_HASH_1 = null;
+        #endif
         [MaxLength(150)]
         [Display(Name = "REQUEST_HASH")]
         public string REQUEST_HASH_1
@@ -102,7 +114,9 @@ namespace ErpWeb.Services.Models
             set { _REQUEST_HASH_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private string _SenderName_1 = null;
+        #endif
         [MaxLength(150)]
         [Display(Name = "SenderName")]
         public string SenderName_1
@@ -111,7 +125,9 @@ namespace ErpWeb.Services.Models
             set { _SenderName_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private string _SenderId_1 = null;
+        #endif
         [MaxLength(50)]
         [Display(Name = "SenderId")]
         public string SenderId_1
@@ -120,7 +136,9 @@ namespace ErpWeb.Services.Models
             set { _SenderId_1 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _SenderFK_1 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "SenderFK")]
         public int? SenderFK_1
@@ -131,7 +149,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region - start close free range
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _EntryID_2 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -141,7 +161,9 @@ namespace ErpWeb.Services.Models
             set { _EntryID_2 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _WsRmtGatewayFunctionsFK_2 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "WsRmtGatewayFunctionsFK")]
         [GenericCompare(CompareToPropertyName = "WsRmtGatewayFunctionsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
@@ -196,7 +218,9 @@ namespace ErpWeb.Services.Models
             set { _SenderId_2 = value; }
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantHdr.cs
         private int? _SenderFK_2 = null;
+        #endif
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "SenderFK")]
         [GenericCompare(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     #region WsRmtDeactivateMerchantIn
     [Table("tbWsRmtDeactivateMerchantIn", Schema = "dbo")]
-    public class WsRmtDeactivateMerchantIn
+    public partial class WsRmtDeactivateMerchantIn
     {
         #region properties
         private int _EntryID;
@@ -30,9 +30,11 @@ namespace ErpWeb.Services.Models
         private static string _sysDataSP = A.OTWB.B(992157);
         #endregion
 
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.cs
         public WsRmtDeactivateMerchantIn()
         {
         }
+        #endif
 
         #region : Primary Key
         [Key]
@@ -192,6 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return  A.OTWB.B(8419) +
@@ -210,6 +213,7 @@ namespace ErpWeb.Services.Models
                     (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) +
                     A.OTWB.B(16224);
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
@@ -221,6 +225,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region : foreign tables
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.cs
         [ForeignKey("WsRmtDeactivateMerchantHdrFK")]
         [InverseProperty("WsRmtDeactivateMerchantInWsRmtDeactivateMerchantHdrFKs")]
         public virtual WsRmtDeactivateMerchantHdr WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK
@@ -249,6 +254,7 @@ namespace ErpWeb.Services.Models
                 return rows;
             }
         }
+        #endif
         #endregion
 
         #region : Procedural

@@ -5,21 +5,28 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
     [Table("tbWsRmtDeactivateMerchantIn", Schema = "dbo")]
+    #endif
     public partial class WsRmtDeactivateMerchantIn
     {
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         private WsRmtDeactivateMerchantHdr _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
         private CustomerBankAccount _CustomerBankAccountMerchantFK;
+        #endif
 
         public WsRmtDeactivateMerchantIn()
         {
 
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public string _ModelName => "WsRmtDeactivateMerchantIn";
         public string _TableName => "ErpView.WsRmtDeactivateMerchantIn";
         public string _SelectSQL => "SELECT * FROM [ErpView].[WsRmtDeactivateMerchantIn]";
+        #endif
 
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&null", "&zz=yx").Replace("?null", "?").Replace("null", "");
@@ -28,6 +35,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&null", "&zz=yx").Replace("?null", "?").Replace("\\", @"\\").Replace("^", "&").Replace("@![a-z]", "");
         }
+        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?" +
@@ -47,10 +55,12 @@ namespace ErpWeb.Services.Models
 
             $"";
         }
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&null", "").Replace("null", "");
         }
+        #endif
 
         [InverseProperty("WsRmtDeactivateMerchantInWsRmtDeactivateMerchantHdrFKs")]
         [ForeignKey("WsRmtDeactivateMerchantHdrFK")]
@@ -91,8 +101,11 @@ namespace ErpWeb.Services.Models
         }
 
         static string sysDataSP = "web_System_Data";
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -113,5 +126,6 @@ namespace ErpWeb.Services.Models
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowNext', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 }

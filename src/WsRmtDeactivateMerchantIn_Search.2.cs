@@ -6,9 +6,9 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
-    using Common;
+    using static Common;
 
-    public class WsRmtDeactivateMerchantIn_Search
+    public partial class WsRmtDeactivateMerchantIn_Search
     {
         #region Usual Properties
         [Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] public int? EntryID_1 { get; set; }

@@ -11,10 +11,12 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     
     [Table("tbWsRmtDeactivateMerchantOut", Schema = "dbo")]
-    public class WsRmtDeactivateMerchantOut
+    public partial class WsRmtDeactivateMerchantOut
     {
         #region Usual Properties
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.cs
         public WsRmtDeactivateMerchantOut() { }
+        #endif
 
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity), Display(Name = "Id"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
@@ -60,11 +62,13 @@ namespace ErpWeb.Services.Models
 
         private WsRmtDeactivateMerchantHdr _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
 
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.cs
         [InverseProperty("WsRmtDeactivateMerchantOutWsRmtDeactivateMerchantHdrFKs"), ForeignKey("WsRmtDeactivateMerchantHdrFK")]
         public virtual WsRmtDeactivateMerchantHdr WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK
         {
             get { return WsRmtDeactivateMerchantHdrFK < 1 ? null : _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK != null ? _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK : (_WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X(A.OTWB.B(992025) + WsRmtDeactivateMerchantHdrFK.ToString())[0]); }
         }
+        #endif
 
         #endregion
 
@@ -72,6 +76,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return A.OTWB.B(992366); } }
         public string _TableName { get { return A.OTWB.B(992419); } }
         public string _SelectSQL { get { return A.OTWB.B(992476); } }
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079)); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -92,6 +97,7 @@ namespace ErpWeb.Services.Models
             + A.OTWB.B(6461) + (string.IsNullOrEmpty(SysRef) ? A.OTWB.B(16199) : A.OTWB.B(16176) + SysRef + A.OTWB.B(6461)) + A.OTWB.B(16224);
         }
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), ""); }
+        #endif
         #endregion
 
         #region Custom Scripting

@@ -5,19 +5,25 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
+    #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
     [Table("tbWsRmtDeactivateMerchantOut", Schema = "dbo")]
+    #endif
     public partial class WsRmtDeactivateMerchantOut
     {
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
         private WsRmtDeactivateMerchantHdr _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
+        #endif
 
         public WsRmtDeactivateMerchantOut()
         {
 
         }
 
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
         public string _ModelName => "WsRmtDeactivateMerchantOut";
         public string _TableName => "ErpView.WsRmtDeactivateMerchantOut";
         public string _SelectSQL => "SELECT * FROM [ErpView].[WsRmtDeactivateMerchantOut]";
+        #endif
 
         public override string ToString()
         {
@@ -71,8 +77,11 @@ namespace ErpWeb.Services.Models
         }
 
         static string sysDataSP = "web_System_Data";
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantOut.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -93,5 +102,6 @@ namespace ErpWeb.Services.Models
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantOut.RowNext', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 }

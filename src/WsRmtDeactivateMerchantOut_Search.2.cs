@@ -6,17 +6,13 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.Models;
 using ErpWeb.Services;
-using ErpWeb.Services.Infrastructure;
-using ClsLibBll.MyCode;
-using ErpWeb.Services.Models.Common;
+using static ErpWeb.Services.Models.Common;
 using System.Data.SqlClient;
-using ErpWeb.Services.KISDBPROXY_WS;
 using System.Collections.Concurrent;
-using ErpWeb.Services.Models.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtDeactivateMerchantOut_Search
+    public partial class WsRmtDeactivateMerchantOut_Search
     {
         //Table fields
 

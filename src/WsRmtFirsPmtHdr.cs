@@ -359,6 +359,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP
 		{ private get { return _SysDataSP; } set { _SysDataSP = value; } }
     	
+    	#if REPEAT // built in WsRmtFirsPmtHdr_Search.cs
     	public string Search()
     	{
 			return "EXECUTE " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"NULL")            
@@ -384,5 +385,6 @@ namespace ErpWeb.Services.Models
 				 		+ "" + (!this.IppFundingAccountFK_2.HasValue ?"" : ",@IppFundingAccountFK_2=" + Utils.valNull(this.IppFundingAccountFK_2.ToString(),isExp: true))
 					;
     	}
+    	#endif
     }
 }

@@ -10,15 +10,16 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using System.Globalization;
 using Microsoft.CSharp.RuntimeBinder;
-using ErpWeb.Services.MyCode.Dal;
 using System.Security.Cryptography;
 
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsRmtFirsPmtIn", Schema = "dbo")]
-    public class WsRmtFirsPmtIn
+    public partial class WsRmtFirsPmtIn
     {
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public WsRmtFirsPmtIn() { } //Default Constructor
+        #endif
 
 
         static string CB = "sp_WsRmtFirsPmtIn_SYS_Data";
@@ -161,10 +162,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("?", " ").Replace("&", ",").Replace("model", "");
         }
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", " ").Replace("&", ",").Replace("model", "").Replace("%20", " ").Replace("EntryID", "Id").Replace("=", ":");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -202,10 +205,12 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("model", "");
         }
+        #endif
 
         #region Parent Tables
 
@@ -255,15 +260,25 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get { return CB; } set { CB = value; } }
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
        $" @Search={MyCode.Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='first', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='last', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='previous', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
 
+        #if REPEAT // built in WsRmtFirsPmtIn.cs
         public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='next', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        #endif
     }
 }

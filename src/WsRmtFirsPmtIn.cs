@@ -7,7 +7,9 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 	[Table("tbWsRmtFirsPmtIn" , Schema="dbo")]
+	#endif
 	public partial class WsRmtFirsPmtIn
 	{
 		public WsRmtFirsPmtIn()
@@ -17,27 +19,35 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// ModelName.
 		/// </summary>		
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public string _ModelName { get { return "WS_RMTFIRSPMTIN"; } }
+		#endif
 
 		/// <summary>
 		/// TableName.
 		/// </summary>		
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public string _TableName { get { return "tbWsRmtFirsPmtIn"; } }
+		#endif
 
 		/// <summary>
 		/// SelectSQL.
 		/// </summary>
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public string _SelectSQL { get { return "select * from View_WsRmtFirsPmtIn"; } }
+		#endif
 		// --------------------------------------------------------
 
 		/// <summary>
 		/// This to string.
 		/// </summary>
 		/// <returns></returns>
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&" , "&amp;").Replace("=" , "=&quot;").Replace("?" , "");
 		}
+		#endif
 
 		/// <summary>
 		/// This to JSON string.
@@ -59,6 +69,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <param name="withParents"></param>
 		/// <returns></returns>
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -90,6 +101,7 @@ namespace ErpWeb.Services.Models
 			   + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&amp;")
 			   + "";
 		}
+		#endif
 
 		/// <summary>
 		/// This to URL string.
@@ -104,10 +116,15 @@ namespace ErpWeb.Services.Models
 		}
 		// --------------------------------------------------------
 
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		private WsRmtFirsPmtHdr _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK;
+		#endif
 
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
+		#endif
 
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		[ForeignKey("WsRmtFirsPmtHdrFK")]
 		[InverseProperty("WsRmtFirsPmtInWsRmtFirsPmtHdrFKs")]
 		public virtual WsRmtFirsPmtHdr WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK
@@ -122,7 +139,9 @@ namespace ErpWeb.Services.Models
 					;
 			}
 		}
+		#endif
 
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		[ForeignKey("CustomerBankAccountFK")]
 		[InverseProperty("WsRmtFirsPmtInCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
@@ -137,11 +156,14 @@ namespace ErpWeb.Services.Models
 					;
 			}
 		}
+		#endif
 		// --------------------------------------------------------
 
 		private static string _SysDataSP = "WS_RMTFIRSPMTINS";
 
+		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		/// <summary>
 		/// ALL.

@@ -1,5 +1,4 @@
 using ErpWeb.Services;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -10,7 +9,7 @@ using System.ComponentModel;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtFirsPmtIn_Search
+    public partial class WsRmtFirsPmtIn_Search
     {
         public string SysDataSP { private get; set; } = "dbo.WsRmtFirsPmtIn_Search";
 
@@ -203,11 +202,13 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CustomerBankAccountFK_2 { get; set; }
 
+        #if REPEAT // built in WsRmtFirsPmtIn_Search.cs
         public String Search( )
         {
 
             return " exec " + SysDataSP + " 	@CompEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' " + (EntryID_1 == null ? "" : ", @EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (WsRmtFirsPmtHdrFK_1 == null ? "" : ", @WsRmtFirsPmtHdrFK = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtFirsPmtHdrFK_1.ToString(), true)) + (WsRmtFirsPmtHdrFK_2 == null ? "" : ", @WsRmtFirsPmtHdrFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtFirsPmtHdrFK_2.ToString(), true)) + (MerchantId_1 == null ? "" : ", @MerchantId = " + ErpWeb.Services.MyCode.Utils.valNull(MerchantId_1, false)) + (ServiceTypeId_1 == null ? "" : ", @ServiceTypeId = " + ErpWeb.Services.MyCode.Utils.valNull(ServiceTypeId_1, false)) + (Amount_1 == null ? "" : ", @Amount = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) + (Amount_2 == null ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) + (OrderId_1 == null ? "" : ", @OrderId = " + ErpWeb.Services.MyCode.Utils.valNull(OrderId_1, false)) + (PayerName_1 == null ? "" : ", @PayerName = " + ErpWeb.Services.MyCode.Utils.valNull(PayerName_1, false)) + (PayerEmail_1 == null ? "" : ", @PayerEmail = " + ErpWeb.Services.MyCode.Utils.valNull(PayerEmail_1, false)) + (PayerPhone_1 == null ? "" : ", @PayerPhone = " + ErpWeb.Services.MyCode.Utils.valNull(PayerPhone_1.ToString(), true)) + (PayerPhone_2 == null ? "" : ", @PayerPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PayerPhone_2.ToString(), true)) + (Description_1 == null ? "" : ", @Description = " + ErpWeb.Services.MyCode.Utils.valNull(Description_1, false)) + (Tin_1 == null ? "" : ", @Tin = " + ErpWeb.Services.MyCode.Utils.valNull(Tin_1.ToString(), true)) + (Tin_2 == null ? "" : ", @Tin_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Tin_2.ToString(), true)) + (TaxPeriod_1 == null ? "" : ", @TaxPeriod = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TaxPeriod_1))) + (TaxPeriod_2 == null ? "" : ", @TaxPeriod_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TaxPeriod_2))) + (ContractDate_1 == null ? "" : ", @ContractDate = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractDate_1))) + (ContractDate_2 == null ? "" : ", @ContractDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractDate_2))) + (StatusCode_1 == null ? "" : ", @StatusCode = " + ErpWeb.Services.MyCode.Utils.valNull(StatusCode_1, false)) + (RRR_1 == null ? "" : ", @RRR = " + ErpWeb.Services.MyCode.Utils.valNull(RRR_1, false)) + (status_1 == null ? "" : ", @status = " + ErpWeb.Services.MyCode.Utils.valNull(status_1, false)) + (PaymentRef_1 == null ? "" : ", @PaymentRef = " + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1, false)) + (NotificationRef_1 == null ? "" : ", @NotificationRef = " + ErpWeb.Services.MyCode.Utils.valNull(NotificationRef_1, false)) + (CustomerBankAccountFK_1 == null ? "" : ", @CustomerBankAccountFK = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + (CustomerBankAccountFK_2 == null ? "" : ", @CustomerBankAccountFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
         }
+        #endif
 
     }
 }

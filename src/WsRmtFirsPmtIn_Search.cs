@@ -7,13 +7,15 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtFirsPmtIn_Search
+	public partial class WsRmtFirsPmtIn_Search
 	{
 		public WsRmtFirsPmtIn_Search() { }
 
 		private string _SysDataSP = "WS_RMTFIRSPMTINS";
 
+		#if REPEAT // built in WsRmtFirsPmtIn_Search.2.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		/// <summary>
 		/// Search.
@@ -55,6 +57,7 @@ namespace ErpWeb.Services.Models
 		}
 		// --------------------------------------------------
 		
+		#if REPEAT // built in WsRmtFirsPmtIn_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsRmtFirsPmtHdrFK_1 { get; set; }
@@ -82,5 +85,6 @@ namespace ErpWeb.Services.Models
 		public string NotificationRef_1 { get; set; }
 		public int? CustomerBankAccountFK_1 { get; set; }
 		public int? CustomerBankAccountFK_2 { get; set; }
+		#endif
 	}
 }

@@ -1,6 +1,5 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.DBase;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Web.Security;
@@ -9,7 +8,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtGatewayFunctions_Search
+    public partial class WsRmtGatewayFunctions_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -7,8 +7,11 @@ namespace ErpWeb.Services.Models
     public partial class WsRmtGatewayFunctions_Search
     {
 
+        #if REPEAT // built in WsRmtGatewayFunctions_Search.2.cs
         public string SysDataSP { private get; set; } = ErpWeb.Services.Models.WsRmtGatewayFunctions.SysDataSP;
+        #endif
 
+        #if REPEAT // built in WsRmtGatewayFunctions_Search.2.cs
         public string Search()
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
@@ -24,5 +27,6 @@ namespace ErpWeb.Services.Models
                                         (this.HttpResponseEndPoint_1 != null ? ", @pHttpResponseEndPoint_1=`" + valNull(this.HttpResponseEndPoint_1, false) : "") +
                                         "";
         }
+        #endif
     }
 }

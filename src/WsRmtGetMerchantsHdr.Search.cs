@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsRmtGetMerchantsHdr_Search
+    public partial class WsRmtGetMerchantsHdr_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsRmtGetMerchantsHdr.cs
         public string Search()
         {
             return $"exec {SysDataSP} '{Sessions.UserEntryID.GetSessionValue()}', '{Sessions.SessionID.GetSessionValue()}'"
@@ -123,6 +124,7 @@ namespace ErpWeb.Services.Models
                  + (SenderFK_2 != null ? $", @SenderFK_2 = {SenderFK_2.ToString().valNull(true)}" : "")
             ;
         }
+        #endif
 
     }
 }

@@ -156,7 +156,9 @@ namespace ErpWeb.Services.Models
     public partial class WsRmtGetMerchantsHdr_Search
     {
 
+        #if REPEAT // built in WsRmtGetMerchantsHdr.Search.cs
         public string SysDataSP { private get; set; } = "sysdata";
+        #endif
 
         public string Search()
         {

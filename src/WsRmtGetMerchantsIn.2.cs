@@ -8,8 +8,10 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsRmtGetMerchantsIn.cs
     [Table("tbWsRmtGetMerchantsIn", Schema = "dbo")]
-    public class WsRmtGetMerchantsIn
+    #endif
+    public partial class WsRmtGetMerchantsIn
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Key]
@@ -109,6 +111,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbWsRmtGetMerchantsIn"; } }
         public string _SelectSQL { get { return "select * from dbo.vWsRmtGetMerchantsIn"; } }
 
+        #if REPEAT // built in WsRmtGetMerchantsIn.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&","/").Replace("=","/").Replace("\"", "");
@@ -134,6 +137,7 @@ namespace ErpWeb.Services.Models
                     + (!string.IsNullOrEmpty(SysRef) ? $",SysRef:{ SysRef }" : null)
                     + "&";
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "").Replace("\"", "");
@@ -141,6 +145,7 @@ namespace ErpWeb.Services.Models
         private WsRmtGetMerchantsHdr _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK;
         private CustomerBankAccount _CustomerBankAccountMerchantFK;
 
+        #if REPEAT // built in WsRmtGetMerchantsIn.cs
         [ForeignKey("WsRmtGetMerchantsHdrFK")]        [InverseProperty("WsRmtGetMerchantsInWsRmtGetMerchantsHdrFKs")]
         public virtual WsRmtGetMerchantsHdr WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK
         {
@@ -149,7 +154,9 @@ namespace ErpWeb.Services.Models
                 return (WsRmtGetMerchantsHdrFK >= 1) ? _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ?? (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("EntryID = " + WsRmtGetMerchantsHdrFK.ToString())[0]) : null;
             }
         }
+        #endif
 
+        #if REPEAT // built in WsRmtGetMerchantsIn.cs
         [ForeignKey("MerchantFK")]        [InverseProperty("WsRmtGetMerchantsInMerchantFKs")]
         public virtual CustomerBankAccount CustomerBankAccountMerchantFK
         {
@@ -158,6 +165,7 @@ namespace ErpWeb.Services.Models
                 return (MerchantFK >= 1) ? _CustomerBankAccountMerchantFK ?? (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("EntryID = " + MerchantFK.ToString())[0]) : null;
             }
         }
+        #endif
         private static string fSysDataSP = "pWsRmtGetMerchantsIn_X";
         public static string SysDataSP
         {
@@ -171,6 +179,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsRmtGetMerchantsIn.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec {SysDataSP} '{Sessions.UserEntryID.GetSessionValue()}', '{Sessions.SessionID.GetSessionValue()}', @SearchDynamic = {search.valNull()}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -191,5 +200,6 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} '{Sessions.UserEntryID.GetSessionValue()}', '{Sessions.SessionID.GetSessionValue()}', @SearchDynamic = {search.valNull()}, @Next = { id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
     }
 }

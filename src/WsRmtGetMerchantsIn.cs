@@ -23,8 +23,10 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     private WsRmtGetMerchantsHdr _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK;
     private CustomerBankAccount _CustomerBankAccountMerchantFK;
+    #endif
     /// <summary>
     /// parametrless constructor 
     /// </summary>
@@ -32,15 +34,21 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// _ModelName: WsRmtGetMerchantsIn
     /// </summary>
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     public string _ModelName { get { return "WsRmtGetMerchantsIn"; } }
+    #endif
     /// <summary>
     /// _TableName: tbWsRmtGetMerchantsIn
     /// </summary>
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     public string _TableName { get { return "tbWsRmtGetMerchantsIn"; } }
+    #endif
     /// <summary>
     /// _SelectSQL:
     /// </summary>
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     public string _SelectSQL { get { return @""; } }
+    #endif
 
     public override string ToString()
     {
@@ -82,10 +90,12 @@ namespace ErpWeb.Services.Models
            + "";
     }
 
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters().Replace("&", "").Replace("~", "").Replace("null", "");
     }
+    #endif
 
     // foreign keys expansion: 
     [ForeignKey("WsRmtGetMerchantsHdrFK")]
@@ -109,7 +119,9 @@ namespace ErpWeb.Services.Models
 
     //extra: Queries for sys.sp_WsRmtGetMerchantsIn_ALL
     private static string _SysDataSP = "sys.sp_WsRmtGetMerchantsIn_ALL";
+    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    #endif
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
@@ -182,8 +194,11 @@ namespace ErpWeb.Services.Models
 
     //extra: Queries for sys.sp_WsRmtGetMerchantsIn_ALL
     private string _SysDataSP = "sys.sp_WsRmtGetMerchantsIn_ALL";
+    #if REPEAT // built in WsRmtGetMerchantsIn_Search.cs
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+    #endif
 
+    #if REPEAT // built in WsRmtGetMerchantsIn_Search.cs
     public string Search()
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -199,5 +214,6 @@ namespace ErpWeb.Services.Models
                        + (!MerchantFK_2.HasValue ? "" : ",@MerchantFK_2=" + Utils.valNull(MerchantFK_2.ToString(), true))
                        + "";
     }
+    #endif
   }
 }

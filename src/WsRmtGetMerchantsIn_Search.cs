@@ -1,17 +1,18 @@
 using A;
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtGetMerchantsIn_Search
+    public partial class WsRmtGetMerchantsIn_Search
     {
         public WsRmtGetMerchantsIn_Search() { }
 
         #region prperties
+        #if REPEAT // built in WsRmtGetMerchantsIn.cs
         string _SysDataSP = OTWB.B(994081);
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     #region WsRmtGetMerchantsOut_Search
-    public class WsRmtGetMerchantsOut_Search
+    public partial class WsRmtGetMerchantsOut_Search
     {
         #region Metadata
 
@@ -82,11 +82,14 @@ namespace ErpWeb.Services.Models
         public string responseDescription_2 { get; set; }
 
         /* Query */
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.cs
         public string SysDataSP { private get; set; } = Constants.SYSDATA_DENTIST;
+        #endif
 
         #endregion
 
         #region Search
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP
@@ -107,6 +110,7 @@ namespace ErpWeb.Services.Models
                 + (status_1 == null ? "" : " ,@status_1=" + MyCode.Utils.valNull(status_1, false))
                 + (responseDescription_1 == null ? "" : " ,@responseDescription_1=" + MyCode.Utils.valNull(responseDescription_1, false));
         }
+        #endif
         #endregion
     }
     #endregion

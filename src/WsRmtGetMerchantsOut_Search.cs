@@ -4,22 +4,27 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtGetMerchantsOut_Search
+    public partial class WsRmtGetMerchantsOut_Search
     {
         public WsRmtGetMerchantsOut_Search() { }
 
         #region Fields
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        #endif
         public string MERCHANT_ID_1 { get; set; }
         public string MERCHANT_STATUS_1 { get; set; }
         public string MERCHANT_NAME_1 { get; set; }
         public string MERCHANT_CAT_1 { get; set; }
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
         public DateTime? dateAdded_1 { get; set; }
+        #endif
         public string RESPONSE_ID_1 { get; set; }
         public string RESPONSE_CODE_1 { get; set; }
         public string STATUS_1 { get; set; }
         public string RESPONSE_DESCRIPTION_1 { get; set; }
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
         public int? WsRmtGetMerchantsHdrFK_1 { get; set; }
         public int? WsRmtGetMerchantsHdrFK_2 { get; set; }
         public string merchantId_1 { get; set; }
@@ -31,6 +36,7 @@ namespace ErpWeb.Services.Models
         public string responseCode_1 { get; set; }
         public string status_1 { get; set; }
         public string responseDescription_1 { get; set; }
+        #endif
 
         #endregion
 

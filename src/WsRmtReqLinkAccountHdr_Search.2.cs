@@ -5,7 +5,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsRmtReqLinkAccountHdr_Search
+    public partial class WsRmtReqLinkAccountHdr_Search
     {
         public WsRmtReqLinkAccountHdr_Search() { }
 
@@ -85,7 +85,9 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "moe.Pr_WsRmtReqLinkAccountHdr_GetData";
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

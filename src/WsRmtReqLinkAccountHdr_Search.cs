@@ -3,11 +3,14 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtReqLinkAccountHdr_Search
+    public partial class WsRmtReqLinkAccountHdr_Search
     {
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
         public WsRmtReqLinkAccountHdr_Search() { }
+        #endif
 
         #region Fields
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsRmtGatewayFunctionsFK_1 { get; set; }
@@ -20,11 +23,14 @@ namespace ErpWeb.Services.Models
         public string SenderId_1 { get; set; }
         public int? SenderFK_1 { get; set; }
         public int? SenderFK_2 { get; set; }
+        #endif
 
         #endregion
 
         #region Properties
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
         private string _SysDataSP = "spWsRmtReqLinkAccountHdr_X"; //Stored procedure to execute
+        #endif
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -36,6 +42,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
         public string Search()
         {
             return ""
@@ -57,6 +64,7 @@ namespace ErpWeb.Services.Models
 
                 ;
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {

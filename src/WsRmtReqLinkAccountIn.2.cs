@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// through WsRmtReqLinkAccountHdrFK.
     /// </summary>
     [Table("tbWsRmtReqLinkAccountIn", Schema = "dbo")]
-    public class WsRmtReqLinkAccountIn
+    public partial class WsRmtReqLinkAccountIn
     {
         /// <summary>
         /// Holds the header from the first read of the navigation property. Later reads reuse it,
@@ -86,14 +86,18 @@ namespace ErpWeb.Services.Models
         /// and every '?' is removed, including any inside field values. For example, accountNo "A
         /// B" becomes "accountNo=A+B&amp;".
         /// </summary>
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public override string ToString() { return ToStringUrlParameters().Replace("'", "%27").Replace(" ", "+").Replace("?", ""); }
+        #endif
 
         /// <summary>
         /// Defaults to nesting the header's own parameters. Every '&amp;' becomes %26, the outer
         /// separators included, so the whole result travels as one parameter value.
         /// </summary>
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public string ToStringJson(Boolean withParents = true)
         { return ToStringUrlParameters(withParents).Replace("'", "%27").Replace(" ", "+").Replace("{", "%7B").Replace("}", "%7D").Replace("&", "%26"); }
+        #endif
 		
         /// <summary>
         /// Ids below 1 are left out. Other empty or null fields still appear with an empty value,
@@ -123,7 +127,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Strips '?', '&amp;' and '='. "EntryID=5&amp;" becomes "EntryID5".
         /// </summary>
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        #endif
 		
 		/// <summary>
 		/// Read-only. Returns null when the FK is below 1, otherwise the first record returned for
@@ -150,14 +156,18 @@ namespace ErpWeb.Services.Models
         /// invariant culture so they format the same under any UI culture. The defaults are page 1
         /// with 25 rows.
         /// </summary>
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"{SysDataSP}eSysDataALL?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        #endif
         /// <summary>
         /// The row navigation builders differ only in endpoint name. id is the record to move from.
         /// </summary>
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public static string RowFirst(int id, string search = "") { return $"{SysDataSP}eSysDataRowFirst?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowLast(int id, string search = "") { return $"{SysDataSP}eSysDataRowLast?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowPrevious(int id, string search = "") { return $"{SysDataSP}eSysDataRowPrevious?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowNext(int id, string search = "") { return $"{SysDataSP}eSysDataRowNext?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        #endif
 
         #endregion
     }//class

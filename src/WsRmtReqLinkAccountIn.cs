@@ -7,18 +7,24 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
     [Table("tbWsRmtReqLinkAccountIn", Schema = "dbo")]
+    #endif
     public partial class WsRmtReqLinkAccountIn
     {
         public WsRmtReqLinkAccountIn() { }
 
         // ------------------------------------------------------------------------------------------------------------
+        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         public static string SysDataSP { private get; set; } = "sp_WsRmtReqLinkAccountIn";
+        #endif
 
         // ------------------------------------------------------------------------------------------------------------
+        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         public string _ModelName { get { return "WsRmtReqLinkAccountIn"; } }
         public string _TableName { get { return "tbWsRmtReqLinkAccountIn"; } }
         public string _SelectSQL { get { return "dbo.vwWsRmtReqLinkAccountIn"; } }
+        #endif
 
         // ------------------------------------------------------------------------------------------------------------
         public override string ToString()
@@ -33,6 +39,7 @@ namespace ErpWeb.Services.Models
                 .Replace("[", "{").Replace("]", "}");
         }
 
+        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" 
@@ -50,6 +57,7 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(TransactionId) ? "" : $"&TransactionId={TransactionId}=")
                  + "";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -57,10 +65,14 @@ namespace ErpWeb.Services.Models
         }
 
         // ------------------------------------------------------------------------------------------------------------
+        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         private WsRmtReqLinkAccountHdr _wsRmtReqLinkAccountHdr;
+        #endif
 
+        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         [ForeignKey("WsRmtReqLinkAccountHdrFK"), InverseProperty("WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs")]
         public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"&EntryID={WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

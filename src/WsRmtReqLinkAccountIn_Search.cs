@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common = ErpWeb.Services.MyCode.Common;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Search criteria. The _1 fields are the range start and the _2 fields the range end.
     /// </summary>
-    public class WsRmtReqLinkAccountIn_Search
+    public partial class WsRmtReqLinkAccountIn_Search
     {
 		//kcSelectDetail-start
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -68,9 +67,12 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [NonSerialized]
         private string SP = Utils.BOCO("SelleRio");
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public string SysDataSP { private get { return SP; } set { SP = value; } }
+        #endif
         // [Search]---------------------
         //kcSelectDetail-start
+        #if REPEAT // built in WsRmtReqLinkAccountIn.cs
         public string Search()
         {
             // A criterion is appended only when it has a value. Text fields are checked against
@@ -85,6 +87,7 @@ namespace ErpWeb.Services.Models
 				(TransactionId_1 == null ? "" : "&TransactionId_1=" + Utils.valNull(TransactionId_1)) +
             "";
         }
+        #endif
         //kcSelectDetail-end
     }//class
 }//namespace

@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtReqLinkAccountOut_Search
+    public partial class WsRmtReqLinkAccountOut_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -7,13 +7,14 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtReqLinkAccountOut_Search
+    public partial class WsRmtReqLinkAccountOut_Search
     {
         public WsRmtReqLinkAccountOut_Search() {}
         // ************************************************************
         // Model Properties
         //
 
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtReqLinkAccountHdrFK_1 { get; set; }
         public string RmtTransRef_1 { get; set; }
@@ -25,7 +26,9 @@ namespace ErpWeb.Services.Models
         public string responseCode_1 { get; set; }
         public string status_1 { get; set; }
         public string responseDescription_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? WsRmtReqLinkAccountHdrFK_2 { get; set; }
         public string RmtTransRef_2 { get; set; }
@@ -37,10 +40,14 @@ namespace ErpWeb.Services.Models
         public string responseCode_2 { get; set; }
         public string status_2 { get; set; }
         public string responseDescription_2 { get; set; }
+        #endif
 
         private string _SysDataSP = Conf.SearchDataSp;
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
 
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
         public string Search()
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtReqLinkAccountIn', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
@@ -59,6 +66,7 @@ namespace ErpWeb.Services.Models
                              + (responseDescription_1 == null ? "" : ", @responseDescription_1=" + ErpWeb.Services.MyCode.Utils.valNull(responseDescription_1, false))
                              ;
         }
+        #endif
 
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtSinglePaymentReqHdr_Search
+    public partial class WsRmtSinglePaymentReqHdr_Search
     {
         private string _sysDataSP = "GetWsRmtSinglePaymentReqHdr";
 

@@ -5,14 +5,13 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
-using Common;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// A class which represents the Search DTO for the table WsRmtSinglePaymentReqIn.
     /// </summary>
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsRmtSinglePaymentReqIn_Search
+    public partial class WsRmtSinglePaymentReqIn_Search
     {        /// <summary>
         /// Gets or sets the EntryID for this WsRmtSinglePaymentReqIn.
         /// </summary>

@@ -4,8 +4,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtSinglePaymentReqIn_Search
+    public partial class WsRmtSinglePaymentReqIn_Search
     {
+        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtSinglePaymentReqHdrFK_1 { get; set; }
         public string debitAccountToken_1 { get; set; }
@@ -29,7 +30,9 @@ namespace ErpWeb.Services.Models
         public string TransactionId_2 { get; set; }
         public int? CustomerBankAccountFK_2 { get; set; }
         string _SysDataSP = "qWsRmtSinglePaymentReqIn";
+        #endif
         public WsRmtSinglePaymentReqIn_Search() { }
+        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -59,5 +62,6 @@ namespace ErpWeb.Services.Models
                 + (CustomerBankAccountFK_2 == null ? "" : ", @CustomerBankAccountFK_2 = " + CustomerBankAccountFK_2.ToString().valNull(true))
                 ;
         }
+        #endif
     }
 }

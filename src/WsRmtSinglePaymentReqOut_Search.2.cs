@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtSinglePaymentReqOut_Search
+    public partial class WsRmtSinglePaymentReqOut_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -175,11 +175,15 @@ namespace ErpWeb.Services.Models
             set;
         }
 
+        #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.cs
         public string SysDataSP { private get; set; } = "usp_WsRmtSinglePaymentReqOut_Search";
+        #endif
 
+        #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.cs
         public string Search()
         {
             return "{\"P\":\"" + SysDataSP + "\"," + "\"UEID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID) + "\"," + "\"SID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\"," + (!EntryID_1.HasValue ? "" : "\"EntryID_1\":" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "\"EntryID_2\":" + Utils.valNull(EntryID_2.ToString(), true)) + (!WsRmtSinglePaymentReqHdrFK_1.HasValue ? "" : "\"WsRmtSinglePaymentReqHdrFK_1\":" + Utils.valNull(WsRmtSinglePaymentReqHdrFK_1.ToString(), true)) + (!WsRmtSinglePaymentReqHdrFK_2.HasValue ? "" : "\"WsRmtSinglePaymentReqHdrFK_2\":" + Utils.valNull(WsRmtSinglePaymentReqHdrFK_2.ToString(), true)) + ((authorizationId_1 == null) ? "" : "\"authorizationId_1\":" + Utils.valNull(authorizationId_1, false)) + ((transRef_1 == null) ? "" : "\"transRef_1\":" + Utils.valNull(transRef_1, false)) + (!transDate_1.HasValue ? "" : "\"transDate_1\":" + Utils.valNull(Utils.ToDateString(transDate_1))) + (!transDate_2.HasValue ? "" : "\"transDate_2\":" + Utils.valNull(Utils.ToDateString(transDate_2))) + (!paymentDate_1.HasValue ? "" : "\"paymentDate_1\":" + Utils.valNull(Utils.ToDateString(paymentDate_1))) + (!paymentDate_2.HasValue ? "" : "\"paymentDate_2\":" + Utils.valNull(Utils.ToDateString(paymentDate_2))) + ((responseId_1 == null) ? "" : "\"responseId_1\":" + Utils.valNull(responseId_1, false)) + ((responseCode_1 == null) ? "" : "\"responseCode_1\":" + Utils.valNull(responseCode_1, false)) + ((status_1 == null) ? "" : "\"status_1\":" + Utils.valNull(status_1, false)) + ((responseDescription_1 == null) ? "" : "\"responseDescription_1\":" + Utils.valNull(responseDescription_1, false));
         }
+        #endif
     }
 }

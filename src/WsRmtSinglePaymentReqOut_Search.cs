@@ -4,8 +4,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtSinglePaymentReqOut_Search
+    public partial class WsRmtSinglePaymentReqOut_Search
     {
+        #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtSinglePaymentReqHdrFK_1 { get; set; }
         public string authorizationId_1 { get; set; }
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
         public string responseCode_2 { get; set; }
         public string status_2 { get; set; }
         public string responseDescription_2 { get; set; }
+        #endif
         string _SysDataSP = "qWsRmtSinglePaymentReqOut";
         public WsRmtSinglePaymentReqOut_Search() { }
         public string SysDataSP

@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtSinglePaymentReqStatusHdr_Search
+    public partial class WsRmtSinglePaymentReqStatusHdr_Search
     {
         string _SysDataSP = "[dbo].[spWsRmtSinglePaymentReqStatusHdr]";
         public string SysDataSP
@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusHdr_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 3777, " + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
@@ -34,6 +35,7 @@ namespace ErpWeb.Services.Models
             + (SenderFK_2 == null ? "" : ", @SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true))
             ;
         }
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

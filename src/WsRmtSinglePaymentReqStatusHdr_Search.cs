@@ -47,12 +47,14 @@ namespace ErpWeb.Services.Models
 		private int? _SenderFK_2;
 
 
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusHdr_Search.2.cs
         private string _SysDataSP = "dbo.spWsRmtSinglePaymentReqStatusHdr_Select";
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+        #endif
 
         public string Search()
         {

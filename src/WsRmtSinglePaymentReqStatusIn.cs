@@ -5,8 +5,10 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     [Table("tbWsRmtSinglePaymentReqStatusIn", Schema = "dbo")]
-    public class WsRmtSinglePaymentReqStatusIn
+    #endif
+    public partial class WsRmtSinglePaymentReqStatusIn
     {
         public WsRmtSinglePaymentReqStatusIn()
         {
@@ -115,6 +117,7 @@ namespace ErpWeb.Services.Models
                 .Replace("\r", "\\r");
         }
 
+        #if REPEAT // built in ErpWeb.Services.Models.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return (""
@@ -133,6 +136,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(TransactionId) ? "" : "TransactionId=" + TransactionId + "&")
                 + "");
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -175,6 +179,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in ErpWeb.Services.Models.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 1975, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
@@ -182,6 +187,7 @@ namespace ErpWeb.Services.Models
                 + ", @Page_No = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @Page_Size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
         public static string RowFirst(int id, string search = "")
         {

@@ -3,27 +3,35 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Model;
 using ErpWeb.Services.Models;
 using System.Linq;
 namespace ErpWeb.Services.Models { 
+  #if REPEAT // built in ErpWeb.Services.Models.cs
   [Table("tbWsRmtSinglePaymentReqStatusOut", Schema = "dbo")]
-  public class WsRmtSinglePaymentReqStatusOut
+  #endif
+  public partial class WsRmtSinglePaymentReqStatusOut
   {
   
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public WsRmtSinglePaymentReqStatusOut() { } 
+    #endif
 
     private WsRmtSinglePaymentReqStatusHdr _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK;
 
     //properties
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public string _ModelName { get { return "WsRmtSinglePaymentReqStatusOut";}}
     public string _TableName { get { return "tbWsRmtSinglePaymentReqStatusOut";}}
     public string _SelectSQL { get { return "select * from vwWsRmtSinglePaymentReqStatusOut where EntryID >= 1 ";}}
     public override string ToString() { return ToStringUrlParameters().Replace("&","&amp;").Replace("<","?").Replace("&",""); }
+    #endif
 
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public string ToStringJson(bool withParents=true) { return ToStringUrlParameters(withParents).Replace("&","&amp;").Replace("<","?")
         .Replace("\\","\\\\").Replace("\"","&#34;").Replace("\r"," ");}
+    #endif
 
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public string ToStringUrlParameters(bool withParents=false) {
       return  ("?" +  
         ( EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&": ""))
@@ -51,11 +59,14 @@ namespace ErpWeb.Services.Models {
        + (  string.IsNullOrEmpty(SysRef) ? "": "SysRef=" + SysRef+"&") 
        + "";
        } 
+    #endif
 
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public string ToStringUrl() {
       return ToStringUrlParameters().Replace("?","").Replace("&","")
        + "";
        } 
+    #endif
     #region Key  ======================================================
 
     /// <summary>
@@ -233,8 +244,11 @@ namespace ErpWeb.Services.Models {
     #endregion Fields =================================================
 
   #region SQl Generators =======================================================
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public static string SysDataSP { private get; set; } = "dbo.SP_vwWsRmtSinglePaymentReqStatusOutR1"; 
+    #endif
    
+    #if REPEAT // built in ErpWeb.Services.Models.cs
     public static string ALL(string search="", int pageNo=1, int pageSize=25) {
        return "EXEC " + SysDataSP + "  @UserID="+Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID='"+(Utils.GetSessionValue(Sessions.SessionID) + "").Replace("'", "''")+ "', @Search="+ Utils.valNull(search) +", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
    }
@@ -250,6 +264,7 @@ namespace ErpWeb.Services.Models {
     public static string RowNext(int id, string search="") {
        return "EXEC " + SysDataSP + "  @UserID="+Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID='"+(Utils.GetSessionValue(Sessions.SessionID) + "").Replace("'", "''")+ "', @Search="+ Utils.valNull(search) +" , @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
    }
+    #endif
    #endregion
 #region References  
 

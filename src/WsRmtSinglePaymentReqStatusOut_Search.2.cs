@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtSinglePaymentReqStatusOut_Search
+	public partial class WsRmtSinglePaymentReqStatusOut_Search
 	{
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

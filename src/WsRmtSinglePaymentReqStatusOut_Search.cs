@@ -3,13 +3,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
-using DAL;
 namespace ErpWeb.Services.Models
 {	
 	public partial class WsRmtSinglePaymentReqStatusOut_Search 
     {
+		#if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.2.cs
 		public string SysDataSP { private get; set; } = "WsRmtSinglePaymentReqStatusOut";
+		#endif
 		public WsRmtSinglePaymentReqStatusOut_Search(){}
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.2.cs
         public string Search() 
         {
 			return "EXEC " + SysDataSP + " " +
@@ -37,5 +39,6 @@ namespace ErpWeb.Services.Models
 				(responseDescription_1 == null ? "" : ",@responseDescription_1= N'" + MyCode.Utils.valNull(responseDescription_1, false) + "'") +
 			 "";
 		}
+        #endif
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using DAL;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 

@@ -1,4 +1,3 @@
-using Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
@@ -7,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsRmtUnLinkAccountHdr_Search
+    public partial class WsRmtUnLinkAccountHdr_Search
     {
 
         #region Model Info
@@ -97,7 +96,9 @@ namespace ErpWeb.Services.Models
         public int? SenderFK_2 { get; set; }
 
         private string _SysDataSP = "spDTO";
+        #if REPEAT // built in Search.WsRmtUnLinkAccountHdr.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         private static string QuoteText(string value)
         {

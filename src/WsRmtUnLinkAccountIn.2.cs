@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -10,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsRmtUnLinkAccountIn", Schema = "dbo")]
-    public class WsRmtUnLinkAccountIn
+    public partial class WsRmtUnLinkAccountIn
     {
 
         #region Model Info
@@ -96,7 +95,9 @@ namespace ErpWeb.Services.Models
         }
 
         private static string _SysDataSP = "spDTO";
+        #if REPEAT // built in WsRmtUnLinkAccountIn.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         private static string QuoteText(string value)
         {
@@ -191,12 +192,14 @@ namespace ErpWeb.Services.Models
 
         #region Model Relationships
 
+        #if REPEAT // built in WsRmtUnLinkAccountIn.cs
         [ForeignKey("WsRmtUnLinkAccountHdrFK")]
         [InverseProperty("WsRmtUnLinkAccountInWsRmtUnLinkAccountHdrFKs")]
         public virtual WsRmtUnLinkAccountHdr WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK
         {
             get { return WsRmtUnLinkAccountHdrFK < 1 ? null : __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK ?? DTO.WsRmtUnLinkAccountHdr_X("WHERE woWsRmtUnLinkAccountHdr.EntryID = " + WsRmtUnLinkAccountHdrFK.ToString())[0]; }
         }
+        #endif
         private WsRmtUnLinkAccountHdr __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK;
 
         #endregion

@@ -4,10 +4,9 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using Common;
 
 namespace ErpWeb.Services.Models {
-	public class WsRmtUnLinkAccountIn_Search {
+	public partial class WsRmtUnLinkAccountIn_Search {
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_1 { get; set; }
@@ -52,8 +51,10 @@ namespace ErpWeb.Services.Models {
 				return this.sysDataSP;
 			}
 		}
+		#if REPEAT // built in Search.WsRmtUnLinkAccountIn.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", " + "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", " + "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (WsRmtUnLinkAccountHdrFK_1.HasValue ? ", " + "@WsRmtUnLinkAccountHdrFK_1=" + Utils.valNull(WsRmtUnLinkAccountHdrFK_1.ToString(), true) : "") + (WsRmtUnLinkAccountHdrFK_2.HasValue ? ", " + "@WsRmtUnLinkAccountHdrFK_2=" + Utils.valNull(WsRmtUnLinkAccountHdrFK_2.ToString(), true) : "") + (accountToken_1 != null ? ", " + "@accountToken_1=" + Utils.valNull(accountToken_1, false) : "") + (DatePosted_1.HasValue ? ", " + "@DatePosted_1=" + Utils.valNull(Utils.ToDateString(DatePosted_1)) : "") + (DatePosted_2.HasValue ? ", " + "@DatePosted_2=" + Utils.valNull(Utils.ToDateString(DatePosted_2)) : "") + (TransactionId_1 != null ? ", " + "@TransactionId_1=" + Utils.valNull(TransactionId_1, false) : "");
 		}
+		#endif
 	}
 }

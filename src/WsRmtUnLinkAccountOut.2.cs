@@ -4,11 +4,12 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
-using Common;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 	[Table("tbWsRmtUnLinkAccountOut", Schema = "dbo")]
-	public class WsRmtUnLinkAccountOut {
+	#endif
+	public partial class WsRmtUnLinkAccountOut {
 		[Display(Name = "Id")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity)]
@@ -76,6 +77,7 @@ namespace ErpWeb.Services.Models {
 				return "SELECT * FROM dbo.vWsRmtUnLinkAccountOut";
 			}
 		}
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace(" + = ", "");
 		}
@@ -93,6 +95,7 @@ namespace ErpWeb.Services.Models {
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters().Replace("{", "").Replace("},", "").Replace("}", "");
 		}
+		#endif
 		static string sysDataSP = "dbWs_Rmt_AirtelMoney.dbo.spWsRmtUnLinkAccountOut_Json";
 
 		public static string SysDataSP {
@@ -104,29 +107,40 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ",  @pageNo =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
 		}
+		#endif
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
 		}
+		#endif
 
 		WsRmtUnLinkAccountHdr wsRmtUnLinkAccountHdr;
 
+		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		[InverseProperty("WsRmtUnLinkAccountOutWsRmtUnLinkAccountHdrFKs")]
 		[ForeignKey("WsRmtUnLinkAccountHdrFK")]
 		virtual public WsRmtUnLinkAccountHdr WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK {
@@ -134,5 +148,6 @@ namespace ErpWeb.Services.Models {
 				return WsRmtUnLinkAccountHdrFK < 1 ? null : wsRmtUnLinkAccountHdr ?? (wsRmtUnLinkAccountHdr = DTO.WsRmtUnLinkAccountHdr_X("EXEC dbWs_Rmt_AirtelMoney.dbo.spWsRmtUnLinkAccountHdr_Json @UserID=" + WsRmtUnLinkAccountHdrFK.ToString())[0]);
 			}
 		}
+		#endif
 	}
 }

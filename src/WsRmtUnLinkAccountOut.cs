@@ -65,20 +65,26 @@ namespace ErpWeb.Services.Models
 	    #endregion
 	
 	    #region Generated Properties
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
 	    public string _ModelName
 	    {
 	        get { return "WsRmtUnLinkAccountOut"; }
 	    }
+	    #endif
 	
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
 	    public string _TableName
 	    {
 	        get { return "tbWsRmtUnLinkAccountOut"; }
 	    }
+	    #endif
 	
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
 	    public string _SelectSQL
 	    {
 	        get { return "SELECT [EntryID], [WsRmtUnLinkAccountHdrFK], [responseId], [responseCode], [status], [responseDescription], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [dbo].[tbWsRmtUnLinkAccountOut]"; }
 	    }
+	    #endif
 	    #endregion
 	
 	    #region Methods
@@ -150,11 +156,13 @@ namespace ErpWeb.Services.Models
 	
 		#region Generated DTO          
 		private static string _SysDataSP = "usp_SelectSys_Data_Table_1";
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
 	    public static String SysDataSP
 	    {
 	        private get { return _SysDataSP; }
 	        set { _SysDataSP = value; }
 	    }
+	    #endif
 	    #region ALL
 	    public static string ALL(
 	        string search = "",
@@ -272,7 +280,9 @@ namespace ErpWeb.Services.Models
 	
 		#region Generated DTO          
 		private string _SysDataSP = "usp_SelectSys_Data_Table_1";
+	    #if REPEAT // built in WsRmtUnLinkAccountOut_Search.cs
 	    public String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+	    #endif
 	    #region Search
 	    public string Search()
 	    {

@@ -11,7 +11,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-public class WsRmtUnLinkAccountOut_Search
+public partial class WsRmtUnLinkAccountOut_Search
 
         { 
          
@@ -77,6 +77,7 @@ public string SysDataSP
    }
 }
 
+        #if REPEAT // built in WsRmtUnLinkAccountOut.cs
         public String Search()
         { 
 
@@ -90,5 +91,6 @@ public string SysDataSP
         +  (status_1 == null ? "" : " , @status = " + status_1.valNull())     
         +  (responseDescription_1 == null ? "" : " , @responseDescription = " + responseDescription_1.valNull());     
         }
+        #endif
     }
 }

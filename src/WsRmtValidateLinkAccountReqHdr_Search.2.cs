@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtValidateLinkAccountReqHdr_Search
+	public partial class WsRmtValidateLinkAccountReqHdr_Search
 	{
 		public WsRmtValidateLinkAccountReqHdr_Search() { }
 		
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		private int? _EntryID_2;
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? EntryID_2 
 		{ 
 			get { return _EntryID_2; }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
 		private int? _WsRmtGatewayFunctionsFK_2;
 		[Display(Name = "WsRmtGatewayFunctionsFK")]
-		[GenericCompare(CompareToPropertyName = "WsRmtGatewayFunctionsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "WsRmtGatewayFunctionsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? WsRmtGatewayFunctionsFK_2 
 		{ 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
 		private int? _SenderFK_2;
 		[Display(Name = "SenderFK")]
-		[GenericCompare(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? SenderFK_2 
 		{ 
@@ -180,10 +180,12 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in WsRmtValidateLinkAccountReqHdr_Search.cs
 		public string Search()
 		{
 			string Msg = @"Exec " + SysDataSP + @"".PadLeft(1) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Search") + ", " + @"".PadLeft(1) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "Search") + (EntryID_1 != null ? "@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : "") + (EntryID_2 != null ? "@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) : "") + (WsRmtGatewayFunctionsFK_1 != null ? "@WsRmtGatewayFunctionsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(),true) : "") + (WsRmtGatewayFunctionsFK_2 != null ? "@WsRmtGatewayFunctionsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(),true) : "") + (REQUEST_ID_1 != null ? "@REQUEST_ID_1=" + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_ID_1,false) : "") + (MERCHANT_ID_1 != null ? "@MERCHANT_ID_1=" + ErpWeb.Services.MyCode.Utils.valNull(MERCHANT_ID_1,false) : "") + (REQUEST_TS_1 != null ? "@REQUEST_TS_1=" + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_TS_1,false) : "") + (REQUEST_HASH_1 != null ? "@REQUEST_HASH_1=" + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_HASH_1,false) : "") + (SenderName_1 != null ? "@SenderName_1=" + ErpWeb.Services.MyCode.Utils.valNull(SenderName_1,false) : "") + (SenderId_1 != null ? "@SenderId_1=" + ErpWeb.Services.MyCode.Utils.valNull(SenderId_1,false) : "") + (SenderFK_1 != null ? "@SenderFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(),true) : "") + (SenderFK_2 != null ? "@SenderFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(),true) : "");
 			return Msg;
 		}
+		#endif
 	}
 }

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtValidateLinkAccountReqHdr_Search
     {
+        #if REPEAT // built in WsRmtValidateLinkAccountReqHdr_Search.2.cs
         public string SysDataSP { private get; set; } = "SysWsRmtValidateLinkAccountReqHdrSearch";
+        #endif
 
         public string Search()
         {

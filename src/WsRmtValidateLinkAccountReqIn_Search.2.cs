@@ -2,12 +2,12 @@ using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Configuration;
-using static Common;
+using static ErpWeb.Services.Models.Common;
 using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsRmtValidateLinkAccountReqIn_Search //Search
+	public partial class WsRmtValidateLinkAccountReqIn_Search //Search
 	{
 
 		//EntryID

@@ -4,8 +4,11 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsRmtValidateLinkAccountReqIn_Search
 	{
+		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.2.cs
 		public string SysDataSP { private get; set; } = "SysWsRmtValidateLinkAccountReqInSearch";
+		#endif
 
+		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.2.cs
 		public string Search()
 		{
 			return $"EXEC {SysDataSP} @SessionUserFk = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {Utils.GetSessionValue(Sessions.SessionID)}" +
@@ -23,6 +26,7 @@ namespace ErpWeb.Services.Models
 				$"{(TransactionId_1 == null ? "" : $", @TransactionId_1 ={Utils.valNull(TransactionId_1, false)}")}" +
 				"";
 		}
+		#endif
 
 	}
 }

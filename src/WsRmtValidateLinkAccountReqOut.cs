@@ -162,7 +162,9 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "DA_Sys_Data";
 
+        #if REPEAT // built in WsRmtValidateLinkAccountReqOut_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsRmtValidateLinkAccountReqOut Search Inputs
     /// </summary>
-    public class WsRmtValidateLinkAccountReqOut_Search
+    public partial class WsRmtValidateLinkAccountReqOut_Search
     {
         #region Members
         /// <summary>
@@ -93,11 +93,15 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _responseDescription_2;
         #endregion
+        #if REPEAT // built in WsRmtValidateLinkAccountReqOut.cs
         private string _SysDataSP = I18N.GetStr(1001561);
+        #endif
         /// <summary>
         /// Constructor
         /// </summary>
+        #if REPEAT // built in WsRmtValidateLinkAccountReqOut.cs
         public WsRmtValidateLinkAccountReqOut_Search() { }
+        #endif
         #region Properties
         /// <summary>
         /// EntryID_1
@@ -217,6 +221,7 @@ namespace ErpWeb.Services.Models
         /// Search
         /// </summary>
         /// <returns>  string</returns>
+        #if REPEAT // built in WsRmtValidateLinkAccountReqOut.cs
         public string Search()
         {
             return @"exec " + QuoteProcedureName(SysDataSP) + @" @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "0") ?? "").Replace("'", "''") + @"' " + (EntryID_1.HasValue == false ? "" : @"
@@ -231,6 +236,7 @@ namespace ErpWeb.Services.Models
 	, @status_1 = " + Utils.valNull(status_1, false)) + (responseDescription_1 == null ? "" : @"
 	, @responseDescription_1 = " + Utils.valNull(responseDescription_1, false));
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Data;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
@@ -59,13 +58,17 @@ namespace ErpWeb.Services.Models
         [Required]
         public bool IsDeleted { get; set; }
 
+        #if REPEAT // built in WsStanbicAccountBalanceDetail.cs
         [System.Web.Mvc.HiddenInput]
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountBalanceDetail.cs
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
+        #endif
 
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Currency)]
@@ -165,7 +168,7 @@ namespace ErpWeb.Services.Models
         }        
     }
     
-    public class WsStanbicAccountBalanceDetail_Search
+    public partial class WsStanbicAccountBalanceDetail_Search
     {
         public WsStanbicAccountBalanceDetail_Search()
         {

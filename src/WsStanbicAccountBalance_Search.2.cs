@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsStanbicAccountBalance_Search
+    public partial class WsStanbicAccountBalance_Search
     {
         public WsStanbicAccountBalance_Search()
         {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.Int32? _EntryID_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
         public System.Int32? EntryID_2
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.Int32? _WsStanbicApiFK_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "WsStanbicApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "WsStanbicApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "WsStanbicApiFK")]
         public System.Int32? WsStanbicApiFK_2
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.Int32? _CustomerBankAccountFK_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [System.ComponentModel.DataAnnotations.Display(Name = "CustomerBankAccountFK")]
         public System.Int32? CustomerBankAccountFK_2
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.DateTime? _RequestDate_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "RequestDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "RequestDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date), System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), System.ComponentModel.DataAnnotations.Display(Name = "RequestDate")]
         public System.DateTime? RequestDate_2
         {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.Decimal? _DrAvailableBalance_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "DrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "DrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency), System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true), System.ComponentModel.DataAnnotations.Display(Name = "DrAvailableBalance")]
         public System.Decimal? DrAvailableBalance_2
         {
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
         }
 
         System.Decimal? _CrAvailableBalance_2;
-        [ErpWeb.Services.GenericCompare(CompareToPropertyName = "CrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+        [GenericCompare(CompareToPropertyName = "CrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Currency), System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true), System.ComponentModel.DataAnnotations.Display(Name = "CrAvailableBalance")]
         public System.Decimal? CrAvailableBalance_2
         {

@@ -10,7 +10,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsStanbicAccountStmt", Schema = "dbo")]
-    public class WsStanbicAccountStmt
+    public partial class WsStanbicAccountStmt
     {
         public WsStanbicAccountStmt()
         {

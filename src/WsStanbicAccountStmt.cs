@@ -1,4 +1,3 @@
-using IxreZaDB.Data;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -15,7 +14,6 @@ using static ErpWeb.Services.MyCode.Utils;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
-using ErpWeb.Data;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
@@ -23,17 +21,22 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Stanbic Bank Account Statement Entry
     /// </summary>
+    #if REPEAT // built in WsStanbicAccountStmt.2.cs
     [Table("tbWsStanbicAccountStmt", Schema = "dbo")]
-	public class WsStanbicAccountStmt
+    #endif
+	public partial class WsStanbicAccountStmt
 	{
 	
+		#if REPEAT // built in WsStanbicAccountStmt.2.cs
 		public WsStanbicAccountStmt ()
 		{
 		}
+		#endif
 		
 
 		#region Model
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         [Required, Key]
         public int EntryID { get; set; }																		//$: AutoGen. Primary key for the model definition.
         [Required][DefaultValue(0)]
@@ -49,13 +52,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }														//$: Instance. Row version tracking to handle concurency.
         [DefaultValue(0)]
         public int WsStanbicApiFK { get; set; }                            //$: FK - Foreign Key. Non nullable foreign key, pls use plural name WsStanbicApis at class end
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         [MaxLength(255)]
         [DefaultValue("")]
         public string ModuleTranReferenceId { get; set; }
         [DefaultValue(0)]
         public int CustomerBankAccountFK { get; set; }                 //$: FK - Foreign Key. Non nullable foreign key, pls use plural name CustomerBankAccounts at class end
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         [MaxLength(255)]
         [DefaultValue("")]
         public string AccountNumber { get; set; }
@@ -111,20 +118,24 @@ namespace ErpWeb.Services.Models
         public decimal? CrAvailableBalance { get; set; }
         public decimal? DrClosingBalance { get; set; }
         public decimal? CrClosingBalance { get; set; }
+        #endif
 
         private WsStanbicApi LB;
         private CustomerBankAccount MB;
 
         #region Table relationship
+            #if REPEAT // built in WsStanbicAccountStmt.2.cs
             public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs(string sqlFilter = "") { var b = DTO.WsStanbicAccountStmtDetail_X("WsStanbicAccountStmtFK = " + this.EntryID); foreach (var m in b) m.WsStanbicAccountStmtWsStanbicAccountStmtFK = this; return b; }
             [InverseProperty("WsStanbicAccountStmtWsStanbicApiFKs")][ForeignKey("WsStanbicApiFK")] public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { if (this.WsStanbicApiFK >= 1) { var m = LB; if (m == null) { m = LB = DTO.WsStanbicApi_X(" t.EntryID = " + this.WsStanbicApiFK)[0]; } return m; } else return null; } }
             [InverseProperty("WsStanbicAccountStmtCustomerBankAccountFKs")][ForeignKey("CustomerBankAccountFK")] public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { if (this.CustomerBankAccountFK >= 1) { var m = MB; if (m == null) { m = MB = DTO.CustomerBankAccount_X(" t.EntryID = " + this.CustomerBankAccountFK)[0]; } return m; } else return null; } }
+            #endif
         #endregion
         #endregion
 
 
         static string __SysDataSP = "[erp].[WsStanbicAccountStmt]";
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public string _ModelName { get { return "WsStanbicAccountStmt"; } }
 		public string _TableName { get { return "tbWsStanbicAccountStmt"; } }
 		public string _SelectSQL { get { return "select * from tbWsStanbicAccountStmt t"; } }
@@ -170,18 +181,23 @@ namespace ErpWeb.Services.Models
           (!CrClosingBalance.HasValue ? "CrClosingBalance=;" : "CrClosingBalance=" + CrClosingBalance.ToString() + ";") +
           "}";
         }
+        #endif
 
 
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public string ToStringUrl() { return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", ""); }
+        #endif
 
 
         #region "Model special accessory"
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string SysDataSP
         {
             private get { return __SysDataSP; }
             set { __SysDataSP = value; }
         }
+        #endif
 
 
 
@@ -190,20 +206,30 @@ namespace ErpWeb.Services.Models
             return value == null ? null : value.Replace("'", "''");
         }
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return " exec [" + SysDataSP + "] 'all', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(SqlLiteralText(search)) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowFirst(int id , string search = "") {
         return " exec [" + SysDataSP + "] 'first', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(SqlLiteralText(search)) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowLast(int id , string search = "") {
         return " exec [" + SysDataSP + "] 'last', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(SqlLiteralText(search)) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowPrevious(int id , string search = "") {
         return " exec [" + SysDataSP + "] 'prev', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(SqlLiteralText(search)) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
 
+        #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowNext(int id , string search = "") {
         return " exec [" + SysDataSP + "] 'next', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(SqlLiteralText(search)) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        #endif
         #endregion
     }
 }

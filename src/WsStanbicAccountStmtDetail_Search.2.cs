@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.Sessions;
+using static ErpWeb.Services.Models.Sessions;
 
 
 namespace ErpWeb.Services.Models
 {
-    public class WsStanbicAccountStmtDetail_Search 
+    public partial class WsStanbicAccountStmtDetail_Search 
     {
 
         [Display(Name = "EntryID")]

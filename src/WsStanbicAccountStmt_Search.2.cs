@@ -2,12 +2,11 @@ namespace ErpWeb.Services.Models
 {
     using System;
     using System.ComponentModel.DataAnnotations;
-    using MyModels;
     using MyCode;
     using System.Data.SqlClient;
-    using Common;
+    using static Common;
  
-public class WsStanbicAccountStmt_Search
+public partial class WsStanbicAccountStmt_Search
 { 
  
 	
@@ -244,6 +243,7 @@ public class WsStanbicAccountStmt_Search
 		
 		
 ///<exclude/>
+#if REPEAT // built in WsStanbicAccountStmt_Search.cs
 public string Search()
 {return 
 A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
@@ -295,6 +295,7 @@ A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.Us
 + (CrClosingBalance_1.HasValue? A.OTWB.B(1140425) + Utils.valNull(CrClosingBalance_1.ToString(), true): "")
 + (CrClosingBalance_2.HasValue? A.OTWB.B(1140474) + Utils.valNull(CrClosingBalance_2.ToString(), true): "");
 }
+#endif
 
 }
 }

@@ -4,9 +4,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsStanbicApi_Search
+    public partial class WsStanbicApi_Search
     {
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private int? _EntryID_1;
+        #endif
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1
@@ -15,7 +17,9 @@ namespace ErpWeb.Services.Models
             set { _EntryID_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _FunctionName_1;
+        #endif
         [Display(Name = "FunctionName")]
         [MaxLength(250)]
         public string FunctionName_1
@@ -24,7 +28,9 @@ namespace ErpWeb.Services.Models
             set { _FunctionName_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _HttpEndPoint_1;
+        #endif
         [Display(Name = "HttpEndPoint")]
         [MaxLength(250)]
         public string HttpEndPoint_1
@@ -33,7 +39,9 @@ namespace ErpWeb.Services.Models
             set { _HttpEndPoint_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _HttpMethod_1;
+        #endif
         [MaxLength(500)]
         [Display(Name = "HttpMethod")]
         public string HttpMethod_1
@@ -42,7 +50,9 @@ namespace ErpWeb.Services.Models
             set { _HttpMethod_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _XmlRoot_1;
+        #endif
         [MaxLength(50)]
         [Display(Name = "XmlRoot")]
         public string XmlRoot_1
@@ -51,7 +61,9 @@ namespace ErpWeb.Services.Models
             set { _XmlRoot_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _XmlRootHdr_1;
+        #endif
         [Display(Name = "XmlRootHdr")]
         [MaxLength(50)]
         public string XmlRootHdr_1
@@ -60,7 +72,9 @@ namespace ErpWeb.Services.Models
             set { _XmlRootHdr_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _XmlRootIn_1;
+        #endif
         [MaxLength(50)]
         [Display(Name = "XmlRootIn")]
         public string XmlRootIn_1
@@ -69,7 +83,9 @@ namespace ErpWeb.Services.Models
             set { _XmlRootIn_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _XmlRootOut_1;
+        #endif
         [Display(Name = "XmlRootOut")]
         [MaxLength(50)]
         public string XmlRootOut_1
@@ -78,7 +94,9 @@ namespace ErpWeb.Services.Models
             set { _XmlRootOut_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _Notes_1;
+        #endif
         [Display(Name = "Notes")]
         [MaxLength(250)]
         public string Notes_1
@@ -87,7 +105,9 @@ namespace ErpWeb.Services.Models
             set { _Notes_1 = value; }
         }
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private string _HttpResponseEndPoint_1;
+        #endif
         [Display(Name = "HttpResponseEndPoint")]
         [MaxLength(250)]
         public string HttpResponseEndPoint_1
@@ -98,7 +118,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in WsStanbicApi_Search.cs
         private int? _EntryID_2;
+        #endif
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

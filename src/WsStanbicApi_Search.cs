@@ -65,13 +65,16 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in WsStanbicApi_Search.2.cs
         private string _SysDataSP = "dbo.[sp_WsStanbicApi_Trn]";
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         } // SysDataSP
+        #endif
 
+        #if REPEAT // built in WsStanbicApi_Search.2.cs
         public string Search()
         {
             return @"
@@ -88,6 +91,7 @@ namespace ErpWeb.Services.Models
                    (Notes_1 == null ? "" : ", @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) +
                    (HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1 = " + ErpWeb.Services.MyCode.Utils.valNull(HttpResponseEndPoint_1));
         }
+        #endif
 
 	} // Class
 

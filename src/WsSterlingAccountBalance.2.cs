@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     using System.Web.Mvc;
 
     [Table("tbWsSterlingAccountBalance", Schema="dbo")]
-    public class WsSterlingAccountBalance
+    public partial class WsSterlingAccountBalance
     {
         public WsSterlingAccountBalance()
         {

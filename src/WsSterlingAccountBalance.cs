@@ -5,13 +5,18 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsSterlingAccountBalance.2.cs
     [Table("tbWsSterlingAccountBalance", Schema = "dbo")]
-    public class WsSterlingAccountBalance
+    #endif
+    public partial class WsSterlingAccountBalance
     {
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public string _ModelName { get { return "WsSterlingAccountBalance"; }}
         public string _TableName { get { return "dbo.tbWsSterlingAccountBalance"; }}
         public string _SelectSQL { get { return "SELECT * From dbo.tbWsSterlingAccountBalance"; }}
+        #endif
 
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public int EntryID { get; set; }
         public int WsSterlingApiFK { get; set; }
         public int CustomerBankAccountFK { get; set; }
@@ -35,17 +40,23 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "%3A").Replace("/", "/").Replace("&", ""); ;
         }
+        #endif
         /// <param name="withParents">Deep build: parent records as well</param>
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "%3A").Replace("/", "/").Replace("&", "{O").Replace("=", "{Q").Replace("%3F%3F%3F", "null");
         }
+        #endif
         /// <param name="withParents">Deep build: parent records as well</param>
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/"
@@ -78,26 +89,34 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace("/", "").Replace("&", "").Replace("&", "");
         }
+        #endif
 
         /// <summary>
         /// Foreign Key (FK) field 'WsSterlingApiFK', the record is loaded on first use
         /// </summary>
         private WsSterlingApi _wsSterlingApi;
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("WsSterlingApiFK")]
         [InverseProperty("WsSterlingAccountBalanceWsSterlingApiFKs")]
         public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("ApiEnvironmentFK=" + WsSterlingApiFK)[0] : _wsSterlingApi; }}
+        #endif
 
         /// <summary>
         /// Foreign Key (FK) field 'CustomerBankAccountFK', the record is loaded on first use
         /// </summary>
         private CustomerBankAccount _customerBankAccount;
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsSterlingAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK)[0] : _customerBankAccount; }}
+        #endif
 
         private static string _sysDataSP = "WsSterlingAccountBalance_X";
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public static string SysDataSP { set { _sysDataSP = value; } private get { return _sysDataSP; } }
+        #endif
 
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
@@ -107,17 +126,21 @@ namespace ErpWeb.Services.Models
                 + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsSterlingAccountBalance.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",@RowId_First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",@RowId_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",@RowId_Prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",@RowId_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
     /// <summary>
     /// Used to search table by the fields in the model columns
     /// </summary>
-    public class WsSterlingAccountBalance_Search
+    public partial class WsSterlingAccountBalance_Search
     {
+        #if REPEAT // built in WsSterlingAccountBalance_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WsSterlingApiFK_1 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }
@@ -150,8 +173,10 @@ namespace ErpWeb.Services.Models
         public decimal? DrAvailableBalance_2 { get; set; }
         public decimal? CrAvailableBalance_2 { get; set; }
         public DateTime? ResponseDate_2 { get; set; }
+        #endif
 
         public string SysDataSP { set; private get; } = "WsSterlingAccountBalance_X";
+        #if REPEAT // built in WsSterlingAccountBalance_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -185,5 +210,6 @@ namespace ErpWeb.Services.Models
                 + (!ResponseDate_1.HasValue ? "" : ",@Search_ResponseDate_1 = " + Utils.valNull(Utils.ToDateString(ResponseDate_1)))
                 + (!ResponseDate_2.HasValue ? "" : ",@Search_ResponseDate_2 = " + Utils.valNull(Utils.ToDateString(ResponseDate_2)));
         }
+        #endif
     }
 }

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common; using A;
+using A;
 
 namespace ErpWeb.Services.Models {
-    public class WsSterlingAccountBalance_Search {
+    public partial class WsSterlingAccountBalance_Search {
 
         public WsSterlingAccountBalance_Search() { }
 
@@ -152,7 +152,9 @@ namespace ErpWeb.Services.Models {
         public Nullable<DateTime> ResponseDate_2 { get; set; }
 
         private String _sysDataSP = OTWB.B(1205237);
+        #if REPEAT // built in WsSterlingAccountBalance.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search() {
                         return

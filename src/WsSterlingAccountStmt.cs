@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.Custom;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -165,8 +164,11 @@ namespace ErpWeb.Services.Models
     {
         private string _SysDataSP = "SysDataSPser";
 
+        #if REPEAT // built in WsSterlingAccountStmt_Search.cs
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+        #endif
 
+        #if REPEAT // built in WsSterlingAccountStmt_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " +
@@ -195,6 +197,7 @@ namespace ErpWeb.Services.Models
                     "" +
                 "";
         }
+        #endif
     }
     //************************  PS-END
 }

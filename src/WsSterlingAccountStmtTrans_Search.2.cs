@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	/// and a null filter is left out of the request that Search builds. The backing fields are
 	/// hidden from the debugger, so only the properties show there.
 	/// </summary>
-	public class WsSterlingAccountStmtTrans_Search
+	public partial class WsSterlingAccountStmtTrans_Search
 	{
 		/// <summary>
 		/// This is the default procedure for the search. Setting SysDataSP before calling Search

@@ -8,8 +8,11 @@ namespace ErpWeb.Services.Models;
 
 public partial class WsSterlingAccountStmtTrans_Search
 {
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
 	private string _SysDataSP = "sysSPEditDataJS_tbWsSterlingAccountStmtTrans";
+	#endif
 
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
 	public string SysDataSP
 	{
 		private get
@@ -21,7 +24,9 @@ public partial class WsSterlingAccountStmtTrans_Search
 			_SysDataSP = value;
 		}
 	}
+	#endif
 
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
 	public string Search()
 	{
 		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ((EntryID_1 == null) ? "" : (" AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isQuote: true))) + ((EntryID_2 == null) ? "" : (" AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isQuote: true))) + ((WsSterlingAccountStmtFK_1 == null) ? "" : (" AND WsSterlingAccountStmtFK >= " + ErpWeb.Services.MyCode.Utils.valNull(WsSterlingAccountStmtFK_1.ToString(), isQuote: true))) + ((WsSterlingAccountStmtFK_2 == null) ? "" : (" AND WsSterlingAccountStmtFK <= " + ErpWeb.Services.MyCode.Utils.valNull(WsSterlingAccountStmtFK_2.ToString(), isQuote: true))) + ((RefNumber_1 == null) ? "" : (" AND RefNumber LIKE " + ErpWeb.Services.MyCode.Utils.valNull(RefNumber_1)))
@@ -30,4 +35,5 @@ public partial class WsSterlingAccountStmtTrans_Search
 			+ ((TransPartyBankSortcode_1 == null) ? "" : (" AND TransPartyBankSortcode LIKE " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankSortcode_1))) + ((TransPartyBankAccountNumber_1 == null) ? "" : (" AND TransPartyBankAccountNumber LIKE " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountNumber_1))) + ((TransPartyEmailCsv_1 == null) ? "" : (" AND TransPartyEmailCsv LIKE " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyEmailCsv_1))) + ((TransPartyPhoneCsv_1 == null) ? "" : (" AND TransPartyPhoneCsv LIKE " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyPhoneCsv_1))) + ((BankUniqueID_1 == null) ? "" : (" AND BankUniqueID LIKE " + ErpWeb.Services.MyCode.Utils.valNull(BankUniqueID_1))) + ((TransPartyBankAccountFK_1 == null) ? "" : (" AND TransPartyBankAccountFK >= " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), isQuote: true)))
 			+ ((TransPartyBankAccountFK_2 == null) ? "" : (" AND TransPartyBankAccountFK <= " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), isQuote: true)));
 	}
+	#endif
 }

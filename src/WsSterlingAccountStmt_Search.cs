@@ -8,7 +8,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsSterlingAccountStmt_Search
+    public partial class WsSterlingAccountStmt_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -96,7 +96,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "ResponseCode")]
         public string ResponseCode_2 { get; set; }
         
+        #if REPEAT // built in WsSterlingAccountStmt.cs
         private string _SysDataSP = "[ws].[sp_WsSterlingAccountStmt_Select]";
+        #endif
         
         public string SysDataSP
         {

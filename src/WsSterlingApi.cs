@@ -141,8 +141,9 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class WsSterlingApi_Search
+    public partial class WsSterlingApi_Search
     {
+        #if REPEAT // built in WsSterlingApi_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FunctionName_1 { get; set; }
@@ -154,6 +155,7 @@ namespace ErpWeb.Services.Models
         public string XmlRootOut_1 { get; set; }
         public string Notes_1 { get; set; }
         public string HttpResponseEndPoint_1 { get; set; }
+        #endif
         public int? CreatedBy_1 { get; set; }
         public string CreatedOn_1 { get; set; }
         public string CreatedOn_2 { get; set; }
@@ -173,6 +175,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsSterlingApi_Search.cs
         public string Search()
         {
             return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}'" +
@@ -188,5 +191,6 @@ namespace ErpWeb.Services.Models
                 (Notes_1 == null ? "" : ",@Notes_1='" + Utils.valNull(Notes_1, false) + "'") +
                 (HttpResponseEndPoint_1 == null ? "" : ",@HttpResponseEndPoint_1='" + Utils.valNull(HttpResponseEndPoint_1, false) + "'");
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSterlingApi_Search
+    public partial class WsSterlingApi_Search
     {
         //Base Search
         [Display(Name = "EntryID")]
@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         public string HttpResponseEndPoint_2 { get; set; }
 
         #region Advanced Methods
+        #if REPEAT // built in WsSterlingApi.cs
         private string _SysDataSP = "sis_WsSterlingApiEntriesSearch"; //Canonical Stored Procedure
         public string SysDataSP
         {
@@ -85,6 +86,7 @@ namespace ErpWeb.Services.Models
                 return _SysDataSP;
             }
         }
+        #endif
         #endregion
 
         public string Search()

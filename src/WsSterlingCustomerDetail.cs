@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.DataSources;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 
@@ -151,8 +150,9 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class WsSterlingCustomerDetail_Search
+    public partial class WsSterlingCustomerDetail_Search
     {
+        #if REPEAT // built in WsSterlingCustomerDetail_Search.cs
         public int? EntryID_1 { get; set; }
         public int? WsSterlingApiFK_1 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }
@@ -177,12 +177,15 @@ namespace ErpWeb.Services.Models
         public string ResponseCode_2 { get; set; }
         public string CustomerName_2 { get; set; }
         public string CustomerEmail_2 { get; set; }
+        #endif
 
         private string ___sysDataSP = "SysDataWsSterlingCustomerDetail";
+        #if REPEAT // built in WsSterlingCustomerDetail_Search.cs
         public string SysDataSP {
             private get { return QuoteProcedureName(this.___sysDataSP); }
             set { this.___sysDataSP = value; }
         }
+        #endif
 
         private static string QuoteProcedureName(string name)
         {
@@ -192,10 +195,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsSterlingCustomerDetail_Search.cs
         public string Search()
         {
             return
                 $"{"EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")}{(WsSterlingApiFK_1.HasValue ? ", @WsSterlingApiFK_1 = " + Utils.valNull(WsSterlingApiFK_1.ToString(), true) : "")}{(WsSterlingApiFK_2.HasValue ? ", @WsSterlingApiFK_2 = " + Utils.valNull(WsSterlingApiFK_2.ToString(), true) : "")}{(CustomerBankAccountFK_1.HasValue ? ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")}{(CustomerBankAccountFK_2.HasValue ? ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")}{(AccountNumber_1 != null ? ", @AccountNumber_1 = " + Utils.valNull(AccountNumber_1) : "")}{(ReferenceID_1 != null ? ", @ReferenceID_1 = " + Utils.valNull(ReferenceID_1) : "")}{(RequestType_1 != null ? ", @RequestType_1 = " + Utils.valNull(RequestType_1) : "")}{(StartDate_1.HasValue ? ", @StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")}{(StartDate_2.HasValue ? ", @StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")}{(EndDate_1.HasValue ? ", @EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")}{(EndDate_2.HasValue ? ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")}{(RequestDate_1.HasValue ? ", @RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)) : "")}{(RequestDate_2.HasValue ? ", @RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)) : "")}{(ResponseCode_1 != null ? ", @ResponseCode_1 = " + Utils.valNull(ResponseCode_1) : "")}{(CustomerName_1 != null ? ", @CustomerName_1 = " + Utils.valNull(CustomerName_1) : "")}{(CustomerEmail_1 != null ? ", @CustomerEmail_1 = " + Utils.valNull(CustomerEmail_1) : "")}";
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSterlingCustomerDetail_Search
+    public partial class WsSterlingCustomerDetail_Search
     {
         public WsSterlingCustomerDetail_Search()
         {

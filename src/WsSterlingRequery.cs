@@ -77,10 +77,11 @@ namespace ErpWeb.Services.Models
         public static String RowPrevious(int id, String search = "") { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static String RowNext(int id, String search = "")     { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @next="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
-    public class WsSterlingRequery_Search
+    public partial class WsSterlingRequery_Search
     {
         public WsSterlingRequery_Search() { }
 
+		#if REPEAT // built in WsSterlingRequery_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? WsSterlingApiFK_1 { get; set; }
 		public int? CustomerBankAccountFK_1 { get; set; }
@@ -97,8 +98,11 @@ namespace ErpWeb.Services.Models
 		public String RequestType_2 { get; set; }
 		public String ResponseCode_2 { get; set; }
 		public String ResponseText_2 { get; set; }
+		#endif
 
+        #if REPEAT // built in WsSterlingRequery_Search.cs
         public String SysDataSP { private get; set; } = "dbo.getWsSterlingRequeryAll";
+        #endif
 		public String Search()
 		{
 			return "EXEC " + SysDataSP

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
     #region Class :     Search 
 
-    public class WsSynenexAccountBalanceTrans_Search
+    public partial class WsSynenexAccountBalanceTrans_Search
     {
         #region Properties
 

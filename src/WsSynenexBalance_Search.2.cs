@@ -1,10 +1,9 @@
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.CustomEntities;
 using System;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
-public class WsSynenexBalance_Search
+public partial class WsSynenexBalance_Search
 {
 
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

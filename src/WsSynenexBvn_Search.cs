@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexBvn_Search
+    public partial class WsSynenexBvn_Search
     {
         // ## Search
 
@@ -136,10 +136,13 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in WsSynenexBvn.cs
         string _sysDataSP = "WsSynenexBvn_Search";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         // ## Search
+        #if REPEAT // built in WsSynenexBvn.cs
         public string Search()
         {
             return
@@ -163,5 +166,6 @@ namespace ErpWeb.Services.Models
                 ((NoncorporateFK_1.HasValue == false) ? "" : ", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
                 ((NoncorporateFK_2.HasValue == false) ? "" : ", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true));
         }
+        #endif
     }
 }

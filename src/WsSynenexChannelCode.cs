@@ -16,12 +16,11 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.Models;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
-    using Common = ErpWeb.Services.MyCode.Common;
     using Utils = ErpWeb.Services.MyCode.Utils;
     using static ErpWeb.Services.MyCode.Utils;
     
     [Table("tbWsSynenexChannelCode", Schema="dbo")]
-    public class WsSynenexChannelCode {
+    public partial class WsSynenexChannelCode {
         public WsSynenexChannelCode() {
         }
     	private static string _SysDataSP = "SelAll_WSNIBSSChannelCode";
@@ -90,9 +89,11 @@ namespace ErpWeb.Services.Models {
         public string _TableName { get { return "tbWsSynenexChannelCode"; } }
         public string _SelectSQL { get { return "SelAll_WSNIBSSChannelCode"; } }
 
+        #if REPEAT // built in tbWsSynenexChannelCode.cs
         public override string ToString() {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("EntryID=", "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true) {
             return this.ToStringUrlParameters(withParents)
@@ -100,6 +101,7 @@ namespace ErpWeb.Services.Models {
                 .Replace("ChannelCodeName", "\"ChannelCodeName\"")
                 .Replace("This", "\"This\"");
         }
+        #if REPEAT // built in tbWsSynenexChannelCode.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return  "?" +
                 (this.EntryID >= 1 ? "EntryID=" + this.EntryID + "&" : "") +
@@ -116,6 +118,7 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl() {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&This=WsSynenexChannelCode", "").Replace("&", ",");
         }
+        #endif
         
         public virtual async Task<ICollection<WsSynenexAccountBalance>> WsSynenexAccountBalanceWsSynenexChannelCodeFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
@@ -219,7 +222,7 @@ namespace ErpWeb.Services.Models {
 
     }
     
-    public class WsSynenexChannelCode_Search {
+    public partial class WsSynenexChannelCode_Search {
         public WsSynenexChannelCode_Search() { }
         private string _SysDataSP = "SelAll_WSNIBSSChannelCode";
 

@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexCppApi_Search
+    public partial class WsSynenexCppApi_Search
     {
         public WsSynenexCppApi_Search()
         {
@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in WsSynenexCppApi_Search.cs
         public string Search()
         {
             return "Exec " + SysDataSP
@@ -93,5 +94,6 @@ namespace ErpWeb.Services.Models
                     +  (HttpResponseEndPoint_1 == null ? "" : ", HttpResponseEndPoint = " + Utils.valNull(HttpResponseEndPoint_1, false)) 
                     ;
         }
+        #endif
     }
 }

@@ -6,8 +6,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsSynenexCppApi_Search
+	public partial class WsSynenexCppApi_Search
 	{
+        #if REPEAT // built in WsSynenexCppApi_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FunctionName_1 { get; set; }
@@ -26,10 +27,13 @@ namespace ErpWeb.Services.Models
         public string XmlRootTrans_2 { get; set; }
         public string Notes_2 { get; set; }
         public string HttpResponseEndPoint_2 { get; set; }
+        #endif
 
 
         private string _System = "dbo";
+		#if REPEAT // built in WsSynenexCppApi_Search.2.cs
 		public string SysDataSP { private get { return _System; } set { _System = value; } }
+		#endif
 
 		public string Search()
 		{

@@ -100,9 +100,12 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",  N'" + Utils.valNull(search) + "', 1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
     }
     
-    public class WsSynenexCppMerchant_Search  {
+    public partial class WsSynenexCppMerchant_Search  {
+        #if REPEAT // built in WsSynenexCppMerchant_Search.cs
         public string SysDataSP { set { SysDataSP_BF = value;} private get {return SysDataSP_BF;}} 
+        #endif
         private string SysDataSP_BF = "WsSynenexCppMerchantReadAllJSON"; 
+        #if REPEAT // built in WsSynenexCppMerchant_Search.cs
         public int? EntryID_1 {get; set;}
         public int? EntryID_2 {get; set;}
         public int? WsSynenexCppApiFK_1 {get; set;}
@@ -127,9 +130,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_2 {get; set;}
         public int? CustomerMandateFK_1 {get; set;}
         public int? CustomerMandateFK_2 {get; set;}
+        #endif
     
+        #if REPEAT // built in WsSynenexCppMerchant_Search.cs
         public string Search(){return 
                 "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +   (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +   (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +   (WsSynenexCppApiFK_1 == null ? "" : ", @WsSynenexCppApiFK_1=" + Utils.valNull(WsSynenexCppApiFK_1.ToString(), true)) +   (WsSynenexCppApiFK_2 == null ? "" : ", @WsSynenexCppApiFK_2=" + Utils.valNull(WsSynenexCppApiFK_2.ToString(), true)) +   (MerchantName_1 == null ? "" : ", @MerchantName_1=N'" + Utils.valNull(MerchantName_1, false)) +   (BatchId_1 == null ? "" : ", @BatchId_1=N'" + Utils.valNull(BatchId_1, false)) +   (MerchantID_1 == null ? "" : ", @MerchantID_1=N'" + Utils.valNull(MerchantID_1, false)) +   (MerchantPassword_1 == null ? "" : ", @MerchantPassword_1=N'" + Utils.valNull(MerchantPassword_1, false)) +   (SenderFK_1 == null ? "" : ", @SenderFK_1=" + Utils.valNull(SenderFK_1.ToString(), true)) +   (SenderFK_2 == null ? "" : ", @SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(), true)) +   (GwayName_1 == null ? "" : ", @GwayName_1=N'" + Utils.valNull(GwayName_1, false)) +   (IsGwayFirst_1 == null ? "" : ", @IsGwayFirst_1=" + Utils.valNull(IsGwayFirst_1.ToString(), true)) +   (IcePaymentFK_1 == null ? "" : ", @IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true)) +   (IcePaymentFK_2 == null ? "" : ", @IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true)) +   (DateConfirmed_1 == null ? "" : ", @DateConfirmed_1=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1)) + "") +   (DateConfirmed_2 == null ? "" : ", @DateConfirmed_2=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2)) + "") +   (CustomerMandateFK_1 == null ? "" : ", @CustomerMandateFK_1=" + Utils.valNull(CustomerMandateFK_1.ToString(), true)) +   (CustomerMandateFK_2 == null ? "" : ", @CustomerMandateFK_2=" + Utils.valNull(CustomerMandateFK_2.ToString(), true)) +  "";}
+        #endif
     }
 
 }

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsSynenexCppMerchant_Search
+    public partial class WsSynenexCppMerchant_Search
     {
         
     

@@ -5,9 +5,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
     using Newtonsoft.Json;
-    using ErpWeb.Services.MyCode.Dtos;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Controllers.Api;
     using System.Linq.Expressions;
     using System.Data.SqlClient;
     using System.Net.Http;

@@ -4,12 +4,14 @@ using System.Data.SqlClient;
 using System.Web; 
 namespace ErpWeb.Services.Models 
 { 
-	public class WsSynenexCppTrans_Search
+	public partial class WsSynenexCppTrans_Search
 	{
 		String _SysDataSP = "EXEC sputil_WsSynenexCppTrans_Search";
+		#if REPEAT // built in WsSynenexCppTrans_Search.cs
 		public WsSynenexCppTrans_Search() 
 		{
 		}
+		#endif
 
 		[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
 		[Display(Name="EntryID")]

@@ -74,12 +74,16 @@ namespace ErpWeb.Services.Models
 
 
         }
+        #if REPEAT // built in WsSynenexCppTrans_Search.2.cs
         private string _SysDataSP = "sp_DataSys"; //Default SP
         public string SysDataSP { private get { return (_SysDataSP); } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsSynenexCppTrans_Search.2.cs
         public string Search()
         {
             return ("" + SysDataSP + "_ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!WsSynenexCppMerchantFK_1.HasValue ? "" : ",@WsSynenexCppMerchantFK_1=" + MyCode.Utils.valNull(WsSynenexCppMerchantFK_1.ToString(), true)) + (!WsSynenexCppMerchantFK_2.HasValue ? "" : ",@WsSynenexCppMerchantFK_2=" + MyCode.Utils.valNull(WsSynenexCppMerchantFK_2.ToString(), true)) + (!PayingCustomerFK_1.HasValue ? "" : ",@PayingCustomerFK_1=" + MyCode.Utils.valNull(PayingCustomerFK_1.ToString(), true)) + (!PayingCustomerFK_2.HasValue ? "" : ",@PayingCustomerFK_2=" + MyCode.Utils.valNull(PayingCustomerFK_2.ToString(), true)) + (TransRef_1 == null ? "" : ",@TransRef_1=" + MyCode.Utils.valNull(TransRef_1)) + (!TransAmount_1.HasValue ? "" : ",@TransAmount_1=" + MyCode.Utils.valNull(TransAmount_1.ToString(), true)) + (!TransAmount_2.HasValue ? "" : ",@TransAmount_2=" + MyCode.Utils.valNull(TransAmount_2.ToString(), true)) + (!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + (!TransDate_1.HasValue ? "" : ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) + (!TransDate_2.HasValue ? "" : ",@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))) + (!PaymentMethodFK_1.HasValue ? "" : ",@PaymentMethodFK_1=" + MyCode.Utils.valNull(PaymentMethodFK_1.ToString(), true)) + (!PaymentMethodFK_2.HasValue ? "" : ",@PaymentMethodFK_2=" + MyCode.Utils.valNull(PaymentMethodFK_2.ToString(), true)) + (PaymentStatus_1 == null ? "" : ",@PaymentStatus_1=" + MyCode.Utils.valNull(PaymentStatus_1)) + (!LastStatusCheckDate_1.HasValue ? "" : ",@LastStatusCheckDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastStatusCheckDate_1))) + (!LastStatusCheckDate_2.HasValue ? "" : ",@LastStatusCheckDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastStatusCheckDate_2))) + (Narration_1 == null ? "" : ",@Narration_1=" + MyCode.Utils.valNull(Narration_1)) + (Display_1 == null ? "" : ",@Display_1=" + MyCode.Utils.valNull(Display_1)) + (PaymentStatusRef_1 == null ? "" : ",@PaymentStatusRef_1=" + MyCode.Utils.valNull(PaymentStatusRef_1)) + (ResponseDescription_1 == null ? "" : ",@ResponseDescription_1=" + MyCode.Utils.valNull(ResponseDescription_1)) + (ResponseCode_1 == null ? "" : ",@ResponseCode_1=" + MyCode.Utils.valNull(ResponseCode_1)));
         }
+        #endif
     }
 }

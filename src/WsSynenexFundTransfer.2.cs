@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsSynenexFundTransfer", Schema = "dbo")]
-    public class WsSynenexFundTransfer
+    public partial class WsSynenexFundTransfer
     {
         private WsNibssppApi _wsNibssppApiWsNibssppApiFK;
         private WsSynenexChannelCode _wsSynenexChannelCodeWsSynenexChannelCodeFK;
@@ -20,7 +20,9 @@ namespace ErpWeb.Services.Models
         private CustomerMandate _customerMandateCustomerMandateFK;
         private IppFundingAccount _ippFundingAccountIppFundingAccountFK;
 
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public WsSynenexFundTransfer() { }
+        #endif
 
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -183,8 +185,11 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbWsSynenexFundTransfer]"; } }
 
 
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public override string ToString() { return this.ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("&", ""); }
+        #endif
 
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("'", "~").Replace("\"", "`").Replace("\r\n", "<br/>"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -228,19 +233,24 @@ namespace ErpWeb.Services.Models
                     (!IppFundingAccountFK.HasValue ? "" : withParents ? "IppFundingAccountIppFundingAccountFK=" + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + "&" : "IppFundingAccountFK=" + IppFundingAccountFK.ToString() + "&") +
             "";
         }
+        #endif
 
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public string ToStringUrl() { return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
+        #endif
 
 
         #region Child Records
         /// <summary>
         /// WsSynenexFundTransferFK List.
         /// </summary>
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexFundTransferFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
             return await DTO.CustomerMandateApproval("?_filter=CustomerMandateApproval.WsSynenexFundTransferFK," + EntryID + sqlFilter + "");
         }
+        #endif
 
         #endregion Child Records
         #region Parent Records
@@ -335,10 +345,12 @@ namespace ErpWeb.Services.Models
             return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        #if REPEAT // built in WsSynenexFundTransfer.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, entryId={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
 
         public static string RowLast(int id, string search = "")
         {

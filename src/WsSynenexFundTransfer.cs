@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Web;
-using ErpWeb.Lib.Model;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Net.Http;
@@ -24,7 +23,9 @@ namespace ErpWeb.Services.Models
     // 3. Each Entity (also) has a DataTransferObject (DTO) that is used for database operations
     // Anything related to a DB Entity is prefixed by the name of that Entity
 
+    #if REPEAT // built in WsSynenexFundTransfer.2.cs
     [Table("tbWsSynenexFundTransfer", Schema = "dbo")]
+    #endif
     public partial class WsSynenexFundTransfer // Entity
     {
         /// <summary>
@@ -36,9 +37,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// This name is used for duplicate checks, so it must match the class name.
         /// </summary>
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public string _ModelName => "WsSynenexFundTransfer"; //for DupChk
         public string _TableName => "tbWsSynenexFundTransfer";
         public string _SelectSQL => "SELECT * FROM tbWsSynenexFundTransfer WHERE "; //don't ever use this directly due to CQ
+        #endif
 
         #region DefaultData
         public WsSynenexFundTransfer()
@@ -232,32 +235,46 @@ namespace ErpWeb.Services.Models
         }
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("WsNibssppApiFK")] [InverseProperty("WsSynenexFundTransferWsNibssppApiFKs")]
         public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK => (WsNibssppApiFK >= 1) ? (pWsNibssppApiWsNibssppApiFK ?? (pWsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("?xid=" + WsNibssppApiFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("WsSynenexChannelCodeFK")] [InverseProperty("WsSynenexFundTransferWsSynenexChannelCodeFKs")]
         public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK => (WsSynenexChannelCodeFK.HasValue) ? (pWsSynenexChannelCodeWsSynenexChannelCodeFK ?? (pWsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("?xid=" + WsSynenexChannelCodeFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("DebitAccountFK")] [InverseProperty("WsSynenexFundTransferDebitAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountDebitAccountFK => (DebitAccountFK >= 1) ? (pCustomerBankAccountDebitAccountFK ?? (pCustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("?xid=" + DebitAccountFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("CreditAccountFK")] [InverseProperty("WsSynenexFundTransferCreditAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCreditAccountFK => (CreditAccountFK >= 1) ? (pCustomerBankAccountCreditAccountFK ?? (pCustomerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("?xid=" + CreditAccountFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("IcePaymentFK")] [InverseProperty("WsSynenexFundTransferIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK.HasValue) ? (pIcePaymentIcePaymentFK ?? (pIcePaymentIcePaymentFK = DTO.IcePayment_X("?xid=" + IcePaymentFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("CustomerMandateFK")] [InverseProperty("WsSynenexFundTransferCustomerMandateFKs")]
         public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK.HasValue) ? (pCustomerMandateCustomerMandateFK ?? (pCustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("?xid=" + CustomerMandateFK)[0])) : null;
+        #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("IppFundingAccountFK")] [InverseProperty("WsSynenexFundTransferIppFundingAccountFKs")]
         public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK.HasValue) ? (pIppFundingAccountIppFundingAccountFK ?? (pIppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("?xid=" + IppFundingAccountFK)[0])) : null;
+        #endif
 
         #endregion
 
@@ -266,17 +283,21 @@ namespace ErpWeb.Services.Models
         /// The stored procedure name is static, so setting it changes the paging queries for every
         /// caller in the process, not for one instance. Only the setter is public.
         /// </summary>
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public static string SysDataSP { private get { return SP; } set { SP = value; } }
+        #endif
         /// <summary>
         /// This builds the query string for a paged list through the stored procedure. The user and
         /// session ids are read from the current session and fall back to "0" when they are absent.
         /// Page numbers use the invariant culture so the digits stay plain; for example, page 2
         /// with the default size gives &amp;xpageNo=2&amp;xpageSize=25.
         /// </summary>
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xpageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" + $"&xpageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
         public static string RowFirst(int id, string search = "")
         {
             // This carries the current row id and the search text for stepping from one row to
@@ -284,6 +305,7 @@ namespace ErpWeb.Services.Models
             // so any difference in direction is not part of this text.
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
@@ -296,6 +318,7 @@ namespace ErpWeb.Services.Models
         {
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        #endif
         #endregion
     }
 }

@@ -6,7 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
-    public class WsSynenexFundTransfer_Search
+    public partial class WsSynenexFundTransfer_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -272,6 +272,7 @@ namespace ErpWeb.Services.Models
         string _sysDataSP = "orptb_Ip_SYNENEX_FundTransfer_Search";
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
+        #if REPEAT // built in WsSynenexFundTransfer_Search.cs
         public string Search()
         {
             return SysDataSP + GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) +
@@ -322,5 +323,6 @@ namespace ErpWeb.Services.Models
                 (!IppFundingAccountFK_1.HasValue ? "" : ",[IppFundingAccountFK],>=," + valNull(IppFundingAccountFK_1.ToString(), true)) +
                 (!IppFundingAccountFK_2.HasValue ? "" : ",[IppFundingAccountFK],<=," + valNull(IppFundingAccountFK_2.ToString(), true));
         }
+        #endif
     }
 }

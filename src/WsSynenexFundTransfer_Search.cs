@@ -4,9 +4,10 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexFundTransfer_Search
+    public partial class WsSynenexFundTransfer_Search
     {
         #region Properties
+        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsNibssppApiFK_1 { get; set; }
         public string RequestID_1 { get; set; }
@@ -38,7 +39,9 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_1 { get; set; }
         public int? CustomerMandateFK_1 { get; set; }
         public int? IppFundingAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? WsNibssppApiFK_2 { get; set; }
         public string RequestID_2 { get; set; }
@@ -70,8 +73,11 @@ namespace ErpWeb.Services.Models
         public DateTime? DateConfirmed_2 { get; set; }
         public int? CustomerMandateFK_2 { get; set; }
         public int? IppFundingAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
         public string SysDataSP { private get; set; } = "24965421000000";
+        #endif
         #endregion
 
         #region Helper Method

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Classes;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,7 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexNameEnquiry_Search
+    public partial class WsSynenexNameEnquiry_Search
     {
         public WsSynenexNameEnquiry_Search()
         {
@@ -102,7 +100,9 @@ public string KYCLevel_2 { get; set; }
 
 		#endregion
 
+		#if REPEAT // built in WsSynenexNameEnquiry_Search.cs
 		public string SysDataSP { private get; set; } = "SysDataSP_MasterApp_edit";
+		#endif
 		#region [Methods]
 
 		public string Search()

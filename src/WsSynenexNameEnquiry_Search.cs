@@ -10,63 +10,117 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-public class WsSynenexNameEnquiry_Search
+public partial class WsSynenexNameEnquiry_Search
 {
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? EntryID_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? WsNibssppApiFK_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string RequestID_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string Username_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string HashedPassword_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? InstitutionCode_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? WsSynenexChannelCodeFK_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string AccountNumber_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string ResponseCode_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public DateTime? ResponseDate_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string AccountName_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string BankVerificationNumber_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string KYCLevel_1 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? EntryID_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? WsNibssppApiFK_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string RequestID_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string Username_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string HashedPassword_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? InstitutionCode_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public int? WsSynenexChannelCodeFK_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string AccountNumber_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string ResponseCode_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public DateTime? ResponseDate_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string AccountName_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string BankVerificationNumber_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string KYCLevel_2 { get; set; }
+	#endif
 
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public WsSynenexNameEnquiry_Search()
 	{
 	}
+	#endif
 	
 	private string sysDataSP = @"_App_Data_X ";
 	public string SysDataSP
@@ -75,6 +129,7 @@ public class WsSynenexNameEnquiry_Search
 		set { sysDataSP = value; }
 	}
 	
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
 	public string Search()
 	{
 		return "Exec " + SysDataSP + "'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
@@ -97,5 +152,6 @@ public class WsSynenexNameEnquiry_Search
 			(this.BankVerificationNumber_1 == null ? "" : ",@BankVerificationNumber_1='" + ErpWeb.Services.MyCode.Utils.valNull(BankVerificationNumber_1, false) + "'") + 
 			(this.KYCLevel_1 == null ? "" : ",@KYCLevel_1='" + ErpWeb.Services.MyCode.Utils.valNull(KYCLevel_1, false) + "'");
 	}
+	#endif
 }
 }

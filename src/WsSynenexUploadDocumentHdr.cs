@@ -423,7 +423,9 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Procedure that enables instant Pagination, Evaluation and Tallying of Data
         /// </summary>
+        #if REPEAT // built in WsSynenexUploadDocumentHdr_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         private string _SysDataSP = "sp_sysdata";
         #endregion

@@ -6,7 +6,7 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 
-	public class WsSynenexUploadDocumentHdr_Search {
+	public partial class WsSynenexUploadDocumentHdr_Search {
 
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]
 		[System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -130,8 +130,10 @@ using System.Web.Mvc;
 				_sysDataSP = value;
 			}
 		}
+		#if REPEAT // built in WsSynenexUploadDocumentHdr.cs
 		public string Search() {
 			return " param_sp= " + this.SysDataSP + " ，param_schema= " + Utils.GetSessionValue(Sessions.UserEntryID, "6") + " ，param_ver= " + Utils.GetSessionValue(Sessions.SessionID, "6") + " " + (EntryID_1 == null ? "" : " AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : " AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsNibssppApiFK_1 == null ? "" : " AND WsNibssppApiFK>=" + Utils.valNull(WsNibssppApiFK_1.ToString(), true)) + (WsNibssppApiFK_2 == null ? "" : " AND WsNibssppApiFK<=" + Utils.valNull(WsNibssppApiFK_2.ToString(), true)) + (HashValue_1 == null ? "" : " AND HashValue>=" + Utils.valNull(HashValue_1, false)) + (ScheduleId_1 == null ? "" : " AND ScheduleId>=" + Utils.valNull(ScheduleId_1, false)) + (ClientId_1 == null ? "" : " AND ClientId>=" + Utils.valNull(ClientId_1, false)) + (Status_1 == null ? "" : " AND Status>=" + Utils.valNull(Status_1, false)) + (SenderName_1 == null ? "" : " AND SenderName>=" + Utils.valNull(SenderName_1, false)) + (SenderId_1 == null ? "" : " AND SenderId>=" + Utils.valNull(SenderId_1, false)) + (SenderFK_1 == null ? "" : " AND SenderFK>=" + Utils.valNull(SenderFK_1.ToString(), true)) + (SenderFK_2 == null ? "" : " AND SenderFK<=" + Utils.valNull(SenderFK_2.ToString(), true)) + (IcePaymentFK_1 == null ? "" : " AND IcePaymentFK>=" + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (IcePaymentFK_2 == null ? "" : " AND IcePaymentFK<=" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + (DateConfirmed_1 == null ? "" : " AND DateConfirmed>=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (DateConfirmed_2 == null ? "" : " AND DateConfirmed<=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) + (CustomerMandateFK_1 == null ? "" : " AND CustomerMandateFK>=" + Utils.valNull(CustomerMandateFK_1.ToString(), true)) + (CustomerMandateFK_2 == null ? "" : " AND CustomerMandateFK<=" + Utils.valNull(CustomerMandateFK_2.ToString(), true)) + (IppFundingAccountFK_1 == null ? "" : " AND IppFundingAccountFK>=" + Utils.valNull(IppFundingAccountFK_1.ToString(), true)) + (IppFundingAccountFK_2 == null ? "" : " AND IppFundingAccountFK<=" + Utils.valNull(IppFundingAccountFK_2.ToString(), true)) + "";
 		}
+		#endif
 	}
 }

@@ -2,13 +2,14 @@ using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexUploadDocumentIn_Search
+    public partial class WsSynenexUploadDocumentIn_Search
     {
+        #if REPEAT // built in WsSynenexUploadDocumentIn_Search.cs
         public WsSynenexUploadDocumentIn_Search() { }
+        #endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1 { get; set; }
@@ -97,9 +98,11 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName="VendorFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		public int? VendorFK_2 { get; set; }
         private string _sysDataSP = "dboSPs.WsSynenexUploadDocumentHdrData";
+        #if REPEAT // built in WsSynenexUploadDocumentIn_Search.cs
         public string SysDataSP { set { _sysDataSP = value; } private get { return _sysDataSP; } }
 		public string Search() {
             return "EXEC " + SysDataSP + " @UserEntryID = " + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ", @SessionID = " + (Utils.GetSessionValue(Sessions.SessionID, "0")) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (WsSynenexUploadDocumentHdrFK_1 == null ? "" : ", @WsSynenexUploadDocumentHdrFK_1 = " + Utils.valNull(WsSynenexUploadDocumentHdrFK_1.ToString(), true)) + (WsSynenexUploadDocumentHdrFK_2 == null ? "" : ", @WsSynenexUploadDocumentHdrFK_2 = " + Utils.valNull(WsSynenexUploadDocumentHdrFK_2.ToString(), true)) + (DocumentNumber_1 == null ? "" : ", @DocumentNumber_1 = " + Utils.valNull(DocumentNumber_1, false)) + (URL_1 == null ? "" : ", @URL_1 = " + Utils.valNull(URL_1, false)) + (Description_1 == null ? "" : ", @Description_1 = " + Utils.valNull(Description_1, false)) + (Narration_1 == null ? "" : ", @Narration_1 = " + Utils.valNull(Narration_1, false)) + (VendorName_1 == null ? "" : ", @VendorName_1 = " + Utils.valNull(VendorName_1, false)) + (InvoiceDate_1 == null ? "" : ", @InvoiceDate_1 = " + Utils.valNull(Utils.ToDateString(InvoiceDate_1))) + (InvoiceDate_2 == null ? "" : ", @InvoiceDate_2 = " + Utils.valNull(Utils.ToDateString(InvoiceDate_2))) + (AmountPayable_1 == null ? "" : ", @AmountPayable_1 = " + Utils.valNull(AmountPayable_1.ToString(), true)) + (AmountPayable_2 == null ? "" : ", @AmountPayable_2 = " + Utils.valNull(AmountPayable_2.ToString(), true)) + (Status_1 == null ? "" : ", @Status_1 = " + Utils.valNull(Status_1, false)) + (ErrorReason_1 == null ? "" : ", @ErrorReason_1 = " + Utils.valNull(ErrorReason_1, false)) + (TransactionId_1 == null ? "" : ", @TransactionId_1 = " + Utils.valNull(TransactionId_1, false)) + (VendorFK_1 == null ? "" : ", @VendorFK_1 = " + Utils.valNull(VendorFK_1.ToString(), true)) + (VendorFK_2 == null ? "" : ", @VendorFK_2 = " + Utils.valNull(VendorFK_2.ToString(), true)) + "";
         }
+        #endif
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.ReturnValues;
 
 namespace ErpWeb.Services.Models {
     /// <summary>

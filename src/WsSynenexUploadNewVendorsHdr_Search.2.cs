@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    public class WsSynenexUploadNewVendorsHdr_Search {
+    public partial class WsSynenexUploadNewVendorsHdr_Search {
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
@@ -78,7 +78,9 @@ namespace ErpWeb.Services.Models {
         [GenericCompare(CompareToPropertyName = "SenderFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "SenderFK")]
         public int? SenderFK_2 { get; set; }
+        #if REPEAT // built in WsSynenexUploadNewVendorsHdr_Search.cs
         public string SysDataSP { private get; set; } = "exec sp_WsSynenexUploadNewVendorsHdr_LIST ";
+        #endif
         public string Search() {
             return SysDataSP
                 + "100" + ","

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models {
 
 		#region [Search]
 
+		#if REPEAT // built in WsSynenexUploadNewVendorsHdr_Search.2.cs
 		public string Search() { 
 			return "exec " + SysDataSP + " @action='Search'"
 				+ ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
@@ -84,6 +85,7 @@ namespace ErpWeb.Services.Models {
 				+ (SenderFK_2 == null ? "" : ",@SenderFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true))
 				+ "";
 		}
+		#endif
 
 		#endregion
 	}

@@ -364,9 +364,10 @@ namespace ErpWeb.Services.Models
 	/*
  	  Search Class for X method
  	*/
-	public class WsSynenexUploadNewVendorsIn_Search
+	public partial class WsSynenexUploadNewVendorsIn_Search
 	{
         public string SysDataSP { private get; set; } = @"SysData_SP";
+		#if REPEAT // built in WsSynenexUploadNewVendorsIn_Search.cs
 		public int? EntryID_1 { get; set; } // EntryID (primary key) (>=)
 		public int? EntryID_2 { get; set; } // EntryID (primary key) (<=)
 		public int? WsSynenexUploadNewVendorsHdrFK_1 { get; set; } // WsSynenexUploadNewVendorsHdrFK (>=)
@@ -380,6 +381,7 @@ namespace ErpWeb.Services.Models
 		public string TransactionId_1 { get; set; } // TransactionId (Length: 50)
 		public int? VendorFK_1 { get; set; } // VendorFK (>=)
 		public int? VendorFK_2 { get; set; } // VendorFK (<=)
+		#endif
 
         public string Search()
         {

@@ -1,10 +1,9 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexUploadNewVendorsIn_Search
+    public partial class WsSynenexUploadNewVendorsIn_Search
     {
         #region Properties
         [Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -50,9 +49,12 @@ namespace ErpWeb.Services.Models
         [Display(Name = "VendorFK"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "VendorFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? VendorFK_2 { get; set; }
+        #if REPEAT // built in WsSynenexUploadNewVendorsIn.cs
         public string SysDataSP { private get; set; } = "usp_WsSynenexUploadNewVendorsIn_SelectWhere";
+        #endif
         #endregion
         #region Procedures
+        #if REPEAT // built in WsSynenexUploadNewVendorsIn.cs
         public string Search()
         {
             var str = "declare	@RC		    int; exec @RC = " + QuoteProcedureName(SysDataSP) + " @UserEntryPK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionPK = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -71,6 +73,7 @@ namespace ErpWeb.Services.Models
                       (VendorFK_2 != null ? ", @VendorFK2 = " + Utils.valNull(VendorFK_2.ToString(), true) : "");
             return str;
         }
+        #endif
         private static string QuoteProcedureName(string name)
         {
             if (string.IsNullOrEmpty(name))

@@ -4,11 +4,10 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Framework;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexUploadPmtSchHdr_Search
+    public partial class WsSynenexUploadPmtSchHdr_Search
     {
         private string _SysDataSP = "spWsSynenexUploadPmtSchHdr_Search";
 
@@ -216,7 +215,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Eid")]
         public int? Eid_2 { get; set; }
 
+        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -2,13 +2,16 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsSynenexUploadPmtSchHdr_Search
     {
+        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.2.cs
         string _SysDataSP = A.OTWB.B(1012209);
+        #endif
 	
 		public string SysDataSP
 		{
             private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}	
+        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.2.cs
         public string Search()
         {
             return A.OTWB.B(5722)
@@ -54,5 +57,6 @@ namespace ErpWeb.Services.Models
 				+ (Eid_2==null?"": A.OTWB.B(301131) + ErpWeb.Services.MyCode.Utils.valNull(Eid_2.ToString(),true) )
             ;
         }
+        #endif
     }
 }

@@ -5,8 +5,9 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexUploadPmtSchIn_Search
+    public partial class WsSynenexUploadPmtSchIn_Search
     {
+        #if REPEAT // built in WsSynenexUploadPmtSchIn_Search.2.cs
         public string SysDataSP { private get; set; } = DTO.SysDataSP;
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
         public int? Eid_1 { get; set; }
         public int? Eid_2 { get; set; }
         public string AdditionalStatus_1 { get; set; }
+        #endif
         public string Search()
         {
             string myLine;

@@ -123,8 +123,9 @@ $"&";
             return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @GoTo='Next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
-    public class WsSynenexUserAccounts_Search
+    public partial class WsSynenexUserAccounts_Search
     {
+        #if REPEAT // built in WsSynenexUserAccounts_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsNibssppApiFK_1 { get; set; }
@@ -139,9 +140,13 @@ $"&";
         public DateTime? ResponseDate_2 { get; set; }
         public int? NumberOfRecords_1 { get; set; }
         public int? NumberOfRecords_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsSynenexUserAccounts_Search.cs
         public WsSynenexUserAccounts_Search() { }
+        #endif
         public string SysDataSP { private get; set; } = "spR_WsSynenexUserAccounts";
+        #if REPEAT // built in WsSynenexUserAccounts_Search.cs
         public string Search()
         {
             return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
@@ -160,5 +165,6 @@ $"&";
 (NumberOfRecords_1 == null ? "" : $", @NumberOfRecords_1=" + Utils.valNull(NumberOfRecords_1.ToString(), true)) +
 (NumberOfRecords_2 == null ? "" : $", @NumberOfRecords_2=" + Utils.valNull(NumberOfRecords_2.ToString(), true));
         }
+        #endif
     }
 }

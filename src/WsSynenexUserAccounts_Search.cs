@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     using System;
     using System.ComponentModel.DataAnnotations;
 
-    public class WsSynenexUserAccounts_Search
+    public partial class WsSynenexUserAccounts_Search
     {
         public WsSynenexUserAccounts_Search()
         {
@@ -87,7 +87,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "NumberOfRecords_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         [Display(Name = "NumberOfRecords")]
         public int? NumberOfRecords_2 { get; set; }
+        #if REPEAT // built in WsSynenexUserAccounts.cs
         public string SysDataSP { private get; set; } = "web.sp_Searcher_WsSynenexUserAccounts";
+        #endif
 
         public string Search()
         {

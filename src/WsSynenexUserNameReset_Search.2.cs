@@ -1,11 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
-using Common;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsSynenexUserNameReset_Search 
+    public partial class WsSynenexUserNameReset_Search 
     {
             #region Properties
 

@@ -188,10 +188,13 @@ namespace ErpWeb.Services.Models
         private System.String orderBy_1;
         private string sysDataSP = "spWsTsaRcAPI_SysData";
 
+        #if REPEAT // built in WsTsaRcAPI_Search.cs
         public WsTsaRcAPI_Search() { }
+        #endif
 
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+        #if REPEAT // built in WsTsaRcAPI_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'SEARCH' " 
@@ -209,5 +212,6 @@ namespace ErpWeb.Services.Models
                  + (HttpResponseEndPoint_1 == null ? "" : ", " + Utils.valNull(HttpResponseEndPoint_1,false))
             ;
         }
+        #endif
     }
 }

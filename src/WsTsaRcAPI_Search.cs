@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsTsaRcAPI_Search
+    public partial class WsTsaRcAPI_Search
     {
         public WsTsaRcAPI_Search()
         {
@@ -88,7 +88,9 @@ namespace ErpWeb.Services.Models
         public string HttpResponseEndPoint_2 { get; set; }
 
         private string _sysDataSP = "[dbo].[sys_data_WsTsaRcAPI_search]";
+        #if REPEAT // built in WsTsaRcAPI.cs
         public string SysDataSP { set { _sysDataSP = value; } private get { return _sysDataSP; } }
+        #endif
 
         #endregion
         #region Methods

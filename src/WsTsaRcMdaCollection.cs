@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
  
         //Constructor
         public WsTsaRcMdaCollection_Search(){}
+        #if REPEAT // built in WsTsaRcMdaCollection_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -197,5 +198,6 @@ namespace ErpWeb.Services.Models
                         (BillItemFK_1 == null ? "" : ",@BillItemFK_1=" + Utils.valNull(BillItemFK_1.ToString(), true)) + 
                         (BillItemFK_2 == null ? "" : ",@BillItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true));
         }
+        #endif
     }
  }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search criteria to support WS-TSA-RC-MDA-Collection
     /// </summary>
-    public class WsTsaRcMdaCollection_Search
+    public partial class WsTsaRcMdaCollection_Search
     {
         /// <summary>
         /// Start value to search between
@@ -132,11 +132,15 @@ namespace ErpWeb.Services.Models
         /// Public setter with a private getter: callers can point the search at another stored
         /// procedure, but only Search reads the name, as the value of the "search" parameter.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaCollection.cs
         private string _SysDataSP = "AF_WsTsaRcMdaCollection";
+        #endif
         /// <summary>
         /// Name of the database SP to call
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaCollection.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         /// <summary>
         /// Builds a URL parameter string from the current values

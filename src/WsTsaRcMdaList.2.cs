@@ -16,8 +16,10 @@ namespace ErpWeb.Services.Models {
     using System.Net.Http.Headers;
 
 
+    #if REPEAT // built in WsTsaRcMdaList.cs
     [Table("tbWsTsaRcMdaList", Schema = "dbo")]
-    public class WsTsaRcMdaList {
+    #endif
+    public partial class WsTsaRcMdaList {
         public WsTsaRcMdaList() {
         }
 
@@ -92,9 +94,11 @@ namespace ErpWeb.Services.Models {
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
+        #if REPEAT // built in WsTsaRcMdaList.cs
         public string _ModelName { get {  return "WsTsaRcMdaList"; } }
         public string _TableName { get {  return "tbWsTsaRcMdaList"; } }
         public string _SelectSQL { get { return "select * from dbo.tbWsTsaRcMdaList"; } }
+        #endif
 
         public override string ToString() {
             return ToStringUrlParameters(withParents: false)
@@ -137,10 +141,12 @@ namespace ErpWeb.Services.Models {
                 + (string.IsNullOrEmpty(SysRef) ? "" : "~SysRef~:~" + SysRef + "~&")
                 +"]";
         }
+        #if REPEAT // built in WsTsaRcMdaList.cs
         public string ToStringUrl()
         {
           return ToStringUrlParameters(withParents: false).Replace("iml=", "").Replace("]", "").Replace("&", "");
         }
+        #endif
 
         public virtual async Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionWsTsaRcMdaListFKs(string sqlFilter = "") {
             if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("where")){
@@ -160,6 +166,7 @@ namespace ErpWeb.Services.Models {
 
         private Corporate _corporateCorporateFK;
 
+        #if REPEAT // built in WsTsaRcMdaList.cs
         [ForeignKey("CorporateFK")]
         [InverseProperty("WsTsaRcMdaListCorporateFKs")]
         public virtual Corporate CorporateCorporateFK {
@@ -170,8 +177,11 @@ namespace ErpWeb.Services.Models {
                     return null;
             }
         }
+        #endif
 
+        #if REPEAT // built in WsTsaRcMdaList.cs
         public static string SysDataSP { private get; set; } = "SysData";
+        #endif
         private static string SqlLiteralText(string value) {
             return (Utils.valNull(value) ?? "").Replace("'", "''");
         }

@@ -31,16 +31,19 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns entity data ("all columns") in a string of URL parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public override string ToString()
         {
             string res = ToStringUrlParameters();
                    res = res.Replace("new ", "").Replace("WsTsaRcMdaList { ", "?").Replace(", ", "");
             return res;
         }
+        #endif
         
         /// <summary>
         /// Returns entity data ("all columns") in a Json format string.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public string ToStringJson(bool withParents = true)
         {
             string res = ToStringUrlParameters(withParents);
@@ -48,10 +51,12 @@ namespace ErpWeb.Services.Models
                          .Replace(": ", @""":").Replace(" = ", @":""").Replace("?", @"{""");
             return res;
         }
+        #endif
         
         /// <summary>
         /// Returns the entity data as a parameter string; with withParents the parent entity is embedded instead of its foreign key value.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = "";
@@ -74,6 +79,7 @@ namespace ErpWeb.Services.Models
             s += " }";
             return s;
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -86,19 +92,23 @@ namespace ErpWeb.Services.Models
         /// *Entity Key Params*<br />
         /// Returns a collection of WsTsaRcMdaCollection paged data, where (tbWsTsaRcMdaList.EntryID = EntryID). 
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionWsTsaRcMdaListFKs(string sqlFilter = "")
         {
             return await global::ErpWeb.Services.DAL.DTO.WsTsaRcMdaCollection_WsTsaRcMdaListFKs((int)EntryID, sqlFilter);
         }
+        #endif
 
         /// <summary>
         /// *Entity Key Params*<br />
         /// Returns a collection of WsTsaRcNotifications paged data, where (tbWsTsaRcNotifications.MdaRecipient = MdaRecipient). 
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcNotifications>> WsTsaRcNotificationsMdaRecipientFKs(string sqlFilter = "")
         {
             return await global::ErpWeb.Services.DAL.DTO.WsTsaRcNotifications_MdaRecipientFKs((int?)EntryID, sqlFilter);
         }
+        #endif
 
         #endregion
 
@@ -164,7 +174,9 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         Corporate _corporateCorporateFK = null;
+        #endif
 
         #endregion
         
@@ -173,32 +185,42 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-all option -1 followed by user ID, session ID, search, page number, and page size parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " @Option = -1, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Calls the set data SP with the get-first option -2 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowFirst(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Calls the set data SP with the get-last option -3 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowLast(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -3, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Calls the set data SP with the get-previous option -4 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowPrevious(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -4, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         /// <summary>
         /// Calls the set data SP with the get-next option -5 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -5, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
         #endregion
     }
@@ -252,9 +274,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the find option 2 followed by user ID, session ID, then the set columns as search terms.
         /// </summary>
+        #if REPEAT // built in WsTsaRcMdaList_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Option = 2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (MdaName_1 == null ? "" : ", @MdaName_1 = " + MyCode.Utils.valNull(MdaName_1)) + (MdaCode_1 == null ? "" : ", @MdaCode_1 = " + MyCode.Utils.valNull(MdaCode_1)) + (ZoneId_1 == null ? "" : ", @ZoneId_1 = " + MyCode.Utils.valNull(ZoneId_1)) + (Status_1 == null ? "" : ", @Status_1 = " + MyCode.Utils.valNull(Status_1.ToString(), true)) + (ResponseCode_1 == null ? "" : ", @ResponseCode_1 = " + MyCode.Utils.valNull(ResponseCode_1)) + (ResponseDesp_1 == null ? "" : ", @ResponseDesp_1 = " + MyCode.Utils.valNull(ResponseDesp_1)) + (CorporateFK_1 == null ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (CorporateFK_2 == null ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -4,9 +4,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsTsaRcMdaList_Search
+    public partial class WsTsaRcMdaList_Search
     {
+        #if REPEAT // built in WsTsaRcMdaList.cs
         public string SysDataSP { private get; set; } = OTWB.B(1266224);
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
 [Table("tbWsTsaRcNotifications", Schema = "dbo")]
-public class WsTsaRcNotifications
+public partial class WsTsaRcNotifications
 {
 private static string SysDataSPE = "WsTsaRcNotifications_Default";
 
@@ -24,7 +24,9 @@ public static string SysDataSP {
 	}
 }
 	
+#if REPEAT // built in WsTsaRcNotifications.cs
 public WsTsaRcNotifications() {}  
+#endif
 
 
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -652,8 +654,10 @@ public string SysRef {
 }
 	
 //---------------------------------------------
+#if REPEAT // built in WsTsaRcNotifications.cs
 public string _ModelName { get { return "WsTsaRcNotifications"; } }
 public string _TableName { get { return "tbWsTsaRcNotifications"; } }
+#endif
 public string _SelectSQL { get {
     return @"Select m.*
 	,WsTsaRcRequestWsTsaRcRequestFK_EntryID = WsTsaRcRequestWsTsaRcRequestFK.EntryID
@@ -771,12 +775,17 @@ public string _SelectSQL { get {
 	Left Outer Join tbCustomer CustomerBeneficiaryFK On (m.BeneficiaryFK = CustomerBeneficiaryFK.EntryID)
 	Left Outer Join tbWsTsaRcMdaList WsTsaRcMdaListMdaRecipientFK On (m.MdaRecipientFK = WsTsaRcMdaListMdaRecipientFK.EntryID)"; } }
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 public override string ToString() { string json = ToStringUrlParameters(false); return json.Replace("[br]","{").Replace("[fc]","}").Replace("&", ""); }
+#endif
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 public string ToStringJson(bool withParents = true) {
 	return ToStringUrlParameters(withParents).Replace("&","{").Replace("[fc]","}").Replace("[cm]","[").Replace("[qu]","]").Replace("[pc]","%");
 }
+#endif
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 public string ToStringUrlParameters(bool withParents = false) {
 	string url = ""
 	+ "[br]"
@@ -822,36 +831,47 @@ public string ToStringUrlParameters(bool withParents = false) {
 
      return url;
 }
+#endif
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 public string ToStringUrl() { string url = ToStringUrlParameters(false).Replace("[br]","").Replace("[fc]","").Replace("&",""); return url; }
+#endif
 	
 //---------------------------------------------
 private WsTsaRcRequest WsTsaRcRequestWsTsaRcRequestFKE;
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("WsTsaRcRequestFK")]
 [InverseProperty("WsTsaRcNotificationsWsTsaRcRequestFKs")]
 public virtual WsTsaRcRequest WsTsaRcRequestWsTsaRcRequestFK { get { return WsTsaRcRequestFK < 1 ? null : WsTsaRcRequestWsTsaRcRequestFKE ?? (WsTsaRcRequestWsTsaRcRequestFKE = DTO.WsTsaRcRequest_X("EntryID=" + WsTsaRcRequestFK)[0]); } }
+#endif
 	
 //---------------------------------------------
 private Customer CustomerPayerFKE;
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("PayerFK")]
 [InverseProperty("WsTsaRcNotificationsPayerFKs")]
 public virtual Customer CustomerPayerFK { get { return PayerFK < 1 ? null : CustomerPayerFKE ?? (CustomerPayerFKE = DTO.Customer_X("EntryID=" + PayerFK)[0]); } }
+#endif
 	
 //---------------------------------------------
 private Customer CustomerBeneficiaryFKE;
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("BeneficiaryFK")]
 [InverseProperty("WsTsaRcNotificationsBeneficiaryFKs")]
 public virtual Customer CustomerBeneficiaryFK { get { return BeneficiaryFK < 1 ? null : CustomerBeneficiaryFKE ?? (CustomerBeneficiaryFKE = DTO.Customer_X("EntryID=" + BeneficiaryFK)[0]); } }
+#endif
 	
 //---------------------------------------------
 private WsTsaRcMdaList WsTsaRcMdaListMdaRecipientFKE;
 
+#if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("MdaRecipientFK")]
 [InverseProperty("WsTsaRcNotificationsMdaRecipientFKs")]
 public virtual WsTsaRcMdaList WsTsaRcMdaListMdaRecipientFK { get { return MdaRecipientFK < 1 ? null : WsTsaRcMdaListMdaRecipientFKE ?? (WsTsaRcMdaListMdaRecipientFKE = DTO.WsTsaRcMdaList_X("EntryID=" + MdaRecipientFK)[0]); } }
+#endif
 	
 //---------------------------------------------	
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

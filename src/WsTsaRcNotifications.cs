@@ -8,9 +8,12 @@ namespace ErpWeb.Services.Models
     /// The record maps to dbo.tbWsTsaRcNotifications. Linked records load on demand through the DTO
     /// lookups below.
     /// </summary>
+    #if REPEAT // built in WsTsaRcNotifications.2.cs
     [Table("tbWsTsaRcNotifications", Schema = "dbo")]
-    public class WsTsaRcNotifications
+    #endif
+    public partial class WsTsaRcNotifications
     {
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public int EntryID { get; set; }
         public int WsTsaRcRequestFK { get; set; }
         public decimal Amount { get; set; }
@@ -37,7 +40,9 @@ namespace ErpWeb.Services.Models
         public string ResponseCode { get; set; }
         public string ResponseDesp { get; set; }
         public int BeneficiaryFK { get; set; }
+        #endif
         public Nullable<decimal> WalletBalance { get; set; }
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public string MdaBillRef { get; set; }
         public string BeneficiaryEmailAddress { get; set; }
         public string BeneficiaryFullName { get; set; }
@@ -48,11 +53,14 @@ namespace ErpWeb.Services.Models
         public Nullable<int> UpdatedBy { get; set; }
         public Nullable<System.DateTime> UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
+        #endif
         /// <summary>
         /// SysRowVersion is a long and is always rendered, even when it is zero.
         /// </summary>
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
 
         /// <summary>
         /// Each cache field holds the linked record once its getter has loaded it. It stays set for
@@ -79,10 +87,12 @@ namespace ErpWeb.Services.Models
         {
             get { return "tbWsTsaRcNotifications"; }
         }
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public string _SelectSQL
         {
             get { return "SELECT * FROM dbo.tbWsTsaRcNotifications"; }
         }
+        #endif
 
         public override string ToString()
         {
@@ -258,12 +268,14 @@ namespace ErpWeb.Services.Models
         /// the process. Setting SysDataSP changes all later query text.
         /// </summary>
         private static string RB = "SVR_SYS_DATA_QUERY";
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public static string SysDataSP
         {
             set { RB = value; }
             // The getter is private, so only this class can read the name that callers set.
             private get { return RB; }
         }
+        #endif
 
         /// <summary>
         /// Single quotes are doubled so the text can sit inside a SQL string literal. Example:
@@ -279,10 +291,12 @@ namespace ErpWeb.Services.Models
         /// absent. Page numbers use the invariant culture so the digits never carry
         /// culture-specific formatting. The defaults are page 1 with 25 rows.
         /// </summary>
+        #if REPEAT // built in WsTsaRcNotifications.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(MyCode.Utils.valNull(search)) + "', @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(MyCode.Utils.valNull(search)) + "' ,  @RowMove = 'first', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(MyCode.Utils.valNull(search)) + "' ,  @RowMove = 'last', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(MyCode.Utils.valNull(search)) + "' ,  @RowMove = 'previous', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(MyCode.Utils.valNull(search)) + "' ,  @RowMove = 'next', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
     }
 }

@@ -1,6 +1,4 @@
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.Base;
-using ErpWeb.Services.MyCode.Services;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -5,7 +5,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsTsaRcRequest_Search
+    public partial class WsTsaRcRequest_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -123,7 +123,9 @@ namespace ErpWeb.Services.Models
         public int? PaymentGatewayFK_2 { get; set; }
 
         private string _SysData = "Proc_WsTsaRcRequest_SearchTest";
+        #if REPEAT // built in WsTsaRcRequest.cs
         public string SysDataSP { private get { return _SysData; } set { _SysData = value; } }
+        #endif
 
         public string Search()
         {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Models.Custom;
 using ErpWeb.Services.MyCode;
 using Microsoft.Win32;
 

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsUbaAccountStmtTrans", Schema = "dbo")]
-    public class WsUbaAccountStmtTrans
+    public partial class WsUbaAccountStmtTrans
     {
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]")
                 .Replace("=", ":").Replace(";;", "\"").Replace(";", ",");
         }
+        #if REPEAT // built in WsUbaAccountStmtTrans.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" + "EntryID=" + (this.EntryID < 1 ? "0" : this.EntryID.ToString()) + "&" + (this.WsUbaAccountStmtFK < 1 ? "" : withParents ? "WsUbaAccountStmtFK=" + "{" + this.WsUbaAccountStmtWsUbaAccountStmtFK.ToStringUrlParameters(withParents) + "}&" : "WsUbaAccountStmtFK=" + this.WsUbaAccountStmtFK.ToString() + "&") + "RefNumber=" + (string.IsNullOrEmpty(this.RefNumber) ? "" : this.RefNumber) + "&"  + "DatePosted=" + this.DatePosted.ToString() + "&"  + "TranDateTime=" + (!this.TranDateTime.HasValue ? "" : this.TranDateTime.ToString()) + "&"  + "ValueDate=" + (!this.ValueDate.HasValue ? "" : this.ValueDate.ToString()) + "&"  + "DrAmount=" + (!this.DrAmount.HasValue ? "" : this.DrAmount.ToString()) + "&"  + "CrAmount=" + (!this.CrAmount.HasValue ? "" : this.CrAmount.ToString()) + "&"  + "Narration=" + (string.IsNullOrEmpty(this.Narration) ? "" : this.Narration) + "&"  + "TransactionType=" + (string.IsNullOrEmpty(this.TransactionType) ? "" : this.TransactionType) + "&"  + "DrBalanceAfterTransaction=" + (!this.DrBalanceAfterTransaction.HasValue ? "" : this.DrBalanceAfterTransaction.ToString()) + "&"  + "CrBalanceAfterTransaction=" + (!this.CrBalanceAfterTransaction.HasValue ? "" : this.CrBalanceAfterTransaction.ToString()) + "&"  + "Id=" + (!this.Id.HasValue ? "" : this.Id.ToString()) + "&"  + "PartTranType=" + (string.IsNullOrEmpty(this.PartTranType) ? "" : this.PartTranType) + "&"  + "TranSnum=" + (!this.TranSnum.HasValue ? "" : this.TranSnum.ToString()) + "&"  + "TranSubType=" + (string.IsNullOrEmpty(this.TranSubType) ? "" : this.TranSubType) + "&"  + "TransPartyBankSortcode=" + (string.IsNullOrEmpty(this.TransPartyBankSortcode) ? "" : this.TransPartyBankSortcode) + "&"  + "TransPartyBankAccountNumber=" + (string.IsNullOrEmpty(this.TransPartyBankAccountNumber) ? "" : this.TransPartyBankAccountNumber) + "&"  + "TransPartyEmailCsv=" + (string.IsNullOrEmpty(this.TransPartyEmailCsv) ? "" : this.TransPartyEmailCsv) + "&"  + "TransPartyPhoneCsv=" + (string.IsNullOrEmpty(this.TransPartyPhoneCsv) ? "" : this.TransPartyPhoneCsv) + "&"  + "BankUniqueID=" + (string.IsNullOrEmpty(this.BankUniqueID) ? "" : this.BankUniqueID) + "&" + (!this.TransPartyBankAccountFK.HasValue ? "" : withParents ? "TransPartyBankAccountFK=" + "{" + this.CustomerBankAccountTransPartyBankAccountFK.ToStringUrlParameters(withParents) + "}&" : "TransPartyBankAccountFK=" + this.TransPartyBankAccountFK.ToString() + "&") + "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : this.CreatedBy.ToString()) + "&"  + "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : this.CreatedOn.ToString()) + "&"  + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString()) + "&"  + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString()) + "&" + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"  + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef) + "&" + "}";
@@ -167,6 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
+        #endif
 
         //Reference Fields: Populated on Demand
         
@@ -199,10 +201,12 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @OpCode='ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        #if REPEAT // built in WsUbaAccountStmtTrans.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @OpCode='RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @OpCode='RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @OpCode='RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @OpCode='RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
     }
 }

@@ -1,11 +1,10 @@
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsUbaAccountStmtTrans_Search
+	public partial class WsUbaAccountStmtTrans_Search
 	{
 		public WsUbaAccountStmtTrans_Search() { }
 
@@ -168,10 +167,12 @@ namespace ErpWeb.Services.Models
 
 
 
+		#if REPEAT // built in WsUbaAccountStmtTrans_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @SessionUserKey='" + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID) + "', @SessionSessionID='" + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID) + "'" +	(EntryID_1  != null ? ", @EntryID_1=" + EntryID_1.ToString().valNull(true) : "") + (EntryID_2  != null ? ", @EntryID_2=" + EntryID_2.ToString().valNull(true) : "") + (WsUbaAccountStmtFK_1  != null ? ", @WsUbaAccountStmtFK_1=" + WsUbaAccountStmtFK_1.ToString().valNull(true) : "") + (WsUbaAccountStmtFK_2  != null ? ", @WsUbaAccountStmtFK_2=" + WsUbaAccountStmtFK_2.ToString().valNull(true) : "") + (RefNumber_1  != null ? ", @RefNumber_1=" + RefNumber_1.valNull(false) : "") + (DatePosted_1 != null  ? ", @DatePosted_1=" + ToDateString(DatePosted_1).valNull(): "") + (DatePosted_2 != null  ? ", @DatePosted_2=" + ToDateString(DatePosted_2).valNull(): "") + (TranDateTime_1 != null  ? ", @TranDateTime_1=" + ToDateString(TranDateTime_1).valNull(): "") + (TranDateTime_2 != null  ? ", @TranDateTime_2=" + ToDateString(TranDateTime_2).valNull(): "") + (ValueDate_1 != null  ? ", @ValueDate_1=" + ToDateString(ValueDate_1).valNull(): "") + (ValueDate_2 != null  ? ", @ValueDate_2=" + ToDateString(ValueDate_2).valNull(): "") + (DrAmount_1  != null ? ", @DrAmount_1=" + DrAmount_1.ToString().valNull(true) : "") + (DrAmount_2  != null ? ", @DrAmount_2=" + DrAmount_2.ToString().valNull(true) : "") + (CrAmount_1  != null ? ", @CrAmount_1=" + CrAmount_1.ToString().valNull(true) : "") + (CrAmount_2  != null ? ", @CrAmount_2=" + CrAmount_2.ToString().valNull(true) : "") + (Narration_1  != null ? ", @Narration_1=" + Narration_1.valNull(false) : "") + (TransactionType_1  != null ? ", @TransactionType_1=" + TransactionType_1.valNull(false) : "") + (DrBalanceAfterTransaction_1  != null ? ", @DrBalanceAfterTransaction_1=" + DrBalanceAfterTransaction_1.ToString().valNull(true) : "") + (DrBalanceAfterTransaction_2  != null ? ", @DrBalanceAfterTransaction_2=" + DrBalanceAfterTransaction_2.ToString().valNull(true) : "") + (CrBalanceAfterTransaction_1  != null ? ", @CrBalanceAfterTransaction_1=" + CrBalanceAfterTransaction_1.ToString().valNull(true) : "") + (CrBalanceAfterTransaction_2  != null ? ", @CrBalanceAfterTransaction_2=" + CrBalanceAfterTransaction_2.ToString().valNull(true) : "") + (Id_1  != null ? ", @Id_1=" + Id_1.ToString().valNull(true) : "") + (Id_2  != null ? ", @Id_2=" + Id_2.ToString().valNull(true) : "") + (PartTranType_1  != null ? ", @PartTranType_1=" + PartTranType_1.valNull(false) : "") + (TranSnum_1  != null ? ", @TranSnum_1=" + TranSnum_1.ToString().valNull(true) : "") + (TranSnum_2  != null ? ", @TranSnum_2=" + TranSnum_2.ToString().valNull(true) : "") + (TranSubType_1  != null ? ", @TranSubType_1=" + TranSubType_1.valNull(false) : "") + (TransPartyBankSortcode_1  != null ? ", @TransPartyBankSortcode_1=" + TransPartyBankSortcode_1.valNull(false) : "") + (TransPartyBankAccountNumber_1  != null ? ", @TransPartyBankAccountNumber_1=" + TransPartyBankAccountNumber_1.valNull(false) : "") + (TransPartyEmailCsv_1  != null ? ", @TransPartyEmailCsv_1=" + TransPartyEmailCsv_1.valNull(false) : "") + (TransPartyPhoneCsv_1  != null ? ", @TransPartyPhoneCsv_1=" + TransPartyPhoneCsv_1.valNull(false) : "") + (BankUniqueID_1  != null ? ", @BankUniqueID_1=" + BankUniqueID_1.valNull(false) : "") + (TransPartyBankAccountFK_1  != null ? ", @TransPartyBankAccountFK_1=" + TransPartyBankAccountFK_1.ToString().valNull(true) : "") + (TransPartyBankAccountFK_2  != null ? ", @TransPartyBankAccountFK_2=" + TransPartyBankAccountFK_2.ToString().valNull(true) : "");
 		}
+		#endif
 
 
 	}

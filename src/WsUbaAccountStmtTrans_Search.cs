@@ -7,9 +7,13 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsUbaAccountStmtTrans_Search
 	{
+			#if REPEAT // built in WsUbaAccountStmtTrans_Search.2.cs
 			public WsUbaAccountStmtTrans_Search() { }
+			#endif
 
+			#if REPEAT // built in WsUbaAccountStmtTrans_Search.2.cs
 			public string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP + ".[cusSearchWsUbaAccountStmtTrans]";
+			#endif
 
 			public string Search()
 			{

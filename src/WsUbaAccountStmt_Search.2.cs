@@ -1,4 +1,3 @@
-using ErpWeb.Services.Common;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         #region Public Methods
 
+        #if REPEAT // built in WsUbaAccountStmt_Search.cs
         public string Search()
         {
             return " EXEC " + SysDataSP + " @iErpUserEntryFk = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
@@ -49,6 +50,7 @@ namespace ErpWeb.Services.Models
                     + ((CrAvailableBalance_2.HasValue) ? ",@cCrAvailableBalance_2 = " + MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true) : "")
                     ;
         }
+        #endif
 
         #endregion
 

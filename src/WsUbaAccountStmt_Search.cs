@@ -8,10 +8,11 @@ using System.Net.Http;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUbaAccountStmt_Search
+    public partial class WsUbaAccountStmt_Search
     {
         #region Class Properties
 
+        #if REPEAT // built in WsUbaAccountStmt_Search.2.cs
         [JsonIgnore]
         public   int? EntryID_1 { get; set; }
         [JsonIgnore]
@@ -80,9 +81,12 @@ namespace ErpWeb.Services.Models
         public  decimal? CrAvailableBalance_1 { get; set; }
         [JsonIgnore]
         public  decimal? CrAvailableBalance_2 { get; set; }
+        #endif
         #endregion
         string _SysDataSP = "dbo.[WB_SQL_cwb5_ws_uba_account_stmt_search_1]";
+        #if REPEAT // built in WsUbaAccountStmt_Search.Methods.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

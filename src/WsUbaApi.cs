@@ -9,10 +9,13 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in WsUbaApi.2.cs
 	[Table("tbWsUbaApi", Schema = "dbo")]
+	#endif
 	public partial class WsUbaApi
 	{
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public int EntryID { get; set; }
 		public string FunctionName { get; set; }
 		public string HttpEndPoint { get; set; }
@@ -28,15 +31,21 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
+		#endif
 
 		public WsUbaApi() { }
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public static string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
+		#endif
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public string _ModelName => $"WsUbaApi" ;
 		public string _TableName => $"[dbo].[tbWsUbaApi]"; 
 		public string _SelectSQL => $"SELECT * FROM dbo.tbWsUbaApi WHERE EntryID = [EntryID]";
+		#endif
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("+","%2B").Replace("&","%26").Replace("?","");
@@ -45,7 +54,9 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace("+", "%2B").Replace("&", "%26").Replace("?", "").Replace("\"", "%22").Replace("'", "%27").Replace("\\", "\\\\");
 		}
+		#endif
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 
@@ -69,16 +80,21 @@ namespace ErpWeb.Services.Models
 
 			"";
 		}
+		#endif
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("&", "").Replace("SelectedSessionID=","").Replace("?", "");
 		}
+		#endif
 
+		#if REPEAT // built in WsUbaApi.2.cs
 		public virtual async Task<System.Collections.Generic.ICollection<WsUbaAccountStmt>> WsUbaAccountStmtWsUbaApiFKs(string sqlFilter = "")
 		{
 			return await new WsUbaAccountStmt().SelectAllAsync(sqlFilter: $"WsUbaApiFK = {EntryID} {sqlFilter}");
 		}
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

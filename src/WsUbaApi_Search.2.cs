@@ -8,7 +8,9 @@ namespace ErpWeb.Services.Models
 	{
     public WsUbaApi_Search() { }
     private string _sysDataSP = "EXECUTE [spWsUbaApis_Search] ";
+		#if REPEAT // built in WsUbaApi_Search.cs
 		public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
+		#endif
 		public string Search()
 		{
       return SysDataSP +

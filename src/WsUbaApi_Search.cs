@@ -6,8 +6,9 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
 #pragma warning disable 1591
 
-    public class WsUbaApi_Search {
+    public partial class WsUbaApi_Search {
         #region Properties
+        #if REPEAT // built in WsUbaApi_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string FunctionName_1 { get; set; }
         public string HttpEndPoint_1 { get; set; }
@@ -28,10 +29,13 @@ namespace ErpWeb.Services.Models {
         public string XmlRootOut_2 { get; set; }
         public string Notes_2 { get; set; }
         public string HttpResponseEndPoint_2 { get; set; }
+        #endif
         #endregion
 
         #region Constructor
+        #if REPEAT // built in WsUbaApi_Search.2.cs
         public WsUbaApi_Search() { }
+        #endif
         #endregion
 
         #region Properties - Stored Procedure
@@ -45,6 +49,7 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region Methods
+        #if REPEAT // built in WsUbaApi_Search.2.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
@@ -59,6 +64,7 @@ namespace ErpWeb.Services.Models {
                 (this.Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(this.Notes_1)) +
                 (this.HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1=" + Utils.valNull(this.HttpResponseEndPoint_1));
         }
+        #endif
         #endregion
     }
 }

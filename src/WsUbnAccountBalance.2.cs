@@ -10,9 +10,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [Table("tbWsUbnAccountBalance", Schema = "dbo")]
-public class WsUbnAccountBalance
+public partial class WsUbnAccountBalance
   {
+  #if REPEAT // built in WsUbnAccountBalance.cs
   public WsUbnAccountBalance() { }
+  #endif
   [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
   [Key]
   [Display(Name = "Id")]
@@ -168,6 +170,7 @@ public class WsUbnAccountBalance
       return @"SELECT x.* FROM dbo.tbWsUbnAccountBalance AS x ";
     }
   }
+  #if REPEAT // built in WsUbnAccountBalance.cs
   public override string ToString()
     {
     return ToStringUrlParameters().Replace(Environment.NewLine,@"/%0A/").Replace(Constants.ParametersDelimiter,@"&").Replace(@"null","");
@@ -176,6 +179,7 @@ public class WsUbnAccountBalance
     {
     return ToStringUrlParameters(withParents).Replace(Environment.NewLine, @"/%0A/").Replace(Constants.ParametersDelimiter, @"&").Replace(@"'", @"""").Replace(@"T:", @"").Replace(@"null", @"null");
     }
+  #endif
   public string ToStringUrlParameters(bool withParents = false)
     {
     return (string.Concat(@""
@@ -222,12 +226,14 @@ public class WsUbnAccountBalance
       ,string.Empty)
       );
     }
+  #if REPEAT // built in WsUbnAccountBalance.cs
   public string ToStringUrl()
     {
     return ToStringUrlParameters().Replace(Constants.ParametersDelimiter + @"", @"")
       .Replace(string.Empty, "")
       .Replace(Constants.ParametersDelimiter, "");
     }
+  #endif
   private WsUbnAuthorizationToken WsUbnAuthorizationToken_WhereClass;
   private CustomerBankAccount CustomerBankAccount_WhereClass;
   [ForeignKey("WsUbnAuthorizationTokenFK")]//Target table field
@@ -261,6 +267,7 @@ public static string SysDataSP { // Stored procedure used to retrieve general sy
   set { _SysDataSP = value; }
   }
 private static string _SysDataSP = @"dbo.MyUser_sys_Data";
+#if REPEAT // built in WsUbnAccountBalance.cs
 public static string ALL(string search="", int pageNo=1, int pageSize=25)
     {
     return  @"EXEC " + SysDataSP + @" 0"+Utils.GetSessionValue( Sessions.UserEntryID, "null")+@", '"+Utils.GetSessionValue( Sessions.SessionID, "null")+@"', "+ Utils.valNull(search)+@", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -281,5 +288,6 @@ public static string ALL(string search="", int pageNo=1, int pageSize=25)
     {
     return  @"EXEC " + SysDataSP + @" 0"+Utils.GetSessionValue( Sessions.UserEntryID, "null")+",'"+Utils.GetSessionValue( Sessions.SessionID, "null")+"',"+Utils.valNull(search)+",&lt;EntryID=" + id.ToString(CultureInfo.InvariantCulture) ;
     }
+#endif
   }
 }

@@ -8,7 +8,6 @@ using System.Web;
 using System.Xml.Serialization;
 
 using ErpWeb;
-using ErpWeb.Models;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -18,8 +17,10 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// This <see cref="WsUbnAccountBalance"/> is the MVC Model Pertains to [tbWsUbnAccountBalance] Database Table.
 	/// </summary>
+	#if REPEAT // built in WsUbnAccountBalance.2.cs
 	[Table("tbWsUbnAccountBalance", Schema = "dbo")]
-	public class WsUbnAccountBalance 
+	#endif
+	public partial class WsUbnAccountBalance 
 	{
 		/// <summary>
 		/// Initializes an instance of the <see cref="WsUbnAccountBalance"/> class.
@@ -32,15 +33,21 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets the model name. this is used to debug the object
 		/// </summary>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string _ModelName { get {return "WsUbnAccountBalance";} }
+		#endif
 		/// <summary>
 		/// Gets the database table name.
 		/// </summary>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string _TableName { get {return "tbWsUbnAccountBalance";} }
+		#endif
 		/// <summary>
 		/// Gets the Select SQL Clause.
 		/// </summary>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string _SelectSQL { get {return "SELECT * FROM [dbo].[tbWsUbnAccountBalance]";} }
+		#endif
 
 		/// <summary>
 		/// Returns a <see cref="System.String"/> that represents this instance. This is the MVC Model Pertains to [tbWsUbnAccountBalance] Database Table.
@@ -76,6 +83,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>
 		/// A <see cref="System.String"/> that represents this instance and the url parameters.
 		/// </returns>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" +
@@ -121,6 +129,7 @@ namespace ErpWeb.Services.Models
 				(!this.CrOpeningBalance.HasValue ? ",\"CrOpeningBalance\" : null" : ",\"CrOpeningBalance\" : \"" + this.CrOpeningBalance.ToString() + "\"") +
 				"}";
 		}
+		#endif
 
 		/// <summary>
 		/// Returns a <see cref="System.String" /> that represents the URL parameters from this instance.
@@ -142,9 +151,11 @@ namespace ErpWeb.Services.Models
 		/// <value>
 		/// The entry identifier.
 		/// </value>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		[Key]
 
 		public int EntryID { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the ws ubn authorization token foreign key. This is the Foreign Key for the parent [WsUbnAuthorizationToken] object linked to this object.
 		/// </summary>
@@ -152,8 +163,11 @@ namespace ErpWeb.Services.Models
 		/// The ws ubn authorization token foreign key.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int WsUbnAuthorizationTokenFK { get; set; }
+		#endif
 
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		[ForeignKey("WsUbnAuthorizationTokenFK")]
 		[InverseProperty("WsUbnAccountBalanceWsUbnAuthorizationTokenFKs")]
 		public virtual WsUbnAuthorizationToken WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK
@@ -163,6 +177,7 @@ namespace ErpWeb.Services.Models
 				return WsUbnAuthorizationTokenFK < 1 ? null :(_wsUbnAuthorizationToken = _wsUbnAuthorizationToken ?? DTO.WsUbnAuthorizationToken_X("<tr><td>EntryID</td><td>=</td><td>" + WsUbnAuthorizationTokenFK.ToString())[0]);;
 			}
 		} private WsUbnAuthorizationToken _wsUbnAuthorizationToken;
+		#endif
 
 		/// <summary>
 		/// Gets or sets the customer bank account foreign key. This is the Foreign Key for the parent [CustomerBankAccount] object linked to this object.
@@ -171,8 +186,11 @@ namespace ErpWeb.Services.Models
 		/// The customer bank account foreign key.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int CustomerBankAccountFK { get; set; }
+		#endif
 
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		[ForeignKey("CustomerBankAccountFK")]
 		[InverseProperty("WsUbnAccountBalanceCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
@@ -182,6 +200,7 @@ namespace ErpWeb.Services.Models
 				return CustomerBankAccountFK < 1 ? null :(_customerBankAccount = _customerBankAccount ?? DTO.CustomerBankAccount_X("<tr><td>EntryID</td><td>=</td><td>" + CustomerBankAccountFK.ToString())[0]);;
 			}
 		} private CustomerBankAccount _customerBankAccount;
+		#endif
 
 		/// <summary>
 		/// Gets or sets the request date. This is the DateTime field in the Model expressed as [RequestDate] in the table [tbWsUbnAccountBalance].
@@ -190,7 +209,9 @@ namespace ErpWeb.Services.Models
 		/// The request date.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public DateTime RequestDate { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the response date. This is the DateTime (nullable) field in the Model expressed as [ResponseDate] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -198,7 +219,9 @@ namespace ErpWeb.Services.Models
 		/// The response date.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public DateTime? ResponseDate { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the account currency. This is the String (nvarchar(50)) field in the Model expressed as [AccountCurrency] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -206,7 +229,9 @@ namespace ErpWeb.Services.Models
 		/// The account currency.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string AccountCurrency { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the account name. This is the String (nvarchar(500)) field in the Model expressed as [AccountName] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -214,7 +239,9 @@ namespace ErpWeb.Services.Models
 		/// The account name.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string AccountName { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the account no. This is the String (nvarchar(50)) field in the Model expressed as [AccountNo] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -222,7 +249,9 @@ namespace ErpWeb.Services.Models
 		/// The account no.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string AccountNo { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the account product. This is the String (nvarchar(50)) field in the Model expressed as [AccountProduct] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -230,7 +259,9 @@ namespace ErpWeb.Services.Models
 		/// The account product.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string AccountProduct { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the account status. This is the String (nvarchar(50)) field in the Model expressed as [AccountStatus] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -238,7 +269,9 @@ namespace ErpWeb.Services.Models
 		/// The account status.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string AccountStatus { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the amount hold. This is the Decimal (nullable) field in the Model expressed as [AmountHold] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -246,7 +279,9 @@ namespace ErpWeb.Services.Models
 		/// The amount hold.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? AmountHold { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the available balance to withdraw. This is the Decimal (nullable) field in the Model expressed as [AvailableBalanceToWithdraw] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -254,7 +289,9 @@ namespace ErpWeb.Services.Models
 		/// The available balance to withdraw.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? AvailableBalanceToWithdraw { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the dr cleared balance. This is the Decimal (nullable) field in the Model expressed as [DrClearedBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -262,7 +299,9 @@ namespace ErpWeb.Services.Models
 		/// The dr cleared balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? DrClearedBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the cr cleared balance. This is the Decimal (nullable) field in the Model expressed as [CrClearedBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -270,7 +309,9 @@ namespace ErpWeb.Services.Models
 		/// The cr cleared balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? CrClearedBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the d AUE. This is the String field in the Model expressed as [dAUE] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -278,7 +319,9 @@ namespace ErpWeb.Services.Models
 		/// The d AUE.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string dAUE { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the flag staff. This is the Boolean field in the Model expressed as [FlagStaff] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -286,7 +329,9 @@ namespace ErpWeb.Services.Models
 		/// The flag staff.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public bool FlagStaff { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the FLG employee account. This is the Boolean field in the Model expressed as [FlgEmployeeAccount] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -294,7 +339,9 @@ namespace ErpWeb.Services.Models
 		/// The FLG employee account.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public bool FlgEmployeeAccount { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the has cot. This is the Boolean field in the Model expressed as [HasCot] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -302,7 +349,9 @@ namespace ErpWeb.Services.Models
 		/// The has cot.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public bool HasCot { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the has image. This is the Boolean field in the Model expressed as [HasImage] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -310,7 +359,9 @@ namespace ErpWeb.Services.Models
 		/// The has image.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public bool HasImage { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the lodgements. This is the Decimal (nullable) field in the Model expressed as [Lodgements] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -318,7 +369,9 @@ namespace ErpWeb.Services.Models
 		/// The lodgements.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? Lodgements { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the net balance. This is the Decimal (nullable) field in the Model expressed as [NetBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -326,7 +379,9 @@ namespace ErpWeb.Services.Models
 		/// The net balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? NetBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the no of lodgements. This is the Int32 (nullable) field in the Model expressed as [NoOfLodgements] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -334,7 +389,9 @@ namespace ErpWeb.Services.Models
 		/// The no of lodgements.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int? NoOfLodgements { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the no of withdrawals. This is the Int32 (nullable) field in the Model expressed as [NoOfWithdrawals] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -342,7 +399,9 @@ namespace ErpWeb.Services.Models
 		/// The no of withdrawals.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int? NoOfWithdrawals { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the od limit. This is the Decimal (nullable) field in the Model expressed as [OdLimit] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -350,7 +409,9 @@ namespace ErpWeb.Services.Models
 		/// The od limit.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? OdLimit { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the total balance. This is the Decimal (nullable) field in the Model expressed as [TotalBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -358,7 +419,9 @@ namespace ErpWeb.Services.Models
 		/// The total balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? TotalBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the uncleared balance. This is the Decimal (nullable) field in the Model expressed as [UnclearedBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -366,7 +429,9 @@ namespace ErpWeb.Services.Models
 		/// The uncleared balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? UnclearedBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the withdrawals. This is the Decimal (nullable) field in the Model expressed as [Withdrawals] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -374,7 +439,9 @@ namespace ErpWeb.Services.Models
 		/// The withdrawals.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? Withdrawals { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the response code. This is the String (nvarchar(50)) field in the Model expressed as [ResponseCode] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -382,7 +449,9 @@ namespace ErpWeb.Services.Models
 		/// The response code.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string ResponseCode { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the error message. This is the String (nvarchar(500)) field in the Model expressed as [ErrorMessage] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -390,7 +459,9 @@ namespace ErpWeb.Services.Models
 		/// The error message.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string ErrorMessage { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the created by. This is the Int32 (nullable) field in the Model expressed as [CreatedBy] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -398,7 +469,9 @@ namespace ErpWeb.Services.Models
 		/// The created by.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int? CreatedBy { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the created on. This is the DateTime (nullable) field in the Model expressed as [CreatedOn] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -406,7 +479,9 @@ namespace ErpWeb.Services.Models
 		/// The created on.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public DateTime? CreatedOn { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the updated by. This is the Int32 (nullable) field in the Model expressed as [UpdatedBy] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -414,7 +489,9 @@ namespace ErpWeb.Services.Models
 		/// The updated by.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public int? UpdatedBy { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the updated on. This is the DateTime (nullable) field in the Model expressed as [UpdatedOn] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -422,7 +499,9 @@ namespace ErpWeb.Services.Models
 		/// The updated on.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public DateTime? UpdatedOn { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the is deleted. This is the Boolean field in the Model expressed as [IsDeleted] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -430,7 +509,9 @@ namespace ErpWeb.Services.Models
 		/// The is deleted.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public bool IsDeleted { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the synchronize row version. This is the Int64 field in the Model expressed as [SysRowVersion] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -438,7 +519,9 @@ namespace ErpWeb.Services.Models
 		/// The synchronize row version.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public long SysRowVersion { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the synchronize reference. This is the String (nvarchar(20)) field in the Model expressed as [SysRef] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -449,7 +532,9 @@ namespace ErpWeb.Services.Models
 		/// Its a Unique System Generated Reference.
 		/// </remarks>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public string SysRef { get; set; } //Its a Unique System Generated Reference.
+		#endif
 		/// <summary>
 		/// Gets or sets the dr closing balance. This is the Decimal (nullable) field in the Model expressed as [DrClosingBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -457,7 +542,9 @@ namespace ErpWeb.Services.Models
 		/// The dr closing balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? DrClosingBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the cr closing balance. This is the Decimal (nullable) field in the Model expressed as [CrClosingBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -465,7 +552,9 @@ namespace ErpWeb.Services.Models
 		/// The cr closing balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? CrClosingBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the dr opening balance. This is the Decimal (nullable) field in the Model expressed as [DrOpeningBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -473,7 +562,9 @@ namespace ErpWeb.Services.Models
 		/// The dr opening balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? DrOpeningBalance { get; set; }
+		#endif
 		/// <summary>
 		/// Gets or sets the cr opening balance. This is the Decimal (nullable) field in the Model expressed as [CrOpeningBalance] in the table [tbWsUbnAccountBalance].
 		/// </summary>
@@ -481,7 +572,9 @@ namespace ErpWeb.Services.Models
 		/// The cr opening balance.
 		/// </value>
 		
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public decimal? CrOpeningBalance { get; set; }
+		#endif
 
 
         #region utils
@@ -494,7 +587,9 @@ namespace ErpWeb.Services.Models
 		/// <value>
 		/// The name of the System Data Stored Procedure.
 		/// </value>
+		#if REPEAT // built in WsUbnAccountBalance.2.cs
 		public static string SysDataSP { private get; set; } = "CL_spWeb_SysData";
+		#endif
 		/// <summary>
 		/// Enables paging of results. &lt;p&gt;
 		/// &lt;paramref name="search" /&gt;''' WhereClause of the Query. 

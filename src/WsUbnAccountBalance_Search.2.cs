@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -7,7 +6,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Bind(Exclude = "SysDataSP")]
-    public class WsUbnAccountBalance_Search
+    public partial class WsUbnAccountBalance_Search
     {
         public WsUbnAccountBalance_Search()
         {
@@ -325,6 +324,7 @@ namespace ErpWeb.Services.Models
         String sysDataSP = "GetWsUbnAccountBalances_Search";
         public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+        #if REPEAT // built in WsUbnAccountBalance_Search.cs
         public String Search()
         {
             return "OFFSET 0 ROWS FETCH NEXT 10 ROWS ONLY;" + SysDataSP
@@ -385,5 +385,6 @@ namespace ErpWeb.Services.Models
 + (CrOpeningBalance_1 == null ? "" : ", @crOpeningBalanceStart = " + Utils.valNull(CrOpeningBalance_1.ToString(), true))
 + (CrOpeningBalance_2 == null ? "" : ", @crOpeningBalanceEnd = " + Utils.valNull(CrOpeningBalance_2.ToString(), true));
         }
+        #endif
     }
 }

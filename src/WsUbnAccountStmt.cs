@@ -305,67 +305,127 @@ namespace ErpWeb.Services.Models
     /// Holds the search criteria for statements. Each searchable column has two slots, _1 and _2,
     /// and all of them are nullable so an unset criterion can be told apart from a real value.
     /// </summary>
-    public class WsUbnAccountStmt_Search
+    public partial class WsUbnAccountStmt_Search
     {
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? WsUbnAuthorizationTokenFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? WsUbnAuthorizationTokenFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? CustomerBankAccountFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public int? CustomerBankAccountFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string AccountNumber_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string AccountNumber_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? StartDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? StartDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? EndDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? EndDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? DrOpeningBalance_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? DrOpeningBalance_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? CrOpeningBalance_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? CrOpeningBalance_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? RequestDate_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public DateTime? RequestDate_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string Branchid_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string Branchid_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string Branchname_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string Branchname_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string ResponseCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string ResponseCode_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string ErrorMessage_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string ErrorMessage_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? DrClosingBalance_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? DrClosingBalance_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? CrClosingBalance_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public decimal? CrClosingBalance_2 { get; set; }
+        #endif
 
 
         /// <summary>
@@ -374,12 +434,15 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private string _SysDataSP = "pWsUbnAccountStmt";
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmt_Search.cs
         public string Search()
         {
             // A criterion is appended only when it is set, so unset fields never reach the
@@ -413,6 +476,7 @@ namespace ErpWeb.Services.Models
             + (!CrClosingBalance_1.HasValue ? "" : "&CrClosingBalance_1=" + Utils.valNull(CrClosingBalance_1.ToString(), true))
             + (!CrClosingBalance_2.HasValue ? "" : "&CrClosingBalance_2=" + Utils.valNull(CrClosingBalance_2.ToString(), true));
         }
+        #endif
 
     }
 }

@@ -7,8 +7,10 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
 
+    #if REPEAT // built in WsUbnAccountStmtTrans.cs
     [Table("tbWsUbnAccountStmtTrans", Schema="dbo")]
-    public class WsUbnAccountStmtTrans {
+    #endif
+    public partial class WsUbnAccountStmtTrans {
         private static string SP;
         private WsUbnAccountStmt _WsUbnAccountStmtWsUbnAccountStmtFK;
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
@@ -119,13 +121,17 @@ namespace ErpWeb.Services.Models {
             get => "SELECT * FROM [viewWsUbnAccountStmtTrans] ";
         }
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("&", string.Empty).Replace("=", ":").Replace("?", string.Empty);
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("&", string.Empty).Replace("=", ":").Replace("undefined", "null").Replace(" 12:00:00 AM", "").Replace("?", "`");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
             string result = "?";
@@ -160,9 +166,11 @@ namespace ErpWeb.Services.Models {
             return result;
         }
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("yqTyX=YB1Zi", "").Replace("&", string.Empty);
         }
+        #endif
 
         [ForeignKey(nameof(WsUbnAccountStmtFK))]
         [InverseProperty(nameof(WsUbnAccountStmt.WsUbnAccountStmtTransWsUbnAccountStmtFKs))]
@@ -199,24 +207,34 @@ namespace ErpWeb.Services.Models {
             set => WsUbnAccountStmtTrans.SP = value;
         }
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @pnPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + " , @pnPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowLast(int id, string search = "") {
             return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowNext(int id, string search = "") {
             return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -10,11 +10,15 @@ namespace ErpWeb.Services.Models
 	[Table("tbWsUbnAccountStmtTrans", Schema = "dbo")]
 	public partial class  WsUbnAccountStmtTrans
 	{
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		public  WsUbnAccountStmtTrans () {}
+		#endif
 
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		public string _ModelName { get { return "WsUbnAccountStmtTrans"; } }
 		public string _TableName { get { return "tbWsUbnAccountStmtTrans"; } }
 		public string _SelectSQL { get { return "SELECT * FROM vWsUbnAccountStmtTrans"; } }
+		#endif
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int _EntryID = 0;
@@ -75,6 +79,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("&","&&").Replace("?","??").Replace("@","\"\"").Replace("\n","").Replace("\r","");
 		}
 
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string result = "?";
@@ -105,6 +110,7 @@ namespace ErpWeb.Services.Models
 			result += ".";
 			return result;
 		}
+		#endif
 
 		public string ToStringUrl()
 		{
@@ -112,6 +118,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		[ForeignKey("WsUbnAccountStmtFK")]
 		[InverseProperty("WsUbnAccountStmtTransWsUbnAccountStmtFKs")]
 		public virtual WsUbnAccountStmt WsUbnAccountStmtWsUbnAccountStmtFK
@@ -122,7 +129,9 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		private WsUbnAccountStmt _WsUbnAccountStmtWsUbnAccountStmtFK = null;
+		#endif
 		
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		[ForeignKey("TransPartyBankAccountFK")]
 		[InverseProperty("WsUbnAccountStmtTransTransPartyBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
@@ -133,9 +142,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK = null;
+		#endif
 		
 		private static string _SysDataSP = "sysdata.spWsUbnAccountStmtTransGet";
+		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
@@ -236,12 +248,16 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private decimal? _CrXybalance_2;
 		private string _SysDataSP = "sysdata.spWsUbnAccountStmtTransGet";
+		#if REPEAT // built in WsUbnAccountStmtTrans_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
+		#if REPEAT // built in WsUbnAccountStmtTrans_Search.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)  + (EntryID_1 == null ? "": ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "": ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsUbnAccountStmtFK_1 == null ? "": ",@WsUbnAccountStmtFK_1=" + Utils.valNull(WsUbnAccountStmtFK_1.ToString(), true)) + (WsUbnAccountStmtFK_2 == null ? "": ",@WsUbnAccountStmtFK_2=" + Utils.valNull(WsUbnAccountStmtFK_2.ToString(), true)) + (RefNo_1 == null ? "": ",@RefNo_1=" + Utils.valNull(RefNo_1, false)) + (Lodgement_1 == null ? "": ",@Lodgement_1=" + Utils.valNull(Lodgement_1.ToString(), true)) + (Lodgement_2 == null ? "": ",@Lodgement_2=" + Utils.valNull(Lodgement_2.ToString(), true)) + (Withdraw_1 == null ? "": ",@Withdraw_1=" + Utils.valNull(Withdraw_1.ToString(), true)) + (Withdraw_2 == null ? "": ",@Withdraw_2=" + Utils.valNull(Withdraw_2.ToString(), true)) + (Narration_1 == null ? "": ",@Narration_1=" + Utils.valNull(Narration_1, false)) + (TxnDate_1 == null ? "": ",@TxnDate_1=" + Utils.valNull(Utils.ToDateString(TxnDate_1))) + (TxnDate_2 == null ? "": ",@TxnDate_2=" + Utils.valNull(Utils.ToDateString(TxnDate_2))) + (ValueDate_1 == null ? "": ",@ValueDate_1=" + Utils.valNull(Utils.ToDateString(ValueDate_1))) + (ValueDate_2 == null ? "": ",@ValueDate_2=" + Utils.valNull(Utils.ToDateString(ValueDate_2))) + (xrownumber_1 == null ? "": ",@xrownumber_1=" + Utils.valNull(xrownumber_1.ToString(), true)) + (xrownumber_2 == null ? "": ",@xrownumber_2=" + Utils.valNull(xrownumber_2.ToString(), true)) + (DrXybalance_1 == null ? "": ",@DrXybalance_1=" + Utils.valNull(DrXybalance_1.ToString(), true)) + (DrXybalance_2 == null ? "": ",@DrXybalance_2=" + Utils.valNull(DrXybalance_2.ToString(), true)) + (TransPartyBankSortcode_1 == null ? "": ",@TransPartyBankSortcode_1=" + Utils.valNull(TransPartyBankSortcode_1, false)) + (TransPartyBankAccountNumber_1 == null ? "": ",@TransPartyBankAccountNumber_1=" + Utils.valNull(TransPartyBankAccountNumber_1, false)) + (TransPartyEmailCsv_1 == null ? "": ",@TransPartyEmailCsv_1=" + Utils.valNull(TransPartyEmailCsv_1, false)) + (TransPartyPhoneCsv_1 == null ? "": ",@TransPartyPhoneCsv_1=" + Utils.valNull(TransPartyPhoneCsv_1, false)) + (BankUniqueID_1 == null ? "": ",@BankUniqueID_1=" + Utils.valNull(BankUniqueID_1, false)) + (TransPartyBankAccountFK_1 == null ? "": ",@TransPartyBankAccountFK_1=" + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) + (TransPartyBankAccountFK_2 == null ? "": ",@TransPartyBankAccountFK_2=" + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)) + (CrXybalance_1 == null ? "": ",@CrXybalance_1=" + Utils.valNull(CrXybalance_1.ToString(), true)) + (CrXybalance_2 == null ? "": ",@CrXybalance_2=" + Utils.valNull(CrXybalance_2.ToString(), true)) ;
 		}
+		#endif
 
 		
 	}

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUbnAccountStmtTrans_Search
+    public partial class WsUbnAccountStmtTrans_Search
     {
         private int? _EntryID;
 
@@ -300,7 +300,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private int? _EntryID_2;
+        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -318,7 +320,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private int? _WsUbnAccountStmtFK_2;
+        #endif
 
         [Display(Name = "WsUbnAccountStmtFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -336,7 +340,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _RefNo_2;
+        #endif
 
         [Display(Name = "RefNo")]
         [MaxLength(50)]
@@ -352,7 +358,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private decimal? _Lodgement_2;
+        #endif
 
         [Display(Name = "Lodgement")]
         [DataType(DataType.Currency)]
@@ -371,7 +379,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private decimal? _Withdraw_2;
+        #endif
 
         [Display(Name = "Withdraw")]
         [DataType(DataType.Currency)]
@@ -390,7 +400,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _Narration_2;
+        #endif
 
         [Display(Name = "Narration")]
         [MaxLength(150)]
@@ -407,7 +419,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private DateTime? _TxnDate_2;
+        #endif
 
         [Display(Name = "TxnDate")]
         [DataType(DataType.Date)]
@@ -426,7 +440,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private DateTime? _ValueDate_2;
+        #endif
 
         [Display(Name = "ValueDate")]
         [DataType(DataType.Date)]
@@ -445,7 +461,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private int? _xrownumber_2;
+        #endif
 
         [Display(Name = "xrownumber")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -463,7 +481,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private decimal? _DrXybalance_2;
+        #endif
 
         [Display(Name = "DrXybalance")]
         [DataType(DataType.Currency)]
@@ -482,7 +502,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _TransPartyBankSortcode_2;
+        #endif
 
         [Display(Name = "TransPartyBankSortcode")]
         [MaxLength(50)]
@@ -499,7 +521,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _TransPartyBankAccountNumber_2;
+        #endif
 
         [Display(Name = "TransPartyBankAccountNumber")]
         [MaxLength(50)]
@@ -516,7 +540,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _TransPartyEmailCsv_2;
+        #endif
 
         [Display(Name = "TransPartyEmailCsv")]
         [MaxLength(800)]
@@ -533,7 +559,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _TransPartyPhoneCsv_2;
+        #endif
 
         [Display(Name = "TransPartyPhoneCsv")]
         [MaxLength(800)]
@@ -550,7 +578,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private string _BankUniqueID_2;
+        #endif
 
         [Display(Name = "BankUniqueID")]
         [MaxLength(100)]
@@ -567,7 +597,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private int? _TransPartyBankAccountFK_2;
+        #endif
 
         [Display(Name = "TransPartyBankAccountFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -585,7 +617,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUbnAccountStmtTrans.cs
         private decimal? _CrXybalance_2;
+        #endif
 
         [Display(Name = "CrXybalance")]
         [DataType(DataType.Currency)]

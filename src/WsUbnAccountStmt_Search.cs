@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
@@ -10,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents the WsUbnAccountStmt_Search
     /// </summary>
-    public class WsUbnAccountStmt_Search
+    public partial class WsUbnAccountStmt_Search
     {
       #region Attributes
 

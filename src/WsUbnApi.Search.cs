@@ -3,12 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
 using System.Web;
-using ErpWeb.Services.Models.Custom;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
-    public class WsUbnApi_Search  {
+    public partial class WsUbnApi_Search  {
 
         #region Constructors
 
@@ -26,9 +25,11 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Gets a string for url to search the table directly using optional parameters in WsUbnApi_Search object.
         /// </summary>
+        #if REPEAT // built in WsUbnApi_Search.cs
         public string Search() {
             return  @"Select * From " + SysDataSP + @".fnTable('GetAll', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : "&EntryID-1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "&EntryID-2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (FunctionName_1 == null ? "" : "&FunctionName-1=" + MyCode.Utils.valNull(FunctionName_1, false)) + (HttpEndPoint_1 == null ? "" : "&HttpEndPoint-1=" + MyCode.Utils.valNull(HttpEndPoint_1, false)) + (HttpMethod_1 == null ? "" : "&HttpMethod-1=" + MyCode.Utils.valNull(HttpMethod_1, false)) + (XmlRoot_1 == null ? "" : "&XmlRoot-1=" + MyCode.Utils.valNull(XmlRoot_1, false)) + (XmlRootHdr_1 == null ? "" : "&XmlRootHdr-1=" + MyCode.Utils.valNull(XmlRootHdr_1, false)) + (XmlRootIn_1 == null ? "" : "&XmlRootIn-1=" + MyCode.Utils.valNull(XmlRootIn_1, false)) + (XmlRootOut_1 == null ? "" : "&XmlRootOut-1=" + MyCode.Utils.valNull(XmlRootOut_1, false)) + (Notes_1 == null ? "" : "&Notes-1=" + MyCode.Utils.valNull(Notes_1, false)) + (HttpResponseEndPoint_1 == null ? "" : "&HttpResponseEndPoint-1=" + MyCode.Utils.valNull(HttpResponseEndPoint_1, false));
         }
+        #endif
 
         #endregion
 
@@ -47,9 +48,11 @@ namespace ErpWeb.Services.Models {
 
         /// <summary> Property EntryID system Name vcEntryID Description EntryID</summary>
 
+        #if REPEAT // built in WsUbnApi_Search.cs
         [Display(Name = "EntryID", Description = "EntryID")]
         [JsonProperty(PropertyName = "EntryID_2", NullValueHandling = NullValueHandling.Ignore)]
         public int? EntryID_2 { get; set; }
+        #endif
 
 
 

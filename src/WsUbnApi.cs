@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Models.Custom;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUbnApi_Search
+    public partial class WsUbnApi_Search
     {
 
         #region Properties
@@ -13,72 +13,92 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EntryID
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> EntryID_1 { get; set; }
+        #endif
 
         /// <summary>
         /// FunctionName
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "FunctionName")]
         [MaxLength(250)]
         public string FunctionName_1 { get; set; }
+        #endif
 
         /// <summary>
         /// HttpEndPoint
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "HttpEndPoint")]
         [MaxLength(250)]
         public string HttpEndPoint_1 { get; set; }
+        #endif
 
         /// <summary>
         /// HttpMethod
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "HttpMethod")]
         [MaxLength(500)]
         public string HttpMethod_1 { get; set; }
+        #endif
 
         /// <summary>
         /// XmlRoot
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "XmlRoot")]
         [MaxLength(50)]
         public string XmlRoot_1 { get; set; }
+        #endif
 
         /// <summary>
         /// XmlRootHdr
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "XmlRootHdr")]
         [MaxLength(50)]
         public string XmlRootHdr_1 { get; set; }
+        #endif
 
         /// <summary>
         /// XmlRootIn
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "XmlRootIn")]
         [MaxLength(50)]
         public string XmlRootIn_1 { get; set; }
+        #endif
 
         /// <summary>
         /// XmlRootOut
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "XmlRootOut")]
         [MaxLength(50)]
         public string XmlRootOut_1 { get; set; }
+        #endif
 
         /// <summary>
         /// Notes
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "Notes")]
         [MaxLength(250)]
         public string Notes_1 { get; set; }
+        #endif
 
         /// <summary>
         /// HttpResponseEndPoint
         /// </summary>
+        #if REPEAT // built in WsUbnApi.Search.cs
         [Display(Name = "HttpResponseEndPoint")]
         [MaxLength(250)]
         public string HttpResponseEndPoint_1 { get; set; }
+        #endif
 
         /// <summary>
         /// EntryID
@@ -152,7 +172,9 @@ namespace ErpWeb.Services.Models
         public string HttpResponseEndPoint_2 { get; set; }
 
         string pSysDataSP = "sp_WsUbnApi_Search";
+        #if REPEAT // built in WsUbnApi.Search.cs
         public string SysDataSP { private get { return pSysDataSP; } set { pSysDataSP = value; } }
+        #endif
 
         #endregion Properties
 

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models {
-    public class WsUbnAuthorizationToken_Search {
+    public partial class WsUbnAuthorizationToken_Search {
         public WsUbnAuthorizationToken_Search() {
         }
 
@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models {
         private string sysDataSP = "usp_Sys_WsUbnAuthorizationToken_Search";
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 
+        #if REPEAT // built in WsUbnAuthorizationToken_Search.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
@@ -75,5 +76,6 @@ namespace ErpWeb.Services.Models {
                 (ResponseCode_1 != null ? ", @ResponseCode_1 = " + MyCode.Utils.valNull(ResponseCode_1, false) : "") +
                 (ErrorMessage_1 != null ? ", @ErrorMessage_1 = " + MyCode.Utils.valNull(ErrorMessage_1, false) : "");
         }
+        #endif
     }
 }

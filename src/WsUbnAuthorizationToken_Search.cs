@@ -2,8 +2,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	public class WsUbnAuthorizationToken_Search
+	public partial class WsUbnAuthorizationToken_Search
 	{
+		#if REPEAT // built in WsUbnAuthorizationToken_Search.2.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsUbnApiFK_1 { get; set; }
@@ -14,9 +15,12 @@ namespace ErpWeb.Services.Models
 		public string Token_1 { get; set; }
 		public string ResponseCode_1 { get; set; }
 		public string ErrorMessage_1 { get; set; }
+		#endif
 
+		#if REPEAT // built in WsUbnAuthorizationToken_Search.2.cs
 		public string SysDataSP { private get; set; } = "usp_SysQueryStringDecode"; 
 		public WsUbnAuthorizationToken_Search() {}
+		#endif
 
 		public string Search()
 		{

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using ErpWeb.Services.Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -8,7 +7,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Provide stored procedure for searching
 	/// </summary>
-	public class WsUnityAccountBalance_Search
+	public partial class WsUnityAccountBalance_Search
 	{
 
 		#region used for val controls
@@ -77,17 +76,17 @@ namespace ErpWeb.Services.Models
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		public decimal? CrAvailableBalance_1 { get; set; }
 
-		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "EntryID")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? EntryID_2 { get; set; }
 
-		[GenericCompare(CompareToPropertyName = "WsUnityApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "WsUnityApiFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "WsUnityApiFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? WsUnityApiFK_2 { get; set; }
 
-		[GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CustomerBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "CustomerBankAccountFK")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		public int? CustomerBankAccountFK_2 { get; set; }
@@ -96,7 +95,7 @@ namespace ErpWeb.Services.Models
 		[MaxLength(50)]
 		public string AccountNumber_2 { get; set; }
 
-		[GenericCompare(CompareToPropertyName = "RequestDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "RequestDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name = "RequestDate")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -109,7 +108,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "DrBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "DrBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DrBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? DrBalance_2 { get; set; }
 
 		[Display(Name = "Currency")]
@@ -119,37 +118,37 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "DrBookBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "DrBookBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DrBookBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? DrBookBalance_2 { get; set; }
 
 		[Display(Name = "ResponseDate")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "ResponseDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "ResponseDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public DateTime? ResponseDate_2 { get; set; }
 
 		[Display(Name = "CrBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "CrBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CrBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? CrBalance_2 { get; set; }
 
 		[Display(Name = "CrBookBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "CrBookBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CrBookBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? CrBookBalance_2 { get; set; }
 
 		[Display(Name = "DrAvailableBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "DrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "DrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? DrAvailableBalance_2 { get; set; }
 
 		[Display(Name = "CrAvailableBalance")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
-		[GenericCompare(CompareToPropertyName = "CrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+		[GenericCompare(CompareToPropertyName = "CrAvailableBalance_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public decimal? CrAvailableBalance_2 { get; set; }
 		#endregion
 
@@ -158,8 +157,10 @@ namespace ErpWeb.Services.Models
 
 		}
 
+		#if REPEAT // built in WsUnityAccountBalance.cs
 		string _SysDataSP = "Unity_Interface.dbo.spWsUnityAccountBalance_Search";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
 		/// <summary>
 		/// builds the search stored procedure call from the filled filter values

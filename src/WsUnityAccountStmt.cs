@@ -161,8 +161,11 @@ namespace ErpWeb.Services.Models
 
         #endregion // Properties
 
+        #if REPEAT // built in WsUnityAccountStmt_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmt_Search.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + ",0,'" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
@@ -181,5 +184,6 @@ namespace ErpWeb.Services.Models
                 (RequestDate_2 == null ? "" : ",RequestDate<" + Utils.valNull(Utils.ToDateString(RequestDate_2))) +
                 (ResponseCode_1 == null ? "" : ",ResponseCode=" + Utils.valNull(ResponseCode_1, false));
         }
+        #endif
     }
 }

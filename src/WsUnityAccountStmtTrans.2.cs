@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsUnityAccountStmtTrans", Schema = "dbo")]
-    public class WsUnityAccountStmtTrans
+    public partial class WsUnityAccountStmtTrans
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _entryID;
@@ -397,6 +397,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(6461), "");
         }
+        #if REPEAT // built in WsUnityAccountStmtTrans.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
@@ -429,6 +430,7 @@ namespace ErpWeb.Services.Models
              + OTWB.B(16224);
             return urlParams;
         }
+        #endif
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");

@@ -12,10 +12,14 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
     [Table("tbWsUnityAccountStmtTrans", Schema = "dbo")]
+    #endif
     public partial class WsUnityAccountStmtTrans
     {
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public WsUnityAccountStmtTrans() {}
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] // debugger skip over
         int _EntryID;
@@ -71,14 +75,18 @@ namespace ErpWeb.Services.Models
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
 
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public string _ModelName { get { return DTO.Utils._WsUnityAccountStmtTransModelName; } }
         public string _TableName { get { return "tbWsUnityAccountStmtTrans"; } }
         public string _SelectSQL { get { return "select * from tbWsUnityAccountStmtTrans"; } }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&entryID=", "&ID=").Replace("&_ID=", "&ModelID=").Replace(@"""" , "");
         }
+        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -119,11 +127,14 @@ namespace ErpWeb.Services.Models
              + "&_ID=";
         }
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&entryID=", "").Replace("&_ID=", "").Replace(@"""" , "");
         }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         [ForeignKey("WsUnityAccountStmtFK")]
         [InverseProperty("WsUnityAccountStmtTransWsUnityAccountStmtFKs")]
         public virtual WsUnityAccountStmt WsUnityAccountStmtWsUnityAccountStmtFK
@@ -133,7 +144,9 @@ namespace ErpWeb.Services.Models
                 return (WsUnityAccountStmtFK < 1 ? null : _WsUnityAccountStmtWsUnityAccountStmtFK ?? (_WsUnityAccountStmtWsUnityAccountStmtFK = DTO.WsUnityAccountStmt_X("&EntryID=" + WsUnityAccountStmtFK.ToString())[0]));
             }
         }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsUnityAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
@@ -143,16 +156,22 @@ namespace ErpWeb.Services.Models
                 return (!TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("&EntryID=" + TransPartyBankAccountFK.ToString())[0]));
             }
         }
+        #endif
 
 
         static string _SysDataSP = DTO.Utils._SysDataSP;
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'list', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'list', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @first = " + id.ToString(CultureInfo.InvariantCulture) + "";
@@ -169,5 +188,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'list', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @next = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
+        #endif
     }
 }

@@ -1,11 +1,10 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUnityAccountStmtTrans_Search
+    public partial class WsUnityAccountStmtTrans_Search
     {
         #region Properties
 

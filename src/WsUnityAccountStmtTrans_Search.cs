@@ -84,8 +84,11 @@ namespace ErpWeb.Services.Models
         decimal? _CrBalanceAfterTransaction_2;
 
         string _SysDataSP = DTO.Utils._SysDataSP;
+        #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
+        #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'search', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
@@ -116,5 +119,6 @@ namespace ErpWeb.Services.Models
                            + (!CrBalanceAfterTransaction_1.HasValue ? "" : ", @CrBalanceAfterTransaction_1 = " + Utils.valNull(CrBalanceAfterTransaction_1.ToString(), true))
                            + (!CrBalanceAfterTransaction_2.HasValue ? "" : ", @CrBalanceAfterTransaction_2 = " + Utils.valNull(CrBalanceAfterTransaction_2.ToString(), true));
         }
+        #endif
     }
 }

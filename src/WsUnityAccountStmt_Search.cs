@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations;//add this too if you use the annota
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUnityAccountStmt_Search 
+    public partial class WsUnityAccountStmt_Search 
     { 
         [Display(Name = nameof(WsUnityAccountStmt.EntryID))]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -72,7 +72,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = nameof(WsUnityAccountStmt.ResponseCode))]
         [MaxLength(10)]
         public string ResponseCode_2 { get; set; } 
+        #if REPEAT // built in WsUnityAccountStmt.cs
         private string _SysDataSP = "spWsUnityAccountStmt_Search";
+        #endif
         public string SysDataSP
         {
             private get

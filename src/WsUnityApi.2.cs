@@ -9,8 +9,10 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	#if REPEAT // built in WsUnityApi.cs
 	[Table("tbWsUnityApi", Schema = "dbo")]
-	public class WsUnityApi {
+	#endif
+	public partial class WsUnityApi {
 		/// <summary>
 		/// Primary Key!
 		/// </summary>
@@ -34,6 +36,7 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The name of the function.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Function Name")]
 		[Required]
 		[DataType(DataType.MultilineText)]
@@ -42,6 +45,7 @@ namespace ErpWeb.Services.Models {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the HTTP end point.
@@ -50,6 +54,7 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The HTTP end point.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Http End Point")]
 		[Required]
 		[DataType(DataType.MultilineText)]
@@ -58,6 +63,7 @@ namespace ErpWeb.Services.Models {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the HTTP method.
@@ -66,6 +72,7 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The HTTP method.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Http Method")]
 		[Required]
 		[DataType(DataType.MultilineText)]
@@ -74,6 +81,7 @@ namespace ErpWeb.Services.Models {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the XML root.
@@ -82,12 +90,14 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The XML root.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Xml Root")]
 		[MaxLength(50)]
 		public String XmlRoot {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the XML root header.
@@ -96,12 +106,14 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The XML root header.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Xml Root Hdr")]
 		[MaxLength(50)]
 		public String XmlRootHdr {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the XML root in.
@@ -110,12 +122,14 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The XML root in.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Xml Root In")]
 		[MaxLength(50)]
 		public String XmlRootIn {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the XML root out.
@@ -124,12 +138,14 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The XML root out.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Xml Root Out")]
 		[MaxLength(50)]
 		public String XmlRootOut {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the notes.
@@ -138,6 +154,7 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The notes.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Notes")]
 		[DataType(DataType.MultilineText)]
 		[MaxLength(250)]
@@ -145,6 +162,7 @@ namespace ErpWeb.Services.Models {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the HTTP response end point.
@@ -153,6 +171,7 @@ namespace ErpWeb.Services.Models {
 		/// <value>
 		/// The HTTP response end point.
 		/// </value>
+		#if REPEAT // built in WsUnityApi_Entity.cs
 		[Display(Name = "Http Response End Point")]
 		[DataType(DataType.MultilineText)]
 		[MaxLength(250)]
@@ -160,6 +179,7 @@ namespace ErpWeb.Services.Models {
 			get;
 			set;
 		}
+		#endif
 
 		/// <summary>
 		/// Gets or sets the created by.
@@ -247,13 +267,17 @@ namespace ErpWeb.Services.Models {
 			set;
 		}
 
+		#if REPEAT // built in WsUnityApi.cs
 		public string _ModelName {
 			get { return "WsUnityApi"; }
 		}
+		#endif
 
+		#if REPEAT // built in WsUnityApi.cs
 		public String _TableName {
 			get { return "tbWsUnityApi"; }
 		}
+		#endif
 
 		public String _SelectSQL {
 			get { return "SELECT * from dbo.WsUnityApi WHERE EntryID = '{0}'"; }
@@ -268,6 +292,7 @@ namespace ErpWeb.Services.Models {
 			return ToStringUrlParameters(withParents).Replace("&", Sessions.DataItemSeparater).Replace("=", Sessions.KeyValueSeparater).Replace(Sessions.KeyValueSeparater + "?", Sessions.KeyValueSeparater + "NULL" + Sessions.KeyValueSeparater).Replace(Sessions.KeyValueSeparater + "'", Sessions.KeyValueSeparater + Sessions.QuoteCharacter).Replace("'" + Sessions.DataItemSeparater, Sessions.QuoteCharacter + Sessions.DataItemSeparater);
 		}
 
+		#if REPEAT // built in WsUnityApi.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			String parms = "";
 			parms += (EntryID < 1 ? "" : "&EntryID=" + EntryID + "");
@@ -288,6 +313,7 @@ namespace ErpWeb.Services.Models {
 			parms += "&SysRowVersion=" + SysRowVersion + "";
 			return parms;
 		}
+		#endif
 
 		/// <summary>
 		/// ToStringUrl = ToStringUrlParameters(withParents = false) and strip the ? and ^ and &
@@ -326,10 +352,12 @@ namespace ErpWeb.Services.Models {
 
 		private static string sysDataSP = "exec prWsUnityApi ";
 
+		#if REPEAT // built in WsUnityApi.cs
 		public static String SysDataSP {
 			private get => sysDataSP;
 			set => sysDataSP = value;
 		}
+		#endif
 
 		#region _Data
 

@@ -37,17 +37,23 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public string _SelectSQL {
 		  get { return "select * from [dbo].[tbWsUnityApi]"; }
 		}
+		#endif
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public override string ToString() {
 		    return ToStringUrlParameters().Replace("true", "1").Replace("false", "0").Replace("\n", "");
 		}
+		#endif
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public string ToStringJson(bool withParents = true) {
 		    return ToStringUrlParameters(withParents).Replace("true","1").Replace("false","0").Replace("null","").Replace("[","{").Replace("]","}");  
 		}
+		#endif
 
 		public string ToStringUrlParameters(bool withParents = false) {
             string rtn = "WsUnityApi";
@@ -72,22 +78,28 @@ namespace ErpWeb.Services.Models
 		    return rtn;
 		}
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("WsUnityApi?", "").Replace("WsUnityApi", "").Replace("null", "");
 		}
+		#endif
 	
 		#region Queries
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public virtual async Task<ICollection<ErpWeb.Services.Models.WsUnityAccountBalance>> WsUnityAccountBalanceWsUnityApiFKs(string sqlFilter = "")
 		{
 			return await ErpWeb.Services.Models.WsUnityAccountBalance.WsUnityApiFKs(this.EntryID, sqlFilter);
 		}
+		#endif
 	
+		#if REPEAT // built in WsUnityApi.2.cs
 		public virtual async Task<ICollection<ErpWeb.Services.Models.WsUnityAccountStmt>> WsUnityAccountStmtWsUnityApiFKs(string sqlFilter = "")
 		{
 			return await ErpWeb.Services.Models.WsUnityAccountStmt.WsUnityApiFKs(this.EntryID, sqlFilter);
 		}
+		#endif
 
 
 		#endregion Queries
@@ -100,6 +112,7 @@ namespace ErpWeb.Services.Models
 			set {  _SysDataSP = value; }
 		}
 
+		#if REPEAT // built in WsUnityApi.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
 			return "EXEC " + SysDataSP + " @cmd='ALL',@userid=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@sessionid='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',@filters=" + Utils.valNull(search) + ",@pageno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pagesize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
@@ -115,6 +128,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") { 
 			return "EXEC " + SysDataSP + " @cmd='NEXT',@userid=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@sessionid='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',@filters=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion Static Methods
 

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsUnityApi
     {
+        #if REPEAT // built in WsUnityApi.2.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> _EntryID;
         
@@ -25,6 +26,7 @@ namespace ErpWeb.Services.Models
                 _EntryID = value;
             }
         }
+        #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> _PracticeID;
@@ -128,8 +130,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _FunctionName;
+        #endif
         
         [MaxLength(250)]
         [Display(Name = "FunctionName")]
@@ -145,8 +149,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _HttpEndPoint;
+        #endif
         
         [MaxLength(250)]
         [Display(Name = "HttpEndPoint")]
@@ -162,8 +168,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _HttpMethod;
+        #endif
         
         [MaxLength(500)]
         [Display(Name = "HttpMethod")]
@@ -179,8 +187,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _XmlRoot;
+        #endif
         
         [MaxLength(50)]
         [Display(Name = "XmlRoot")]
@@ -196,8 +206,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _XmlRootHdr;
+        #endif
         
         [MaxLength(50)]
         [Display(Name = "XmlRootHdr")]
@@ -213,8 +225,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _XmlRootIn;
+        #endif
         
         [MaxLength(50)]
         [Display(Name = "XmlRootIn")]
@@ -230,8 +244,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _XmlRootOut;
+        #endif
         
         [MaxLength(50)]
         [Display(Name = "XmlRootOut")]
@@ -247,8 +263,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Notes;
+        #endif
         
         [MaxLength(250)]
         [Display(Name = "Notes")]
@@ -264,8 +282,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _HttpResponseEndPoint;
+        #endif
         
         [MaxLength(250)]
         [Display(Name = "HttpResponseEndPoint")]

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUnityApi_Search
+    public partial class WsUnityApi_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> _EntryID;
@@ -233,6 +233,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in WsUnityApi_Search.cs
         public string Search()
         {
             return "[dbo].[" + SysDataSP.Replace("]", "]]") + "]"
@@ -250,6 +251,7 @@ namespace ErpWeb.Services.Models
             + (this.Notes_1 != null ? (" ,@Notes_1=" + Utils.valNull(this.Notes_1, false)) : "")
             + (this.HttpResponseEndPoint_1 != null ? (" ,@HttpResponseEndPoint_1=" + Utils.valNull(this.HttpResponseEndPoint_1, false)) : "");
         }
+        #endif
     }
 
 }

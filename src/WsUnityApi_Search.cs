@@ -13,12 +13,14 @@ namespace ErpWeb.Services.Models
 		}
 
 		
+		#if REPEAT // built in WsUnityApi_Search.2.cs
 		string _SysDataSP = "dat.spWsUnityApi_AppCrud";
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
 			set {  _SysDataSP = value; }
 		}
+		#endif
 
 		public string Search()
 		{

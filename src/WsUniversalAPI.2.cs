@@ -14,11 +14,9 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Globalization;
 using System.Data.SqlClient;
-using static ErpWeb.Services.MyCode.Models.Enums;
 using Newtonsoft.Json.Serialization;
 using System.Net.Http;
 using System.Web.Http;
-using ErpWeb.Services.MyCode.Objects;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using HttpGet = System.Web.Http.HttpGetAttribute;
@@ -26,7 +24,7 @@ using HttpGet = System.Web.Http.HttpGetAttribute;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWsUniversalAPI", Schema = "dbo")]
-    public class WsUniversalAPI
+    public partial class WsUniversalAPI
     {
         /// <summary>
         /// the name of the p_SELECT_ALL sp not the table.
@@ -145,6 +143,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
             return ToStringUrlParameters(false).Replace("&lt;", "<").Replace("&gt;", "&").Replace("&amp;", "");
             }
 
+        #if REPEAT // built in WsUniversalAPI.cs
         public string ToStringJson(bool withParents = true)
         {
             // NOTE: This sorta ends up in JSON but not as a complex type!
@@ -152,6 +151,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 
             return ToStringUrlParameters(withParents).Replace("&lt;", "<").Replace("&gt;", "&").Replace("&apos;", "'").Replace("&quot;", "\"").Replace("|", "\\");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -216,6 +216,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 			}
 		}
 
+	#if REPEAT // built in WsUniversalAPI.cs
 	public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25)
 	{
 		return ""
@@ -227,7 +228,9 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 		+ ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""
 		+ "";
 	}
+	#endif
 
+	#if REPEAT // built in WsUniversalAPI.cs
 	public static string RowFirst(int id, string search = @"")
 	{
 		return ""
@@ -238,7 +241,9 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 		+ ",@id=" + id.ToString(CultureInfo.InvariantCulture) + ""
 		+ "";
 	}
+	#endif
 
+	#if REPEAT // built in WsUniversalAPI.cs
 	public static string RowLast(int id, string search = @"")
 	{
 		return ""
@@ -249,7 +254,9 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 		+ ",@id=" + id.ToString(CultureInfo.InvariantCulture) + ""
 		+ "";
 	}
+	#endif
 
+	#if REPEAT // built in WsUniversalAPI.cs
 	public static string RowPrevious(int id, string search = @"")
 	{
 		return ""
@@ -260,7 +267,9 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 		+ ",@id=" + id.ToString(CultureInfo.InvariantCulture) + ""
 		+ "";
 	}
+	#endif
 
+	#if REPEAT // built in WsUniversalAPI.cs
 	public static string RowNext(int id, string search = @"")
 	{
 		return ""
@@ -271,6 +280,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 		+ ",@id=" + id.ToString(CultureInfo.InvariantCulture) + ""
 		+ "";
 	}
+	#endif
 
 	}
 }

@@ -23,7 +23,9 @@ namespace ErpWeb.Services.Models
 ///<Summary>
 /// Connection settings for talking to other applications.
 ///</Summary>
+#if REPEAT // built in WsUniversalAPI.2.cs
 [Table("tbWsUniversalAPI", Schema = "dbo")]
+#endif
 public partial class WsUniversalAPI
 {
     #region Fields
@@ -60,21 +62,27 @@ public partial class WsUniversalAPI
     #endregion //Fields
     #region Constructors
 
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public WsUniversalAPI()
     { 
     } //Constructor
+    #endif
 
     #endregion //Constructors
 
     #region Properties
     #region ModelProperties
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public string _ModelName { get { return "WsUniversalAPI"; } }
     public string _TableName { get { return "tbWsUniversalAPI"; } }
     public string _SelectSQL { get { return "SELECT tbWsUniversalAPI.* FROM tbWsUniversalAPI WITH (NOLOCK)"; } }
+    #endif
     #endregion //ModelProperties
 
     #region ModelStrings
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public override string ToString() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "")); }
+    #endif
     public string ToStringJson(bool withParents = true)
     {
         string x = ToStringUrlParameters(withParents);
@@ -84,6 +92,7 @@ public partial class WsUniversalAPI
         x = x.Replace("}", "%7D");
         return x;
     }
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return ("?"
@@ -106,6 +115,7 @@ public partial class WsUniversalAPI
                 );
     }
     public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "")); }
+    #endif
 
     #endregion //ModelStrings
     #endregion //Properties
@@ -113,17 +123,21 @@ public partial class WsUniversalAPI
 
     #region Child Objects
 
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public async virtual Task<ICollection<WsUniversalRequest>> WsUniversalRequestWsUniversalAPIFKs(string sqlFilter = "")
     {
          return await Task.Run(() => DTO.WsUniversalRequest_X("WsUniversalAPIFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
+    #endif
     #endregion //Child Objects
 
+    #if REPEAT // built in WsUniversalAPI.2.cs
     public static string SysDataSP {
         private get { return _SysDataSP; }
         set { _SysDataSP = value;  }
     }
     private static string _SysDataSP = "SysDataSP";
+    #endif
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return (""

@@ -3,12 +3,11 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Util;
 using A;
-using Common;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUniversalAPI_Search
+    public partial class WsUniversalAPI_Search
     {
         public WsUniversalAPI_Search()
         {
@@ -88,7 +87,9 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string HttpResponseEndPoint_2 { get; set; }
 
+        #if REPEAT // built in WsUniversalAPI_Search.cs
         public string SysDataSP { private get; set; } = OTWB.B(1261226);
+        #endif
 
         public string Search()
         {

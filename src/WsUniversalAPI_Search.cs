@@ -8,9 +8,11 @@ namespace ErpWeb.Services.Models
     {
 
         private string _SysDataSP = WsUniversalAPI.SysDataSP;
+        #if REPEAT // built in WsUniversalAPI_Search.2.cs
         public WsUniversalAPI_Search()
         {
         }
+        #endif
         public string SysDataSP
         {
             private get
@@ -25,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUniversalAPI_Search.2.cs
         public string Search()
         {
             string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
@@ -40,6 +43,7 @@ namespace ErpWeb.Services.Models
                             (HttpResponseEndPoint_1 == null ? "" : ", @HttpResponseEndPoint_1 = N" + valNull(HttpResponseEndPoint_1));
             return query;
         }
+        #endif
     }
 
 }

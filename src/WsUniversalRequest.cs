@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Hyrax.Tools;
 using System.Collections;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;

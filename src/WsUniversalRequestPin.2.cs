@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	///Represents the entity framework model: 'WsUniversalRequestPinModel'
 	///</summary>
 	[Table("tbWsUniversalRequestPin", Schema = "dbo")]
-	public class WsUniversalRequestPin
+	public partial class WsUniversalRequestPin
 	{
 		public WsUniversalRequestPin()
 		{
@@ -77,7 +77,9 @@ namespace ErpWeb.Services.Models
 
 		public string _ModelName { get { return "WsUniversalRequestPin"; } }
 		public string _TableName { get { return "tbWsUniversalRequestPin"; } }
+		#if REPEAT // built in WsUniversalRequestPin.cs
 		public string _SelectSQL { get { return @"SELECT [tbWsUniversalRequestPin].[EntryID],[tbWsUniversalRequestPin].[WsUniversalRequestFK],[tbWsUniversalRequestPin].[UniqueRef],[tbWsUniversalRequestPin].[Amount],[tbWsUniversalRequestPin].[PIN],[tbWsUniversalRequestPin].[CreatedBy],[tbWsUniversalRequestPin].[CreatedOn],[tbWsUniversalRequestPin].[UpdatedBy],[tbWsUniversalRequestPin].[UpdatedOn],[tbWsUniversalRequestPin].[IsDeleted],[tbWsUniversalRequestPin].[SysRowVersion],[tbWsUniversalRequestPin].[SysRef]"; } }
+		#endif
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("\"", "'").Replace("{~", "{").Replace(", ", ",");
@@ -137,11 +139,13 @@ namespace ErpWeb.Services.Models
 		///<returns>
 		///A 'live' instance of type WsUniversalRequest
 		///</returns>
+		#if REPEAT // built in WsUniversalRequestPin.cs
 		[ForeignKey("WsUniversalRequestFK")]
 		[InverseProperty("WsUniversalRequestPinWsUniversalRequestFKs")]
 		public virtual WsUniversalRequest WsUniversalRequestWsUniversalRequestFK {
 			get { return WsUniversalRequestFK < 1 ? null : WsUniversalRequestFK1 ?? (WsUniversalRequestFK1 = DTO.WsUniversalRequest_X($"EntryID = {WsUniversalRequestFK.ToString()}")[0]); }
 		}
+		#endif
 		private WsUniversalRequest WsUniversalRequestFK1;
 
 		///<summary>

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	///<summary>
 	///Represents the entity framework search model: 'WsUniversalRequestPinSearchModel'
 	///</summary>
-	public class WsUniversalRequestPin_Search
+	public partial class WsUniversalRequestPin_Search
 	{
 		public WsUniversalRequestPin_Search()
 		{
@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 		///<returns>
 		///A JSON string
 		///</returns>
+		#if REPEAT // built in WsUniversalRequestPin_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) +
@@ -84,5 +85,6 @@ namespace ErpWeb.Services.Models
 			(Amount_2 != null ? ($",Amount_2={Utils.valNull(Amount_2.ToString(), true)}") : "") +
 			(PIN_1 != null ? ($",PIN_1={Utils.valNull(PIN_1, false)}") : "");
 		}
+		#endif
 	}
 }

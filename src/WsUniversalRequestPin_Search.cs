@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models {
-    public class WsUniversalRequestPin_Search {
+    public partial class WsUniversalRequestPin_Search {
         #region Properties
+        #if REPEAT // built in WsUniversalRequestPin_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? WsUniversalRequestFK_1 { get; set; }
         public string UniqueRef_1 { get; set; }
@@ -11,9 +12,12 @@ namespace ErpWeb.Services.Models {
         public string UniqueRef_2 { get; set; }
         public decimal? Amount_2 { get; set; }
         public string PIN_2 { get; set; }
+        #endif
 
         private string _sysDataSP = global::A.OTWB.B(1263042);
+        #if REPEAT // built in WsUniversalRequestPin_Search.2.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+        #endif
 
         public string Search() {
             return (

@@ -7,10 +7,14 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+  #if REPEAT // built in WsUniversalRequestTrans.cs
   [Table("tbWsUniversalRequestTrans", Schema = "dbo")]
-  public class WsUniversalRequestTrans {
+  #endif
+  public partial class WsUniversalRequestTrans {
+    #if REPEAT // built in WsUniversalRequestTrans.cs
     public WsUniversalRequestTrans() {
     }
+    #endif
 
     [
             DatabaseGenerated(DatabaseGeneratedOption.Identity)][
@@ -275,35 +279,45 @@ public string _SelectSQL => @"SELECT tb.*
     LEFT JOIN dbo.tbVehicle x2
         ON x2.EntryID = tb.VehicleFK
      WHERE tb.IsDeleted = 'False'";
+#if REPEAT // built in WsUniversalRequestTrans.cs
 public override string ToString() => ToStringUrlParameters(false).Replace("&Relational=True","").Replace("?","").Replace("=","");
 public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&Relational=True","").Replace("?","").Replace("&","\"\",").Replace(@"""", @"""""").Replace(@"""""""", @"""""");
 public string ToStringUrlParameters(bool withParents = false) => $@"?EntryID={(EntryID<1?"":EntryID.ToString())}&WsUniversalRequestPinFK={(WsUniversalRequestPinFK<1?"":!withParents?WsUniversalRequestPinFK.ToString():"&Relational=True"+this.WsUniversalRequestPinWsUniversalRequestPinFK.ToStringUrlParameters(withParents))}&CustomerFK={(CustomerFK<1?"":withParents?"&Relational=True"+this.CustomerCustomerFK.ToStringUrlParameters(withParents):CustomerFK.ToString())}&VehicleFK={(VehicleFK<1?"":withParents?"&Relational=True"+this.VehicleVehicleFK.ToStringUrlParameters(withParents):VehicleFK.ToString())}&Status={(string.IsNullOrEmpty(Status)?"":Status)}&StatusCode={(string.IsNullOrEmpty(StatusCode)?"":StatusCode)}&Ref1={(string.IsNullOrEmpty(Ref1)?"":Ref1)}&Ref2={(string.IsNullOrEmpty(Ref2)?"":Ref2)}&Message={(string.IsNullOrEmpty(Message)?"":Message)}&LastName={(string.IsNullOrEmpty(LastName)?"":LastName)}&FirstName={(string.IsNullOrEmpty(FirstName)?"":FirstName)}&OtherNames={(string.IsNullOrEmpty(OtherNames)?"":OtherNames)}&VehicleEngineNumber={(string.IsNullOrEmpty(VehicleEngineNumber)?"":VehicleEngineNumber)}&OwnerAddress={(string.IsNullOrEmpty(OwnerAddress)?"":OwnerAddress)}&RegistrationState={(string.IsNullOrEmpty(RegistrationState)?"":RegistrationState)}&OwnerPhone={(string.IsNullOrEmpty(OwnerPhone)?"":OwnerPhone)}&VehicleMake={(string.IsNullOrEmpty(VehicleMake)?"":VehicleMake)}&EngineCapacity={(string.IsNullOrEmpty(EngineCapacity)?"":EngineCapacity)}&EmailAddress={(string.IsNullOrEmpty(EmailAddress)?"":EmailAddress)}&OwnerOccupation={(string.IsNullOrEmpty(OwnerOccupation)?"":OwnerOccupation)}&VehicleRegistrationNumber={(string.IsNullOrEmpty(VehicleRegistrationNumber)?"":VehicleRegistrationNumber)}&VehicleColor={(string.IsNullOrEmpty(VehicleColor)?"":VehicleColor)}&InsuranceStartDate={InsuranceStartDate.ToString()}&InsuranceEndDate={InsuranceEndDate.ToString()}&CreatedBy={(!CreatedBy.HasValue?"":CreatedBy.ToString())}&CreatedOn={(!CreatedOn.HasValue?"":CreatedOn.ToString())}&UpdatedBy={(!UpdatedBy.HasValue?"":UpdatedBy.ToString())}&UpdatedOn={(!UpdatedOn.HasValue?"":UpdatedOn.ToString())}&IsDeleted={IsDeleted}&SysRowVersion={SysRowVersion}&SysRef={(string.IsNullOrEmpty(SysRef)?"":SysRef)}";
 public string ToStringUrl() => ToStringUrlParameters(false).Replace("?","").Replace("=","").Replace("&Relational=True","");
+#endif
 #endregion
 #region Auto-Generated Parent Navigation Properties for Model WsUniversalRequestTrans ModelType WsUniversalRequestTrans (generated automatically, do not modify)
   private WsUniversalRequestPin _wsUniversalRequestPin;
   private Customer _customer;
   private Vehicle _vehicle;
 
+  #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransWsUniversalRequestPinFKs"), ForeignKey("WsUniversalRequestPinFK")]
   public virtual WsUniversalRequestPin WsUniversalRequestPinWsUniversalRequestPinFK => WsUniversalRequestPinFK<1?null:(_wsUniversalRequestPin ?? (_wsUniversalRequestPin = DTO.WsUniversalRequestPin_X("WHERE tb.EntryID = " + WsUniversalRequestPinFK.ToString())[0]));//Please do not remove, used by auto code generator
+  #endif
 
+  #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransCustomerFKs"), ForeignKey("CustomerFK")]
   public virtual Customer CustomerCustomerFK => CustomerFK<1?null:(_customer ?? (_customer = DTO.Customer_X($"WHERE tb.EntryID = " + CustomerFK.ToString())[0]));//Please do not remove, used by auto code generator
+  #endif
 
+  #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransVehicleFKs"), ForeignKey("VehicleFK")]
   public virtual Vehicle VehicleVehicleFK => VehicleFK<1?null:(_vehicle ?? (_vehicle = DTO.Vehicle_X("WHERE tb.EntryID = " + VehicleFK.ToString())[0]));//Please do not remove, used by auto code generator
+  #endif
 
 
 #endregion
 
 #region Class Utils for WsUniversalRequestTrans (generated automatically, do not modify)
+  #if REPEAT // built in WsUniversalRequestTrans.cs
   public static string SysDataSP { private get; set; } = "[p_01_sys_Data]";
   public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " @LoggedInUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", @wSqlI = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @lngPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);//Please do not remove, used by auto code generator
   public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " @LoggedInUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", @wSqlI = " + Utils.valNull(search) + ", @wSqlI1First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);//Please do not remove, used by auto code generator
   public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " @LoggedInUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", @wSqlI = " + Utils.valNull(search) + ", @wSqlI1Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);//Please do not remove, used by auto code generator
   public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " @LoggedInUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", @wSqlI = " + Utils.valNull(search) + ", @wSqlI1Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);//Please do not remove, used by auto code generator
   public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @LoggedInUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", @wSqlI = " + Utils.valNull(search) + ", @wSqlI1Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);//Please do not remove, used by auto code generator
+  #endif
 #endregion
 
   }

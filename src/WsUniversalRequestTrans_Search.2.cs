@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUniversalRequestTrans_Search
+    public partial class WsUniversalRequestTrans_Search
     {
 
         [Display(Name = "EntryID")] [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] public int? EntryID_1 { get; set; }
@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "InsuranceEndDate")] [DataType(DataType.Date)] [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)] public DateTime? InsuranceEndDate_1 { get; set; }
         [Display(Name = "InsuranceEndDate")] [DataType(DataType.Date)] [GenericCompare(CompareToPropertyName = "InsuranceEndDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)] [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)] public DateTime? InsuranceEndDate_2 { get; set; }
 
+        #if REPEAT // built in WsUniversalRequestTrans_Search.cs
         public string SysDataSP { private get; set; } = OTWB.B(1264603); public string Search()
         {
             return OTWB.B(5722)
@@ -94,5 +95,6 @@ namespace ErpWeb.Services.Models
                + (!InsuranceEndDate_1.HasValue ? "" : OTWB.B(1265359) + Utils.valNull(Utils.ToDateString(InsuranceEndDate_1)))
                + (!InsuranceEndDate_2.HasValue ? "" : OTWB.B(1265408) + Utils.valNull(Utils.ToDateString(InsuranceEndDate_2)));
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsUniversalRequest_Search
+    public partial class WsUniversalRequest_Search
     {
 		#region "PropertyDefinition"
 	
@@ -196,11 +196,13 @@ namespace ErpWeb.Services.Models
         #region "Search"
 	    
 		private string _SysDataSP="WsUniversalRequest_Get";	
+		#if REPEAT // built in WsUniversalRequest_Search.cs
 		public string SysDataSP
 		{	
 			private get{return this._SysDataSP;}
 			set{this._SysDataSP = value;}
 		}
+		#endif
 
         public string Search()
         {

@@ -7,7 +7,9 @@ namespace ErpWeb.Services.Models
     public partial class WsUniversalRequest_Search
     {
 
+        #if REPEAT // built in WsUniversalRequest_Search.2.cs
         private string _SysDataSP = "spWsUniversalRequest";
+        #endif
         public WsUniversalRequest_Search()
         {
         }
@@ -25,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in WsUniversalRequest_Search.2.cs
         public string Search()
         {
             string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
@@ -46,6 +49,7 @@ namespace ErpWeb.Services.Models
                             (MerchantCode_1 == null ? "" : ", @MerchantCode_1 = N" + valNull(MerchantCode_1));
             return query;
         }
+        #endif
     }
 
 }

@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsWrittenApi_Search
+    public partial class WsWrittenApi_Search
     {
         private int? _EntryID_1;
 

@@ -13,12 +13,15 @@ namespace ErpWeb.Services.Models
         }
 
         string _SysDataSP = OTWB.B(1105267);
+        #if REPEAT // built in WsWrittenApi_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { this._SysDataSP = value; }
         }
+        #endif
 
+        #if REPEAT // built in WsWrittenApi_Search.2.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))
@@ -33,5 +36,6 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
                 + (HttpResponseEndPoint_1 == null ? "" : OTWB.B(993410) + ErpWeb.Services.MyCode.Utils.valNull(HttpResponseEndPoint_1, false));
         }
+        #endif
     }
 }

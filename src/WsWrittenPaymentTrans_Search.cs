@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsWrittenPaymentTrans_Search
+    public partial class WsWrittenPaymentTrans_Search
     {
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "ssWrittenPaymentTrans";
 
+        #if REPEAT // built in _1.cs
         public String Search()
         {
             return
@@ -182,5 +183,6 @@ namespace ErpWeb.Services.Models
 
              ;
         }
+        #endif
     }
 }

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.Controllers;
-using ErpWeb.Services.Models.MyViewModel;
 using Newtonsoft.Json;
 using System.Globalization;
 using Newtonsoft.Json.Linq;
@@ -203,33 +202,53 @@ namespace ErpWeb.Services.Models
 
     #region WsZbApi_Search Class
 
-    public class WsZbApi_Search
+    public partial class WsZbApi_Search
     {
         private string _SysDataSP = OTWB.B(1021064);
   
+        #if REPEAT // built in WsZbApi_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
 		/// <summary>
         /// Properties for search columns
         /// </summary>
 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public int? EntryID_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public int? EntryID_2 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string FunctionName_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string HttpEndPoint_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string HttpMethod_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string XmlRoot_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string XmlRootUser_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string XmlRootTrans_1 { get; set; }
+		#endif
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string Notes_1 { get; set; }
+		#endif
 		 
 		public string CreatedBy_1 { get; set; }
 		 
@@ -245,7 +264,9 @@ namespace ErpWeb.Services.Models
 		 
 		public string IsDeleted_1 { get; set; }
 		 
+		#if REPEAT // built in WsZbApi_Search.cs
 		public string HttpResponseEndPoint_1 { get; set; }
+		#endif
 
 
 		public string Search()

@@ -1,10 +1,11 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel;
 using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsZbApi_Search
+    public partial class WsZbApi_Search
     {
 
 
@@ -91,7 +92,9 @@ namespace ErpWeb.Services.Models
 
 
 		#endregion
+		#if REPEAT // built in WsZbApi.cs
 		private string _SysDataSP = "SP_Custom_ZbAPI_GENERAL";
+		#endif
 
 		public string SysDataSP
 		{
@@ -99,11 +102,13 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
+	      #if REPEAT // built in WsZbApi.cs
 	      public string Search()
         {
             return ("exec " + SysDataSP + " 'SEARCH',@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) + (FunctionName_1 == null ? "" : ",@FunctionName1=" + Utils.valNull(FunctionName_1)) + (HttpEndPoint_1 == null ? "" : ",@HttpEndPoint1=" + Utils.valNull(HttpEndPoint_1)) + (HttpMethod_1 == null ? "" : ",@HttpMethod1=" + Utils.valNull(HttpMethod_1)) + (XmlRoot_1 == null ? "" : ",@XmlRoot1=" + Utils.valNull(XmlRoot_1)) + (XmlRootUser_1 == null ? "" : ",@XmlRootUser1=" + Utils.valNull(XmlRootUser_1)) + (XmlRootTrans_1 == null ? "" : ",@XmlRootTrans1=" + Utils.valNull(XmlRootTrans_1)) + (Notes_1 == null ? "" : ",@Notes1=" + Utils.valNull(Notes_1)) + (HttpResponseEndPoint_1 == null ? "" : ",@HttpResponseEndPoint1=" + Utils.valNull(HttpResponseEndPoint_1)));
 
         }
+	      #endif
 
     }
 }

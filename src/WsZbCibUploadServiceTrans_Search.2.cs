@@ -9,11 +9,10 @@ using System.Web.UI.HtmlControls;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
-using Common;
 using System.Web.Mvc.Html;
 namespace ErpWeb.Services.Models
 {
-   	 public class WsZbCibUploadServiceTrans_Search
+   	 public partial class WsZbCibUploadServiceTrans_Search
     {
         
        [Display(Name = "EntryID")]

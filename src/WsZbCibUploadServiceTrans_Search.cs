@@ -9,11 +9,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The sql stored procedure name, related to sysdata only
         /// </summary>
+        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.2.cs
         public string SysDataSP { private get; set; } = "dbo.uspSysData";
+        #endif
 
         /// <summary>
         /// Dynamic Sql statement for <see cref="WsZbCibUploadServiceTrans"/>
         /// </summary>
+        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.2.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" + "WsZbCibUploadServiceTrans" + "','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
@@ -36,5 +39,6 @@ namespace ErpWeb.Services.Models
                 + (BeneficiaryFK_1 == null ? "" : " AND (BeneficiaryFK >= " + Utils.valNull(BeneficiaryFK_1.ToString(), true))
                 + (BeneficiaryFK_2 == null ? "" : " AND (BeneficiaryFK <= " + Utils.valNull(BeneficiaryFK_2.ToString(), true));
         }
+        #endif
     }
 }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 using A;
 namespace ErpWeb.Services.Models
 {
-    public class WsZbCibUploadService_Search
+    public partial class WsZbCibUploadService_Search
     {
         #region Members
         [Display(Name = "EntryID")]
@@ -200,7 +200,9 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "IppFundingAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<int> IppFundingAccountFK_2 { get { return m_IppFundingAccountFK_2; } set { m_IppFundingAccountFK_2 = value; } }
 
+        #if REPEAT // built in WsZbCibUploadServiceBase.cs
         public string SysDataSP { private get { return m_SysDataSP; } set { m_SysDataSP = value; } }
+        #endif
 
         #endregion
 
@@ -295,10 +297,12 @@ namespace ErpWeb.Services.Models
 
         #region Public Methods
 
+        #if REPEAT // built in WsZbCibUploadServiceBase.cs
         public string Search()
         {
             return OTWB.B(5722) + this.SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (EntryID_1.HasValue ? OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) : "") + (!(EntryID_2 == null) ? OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) : "") + (!(WsZbApiFK_1 == null) ? OTWB.B(1024227) + Utils.valNull(WsZbApiFK_1.ToString(), true) : "") + (!(WsZbApiFK_2 == null) ? OTWB.B(1024262) + Utils.valNull(WsZbApiFK_2.ToString(), true) : "") + (CompanyCode_1 == null ? "" : OTWB.B(1024330) + Utils.valNull(CompanyCode_1, false)) + (UserID_1 == null ? "" : OTWB.B(1024369) + Utils.valNull(UserID_1, false)) + (Password_1 == null ? "" : OTWB.B(190829) + Utils.valNull(Password_1, false)) + (!(UseSingleDebitMultipleCredit_1 == null) ? OTWB.B(1144351) + Utils.valNull(UseSingleDebitMultipleCredit_1.ToString(), true) : "") + (!(TotalFailed_1 == null) ? OTWB.B(1024528) + Utils.valNull(TotalFailed_1.ToString(), true) : "") + (!(TotalFailed_2 == null) ? OTWB.B(1024567) + Utils.valNull(TotalFailed_2.ToString(), true) : "") + (!(TotalProcessed_1 == null) ? OTWB.B(1024606) + Utils.valNull(TotalProcessed_1.ToString(), true) : "") + (!(TotalProcessed_2 == null) ? OTWB.B(1024651) + Utils.valNull(TotalProcessed_2.ToString(), true) : "") + (!(TotalRecordReceived_1 == null) ? OTWB.B(1024696) + Utils.valNull(TotalRecordReceived_1.ToString(), true) : "") + (!(TotalRecordReceived_2 == null) ? OTWB.B(1024751) + Utils.valNull(TotalRecordReceived_2.ToString(), true) : "") + (!(SenderFK_1 == null) ? OTWB.B(190321) + Utils.valNull(SenderFK_1.ToString(), true) : "") + (!(SenderFK_2 == null) ? OTWB.B(190354) + Utils.valNull(SenderFK_2.ToString(), true) : "") + (!(IcePaymentFK_1 == null) ? OTWB.B(213422) + Utils.valNull(IcePaymentFK_1.ToString(), true) : "") + (!(IcePaymentFK_2 == null) ? OTWB.B(213463) + Utils.valNull(IcePaymentFK_2.ToString(), true) : "") + (!(DateConfirmed_1 == null) ? OTWB.B(191217) + Utils.valNull(Utils.ToDateString(DateConfirmed_1)) : "") + (!(DateConfirmed_2 == null) ? OTWB.B(191260) + Utils.valNull(Utils.ToDateString(DateConfirmed_2)) : "") + (!(CustomerMandateFK_1 == null) ? OTWB.B(224711) + Utils.valNull(CustomerMandateFK_1.ToString(), true) : "") + (!(CustomerMandateFK_2 == null) ? OTWB.B(224762) + Utils.valNull(CustomerMandateFK_2.ToString(), true) : "") + (!(IppFundingAccountFK_1 == null) ? OTWB.B(230384) + Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") + (!(IppFundingAccountFK_2 == null) ? OTWB.B(230439) + Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "");
         }
+        #endif
         #endregion
     }
 }

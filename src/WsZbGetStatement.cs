@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 	public partial class WsZbGetStatement_Search
 	{
 		public string SysDataSP { private get; set; } = "WebGetStatement";
+		#if REPEAT // built in WsZbGetStatement_Search.cs
 		public string Search() { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
 			(EntryID_1 == null ? "" : ", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true)) + 
 			(EntryID_2 == null ? "" : ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true)) + 
@@ -137,6 +138,7 @@ namespace ErpWeb.Services.Models
 			(IppFundingAccountFK_1 == null ? "" : ", @IppFundingAccountFK_1= " + Utils.valNull(IppFundingAccountFK_1.ToString(), true)) + 
 			(IppFundingAccountFK_2 == null ? "" : ", @IppFundingAccountFK_2= " + Utils.valNull(IppFundingAccountFK_2.ToString(), true)) + 
 			""; }
+		#endif
 	}
 	#endregion WsZbGetStatement
 #pragma warning restore 1591

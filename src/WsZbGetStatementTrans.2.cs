@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbWsZbGetStatementTrans", Schema = "dbo")]
-	public class WsZbGetStatementTrans
+	public partial class WsZbGetStatementTrans
 	{
 		public WsZbGetStatementTrans() {}
 
@@ -199,38 +199,50 @@ namespace ErpWeb.Services.Models
 
 		public string _SelectSQL => "SELECT * FROM [tbWsZbGetStatementTrans] WHERE [EntryID] = ";
 
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "");
 		}
+		#endif
 
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&", "\",\"").Replace("=", "\":\"").Replace("Date(", "Date\\(").Replace(")\"", "\\)\"").Replace("\":\"[", "\":[");
 		}
+		#endif
 
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?EntryID" + (EntryID >= 1 ? "=" + EntryID.ToString() : "") + (WsZbGetStatementFK < 1 ? "" : withParents ? "&WsZbGetStatementFK=\"+"+ WsZbGetStatementWsZbGetStatementFK.ToStringUrlParameters(withParents) +"+\"" : "&WsZbGetStatementFK=" + WsZbGetStatementFK.ToString()) + "&ReferenceNo" + (string.IsNullOrEmpty(ReferenceNo) ? "" : "=" + ReferenceNo) + "&TransDate" + (!TransDate.HasValue ? "" : "=" + TransDate.ToString()) + "&ValueDate" + (!ValueDate.HasValue ? "" : "=" + ValueDate.ToString()) + "&DrCr" + (string.IsNullOrEmpty(DrCr) ? "" : "=" + DrCr) + "&Amt" + (!Amt.HasValue ? "" : "=" + Amt.ToString()) + "&DebitAmt" + (!DebitAmt.HasValue ? "" : "=" + DebitAmt.ToString()) + "&CreditAmt" + (!CreditAmt.HasValue ? "" : "=" + CreditAmt.ToString()) + "&Uncleared" + (!Uncleared.HasValue ? "" : "=" + Uncleared.ToString()) + "&DrBalance" + (!DrBalance.HasValue ? "" : "=" + DrBalance.ToString()) + "&CrBalance" + (!CrBalance.HasValue ? "" : "=" + CrBalance.ToString()) + "&Description" + (string.IsNullOrEmpty(Description) ? "" : "=" + Description) + "&Ptid" + (string.IsNullOrEmpty(Ptid) ? "" : "=" + Ptid) + "&PosterID" + (string.IsNullOrEmpty(PosterID) ? "" : "=" + PosterID) + "&PosterName" + (string.IsNullOrEmpty(PosterName) ? "" : "=" + PosterName) + "&TranCode" + (string.IsNullOrEmpty(TranCode) ? "" : "=" + TranCode) + "&ItemType" + (string.IsNullOrEmpty(ItemType) ? "" : "=" + ItemType) + "&OriginID" + (string.IsNullOrEmpty(OriginID) ? "" : "=" + OriginID) + "&CheckNo" + (string.IsNullOrEmpty(CheckNo) ? "" : "=" + CheckNo) + "&ParentPtid" + (string.IsNullOrEmpty(ParentPtid) ? "" : "=" + ParentPtid) + "&SupervisorID" + (string.IsNullOrEmpty(SupervisorID) ? "" : "=" + SupervisorID) + "&TfrAcctNo" + (string.IsNullOrEmpty(TfrAcctNo) ? "" : "=" + TfrAcctNo) + "&TfrAcctType" + (string.IsNullOrEmpty(TfrAcctType) ? "" : "=" + TfrAcctType) + "&PostingBranchNo" + (string.IsNullOrEmpty(PostingBranchNo) ? "" : "=" + PostingBranchNo) + "&PostingBranchName" + (string.IsNullOrEmpty(PostingBranchName) ? "" : "=" + PostingBranchName) + "&PostingTime" + (!PostingTime.HasValue ? "" : "=" + PostingTime.ToString()) + "&ChannelID" + (string.IsNullOrEmpty(ChannelID) ? "" : "=" + ChannelID) + "&TransPartyBankSortcode" + (string.IsNullOrEmpty(TransPartyBankSortcode) ? "" : "=" + TransPartyBankSortcode) + "&TransPartyBankAccountNumber" + (string.IsNullOrEmpty(TransPartyBankAccountNumber) ? "" : "=" + TransPartyBankAccountNumber) + "&TransPartyEmailCsv" + (string.IsNullOrEmpty(TransPartyEmailCsv) ? "" : "=" + TransPartyEmailCsv) + "&TransPartyPhoneCsv" + (string.IsNullOrEmpty(TransPartyPhoneCsv) ? "" : "=" + TransPartyPhoneCsv) + (!TransPartyBankAccountFK.HasValue ? "" : withParents ? "&TransPartyBankAccountFK=\"+"+ CustomerBankAccountTransPartyBankAccountFK.ToStringUrlParameters(withParents) +"+\"" : "&TransPartyBankAccountFK=" + TransPartyBankAccountFK.ToString()) + "&CreatedBy" + (!CreatedBy.HasValue ? "" : "=" + CreatedBy.ToString()) + "&CreatedOn" + (!CreatedOn.HasValue ? "" : "=" + CreatedOn.ToString()) + "&UpdatedBy" + (!UpdatedBy.HasValue ? "" : "=" + UpdatedBy.ToString()) + "&UpdatedOn" + (!UpdatedOn.HasValue ? "" : "=" + UpdatedOn.ToString()) + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&SysRef" + (string.IsNullOrEmpty(SysRef) ? "" : "=" + SysRef) + "";
 		}
+		#endif
 
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 		}
+		#endif
 
 		private WsZbGetStatement localWsZbGetStatementWsZbGetStatementFK;
 		private CustomerBankAccount localCustomerBankAccountTransPartyBankAccountFK;
 
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		[ForeignKey("WsZbGetStatementFK"), InverseProperty("WsZbGetStatementTransWsZbGetStatementFKs")]
 		public virtual WsZbGetStatement WsZbGetStatementWsZbGetStatementFK { get { return (WsZbGetStatementFK < 1 ? null : localWsZbGetStatementWsZbGetStatementFK ?? (localWsZbGetStatementWsZbGetStatementFK = DTO.WsZbGetStatement_X("[EntryID]=" + WsZbGetStatementFK.ToString())[0])); } }
 		[ForeignKey("TransPartyBankAccountFK"), InverseProperty("WsZbGetStatementTransTransPartyBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue ? null : localCustomerBankAccountTransPartyBankAccountFK ?? (localCustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("[EntryID]=" + TransPartyBankAccountFK.ToString())[0])); } }
+		#endif
 
 		#region SysDataSP
 
 		private static string _sysDataSP = "SysDataGetPaged";
+		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
+		#endif
 
 		// ALL
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

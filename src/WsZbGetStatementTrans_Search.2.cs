@@ -6,9 +6,11 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     //database search criteria model class
-    public class WsZbGetStatementTrans_Search
+    public partial class WsZbGetStatementTrans_Search
     {
+        #if REPEAT // built in WsZbGetStatementTrans_Search.cs
         public string SysDataSP { private get; set; } = ErpWeb.Services.MyCode.ErpItem.RelationName("");
+        #endif
 
         [Display(Name = "EntryID")][RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]public int? EntryID_1 { get; set; }
 [Display(Name = "WsZbGetStatementFK")][RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]public int? WsZbGetStatementFK_1 { get; set; }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in WsZbGetStatementTrans_Search.2.cs
         public string Search()
         {
             return (this.SysDataSP + " WSZB.WsZbGetStatementTrans_Search" +
@@ -66,6 +67,7 @@ namespace ErpWeb.Services.Models
                 (((this.TransPartyBankAccountFK_1) == null) ? "" : (";@pTransPartyBankAccountFK_1=" + Utils.valNull(this.TransPartyBankAccountFK_1.ToString(), true))) +
                 (((this.TransPartyBankAccountFK_2) == null) ? "" : (";@pTransPartyBankAccountFK_2=" + Utils.valNull(this.TransPartyBankAccountFK_2.ToString(), true))));
         }
+        #endif
 
         public string SysDataSP
         {

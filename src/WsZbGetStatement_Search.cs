@@ -1,4 +1,3 @@
-using Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -7,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsZbGetStatement_Search
+    public partial class WsZbGetStatement_Search
     {
         string _SysDataSP = "dbsp_ZetaPay_Container_Search";
 
@@ -125,7 +124,9 @@ namespace ErpWeb.Services.Models
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? IppFundingAccountFK_2 { get; set; }
 
+        #if REPEAT // built in WsZbGetStatement.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     
     [Table("tbWsZbSendRequestTrans", Schema="dbo")]
-    public class WsZbSendRequestTrans {
+    public partial class WsZbSendRequestTrans {
 
         #region parameters
 
@@ -318,6 +318,7 @@ namespace ErpWeb.Services.Models {
             }
         }
 
+        #if REPEAT // built in WsZbSendRequestTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -326,7 +327,9 @@ namespace ErpWeb.Services.Models {
                 ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.cs
         public static string RowFirst(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -334,7 +337,9 @@ namespace ErpWeb.Services.Models {
                 ", @search = " + Utils.valNull(search) + 
                 ", @first = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.cs
         public static string RowLast(int id, string search = "") {
             return @"EXEC " + SysDataSP + 
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -342,7 +347,9 @@ namespace ErpWeb.Services.Models {
                 ", @search = " + Utils.valNull(search) +
                 ", @last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.cs
         public static string RowPrevious(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -350,7 +357,9 @@ namespace ErpWeb.Services.Models {
                 ", @search = " + Utils.valNull(search) +
                 ", @previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.cs
         public static string RowNext(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
@@ -358,6 +367,7 @@ namespace ErpWeb.Services.Models {
                 ", @search = " + Utils.valNull(search) +
                 ", @next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
 
 		#endregion
     }

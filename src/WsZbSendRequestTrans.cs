@@ -8,8 +8,10 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsSendRequestTrans: Class that represents a record in [dbo].[tbWsZbSendRequestTrans].
     /// </summary>
+    #if REPEAT // built in WsZbSendRequestTrans.2.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbWsZbSendRequestTrans", Schema = "dbo")]
-    public class WsZbSendRequestTrans 
+    #endif
+    public partial class WsZbSendRequestTrans 
     {
         #region //C'TOR Handle the Initialization of this object
 
@@ -28,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         private static string sysDataSP = "[dbo].[ws_SendRequestTrans_x]";
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string _ModelName
         {
             get { return "WsSendRequestTrans"; }
@@ -40,75 +43,141 @@ namespace ErpWeb.Services.Models
         {
             get { return "select [pr1].[Id] as [EntryID], [pr1].[WsZbSendRequestUserFK] as [WsZbSendRequestUserFK], [pr1].[Amount] as [Amount], [pr1].[BeneficiaryAccount] as [BeneficiaryAccount], [pr1].[BeneficiaryAddress] as [BeneficiaryAddress], [pr1].[BeneficiaryBankCode] as [BeneficiaryBankCode], [pr1].[BeneficiaryBankSortCode] as [BeneficiaryBankSortCode], [pr1].[BeneficiaryCategory] as [BeneficiaryCategory], [pr1].[BeneficiaryCode] as [BeneficiaryCode], [pr1].[BeneficiaryEmail] as [BeneficiaryEmail], [pr1].[BeneficiaryName] as [BeneficiaryName], [pr1].[BeneficiaryPhone] as [BeneficiaryPhone], [pr1].[DebitAccount] as [DebitAccount], [pr1].[DebitAccountName] as [DebitAccountName], [pr1].[DebitCurrency] as [DebitCurrency], [pr1].[TransactionRef] as [TransactionRef], [pr1].[Payment_Due_date] as [Payment_Due_date], [pr1].[PaymentType] as [PaymentType], [pr1].[ContractNo] as [ContractNo], [pr1].[ResponseDescription] as [ResponseDescription], [pr1].[ResponseCode] as [ResponseCode], [pr1].[ResponseTransactionRef] as [ResponseTransactionRef], [pr1].[BeneficiaryFK] as [BeneficiaryFK], [pr1].[CreatedBy] as [CreatedBy], [pr1].[CreatedOn] as [CreatedOn], [pr1].[UpdatedBy] as [UpdatedBy], [pr1].[UpdatedOn] as [UpdatedOn], (case when (pr1.[IsDeleted]=1) then cast(1 as bit) else cast(0 as bit) end) as [IsDeleted], pr1.[SysRowVersion], pr1.[SysRef] from [dbo].[tbWsZbSendRequestTrans] as pr1"; }
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         private WsZbSendRequestUser _WsZbSendRequestUserWsZbSendRequestUserFK;
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
+        #endif
         #endregion
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Int32 EntryID{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Int32 WsZbSendRequestUserFK{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Decimal Amount{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryAccount{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryAddress{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryBankCode{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryBankSortCode{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryCategory{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryCode{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryEmail{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryName{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string BeneficiaryPhone{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string DebitAccount{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string DebitAccountName{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string DebitCurrency{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string TransactionRef{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.DateTime Payment_Due_date{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string PaymentType{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ContractNo{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ResponseDescription{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ResponseCode{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ResponseTransactionRef{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Int32 BeneficiaryFK{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Nullable<System.Int32> CreatedBy{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Nullable<System.DateTime> CreatedOn{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Nullable<System.Int32> UpdatedBy{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Nullable<System.DateTime> UpdatedOn{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Boolean IsDeleted{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public System.Int64 SysRowVersion{get; set;}
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string SysRef{get; set;}
+        #endif
 
         /// <summary>
         /// Returns a URL parameter string that could be used within a URL (GET).
         /// </summary>
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("</span>", "").Replace("\"", "");
@@ -131,21 +200,27 @@ namespace ErpWeb.Services.Models
                 return this.BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK != null ? _CustomerBankAccountBeneficiaryFK : _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("EntryID=" + this.BeneficiaryFK.ToString())[0];
             }
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public static string SysDataSP
         {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
+        #endif
 
         #endregion
         #region //Public Methods
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "").Replace("</span>", "").Replace("\"", "'").Replace("\\\\", "\\").Replace("\t", "");
         }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
              
@@ -182,15 +257,18 @@ namespace ErpWeb.Services.Models
             "&" + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "null" : this.SysRef + "") + "" +
             "";
         }
+        #endif
 
 
         /// <summary>
         /// Returns a URL parameter string that could be used within a URL (GET).
         /// </summary>
+        #if REPEAT // built in WsZbSendRequestTrans.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("</span>", "").Replace("\"", "");
         }
+        #endif
         #endregion
 
         #region //Public functions that perform necessary operations for this class

@@ -1,9 +1,7 @@
-using ErpWeb.Services.Common;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.Common;
-using ErpWeb.Services.Models.TableModels;
+using static ErpWeb.Services.Models.Common;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -14,7 +12,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    public class WsZbSendRequestTrans_Search
+    public partial class WsZbSendRequestTrans_Search
     {
         private string sysDataSP = "WsZbSendRequestTrans_ERP_Search";
 
@@ -24,109 +22,159 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("EntryID"))]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<Int32> EntryID_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("WsZbSendRequestUserFK"))]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<Int32> WsZbSendRequestUserFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("Amount"))]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         public Nullable<decimal> Amount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(150)]
         [Display(Name = ("BeneficiaryAccount"))]
         public String BeneficiaryAccount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(500)]
         [Display(Name = ("BeneficiaryAddress"))]
         public String BeneficiaryAddress_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryBankCode"))]
         [MaxLength(50)]
         public String BeneficiaryBankCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(50)]
         [Display(Name = ("BeneficiaryBankSortCode"))]
         public String BeneficiaryBankSortCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(150)]
         [Display(Name = ("BeneficiaryCategory"))]
         public String BeneficiaryCategory_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryCode"))]
         [MaxLength(50)]
         public String BeneficiaryCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryEmail"))]
         [MaxLength(50)]
         public String BeneficiaryEmail_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(250)]
         [Display(Name = ("BeneficiaryName"))]
         public String BeneficiaryName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryPhone"))]
         [MaxLength(20)]
         public String BeneficiaryPhone_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(50)]
         [Display(Name = ("DebitAccount"))]
         public String DebitAccount_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("DebitAccountName"))]
         [MaxLength(250)]
         public String DebitAccountName_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(20)]
         [Display(Name = ("DebitCurrency"))]
         public String DebitCurrency_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(50)]
         [Display(Name = ("TransactionRef"))]
         public String TransactionRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("Payment_Due_date"))]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
         public Nullable<DateTime> Payment_Due_date_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("PaymentType"))]
         [MaxLength(50)]
         public String PaymentType_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("ContractNo"))]
         [MaxLength(100)]
         public String ContractNo_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(250)]
         [Display(Name = ("ResponseDescription"))]
         public String ResponseDescription_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(10)]
         [Display(Name = ("ResponseCode"))]
         public String ResponseCode_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [MaxLength(50)]
         [Display(Name = ("ResponseTransactionRef"))]
         public String ResponseTransactionRef_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryFK"))]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<Int32> BeneficiaryFK_1 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = ("EntryID"))]
         [GenericCompare(OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<Int32> EntryID_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("WsZbSendRequestUserFK"))]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "WsZbSendRequestUserFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<Int32> WsZbSendRequestUserFK_2 { get; set; }
+        #endif
 
         [DataType(DataType.Currency)]
         [Display(Name = ("Amount"))]
@@ -212,11 +260,14 @@ namespace ErpWeb.Services.Models
         [Display(Name = ("ResponseTransactionRef"))]
         public String ResponseTransactionRef_2 { get; set; }
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         [Display(Name = ("BeneficiaryFK"))]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "BeneficiaryFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<Int32> BeneficiaryFK_2 { get; set; }
+        #endif
 
+        #if REPEAT // built in WsZbSendRequestTrans_Search.cs
         public string Search()
         {
             return "SP_EXEC_PREFIX" + SysDataSP
@@ -252,5 +303,6 @@ namespace ErpWeb.Services.Models
             + (BeneficiaryFK_2 == null ? "" : ",BeneficiaryFK_2=" + Utils.valNull(BeneficiaryFK_2.ToString(), true))
             ;
         }
+        #endif
     }
 }

@@ -4,17 +4,19 @@ using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    public class WsZbSendRequestTrans_Search
+    public partial class WsZbSendRequestTrans_Search
     {
         public WsZbSendRequestTrans_Search()
         {   }
 
         private string _SysDataSP = "stp_Srv_WsZbSendRequestTrans_Auto";
+        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
 
 		 private int? _EntryID_1 = null;
         public int? EntryID_1
@@ -47,11 +49,13 @@ namespace ErpWeb.Services.Models
             set { _Amount_1 = value; }
         }
  		 private decimal? _Amount_2 = null;
+        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
         public decimal? Amount_2
         {
             private get { return _Amount_2; }
             set { _Amount_2 = value; }
         }
+        #endif
  		 private string _BeneficiaryAccount_1 = null;
         public string BeneficiaryAccount_1
         {
@@ -137,11 +141,13 @@ namespace ErpWeb.Services.Models
             set { _Payment_Due_date_1 = value; }
         }
  		 private DateTime? _Payment_Due_date_2 = null;
+        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
         public DateTime? Payment_Due_date_2
         {
             private get { return _Payment_Due_date_2; }
             set { _Payment_Due_date_2 = value; }
         }
+        #endif
  		 private string _PaymentType_1 = null;
         public string PaymentType_1
         {

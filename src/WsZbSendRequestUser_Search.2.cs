@@ -1,13 +1,11 @@
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
-using Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Dynamic;
 using System.Web;
 using Newtonsoft.Json;
-using Common.clsDBConnect;
 
 namespace ErpWeb.Services.Models
 {
@@ -189,6 +187,7 @@ public partial class WsZbSendRequestUser_Search
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
     public int? IppFundingAccountFK_2 { get; set; }
 
+    #if REPEAT // built in WsZbSendRequestUser_Search.cs
     public string Search()
        {
 
@@ -211,6 +210,7 @@ public partial class WsZbSendRequestUser_Search
 ;
            return sSQL;
        }
+    #endif
 
 }
 

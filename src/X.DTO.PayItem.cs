@@ -18,14 +18,18 @@ namespace ErpWeb.Services.Models
         [Table("tbPayItem", Schema = "dbo")]
         public partial class PayItem
         {
+                #if REPEAT // built in PayItem.cs
                 public string _ModelName => A.OTWB.B(530945);
                 public string _TableName => A.OTWB.B(530960);
                 public string _SelectSQL => A.OTWB.B(530979);
+                #endif
 
                 private static string _SysText = A.OTWB.B(532194);
 
+                #if REPEAT // built in PayItem.cs
                 public PayItem() 
 		{}
+                #endif
 
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 private Int32 _EntryID = -1;

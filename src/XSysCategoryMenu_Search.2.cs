@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-   public class XSysCategoryMenu_Search
+   public partial class XSysCategoryMenu_Search
   {
       private int? _EntryID_1;
     [Display(Name = "EntryID")]
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
     }
 
       private int? _EntryID_2;
-      [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+      [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [Display(Name = "EntryID")]
           [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
       public int? EntryID_2
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
           }
       }
       private int? _CategoryFK_2;
-      [GenericCompare(CompareToPropertyName = "CategoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+      [GenericCompare(CompareToPropertyName = "CategoryFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [Display(Name = "CategoryFK")]
           [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
       public int? CategoryFK_2
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
           }
       }
       private int? _ObjectMenuFK_2;
-      [GenericCompare(CompareToPropertyName = "ObjectMenuFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+      [GenericCompare(CompareToPropertyName = "ObjectMenuFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [Display(Name = "ObjectMenuFK")]
           [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
       public int? ObjectMenuFK_2
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
           }
       }
       private int? _ACLRoleFK_2;
-      [GenericCompare(CompareToPropertyName = "ACLRoleFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = ErpWeb.Services.Common.GenericCompareOperator.GreaterThanOrEqual)]
+      [GenericCompare(CompareToPropertyName = "ACLRoleFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
       [Display(Name = "ACLRoleFK")]
           [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
       public int? ACLRoleFK_2

@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using Common;
-using ErpWeb.Services.Data;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 

@@ -1,6 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Common;
-using Common.Attributes;
 using ErpWeb.Services.MyCode;
 
 //

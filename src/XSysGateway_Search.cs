@@ -3,10 +3,7 @@ namespace ErpWeb.Services.Models
     #region Imports                                                                                         
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using ErpWeb.Services.Data;
     using ErpWeb.Services.MyCode;
-    using ErpWeb.Services.Common;
-    using ErpWeb.Services.Models.Base;
     using System;
     using System.Linq.Expressions;
     using System.Web;

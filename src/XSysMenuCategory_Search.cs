@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     using System.ComponentModel.DataAnnotations;
-    using Common;
+    using static Common;
     using MyCode;
 
     public class XSysMenuCategory_Search

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbxValidation",Schema="dbo")]
-    public class XValidation
+    public partial class XValidation
     {
         public static string SysDataSP { private get; set; } = "psysData_xValidation";
 
@@ -71,10 +71,13 @@ namespace ErpWeb.Services.Models
         [Required]
         public bool ShouldExist {  get; set; }
 
+        #if REPEAT // built in xValidation.cs
         public string _ModelName { get { return "XValidation"; } }
         public string _TableName { get { return "dbo.tbxValidation"; } }
         public string _SelectSQL { get { return @"execute [dbo].[pspXValidation_Select] @EntryID"; } }
+        #endif
 
+        #if REPEAT // built in xValidation.cs
         public override string ToString()
         {
                 return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace(".", "");
@@ -83,7 +86,9 @@ namespace ErpWeb.Services.Models
         {
                 return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", "\\").Replace("'", "\'").Replace("\r\n", "");
         }
+        #endif
 
+        #if REPEAT // built in xValidation.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return   "?" +
@@ -102,11 +107,14 @@ namespace ErpWeb.Services.Models
 						"&" + "SysRowVersion=" + SysRowVersion.ToString() +"." +
 						"&" + "ShouldExist=" + ShouldExist.ToString() +"";
 		}
+        #endif
 
+        #if REPEAT // built in xValidation.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace(".", "");
         }
+        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

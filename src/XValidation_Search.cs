@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class XValidation_Search
+    public partial class XValidation_Search
     {
         public string SysDataSP { private get; set; } = "psysData_xValidation";
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
-		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Services.MyCode.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
+		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 {get; set; }
 
         [Display(Name = "TableName")]

@@ -13,7 +13,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	#if REPEAT // built in AdvertCategory.cs
 	[Table("tbAdvertCategory", Schema="dbo")]
+	#endif
 	public partial class AdvertCategory
 	{
 		public   AdvertCategory()
@@ -38,9 +40,11 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long _SysRowVersion;
 
+		#if REPEAT // built in AdvertCategory.cs
 		public string _ModelName { get { return "AdvertCategory"; } }
 		public string _TableName { get { return "tbAdvertCategory"; } }
 		public string _SelectSQL { get { return "SELECT tbAdvertCategory.EntryID, tbAdvertCategory.AdvertCategoryName, tbAdvertCategory.CreatedBy, tbAdvertCategory.CreatedOn, tbAdvertCategory.UpdatedBy, tbAdvertCategory.UpdatedOn, tbAdvertCategory.IsDeleted, tbAdvertCategory.SysRowVersion FROM tbAdvertCategory "; } }
+		#endif
 
 		public override string ToString()
 		{
@@ -62,6 +66,7 @@ namespace ErpWeb.Services.Models
 			return s;
 		}
 		///<param name="withParents">false - Do not get referenced parents</param> 
+		#if REPEAT // built in AdvertCategory.cs
 		public string ToStringUrlParameters(bool withParents=false)  // (url parameters)
 		{ //"/" ID paramater for Post/Get (read in C#), "&" multiple parameters, "?" optional parameters, "," parameter and last or next list.
 			string t = ",EntryID=" + (EntryID < 1 ? "null" : EntryID.ToString()) + "&";
@@ -74,6 +79,7 @@ namespace ErpWeb.Services.Models
 			t += "SysRowVersion=" + SysRowVersion + "&";
 			return t;
 		}
+		#endif
 		public string ToStringUrl()  // (url absolute names)
 		{
 			string t = ToStringUrlParameters(false);
@@ -83,13 +89,17 @@ namespace ErpWeb.Services.Models
 			return t;
 		}
 
+		#if REPEAT // built in AdvertCategory.cs
 		public async virtual Task<ICollection<JobAdvert>> JobAdvertAdvertCategoryFKs(string sqlFilter = "")
 		{
 			return await DataBase.GetListAsync<JobAdvert>("SELECT * FROM [JobAdvert] /**innerjoin**/ WHERE [AdvertCategoryID] = '" + EntryID.ToString().Replace("'", "''") + "' " + sqlFilter + "");
 		}
+		#endif
 
 		private static string SP = "spSysData_SEL";
+		#if REPEAT // built in AdvertCategory.cs
 		public static string SysDataSP { private get { return SP; } set { SP = value; } }
+		#endif
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{ 
@@ -142,8 +152,11 @@ namespace ErpWeb.Services.Models
 		private System.String _AdvertCategoryName_2;
 
 		private string SP = "spSysData_SEL";
+		#if REPEAT // built in AdvertCategory.cs
 		public string SysDataSP { private get { return SP; } set { SP = value; } }
+		#endif
 
+		#if REPEAT // built in AdvertCategory.cs
 		public string Search()
 		{
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -153,5 +166,6 @@ namespace ErpWeb.Services.Models
 				+ (AdvertCategoryName_1 == null ? "" : "&AdvertCategoryName_1=" + Utils.valNull(AdvertCategoryName_1, false))
 				;
 		}
+		#endif
 	}
 }

@@ -3,7 +3,6 @@ using System;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using static ErpWeb.Services.MyCode.Log;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 
 using System.Collections;
 using System.Threading.Tasks;
-using ErpWeb.Databases.ErpWebContext;
 
 using System.Linq.Expressions;
 

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         /// ToDateString so they are sent as text in a single date format. Values are appended
         /// without URL encoding, so text containing '&amp;' or '=' alters the query string.
         /// </summary>
+        #if REPEAT // built in Deaths_Search.cs
         public string Search()
         {
             // The session ID is appended after a bare '&' with no key name, the same as in the
@@ -47,6 +48,7 @@ namespace ErpWeb.Services.Models
             (Applicant_1 == null ? "": "&Applicant_1=" + ErpWeb.Services.MyCode.Utils.valNull(Applicant_1.ToString(), true)) +
               (Applicant_2 == null ? "" : "&Applicant_2=" + ErpWeb.Services.MyCode.Utils.valNull(Applicant_2.ToString(), true));      
         }
+        #endif
     }
 
     public partial class DeathsAttachment_Search
@@ -57,7 +59,9 @@ namespace ErpWeb.Services.Models
         /// </summary>
         string ModelName = "DeathsAttachment";
 
+        #if REPEAT // built in DeathsAttachment_Search.cs
         public DeathsAttachment_Search() {}
+        #endif
         
         /// <summary>
         /// Filename, MimeType and Notes are sent only as a single _1 value rather than a pair.

@@ -8,9 +8,7 @@ using System.Web.Mvc;
 using System.Threading.Tasks;
 using System.Globalization;
 
-using ErpWeb.Services.Main;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.RPT;
 
 
 namespace ErpWeb.Services.Models
@@ -22,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(
             string lEntryID, int page, int rows, string lOrder)
         {
-            SqlDataReader dr = await Utils.DsV(
+            SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(lEntryID, page, rows) + lOrder);
 
             return DTO.LicenseApplicationProcessingAction(dr);
@@ -30,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseFee>> LicenseFee()
         {
-            SqlDataReader dr = await Utils.DsV(
+            SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.LicenseFee.ALL("", 1, 25));
 
             return DTO.LicenseFee(dr);
@@ -38,14 +36,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseFee>> LicenseFee(int EntryID)
         {
-            SqlDataReader dr = await Utils.DsV(
+            SqlDataReader dr = await Utils.V(
                 "SELECT * FROM LicenseFee WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.LicenseFee(dr);
         }
         public static async Task<List<LicenseFee>> LicenseFee_LicensedCustomerFK(string LicensedCustomerFK, string DueDate)
         {
-            SqlDataReader dr = await Utils.DsV(
+            SqlDataReader dr = await Utils.V(
                 "SELECT * FROM LicenseFee WHERE LicensedCustomerFK=" + LicensedCustomerFK
                 + " AND DueDate=" + DueDate);
 
@@ -55,7 +53,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseFee>> LicenseFee(
             string lEntryID, int page, int rows)
         {
-            SqlDataReader dr = await Utils.DsV(
+            SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.LicenseFee.ALL(lEntryID, page, rows));
 
             return DTO.LicenseFee(dr);
@@ -121,7 +119,7 @@ namespace ErpWeb.Services.Models
             lString = lString + ", IsDeleted";
             lUpdate = lUpdate + ", IsDeleted=" + lValue;
 
-            SqlDataReader dr = await Utils.Upsert("LicenseFee", lString.Substring(2), rString.Substring(2),
+            SqlDataReader dr = await Utils.I("LicenseFee", lString.Substring(2), rString.Substring(2),
                 lUpdate.Substring(2), lWhere.Substring(5).Replace("'", ""));
 
             return DTO.LicenseFee(dr);
@@ -174,7 +172,7 @@ namespace ErpWeb.Services.Models
             
             if (lString == "") return null;
 
-            SqlDataReader dr = await Utils.Update("LicenseFee", lString.Substring(2),
+            SqlDataReader dr = await Utils.K("LicenseFee", lString.Substring(2),
                 lWhere.Substring(5).Replace("'", ""));
 
             return DTO.LicenseFee(dr);
@@ -193,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(lFK))  lFK = "null";
             lString = lString + " AND EntryID=" + lFK;
 
-            return await Utils.Delete("LicenseFee", lString.Substring(5).Replace("'", ""));
+            return await Utils.M("LicenseFee", lString.Substring(5).Replace("'", ""));
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// Read/Get the first page of records
         /// </summary>
         /// <returns>Multiple Records</returns>
-        public async static Task<List<WsBrarerexAccountStmtTrans>> ALL()
+        public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans()
         {
             SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL("", 1, 25));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pFrom">Row Numeric Lower Limit</param>
         /// <param name="pTo">Row Numeric Upper Limit</param>
         /// <returns>Multiple Records</returns>
-        public async static Task<List<WsBrarerexAccountStmtTrans>> ALL(string pWhereCondition, int pFrom, int pTo)
+        public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo)
         {
             SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pFrom">Row Numeric Lower Limit</param>
         /// <param name="pTo">Row Numeric Upper Limit</param>
         /// <returns>Multiple Records</returns>
-        public async static Task<List<WsBrarerexAccountStmtTrans>> ALL(string pWhereCondition, string pColumn, int pValue, int pFrom, int pTo)
+        public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, string pColumn, int pValue, int pFrom, int pTo)
         {
             SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + "" + pColumn + "" + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pTo">Row Numeric Upper Limit</param>
         /// <param name="pSuffix">Clause appended to the query</param>
         /// <returns>Multiple Records</returns>
-        public async static Task<List<WsBrarerexAccountStmtTrans>> ALL(string pWhereCondition, int pFrom, int pTo, string pSuffix)
+        public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo, string pSuffix)
         {
             SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
             return DTO.WsBrarerexAccountStmtTrans(Dr);

@@ -149,7 +149,7 @@ From NewsGroup " + _OC + " " + _OO);
         /// Date ----------------16 Oct 2025
         /// Description ---------This method gets all(active) NewsGroup asynchronously. (Non Ajax)
         /// </summary>
-        public static async Task<List<NewsGroup>> ALL(string SmCI = "", int Page = 1,
+        public static async Task<List<NewsGroup>> NewsGroup(string SmCI = "", int Page = 1,
             int displayrowsperpage = 25)
         {
             SqlDataReader rdr = await Utils.V((ErpWeb.Services.Models.NewsGroup.ALL(SmCI, Page, displayrowsperpage)));
@@ -160,7 +160,7 @@ From NewsGroup " + _OC + " " + _OO);
         /// Type Of Method ------ASYNCHRONOUS
         /// Description ---------This method gets the NewsGroup list asynchronously filtered by a field value. (Non Ajax)
         /// </summary>
-        public static async Task<List<NewsGroup>> ALL(string SmCI, string FieldName, int FieldValue, int Page,
+        public static async Task<List<NewsGroup>> NewsGroup(string SmCI, string FieldName, int FieldValue, int Page,
             int displayrowsperpage)
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NewsGroup.ALL(SmCI, Page, displayrowsperpage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
@@ -171,7 +171,7 @@ From NewsGroup " + _OC + " " + _OO);
         /// Type Of Method ------ASYNCHRONOUS
         /// Description ---------This method gets the NewsGroup list asynchronously with an additional condition. (Non Ajax)
         /// </summary>
-        public static async Task<List<NewsGroup>> ALL(string SmCI, int Page, int displayrowsperpage,
+        public static async Task<List<NewsGroup>> NewsGroup(string SmCI, int Page, int displayrowsperpage,
             string Condition)
         {
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NewsGroup.ALL(SmCI, Page, displayrowsperpage) + Condition);

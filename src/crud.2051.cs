@@ -12,17 +12,17 @@ namespace ErpWeb.Services.Models
 	{
         public async static Task<List<StampDuty>> StampDuty()
         {
-            SqlDataReader rd = await Utils.V_SP(ErpWeb.Services.Models.StampDuty.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.StampDuty.ALL("", 1, 25));
             return Services.Models.DTO.StampDuty(rd);
         }
         public async static Task<List<StampDuty>> StampDuty(int EntryID)
         {
-            SqlDataReader rd = await Utils.V_SP(" AND StampDuty.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V(" AND StampDuty.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return Services.Models.DTO.StampDuty(rd);
         }
         public async static Task<List<StampDuty>> StampDuty(string code, int page, int pageSize)
         {
-            SqlDataReader rd = await Utils.V_SP(ErpWeb.Services.Models.StampDuty.ALL(code, page, pageSize));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.StampDuty.ALL(code, page, pageSize));
             return Services.Models.DTO.StampDuty(rd);
         }
 
@@ -45,13 +45,13 @@ namespace ErpWeb.Services.Models
             string sCode = code.ToLower() == "null" ? "null" : iCode.ToString(CultureInfo.InvariantCulture);
             string sIsUnitType = IsUnitType.ToLower() == "null" ? "null" : iIsUnitType.ToString(CultureInfo.InvariantCulture);
             string sDtFrom = dtFrom.ToLower() == "null" ? "null" : "'" + dtUnitDt.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
-            SqlDataReader rd = await Utils.V_SP("a.sp_r_StampDuty " + sCode + ", " + sIsUnitType + ", " + sDtFrom);
+            SqlDataReader rd = await Utils.V("a.sp_r_StampDuty " + sCode + ", " + sIsUnitType + ", " + sDtFrom);
             return Services.Models.DTO.StampDuty(rd);
         }
 
         public async static Task<List<StampDuty>> StampDuty(string code, string filter, int sort, int pageNo, int pageSize)
         {
-            SqlDataReader rd = await Utils.V_SP(ErpWeb.Services.Models.StampDuty.ALL(code, pageNo, pageSize) + " AND UnitType.Code='" + (filter ?? "").Replace("'", "''") + "' " + sort.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.StampDuty.ALL(code, pageNo, pageSize) + " AND UnitType.Code='" + (filter ?? "").Replace("'", "''") + "' " + sort.ToString(CultureInfo.InvariantCulture));
             return Services.Models.DTO.StampDuty(rd);
         }
 

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in ApplicationSubmittedProcessing_Search.cs
         public string Search()
         {
             string _str="select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -30,9 +31,12 @@ namespace ErpWeb.Services.Models
                 + ""
             ; return _str;
         }
+        #endif
 
+        #if REPEAT // built in ApplicationSubmittedProcessing_Search.cs
         private string _SysDataSP="SysDataSP";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2=null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationSubmittedFK_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationSubmittedFK_2=null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationProcessingActionFK_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationProcessingActionFK_2=null;

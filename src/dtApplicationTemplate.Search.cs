@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
+        #if REPEAT // built in ApplicationTemplate_Search.cs
         public string Search()
         {
             string _str="select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -24,7 +25,9 @@ namespace ErpWeb.Services.Models
                 + ""
             ; return _str;
         }
+        #endif
 
+        #if REPEAT // built in ApplicationTemplate_Search.cs
         private string _SysDataSP="SysDataSP";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2=null;
@@ -32,5 +35,6 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationItemFK_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ApplicationItemFK_2=null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SortOrder_1; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SortOrder_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool? _IsRequired_1=null; [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool? _IsRequired_2=null;
+        #endif
     }
 }

@@ -32,11 +32,14 @@ namespace ErpWeb.Services.Models
         /// into single quotes, then removing every comma, so field separators disappear in this
         /// form.
         /// </summary>
+        #if REPEAT // built in IpList.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("'", "|").Replace("\"", "'").Replace(",", "");
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public string ToStringJson(bool withParents = true)
         {
             // Rewrites the parameter string toward a JSON-like object: '=' becomes ':', and a date
@@ -44,7 +47,9 @@ namespace ErpWeb.Services.Models
             // Email or ipAddress is rewritten the same way.
             return this.ToStringUrlParameters(withParents).Replace("'", "|").Replace("\"", "'").Replace(">", ") ").Replace("=", ":").Replace("<", " new Date(");
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             // Each field is written as name, marker and value, ending in ',' when it has a value
@@ -69,6 +74,7 @@ namespace ErpWeb.Services.Models
             + ("IsPrivacyAccepted=" + this.IsPrivacyAccepted)
             + "'";
         }
+        #endif
 
         public string ToStringUrl()
         {
@@ -81,29 +87,39 @@ namespace ErpWeb.Services.Models
         /// Same request layout as the invoice settlement version; the session values are read on
         /// every call, not cached.
         /// </summary>
+        #if REPEAT // built in IpList.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",pageNo : " + pageNo.ToString(CultureInfo.InvariantCulture) + ",pageSize : " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public static string RowFirst(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowFirst : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public static string RowLast(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowLast : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowPrevious : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in IpList.cs
         public static string RowNext(int id, string search = "")
         {
             return "{ rawSelect : " + SysDataSP + ",entryID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",sessionID : " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",search : " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",rowNext : " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -162,7 +162,9 @@ namespace ErpWeb.Services.Models
         }
         
         private string _sysDataSP = "App_dbo_sp_SysData_1294321";
+        #if REPEAT // built in GarvaliaTracking_Search.cs
         public string SysDataSP { private get {return _sysDataSP;} set { _sysDataSP = value; } }
+        #endif
 
 		public string Search()
 		{

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
     }
-    public class SmsPayment_Search
+    public partial class SmsPayment_Search
         {
             string _SysDataSp = "spSmsPayment";
             public string SysDataSP { 
@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
             }
 
  #region for temp search purposes
+		#if REPEAT // built in SmsPayment_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public decimal? SenderPhoneNumber_1 { get; set; }
@@ -232,8 +233,10 @@ namespace ErpWeb.Services.Models
 		public DateTime? ProcessedDate_2 { get; set; }
 		public int? NfcPaymentFK_1 { get; set; }
 		public int? NfcPaymentFK_2 { get; set; }
+		#endif
  #endregion
 
+            #if REPEAT // built in SmsPayment_Search.cs
             public string Search()
             {
                 return "EXEC " 
@@ -267,5 +270,6 @@ namespace ErpWeb.Services.Models
                     + ((NfcPaymentFK_2 == null) ? "" : ", @NfcPaymentFK_2=" + Utils.valNull(NfcPaymentFK_2.ToString(),true))
                     ;
             }
+            #endif
         }
 }

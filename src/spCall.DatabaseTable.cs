@@ -4,12 +4,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class VehicleAttachment_Search
     {
+        #if REPEAT // built in VehicleAttachment_Search.cs
         public string Search()
         {
             return string.Concat(""
                 + "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID), (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)), (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)), (!VehicleFK_1.HasValue ? "" : ", @VehicleFK_1 = " + MyCode.Utils.valNull(VehicleFK_1.ToString(), true)), (!VehicleFK_2.HasValue ? "" : ", @VehicleFK_2 = " + MyCode.Utils.valNull(VehicleFK_2.ToString(), true)), (Filename_1 == null ? "" : ", @Filename_1 = " + MyCode.Utils.valNull(Filename_1, false)), (!FileSize_1.HasValue ? "" : ", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true)), (!FileSize_2.HasValue ? "" : ", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true)), (MimeType_1 == null ? "" : ", @MimeType_1 = " + MyCode.Utils.valNull(MimeType_1, false)), (Notes_1 == null ? "" : ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1, false)), (!AttachmentType_1.HasValue ? "" : ", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)), (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)), "")
 ;
         }
+        #endif
     }
 
 

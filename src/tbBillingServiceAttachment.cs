@@ -6,14 +6,19 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in BillingServiceAttachment.Generated.cs
     [Table("tbBillingServiceAttachment", Schema = "dbo")]
+    #endif
     public partial class BillingServiceAttachment
     {
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         public BillingServiceAttachment()
         {
         }
+        #endif
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         [InverseProperty("BillingServiceAttachmentBillingServiceFKs")]
         [ForeignKey("BillingServiceFK")] public virtual BillingService BillingServiceBillingServiceFK
         {
@@ -24,7 +29,9 @@ namespace ErpWeb.Services.Models
             }
         }
         private BillingService _BillingServiceBillingServiceFK;
+        #endif
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("BillingServiceAttachmentAttachmentTypes")] public virtual BillingServiceAttachmentType BillingServiceAttachmentTypeAttachmentType
         {
@@ -35,13 +42,17 @@ namespace ErpWeb.Services.Models
             }
         }
         private BillingServiceAttachmentType _BillingServiceAttachmentTypeAttachmentType;
+        #endif
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?&", "?").Replace("&=", "");
         }
+        #endif
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?&", "?").Replace("&=", "&").Replace("\"", "\\\"").Replace("%7b", "{").Replace("%7d", "}");
@@ -66,13 +77,17 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(this.SysRef) ? "" : $"&SysRef={this.SysRef.ToString()}")
                 ;
         }
+        #endif
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "").Replace("&=", "");
         }
+        #endif
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _EntryID; [NotMapped]public virtual int EntryID { get { return _EntryID; } set { _EntryID = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _BillingServiceFK; [NotMapped]public virtual int BillingServiceFK { get { return _BillingServiceFK; } set { _BillingServiceFK = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _Filename; [NotMapped]public virtual string Filename { get { return _Filename; } set { _Filename = value; Try_SetVisualDirty(); } }
@@ -87,23 +102,28 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private bool _IsDeleted; [NotMapped]public virtual bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private long _SysRowVersion; [NotMapped]public virtual long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysRef; [NotMapped]public virtual string SysRef { get { return _SysRef; } set { _SysRef = value; Try_SetVisualDirty(); } }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysLegacyGuid; [NotMapped]public virtual string SysLegacyGuid { get { return _SysLegacyGuid; } set { _SysLegacyGuid = value; Try_SetVisualDirty(); } }
 
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         private static string _SysDataSP = "zSys_BillingServiceAttachment_sp";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public string _ModelName { get { return "BillingServiceAttachment"; } }
         public string _TableName { get { return "tbBillingServiceAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbBillingServiceAttachment"; } }
+        #endif
 
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @Skip = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @Take = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowFirst(int id, string search = "") { return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @BeforeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowLast(int id, string search = "") { return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @AfterEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowPrevious(int id, string search = "") { return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @SingleSkip = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowNext(int id, string search = "") { return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @SingleTake = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        #endif
 
 
 
@@ -122,6 +142,7 @@ namespace ErpWeb.Services.Models
     // -----------------------------------
     public partial class BillingServiceAttachment_Search
     {
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_1; public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_2; public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _BillingServiceFK_1; public int? BillingServiceFK_1 { get { return _BillingServiceFK_1; } set { _BillingServiceFK_1 = value; } }
@@ -134,13 +155,16 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _Notes_2; public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _AttachmentType_1; public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _AttachmentType_2; public int? AttachmentType_2 { get { return _AttachmentType_2; } set { _AttachmentType_2 = value; } }
+        #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysRef_1; public string SysRef_1 { get { return _SysRef_1; } set { _SysRef_1 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysRef_2; public string SysRef_2 { get { return _SysRef_2; } set { _SysRef_2 = value; } }
 
 
 
+        #if REPEAT // built in BillingServiceAttachment.Generated.cs
         private string _SysDataSP = "zSys_BillingServiceAttachment_sp";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
+        #endif
         public string Search()
         {
             return $"EXEC {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"

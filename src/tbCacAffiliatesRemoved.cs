@@ -146,10 +146,12 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class CacAffiliatesRemoved_Search
+    public partial class CacAffiliatesRemoved_Search
     {
+        #if REPEAT // built in CacAffiliatesRemoved_Search.cs
         public CacAffiliatesRemoved_Search() { }
         public string SysDataSP { private get; set; } = OTWB.B(1116095);
+        #endif
 
         public string Search()
         {
@@ -175,6 +177,7 @@ namespace ErpWeb.Services.Models
                 + (BillDetailsFK_2 == null ? OTWB.B(2665) : OTWB.B(229688) + Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
 
+        #if REPEAT // built in CacAffiliatesRemoved_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CacCompanyFK_1 { get; set; }
@@ -193,5 +196,6 @@ namespace ErpWeb.Services.Models
         public int? ConfirmedBy_2 { get; set; }
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
+        #endif
     }
 }

@@ -4,13 +4,16 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    public class ChatUserAttachment_Search
+    public partial class ChatUserAttachment_Search
     {
         private string _SysDataSP = "sp_Data";
+        #if REPEAT // built in ChatUserAttachment.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #region Compact search
 
+        #if REPEAT // built in ChatUserAttachment.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatUserFK_1 { get; set; }
@@ -25,6 +28,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
 
         #endregion
 

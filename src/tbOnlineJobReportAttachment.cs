@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Services;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -13,10 +12,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbOnlineJobReportAttachment", Schema = "dbo")]
-    public class OnlineJobReportAttachment
+    public partial class OnlineJobReportAttachment
     {
+        #if REPEAT // built in OnlineJobReportAttachment.cs
         private OnlineJobReport _OnlineJobReportOnlineJobReportFK;
         private OnlineJobReportAttachmentType _OnlineJobReportAttachmentTypeAttachmentType;
+        #endif
 
         public OnlineJobReportAttachment()
         {
@@ -112,7 +113,9 @@ namespace ErpWeb.Services.Models
         }
 
 
+        #if REPEAT // built in OnlineJobReportAttachment.cs
         private static string _SysDataSP = "stp_Custom_Data_CRUD";
+        #endif
 
         public static string SysDataSP
         {
@@ -185,6 +188,7 @@ namespace ErpWeb.Services.Models
 
 
         // [DataAnnotations] Foreign Key Navigation Properties
+        #if REPEAT // built in OnlineJobReportAttachment.cs
         [InverseProperty("OnlineJobReportAttachmentOnlineJobReportFKs")]
         [ForeignKey("OnlineJobReportFK")]
         public virtual OnlineJobReport OnlineJobReportOnlineJobReportFK
@@ -194,7 +198,9 @@ namespace ErpWeb.Services.Models
                 if (this.OnlineJobReportFK >= 1) { return _OnlineJobReportOnlineJobReportFK ?? (_OnlineJobReportOnlineJobReportFK = DTO.OnlineJobReport_X("ths.EntryID=" + this.OnlineJobReportFK.ToString())[0]); } else { return null; }
             }
         }
+        #endif
 
+        #if REPEAT // built in OnlineJobReportAttachment.cs
         [InverseProperty("OnlineJobReportAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual OnlineJobReportAttachmentType OnlineJobReportAttachmentTypeAttachmentType
@@ -204,6 +210,7 @@ namespace ErpWeb.Services.Models
                 if (this.AttachmentType.HasValue) { return _OnlineJobReportAttachmentTypeAttachmentType ?? (_OnlineJobReportAttachmentTypeAttachmentType = DTO.OnlineJobReportAttachmentType_X("ths.EntryID=" + this.AttachmentType.ToString())[0]); } else { return null; }
             }
         }
+        #endif
 
 
         #region  Constructor delegates
@@ -255,9 +262,11 @@ namespace ErpWeb.Services.Models
 
     }
 
-    public class OnlineJobReportAttachment_Search
+    public partial class OnlineJobReportAttachment_Search
     {
+        #if REPEAT // built in OnlineJobReportAttachment.cs
         private string _SysDataSP = "stp_Custom_Data_CRUD";
+        #endif
 
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

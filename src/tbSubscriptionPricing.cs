@@ -168,9 +168,12 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
+		#if REPEAT // built in SubscriptionPricing_Search.cs
 		private string _SysDataSP = "people.tbSubscriptionPricingAll_SP";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+		#endif
 
+		#if REPEAT // built in SubscriptionPricing_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -192,6 +195,7 @@ namespace ErpWeb.Services.Models
 				(!PostingChartFK_2.HasValue ? "" : ", @postingChartFK_2=" + MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) +
 				"";
 		}
+		#endif
 
 	}
 }

@@ -18,17 +18,24 @@ using System.Web.UI.WebControls;
 namespace ErpWeb.Services.Models
 {
     #region Model
+    #if REPEAT // built in WsSynenexChannelCode.cs
     [Table("tbWsSynenexChannelCode", Schema = "dbo")]
-    public class WsSynenexChannelCode
+    #endif
+    public partial class WsSynenexChannelCode
     {
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public WsSynenexChannelCode() { }
         public static string SysDataSP { private get; set; } = "sysdata_spName_Do_WsSynenexChannelCode";
+        #endif
 
         #region Public Properties
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public string _ModelName { get { return "Ws Synenex Channel Code"; } }
         public string _TableName { get { return "tbWsSynenexChannelCode"; } }
         public string _SelectSQL { get { return "select EntryID,ChannelCodeName,ChannelCodeValue,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion /** table **/ /** where **/ /** orderby **/"; } }
+        #endif
 
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public int EntryID { get; set; }
         public string ChannelCodeName { get; set; }
         public string ChannelCodeValue { get; set; }
@@ -38,6 +45,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        #endif
         #endregion
 
         #region ToString
@@ -46,10 +54,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace(App._Q, App._Q2).Replace(App._S, App._S2).Replace(App._A, "");
         }
 
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(App._Q, App._Q2).Replace(App._S, App._S2).Replace(App._LL, App._LL2).Replace(App._L, App._LL).Replace(App._LL, App._RR);
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -73,6 +83,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Relationships Parent/Sub
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public virtual async Task<ICollection<WsSynenexAccountBalance>> WsSynenexAccountBalanceWsSynenexChannelCodeFKs(string sqlFilter = "")
         {
             synenex dc = new synenex();
@@ -101,9 +112,11 @@ namespace ErpWeb.Services.Models
             + " where ChannelCodeEntryID='" + EntryID + "' and NOT IsDeleted != 0 " + sqlFilter).ToListAsync();
             return list;
         }
+        #endif
         #endregion
 
         #region SQL Methods
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec [" + SysDataSP +
@@ -113,7 +126,9 @@ namespace ErpWeb.Services.Models
             ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec [" + SysDataSP +
@@ -122,7 +137,9 @@ namespace ErpWeb.Services.Models
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec [" + SysDataSP +
@@ -131,7 +148,9 @@ namespace ErpWeb.Services.Models
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
 
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec [" + SysDataSP +
@@ -140,7 +159,9 @@ namespace ErpWeb.Services.Models
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec [" + SysDataSP +
@@ -149,13 +170,15 @@ namespace ErpWeb.Services.Models
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
         #endregion
     }
     #endregion
 
     #region SearchClass
-    public class WsSynenexChannelCode_Search
+    public partial class WsSynenexChannelCode_Search
     {
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public WsSynenexChannelCode_Search() { }
         public string SysDataSP { private get; set; } = "sysdata_spName_Do_WsSynenexChannelCode";
         public int? EntryID_1 { get; set; }
@@ -164,7 +187,9 @@ namespace ErpWeb.Services.Models
         public int? EntryID_2 { get; set; }
         public string ChannelCodeName_2 { get; set; }
         public string ChannelCodeValue_2 { get; set; }
+        #endif
         
+        #if REPEAT // built in WsSynenexChannelCode.cs
         public string Search()
         {
             return "exec [" + SysDataSP +
@@ -175,6 +200,7 @@ namespace ErpWeb.Services.Models
             (ChannelCodeName_1 == null ? "" : ", @pChannelCodeName=" + MyCode.Utils.valNull(ChannelCodeName_1, isnumeric: false)) +
             (ChannelCodeValue_1 == null ? "" : ", @pChannelCodeValue=" + MyCode.Utils.valNull(ChannelCodeValue_1, isnumeric: false));
         }
+        #endif
     }
     #endregion
 }

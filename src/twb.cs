@@ -10,12 +10,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using MemFu;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     public partial class SupportAttachment_Search
     {
+        #if REPEAT // built in SupportAttachment_Search.cs
         public int? EntryID_1 { get; set; }
         public int? SupportFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -30,12 +30,15 @@ namespace ErpWeb.Services.Models
         public string MimeType_2 { get; set; }
         public string Notes_2 { get; set; }
         public int? AttachmentType_2 { get; set; }
+        #endif
         private string strFrom = global::A.OTWB.B(613639);
+        #if REPEAT // built in SupportAttachment_Search.cs
         public SupportAttachment_Search() { }
         public string Search()
         {
             return (global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1 == null ? "" : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (SupportFK_1 == null ? "" : global::A.OTWB.B(613686) + ErpWeb.Services.MyCode.Utils.valNull(SupportFK_1.ToString(), true)) + (SupportFK_2 == null ? "" : global::A.OTWB.B(613721) + ErpWeb.Services.MyCode.Utils.valNull(SupportFK_2.ToString(), true)) + (Filename_1 == null ? "" : global::A.OTWB.B(24225) + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) + (FileSize_1 == null ? "" : global::A.OTWB.B(24258) + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : global::A.OTWB.B(24291) + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : global::A.OTWB.B(24324) + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : global::A.OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" : global::A.OTWB.B(24357) + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : global::A.OTWB.B(24402) + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)));
         }
+        #endif
     }
     [Table("tbSupportAttachmentType", Schema="dbo")]
     public partial class SupportAttachmentType
@@ -136,9 +139,12 @@ namespace ErpWeb.Services.Models
             return (global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1 == null ? "" : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (SupportAttachmentTypeName_1 == null ? "" : global::A.OTWB.B(614110) + ErpWeb.Services.MyCode.Utils.valNull(SupportAttachmentTypeName_1, false)) + (IsRequired_1 == null ? "" : global::A.OTWB.B(25044) + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)));
         }
     }
+    #if REPEAT // built in SuspensionType.cs
     [Table("tbSuspensionType", Schema="dbo")]
+    #endif
     public partial class SuspensionType
     {
+        #if REPEAT // built in SuspensionType.cs
         public int EntryID { get; set; }
         public string SuspensionTypeName { get; set; }
         public int? CreatedBy { get; set; }
@@ -149,7 +155,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public byte? PayDeductionPercent { get; set; }
         public bool IsNokRequired { get; set; }
+        #endif
         private static string strFrom = global::A.OTWB.B(614443);
+        #if REPEAT // built in SuspensionType.cs
         public string _ModelName
         {
             get
@@ -157,7 +165,9 @@ namespace ErpWeb.Services.Models
                 return global::A.OTWB.B(614177);
             }
         }
+        #endif
 
+        #if REPEAT // built in SuspensionType.cs
         public string _TableName
         {
             get
@@ -165,7 +175,9 @@ namespace ErpWeb.Services.Models
                 return global::A.OTWB.B(614206);
             }
         }
+        #endif
 
+        #if REPEAT // built in SuspensionType.cs
         public string _SelectSQL
         {
             get
@@ -173,7 +185,9 @@ namespace ErpWeb.Services.Models
                 return global::A.OTWB.B(614239);
             }
         }
+        #endif
 
+        #if REPEAT // built in SuspensionType.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
@@ -186,7 +200,9 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(8419) + ((EntryID < 1) ? global::A.OTWB.B(15109) : global::A.OTWB.B(15084) + EntryID.ToString() + global::A.OTWB.B(6461)) + (string.IsNullOrEmpty(SuspensionTypeName) ? global::A.OTWB.B(614357) : global::A.OTWB.B(614310) + SuspensionTypeName + global::A.OTWB.B(6461)) + ((CreatedBy == null) ? global::A.OTWB.B(15897) : global::A.OTWB.B(15868) + CreatedBy.ToString() + global::A.OTWB.B(6461)) + ((CreatedOn == null) ? global::A.OTWB.B(15957) : global::A.OTWB.B(15928) + CreatedOn.ToString() + global::A.OTWB.B(6461)) + ((UpdatedBy == null) ? global::A.OTWB.B(16017) : global::A.OTWB.B(15988) + UpdatedBy.ToString() + global::A.OTWB.B(6461)) + ((UpdatedOn == null) ? global::A.OTWB.B(16077) : global::A.OTWB.B(16048) + UpdatedOn.ToString() + global::A.OTWB.B(6461)) + global::A.OTWB.B(16108) + IsDeleted.ToString() + global::A.OTWB.B(16137) + SysRowVersion.ToString() + global::A.OTWB.B(6461) + ((PayDeductionPercent == null) ? global::A.OTWB.B(404026) : global::A.OTWB.B(403977) + PayDeductionPercent.ToString() + global::A.OTWB.B(6461)) + global::A.OTWB.B(614406) + IsNokRequired.ToString() + global::A.OTWB.B(24877);
         }
+        #endif
 
+        #if REPEAT // built in SuspensionType.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), "");
@@ -199,7 +215,9 @@ namespace ErpWeb.Services.Models
             ICollection<EmployeeSuspended> result2 = ((task.Status == TaskStatus.RanToCompletion) ? result : null);
             return result2;
         }
+        #endif
 
+        #if REPEAT // built in SuspensionType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -220,9 +238,11 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        #endif
     }
     public partial class SuspensionType_Search
     {
+        #if REPEAT // built in SuspensionType_Search.cs
         public int? EntryID_1 { get; set; }
         public string SuspensionTypeName_1 { get; set; }
         public byte? PayDeductionPercent_1 { get; set; }
@@ -231,11 +251,14 @@ namespace ErpWeb.Services.Models
         public string SuspensionTypeName_2 { get; set; }
         public byte? PayDeductionPercent_2 { get; set; }
         public bool? IsNokRequired_2 { get; set; }
+        #endif
         private string strFrom = global::A.OTWB.B(614443);
         public SuspensionType_Search() { }
+        #if REPEAT // built in SuspensionType_Search.cs
         public string Search()
         {
             return (global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1 == null ? "" : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (SuspensionTypeName_1 == null ? "" : global::A.OTWB.B(614484) + ErpWeb.Services.MyCode.Utils.valNull(SuspensionTypeName_1, false)) + (PayDeductionPercent_1 == null ? "" : global::A.OTWB.B(404455) + ErpWeb.Services.MyCode.Utils.valNull(PayDeductionPercent_1.ToString(), true)) + (PayDeductionPercent_2 == null ? "" : global::A.OTWB.B(404510) + ErpWeb.Services.MyCode.Utils.valNull(PayDeductionPercent_2.ToString(), true)) + (IsNokRequired_1 == null ? "" : global::A.OTWB.B(614537) + ErpWeb.Services.MyCode.Utils.valNull(IsNokRequired_1.ToString(), true)));
         }
+        #endif
     }
 }

@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class WsBankApi_Search
     {
+        #if REPEAT // built in WsBankApi_Search.cs
         public String SysDataSP { private get; set; } = "spWsBankApiData";
         public String Search()
         {
@@ -166,5 +167,6 @@ namespace ErpWeb.Services.Models
                 + $"{(this.BankFK_2 == null ? "" : $", @BankFK_2={ErpWeb.Services.MyCode.Utils.valNull(this.BankFK_2.ToString(), true)}")}"
                 + "";
         }
+        #endif
     }
 }

@@ -6,7 +6,9 @@ namespace ErpWeb.Services.Models
 	#region xValidation
 
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Admin Generated Code.")]
+	#if REPEAT // built in XValidation.2.cs
 	[Table("tbxValidation", Schema="dbo")]
+	#endif
 	public partial class XValidation
 	{
 		static string exParam = "EntryID,TableName,ChkSQL,ErrorMsg,IsDelete,IsInsert,IsUpdate,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,ShouldExist";
@@ -58,30 +60,40 @@ namespace ErpWeb.Services.Models
 			return str;
 		}
 
+		#if REPEAT // built in XValidation.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam2=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&runParam3=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in XValidation.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "First" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in XValidation.2.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Last" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in XValidation.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Previous" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
+		#if REPEAT // built in XValidation.2.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Next" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		public string _ModelName
 		{
@@ -116,6 +128,7 @@ namespace ErpWeb.Services.Models
 	{
 		string exParam = "EntryID,TableName,ChkSQL,ErrorMsg,IsDelete,IsInsert,IsUpdate,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,ShouldExist";
 
+		#if REPEAT // built in XValidation_Search.cs
 		public string Search()
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
@@ -128,6 +141,7 @@ namespace ErpWeb.Services.Models
 				((!IsUpdate_1.HasValue) ? "" : ("IsUpdate_1=" + MyCode.Utils.valNull(IsUpdate_1.ToString()))) + 
 				((!ShouldExist_1.HasValue) ? "" : ("ShouldExist_1=" + MyCode.Utils.valNull(ShouldExist_1.ToString())));
 		}
+		#endif
 	}
 	#endregion
 }

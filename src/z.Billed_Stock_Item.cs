@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     #region [ Entities ] BilledStockItem_Search ...
     // Used to search records of type BilledStockItem ...
-    public class BilledStockItem_Search
+    public partial class BilledStockItem_Search
     {
         #region [ Fields ] BilledStockItem_Search ...
         /// <summary>
@@ -148,90 +148,120 @@ namespace ErpWeb.Services.Models
             set { _Notes_1 = value; } // end set
         } // end Notes_1
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? EntryID_2 {
             get { return _EntryID_2; }
             set { _EntryID_2 = value; } // end set
         } // end EntryID_2
+        #endif
 
         public string ItemName_2 {
             get { return _ItemName_2; }
             set { _ItemName_2 = value; } // end set
         } // end ItemName_2
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? ParentFK_2 {
             get { return _ParentFK_2; }
             set { _ParentFK_2 = value; } // end set
         } // end ParentFK_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? BilledCustomerClassFK_2 {
             get { return _BilledCustomerClassFK_2; }
             set { _BilledCustomerClassFK_2 = value; } // end set
         } // end BilledCustomerClassFK_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? BillGroupFK_2 {
             get { return _BillGroupFK_2; }
             set { _BillGroupFK_2 = value; } // end set
         } // end BillGroupFK_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? InvoiceItemFK_2 {
             get { return _InvoiceItemFK_2; }
             set { _InvoiceItemFK_2 = value; } // end set
         } // end InvoiceItemFK_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public System.DateTime? DateStarted_2 {
             get { return _DateStarted_2; }
             set { _DateStarted_2 = value; } // end set
         } // end DateStarted_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public System.DateTime? DateStopped_2 {
             get { return _DateStopped_2; }
             set { _DateStopped_2 = value; } // end set
         } // end DateStopped_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public decimal? FixedAmount_2 {
             get { return _FixedAmount_2; }
             set { _FixedAmount_2 = value; } // end set
         } // end FixedAmount_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public decimal? MinAmount_2 {
             get { return _MinAmount_2; }
             set { _MinAmount_2 = value; } // end set
         } // end MinAmount_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public decimal? MaxAmount_2 {
             get { return _MaxAmount_2; }
             set { _MaxAmount_2 = value; } // end set
         } // end MaxAmount_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? CurrencyFK_2 {
             get { return _CurrencyFK_2; }
             set { _CurrencyFK_2 = value; } // end set
         } // end CurrencyFK_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public decimal? ParentPercent_2 {
             get { return _ParentPercent_2; }
             set { _ParentPercent_2 = value; } // end set
         } // end ParentPercent_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public decimal? PricePerUnit_2 {
             get { return _PricePerUnit_2; }
             set { _PricePerUnit_2 = value; } // end set
         } // end PricePerUnit_2
+        #endif
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? UnitsOfMeasureFK_2 {
             get { return _UnitsOfMeasureFK_2; }
             set { _UnitsOfMeasureFK_2 = value; } // end set
         } // end UnitsOfMeasureFK_2
+        #endif
 
         public bool? IsDeduction_2 {
             get { return _IsDeduction_2; }
             set { _IsDeduction_2 = value; } // end set
         } // end IsDeduction_2
 
+        #if REPEAT // built in BilledStockItem_Search.cs
         public int? PostingChartFK_2 {
             get { return _PostingChartFK_2; }
             set { _PostingChartFK_2 = value; } // end set
         } // end PostingChartFK_2
+        #endif
 
         public string Notes_2 {
             get { return _Notes_2; }

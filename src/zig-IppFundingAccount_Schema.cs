@@ -37,10 +37,13 @@ namespace ErpWeb.Services.Models
 
 	public partial class IppFundingAccount_Search 
 	{
+		#if REPEAT // built in IppFundingAccount_Search.Search.cs
 		public string SysDataSP { private get; set; } = @"sp_SelectRowAPP";
+		#endif
 		public IppFundingAccount_Search() { }
 
 
+	       #if REPEAT // built in IppFundingAccount_Search.Search.cs
 	       public string Search()
 	       {
 	            string txt = @"EXEC " + SysDataSP + @" @TableName="""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")+@""", @ViewName="""+MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")
@@ -56,5 +59,6 @@ namespace ErpWeb.Services.Models
 	                ;
 	            return txt;
 	        }
+	       #endif
 	}
 }

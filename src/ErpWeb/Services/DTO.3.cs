@@ -86,41 +86,53 @@ namespace ErpWeb.Services
 				return DTO.IcePaymentEscrowAttachmentType(sqlDataReader);
 			}
 
+			#if REPEAT // built in DTO.118.cs
 			public async static Task<List<IceCheckDate>> IceCheckDate(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.IceCheckDate(sqlDataReader);
 			}
+			#endif
 
+			#if REPEAT // built in DTO.2.9.cs
 			public async static Task<List<IcePaymentDate>> IcePaymentDate(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.IcePaymentDate(sqlDataReader);
 			}
+			#endif
 
+			#if REPEAT // built in DTO.3.9.cs
 			public async static Task<List<CacCapitalAllotmentCallUp>> CacCapitalAllotmentCallUp(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 			}
+			#endif
 
+			#if REPEAT // built in DTO.4.9.cs
 			public async static Task<List<CacCapitalChangeDiscount>> CacCapitalChangeDiscount(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.CacCapitalChangeDiscount(sqlDataReader);
 			}
+			#endif
 
+			#if REPEAT // built in DTO.5.9.cs
 			public async static Task<List<CacCompanyLienDiscount>> CacCompanyLienDiscount(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.CacCompanyLienDiscount(sqlDataReader);
 			}
+			#endif
 
+			#if REPEAT // built in DTO.6.9.cs
 			public async static Task<List<SharesForfeitureType>> SharesForfeitureType(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
 				return DTO.SharesForfeitureType(sqlDataReader);
 			}
+			#endif
 		}
 	}
 }

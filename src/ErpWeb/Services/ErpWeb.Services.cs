@@ -15,7 +15,7 @@ namespace ErpWeb.Services
     namespace Models
     {
 
-        public class CRUD 
+        public partial class CRUD 
         {
 
             //Update

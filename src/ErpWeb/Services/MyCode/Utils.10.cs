@@ -39,7 +39,7 @@ namespace ErpWeb.Services.MyCode
 
                 try
                 {
-                    GB(msgMail, "");
+                    await AddBCCRecepient(msgMail, "", cn);
                     foreach (MailAddress ma in msgMail.To.ToList())
                     {
                         //Don't do it if email has this text
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.MyCode
                             continue;
                         }
                        
-                        if (await Z(ma.Address, cn) == false)
+                        if (await IsValidEmailAsync(ma.Address, cn) == false)
                         {
                             _ = msgMail.To.Remove(ma);
                         }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.MyCode
                             _ = msgMail.CC.Remove(ma);
                             continue;
                         }
-                        if (await Z(ma.Address, cn) == false)
+                        if (await IsValidEmailAsync(ma.Address, cn) == false)
                         {
                             _ = msgMail.CC.Remove(ma);
                         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.MyCode
                 }
                 catch (Exception ex)
                 {
-                    S(ex, OTWB.B(1489906) + msgMail.Subject);
+                    LogError(ex, OTWB.B(1489906) + msgMail.Subject);
                 }
                 finally
                 {
@@ -176,6 +176,36 @@ namespace ErpWeb.Services.MyCode
             Create = 0,
             Edit = 1,
             Delete = 2,
+            Update = 3,
+            Add = 4,
+            new__record = 5,
+            update__record = 6,
+            delete = 7,
+            CreateNew = 8,
+            None = 9,
+            Read = 10,
+            Insert = 11,
+            Cancel = 12,
+            Unknown = 13,
+            List = 14,
+            UpdatePost = 15,
+            AddPost = 16,
+            Undefined = 17,
+            Other = 18,
+            Others = 19,
+            UPDATE = 20,
+            APPROVED = 21,
+            COMPLETE = 22,
+            REJECTED = 23,
+            New = 24,
+            Post = 25,
+            Modify = 26,
+            View = 27,
+            CREATE = 28,
+            Confirm = 29,
+            PowerEdit = 30,
+            Archive = 31,
+            PG_CreateMulti = 32,
         }
 
     }

@@ -11,6 +11,11 @@ namespace ErpWeb.Services.MyCode
 {
     public partial class Utils
     {
+        public enum StatusType
+        {
+            Warning,
+        }
+
         #region "JSON MESSAGES"
 
         

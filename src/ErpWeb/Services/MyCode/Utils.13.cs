@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.Models.DataModels;
 namespace ErpWeb.Services.MyCode
 {
 	public static partial class Utils

@@ -9,22 +9,40 @@ namespace ErpWeb.Services.MyCode {
 		public static async Task<int> ClientSettingsGet(string pxsetting, string pxlockMinutes) {
 			var result = await dbQuerySelect($"EXEC XClientSettingsGet {GetSessionValue(Models.Sessions.UserEntryID)}, {GetSessionValue(Models.Sessions.SessionID)}, {valNull(pxsetting)}, {valNull(pxlockMinutes)}");
 			if (result.Item1 != null && result.Item1.Rows.Count == 1) {
-				return GetDBInt(result.Item1.Rows[0][0].ToString(), 0);
+				return GetDBInt32(result.Item1.Rows[0][0].ToString(), 0);
 			}
 
 			return 0;
 		}
 
 		public static async Task<DataTable> GetClientAppsAsync(string pxclientName, string pxappName, string pxsql) {
-			var dt = await GetDTAsync(SqlPrefix + pxsql, false);
+			var dt = await GetDTAsync(QueryTag + pxsql, false);
 			return dt;
+		}
+
+		/// <summary>
+		/// Makes clientName the session's client (when reload, or when the session has none) and returns its settings.
+		/// </summary>
+		public static async Task<DataTable> GetClientSettings(string clientName, bool reload) {
+			if (string.IsNullOrWhiteSpace(clientName)) return null;
+			if (reload || string.IsNullOrWhiteSpace(GetSessionValue(Models.Sessions.ClientName, ""))) SetSessionValue(Models.Sessions.ClientName, clientName, false);
+			using (var reader = await XSysClientGet(clientName, "", "")) {
+				return ToDataTable(reader);
+			}
+		}
+
+		/// <summary>
+		/// Puts message in the session's status message, which the page shows.
+		/// </summary>
+		public static void DisplayErrorMsg(string message) {
+			SetSessionValue(Models.Sessions.StatusMessage, message, false);
 		}
 
 		public static async Task<System.Data.SqlClient.SqlDataReader> FinSubsHierGet(string pxcolCode, string pxcomCode, string pxsubCode, string pxscCode, string pxslCode) {
 			string pxuserEntryID = valNull(GetSessionValue(Models.Sessions.UserEntryID), true); if (pxuserEntryID == "") pxuserEntryID = globalv1;
 			string pxsessionID = GetSessionValue(Models.Sessions.SessionID); if (pxsessionID == globalv2) pxsessionID = globalv1;
 			string qqq = $"EXEC FinSubsHierGet2 {pxuserEntryID}, {pxsessionID}, " + SingleQuotes(pxcolCode) + ", " + SingleQuotes(pxcomCode) + ", " + SingleQuotes(valClean(pxsubCode)) + ", " + SingleQuotes(valClean(pxscCode)) + ", " + SingleQuotes(valClean(pxslCode));
-			var dr = await DbReaderGet(qqq);
+			var dr = await V(qqq);
 			return dr;
 		}
 
@@ -32,7 +50,7 @@ namespace ErpWeb.Services.MyCode {
 			string pxuserEntryID = valNull(GetSessionValue(Models.Sessions.UserEntryID), true); if (pxuserEntryID == "") pxuserEntryID = globalv1;
 			string pxsessionID = GetSessionValue(Models.Sessions.SessionID); if (pxsessionID == globalv2) pxsessionID = globalv1;
 			string qqq = $"EXEC VELVINIXErrorRecordCreateImmed {pxuserEntryID}, {pxsessionID}, {SingleQuotes(pxerrString)}";
-			var dr = await dbQueryExec(qqq);
+			var dr = await dbExecutenUpdate(qqq, "", "");
 			return Convert.ToInt32(dr.Item2);
 		}
 
@@ -40,7 +58,7 @@ namespace ErpWeb.Services.MyCode {
 			string pxuserEntryID = valNull(GetSessionValue(Models.Sessions.UserEntryID), true); if (pxuserEntryID == "") pxuserEntryID = globalv1;
 			string pxsessionID = GetSessionValue(Models.Sessions.SessionID); if (pxsessionID == globalv2) pxsessionID = globalv1;
 			string qqq = $"EXEC XSysClientGet {pxuserEntryID}, {pxsessionID}, " + SingleQuotes(pxclientName) + ", " + SingleQuotes(valClean(pxparam2)) + ", " + SingleQuotes(valClean(pxparam3));
-			var dr = await DbReaderGet(qqq);
+			var dr = await V(qqq);
 			return dr;
 		}
 
@@ -78,7 +96,7 @@ namespace ErpWeb.Services.MyCode {
 			if (string.IsNullOrWhiteSpace(clientName)) {
 				await GetClientSettings(config1, false);
 			}
-			var dt = await GetDT_DateTimeAsync(SqlPrefix + "SELECT GETDATE()");
+			var dt = await GetDT_DateTimeAsync(QueryTag + "SELECT GETDATE()");
 			return dt;
 		}
 
@@ -88,7 +106,7 @@ namespace ErpWeb.Services.MyCode {
 			if (string.IsNullOrWhiteSpace(clientName)) {
 				var settings = await GetClientSettings(config1, false);
 			}
-			var sysDate = GetDT_DateTime(SqlPrefix + "SELECT GETDATE()");
+			var sysDate = await GetDT_DateTimeAsync(QueryTag + "SELECT GETDATE()");
 			return sysDate;
 		}
 

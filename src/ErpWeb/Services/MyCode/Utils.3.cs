@@ -56,7 +56,7 @@ namespace ErpWeb.Services.MyCode
                     throw new Exception($@"can not determine SQL columns from:: {ssql}");
                 }
 
-                var ssqL = Utils.C + A.OTWB.B(1480577) + table + A.OTWB.B(1480680) + columns;
+                var ssqL = QueryTag + A.OTWB.B(1480577) + table + A.OTWB.B(1480680) + columns;
 
                 DataTable dt;
                 string resultMsg;
@@ -69,16 +69,16 @@ namespace ErpWeb.Services.MyCode
                 catch (Exception e)
                 {
                     throw new Exception(A.OTWB.B(1480795) + e.Message + A.OTWB.B(1480820) + columns + A.OTWB.B(1480845) + table
-                        + A.OTWB.B(1480868) + ssqL.Replace(Utils.C, "") + A.OTWB.B(1480885) + ssql);
+                        + A.OTWB.B(1480868) + ssqL.Replace(QueryTag, "") + A.OTWB.B(1480885) + ssql);
                 }
 
                 if (dt == null || dt.Rows.Count != 1)
                 {
                     throw new Exception(A.OTWB.B(1480902) + columns + A.OTWB.B(1480953) + table
-                        + A.OTWB.B(1480868) + ssqL.Replace(Utils.C, "") + A.OTWB.B(1480885) + ssql);
+                        + A.OTWB.B(1480868) + ssqL.Replace(QueryTag, "") + A.OTWB.B(1480885) + ssql);
                 }
                 DisplayErrorMsg(A.OTWB.B(1480996) + columns + A.OTWB.B(1480953) + table
-                    + A.OTWB.B(1480868) + ssqL.Replace(Utils.C, "") + A.OTWB.B(1480885) + ssql);
+                    + A.OTWB.B(1480868) + ssqL.Replace(QueryTag, "") + A.OTWB.B(1480885) + ssql);
 
                 categoryToConvert = null;
                 table = null;
@@ -89,9 +89,9 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
-        public static async Task<DataTable> GetDataTable(string ssql, string xmlParameters, string languageCode)
+        public static async Task<DataTable> GetDataTable(string ssql, string xmlParameters = "", string languageCode = "")
         {
-            var db = await dbQuerySelect(Utils.C + A.OTWB.B(9557) + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
+            var db = await dbQuerySelect(QueryTag + A.OTWB.B(9557) + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
                 + A.OTWB.B(2226) + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(2226) + valNull(ssql) + A.OTWB.B(2226) + valNull(xmlParameters)
                 + A.OTWB.B(2226) + valNull(languageCode), "", "");
             return db.Item1;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.MyCode
             return db.Item1;
         }
 
-        public static async Task<(DataTable, string)> dbQuerySelect(string StoreProcedure, string xmlParameters, string languageCode)
+        public static async Task<(DataTable, string)> dbQuerySelect(string StoreProcedure, string xmlParameters = "", string languageCode = "")
         {
             return await dbSelect(StoreProcedure, xmlParameters, true, languageCode);
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.MyCode
 
         private static async Task<(DataTable dataTable, string Message)> dbSelect(string StoreProcedure, string xmlParameters, bool isSelect, string languageCode)
         {
-            StoreProcedure = X(StoreProcedure.Trim(), 0);
+            StoreProcedure = TrimToLength(StoreProcedure.Trim(), 0);
 
             if (string.IsNullOrWhiteSpace(StoreProcedure))
                 throw new Exception(A.OTWB.B(1481049));
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.MyCode
             var msg = new StringBuilder();
 
             var dtres = new DataTable();
-            var connectionString = O(languageCode, xmlParameters, StoreProcedure);
+            var connectionString = GetDataSource(languageCode, xmlParameters, StoreProcedure);
             using (var con = new SqlConnection(connectionString))
             {
                 if (con.State != ConnectionState.Open)
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.MyCode
 
                         message = $@"{message}{A.OTWB.B(1481392)}{msg.ToString()}";
 
-                        T(e, $@"{StoreProcedure}{A.OTWB.B(1475515)}{message}");
+                        LogError(e, $@"{StoreProcedure}{A.OTWB.B(1475515)}{message}");
 
                         var newMessageException = new Exception(e.Errors[0].Message);
                         throw newMessageException;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.MyCode
 
         public static async Task<(DataSet dataSet, string Message)> dbGetDataSet(string StoreProcedure, string xmlParameters, string languageCode)
         {
-            StoreProcedure = X(StoreProcedure.Trim(), 0);
+            StoreProcedure = TrimToLength(StoreProcedure.Trim(), 0);
 
             if (string.IsNullOrWhiteSpace(StoreProcedure))
                 throw new Exception(A.OTWB.B(1481049));
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.MyCode
 
             var dataSet = new DataSet();
             dataSet.EnforceConstraints = false;
-            var connectionString = O(languageCode, xmlParameters, StoreProcedure);
+            var connectionString = GetDataSource(languageCode, xmlParameters, StoreProcedure);
 
             using (var con = new SqlConnection(connectionString))
             {
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.MyCode
 
                     message = $@"{message}{A.OTWB.B(1481392)}{msg.ToString()}";
 
-                    T(e, $@"{StoreProcedure}{A.OTWB.B(1475515)}{message}");
+                    LogError(e, $@"{StoreProcedure}{A.OTWB.B(1475515)}{message}");
 
                     var newMessageException = new Exception(e.Errors[0].Message);
                     throw newMessageException;

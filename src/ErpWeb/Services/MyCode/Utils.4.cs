@@ -15,13 +15,13 @@ namespace ErpWeb.Services.MyCode
     {
         public static async Task<DataSet> dbQueryExecTuple(string strQuery, string strModules, string strSecColSM)
         {
-            (DataSet tupleDsSecSet, string tupleErrorMsg) = await dbQueryExecSet(strQuery, strModules, strSecColSM);
+            (DataSet tupleDsSecSet, string tupleErrorMsg) = await dbGetDataSet(strQuery, strModules, strSecColSM);
             return tupleDsSecSet;
         }
 
         public static async Task<int> dbQueryExecScalar(string strQuery, string strModules, string strSecColSM)
         {
-            (DataTable tupledt, string tupleErrorMsg) = await dbQueryExec(strQuery, strModules, strSecColSM);
+            (DataTable tupledt, string tupleErrorMsg) = await dbExecutenUpdate(strQuery, strModules, strSecColSM);
             return Convert.ToInt32(tupleErrorMsg);
         }
 
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.MyCode
 
         public static async Task<SqlDataReader> GetDataReaderAsync(string strQuery)
         {
-            strQuery = FormatQuery(QueryTag + strQuery, 0);
+            strQuery = TrimToLength(QueryTag + strQuery, 0);
             if (strQuery.Trim() == "")
                 throw new Exception(global::A.OTWB.B(6135));
 
@@ -69,11 +69,12 @@ namespace ErpWeb.Services.MyCode
             catch (Exception ex)
             {
                 SetSessionValue(Sessions.PageStatus, ex.Message + global::A.OTWB.B(3733) + strLog.Replace(QueryTag, "").ToLower().Replace(global::A.OTWB.B(6172), "").Replace(global::A.OTWB.B(6201), "").Replace(global::A.OTWB.B(6232), ""), false);
-                LogQueryError(ex, strLog.Replace(QueryTag, ""));
+                LogError(ex, strLog.Replace(QueryTag, ""));
                 throw;
             }
         }
 
+#if REPEAT // built in Utils.5.cs
         public static async Task SendEmail(string strTo, string strSender, string strCc, string strBcc, string strBody, string strSubject, bool blnIsBodyHtml, string strTemplate, string[] strTemplateArgs)
         {
             if (strBody.Contains(global::A.OTWB.B(1481414)))
@@ -128,6 +129,7 @@ namespace ErpWeb.Services.MyCode
                 DisplayErrorMsg(GetString(sendError));
             }
         }
+#endif
 
         private static async Task<bool> IsValidEmailAsync(string strEmail, string strClientDb)
         {

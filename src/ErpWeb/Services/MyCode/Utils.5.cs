@@ -22,7 +22,7 @@ namespace ErpWeb.Services.MyCode
     {
         public static async Task<MailMessage> AddBCCRecepient(MailMessage msgMail, string bccEmails, string clientName)
         {
-            bccEmails = FormatEmailAddress(bccEmails);
+            bccEmails = CleanEmailList(bccEmails);
             string[] s = bccEmails.Split(new char[] { ',', ';' });
             string bccAddress = null;
             for (int i = 0; i < s.Length; i++)
@@ -97,10 +97,10 @@ namespace ErpWeb.Services.MyCode
             MailMessage msgMail = new MailMessage();
             if (string.IsNullOrWhiteSpace(clientName)) clientName = "Example Enterprise";
             msgMail.From = new MailAddress(clientName + " - System" + "<" + fromMail + ">");
-            msgMail = await AddCCRecepient(msgMail, ccEmails, clientName);
+            msgMail = await AddCcAddresses(msgMail, ccEmails, clientName);
 
             #region Add Recepient E-mail addresses
-            msgMail = await AddTORecepient(msgMail, toEmails, clientName);
+            msgMail = await AddToAddresses(msgMail, toEmails, clientName);
             #endregion Add Recepient E-mail addresses
 
             msgMail = await AddBCCRecepient(msgMail, bccEmails, clientName);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.MyCode
             msgMail.Body = str;
             msgMail.Subject = subject;
             msgMail.IsBodyHtml = isHTML;
-            if (msgMail.To.Count < 1 && msgMail.CC.Count < 1) { SaveErrorLog(msgMail, toEmails + "," + ccEmails + "," + bccEmails + "," + replyToEmails); return; }
+            if (msgMail.To.Count < 1 && msgMail.CC.Count < 1) { LogMailWithoutRecipients(msgMail, toEmails + "," + ccEmails + "," + bccEmails + "," + replyToEmails); return; }
 
             try
             {
@@ -150,13 +150,13 @@ namespace ErpWeb.Services.MyCode
             if (!(userNo == "") && !IsNumeric(userNo, NumberStyles.Any))
                 throw new Exception("Incorrect user number");
             string variableValue = "";
-            string sqlConfiguration = SqlPrefix + string.Format("exec ERP_GetConfigurationBasic {0}", configID);
+            string sqlConfiguration = QueryTag + string.Format("exec ERP_GetConfigurationBasic {0}", configID);
             DataTable configDT = await GetDTAsync(sqlConfiguration, false, "", "");
             if (configDT == null || !(configDT.Rows.Count == 1))
                 throw new Exception("No Configurations Found for Config ID");
             string deptID = configDT.Rows[0]["department_id"].ToString();
 
-            string sqlRecord = SqlPrefix + string.Format("exec ERP_GetLastRevisionNo '{0}', {1}, {2}", tableName.Replace("'", "''"), deptID, primaryID);
+            string sqlRecord = QueryTag + string.Format("exec ERP_GetLastRevisionNo '{0}', {1}, {2}", tableName.Replace("'", "''"), deptID, primaryID);
             DataTable recordDT = await GetDTAsync(sqlRecord, false, "", "");
             if (recordDT == null || !(recordDT.Rows.Count == 1))
                 throw new Exception(string.Format("Error loading record {0} for department {1}", primaryID, deptID));
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.MyCode
                 if (!(variableDT.Rows.Count == 1)) throw new Exception("Error loading system variable, number of matches found is not one");
                 variableValue = variableDT.Rows[0]["variable_on"].ToString();
 
-                string sqlVariableCheck = SqlPrefix + string.Format("exec ERP_CheckRegisteredVariable '{0}', {1}, {2}", tableName.Replace("'", "''"), deptID, primaryID);
+                string sqlVariableCheck = QueryTag + string.Format("exec ERP_CheckRegisteredVariable '{0}', {1}, {2}", tableName.Replace("'", "''"), deptID, primaryID);
                 DataTable variableCheckDT = await GetDTAsync(sqlVariableCheck, false, "", "");
                 if (variableCheckDT == null || variableCheckDT.Rows.Count == 0)
                     throw new Exception(string.Format("Error record {0} for department {1} is not registered for {2}", primaryID, deptID, variableType));
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.MyCode
                 if (!IsSingleDBInstance()) flag = 0;
 
             string recordStatus = "A";
-            string sqlReplicationRecord = SqlPrefix + string.Format("exec ERP_GetReplicationChange '{0}', '{1}', {2}, '{3}', '{4}', '{5}'",
+            string sqlReplicationRecord = QueryTag + string.Format("exec ERP_GetReplicationChange '{0}', '{1}', {2}, '{3}', '{4}', '{5}'",
                 variableType.Replace("'", "''"), textKey.Replace("'", "''"), flag, recordStatus, variableValue.Replace("'", "''"), userNo);
 
             DataTable dtEmail = await GetDTAsync(sqlReplicationRecord, false, "", "");

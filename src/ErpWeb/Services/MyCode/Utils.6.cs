@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using Dapper;
-using EntityJsonMap;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 

@@ -13,7 +13,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.SessionState;
 using System.Xml.Serialization;
-using ErpWeb.Services.Extentions;
 using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.MyCode
@@ -22,17 +21,17 @@ namespace ErpWeb.Services.MyCode
     {
         public static async Task<string> GetPatMstXref_PmiName(string prefix, string num)
         {
-            if ((string.IsNullOrWhiteSpace(prefix) || prefix == BlankStr || prefix == SQLNULL) && num == "")
+            if ((string.IsNullOrWhiteSpace(prefix) || prefix == globalv1 || prefix == globalv1) && num == "")
             {
                 return "";
             }
             else
             {
-                if (num == "") num = BlankStr;
-                if (prefix == "") prefix = BlankStr;
+                if (num == "") num = globalv1;
+                if (prefix == "") prefix = globalv1;
 
-                string prefixSql = (prefix == BlankStr || prefix == SQLNULL) ? prefix : Utils.SingleQuotes(prefix);
-                string numSql = (num == BlankStr || num == SQLNULL) ? num : Utils.SingleQuotes(num);
+                string prefixSql = (prefix == globalv1 || prefix == globalv1) ? prefix : Utils.SingleQuotes(prefix);
+                string numSql = (num == globalv1 || num == globalv1) ? num : Utils.SingleQuotes(num);
                 string sql = "Select Name from vPatMstxRef Where code = " + prefixSql + " and RefValue = " + numSql;
                 DataTable dt = await GetDTAsync(sql);
                 if (dt != null && dt.Rows.Count == 1)
@@ -82,10 +81,10 @@ namespace ErpWeb.Services.MyCode
             if (string.IsNullOrWhiteSpace(compName)) compName = "ERP";
             Mail_Msg.From = new MailAddress(compName + "@mailer.example");
 
-            Mail_Msg = await _SendMail_To_ADD(Mail_Msg, toEmail, compName);
-            Mail_Msg = await _SendMail_CC_ADD(Mail_Msg, ccEmail, compName);
-            Mail_Msg = await _SendMail_BCC_ADD(Mail_Msg, bccEmail, compName);
-            Mail_Msg = await _SendMail_BCC_ADD(Mail_Msg, fromEmail, compName);
+            Mail_Msg = await AddToAddresses(Mail_Msg, toEmail, compName);
+            Mail_Msg = await AddCcAddresses(Mail_Msg, ccEmail, compName);
+            Mail_Msg = await AddBCCRecepient(Mail_Msg, bccEmail, compName);
+            Mail_Msg = await AddBCCRecepient(Mail_Msg, fromEmail, compName);
             Mail_Msg.Body = body;
 
             Mail_Msg.Subject = title;
@@ -93,7 +92,7 @@ namespace ErpWeb.Services.MyCode
 
             if (Mail_Msg.To.Count < 1 && Mail_Msg.CC.Count < 1)
             {
-                _LogErrorMsg(Mail_Msg, toEmail + ", " + ccEmail + ", " + bccEmail + ", " + fromEmail);
+                LogMailWithoutRecipients(Mail_Msg, toEmail + ", " + ccEmail + ", " + bccEmail + ", " + fromEmail);
                 return;
             }
 
@@ -132,7 +131,7 @@ namespace ErpWeb.Services.MyCode
             }
             catch (Exception ex)
             {
-                await _EmailERPError(ex, Mail_Msg);
+                await SaveErrorLog(ex, Mail_Msg);
                 Mail_Msg.Dispose();
                 DisplayErrorMsg(GetString(ex));
             }
@@ -147,10 +146,10 @@ namespace ErpWeb.Services.MyCode
 
         public static async Task<int> LogUserActionAsync(String action, String details)
         {
-            string userEntryId = Utils.valNull(Utils.GetSessionValue(Models.Sessions.UserEntryID, BlankStr), true);
-            if (userEntryId == "") userEntryId = BlankStr;
-            string sessionId = Utils.GetSessionValue(Models.Sessions.SessionID, BlankStr);
-            if (sessionId == "null") sessionId = BlankStr;
+            string userEntryId = Utils.valNull(Utils.GetSessionValue(Models.Sessions.UserEntryID, globalv1), true);
+            if (userEntryId == "") userEntryId = globalv1;
+            string sessionId = Utils.GetSessionValue(Models.Sessions.SessionID, globalv1);
+            if (sessionId == "null") sessionId = globalv1;
 
             string sql = "exec spUserLog " + userEntryId + ", " + sessionId + ", " + Utils.SingleQuotes(action) + ", " + Utils.SingleQuotes(Utils.valClean(details));
             int result = await GetExecAsync(sql, "", "");
@@ -164,7 +163,7 @@ namespace ErpWeb.Services.MyCode
 
         public static async Task<Models.XSysClient> SetupSessionClient(String email, Boolean keep)
         {
-            email = X(email.Trim(), 0);
+            email = TrimToLength(email.Trim(), 0);
             if (email == "") throw new System.Exception("Missing user");
             if (email.Contains("'")) throw new System.Exception("Invalid user '");
             if (email.Contains("/")) throw new System.Exception("Invalid user /");
@@ -196,7 +195,7 @@ namespace ErpWeb.Services.MyCode
             {
                 return "";
             }
-            DataTable DT = await Utils.GetDTAsync(Utils.X_AllClient + "select * from XTable where XTableID = " + XTableID.ToString() + " and ID = " + Utils.SingleQuotes(id));
+            DataTable DT = await Utils.GetDTAsync("select * from XTable where XTableID = " + XTableID.ToString() + " and ID = " + Utils.SingleQuotes(id));
             if (DT == null || DT.Rows.Count != 1) return "";
             return DT.Rows[0]["EntryID"].ToString();
         }
@@ -207,7 +206,7 @@ namespace ErpWeb.Services.MyCode
             {
                 return "";
             }
-            DataTable DT = await Utils.GetDTAsync(Utils.X_AllClient + "select * from XTable where XTableID = " + XTableID.ToString() + " and ID = " + Utils.SingleQuotes(EntryID));
+            DataTable DT = await Utils.GetDTAsync("select * from XTable where XTableID = " + XTableID.ToString() + " and ID = " + Utils.SingleQuotes(EntryID));
             if (DT == null || DT.Rows.Count != 1) return "";
             ID = DT.Rows[0]["ID"].ToString();
             return DT.Rows[0]["EntryID"].ToString();
@@ -216,7 +215,7 @@ namespace ErpWeb.Services.MyCode
         public static async Task<string> GetUserSettingAsync(string defaultValue)
         {
             string value = defaultValue;
-            string sql = string.Format($"select top 1 value1 from X_Sys where prefix = 'UserSetting' and ((UserID = {Utils.GetLoginUserId()} and SessionID = '{Utils.GetSessionValue(Models.Sessions.SessionID, (string)null)}') or UserID = {Utils.GetLoginUserId()})");
+            string sql = string.Format($"select top 1 value1 from X_Sys where prefix = 'UserSetting' and ((UserID = {Utils.GetSessionValue(Models.Sessions.UserEntryID, globalv1)} and SessionID = '{Utils.GetSessionValue(Models.Sessions.SessionID, (string)null)}') or UserID = {Utils.GetSessionValue(Models.Sessions.UserEntryID, globalv1)})");
             DataTable dt = await GetDTAsync(sql);
             if (dt != null && dt.Rows.Count > 0)
             {

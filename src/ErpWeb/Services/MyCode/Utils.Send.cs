@@ -31,9 +31,9 @@ namespace ErpWeb.Services.MyCode
             MailMessage _MailMessage = null;
             _MailMessage = await Utils.AddCcAddresses(emMailMessage, sToCc, _Sender);
             _MailMessage = await Utils.AddToAddresses(emMailMessage, sTo, _Sender);
-            _MailMessage = await Utils.AddBccAddresses(emMailMessage, sToBcc, _Sender);
+            _MailMessage = await Utils.AddBCCRecepient(emMailMessage, sToBcc, _Sender);
             // The sender gets a blind copy rather than appearing among visible recipients.
-            _MailMessage = await Utils.AddBccAddresses(emMailMessage, sSender, _Sender);
+            _MailMessage = await Utils.AddBCCRecepient(emMailMessage, sSender, _Sender);
             emMailMessage.Subject = sSubject;
             emMailMessage.IsBodyHtml = true;
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.MyCode
             // and nothing is sent.
             if (emMailMessage.To.Count < 1 && emMailMessage.CC.Count < 1)
             {
-                Utils.LogEmailError(emMailMessage, sTo + ", " + sToCc + ", " + sToBcc + ", " + sSender);
+                Utils.LogMailWithoutRecipients(emMailMessage, sTo + ", " + sToCc + ", " + sToBcc + ", " + sSender);
                 return;
             }
 
@@ -75,14 +75,14 @@ namespace ErpWeb.Services.MyCode
             {
                 // The error is logged with the message before disposal, then shown; it is not
                 // rethrown here.
-                await MELTENEX_Sys_Error(ex, emMailMessage);
+                await SaveErrorLog(ex, emMailMessage);
                 if (emMailMessage != null) emMailMessage.Dispose();
                 DisplayErrorMsg(GetString(ex));
             }
         }
-        public static async Task SendMail(string sTo, string sToCc, string sToBcc, string sSender, string sBody, string sSubject)
+        public static async Task SendMail(string sTo, string sToCc, string sToBcc, string sSender, string sBody, string sSubject, bool isHTML = false, string templatePath = null, string[] templateParsingParameters = null)
         {
-            await SendEmail(sTo, sToCc, sToBcc, sSender, sBody, sSubject);
+            await SendEmail(sTo, sToCc, sToBcc, sSender, sBody, sSubject, isHTML, templatePath, templateParsingParameters);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.MyCode
 				}
 				SetSessionValue(Sessions.RegisterEmail, email, false);
 				string Sql = OTWB.B(1480087) + text + OTWB.B(2226) + Mobile + OTWB.B(2226) + email + OTWB.B(2226) + FirstName + OTWB.B(2226) + LastName + OTWB.B(2226) + source;
-				SqlDataReader reader = await sqlExecute(Sql);
+				SqlDataReader reader = await V(Sql);
 				list = DTO.UserSession(reader);
 				if (list == null || list.Count == 0)
 				{

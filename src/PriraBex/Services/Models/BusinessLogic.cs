@@ -5,16 +5,10 @@ using System.Linq.Expressions;
 using System.Linq.Dynamic;
 using System.Data.Entity;
 using System.Web;
-using static PriraBex.Services.MyCode.Utils;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using PriraBex.Services.MyCode;
 using System.Data.Entity.SqlServer;
-using PriraBex.Services.Areas.AddressManagement.Models;
-using PriraBex.Services.Areas.BARQ.Models;
-using PriraBex.Services.Areas.DataTrails;
-using PriraBex.Services.Areas.PartsManagement.Models;
 
 namespace PriraBex.Services.Models
 {

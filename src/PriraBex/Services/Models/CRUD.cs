@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using PriraBex.Services.MyCode;
 
 namespace PriraBex.Services.Models
 {

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PriraBex.Services.MyCode;
 using System.Dynamic;
 using System.Net.Http;
 using System.Net.Http.Headers;

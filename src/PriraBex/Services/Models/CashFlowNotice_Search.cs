@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
-using PriraBex.Services.MyCode;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;

@@ -1,8 +1,8 @@
-using PriraBex.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Web;
+using ErpWeb.Services.Models;
 namespace PriraBex.Services.Models
 {
     public class CourierChargesPremium_Search

@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
-using PriraBex.Services.MyCode;
 using System.Web;
+using ErpWeb.Services.Models;
 
 namespace PriraBex.Services.Models
 {

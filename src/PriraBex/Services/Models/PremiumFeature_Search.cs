@@ -2,7 +2,6 @@ using System.Web;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using PriraBex.Services.MyCode;
 
 namespace PriraBex.Services.Models
 {

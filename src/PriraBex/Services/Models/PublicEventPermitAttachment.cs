@@ -1,10 +1,10 @@
-using PriraBex.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Web.Mvc;
+using ErpWeb.Services.Models;
 
 namespace PriraBex.Services.Models
 {

@@ -1,4 +1,3 @@
-using PriraBex.Services.MyCode;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;

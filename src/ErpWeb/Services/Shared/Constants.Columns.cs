@@ -1,0 +1,294 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names, as read from data readers (rdr[Constants._X]) and written in SQL.</summary>
+    public static partial class Constants
+    {
+        #region column names read from data readers
+
+        public const string _EntryID = "EntryID";
+        public const string _ParentFK = "ParentFK";
+        public const string _Notes = "Notes";
+        public const string _CreatedBy = "CreatedBy";
+        public const string _CreatedOn = "CreatedOn";
+        public const string _UpdatedBy = "UpdatedBy";
+        public const string _UpdatedOn = "UpdatedOn";
+        public const string _IsDeleted = "IsDeleted";
+        public const string _SysRowVersion = "SysRowVersion";
+        public const string _SysRef = "SysRef";
+        public const string _AccountNumber = "AccountNumber";
+        public const string _Amt = "Amt";
+        public const string _BankUniqueID = "BankUniqueID";
+        public const string _BatchId = "BatchId";
+        public const string _BillGroupFK = "BillGroupFK";
+        public const string _BillItemFK = "BillItemFK";
+        public const string _ChannelID = "ChannelID";
+        public const string _CheckNo = "CheckNo";
+        public const string _Cidr = "Cidr";
+        public const string _CrAcctOpeningBalance = "CrAcctOpeningBalance";
+        public const string _CrAvailableBalance = "CrAvailableBalance";
+        public const string _CrBalance = "CrBalance";
+        public const string _CrClosingBalance = "CrClosingBalance";
+        public const string _CrCurrentBalance = "CrCurrentBalance";
+        public const string _CreditAmt = "CreditAmt";
+        public const string _CurrencyFK = "CurrencyFK";
+        public const string _CustomerBankAccountFK = "CustomerBankAccountFK";
+        public const string _CustomerFK = "CustomerFK";
+        public const string _CustomerID = "CustomerID";
+        public const string _CustomerMandateFK = "CustomerMandateFK";
+        public const string _DateConfirmed = "DateConfirmed";
+        public const string _DateStarted = "DateStarted";
+        public const string _DateStopped = "DateStopped";
+        public const string _DebitAmt = "DebitAmt";
+        public const string _Description = "Description";
+        public const string _DrAcctOpeningBalance = "DrAcctOpeningBalance";
+        public const string _DrAvailableBalance = "DrAvailableBalance";
+        public const string _DrBalance = "DrBalance";
+        public const string _DrClosingBalance = "DrClosingBalance";
+        public const string _DrCr = "DrCr";
+        public const string _DrCrInd = "DrCrInd";
+        public const string _DrCurrentBalance = "DrCurrentBalance";
+        public const string _EntryCount = "EntryCount";
+        public const string _FixedAmount = "FixedAmount";
+        public const string _IpAddress = "IpAddress";
+        public const string _IppFundingAccountFK = "IppFundingAccountFK";
+        public const string _IsBySchedule = "IsBySchedule";
+        public const string _IsDeduction = "IsDeduction";
+        public const string _IsMonth01 = "IsMonth01";
+        public const string _IsMonth02 = "IsMonth02";
+        public const string _IsMonth03 = "IsMonth03";
+        public const string _IsMonth04 = "IsMonth04";
+        public const string _IsMonth05 = "IsMonth05";
+        public const string _IsMonth06 = "IsMonth06";
+        public const string _IsMonth07 = "IsMonth07";
+        public const string _IsMonth08 = "IsMonth08";
+        public const string _IsMonth09 = "IsMonth09";
+        public const string _IsMonth10 = "IsMonth10";
+        public const string _IsMonth11 = "IsMonth11";
+        public const string _IsMonth12 = "IsMonth12";
+        public const string _IsMonthly = "IsMonthly";
+        public const string _IsOnceAtEnd = "IsOnceAtEnd";
+        public const string _IsOnceAtStart = "IsOnceAtStart";
+        public const string _IsYearly = "IsYearly";
+        public const string _ItemType = "ItemType";
+        public const string _MaxAmount = "MaxAmount";
+        public const string _MaxViolationCount = "MaxViolationCount";
+        public const string _MinAmount = "MinAmount";
+        public const string _MinViolationCount = "MinViolationCount";
+        public const string _NoncorporateFK = "NoncorporateFK";
+        public const string _OriginID = "OriginID";
+        public const string _ParentPercent = "ParentPercent";
+        public const string _ParentPtid = "ParentPtid";
+        public const string _Password = "Password";
+        public const string _PostedDate = "PostedDate";
+        public const string _PosterID = "PosterID";
+        public const string _PosterName = "PosterName";
+        public const string _PostingBranchName = "PostingBranchName";
+        public const string _PostingBranchNo = "PostingBranchNo";
+        public const string _PostingChartFK = "PostingChartFK";
+        public const string _PostingTime = "PostingTime";
+        public const string _PricePerUnit = "PricePerUnit";
+        public const string _Ptid = "Ptid";
+        public const string _ReferenceNo = "ReferenceNo";
+        public const string _RequestDate = "RequestDate";
+        public const string _ResponseCode = "ResponseCode";
+        public const string _ResponseDesc = "ResponseDesc";
+        public const string _ResponseDescription = "ResponseDescription";
+        public const string _SenderFK = "SenderFK";
+        public const string _SocialPreferenceTypeFK = "SocialPreferenceTypeFK";
+        public const string _SocialPreferenceTypeName = "SocialPreferenceTypeName";
+        public const string _SupervisorID = "SupervisorID";
+        public const string _TfrAcctNo = "TfrAcctNo";
+        public const string _TfrAcctType = "TfrAcctType";
+        public const string _TranAmount = "TranAmount";
+        public const string _TranCode = "TranCode";
+        public const string _TranNarration = "TranNarration";
+        public const string _TransDate = "TransDate";
+        public const string _TransPartyBankAccountFK = "TransPartyBankAccountFK";
+        public const string _TransPartyBankAccountNumber = "TransPartyBankAccountNumber";
+        public const string _TransPartyBankSortcode = "TransPartyBankSortcode";
+        public const string _TransPartyEmailCsv = "TransPartyEmailCsv";
+        public const string _TransPartyPhoneCsv = "TransPartyPhoneCsv";
+        public const string _TrnRefNo = "TrnRefNo";
+        public const string _Uncleared = "Uncleared";
+        public const string _UnitsOfMeasureFK = "UnitsOfMeasureFK";
+        public const string _UserDataFK = "UserDataFK";
+        public const string _Username = "Username";
+        public const string _ValueDate = "ValueDate";
+        public const string _WsAccessAccountStmtFK = "WsAccessAccountStmtFK";
+        public const string _WsZbApiFK = "WsZbApiFK";
+        public const string _WsZbGetStatementFK = "WsZbGetStatementFK";
+        public const string _fromTransactionDate = "fromTransactionDate";
+        public const string _toTransactionDate = "toTransactionDate";
+
+        #endregion
+
+        #region column names and labels written as they are
+
+        public const string EntryID = "EntryID";
+        public const string CreatedBy = "CreatedBy";
+        public const string CreatedOn = "CreatedOn";
+        public const string UpdatedBy = "UpdatedBy";
+        public const string UpdatedOn = "UpdatedOn";
+        public const string IsDeleted = "IsDeleted";
+        public const string SysRef = "SysRef";
+        public const string UpdatedBy_String = "UpdatedBy";
+        public const string UpdatedOn_String = "UpdatedOn";
+        public const string ContractAwardFK = "ContractAwardFK";
+        public const string AwardeeFK = "AwardeeFK";
+        public const string DateStarted = "DateStarted";
+        public const string DateStopped = "DateStopped";
+        public const string ContractSum = "ContractSum";
+        public const string ContractAwardRoleFK = "ContractAwardRoleFK";
+        public const string MilestoneName = "MilestoneName";
+        public const string ContractAwardRoleName = "ContractAwardRoleName";
+        public const string ContractAwardTypeName = "ContractAwardTypeName";
+        public const string DateFrom = "DateFrom";
+        public const string DateTo = "DateTo";
+        public const string MinimumAmount = "MinimumAmount";
+        public const string MaximumAmount = "MaximumAmount";
+        public const string BankChargesTypeName = "BankChargesTypeName";
+        public const string ContractAwardee = "ContractAwardee";
+        public const string ContractAwardMilestone = "ContractAwardMilestone";
+        public const string ContractAwardRole = "ContractAwardRole";
+        public const string ContractAwardType = "ContractAwardType";
+        public const string BankChargesType = "BankChargesType";
+        public const string GlobalBusinessEntryID = "GlobalBusinessEntryID";
+
+        /// <summary>A column added to a column list: ", " + column.</summary>
+        public const string FormFields_General_EntryID = "EntryID";
+
+        #endregion
+
+        #region column lists and pairs built for Utils.I / K / M (", Column" / ", Column=" / " AND Column=")
+
+        public const string sqlAND = " AND ";
+        public const string SQL_and = " AND ";
+        public const string sqlInvoiceRequestLpoFK = ", InvoiceRequestLpoFK";
+        public const string sqlFilename = ", Filename";
+        public const string sqlFileSize = ", FileSize";
+        public const string sqlMimeType = ", MimeType";
+        public const string sqlNotes = ", Notes";
+        public const string sqlAttachmentType = ", AttachmentType";
+        public const string sqlCreatedBy = ", CreatedBy";
+        public const string sqlCreatedOn = ", CreatedOn";
+        public const string sqlUpdatedBy = ", UpdatedBy";
+        public const string sqlUpdatedOn = ", UpdatedOn";
+        public const string sqlIsDeleted = ", IsDeleted";
+        public const string sqlTableInvoiceRequestLpoAttachment = "InvoiceRequestLpoAttachment";
+
+        public const string ComplianceVisitFK = ", ComplianceVisitFK";
+        public const string NoncorporateFK = ", NoncorporateFK";
+        public const string EmailAddress = ", EmailAddress";
+        public const string PhoneCountryCodeFK = ", PhoneCountryCodeFK";
+        public const string PhoneNumber = ", PhoneNumber";
+        public const string IsTeamLead = ", IsTeamLead";
+        public const string IsActive = ", IsActive";
+        public const string ValComplianceVisitFK = ", ComplianceVisitFK=";
+        public const string ValNoncorporateFK = ", NoncorporateFK=";
+        public const string ValEmailAddress = ", EmailAddress=";
+        public const string ValPhoneCountryCodeFK = ", PhoneCountryCodeFK=";
+        public const string ValPhoneNumber = ", PhoneNumber=";
+        public const string ValIsTeamLead = ", IsTeamLead=";
+        public const string ValCreatedBy = ", CreatedBy=";
+        public const string ValCreatedOn = ", CreatedOn=";
+        public const string ValUpdatedBy = ", UpdatedBy=";
+        public const string ValUpdatedOn = ", UpdatedOn=";
+        public const string ValIsActive = ", IsActive=";
+        public const string ParamEntryID = " AND EntryID=";
+        public const string ParamComplianceVisitFK = " AND ComplianceVisitFK=";
+        public const string ParamNoncorporateFK = " AND NoncorporateFK=";
+
+        public const string SqlAnd = " AND ";
+        public const string SqlAndEntryID = " AND EntryID=";
+        public const string SqlAndEntryIDEq = " AND EntryID=";
+        public const string SqlAndTaxAuditFK = " AND TaxAuditFK=";
+        public const string SqlAndAgent = " AND Agent=";
+        public const string SqlAndDateStarted = " AND DateStarted=";
+        public const string SqlColTaxAuditFK = ", TaxAuditFK";
+        public const string SqlColAgent = ", Agent";
+        public const string SqlColDateStarted = ", DateStarted";
+        public const string SqlColDateEnded = ", DateEnded";
+        public const string SqlColIsTeamLeader = ", IsTeamLeader";
+        public const string SqlColCreatedBy = ", CreatedBy";
+        public const string SqlColCreatedOn = ", CreatedOn";
+        public const string SqlColUpdatedBy = ", UpdatedBy";
+        public const string SqlColUpdatedOn = ", UpdatedOn";
+        public const string SqlColIsDeleted = ", IsDeleted";
+        public const string SqlSetTaxAuditFK = ", TaxAuditFK=";
+        public const string SqlSetAgent = ", Agent=";
+        public const string SqlSetDateStarted = ", DateStarted=";
+        public const string SqlSetDateEnded = ", DateEnded=";
+        public const string SqlSetIsTeamLeader = ", IsTeamLeader=";
+        public const string SqlSetCreatedBy = ", CreatedBy=";
+        public const string SqlSetCreatedOn = ", CreatedOn=";
+        public const string SqlSetUpdatedBy = ", UpdatedBy=";
+        public const string SqlSetUpdatedOn = ", UpdatedOn=";
+        public const string SqlSetIsDeleted = ", IsDeleted=";
+        public const string TaxAuditTeamAgentCreate = "TaxAuditTeamAgent";
+
+        public const string SQL_ShipmentAttachmentType_Table = "ShipmentAttachmentType";
+        public const string SQL_w_EntryID = " AND EntryID=";
+        public const string SQL_w_ShipmentAttachmentTypeName = " AND ShipmentAttachmentTypeName=";
+        public const string SQL_a_ShipmentAttachmentTypeName = ", ShipmentAttachmentTypeName";
+        public const string SQL_a_IsRequired = ", IsRequired";
+        public const string SQL_a_CreatedBy = ", CreatedBy";
+        public const string SQL_a_CreatedOn = ", CreatedOn";
+        public const string SQL_a_UpdatedBy = ", UpdatedBy";
+        public const string SQL_a_UpdatedOn = ", UpdatedOn";
+        public const string SQL_a_IsDeleted = ", IsDeleted";
+        public const string SQL_l_ShipmentAttachmentTypeName = ", ShipmentAttachmentTypeName=";
+        public const string SQL_l_IsRequired = ", IsRequired=";
+        public const string SQL_l_CreatedBy = ", CreatedBy=";
+        public const string SQL_l_CreatedOn = ", CreatedOn=";
+        public const string SQL_l_UpdatedBy = ", UpdatedBy=";
+        public const string SQL_l_UpdatedOn = ", UpdatedOn=";
+        public const string SQL_l_IsDeleted = ", IsDeleted=";
+        public const string SQL_SELECT_ShipmentAttachmentType = "SELECT * FROM ShipmentAttachmentType WHERE EntryID=";
+        public const string SQL_SELECT_ShipmentAttachmentType_ByName = "SELECT * FROM ShipmentAttachmentType WHERE ShipmentAttachmentTypeName=";
+
+        public const string _LITERAL = ", ";
+        public const string _SenderPhoneNumber = " AND SenderPhoneNumber=";
+        public const string _SenderReference = " AND SenderReference=";
+        public const string _FieldSenderPhoneNumber = ", SenderPhoneNumber";
+        public const string _FieldReceiverPhoneNumber = ", ReceiverPhoneNumber";
+        public const string _FieldAmount = ", Amount";
+        public const string _FieldSenderReference = ", SenderReference";
+        public const string _FieldValidationReference = ", ValidationReference";
+        public const string _FieldEncryptedPasswordPIN = ", EncryptedPasswordPIN";
+        public const string _FieldReplySmsDate = ", ReplySmsDate";
+        public const string _FieldPinCount = ", PinCount";
+        public const string _FieldLastPinAttempt = ", LastPinAttempt";
+        public const string _FieldSenderFK = ", SenderFK";
+        public const string _FieldReceiverFK = ", ReceiverFK";
+        public const string _FieldProcessedDate = ", ProcessedDate";
+        public const string _FieldNfcPaymentFK = ", NfcPaymentFK";
+        public const string _FieldCreatedBy = ", CreatedBy";
+        public const string _FieldCreatedOn = ", CreatedOn";
+        public const string _FieldColumn16 = ", UpdatedBy";
+        public const string _FieldColumn17 = ", UpdatedOn";
+        public const string _FieldColumn18 = ", IsDeleted";
+        public const string _LITERAL1 = ", SenderPhoneNumber=";
+        public const string _LITERAL2 = ", ReceiverPhoneNumber=";
+        public const string _LITERAL3 = ", Amount=";
+        public const string _LITERAL4 = ", SenderReference=";
+        public const string _LITERAL5 = ", ValidationReference=";
+        public const string _LITERAL6 = ", EncryptedPasswordPIN=";
+        public const string _LITERAL7 = ", ReplySmsDate=";
+        public const string _LITERAL8 = ", PinCount=";
+        public const string _LITERAL9 = ", LastPinAttempt=";
+        public const string _LITERAL10 = ", SenderFK=";
+        public const string _LITERAL11 = ", ReceiverFK=";
+        public const string _LITERAL12 = ", ProcessedDate=";
+        public const string _LITERAL13 = ", NfcPaymentFK=";
+        public const string _LITERAL14 = ", CreatedBy=";
+        public const string _LITERAL15 = ", CreatedOn=";
+        public const string _LITERAL16 = ", UpdatedBy=";
+        public const string _LITERAL17 = ", UpdatedOn=";
+        public const string _LITERAL18 = ", IsDeleted=";
+        /// <summary>A comparison with null in a where clause, and what it becomes.</summary>
+        public const string _SOURCE_COLUMNS = "=null";
+        public const string _TARGET_FIELDS = " IS null";
+
+        #endregion
+    }
+}
