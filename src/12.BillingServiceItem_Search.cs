@@ -15,7 +15,6 @@ namespace ErpWeb.Services.Models
 		#region Generated Service Properties
 
 
-		#if REPEAT // built in BillingServiceItem_Search.cs
 		public string SysDataSP {
 			get {
 				return _SysDataSP;
@@ -24,7 +23,6 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
-		#endif
 		private string _SysDataSP = "dbo.SysData";
 		#endregion
 

@@ -133,7 +133,6 @@ namespace ErpWeb.Services.Models
 				_IsCreditTax_2 = value;
 			}
 		}
-    #if REPEAT // built in AccountTax_Search.cs
     public string SysDataSP {
       private get {
         return _SysDataSP;
@@ -142,7 +141,6 @@ namespace ErpWeb.Services.Models
         _SysDataSP = value;
       }
     }
-    #endif
     private static string QuoteProcedureName(string name)
     {
       string[] parts = (name ?? "").Split('.');

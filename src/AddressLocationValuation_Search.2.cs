@@ -68,7 +68,6 @@ namespace ErpWeb.Services.Models
         public decimal? AvgPropertySalesPricePerSquareMeter_2 { get; set; }
         private string _SysDataSP = "AddressLocationValuation_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #if REPEAT // built in AddressLocationValuation_Search.cs
         public string Search()
         {
             string whereClause = this.SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', '1'" +
@@ -89,6 +88,5 @@ namespace ErpWeb.Services.Models
              ;
             return whereClause;
         }
-        #endif
     }
 }

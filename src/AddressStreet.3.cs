@@ -105,22 +105,17 @@ namespace ErpWeb.Services.Models
         //####################
         #region Other Properties
         // ....................
-        #if REPEAT // built in AddressStreet.2.cs
         public string _ModelName { get { return "AddressStreet"; } }
         public string _TableName { get { return "tbAddressStreet"; } }
-        #endif
 
         // ....................
-        #if REPEAT // built in AddressStreet.2.cs
         public string _SelectSQL { get 
         { 
             return MyWeb.SelectStatement(DALBase._TableName_(_TableName), "*", "{Filter}", "{OrderBy}");
             }         
 
         }
-        #endif
         // ....................
-        #if REPEAT // built in AddressStreet.2.cs
         public override string ToString() { return ToStringUrlParameters().Replace(MyWeb.Field_Editor_Begin, MyWeb.Field_Editor_Begin_Template).Replace(MyWeb.Field_Editor_End, MyWeb.Field_Editor_End_Template).Replace("&", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(MyWeb.Field_Editor_Begin, MyWeb.Field_Editor_Begin_Template).Replace(MyWeb.Field_Editor_End, MyWeb.Field_Editor_End_Template).Replace("&", "|").Replace("%", "˙").Replace("$", "/"); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -147,7 +142,6 @@ namespace ErpWeb.Services.Models
                 + MyWeb.Field_Editor_End;
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace(MyWeb.Field_Editor_Begin, "").Replace(MyWeb.Field_Editor_End, "").Replace("&", ""); }
-        #endif
 
         //--------------------
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStreetFKs(string sqlFilter = "")
@@ -235,7 +229,6 @@ namespace ErpWeb.Services.Models
 		}
 
         //--------------------
-        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AddressTownFK))]
         [InverseProperty(nameof(AddressTown.AddressStreetAddressTownFKs))]
         public virtual AddressTown AddressTownAddressTownFK
@@ -246,9 +239,7 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressTown _AddressTownAddressTownFK;
-        #endif
         //--------------------
-        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AdjoiningStreet1))]
         [InverseProperty(nameof(AddressStreet.AddressStreetAdjoiningStreet1s))]
         public virtual AddressStreet AddressStreetAdjoiningStreet1
@@ -259,9 +250,7 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet1;
-        #endif
         //--------------------
-        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AdjoiningStreet2))]
         [InverseProperty(nameof(AddressStreet.AddressStreetAdjoiningStreet2s))]
         public virtual AddressStreet AddressStreetAdjoiningStreet2
@@ -272,9 +261,7 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet2;
-        #endif
         //--------------------
-        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(PreviousStreetNameFK))]
         [InverseProperty(nameof(AddressStreet.AddressStreetPreviousStreetNameFKs))]
         public virtual AddressStreet AddressStreetPreviousStreetNameFK
@@ -285,9 +272,7 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreet _AddressStreetPreviousStreetNameFK;
-        #endif
         //--------------------
-        #if REPEAT // built in AddressStreet.2.cs
         [ForeignKey(nameof(AddressStreetAdjoinFK))]
         [InverseProperty(nameof(AddressStreetAdjoin.AddressStreetAddressStreetAdjoinFKs))]
         public virtual AddressStreetAdjoin AddressStreetAdjoinAddressStreetAdjoinFK
@@ -298,18 +283,14 @@ namespace ErpWeb.Services.Models
             }
         }
         private AddressStreetAdjoin _AddressStreetAdjoinAddressStreetAdjoinFK;
-        #endif
 
         #endregion Other Properties
         
         //#################################################
         #region "Stored Procedures"
         private static string _SysDataSP = "spAddressStreetGet";
-        #if REPEAT // built in AddressStreet.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
 
-        #if REPEAT // built in AddressStreet.2.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -330,7 +311,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,5," + id.ToString(CultureInfo.InvariantCulture);
         }
-        #endif
         #endregion "Stored Procedures"
     }
 }

@@ -82,7 +82,6 @@ namespace ErpWeb.Services.Models
                         OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CommissionPaymentFK_2 { get; set; }
 
-        #if REPEAT // built in AgentBankingTransactions_Search.cs
         public string Search()
         {
             return "" +
@@ -102,6 +101,5 @@ namespace ErpWeb.Services.Models
             (CommissionPaymentFK_1.HasValue? "@CommissionPaymentFK_1=" + Utils.valNull(CommissionPaymentFK_1.ToString(), true): "") +
             (CommissionPaymentFK_2.HasValue? "@CommissionPaymentFK_2=" + Utils.valNull(CommissionPaymentFK_2.ToString(), true): "");
         }
-        #endif
     }
 }

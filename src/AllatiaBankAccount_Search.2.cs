@@ -10,7 +10,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// returns search details
         /// </summary>
-        #if REPEAT // built in AllatiaBankAccount_Search.cs
         public string Search()
         {
             return
@@ -36,7 +35,6 @@ namespace ErpWeb.Services.Models
             (DateClosed_2.HasValue? global::A.OTWB.B(274275) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2)) : "" )+ 
             "";
         }
-        #endif
         string _SysDataSP =
          global::A.OTWB.B(946742);
         public string SysDataSP

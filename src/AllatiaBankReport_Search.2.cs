@@ -69,7 +69,6 @@ namespace ErpWeb.Services.Models
 		/// Builds the function call: call text, user entry, session, then each filled field in
 		/// declaration order.
 		/// </summary>
-		#if REPEAT // built in AllatiaBankReport_Search.cs
 		public string Search()
 		{
 			// A null field adds nothing, not even its comma, so the argument count depends on
@@ -77,6 +76,5 @@ namespace ErpWeb.Services.Models
 			// "null" is passed as the fallback for missing session values.
 			return SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ((EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((Id_1 == null) ? "" : ", " + Utils.valNull(Id_1.ToString(), true)) + ((Id_2 == null) ? "" : ", " + Utils.valNull(Id_2.ToString(), true)) + ((AllatiaBankId_1 == null) ? "" : ", " + Utils.valNull(AllatiaBankId_1.ToString(), true)) + ((AllatiaBankId_2 == null) ? "" : ", " + Utils.valNull(AllatiaBankId_2.ToString(), true)) + ((AllatiaBankFK_1 == null) ? "" : ", " + Utils.valNull(AllatiaBankFK_1.ToString(), true)) + ((AllatiaBankFK_2 == null) ? "" : ", " + Utils.valNull(AllatiaBankFK_2.ToString(), true)) + ((ReportingDate_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(ReportingDate_1))) + ((ReportingDate_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(ReportingDate_2))) + ")";
 		}
-		#endif
 	}
 }

@@ -175,7 +175,6 @@ namespace ErpWeb.Services.Models
 
         #region SQLs and Stored Procedures
 
-        #if REPEAT // built in AllatiaBankTrans_Search.2.cs
         private string _SysDataSP = "dbo.spAllatiaBankTransData"; 
         public string SysDataSP
         {
@@ -205,7 +204,6 @@ namespace ErpWeb.Services.Models
                 (!this.TransactionDate_1.HasValue ? "" : $", @TransactionDate_1 = {Utils.valNull($"{this.TransactionDate_1.ToDateString()}")}") +
                 (!this.TransactionDate_2.HasValue ? "" : $", @TransactionDate_2 = {Utils.valNull($"{this.TransactionDate_2.ToDateString()}")}");
         }
-        #endif
         #endregion
         
     }

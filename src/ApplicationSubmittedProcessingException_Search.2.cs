@@ -83,7 +83,6 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "false")
@@ -102,6 +101,5 @@ namespace ErpWeb.Services.Models
                  + (ExceptionNotes_1 != null ? ", @ExceptionNotes_1=" + Utils.valNull(ExceptionNotes_1, false) : "")
                  + (ResolutionNotes_1 != null ? ", @ResolutionNotes_1=" + Utils.valNull(ResolutionNotes_1, false) : "");
         }
-        #endif
     }
 }

@@ -151,7 +151,6 @@ public partial class ApplicationType_Search
 		}
 	}
 
-	#if REPEAT // built in ApplicationType_Search.cs
 	public string Search()
 	{
 		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!_EntryID_1.HasValue) ? "" : " and EntryID>="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
@@ -160,6 +159,5 @@ public partial class ApplicationType_Search
  + ((_ViewTemplate_1 == null) ? "" : " and ViewTemplate like N" + Utils.valNull(_ViewTemplate_1, false) + "") 
  + ((_ReportTemplate_1 == null) ? "" : " and ReportTemplate like N" + Utils.valNull(_ReportTemplate_1, false) + "");
 	}
-	#endif
   }
 }

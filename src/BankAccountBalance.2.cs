@@ -281,7 +281,6 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
-        #if REPEAT // built in BankAccountBalance.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
@@ -312,7 +311,6 @@ namespace ErpWeb.Services.Models
                 ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @NextEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
-        #endif
 
     }
 }

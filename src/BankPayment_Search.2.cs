@@ -165,7 +165,6 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "BeneficiaryBankAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		[Display(Name ="BeneficiaryBankAccountFK")]
 		public int? BeneficiaryBankAccountFK_2{get; set;}
-		#if REPEAT // built in BankPayment_Search.cs
 		public string Search()
 		{
 			return SysDataSP +" UserEntryID = "+ GetSessionValue(Sessions.UserEntryID,"null")
@@ -211,6 +210,5 @@ namespace ErpWeb.Services.Models
 +(BeneficiaryBankAccountFK_1.HasValue ? ","+"BeneficiaryBankAccountFK_1="+ valNull(BeneficiaryBankAccountFK_1.ToString(), true)  :"")
 +(BeneficiaryBankAccountFK_2.HasValue ? ","+"BeneficiaryBankAccountFK_2="+ valNull(BeneficiaryBankAccountFK_2.ToString(), true)  :"");
 		}
-		#endif
 	}
 }

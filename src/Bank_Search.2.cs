@@ -122,7 +122,6 @@ namespace ErpWeb.Services.Models
         /// Builds a one-line summary from the stored name, the session's user and session ID, and
         /// each filled criterion.
         /// </summary>
-        #if REPEAT // built in Bank_Search.cs
         public string Search()
         {
             // A criterion is added only when it is not null, so an empty-string name still adds "-
@@ -141,7 +140,6 @@ namespace ErpWeb.Services.Models
                                 (IsInactive_1 == null ? "" : (" - IsInactive_1: " + Utils.valNull(IsInactive_1.ToString(), true))) +
                                 (NIPCode_1 == null ? "" : (" - NIPCode_1: " + Utils.valNull(NIPCode_1, false)));
         }   
-        #endif
     }
     #endregion
 }

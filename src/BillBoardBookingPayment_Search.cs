@@ -10,9 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BillBoardBookingPayment_Search
     {
-        #if REPEAT // built in BillBoardBookingPayment_Search.2.cs
         string SysDataSP = "stBillBoardBookingPayment";
-        #endif
         public string Search()
         {
             return " exec SysDataJSON 2, '" + SysDataSP + "', " +

@@ -169,7 +169,6 @@ namespace ErpWeb.Services.Models
 		private string mSysDataSP = "dbo.BillBoardRate_SearchSP ";
 		#endregion
 		#region "Search"
-		#if REPEAT // built in BillBoardRate_Search.cs
 		public string Search()
 		{
 			// Each bound is appended only when it has a value, so blank form fields send no
@@ -204,7 +203,6 @@ namespace ErpWeb.Services.Models
 		;
 			return s;
 		}
-		#endif
 		#endregion
 	}
 

@@ -197,7 +197,6 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace("Id=", "paramid=").Replace("One=", "Number=").Replace("some_http", "http:").Replace("some_https", "https:").Replace("\r", "");
 		}
-		#if REPEAT // built in BillBoardSizeAttachment.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "?" +
@@ -217,7 +216,6 @@ namespace ErpWeb.Services.Models
 				"Thirteen=" + ((string.IsNullOrEmpty(SysRef)) ? "null" : ("SysRef=" + SysRef + "&")) +
   				"" ;
 		}
-		#endif
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("", "").Replace("&", "");
@@ -252,7 +250,6 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region ---- S Q L ----
-		#if REPEAT // built in BillBoardSizeAttachment.cs
 		public static string ALL(string search="",int pageNo=1,int pageSize=25)
 		{
              return "EXEC [" + SysDataSP + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql='" 	+ Utils.valNull(search) + 	"',@pageNo=" 	+ pageNo.ToString(CultureInfo.InvariantCulture) + 		",@pageSize=" 	+ pageSize. ToString(CultureInfo.InvariantCulture);
@@ -273,7 +270,6 @@ namespace ErpWeb.Services.Models
 		{
              return "EXEC [" + SysDataSP + "] @Action='select-next', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql='" 	+ Utils.valNull(search) + 	"',@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 		#endregion
 	}
 	#endregion

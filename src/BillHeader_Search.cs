@@ -8,7 +8,6 @@ namespace ErpWeb.Services.Models
     {
         // Search Model
 
-        #if REPEAT // built in BillHeader_Search.2.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         public System.Nullable<int> EntryID_2 { get; set; }
         public string BillRef_1 { get; set; }
@@ -89,11 +88,8 @@ namespace ErpWeb.Services.Models
         public System.Nullable<int> BilledMeterClassFK_2 { get; set; }
         public System.Nullable<int> BilledMeterFK_1 { get; set; }
         public System.Nullable<int> BilledMeterFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillHeader_Search.2.cs
         private string sysDataSP = "BillHeader_Search";
-        #endif
 
         public string SysDataSP
         {

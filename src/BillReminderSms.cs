@@ -129,7 +129,6 @@ namespace ErpWeb.Services.Models
 	
 	public partial class BillReminderSms_Search
 	{
-		#if REPEAT // built in BillReminderSms_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? BillTracker_1 { get; set; }
@@ -140,7 +139,6 @@ namespace ErpWeb.Services.Models
 		public int? ReminderCount_2 { get; set; }
 		public DateTime? ReminderDate_1 { get; set; }
 		public DateTime? ReminderDate_2 { get; set; }
-		#endif
 		
 
 		// Instance methods:

@@ -17,18 +17,13 @@ namespace ErpWeb.Services.Models
     public partial class BilledMeterCustomer
     {
         public BilledMeterCustomer() {}
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         private static string _SysDataSP = "dSMbmBilledMeterCustomer";
-        #endif
 
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string _ModelName { get { return "BilledMeterCustomer"; } }
         public string _TableName { get { return "tbBilledMeterCustomer"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbBilledMeterCustomer"; } }
-        #endif
 
         //Database Columns
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public int EntryID { get; set; }
         public int BilledMeterFK { get; set; }
         public int CustomerFK { get; set; }
@@ -41,21 +36,16 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
-        #endif
         
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "''").Replace("BilledMeterCustomer_", "").Replace("null", "");
         }
-        #endif
 
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'", "''").Replace("BilledMeterCustomer_", "").Replace("true", "True").Replace("false", "False").Replace("null", "null");
         }
-        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -76,12 +66,10 @@ namespace ErpWeb.Services.Models
                 "";
         }
 
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("BilledMeterCustomer_", "").Replace("&", "").Replace("null", "");
         }
-        #endif
         //Database Columns
 
         //Child Tables
@@ -99,9 +87,7 @@ namespace ErpWeb.Services.Models
                 return _BilledMeterBilledMeterFK;
             }
         }
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         private BilledMeter _BilledMeterBilledMeterFK;
-        #endif
 
         [InverseProperty("BilledMeterCustomerCustomerFKs"), ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
@@ -113,19 +99,15 @@ namespace ErpWeb.Services.Models
                 return _CustomerCustomerFK;
             }
         }
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         private Customer _CustomerCustomerFK;
-        #endif
         //Parents
 
         //Queries
-        #if REPEAT // built in BilledMeterCustomer.2.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -400,9 +400,7 @@ namespace ErpWeb.Services.Models
       #endregion
 
       #region Other
-      #if REPEAT // built in BilledMeterItemDTO.cs
       public static string SysDataSP { private get; set; } = "[dbo].[zSysData]";
-      #endif
 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
       {

@@ -162,45 +162,29 @@ namespace ErpWeb.Services.Models
     }
 
     public partial class BillingService_Search{
-        #if REPEAT // built in BillingService_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public int? BillerFK_1 { get; set; }
         public int? BillerFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public int? BilledCustomerFK_1 { get; set; }
         public int? BilledCustomerFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public DateTime? BillDate_1 { get; set; }
         public DateTime? BillDate_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public decimal? TotalAmount_1 { get; set; }
         public decimal? TotalAmount_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public string BillRef_1{ get; set; }
         public string BillRef_2{ get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public string BillNotes_1{ get; set; }
         public string BillNotes_2{ get; set; }
-        #endif
 
-        #if REPEAT // built in BillingService_Search.cs
         public DateTime? BillDueDate_1 { get; set; }
         public DateTime? BillDueDate_2 { get; set; }
-        #endif
 
         private string _SysDataSP = "_NorvaRexApp_DataSP";
         public string SysDataSP {

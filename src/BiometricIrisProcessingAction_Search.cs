@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"EXEC {QuoteProcedureName(SysDataSP)} " +
-                $"@UserEntryID = {Utils.GetSessionValue(Common.Sessions.UserEntryID)}, " +
-                $"@SessionID = {Utils.GetSessionValue(Common.Sessions.SessionID)}" +
+                $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, " +
+                $"@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
                 (EntryID_1 == null ? "" : $", @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), true)}") +
                 (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") +
                 (ProcessingActionFK_1 == null ? "" : $", @ProcessingActionFK_1 = {Utils.valNull(ProcessingActionFK_1.ToString(), true)}") +

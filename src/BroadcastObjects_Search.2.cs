@@ -85,7 +85,6 @@ namespace ErpWeb.Services.Models
     public bool? NotifySms_2 { get => _NotifySms_2; set => _NotifySms_2 = value; }
 
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-    #if REPEAT // built in BroadcastObjects_Search.cs
     public string Search()
     {
       return SysDataSP +
@@ -108,6 +107,5 @@ namespace ErpWeb.Services.Models
         (NotifyEmail_1 == null ? "" : "PLACEHOLDER_NotifyEmail_1" + Utils.valNull(NotifyEmail_1.ToString(), true)) +
         (NotifySms_1 == null ? "" : "PLACEHOLDER_NotifySms_1" + Utils.valNull(NotifySms_1.ToString(), true));
     }
-    #endif
   }
 }

@@ -216,12 +216,10 @@ namespace ErpWeb.Services.Models
                 "";
         }
 
-        #if REPEAT // built in BuildingAttachment.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
-        #endif
 
         [InverseProperty("BuildingAttachmentBuildingFKs")]
         [ForeignKey("BuildingFK")]

@@ -5,7 +5,7 @@ using System.Net.Http;
 
 
 
-using static ErpWeb.Services.MyCode.Constants;
+using static ErpWeb.Services.Models.Constants;
 
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// is skipped when its address is empty, so a record can alert by e-mail only, SMS only,
         /// both or neither.
         /// </summary>
-        public async Task Revenue_PostValidationAndProcessing(ErpWeb.Data.Revenue entity, MyCode.Utils.CrudAction action, string info, bool flag)
+        public async Task Revenue_PostValidationAndProcessing(Revenue entity, MyCode.Utils.CrudAction action, string info, bool flag)
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
@@ -48,13 +48,13 @@ namespace ErpWeb.Services.Models
             } // send email
             if (smsAddress != "") await MyCode.Utils.SendSMS(smsAddress, clientName + " NEW BUFFET HOTEL REVENUE IS CREATED", "", "YOUR_SMS_API_KEY", "", "");
         }
-        public async Task Route_PreValidationAndProcessing(ErpWeb.Data.Route entity, MyCode.Utils.CrudAction action)
+        public async Task Route_PreValidationAndProcessing(Route entity, MyCode.Utils.CrudAction action)
         {
         }
         /// <summary>
         /// Same flow as the revenue alert, with route fields.
         /// </summary>
-        public async Task Route_PostValidationAndProcessing(ErpWeb.Data.Route entity, MyCode.Utils.CrudAction action, string info, bool flag)
+        public async Task Route_PostValidationAndProcessing(Route entity, MyCode.Utils.CrudAction action, string info, bool flag)
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
@@ -85,14 +85,14 @@ namespace ErpWeb.Services.Models
             } // send email
             if (smsAddress != "") await MyCode.Utils.SendSMS(smsAddress, clientName + " NEW ROUTE IS CREATED", "", "YOUR_SMS_API_KEY", "", "");
         }
-        public async Task RouteFare_PreValidationAndProcessing(ErpWeb.Data.RouteFare entity, MyCode.Utils.CrudAction action)
+        public async Task RouteFare_PreValidationAndProcessing(RouteFare entity, MyCode.Utils.CrudAction action)
         {
         }
         /// <summary>
         /// Same flow as the revenue alert, with fare fields. Only fields that have a value are
         /// listed.
         /// </summary>
-        public async Task RouteFare_PostValidationAndProcessing(ErpWeb.Data.RouteFare entity, MyCode.Utils.CrudAction action, string info, bool flag)
+        public async Task RouteFare_PostValidationAndProcessing(RouteFare entity, MyCode.Utils.CrudAction action, string info, bool flag)
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
@@ -130,13 +130,13 @@ namespace ErpWeb.Services.Models
             } // send email
             if (smsAddress != "") await MyCode.Utils.SendSMS(smsAddress, clientName + " NEW ROUTE FARE IS CREATED", "", "YOUR_SMS_API_KEY", "", "");
         }
-        public async Task SalesTaxPayment_PreValidationAndProcessing(ErpWeb.Data.SalesTaxPayment entity, MyCode.Utils.CrudAction action)
+        public async Task SalesTaxPayment_PreValidationAndProcessing(SalesTaxPayment entity, MyCode.Utils.CrudAction action)
         {
         }
         /// <summary>
         /// The body lists only the primary key and no payment fields, unlike the other alerts.
         /// </summary>
-        public async Task SalesTaxPayment_PostValidationAndProcessing(ErpWeb.Data.SalesTaxPayment entity, MyCode.Utils.CrudAction action, string info, bool flag)
+        public async Task SalesTaxPayment_PostValidationAndProcessing(SalesTaxPayment entity, MyCode.Utils.CrudAction action, string info, bool flag)
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";

@@ -12,7 +12,7 @@ using Newtonsoft.Json.Converters;
 using ErpWeb.Services.Controllers;
 using System.IO;
 
-using static ErpWeb.Services.MyCode.Constants;
+using static ErpWeb.Services.Models.Constants;
 
 using System.Web.Mvc;
 

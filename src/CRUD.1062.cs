@@ -13,7 +13,6 @@ using System.Security.Cryptography;
 using System.Security;
 using System.Security.Policy;
 using DocumentFormat.OpenXml;
-using System.Web.Providers.Entities;
 using System.Xml.Serialization;
 using System.CodeDom;
 using System.Data.Common;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.UI.WebControls;
-using XL = ErpWeb.Services.MyCode.Log;
 using System.Data;
 using System.Globalization;
 using System.Threading.Tasks;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
-using SchoolActivityModel = PriraBex.Services.Models.SchoolActivity;
+using SchoolActivityModel = ErpWeb.Services.Models.SchoolActivity;
 
 
 namespace ErpWeb.Services.Models

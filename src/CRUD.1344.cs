@@ -10,8 +10,6 @@ using System.Data.SqlClient;
 using System.Data;
 using static ErpWeb.Services.MyCode.Utils;
 
-using r = ErpWeb.Services.Models.Record;
-using query = ErpWeb.Services.Models.Query;
 using ErpWeb.Services.Models;
 using System.Globalization;
 

@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
-using Theme = ErpWeb.Services.MyCode.Theme;
 
 namespace ErpWeb.Services.Models
 {

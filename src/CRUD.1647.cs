@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 using Logic = ErpWeb.Services.Models.BusinessLogic;
-using DTO = ErpWeb.Services.Models.DataAccess;
 
 namespace ErpWeb.Services.Models
 {

@@ -10,7 +10,6 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using System.Globalization;
     using System.Web;
-    using IsNotBlank = AttributeUtilities.ExtendedValidators.IsNotBlankAttribute;
     #endregion
     
     

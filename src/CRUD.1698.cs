@@ -10,6 +10,8 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        #if REPEAT // built in CRUD.1697.cs
         public static async Task<List<BM>> BM(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
+        #endif
     }
 }

@@ -11,7 +11,6 @@ using ErpWeb.Services.Models;
 using BusinessLogic = ErpWeb.Services.Models.BusinessLogic;
 using DTO = ErpWeb.Services.Models.DTO;
 using CRUD = ErpWeb.Services.Models.CRUD;
-using DataMgr = ErpWeb.Services.Models.DataMgr;
 
 
 /* -------------------------------------------------------------------------------

@@ -1,7 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
-using regexps = ErpWeb.Services.MyCode.Regexps;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Web;
 using System.Web.Mvc;

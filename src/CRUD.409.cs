@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Data.SqlClient;
-using Antlr.Runtime.Misc;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
@@ -19,11 +18,7 @@ using System.Data.Entity;
 using System.Net;
 using System.Net.Mail;
 using System.Threading.Tasks;
-using Microsoft.Azure;
-using Microsoft.Azure.Documents.Client;
-using Microsoft.Azure.Documents;
 using static System.Net.WebRequestMethods;
-using Hangfire;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models

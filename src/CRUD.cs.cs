@@ -1,6 +1,4 @@
 using ErpWeb.Services.MyCode;
-using RDA = ErpWeb.Services.MyCode.IUD.RecordDataAccess;
-using F = ErpWeb.Services.MyCode.IUD.Fields;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -8,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json.Linq;
-using ET = ErpWeb.Services.MyCode.OperationStatus;
 using A;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;

@@ -178,11 +178,8 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysDataSP = "TRDataSP";
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-        #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP
@@ -202,7 +199,6 @@ namespace ErpWeb.Services.Models
                     + (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), isString: true) : "")
                 ;
         }
-        #endif
 
         #endregion SYSDATASP SETTINGS
     }

@@ -7,9 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CacRegistrationAppnProcessing_Search
     {
-        #if REPEAT // built in CacRegistrationAppnProcessing_Search.cs
         public CacRegistrationAppnProcessing_Search() { }
-        #endif
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
@@ -68,7 +66,6 @@ namespace ErpWeb.Services.Models
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
-        #if REPEAT // built in CacRegistrationAppnProcessing_Search.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP +
@@ -87,6 +84,5 @@ namespace ErpWeb.Services.Models
                 + ((this.DateCompleted_2.HasValue) ? (OTWB.B(192331) + Utils.valNull(Utils.ToDateString(this.DateCompleted_2))) : "")
                             + ((this.Notes_1 != null) ? (OTWB.B(17503) + Utils.valNull(this.Notes_1, false)) : "");
         }
-        #endif
     }
 }

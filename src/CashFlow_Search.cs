@@ -11,20 +11,17 @@ namespace ErpWeb.Services.Models
         }
 
         #region Public Properties
-        #if REPEAT // built in CashFlow_Search.2.cs
         String _SysDataSP = "General.sp_CashFlow_Search";
         public String SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #endif
         #endregion Public Properties
 
         #region Public Methods
 
         #region Search
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String Search()
         {
             String Query = "execute " + SysDataSP +
@@ -100,7 +97,6 @@ namespace ErpWeb.Services.Models
                 + (IppFundingAccountFK_2 == null ? "" : ", @IppFundingAccountFK_2 = " + Utils.valNull(IppFundingAccountFK_2.ToString(), true));
             return Query;
         }
-        #endif
         #endregion Search
 
 
@@ -112,962 +108,814 @@ namespace ErpWeb.Services.Models
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _EntryID_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? EntryID_1
         {
             get { return _EntryID_1;  }
             set { _EntryID_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [EntryID]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _EntryID_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? EntryID_2
         {
             get { return _EntryID_2;  }
             set { _EntryID_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [TransactionDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _TransactionDate_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? TransactionDate_1
         {
             get { return _TransactionDate_1;  }
             set { _TransactionDate_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [TransactionDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _TransactionDate_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? TransactionDate_2
         {
             get { return _TransactionDate_2;  }
             set { _TransactionDate_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ValueDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _ValueDate_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? ValueDate_1
         {
             get { return _ValueDate_1;  }
             set { _ValueDate_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ValueDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _ValueDate_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? ValueDate_2
         {
             get { return _ValueDate_2;  }
             set { _ValueDate_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [EscrowDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _EscrowDate_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? EscrowDate_1
         {
             get { return _EscrowDate_1;  }
             set { _EscrowDate_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [EscrowDate]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _EscrowDate_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? EscrowDate_2
         {
             get { return _EscrowDate_2;  }
             set { _EscrowDate_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [Amount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _Amount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? Amount_1
         {
             get { return _Amount_1;  }
             set { _Amount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [Amount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _Amount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? Amount_2
         {
             get { return _Amount_2;  }
             set { _Amount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [Narration]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _Narration_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String Narration_1
         {
             get { return _Narration_1;  }
             set { _Narration_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [Narration]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _Narration_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String Narration_2
         {
             get { return _Narration_2;  }
             set { _Narration_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayerBankAccount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayerBankAccount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayerBankAccount_1
         {
             get { return _PayerBankAccount_1;  }
             set { _PayerBankAccount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayerBankAccount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayerBankAccount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayerBankAccount_2
         {
             get { return _PayerBankAccount_2;  }
             set { _PayerBankAccount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ReceiverBankAccount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _ReceiverBankAccount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? ReceiverBankAccount_1
         {
             get { return _ReceiverBankAccount_1;  }
             set { _ReceiverBankAccount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ReceiverBankAccount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _ReceiverBankAccount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? ReceiverBankAccount_2
         {
             get { return _ReceiverBankAccount_2;  }
             set { _ReceiverBankAccount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaidOnBehalfOf]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaidOnBehalfOf_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaidOnBehalfOf_1
         {
             get { return _PaidOnBehalfOf_1;  }
             set { _PaidOnBehalfOf_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaidOnBehalfOf]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaidOnBehalfOf_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaidOnBehalfOf_2
         {
             get { return _PaidOnBehalfOf_2;  }
             set { _PaidOnBehalfOf_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BalanceFromBank]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _BalanceFromBank_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? BalanceFromBank_1
         {
             get { return _BalanceFromBank_1;  }
             set { _BalanceFromBank_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BalanceFromBank]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _BalanceFromBank_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? BalanceFromBank_2
         {
             get { return _BalanceFromBank_2;  }
             set { _BalanceFromBank_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ProcessingFee]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _ProcessingFee_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? ProcessingFee_1
         {
             get { return _ProcessingFee_1;  }
             set { _ProcessingFee_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ProcessingFee]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _ProcessingFee_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? ProcessingFee_2
         {
             get { return _ProcessingFee_2;  }
             set { _ProcessingFee_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [VatOnProcessingFee]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _VatOnProcessingFee_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? VatOnProcessingFee_1
         {
             get { return _VatOnProcessingFee_1;  }
             set { _VatOnProcessingFee_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [VatOnProcessingFee]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _VatOnProcessingFee_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? VatOnProcessingFee_2
         {
             get { return _VatOnProcessingFee_2;  }
             set { _VatOnProcessingFee_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentCount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaymentCount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaymentCount_1
         {
             get { return _PaymentCount_1;  }
             set { _PaymentCount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentCount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaymentCount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaymentCount_2
         {
             get { return _PaymentCount_2;  }
             set { _PaymentCount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentChannelFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaymentChannelFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaymentChannelFK_1
         {
             get { return _PaymentChannelFK_1;  }
             set { _PaymentChannelFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentChannelFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PaymentChannelFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PaymentChannelFK_2
         {
             get { return _PaymentChannelFK_2;  }
             set { _PaymentChannelFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentReference]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _PaymentReference_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String PaymentReference_1
         {
             get { return _PaymentReference_1;  }
             set { _PaymentReference_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PaymentReference]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _PaymentReference_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String PaymentReference_2
         {
             get { return _PaymentReference_2;  }
             set { _PaymentReference_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [GroupingReference]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _GroupingReference_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String GroupingReference_1
         {
             get { return _GroupingReference_1;  }
             set { _GroupingReference_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [GroupingReference]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _GroupingReference_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String GroupingReference_2
         {
             get { return _GroupingReference_2;  }
             set { _GroupingReference_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [DateConfirmed]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _DateConfirmed_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? DateConfirmed_1
         {
             get { return _DateConfirmed_1;  }
             set { _DateConfirmed_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [DateConfirmed]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _DateConfirmed_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public DateTime? DateConfirmed_2
         {
             get { return _DateConfirmed_2;  }
             set { _DateConfirmed_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [CustomerMandateFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _CustomerMandateFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? CustomerMandateFK_1
         {
             get { return _CustomerMandateFK_1;  }
             set { _CustomerMandateFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [CustomerMandateFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _CustomerMandateFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? CustomerMandateFK_2
         {
             get { return _CustomerMandateFK_2;  }
             set { _CustomerMandateFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IceCheckMandateFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IceCheckMandateFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IceCheckMandateFK_1
         {
             get { return _IceCheckMandateFK_1;  }
             set { _IceCheckMandateFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IceCheckMandateFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IceCheckMandateFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IceCheckMandateFK_2
         {
             get { return _IceCheckMandateFK_2;  }
             set { _IceCheckMandateFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PostedBy]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PostedBy_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PostedBy_1
         {
             get { return _PostedBy_1;  }
             set { _PostedBy_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PostedBy]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PostedBy_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PostedBy_2
         {
             get { return _PostedBy_2;  }
             set { _PostedBy_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ipAddress]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ipAddress_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ipAddress_1
         {
             get { return _ipAddress_1;  }
             set { _ipAddress_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ipAddress]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ipAddress_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ipAddress_2
         {
             get { return _ipAddress_2;  }
             set { _ipAddress_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ClientName]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ClientName_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ClientName_1
         {
             get { return _ClientName_1;  }
             set { _ClientName_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ClientName]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ClientName_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ClientName_2
         {
             get { return _ClientName_2;  }
             set { _ClientName_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [InvoiceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _InvoiceFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? InvoiceFK_1
         {
             get { return _InvoiceFK_1;  }
             set { _InvoiceFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [InvoiceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _InvoiceFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? InvoiceFK_2
         {
             get { return _InvoiceFK_2;  }
             set { _InvoiceFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [InvoiceItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _InvoiceItemFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? InvoiceItemFK_1
         {
             get { return _InvoiceItemFK_1;  }
             set { _InvoiceItemFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [InvoiceItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _InvoiceItemFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? InvoiceItemFK_2
         {
             get { return _InvoiceItemFK_2;  }
             set { _InvoiceItemFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [JobFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _JobFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? JobFK_1
         {
             get { return _JobFK_1;  }
             set { _JobFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [JobFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _JobFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? JobFK_2
         {
             get { return _JobFK_2;  }
             set { _JobFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BillItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _BillItemFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? BillItemFK_1
         {
             get { return _BillItemFK_1;  }
             set { _BillItemFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BillItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _BillItemFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? BillItemFK_2
         {
             get { return _BillItemFK_2;  }
             set { _BillItemFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BillDetailsFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _BillDetailsFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? BillDetailsFK_1
         {
             get { return _BillDetailsFK_1;  }
             set { _BillDetailsFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [BillDetailsFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _BillDetailsFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? BillDetailsFK_2
         {
             get { return _BillDetailsFK_2;  }
             set { _BillDetailsFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayHistoryRemittanceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayHistoryRemittanceFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayHistoryRemittanceFK_1
         {
             get { return _PayHistoryRemittanceFK_1;  }
             set { _PayHistoryRemittanceFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayHistoryRemittanceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayHistoryRemittanceFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayHistoryRemittanceFK_2
         {
             get { return _PayHistoryRemittanceFK_2;  }
             set { _PayHistoryRemittanceFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayItemFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayItemFK_1
         {
             get { return _PayItemFK_1;  }
             set { _PayItemFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayItemFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayItemFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayItemFK_2
         {
             get { return _PayItemFK_2;  }
             set { _PayItemFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ReceiptUrl]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ReceiptUrl_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ReceiptUrl_1
         {
             get { return _ReceiptUrl_1;  }
             set { _ReceiptUrl_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [ReceiptUrl]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private String _ReceiptUrl_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public String ReceiptUrl_2
         {
             get { return _ReceiptUrl_2;  }
             set { _ReceiptUrl_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [VatIncludedInAmount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _VatIncludedInAmount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? VatIncludedInAmount_1
         {
             get { return _VatIncludedInAmount_1;  }
             set { _VatIncludedInAmount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [VatIncludedInAmount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _VatIncludedInAmount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? VatIncludedInAmount_2
         {
             get { return _VatIncludedInAmount_2;  }
             set { _VatIncludedInAmount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [WhtDeductedFromAmount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _WhtDeductedFromAmount_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? WhtDeductedFromAmount_1
         {
             get { return _WhtDeductedFromAmount_1;  }
             set { _WhtDeductedFromAmount_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [WhtDeductedFromAmount]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Decimal? _WhtDeductedFromAmount_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Decimal? WhtDeductedFromAmount_2
         {
             get { return _WhtDeductedFromAmount_2;  }
             set { _WhtDeductedFromAmount_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PostingChartFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PostingChartFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PostingChartFK_1
         {
             get { return _PostingChartFK_1;  }
             set { _PostingChartFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PostingChartFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PostingChartFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PostingChartFK_2
         {
             get { return _PostingChartFK_2;  }
             set { _PostingChartFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IceCheckFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IceCheckFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IceCheckFK_1
         {
             get { return _IceCheckFK_1;  }
             set { _IceCheckFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IceCheckFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IceCheckFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IceCheckFK_2
         {
             get { return _IceCheckFK_2;  }
             set { _IceCheckFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IcePaymentFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IcePaymentFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IcePaymentFK_1
         {
             get { return _IcePaymentFK_1;  }
             set { _IcePaymentFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IcePaymentFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IcePaymentFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IcePaymentFK_2
         {
             get { return _IcePaymentFK_2;  }
             set { _IcePaymentFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayerCashFlowBalanceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayerCashFlowBalanceFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayerCashFlowBalanceFK_1
         {
             get { return _PayerCashFlowBalanceFK_1;  }
             set { _PayerCashFlowBalanceFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [PayerCashFlowBalanceFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _PayerCashFlowBalanceFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? PayerCashFlowBalanceFK_2
         {
             get { return _PayerCashFlowBalanceFK_2;  }
             set { _PayerCashFlowBalanceFK_2 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IppFundingAccountFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IppFundingAccountFK_1; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IppFundingAccountFK_1
         {
             get { return _IppFundingAccountFK_1;  }
             set { _IppFundingAccountFK_1 = value; }
         }
-        #endif
         /// <summary>
         ///     <para>Table: [CashFlow]</para> 
         ///     <para>Column: [IppFundingAccountFK]</para> 
         /// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _IppFundingAccountFK_2; 
-        #if REPEAT // built in CashFlow_Search.2.cs
         public Int32? IppFundingAccountFK_2
         {
             get { return _IppFundingAccountFK_2;  }
             set { _IppFundingAccountFK_2 = value; }
         }
-        #endif
         #endregion Entity Fields
         #endregion VariablesDeclarations
         #endregion Public Methods

@@ -9,7 +9,6 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in chatbotq_Search.cs
         private int? _EntryID_1; [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")][System.ComponentModel.DataAnnotations.Display(Name = "EntryID")] public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         private string _ChatRequest_1; [System.ComponentModel.DataAnnotations.Display(Name = "ChatRequest")][System.ComponentModel.DataAnnotations.MaxLength(50)] public string ChatRequest_1 { get { return _ChatRequest_1; } set { _ChatRequest_1 = value; } }
         private string _ChoiceLetter_1; [System.ComponentModel.DataAnnotations.Display(Name = "ChoiceLetter")][System.ComponentModel.DataAnnotations.MaxLength(1)] public string ChoiceLetter_1 { get { return _ChoiceLetter_1; } set { _ChoiceLetter_1 = value; } }
@@ -23,9 +22,7 @@ namespace ErpWeb.Services.Models
         private string _SortOrder_1; [System.ComponentModel.DataAnnotations.Display(Name = "SortOrder")][System.ComponentModel.DataAnnotations.MaxLength(10)] public string SortOrder_1 { get { return _SortOrder_1; } set { _SortOrder_1 = value; } }
         private string _FailureMessage_1; [System.ComponentModel.DataAnnotations.Display(Name = "FailureMessage")][System.ComponentModel.DataAnnotations.MaxLength(100)] public string FailureMessage_1 { get { return _FailureMessage_1; } set { _FailureMessage_1 = value; } }
         private int? _FailureStep_1; [System.ComponentModel.DataAnnotations.Display(Name = "FailureStep")][System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] public int? FailureStep_1 { get { return _FailureStep_1; } set { _FailureStep_1 = value; } }
-        #endif
 
-        #if REPEAT // built in chatbotq_Search.cs
         private int? _EntryID_2; [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")][ErpWeb.Services.Models.GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = ErpWeb.Services.Models.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")][System.ComponentModel.DataAnnotations.Display(Name = "EntryID")] public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         private string _ChatRequest_2; [System.ComponentModel.DataAnnotations.Display(Name = "ChatRequest")][System.ComponentModel.DataAnnotations.MaxLength(50)] public string ChatRequest_2 { get { return _ChatRequest_2; } set { _ChatRequest_2 = value; } }
         private string _ChoiceLetter_2; [System.ComponentModel.DataAnnotations.Display(Name = "ChoiceLetter")][System.ComponentModel.DataAnnotations.MaxLength(1)] public string ChoiceLetter_2 { get { return _ChoiceLetter_2; } set { _ChoiceLetter_2 = value; } }
@@ -39,11 +36,9 @@ namespace ErpWeb.Services.Models
         private string _SortOrder_2; [System.ComponentModel.DataAnnotations.Display(Name = "SortOrder")][System.ComponentModel.DataAnnotations.MaxLength(10)] public string SortOrder_2 { get { return _SortOrder_2; } set { _SortOrder_2 = value; } }
         private string _FailureMessage_2; [System.ComponentModel.DataAnnotations.Display(Name = "FailureMessage")][System.ComponentModel.DataAnnotations.MaxLength(100)] public string FailureMessage_2 { get { return _FailureMessage_2; } set { _FailureMessage_2 = value; } }
         private int? _FailureStep_2; [System.ComponentModel.DataAnnotations.Display(Name = "FailureStep")][System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")][ErpWeb.Services.Models.GenericCompare(CompareToPropertyName = "FailureStep_1", OperatorName = ErpWeb.Services.Models.Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")] public int? FailureStep_2 { get { return _FailureStep_2; } set { _FailureStep_2 = value; } }
-        #endif
 
         private string _SysDataSP = "ChatBotq_List"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-        #if REPEAT // built in chatbotq_Search.cs
         public string Search()
         {
             return SysDataSP +
@@ -69,6 +64,5 @@ namespace ErpWeb.Services.Models
                 (FailureStep_1 == null ? "" : " @FailureStep=" + MyCode.Utils.valNull(FailureStep_1.ToString(), true)) +
                 (FailureStep_2 == null ? "" : " @FailureStep2=" + MyCode.Utils.valNull(FailureStep_2.ToString(), true));
         }
-        #endif
     }
 }

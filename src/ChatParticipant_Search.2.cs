@@ -83,7 +83,6 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "prSearchChatParticipant";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-        #if REPEAT // built in ChatParticipant_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
@@ -102,6 +101,5 @@ namespace ErpWeb.Services.Models
                  + (ChatUserFK_2 != null ? ", " + Utils.valNull(ChatUserFK_2.ToString(), true) : "")
             ;
         }
-        #endif
     }
 }

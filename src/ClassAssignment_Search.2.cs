@@ -111,7 +111,6 @@ namespace ErpWeb.Services.Models
         [Display(Name= "MaxScore")]
         public short? MaxScore_2 {get; set;}
          
-        #if REPEAT // built in ClassAssignment_Search.cs
         public string Search()
         {
             return " exec " + SysDataSP + " 'ClassAssignment', 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +", " + Utils.GetSessionValue(Sessions.SessionID, "null")
@@ -134,6 +133,5 @@ namespace ErpWeb.Services.Models
                 + (MaxScore_1 == null ? "" : ", @MaxScore_1=" + Utils.valNull(MaxScore_1.ToString(), true))
                 + (MaxScore_2 == null ? "" : ", @MaxScore_2=" + Utils.valNull(MaxScore_2.ToString(), true));
         }
-        #endif
     }
 }

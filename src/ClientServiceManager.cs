@@ -181,7 +181,6 @@ namespace ErpWeb.Services.Models
 		private string _SysDataSP = SysData.ERP_MARK_V1;
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-		#if REPEAT // built in ClientServiceManager_Search.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ManagerFK_1 { get; set; }
@@ -194,9 +193,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? StartDate_2 { get; set; }
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
-		#endif
 
-		#if REPEAT // built in ClientServiceManager_Search.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP +
@@ -217,7 +214,6 @@ namespace ErpWeb.Services.Models
 				  (EndDate_2 == null ? "" : ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2))) +
 				  "";
 		}
-		#endif
 	}
 	#endregion
 }

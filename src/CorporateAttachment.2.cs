@@ -229,9 +229,7 @@ namespace ErpWeb.Services.Models {
 
     public partial class CorporateAttachment_Search {
 
-        #if REPEAT // built in CorporateAttachment_Search.cs
         public CorporateAttachment_Search() { }
-        #endif
 
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -303,7 +301,6 @@ namespace ErpWeb.Services.Models {
             }
         }
 
-        #if REPEAT // built in CorporateAttachment_Search.cs
         public string Search() {
             return "exec " + SysDataSP + " " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
@@ -320,7 +317,6 @@ namespace ErpWeb.Services.Models {
                 (AttachmentType_1.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
-        #endif
     } // CorporateAttachment_Search
 
 } // ErpWeb.Services.Models

@@ -12,8 +12,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string spQuery = @"[" + SysDataSP + "] "
-                           + " @UserID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "0")
-                           + " , @SessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "0")
+                           + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                           + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                            + (EntryID_1 == null ? "" : ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                            + (EntryID_2 == null ? "" : ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                            + (CorporateFullName_1 == null ? "" : ", @CorporateFullName_1= " + MyCode.Utils.valNull(CorporateFullName_1, false))

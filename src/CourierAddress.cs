@@ -253,53 +253,29 @@ namespace ErpWeb.Services.Models
         //// Courier Location Address
         /// </summary>
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public int? EntryID_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public int? EntryID_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public int? CourierStreetFK_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public int? CourierStreetFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public string FlatApt_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public string FlatApt_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public string NearbyLandmark_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public string NearbyLandmark_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public decimal? Lat_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public decimal? Lat_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public decimal? Lng_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CourierAddress_Search.cs
         public decimal? Lng_2 { get; set; }
-        #endif
 
         /// <summary>
         /// Build the query string to be used in the persistence call.

@@ -106,12 +106,10 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("",",").Replace("{","").Replace("}","");
         }
 
-        #if REPEAT // built in CourtFilingAttachment.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("", ",").Replace("{", "").Replace("}", "").Replace("=", ":").Replace("&", ",");
         }
-        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
           return   ""

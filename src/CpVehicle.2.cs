@@ -198,7 +198,6 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Converts the object to URI string format
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public string ToStringUrlParameters(bool withParents = false) => ("CpVehicle/Id?"
 		+ (!(EntryID >= 1) ? "" : ("EntryID=" + EntryID + "&" )) // foreign key or int
 		+ (PatronFK < 1 ? "" : (withParents ? "CpPatronPatronFK/{" + CpPatronPatronFK.ToStringUrlParameters(withParents)  + "}" : "PatronFK=" + PatronFK + "&")) // foreign key or int
@@ -213,7 +212,6 @@ namespace ErpWeb.Services.Models
 		+ "SysRowVersion="	+ SysRowVersion + "&" 
 		+ (string.IsNullOrEmpty(SysRef) ? "" : ("SysRef=" + SysRef + "&" )) // string or baseclass not numeric
 		+ "&");
-		#endif
 
 		/// <summary>
 		/// Converts the object to URI string format including the Route Url
@@ -233,10 +231,8 @@ namespace ErpWeb.Services.Models
 			return await DTO.CpDriverToDestination("SELECT * FROM [tbCpDriverToDestination]" + " WHERE [VehicleFK]=" + EntryID + sqlFilter);
 		}
 
-		#if REPEAT // built in CpVehicle.cs
 		[ForeignKey("PatronFK")]	[InverseProperty("CpVehiclePatronFKs")]		public virtual CpPatron CpPatronPatronFK => PatronFK < 1 ? null 
 					: (_CpPatronPatronFK == null ? (_CpPatronPatronFK = DTO.CpPatron_X("WHERE EntryID=" + PatronFK)[0]) : _CpPatronPatronFK);
-		#endif
 		CpPatron _CpPatronPatronFK;
 
 		/// <summary>
@@ -248,46 +244,36 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return all objects
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public static string ALL(     string search = "", int pageNo = 1, int pageSize = 25)    
 			=> "exec " + SysDataSP + " @Op='all', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
 				+ ", @Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @PageNow=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @Pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
-		#endif
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return first object
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public static string RowFirst(int id,     string search = "")    
 			=> "exec " + SysDataSP + " @Op='first', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
 				+ ", @Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
-		#endif
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return last object
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public static string RowLast(int id,     string search = "")    
 			=> "exec " + SysDataSP + " @Op='last', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
 				+ ", @Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
-		#endif
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return previous object
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public static string RowPrevious(int id,     string search = "")    
 			=> "exec " + SysDataSP + " @Op='previous', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
 				+ ", @Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
-		#endif
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return next object
 		/// </summary>
-		#if REPEAT // built in CpVehicle.cs
 		public static string RowNext(int id,     string search = "")    
 			=> "exec " + SysDataSP + " @Op='next', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
 				+ ", @Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
-		#endif
 	}
 }

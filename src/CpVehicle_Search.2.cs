@@ -12,9 +12,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Name of the stored procedure used for CRUD and supporting operations (should always be called procCpVehicle_sys)
 		/// </summary>
-		#if REPEAT // built in CpVehicle_Search.cs
 		public string SysDataSP { private get => _SysDataSP; set { _SysDataSP = value; } }
-		#endif
 		string _SysDataSP = "procCpVehicle_sys";
 
 		/// <summary>
@@ -132,7 +130,6 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure and return the desired results
 		/// </summary>
-		#if REPEAT // built in CpVehicle_Search.cs
 		public string Search()    
 			=> "exec " + SysDataSP + " @Op='search', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
 			+ ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
@@ -145,6 +142,5 @@ namespace ErpWeb.Services.Models
 					+ (SeatingCapacity_1.HasValue ? ", @SeatingCapacity_1=" + (SeatingCapacity_1.HasValue ? ErpWeb.Services.MyCode.Utils.valNull(SeatingCapacity_1.ToString(), true) : "") : "") 
 					+ (SeatingCapacity_2.HasValue ? ", @SeatingCapacity_2=" + (SeatingCapacity_2.HasValue ? ErpWeb.Services.MyCode.Utils.valNull(SeatingCapacity_2.ToString(), true) : "") : "") 
 					;
-		#endif
 	}
 }

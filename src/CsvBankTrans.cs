@@ -13,7 +13,6 @@ namespace ErpWeb.Services.Models
     [Table("tbCsvBankTrans", Schema = "dbo")]
     public partial class CsvBankTrans
     {
-        #if REPEAT // built in 1.CsvBankTrans.cs
         private int _EntryID;
         private string _BankName;
         private int _CbnCode;
@@ -42,7 +41,6 @@ namespace ErpWeb.Services.Models
         private DateTime? _UpdatedOn;
         private bool _IsDeleted;
         private long _SysRowVersion;
-        #endif
 
         public CsvBankTrans()
         {
@@ -388,7 +386,6 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public string _ModelName
         {
             get { return "CsvBankTransactions"; }
@@ -404,25 +401,19 @@ namespace ErpWeb.Services.Models
                 return "SELECT [EntryID], [BankName], [CbnCode], [ReportingDate], [UniqueTransactionID], [PayerAccountName], [PayerNUBAN], [PayerAccountNumber], [PayeeAccountName], [PayeeNUBAN], [PayeeAccountNumber], [TransactionCurrency], [TransactionAmount], [TransactionDate], [IncomeAmount], [VatOnTransactionAmount], [VatOnIncomeAmount], [WhtOnTransactionAmount], [WhtOnIncomeAmount], [DateVatRemitted], [DateWhtRemitted], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbCsvBankTrans]";
             }
         }
-        #endif
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public override string ToString()
         {
             return ToStringUrlParameters(withParents: false).Replace("[", "{").Replace("&]", "}").Replace("&", "");
         }
-        #endif
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("[", "{").Replace("&]", "}").Replace("\":", "\":\"")
                 .Replace(",", "\",")
                 .Replace("}", "\"}");
         }
-        #endif
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -456,23 +447,17 @@ namespace ErpWeb.Services.Models
                   + "SysRowVersion="                   + SysRowVersion                   + "&"
                   ;
         }
-        #endif
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("]", "").Replace("[", "");
         }
-        #endif
 
 
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         private static string _SysDataSP = "UserModel_Data";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-        #endif
 
-        #if REPEAT // built in 1.CsvBankTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'ALL' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -493,6 +478,5 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'NEXT_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
-        #endif
     }
 }

@@ -17,19 +17,12 @@ namespace ErpWeb.Services.Models
         #region Properties
         private static string _SysDataSP = A.OTWB.B(944130);
         /// <summary>	The model name, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public string _ModelName { get { return A.OTWB.B(943892); } }
-        #endif
         /// <summary>	The sql table name, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public string _TableName { get { return A.OTWB.B(943919); } }
-        #endif
         /// <summary>	The select statement, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public string _SelectSQL { get { return A.OTWB.B(943950); } }
-        #endif
 
-        #if REPEAT // built in CsvCacCompany.2.cs
         public int EntryID { get; set; }
         public string CompanyName { get; set; }
         public decimal RcNo { get; set; }
@@ -44,7 +37,6 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         [Timestamp]
         public long SysRowVersion { get; set; }
-        #endif
         #endregion Properties
 
         #region URL Queries ToString, ToStringJson, ToStringUrlParameters, ToStringUrl
@@ -64,7 +56,6 @@ namespace ErpWeb.Services.Models
                 .Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
-        #if REPEAT // built in CsvCacCompany.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (1 <= EntryID ? A.OTWB.B(15084) + this.EntryID.ToString() + A.OTWB.B(6461) : "")
@@ -82,7 +73,6 @@ namespace ErpWeb.Services.Models
                 + (SysRowVersion == 0 ? "" : A.OTWB.B(557640) + this.SysRowVersion.ToString() + A.OTWB.B(6461))
                 + A.OTWB.B(16224);
         }
-        #endif
 
         public string ToStringUrl()
         {
@@ -94,77 +84,63 @@ namespace ErpWeb.Services.Models
 
         #region Children Lists and Single Parents
         //*Children
-        #if REPEAT // built in CsvCacCompany.2.cs
         public virtual async Task<ICollection<CsvCacAffiliates>> CsvCacAffiliatesCsvCacCompanyFKs(string sqlFilter = "")
         {
             return await DTO.CsvCacAffiliates_XH(sqlFilter + A.OTWB.B(943832) + this.EntryID.ToString());
         }
-        #endif
         #endregion Children Lists and Single Parents
 
         #region Static
         /// <summary>
         /// The Stored Procedure to Call GetData.
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with All Data
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the first row
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the last row
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, before the starting row
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, after the starting row
         /// </summary>
-        #if REPEAT // built in CsvCacCompany.2.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
                 + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         #endregion Static
 

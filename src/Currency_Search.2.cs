@@ -84,7 +84,6 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP { [DebuggerStepThrough] get; [DebuggerStepThrough] set; } = "curr.ccf_sp_crud";
         public string SysDataSP { [DebuggerStepThrough] private get => _SysDataSP; [DebuggerStepThrough] set => _SysDataSP = value; }
 
-        #if REPEAT // built in Currency_Search.cs
         public string Search()
         {
             return SysDataSP + " @CrudAction='S'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
@@ -103,6 +102,5 @@ namespace ErpWeb.Services.Models
                 (AddressCountryFK_2 != null ? ",@AddressCountryFK_2=" + MyCode.Utils.valNull(AddressCountryFK_2.ToString(), true) : "") +
                 "";
         }
-        #endif
     }
 }

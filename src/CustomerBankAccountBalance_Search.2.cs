@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
             // and ppMonth. Dates go through ToDateString and are passed to valNull without the
             // second argument, unlike the numeric values.
             return SearchFields.SysDataSpSearch + Regex.Replace(SysDataSP ?? "", @"[^\w\.\[\]]", "") +
-        @" pUserFK=" + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID) +
-        @", pSessionFK=" + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID) +
+        @" pUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+        @", pSessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
         (EntryID_1 == null ? "" : @", pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : @", pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
         (CustomerBankAccountFK_1 == null ? "" : @", pCustomerBankAccountFK_1=" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

@@ -17,13 +17,11 @@ namespace ErpWeb.Services.Models
 
         #region System
         public static string SysDataSP { private get; set; } = "sp_tbCustomerTaxAuthority";
-        #if REPEAT // built in CustomerTaxAuthority.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC {SysDataSP} 'all', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo}, @pageSize = {pageSize}"; }
         public static string RowFirst(int id, string search = "") { return $"EXEC {SysDataSP} 'first', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
         public static string RowLast(int id, string search = "") { return $"EXEC {SysDataSP} 'last', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
         public static string RowPrevious(int id, string search = "") { return $"EXEC {SysDataSP} 'previous', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
         public static string RowNext(int id, string search = "") { return $"EXEC {SysDataSP} 'next', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
-        #endif
         [HiddenInput, Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; } = 0;
         [Display(Name = "Sys Ref"), MaxLength(150)]
@@ -39,13 +37,11 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("''", "null").Replace("true", "1").Replace("false", "0");
         }
-        #if REPEAT // built in CustomerTaxAuthority.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?{(this.EntryID < 1 ? "EntryID=&" : "EntryID=" + this.EntryID.ToString() + "&")}{(this.CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + this.CustomerFK.ToString() + "&")}{(!this.TaxAuthorityFK.HasValue ? "" : withParents ? "TaxAuthorityFK=" + TaxAuthorityTaxAuthorityFK.ToStringUrlParameters(withParents) + "&" : "TaxAuthorityFK=" + this.TaxAuthorityFK.ToString() + "&")}{(!this.TaxTypeFK.HasValue ? "" : withParents ? "TaxTypeFK=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" : "TaxTypeFK=" + this.TaxTypeFK.ToString() + "&")}{(!this.DateStarted.HasValue ? "DateStarted=''&" : "DateStarted=" + this.DateStarted + "&")}{(!this.DateStopped.HasValue ? "DateStopped=''&" : "DateStopped=" + this.DateStopped + "&")}{(string.IsNullOrEmpty(this.TaxID) ? "TaxID=''&" : "TaxID=" + this.TaxID + "&")}{(string.IsNullOrEmpty(this.TaxID2) ? "TaxID2=''&" : "TaxID2=" + this.TaxID2 + "&")}{(string.IsNullOrEmpty(this.TaxID3) ? "TaxID3=''&" : "TaxID3=" + this.TaxID3 + "&")}{(string.IsNullOrEmpty(this.TaxID4) ? "TaxID4=''&" : "TaxID4=" + this.TaxID4 + "&")}{(string.IsNullOrEmpty(this.TaxID5) ? "TaxID5=''&" : "TaxID5=" + this.TaxID5 + "&")}{(string.IsNullOrEmpty(this.Notes) ? "Notes=''&" : "Notes=" + this.Notes + "&")}{(!this.CreatedBy.HasValue ? "CreatedBy=''&" : "CreatedBy=" + this.CreatedBy + "&")}{(!this.CreatedOn.HasValue ? "CreatedOn=''&" : "CreatedOn=" + this.CreatedOn + "&")}{(!this.UpdatedBy.HasValue ? "UpdatedBy=''&" : "UpdatedBy=" + this.UpdatedBy + "&")}{(!this.UpdatedOn.HasValue ? "UpdatedOn=''&" : "UpdatedOn=" + this.UpdatedOn + "&")}IsDeleted=" + this.IsDeleted + $"&SysRowVersion={this.SysRowVersion}" + "&" + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=''&" : "SysRef=" + this.SysRef + "&");
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
-        #endif
         #endregion
 
         #region Primary Keys
@@ -59,28 +55,22 @@ namespace ErpWeb.Services.Models
         /// <example>25</example> 
         [ForeignKey("CustomerCustomerFK"), Display(Name = "Customer"), Required, RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int CustomerFK { get; set; }
-        #if REPEAT // built in CustomerTaxAuthority.cs
         [ForeignKey("CustomerFK"), InverseProperty("CustomerTaxAuthorityCustomerFKs")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("sp_tbCustomer 'first', @id = " + CustomerFK)[0]); } }
-        #endif
         private Customer _CustomerCustomerFK;
        
         /// <example>25</example> 
         [Display(Name = "Tax Authority"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TaxAuthorityFK { get; set; }
-        #if REPEAT // built in CustomerTaxAuthority.cs
         [ForeignKey("TaxAuthorityFK"), InverseProperty("CustomerTaxAuthorityTaxAuthorityFKs")]
         public virtual TaxAuthority TaxAuthorityTaxAuthorityFK { get { return !TaxAuthorityFK.HasValue ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("sp_tbTaxAuthority 'first', @id = " + TaxAuthorityFK)[0]); } }
-        #endif
         private TaxAuthority _TaxAuthorityTaxAuthorityFK;
        
         /// <example>25</example> 
         [Display(Name = "Tax Type"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TaxTypeFK { get; set; }
-        #if REPEAT // built in CustomerTaxAuthority.cs
         [ForeignKey("TaxTypeFK"), InverseProperty("CustomerTaxAuthorityTaxTypeFKs")]
         public virtual TaxType TaxTypeTaxTypeFK { get { return !TaxTypeFK.HasValue ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("sp_tbTaxType 'first', @id = " + TaxTypeFK)[0]); } }
-        #endif
         private TaxType _TaxTypeTaxTypeFK;
        
         #endregion

@@ -125,9 +125,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         private string _SysDataSP = "SelectCriteriaCustomerTaxAuthority";
-        #if REPEAT // built in CustomerTaxAuthority_Search.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
 
         public string Search()
         {

@@ -69,57 +69,31 @@ public string _SelectSQL
             return ToStringUrlParameters(false).Replace("?", "").Replace("End=0", "").Replace("&", "");
         }
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public int EntryID { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public int CustomerFK { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public short? pYear { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public decimal AnnualTurnOver { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public int? ActivityFK { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public string Notes { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public int? CreatedBy { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public DateTime? CreatedOn { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public int? UpdatedBy { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public DateTime? UpdatedOn { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public bool IsDeleted { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public long SysRowVersion { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.2.cs
         public string SysRef { get; set; }
-        #endif
 
 
 
@@ -139,9 +113,7 @@ public string _SelectSQL
                     return null;
             }
         }
-        #if REPEAT // built in CustomerTurnover.2.cs
         private Customer _CustomerCustomerFK;
-        #endif
 
 
         /// <summary>
@@ -160,9 +132,7 @@ public string _SelectSQL
                     return null;
             }
         }
-        #if REPEAT // built in CustomerTurnover.2.cs
         private LicensedActivityType _LicensedActivityTypeActivityFK;
-        #endif
 
 
         /// <summary>
@@ -263,53 +233,29 @@ public string _SelectSQL
             set { SysDataSQLConnection = value; }
         }
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? EntryID_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? CustomerFK_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public short? pYear_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public decimal? AnnualTurnOver_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? ActivityFK_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public string Notes_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? EntryID_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? CustomerFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public short? pYear_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public decimal? AnnualTurnOver_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public int? ActivityFK_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in CustomerTurnover.Search.cs
         public string Notes_2 { get; set; }
-        #endif
 
 
         public string Search()

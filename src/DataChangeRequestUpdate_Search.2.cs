@@ -181,7 +181,6 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
-        #if REPEAT // built in DataChangeRequestUpdate_Search.cs
         public string Search()
         {
             return "exec " + SysDataSP + " " +
@@ -206,7 +205,6 @@ namespace ErpWeb.Services.Models
                 (NewValue_1 != null ? ",@NewValue_1 = " + Utils.valNull(NewValue_1, false) : "") 
 ;
         }
-        #endif
 
     }
 }

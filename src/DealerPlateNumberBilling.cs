@@ -11,36 +11,27 @@ namespace ErpWeb.Services.Models
     {
          public DealerPlateNumberBilling () {}
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public string _ModelName { get { return "DealerPlateNumberBilling"; } }
         public string _TableName { get { return "tbPlateBilling"; } }
         public string _SelectSQL { get { return "NA_Pellarex_dmts_bS_DealerPlateNumberBilling_Select"; } }
-        #endif
 
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         private static string _SysDataSP = "NA_Pellarex_gdsys_bS_SysData_All";
-        #endif
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public override string ToString()
         {
             // Removing "Entry" and every "=" means EntryID 42 with no parent yields text starting
             // "&42", and any value that itself contains "Entry" or "=" loses those characters too.
             return ToStringUrlParameters(withParents:false).Replace("http://tempuri.org/DealerPlateNumberBilling", "").Replace("Entry", "").Replace("=", "");
         }
-        #endif
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public string ToStringJson(bool withParents = true)
         {
             // By default withParents is true, so this reads the lazy navigation properties and may
             // query the linked details and bill while building the string.
             return ToStringUrlParameters(withParents).Replace("http://tempuri.org/DealerPlateNumberBilling", "").Replace("Entry", "").Replace("=", "").Replace("&", @""",""").Replace(@"""""" + Environment.NewLine,"");
         }
-        #endif
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             // Pieces are joined with "&" and "=" markers that ToString, ToStringJson and
@@ -53,29 +44,22 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("=", "");
         }
-        #endif
 
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public int EntryID { get; set; }
         public int DealerPlateNumberDetailsFK { get; set; }
         public Nullable<int> BillDetailsFK { get; set; }
         public System.DateTime IssuedDate { get; set; }
         public System.DateTime ExpiryDate { get; set; }
-        #endif
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public Nullable<int> CreatedBy { get; set; }
         public Nullable<System.DateTime> CreatedOn { get; set; }
         public Nullable<int> UpdatedBy { get; set; }
         public Nullable<System.DateTime> UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
-        #endif
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
-        #endif
 
 
         [ForeignKey("DealerPlateNumberDetailsFK"), InverseProperty("DealerPlateNumberBillingDealerPlateNumberDetailsFKs")]
@@ -95,9 +79,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         DealerPlateNumberDetails _DealerPlateNumberDetailsDealerPlateNumberDetailsFK;
-        #endif
 
 
         [ForeignKey("BillDetailsFK"), InverseProperty("DealerPlateNumberBillingBillDetailsFKs")]
@@ -116,35 +98,27 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         BillDetails _BillDetailsBillDetailsFK;
-        #endif
         
 
         /// <summary>
         /// The setter is static, so assigning it changes the procedure name for every caller in the
         /// process, not just one request.
         /// </summary>
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public static string SysDataSP { private get { return DealerPlateNumberBilling._SysDataSP; } set { DealerPlateNumberBilling._SysDataSP = value; } }
-        #endif
         /// <summary>
         /// Numbers use the invariant culture so the page values keep the same digits whatever the
         /// request culture is.
         /// </summary>
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""; }
-        #endif
         /// <summary>
         /// RowFirst, RowLast, RowPrevious and RowNext build identical strings; nothing here tells
         /// the direction apart.
         /// </summary>
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public static string RowFirst(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowLast(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowPrevious(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
-        #endif
     }
 
 
@@ -152,17 +126,12 @@ namespace ErpWeb.Services.Models
     {
          public DealerPlateNumberBilling_Search () {}
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         private string _SysDataSP = "NA_Pellarex_gdsys_bS_SysData_All";
-        #endif
         /// <summary>
         /// Unlike the model's static property, this value belongs to one search instance only.
         /// </summary>
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
         
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? DealerPlateNumberDetailsFK_1 { get; set; }
@@ -173,10 +142,8 @@ namespace ErpWeb.Services.Models
         public DateTime? ExpiryDate_2 { get; set; }
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in DealerPlateNumberBilling.2.cs
         public string Search()
         {
             // Each bound is added only when set, so an empty search object sends only the
@@ -193,7 +160,6 @@ namespace ErpWeb.Services.Models
                         + (BillDetailsFK_2 == null ? "" : ("&BillDetailsFK_2=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))) 
                         + "";
         }
-        #endif
 
     }
 }

@@ -168,7 +168,6 @@ ToStringUrlParameters().Replace("&", "")
 
         public string SysDataSP { get; set; } = DepartmentAppraisalCriteria.SysDataSP;
 
-        #if REPEAT // built in DepartmentAppraisalCriteria_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AppraisalCriteriaFK_1 { get; set; }
@@ -185,9 +184,7 @@ ToStringUrlParameters().Replace("&", "")
         public int? MaxScore_2 { get; set; }
         public int? ExpectedPerformance_1 { get; set; }
         public int? ExpectedPerformance_2 { get; set; }
-        #endif
 
-        #if REPEAT // built in DepartmentAppraisalCriteria_Search.cs
         public string Search()
         {
             return
@@ -213,6 +210,5 @@ ToStringUrlParameters().Replace("&", "")
 (ExpectedPerformance_2==null?"" : "  ,@ExpectedPerformance_2 = "    + MyCode.Utils.valNull(ExpectedPerformance_2.ToString(), true))  +
 "";
         }
-        #endif
     }
 }

@@ -6,7 +6,6 @@ namespace ErpWeb.Services.Models
 {
     public partial class DeploymentHours_Search
     {
-        #if REPEAT // built in DeploymentHours_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? DeploymentFK_1 { get; set; }
@@ -27,7 +26,6 @@ namespace ErpWeb.Services.Models
         public int? ApprovedBy_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
-        #endif
 
         string _SysDataSP = "";
         public string SysDataSP
@@ -36,7 +34,6 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in DeploymentHours_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP + "DeploymentHours_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
@@ -60,6 +57,5 @@ namespace ErpWeb.Services.Models
                (ApprovedBy_2 == null ? "" : ",@ApprovedBy_2 = " + Utils.valNull(""+ApprovedBy_2, true)) +
                (Notes_1 == null ? "" : ",@Notes_1 = " + Utils.valNull(""+Notes_1, false));
         }
-        #endif
     }
 }

@@ -19,30 +19,24 @@ namespace ErpWeb.Services.Models
     [Table("tbDiscountType", Schema="dbo")]
     public partial class DiscountType
     {
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
-		#endif
 		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName;
 		#endif
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _UpdatedOn;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Boolean _IsDeleted;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
-		#endif
         #region Methods
 
 		#region Getters Setters
-		#if REPEAT // built in DiscountType.cs
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Key]
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 		[Display(Name = "Id")]
 		public int EntryID { get { return _EntryID;} set { _EntryID = value; } }
-		#endif
 		
 		#if REPEAT // built in DiscountType.cs
 		[Display(Name = "Discount Type Name")]
@@ -51,43 +45,31 @@ namespace ErpWeb.Services.Models
 		public string DiscountTypeName { get { return _DiscountTypeName; } set { _DiscountTypeName = value; } }
 		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Created By")]
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
-		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "Created On")]
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
-		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Updated By")]
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
-		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "Updated On")]
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[Required]
 		[Display(Name = "Deleted?")]
 		public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
-		#endif
 		
-		#if REPEAT // built in DiscountType.cs
 		[Display(Name = "Sys Row Version")]
 		[HiddenInput]
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
-		#endif
 		#endregion
 		#region Auxiliars
 		public string _ModelName { get { return "DiscountType"; } }
@@ -106,12 +88,10 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("/?", "{").Replace("&", "|").Replace("?", "");
         }
-        #if REPEAT // built in DiscountType.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("/?", "{").Replace("&", "|").Replace("'", "").Replace("\"", "").Replace("T", "D");
         }
-        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/?" + 
@@ -125,12 +105,10 @@ namespace ErpWeb.Services.Models
 			"SysRowVersion=" + SysRowVersion + "&" +
 				"";
         }
-        #if REPEAT // built in DiscountType.cs
         public string ToStringUrl()
         {
                 return ToStringUrlParameters().Replace("/?", "").Replace("?", "").Replace("&", "");
         }
-        #endif
 		#endregion Overrides
 
 		#region Joins
@@ -162,7 +140,6 @@ namespace ErpWeb.Services.Models
 		#region Sync Functions
 		private static string sysDataSP = "DiscountType_SysData";
 		public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
-        #if REPEAT // built in DiscountType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'ALL', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -183,7 +160,6 @@ namespace ErpWeb.Services.Models
         {
 			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'NEXT', " + id.ToString(CultureInfo.InvariantCulture);
         }
-        #endif
         #endregion 
     }
     #endregion Methods

@@ -14,22 +14,16 @@ namespace ErpWeb.Services.Models
     public partial class DiscountType_Search
     {
         #region Atributes
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
-		#endif
 		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName_1;
 		#endif
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
-		#endif
 		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName_2;
 		#endif
 		private string _SysDataSP = "DiscountType_SysData";
-		#if REPEAT // built in DiscountType.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-		#endif
         #endregion 
 
 		#region Getters Setters
@@ -49,7 +43,6 @@ namespace ErpWeb.Services.Models
 		#endregion Getters Setters
         #region Search Function
 
-        #if REPEAT // built in DiscountType.cs
         public string Search()
         {
 		    return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
@@ -57,7 +50,6 @@ namespace ErpWeb.Services.Models
 			(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
 			(DiscountTypeName_1 == null ? "" : ", " + Utils.valNull(DiscountTypeName_1, false));
         }
-        #endif
         #endregion
     }
     #endregion

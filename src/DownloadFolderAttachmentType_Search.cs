@@ -11,20 +11,16 @@ namespace ErpWeb.Services.Models
     //  ================================================
     public partial class DownloadFolderAttachmentType_Search
     {
-        #if REPEAT // built in DownloadFolderAttachmentType_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string DocumentDownloadAttachmentTypeName_1 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string DocumentDownloadAttachmentTypeName_2 { get; set; }
         public bool? IsRequired_2 { get; set; }
-        #endif
 
         private string sysDataSP = global::A.OTWB.B(383170);
 
-        #if REPEAT // built in DownloadFolderAttachmentType_Search.2.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
-        #endif
 
         //  ================================================
         //  Create Date : 20.07.2021
@@ -38,11 +34,9 @@ namespace ErpWeb.Services.Models
         //  Create Date : 20.07.2021
         //  Description : Search All
         //  ================================================
-        #if REPEAT // built in DownloadFolderAttachmentType_Search.2.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1.HasValue ? global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), bNum: true) : "") + (EntryID_2.HasValue ? global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), bNum: true) : "") + ((object)DocumentDownloadAttachmentTypeName_1 == null ? "" : global::A.OTWB.B(383239) + Utils.valNull(DocumentDownloadAttachmentTypeName_1)) + (IsRequired_1.HasValue ? global::A.OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), bNum: true) : "");
         }
-        #endif
     }
 }

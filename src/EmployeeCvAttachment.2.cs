@@ -156,12 +156,10 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "EXEC st_ReadDataSet 'SQLServerName',1,@UserEntryID,@SessionID";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
-        #if REPEAT // built in EmployeeCvAttachment_Search.cs
         public string Search()
         {
             return "EXEC " + _SysDataSP + ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                     (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (EmployeeCvFK_1 == null ? "" : ",@EmployeeCvFK_1=" + Utils.valNull(EmployeeCvFK_1.ToString(), true)) + (EmployeeCvFK_2 == null ? "" : ",@EmployeeCvFK_2=" + Utils.valNull(EmployeeCvFK_2.ToString(), true)) + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1, false)) + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) + "";
         }
-        #endif
     }
 }

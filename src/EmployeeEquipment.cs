@@ -11,9 +11,7 @@ namespace ErpWeb.Services.Models
 
 	public partial class EmployeeEquipment
 	{
-		#if REPEAT // built in EmployeeEquipment.partial.cs
 		public EmployeeEquipment(){}
-		#endif
 		#if REPEAT // built in EmployeeEquipment.2.cs
 		public int EntryID { get; set; }
 		public int EquipmentFK { get; set; }
@@ -28,11 +26,9 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		#endif
-		#if REPEAT // built in EmployeeEquipment.partial.cs
 		public string _ModelName { get { return "EmployeeEquipment"; } }
 		public string _TableName { get { return "tbEmployeeEquipment"; } }
 		public string _SelectSQL { get { return $"Select {this._TableName}.* From {this._TableName}"; } }
-		#endif
 		#if REPEAT // built in EmployeeEquipment.2.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("\r", "").Replace("|", "\r").Replace("&", "");

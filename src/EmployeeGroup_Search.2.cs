@@ -73,7 +73,6 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-        #if REPEAT // built in EmployeeGroup_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
@@ -89,6 +88,5 @@ namespace ErpWeb.Services.Models
                 + (UserdataFK_1.HasValue ? Utils.valNull(UserdataFK_1.ToString(), true) : "")
                 + (UserdataFK_2.HasValue ? Utils.valNull(UserdataFK_2.ToString(), true) : "");
         }
-        #endif
     }
 }

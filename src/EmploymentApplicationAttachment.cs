@@ -209,11 +209,9 @@ namespace ErpWeb.Services.Models {
         private string _SysDataSP = Project.Config.SysDataSP;
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
-        #if REPEAT // built in EmploymentApplicationAttachment_Search.cs
         public string Search() {
             return "EXEC\t\t@return_value = [dbo]." + SysDataSP + " @RT = 500, @CallingUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull((EntryID_1).ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull((EntryID_2).ToString(), true)) + (!EmploymentApplicationFK_1.HasValue ? "" : ", @EmploymentApplicationFK_1 = " + Utils.valNull((EmploymentApplicationFK_1).ToString(), true)) + (!EmploymentApplicationFK_2.HasValue ? "" : ", @EmploymentApplicationFK_2 = " + Utils.valNull((EmploymentApplicationFK_2).ToString(), true)) + (Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1)) + (!FileSize_1.HasValue ? "" : ", @FileSize_1 = " + Utils.valNull((FileSize_1).ToString(), true)) + (!FileSize_2.HasValue ? "" : ", @FileSize_2 = " + Utils.valNull((FileSize_2).ToString(), true)) + (MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1)) + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) + (!AttachmentType_1.HasValue ? "" : ", @AttachmentType_1 = " + Utils.valNull((AttachmentType_1).ToString(), true)) + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + Utils.valNull((AttachmentType_2).ToString(), true));
         }
-        #endif
 
     }
 }

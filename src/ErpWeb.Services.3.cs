@@ -75,12 +75,10 @@ namespace ErpWeb.Services.Models
             get { return "[Models_Class_ClassAwarded_Select]"; }
         }
 
-        #if REPEAT // built in ClassAwarded.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&id=", "&EntryID_1=").Replace("&EntryID=", "&EntryID_1=").Replace("&","");
         }
-        #endif
         
         public string ToStringJson(bool withParents = true)
         {
@@ -92,7 +90,6 @@ namespace ErpWeb.Services.Models
                 .Replace("=", ":");
         }
 
-        #if REPEAT // built in ClassAwarded.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
@@ -107,14 +104,11 @@ namespace ErpWeb.Services.Models
                 "&SysRowVersion=" + SysRowVersion.ToString() +
                 "&";
         }
-        #endif
 
-        #if REPEAT // built in ClassAwarded.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&EntryID=", "").Replace("&", "");
         }
-        #endif
          
     
     //--BackChild_CFK_Begin

@@ -215,7 +215,6 @@ namespace ErpWeb.Services.Models
         /// inside ExpectedDurationName or a formatted date is rewritten as well. "?EntryID=5&amp;"
         /// becomes "{EntryID:5,".
         /// </summary>
-        #if REPEAT // built in ExpectedDuration.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ":").Replace(":}", "").Replace(",}", "}"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -237,15 +236,12 @@ namespace ErpWeb.Services.Models
             "IsDeleted=" + IsDeleted.ToString() +
             "&SysRowVersion=" + SysRowVersion.ToString() + "&";
         }
-        #endif
 
         /// <summary>
         /// All separators are removed, so "?EntryID=5&amp;ExpectedHours=2&amp;" becomes
         /// "EntryID5ExpectedHours2".
         /// </summary>
-        #if REPEAT // built in ExpectedDuration.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
-        #endif
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingExpectedDurationFKs(string sqlFilter = "")
         {
             // Each '?' in sqlFilter becomes a single quote, so callers write text literals as

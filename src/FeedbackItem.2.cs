@@ -59,7 +59,6 @@ namespace ErpWeb.Services.Models
     public string _SelectSQL { get { return "EXEC tbFeedbackItem_Select @mode=1"; } }
 
 
-    #if REPEAT // built in FeedbackItem.cs
     public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", "&amp;").Replace("+", ""); }
     public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&amp;").Replace("&", ", ").Replace("=", ": ").Replace("'", "&#39;"); }
     public string ToStringUrlParameters(bool withParents = false)
@@ -80,9 +79,7 @@ namespace ErpWeb.Services.Models
       List<VisitorFeedbackDetails> retValue = new List<VisitorFeedbackDetails>();
       return retValue;
     }
-    #endif
     public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-    #if REPEAT // built in FeedbackItem.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return SysDataSP +
@@ -120,7 +117,6 @@ namespace ErpWeb.Services.Models
         ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
         ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
-    #endif
 
   }
 }

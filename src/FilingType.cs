@@ -83,33 +83,26 @@ FROM tbFilingType"; } }
         #endif
 
 
-        #if REPEAT // built in FilingType_DTO.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CourtFilingType>> CourtFilingTypeFilingTypeFKs(string sqlFilter = "")
         {
             CourtFilingType x = new CourtFilingType();
             return await x.CourtFilingTypeFilingTypeFKs(this.EntryID, sqlFilter);
         }
-        #endif
 
-        #if REPEAT // built in FilingType_DTO.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.TaxFiling>> TaxFilingFilingTypeFKs(string sqlFilter = "")
         {
             TaxFiling x = new TaxFiling();
             return await x.TaxFilingFilingTypeFKs(this.EntryID, sqlFilter);
         }
-        #endif
 
 
         // // For selects - used for [ALL](intPageNo, intPageSize)
-        #if REPEAT // built in FilingType_DTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
         // // For selects - used for RowFirst, RowLast, RowPrevious, RowNext
-        #if REPEAT // built in FilingType_DTO.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -126,7 +119,6 @@ FROM tbFilingType"; } }
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
 
 
     }

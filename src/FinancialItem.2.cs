@@ -38,9 +38,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in FinancialItem.cs
         private static string _SysDataSP = "SysData_FinancialItem"; 
-        #endif
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]
         [Key]
@@ -130,12 +128,9 @@ namespace ErpWeb.Services.Models
 
         #region ToString() - ToStringJson() - ToStringUrlParameters() - ToStringUrl()
 
-        #if REPEAT // built in FinancialItem.cs
         public override string ToString() { return ToStringUrlParameters().Replace("?", "á").Replace("&", "ö").Replace("=", "ñ"); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "á").Replace("&", "ö").Replace("{", "ü").Replace("}", "ý").Replace("\"", "û"); }
-        #endif
 
-        #if REPEAT // built in FinancialItem.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -149,11 +144,8 @@ namespace ErpWeb.Services.Models
                              + "SysRowVersion=" + SysRowVersion.ToString()
                             ;
         }
-        #endif
 
-        #if REPEAT // built in FinancialItem.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "ñ").Replace("&", "ö"); }
-        #endif
         #endregion
 
         #region Sys Data Functions

@@ -17,16 +17,12 @@ namespace ErpWeb.Services.Models
 
         #region Constructors
 
-        #if REPEAT // built in FinancialItem.cs
         public FinancialItem_Search() { }
-        #endif
 
         #endregion
 
         #region Properties
-        #if REPEAT // built in FinancialItem.cs
         private string _SysDataSP = "SysData_FinancialItem"; 
-        #endif
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1
@@ -60,15 +56,12 @@ namespace ErpWeb.Services.Models
             set { _FinancialItemName_2 = value; }
         }
         
-        #if REPEAT // built in FinancialItem.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
 
         #endregion
 
         #region Sys Data Functions
 
-        #if REPEAT // built in FinancialItem.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
@@ -77,7 +70,6 @@ namespace ErpWeb.Services.Models
                 + (FinancialItemName_1 == null ? "" : ", @SP_WHERE_FinancialItemName_1 = " + Utils.valNull(FinancialItemName_1, false))
                 ;
         }
-        #endif
 
         #endregion
 

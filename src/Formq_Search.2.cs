@@ -437,7 +437,6 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
-        #if REPEAT // built in Formq_Search.cs
         public string Search()
         {
             return
@@ -471,6 +470,5 @@ namespace ErpWeb.Services.Models
                 (BillDetailsFK_1.HasValue ? " and BillDetailsFK >= " + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
                 (BillDetailsFK_2.HasValue ? " and BillDetailsFK <= " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }
-        #endif
     }
 }

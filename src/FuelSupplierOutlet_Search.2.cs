@@ -150,7 +150,6 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in FuelSupplierOutlet_Search.cs
         public string Search()
         {
             return SysDataSP +
@@ -165,6 +164,5 @@ namespace ErpWeb.Services.Models
                (Outlet_2.HasValue ? " , @Outlet_2=" + Utils.valNull(Outlet_2.ToString(), true) : "") +
                (OutletName_1 != null ? " , @OutletName_1=" + Utils.valNull(OutletName_1, false) : "");
         }
-        #endif
     }
 }

@@ -12,61 +12,43 @@ namespace ErpWeb.Services.Models;
 // ************************************************
 [Table("tbFuelType", Schema = "dbo")]
 public partial class FuelType {
-    #if REPEAT // built in FuelType.2.cs
     public string _SelectSQL => @"Select * from vFuelType";
     public string _ModelName => @"FuelType";
     public string _TableName => @"tbFuelType";
-    #endif
 
     #region Public Variables
 
     private int _EntryID;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "EntryID")]
     public int EntryID { get => _EntryID; set { _EntryID = value; } }
-    #endif
 
     private string _FuelTypeName;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "FuelTypeName")]
     public string FuelTypeName { get => _FuelTypeName; set { _FuelTypeName = value; } }
-    #endif
 
     private int? _CreatedBy;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "CreatedBy")]
     public int? CreatedBy { get => _CreatedBy; set { _CreatedBy = value; } }
-    #endif
 
     private DateTime? _CreatedOn;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "CreatedOn")]
     public DateTime? CreatedOn { get => _CreatedOn; set { _CreatedOn = value; } }
-    #endif
 
     private int? _UpdatedBy;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "UpdatedBy")]
     public int? UpdatedBy { get => _UpdatedBy; set { _UpdatedBy = value; } }
-    #endif
 
     private DateTime? _UpdatedOn;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "UpdatedOn")]
     public DateTime? UpdatedOn { get => _UpdatedOn; set { _UpdatedOn = value; } }
-    #endif
 
     private bool _IsDeleted;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "IsDeleted")]
     public bool IsDeleted { get => _IsDeleted; set { _IsDeleted = value; } }
-    #endif
 
     private long _SysRowVersion;
-    #if REPEAT // built in FuelType.2.cs
     [Display(Name = "SysRowVersion")]
     public long SysRowVersion { get => _SysRowVersion; set { _SysRowVersion = value; } }
-    #endif
 
     #endregion Public Variables
 
@@ -87,7 +69,6 @@ public partial class FuelType {
         return returnValue;
     }
 
-    #if REPEAT // built in FuelType.2.cs
     public string ToStringUrlParameters(bool withParents = false) {
         var returnValue = "?" +
             ((EntryID < 1) ? "" : $"EntryID={EntryID}&") +
@@ -101,7 +82,6 @@ public partial class FuelType {
             "";
         return returnValue;
     }
-    #endif
 
     public string ToStringUrl() {
         var returnValue = ToStringUrlParameters()
@@ -113,7 +93,6 @@ public partial class FuelType {
 
     #region Child Models: FK_...
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherAllocation where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherAllocationName";
@@ -122,9 +101,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherPrepayment where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherPrepaymentName";
@@ -133,9 +110,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vInvoiceDetails where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by InvoiceDetailsName";
@@ -144,9 +119,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vJobFuelSupply where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by JobFuelSupplyName";
@@ -155,9 +128,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<PowerGenerator>> PowerGeneratorFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vPowerGenerator where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by PowerGeneratorName";
@@ -166,9 +137,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
-    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<VehicleModel>> VehicleModelFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vVehicleModel where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by VehicleModelName";
@@ -177,14 +146,11 @@ public partial class FuelType {
         );
         return returnValue;
     }
-    #endif
 
     #endregion Child Models
 
     #region Search tbFuelType
-    #if REPEAT // built in FuelType.2.cs
     public static string SysDataSP { get; set; } = "dbo.[spFuelTypeSearch]";
-    #endif
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return $"exec {SysDataSP} " +

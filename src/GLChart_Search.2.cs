@@ -130,7 +130,6 @@ namespace ErpWeb.Services.Models
                 _SysDataSP = value;
             }
         }
-        #if REPEAT // built in GLChart_Search.cs
         public string Search()
         {
             string rtn = "EXEC " + SysDataSP + "   ";
@@ -152,7 +151,6 @@ namespace ErpWeb.Services.Models
             rtn += IsLiability_1.HasValue ? ", @IsLiability_1 =" + Utils.valNull(IsLiability_1.ToString(), true) : "";
             return rtn;
         }
-        #endif
         #endregion
     }
 }

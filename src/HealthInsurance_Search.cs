@@ -78,9 +78,7 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "BillDetailsFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 		public int? BillDetailsFK_2 { get; set; }
 
-		#if REPEAT // built in HealthInsurance.Search.cs
 		public string SysDataSP { private get; set; } = "sysDataSP";
-		#endif
 		public string Search()
 		{
 			return " "

@@ -45,17 +45,13 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         public string Base64Data { get; set; }
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         public string _ModelName => "HospitalVisitsAttachment";
         public string _TableName => "tbHospitalVisitsAttachment";
         public string _SelectSQL => @"SELECT EntryID, HospitalVisitsFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, CAST(SysRowVersion As Int64) SysRowVersionLng, SysRef FROM dbo.tbHospitalVisitsAttachment ";
-        #endif
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         public override string ToString() => ToStringUrlParameters(false).Replace("?{", "{").Replace("?[", "?{").Replace("&", "");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?{", "{").Replace("?[", "?{")
             .Replace("<br>", @"<br>").Replace(@"""""", @"""");
-        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
             string rslt = "?{";
@@ -80,31 +76,23 @@ namespace ErpWeb.Services.Models
             return rslt;
         }
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         public string ToStringUrl() => ToStringUrlParameters(false).Replace("?{", "").Replace("}", "").Replace("&", "");
-        #endif
 
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         [ForeignKey("HospitalVisitsFK"), InverseProperty("HospitalVisitsAttachmentHospitalVisitsFKs")]
         public virtual HospitalVisits HospitalVisitsHospitalVisitsFK => HospitalVisitsFK < 1 ? null : _HospitalVisitsHospitalVisitsFK ?? (_HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X(@"EntryID=" + HospitalVisitsFK)[0]);
-        #endif
         HospitalVisits _HospitalVisitsHospitalVisitsFK;
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         [ForeignKey("AttachmentType"), InverseProperty("HospitalVisitsAttachmentAttachmentTypes")]
         public virtual HospitalVisitsAttachmentType HospitalVisitsAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _HospitalVisitsAttachmentTypeAttachmentType ?? (_HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X(@"EntryID=" + AttachmentType)[0]);
-        #endif
         HospitalVisitsAttachmentType _HospitalVisitsAttachmentTypeAttachmentType;
 
 
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        #endif
 
 
     }
@@ -143,7 +131,6 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
 
-        #if REPEAT // built in HospitalVisitsAttachment.cs
         public string Search() => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
             + (EntryID_1.HasValue ? @"AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? @"AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
@@ -156,7 +143,6 @@ namespace ErpWeb.Services.Models
             + (Notes_1 == null ? "" : @" AND Replace(Notes,'  ',' ') LIKE '%" + Utils.valNull(Notes_1, false))
             + (AttachmentType_1.HasValue ? @"AND AttachmentType>=" + Utils.valNull(AttachmentType_1.ToString(), true) : "")
             + (AttachmentType_2.HasValue ? @"AND AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true) : "");
-        #endif
 
 
     }

@@ -106,7 +106,6 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in HotelStaysAttachment.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
@@ -115,9 +114,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
 		}
-		#endif
 
-		#if REPEAT // built in HotelStaysAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			var s = A.OTWB.B(8419)
@@ -134,7 +131,6 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
 		}
-		#endif
 
 		[ForeignKey("HotelStaysFK")]
 		[InverseProperty("HotelStaysAttachmentHotelStaysFKs")]
@@ -166,7 +162,6 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in HotelStaysAttachment.cs
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
 		{
 			return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+ErpWeb.Services.MyCode.Utils.valNull(search)
@@ -192,6 +187,5 @@ namespace ErpWeb.Services.Models
 			return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+ErpWeb.Services.MyCode.Utils.valNull(search)
 			+A.OTWB.B(16597)+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
-		#endif
 	}
 }

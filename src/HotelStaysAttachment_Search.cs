@@ -85,13 +85,11 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in HotelStaysAttachment.cs
 		public string Search()
 		{
 			return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)
 				+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1.HasValue ? A.OTWB.B(16669)+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")+ (EntryID_2.HasValue ? A.OTWB.B(16700)+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (HotelStaysFK_1.HasValue ? A.OTWB.B(435044)+ErpWeb.Services.MyCode.Utils.valNull(HotelStaysFK_1.ToString(), true) : "") + (HotelStaysFK_2.HasValue ? A.OTWB.B(435085)+ErpWeb.Services.MyCode.Utils.valNull(HotelStaysFK_2.ToString(), true) : "") + (Filename_1 == null ? "":A.OTWB.B(24225)+ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false))
 				+ (FileSize_1.HasValue ? A.OTWB.B(24258)+ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? A.OTWB.B(24291)+ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") + (MimeType_1 == null ? "":A.OTWB.B(24324)+ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "":A.OTWB.B(17503)+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + (AttachmentType_1.HasValue ? A.OTWB.B(24357)+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? A.OTWB.B(24402)+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
 		}
-		#endif
 	}
 }

@@ -235,7 +235,6 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in IceCheck_Search.cs
         public string Search()
         {
             return "EXEC "
@@ -287,7 +286,6 @@ namespace ErpWeb.Services.Models
                 + (this.Clientname_1 != null ? ", @E_Clientname=" + Utils.valNull(this.Clientname_1, false) : "")
                 ;
         }
-        #endif
 
  
     }

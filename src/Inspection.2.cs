@@ -118,14 +118,11 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL => "SELECT * FROM vwInspection";
         
         
-        #if REPEAT // built in Inspection.cs
         public override string ToString()
         { return ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", ""); }
         public string ToStringJson(bool withParents = true)
         { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("[]", "").Replace("\"", "'").Replace("/", "-"); }
-        #endif
         
-        #if REPEAT // built in Inspection.cs
         public string ToStringUrlParameters(bool withParents = false)
         { 
             return ""
@@ -151,13 +148,10 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")
                 + "";
         }
-        #endif
         
         
-        #if REPEAT // built in Inspection.cs
         public string ToStringUrl()
         { return ToStringUrlParameters().Replace("?", "").Replace("]", "").Replace("&", ""); }
-        #endif
         
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
@@ -196,43 +190,33 @@ namespace ErpWeb.Services.Models
         
         
         private Customer _CustomerCustomerFK;
-        #if REPEAT // built in Inspection.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("InspectionCustomerFKs")]
         public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(" WHERE EntryID = " + CustomerFK.ToString() + "")[0]);
-        #endif
 
         
         private AddressLocation _AddressLocationAddressLocationFK;
-        #if REPEAT // built in Inspection.cs
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("InspectionAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(" WHERE EntryID = " + AddressLocationFK.ToString() + "")[0]);
-        #endif
 
         
          private InspectionType _InspectionTypeInspectionTypeFK; 
-        #if REPEAT // built in Inspection.cs
         [ForeignKey("InspectionTypeFK")]
         [InverseProperty("InspectionInspectionTypeFKs")]
         public virtual InspectionType InspectionTypeInspectionTypeFK => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X(" WHERE EntryID = " + InspectionTypeFK.ToString() + "")[0]);
-        #endif
 
         
          private Employee _EmployeeAssignedBy; 
-        #if REPEAT // built in Inspection.cs
         [ForeignKey("AssignedBy")]
         [InverseProperty("InspectionAssignedBys")]
         public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X(" WHERE EntryID = " + AssignedBy.ToString() + "")[0]);
-        #endif
 
         
         private BillDetails _BillDetailsBillDetailsFK;
-        #if REPEAT // built in Inspection.cs
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("InspectionBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(" WHERE EntryID = " + BillDetailsFK.ToString() + "")[0]);
-        #endif
 
     }
 }

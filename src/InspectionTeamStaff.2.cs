@@ -96,7 +96,6 @@ namespace ErpWeb.Services.Models
         #region *** Serialization ***
         private Inspection _InspectionInspectionFK;
         private Employee _EmployeeEmployeeFK;
-        #if REPEAT // built in InspectionTeamStaff.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("&#64", "@").Replace("&#35", "");
@@ -105,7 +104,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&#64", "@").Replace("%2f", @"\/").Replace("%26", @"\u0026").Replace("%23", @"\u0023");
         }
-        #endif
         public string ToStringUrlParameters(bool withParents = false)
         {
             string str = "";
@@ -160,7 +158,6 @@ namespace ErpWeb.Services.Models
         #endregion
         #region *** Search SP ***
         public static string SysDataSP { private get { return sysdataSP; } set { sysdataSP = value; } }
-        #if REPEAT // built in InspectionTeamStaff.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return  "EXEC "+SysDataSP
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -197,7 +194,6 @@ namespace ErpWeb.Services.Models
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #endif
         #endregion
     }
     #endregion

@@ -19,7 +19,6 @@ namespace ErpWeb.Services.Models
 	[Table("tbInspectionType", Schema = "dbo")]
 	public partial class InspectionType
 	{
-		#if REPEAT // built in InspectionType.2.cs
 		public int EntryID { get; set; }
 		public string InspectionTypeName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -28,23 +27,16 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
-		#endif
 
 		private static string _SysDataSP = "";
-		#if REPEAT // built in InspectionType.2.cs
 		public static string SysDataSP { get { return _SysDataSP; } }
-		#endif
 
-		#if REPEAT // built in InspectionType.2.cs
 		public string _ModelName { get { return "InspectionType"; } }
 		public string _TableName { get { return "tbInspectionType"; } }
 		public string _SelectSQL { get { return "SELECT * FROM viInspectionType"; } }
-		#endif
 	
-		#if REPEAT // built in InspectionType.2.cs
 		public override string ToString(){ return ToStringUrlParameters(false).Replace("+", " ").Replace("%0A", "\n").Replace("&", "\r\n"); }
 		public string ToStringJson(bool withParents = true){ return ToStringUrlParameters(withParents).Replace("+", " ").Replace("%0A", "\n").Replace("=", " :").Replace("\r\n", ",\r\n").Replace("_x003C_BR_x003E_", "\\n"); }
-		#endif
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string param = ""
@@ -62,36 +54,30 @@ namespace ErpWeb.Services.Models
 			return param;
 		}
 
-		#if REPEAT // built in InspectionType.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("_ = _&", "").Replace("&IsDeleted = False", "").Replace("&", "");
 		}
-		#endif
 
 	
 		///<Summary>
 		/// 1:M InspectionInspectionTypeFKs Model.Where(InspectionTypeFK = EntryID).ToList()
 		///</Summary>
-		#if REPEAT // built in InspectionType.2.cs
 		public virtual async Task<ICollection<Inspection>> InspectionInspectionTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
                 .QuerySQL<Inspection>(new Inspection()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
-		#endif
 		///<Summary>
 		/// 1:M InspectionTypeFeesInspectionTypeFKs Model.Where(InspectionTypeFK = EntryID).ToList()
 		///</Summary>
-		#if REPEAT // built in InspectionType.2.cs
 		public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesInspectionTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
                 .QuerySQL<InspectionTypeFees>(new InspectionTypeFees()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
-		#endif
 
 		#region static string 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

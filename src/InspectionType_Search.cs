@@ -10,21 +10,15 @@ namespace ErpWeb.Services.Models
 {
 	public partial class InspectionType_Search
 	{
-        #if REPEAT // built in InspectionType_Search.2.cs
         public int? EntryID_1 { get; set; }
         public string InspectionTypeName_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string InspectionTypeName_2 { get; set; }
-        #endif
 
         private string _SysDataSP = "";
-        #if REPEAT // built in InspectionType_Search.2.cs
         private string SysDataSP { get { return _SysDataSP; } }
-        #endif
 
-        #if REPEAT // built in InspectionType_Search.2.cs
         public InspectionType_Search() { }
-        #endif
 
         public string Search()
         {

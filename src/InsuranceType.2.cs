@@ -229,7 +229,6 @@ namespace ErpWeb.Services.Models
 
 		#region Queries
 
-		#if REPEAT // built in InsuranceType.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			// The string starts with "&" so it can be appended to an existing query string. A
@@ -241,9 +240,7 @@ namespace ErpWeb.Services.Models
 				"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 
-		#if REPEAT // built in InsuranceType.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			// The row-stepping builders differ only in the final key: FirstID, LastID, PreviousID
@@ -254,9 +251,7 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&FirstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 
-		#if REPEAT // built in InsuranceType.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -265,9 +260,7 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 
-		#if REPEAT // built in InsuranceType.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -276,9 +269,7 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 
-		#if REPEAT // built in InsuranceType.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "&SearchColumns=" + SysDataSP +
@@ -287,7 +278,6 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
-		#endif
 
 		#endregion Queries
 	}

@@ -66,7 +66,6 @@ namespace ErpWeb.Services.Models
             ;
         }
 
-        #if REPEAT // built in InvestmentReturns_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? InvestmentFK_1 { get; set; }
         public DateTime? DateDue_1 { get; set; }
@@ -87,12 +86,9 @@ namespace ErpWeb.Services.Models
         public decimal? RunningBalance_2 { get; set; }
         public int? PostingChartFK_2 { get; set; }
         public string Notes_2 { get; set; }
-        #endif
 
         private string sysDataSP = "spInvestmentReturns_listing_v2";
-        #if REPEAT // built in InvestmentReturns_Search.2.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
-        #endif
 
         private static string ProcedureName(string name)
         {

@@ -7,188 +7,140 @@ namespace ErpWeb.Services.Models
 	{
 		// properties
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _EntryID_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _InvoiceItemFK_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "InvoiceItemFK")]
 		public int? InvoiceItemFK_1 { get { return _InvoiceItemFK_1; } set { _InvoiceItemFK_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _CustomerFK_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "CustomerFK")]
 		public int? CustomerFK_1 { get { return _CustomerFK_1; } set { _CustomerFK_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _DeductionBeneficiaryFK_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DeductionBeneficiaryFK")]
 		public int? DeductionBeneficiaryFK_1 { get { return _DeductionBeneficiaryFK_1; } set { _DeductionBeneficiaryFK_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private DateTime? _DateStarted_1;
-		#endif
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "DateStarted")]
 		public DateTime? DateStarted_1 { get { return _DateStarted_1; } set { _DateStarted_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private DateTime? _DateStopped_1;
-		#endif
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "DateStopped")]
 		public DateTime? DateStopped_1 { get { return _DateStopped_1; } set { _DateStopped_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private string _DeductionID_1;
-		#endif
 		[MaxLength(50)]
 		[Display(Name = "DeductionID")]
 		public string DeductionID_1 { get { return _DeductionID_1; } set { _DeductionID_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _DeductionBeneficiaryAccountFK_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DeductionBeneficiaryAccountFK")]
 		public int? DeductionBeneficiaryAccountFK_1 { get { return _DeductionBeneficiaryAccountFK_1; } set { _DeductionBeneficiaryAccountFK_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private decimal? _FixedAmount_1;
-		#endif
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[Display(Name = "FixedAmount")]
 		public decimal? FixedAmount_1 { get { return _FixedAmount_1; } set { _FixedAmount_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private decimal? _ParentPercent_1;
-		#endif
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.0000}", ApplyFormatInEditMode = true)]
 		[Display(Name = "ParentPercent")]
 		public decimal? ParentPercent_1 { get { return _ParentPercent_1; } set { _ParentPercent_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _ParentInvoiceItemFK_1;
-		#endif
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ParentInvoiceItemFK")]
 		public int? ParentInvoiceItemFK_1 { get { return _ParentInvoiceItemFK_1; } set { _ParentInvoiceItemFK_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private string _Notes_1;
-		#endif
 		[MaxLength(150)]
 		[Display(Name = "Notes")]
 		public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _EntryID_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
 		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _InvoiceItemFK_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "InvoiceItemFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "InvoiceItemFK")]
 		public int? InvoiceItemFK_2 { get { return _InvoiceItemFK_2; } set { _InvoiceItemFK_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _CustomerFK_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "CustomerFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "CustomerFK")]
 		public int? CustomerFK_2 { get { return _CustomerFK_2; } set { _CustomerFK_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _DeductionBeneficiaryFK_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "DeductionBeneficiaryFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DeductionBeneficiaryFK")]
 		public int? DeductionBeneficiaryFK_2 { get { return _DeductionBeneficiaryFK_2; } set { _DeductionBeneficiaryFK_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private DateTime? _DateStarted_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "DateStarted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "DateStarted")]
 		public DateTime? DateStarted_2 { get { return _DateStarted_2; } set { _DateStarted_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private DateTime? _DateStopped_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "DateStopped_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[DataType(DataType.Date)]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
 		[Display(Name = "DateStopped")]
 		public DateTime? DateStopped_2 { get { return _DateStopped_2; } set { _DateStopped_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private string _DeductionID_2;
-		#endif
 		[MaxLength(50)]
 		[Display(Name = "DeductionID")]
 		public string DeductionID_2 { get { return _DeductionID_2; } set { _DeductionID_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _DeductionBeneficiaryAccountFK_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "DeductionBeneficiaryAccountFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "DeductionBeneficiaryAccountFK")]
 		public int? DeductionBeneficiaryAccountFK_2 { get { return _DeductionBeneficiaryAccountFK_2; } set { _DeductionBeneficiaryAccountFK_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private decimal? _FixedAmount_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "FixedAmount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
 		[Display(Name = "FixedAmount")]
 		public decimal? FixedAmount_2 { get { return _FixedAmount_2; } set { _FixedAmount_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private decimal? _ParentPercent_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "ParentPercent_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[DataType(DataType.Currency)]
 		[DisplayFormat(DataFormatString = "{0:0.0000}", ApplyFormatInEditMode = true)]
 		[Display(Name = "ParentPercent")]
 		public decimal? ParentPercent_2 { get { return _ParentPercent_2; } set { _ParentPercent_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private int? _ParentInvoiceItemFK_2;
-		#endif
 		[GenericCompare(CompareToPropertyName = "ParentInvoiceItemFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "ParentInvoiceItemFK")]
 		public int? ParentInvoiceItemFK_2 { get { return _ParentInvoiceItemFK_2; } set { _ParentInvoiceItemFK_2 = value; } }
 		// ********************************************************
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.cs
 		private string _Notes_2;
-		#endif
 		[MaxLength(150)]
 		[Display(Name = "Notes")]
 		public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }

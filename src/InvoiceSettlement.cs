@@ -85,7 +85,6 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref"), MaxLength(150)]
         public string SysRef { get; set; }
 
-        #if REPEAT // built in Invoice_Settlement.cs
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceSettlementInvoiceFKs")]
         public virtual Invoice InvoiceInvoiceFK
@@ -131,7 +130,6 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK == null ? _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0] : _BankAccountBankAccountFK;
             }
         }
-        #endif
 
         #region api
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -135,11 +135,9 @@ namespace ErpWeb.Services.Models
         /***************[Calculated PropertiesEnd]*******************/
 
         /***************[ToString, ToStringJson, ToUrlParameters]*******************/
-        #if REPEAT // built in ipLists.cs
         public string _ModelName { get { return "IpList"; } }
         public string _TableName { get { return "tbipList"; } }
         public string _SelectSQL { get { return "Select EntryID, Email, ipAddress, AccessDate, AccessCount, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, IsBlocked, IsPrivacyAccepted from tbipList"; } } 
-        #endif
 
         public override string ToString()
         {
@@ -181,12 +179,10 @@ namespace ErpWeb.Services.Models
 			return SQL;
         }
 
-        #if REPEAT // built in ipLists.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("~null", "");
         }
-        #endif
         /***************[ToStringOverrides]*******************/
 
         /***************[ToStringOverridesEnd]*******************/

@@ -16,13 +16,11 @@ namespace ErpWeb.Services.Models
         #region ' ---------- Properties ---------- '
 
         string _SysDataSP = "spGetERPSearch__JobAdvancePayment";
-        #if REPEAT // built in JobAdvancePayment_Search.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #endif
 
         #endregion
 

@@ -230,7 +230,6 @@ namespace ErpWeb.Services.Models
         /// Generates a procedure to be executed for record(s) search.
         /// </summary>
         /// <returns>generated procedure</returns>
-        #if REPEAT // built in JobDrivingLicense_Search.cs
         public string Search()
         {
             return
@@ -257,6 +256,5 @@ namespace ErpWeb.Services.Models
                 (ItemCount_2.HasValue ? ", @ItemCount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ItemCount_2.ToString(), true) : "") +
                 "";
         }
-        #endif
     }
 }

@@ -104,7 +104,6 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "JobEntertainement_Search";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-        #if REPEAT // built in JobEntertainement_Search.cs
         public string Search()
         {
             return "" +
@@ -128,6 +127,5 @@ namespace ErpWeb.Services.Models
             (!ItemCount_1.HasValue ? "" : (", ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true))) +
             (!ItemCount_2.HasValue?"":(", ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true)));
         }
-        #endif
     }
 }

@@ -7,7 +7,6 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class JobHotelStay_Search
     {
-        #if REPEAT // built in JobHotelStay_Search.2.cs
         public int? EntryID_1 { get; set; }
         public int? JobFK_1 { get; set; }
         public int? NoncorporateFK_1 { get; set; }
@@ -24,9 +23,7 @@ namespace ErpWeb.Services.Models
         public byte? GuestCount_1 { get; set; }
         public int? CostAllocation_1 { get; set; }
         public int? ItemCount_1 { get; set; }
-        #endif
 
-        #if REPEAT // built in JobHotelStay_Search.2.cs
         public int? EntryID_2 { get; set; }
         public int? JobFK_2 { get; set; }
         public int? NoncorporateFK_2 { get; set; }
@@ -43,18 +40,14 @@ namespace ErpWeb.Services.Models
         public byte? GuestCount_2 { get; set; }
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_2 { get; set; }
-        #endif
 
         private string _SysDataSP = "Job_JobHotelStay_Search";
-        #if REPEAT // built in JobHotelStay_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        #endif
 
 
         /// <summary>
         /// Returns the statement to search rows for <c>JobHotelStay</c> object according to the given parameters
         /// </summary>
-        #if REPEAT // built in JobHotelStay_Search.2.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -91,6 +84,5 @@ namespace ErpWeb.Services.Models
                 + (ItemCount_1 == null ? "" : ", @ItemCount_1=" + MyCode.Utils.valNull(ItemCount_1.ToString(), true))
                 + (ItemCount_2 == null ? "" : ", @ItemCount_2=" + MyCode.Utils.valNull(ItemCount_2.ToString(), true));
         }
-        #endif
     }
 }

@@ -79,17 +79,13 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
-        #if REPEAT // built in JobOpeningModel.cs
         public override string ToString() {
             return ToStringUrlParameters(false).Replace("[", "").Replace("]", "").Replace("&", "");
         }
-        #endif
 
-        #if REPEAT // built in JobOpeningModel.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("[", "").Replace("]", "").Replace("%5B", "[").Replace("%5D", "]").Replace("{ID}", "");
         }
-        #endif
 
         public string ToStringUrlParameters(bool withParents = false) {
             return ""
@@ -108,11 +104,9 @@ namespace ErpWeb.Services.Models {
             ;
         }
 
-        #if REPEAT // built in JobOpeningModel.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("&", "").Replace("EntryID=&", "").Replace("[", "");
         }
-        #endif
 
         public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) {

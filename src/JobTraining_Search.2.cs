@@ -109,7 +109,6 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-        #if REPEAT // built in JobTraining_Search.cs
         public string Search()
         {
             string sSQL = SysDataSP + ".ap.JobTraining where UserEntry=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID);
@@ -133,6 +132,5 @@ namespace ErpWeb.Services.Models
             sSQL += (ItemCount_2 == null ? "" : " and ItemCount <= " + MyCode.Utils.valNull(ItemCount_2.ToString(), true));
             return sSQL;
         }
-        #endif
     }
 }

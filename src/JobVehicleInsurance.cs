@@ -182,7 +182,6 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "JobVehicleInsurance_X";
 
         #region Properties
-        #if REPEAT // built in JobVehicleInsurance_Search.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? JobFK_1 { get; set; }
@@ -203,7 +202,6 @@ namespace ErpWeb.Services.Models
         public int? CostAllocation_2 { get; set; }
         public int? ItemCount_1 { get; set; }
         public int? ItemCount_2 { get; set; }
-        #endif
         #endregion
 
         #region Virtual(SearchURL)            
@@ -212,7 +210,6 @@ namespace ErpWeb.Services.Models
         /// Reference_2 and Notes_2 are never sent. An empty string for Reference_1 or Notes_1 is
         /// still sent, because only null is skipped.
         /// </summary>
-        #if REPEAT // built in JobVehicleInsurance_Search.cs
         public string Search()
         {
             return "~/" + SysDataSP +
@@ -238,7 +235,6 @@ namespace ErpWeb.Services.Models
                         (!ItemCount_2.HasValue ? "" : "&ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true))
             ;
         }
-        #endif
         #endregion
     }
 }

@@ -204,142 +204,88 @@ namespace ErpWeb.Services.Models
     public partial class JobAccountingTaxFees_Search
     {
         #region SP Access
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         private string _SysDataSP = "sp_SysData_AccountingServices";
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
-        #endif
         #endregion
 
         #region Fields
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? EntryID_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? EntryID_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? JobFK_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? JobFK_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? Accountant_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? Accountant_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public byte? TeamSize_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public byte? TeamSize_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public decimal? BillingRate_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public decimal? BillingRate_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? BillingFrequencyFK_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? BillingFrequencyFK_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public decimal? Amount_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public decimal? Amount_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? CurrencyFK_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? CurrencyFK_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public DateTime? TransDate_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public DateTime? TransDate_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public string Reference_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public string Reference_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public string Notes_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public string Notes_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? CostAllocation_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? CostAllocation_2 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? ItemCount_1 { get; set; }
-        #endif
 
 
-        #if REPEAT // built in JobAccountingTaxFees_Search.cs
         public int? ItemCount_2 { get; set; }
-        #endif
 
         #endregion
 

@@ -121,9 +121,9 @@ namespace ErpWeb.Services.Models
             return @"{"
                    + "\"sysdatasp\":\"" + SysDataSP + "\""
                    + ",\"entryid\": " +
-                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                    + ",\"session\": \"" +
-                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                    +
                     (!this.EntryID_1.HasValue ? "" : ",\"search-entryid-from\": "
                         + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), canNumeric: true)) +

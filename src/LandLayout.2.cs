@@ -183,9 +183,9 @@ namespace ErpWeb.Services.Models
             string json = @"{"
                 + "\"sysdatasp\":\"" + SysDataSP + "\""
                 + ",\"entryid\": " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                 + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"ALL\",\"search-pageno\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",\"search-pagesize\": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -197,9 +197,9 @@ namespace ErpWeb.Services.Models
             string json = @"{"
                 + "\"sysdatasp\":\"" + SysDataSP + "\""
                 + ",\"entryid\": " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                 + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"FirstRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return json;
@@ -210,9 +210,9 @@ namespace ErpWeb.Services.Models
             string json = @"{"
                 + "\"sysdatasp\":\"" + SysDataSP + "\""
                 + ",\"entryid\": " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                 + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"LastRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return json;
@@ -223,9 +223,9 @@ namespace ErpWeb.Services.Models
             string json = @"{"
                 + "\"sysdatasp\":\"" + SysDataSP + "\""
                 + ",\"entryid\": " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                 + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"PreviousRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return json;
@@ -236,9 +236,9 @@ namespace ErpWeb.Services.Models
             string json = @"{"
                 + "\"sysdatasp\":\"" + SysDataSP + "\""
                 + ",\"entryid\": " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) //user current entryid
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) //user current session
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                 + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"NextRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return json;

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+using DataAnnotations = System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
 

@@ -123,8 +123,8 @@ namespace ErpWeb.Services.Models
 			// written here, not the property order.
 			return "EXEC "
 				+ SysDataSP
-				+ " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "new int?()")
-				+ " ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "new int?()")
+				+ " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "new int?()")
+				+ " ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "new int?()")
 				+ (EntryID_1 == null ? "" : (" ,@EntryID1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
 				+ (EntryID_2 == null ? "" : (" ,@EntryID2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
 				+ (EmployeeFK_1 == null ? "" : (" ,@EmployeeFK1 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)))

@@ -55,8 +55,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return "exec " + SysDataSP +
-			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
 			",@PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) +
 			",@PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
@@ -64,32 +64,32 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search="")
 		{
 			return "exec " + SysDataSP +
-			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
 			",@RowFirst="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
 			return "exec " + SysDataSP +
-			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
 			",@RowLast="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
 			return "exec " + SysDataSP +
-			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
 			",@RowPrevious="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
 			return "exec " + SysDataSP +
-			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
 			",@RowNext="+ id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -186,8 +186,8 @@ namespace ErpWeb.Services.Models
 			    	 
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,32 +195,32 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst ( int id, string search = "")	 { 
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast ( int id, string search = "") { 
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious ( int id, string search = "") { 
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + ", @Search = " + Utils.valNull(search) 
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext ( int id, string search = "") { 
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -311,8 +311,8 @@ namespace ErpWeb.Services.Models
 		
 			return
 			 "EXEC " + SysDataSP +" "
-			 + "@UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 			 + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 			 + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 			 + (!LicenseApplicationFK_1.HasValue ? "" : ", @LicenseApplicationFK_1 = " + Utils.valNull(LicenseApplicationFK_1.ToString(), true))

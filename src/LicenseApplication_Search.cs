@@ -14,8 +14,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			string s = "exec " + ErpWeb.Services.Models.LicenseApplication.SysDataSP +
-			" @GuidID='" 			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-			"', @ServiceID='" 		+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'" +
+			" @GuidID='" 			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+			"', @ServiceID='" 		+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
 
 			(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString())) +
 			(!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString())) +

@@ -94,8 +94,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP +
-                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -105,8 +105,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @ID_First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @ID_Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
@@ -125,8 +125,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @ID_Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @ID_Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";

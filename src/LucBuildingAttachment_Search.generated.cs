@@ -11,8 +11,8 @@ namespace ErpWeb.Services.Models
         {
             string SearchWhereClause = "" +
                 "exec " + SysDataSP +
-                    " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                    " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                     (EntryID_1 == null ? "" : (", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))) +
                     (EntryID_2 == null ? "" : (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))) +
                     (LucBuildingFK_1 == null ? "" : (", @LucBuildingFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(LucBuildingFK_1.ToString(), true))) +

@@ -290,8 +290,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(search) + ""
 				+ "," + pageNo.ToString(CultureInfo.InvariantCulture) + ""
 				+ "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -303,8 +303,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -315,8 +315,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -327,8 +327,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -338,8 +338,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(search) + ""
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 

@@ -272,8 +272,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
+				+ Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + Utils.valNull(EntryID_1.ToString(), true)
 				+ "," + Utils.valNull(EntryID_2.ToString(), true)
 				+ "," + Utils.valNull(LucBillingFK_1.ToString(), true)

@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
 		{
 
 			string _search_ = "EXEC " + SysDataSP +
-				" @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") +
-				", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") +
+				" @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") +
+				", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") +
 				(EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 
@@ -292,23 +292,23 @@ namespace ErpWeb.Services.Models
 
 		public static string SysDataSP { private get; set; } = "spMaintenanceAttachmentTypeRequest";
 		#if REPEAT // built in MaintenanceAttachmentType.cs
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in MaintenanceAttachmentType.cs
-		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in MaintenanceAttachmentType.cs
-		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -2" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = -2" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in MaintenanceAttachmentType.cs
-		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 0" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 0" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in MaintenanceAttachmentType.cs
-		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @sysUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "string") + ", @sysUserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "string") + ", @search = " + MyCode.Utils.valNull(search) + ", @browse = 1" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 	}
 }

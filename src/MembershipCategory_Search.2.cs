@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return ""
 +"exec "+SysDataSP+" @Option = 'Search_Grid'"
-+", @UserID = '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)+"'"
-+", @SessionID = '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)+"'"
++", @UserID = '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"'"
++", @SessionID = '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+"'"
 +(EntryID_1==null?"":", @MembershipCategoryEntryID_1 = "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 +(EntryID_2==null?"":", @MembershipCategoryEntryID_2 = "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 +(MembershipCategoryTypeFK_1==null?"":", @MembershipCategoryMembershipCategoryTypeFK_1 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipCategoryTypeFK_1.ToString(), true))

@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + "," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + pageNo.ToString(CultureInfo.InvariantCulture) + ","
@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + "1," 
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -177,8 +177,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }

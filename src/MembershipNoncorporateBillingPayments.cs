@@ -109,8 +109,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + "," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + pageNo.ToString(CultureInfo.InvariantCulture) + ","
@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + "1," 
@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
+                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             if (sCellPhone.ToLower() != "null") if (!int.TryParse(sCellPhone, out int _)) throw new Exception("Cell Phone must contain integer only.");
             if (sEmail.ToLower() != "null") if (sEmail.Length > 500) throw new Exception("Length of email can not exceed 500 characters.");
 
-            SqlDataReader res = await MyCode.Utils.ExecSQLReaderAsync("INSERT BackupContact (CellPhone, Email)"
+            SqlDataReader res = await MyCode.Utils.V("INSERT BackupContact (CellPhone, Email)"
                 + " OUTPUT Inserted.EntryID, Inserted.DateAdded, Inserted.DateModified, Inserted.IsActive, Inserted.IsDeleted, Inserted.CreatedBy, Inserted.CreatedOn, Inserted.UpdatedBy, Inserted.UpdatedOn, Inserted.SysRowVersion"
                 + " VALUES (" + sCellPhone + "," + MyCode.Utils.SingleQuotesExceptNull(sEmail) + ")" + sSqlSuffix);
 
@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, int nPageSize, int nCurrentPage)
         {
-            SqlDataReader res = await MyCode.Utils.ExecSQLReaderAsync(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage));
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage));
             return DTO.BackupContact(res);
         }
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, string sWhere, int nOrderBy, int nPageSize, int nCurrentPage)
         {
-            SqlDataReader res = await MyCode.Utils.ExecSQLReaderAsync(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + " WHERE " + sWhere + " ORDER BY " + nOrderBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + " WHERE " + sWhere + " ORDER BY " + nOrderBy.ToString(CultureInfo.InvariantCulture));
             return DTO.BackupContact(res);
         }
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, int nPageSize, int nCurrentPage, string sFilter)
         {
-            SqlDataReader res = await MyCode.Utils.ExecSQLReaderAsync(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + sFilter);
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + sFilter);
             return DTO.BackupContact(res);
         }
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             Fields = Fields + ", IsDeleted";
             Values = Values + ", IsDeleted=" + Value;
 
-            SqlDataReader oSqlDataReader = await MyCode.Utils.ExecInsertReaderAsync("CallType", Fields.Substring(2), Insert.Substring(2), Values.Substring(2), Where.Substring(5).Replace(" OR ", " AND "));
+            SqlDataReader oSqlDataReader = await MyCode.Utils.I("CallType", Fields.Substring(2), Insert.Substring(2), Values.Substring(2), Where.Substring(5).Replace(" OR ", " AND "));
 
             return DTO.CallType(oSqlDataReader);
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryID)) strEntryID = "null";
             Where = Where + " and EntryID = " + strEntryID;
 
-            int cnt = await MyCode.Utils.ExecDeleteAsync("CallType", Where.Substring(5).Replace(" OR ", " AND "));
+            int cnt = await MyCode.Utils.M("CallType", Where.Substring(5).Replace(" OR ", " AND "));
 
             return cnt;
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             SourceValue = MyCode.Utils.valNull(oSourceCallType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (Value != SourceValue) Values = Values + ", IsDeleted=" + Value;
             if (Values == "") return null;
-            SqlDataReader res = await MyCode.Utils.ExecUpdateReaderAsync("CallType", Values.Substring(2), Where.Substring(5).Replace(" OR ", " AND "));
+            SqlDataReader res = await MyCode.Utils.K("CallType", Values.Substring(2), Where.Substring(5).Replace(" OR ", " AND "));
 
             return DTO.CallType(res);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CallType>> CallType(int nEntryID)
         {
-            SqlDataReader res = await MyCode.Utils.ExecSQLReaderAsync(Models.CallType.ALL(nEntryID));
+            SqlDataReader res = await MyCode.Utils.V(Models.CallType.ALL(nEntryID));
             return DTO.CallType(res);
         }
     }

@@ -114,8 +114,8 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
                + "&DataSource="  + Utils.valNull        (search)
                + "&PageNo="      + pageNo.ToString      (System.Globalization.CultureInfo.InvariantCulture)
                + "&PageSize="    + pageSize.ToString    (System.Globalization.CultureInfo.InvariantCulture)
@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
     public static string RowFirst(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowFirst="    + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
     public static string RowLast(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowLast="     + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models
     public static string RowPrevious(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowPrevious=" + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
     public static string RowNext(int id, string search = "")
     {
       return "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
                + "&DataSource="  + Utils.valNull        (search)
                + "&RowNext="     + id.ToString          (System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
     public string Search()
     {
       return   "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
 
                + (!EntryID_1.HasValue       ? "" : "&EntryID_1="        + Utils.valNull(EntryID_1.ToString(),       true))
                + (!EntryID_2.HasValue       ? "" : "&EntryID_2="        + Utils.valNull(EntryID_2.ToString(),       true))
@@ -264,8 +264,8 @@ namespace ErpWeb.Services.Models
     public string Search()
     {
       return   "SELECT * FROM " + SysDataSP
-               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+               + "?UserEntryID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+               + "&SessionID="   + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
 
                + (!EntryID_1.HasValue       ? "" : "&EntryID_1="        + Utils.valNull(EntryID_1.ToString(),       true))
                + (!EntryID_2.HasValue       ? "" : "&EntryID_2="        + Utils.valNull(EntryID_2.ToString(),       true))

@@ -212,23 +212,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NfcPaymentQr.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetRowNo = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetRowNo = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetLastRow = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetLastRow = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetPreviousRow = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetPreviousRow = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetNextRow = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " null, @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @TableSearchText = " + Utils.valNull(search) + ", @GetNextRow = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

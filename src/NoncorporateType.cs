@@ -56,8 +56,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " exec " + SysDataSP
-                + " @pUserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1")
-                + ", @pSessionID = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "1") + "'"
+                + " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+                + ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + ", @pSearch = " + Utils.valNull(search)
                 + ", @pPageNo = " + pageNo.ToString()
                 + ", @pPageSize = " + pageSize.ToString()
@@ -66,32 +66,32 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return " exec " + SysDataSP
-                + " @pUserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1")
-                + ", @pSessionID = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "1") + "'"
+                + " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+                + ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + ", @pSearch = " + Utils.valNull(search)
                 + ", @pRowFirst = " + id.ToString();
         }
         public static string RowLast(int id, string search = "")
         {
             return " exec " + SysDataSP
-                + " @pUserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1")
-                + ", @pSessionID = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "1") + "'"
+                + " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+                + ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + ", @pSearch = " + Utils.valNull(search)
                 + ", @pRowLast = " + id.ToString();
         }
         public static string RowPrevious(int id, string search = "")
         {
             return " exec " + SysDataSP
-                + " @pUserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1")
-                + ", @pSessionID = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "1") + "'"
+                + " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+                + ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + ", @pSearch = " + Utils.valNull(search)
                 + ", @pRowPrevious = " + id.ToString();
         }
         public static string RowNext(int id, string search = "")
         {
             return " exec " + SysDataSP
-                + " @pUserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "1")
-                + ", @pSessionID = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "1") + "'"
+                + " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
+                + ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + ", @pSearch = " + Utils.valNull(search)
                 + ", @pRowNext = " + id.ToString();
         }

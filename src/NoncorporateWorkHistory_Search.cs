@@ -92,8 +92,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return " EXEC " + this.SysDataSP +
-                " @I_EmployeeName=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                " ,@I_EmployeeGroupName=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+                " @I_EmployeeName=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+                " ,@I_EmployeeGroupName=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
                 (!this.EntryID_1.HasValue ? "" : " ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (!this.EntryID_2.HasValue ? "" : " ,@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (!this.NoncorporateFK_1.HasValue ? "" : " ,@NoncorporateFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.NoncorporateFK_1.ToString(), true)) +

@@ -274,8 +274,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-                + "\r\n@EntryID = '" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "'"
-                + "\r\n@SessionID = '" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "'"
+                + "\r\n@EntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                + "\r\n@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (this.EntryID_1 != null ? "\r\n, @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) + "" : "")
                 + (this.EntryID_2 != null ? "\r\n, @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) + "" : "")
                 + (this.ObjectsFK_1 != null ? "\r\n, @ObjectsFK_1 = " + Utils.valNull(this.ObjectsFK_1.ToString(), true) + "" : "")

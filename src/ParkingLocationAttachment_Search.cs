@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "SELECT "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+            return "SELECT "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 +(!EntryID_1.HasValue?"":"@EntryID="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue?"":"@EntryID2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))+(!ParkingLocationFK_1.HasValue?"":"@ParkingLocationFK="+ErpWeb.Services.MyCode.Utils.valNull(ParkingLocationFK_1.ToString(),true))+(!ParkingLocationFK_2.HasValue?"":"@ParkingLocationFK2="+ErpWeb.Services.MyCode.Utils.valNull(ParkingLocationFK_2.ToString(),true))+(Filename_1==null?"":"@Filename="+ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false))+(!FileSize_1.HasValue?"":"@FileSize="+ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(),true))+(!FileSize_2.HasValue?"":"@FileSize2="+ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(),true))+(MimeType_1==null?"":"@MimeType="+ErpWeb.Services.MyCode.Utils.valNull(MimeType_1,false))+(!AttachmentType_1.HasValue?"":"@AttachmentType="+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(),true))+(!AttachmentType_2.HasValue?"":"@AttachmentType2="+ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true))  ;
         }
     }

@@ -210,8 +210,8 @@ namespace ErpWeb.Services.Models
 		#region Database Static Functions
 		public static string ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
 				 + ",@pSearch=" + MyCode.Utils.valNull(search)
 				 + ",@pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				 + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -219,32 +219,32 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowFirst(Int32 id, String search = "")
 		{
-			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
 				 + ",@pSearch=" + MyCode.Utils.valNull(search)
 				 + ",@pCurrentID=" + id.ToString(CultureInfo.InvariantCulture)
 			 ;
 		}
 		public static string RowLast(Int32 id, String search = "")
 		{
-			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
 				 + ",@pSearch=" + MyCode.Utils.valNull(search)
 				 + ",@pCurrentID=" + id.ToString(CultureInfo.InvariantCulture)
 			 ;
 		}
 		public static string RowPrevious(Int32 id, String search = "")
 		{
-			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
 				 + ",@pSearch=" + MyCode.Utils.valNull(search)
 				 + ",@pCurrentID=" + id.ToString(CultureInfo.InvariantCulture)
 			 ;
 		}
 		public static string RowNext(Int32 id, String search = "")
 		{
-			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+				 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
 				 + ",@pSearch=" + MyCode.Utils.valNull(search)
 				 + ",@pCurrentID=" + id.ToString(CultureInfo.InvariantCulture)
 			 ;

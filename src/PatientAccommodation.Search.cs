@@ -90,8 +90,8 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return
 				"Exec " + SysDataSP +
-				" @u_EntryID= " + Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") +
-				" , @SessionID= " + Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") +
+				" @u_EntryID= " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+				" , @SessionID= " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
 				(!EntryID_1.HasValue ? "" : (", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true)))
 				+ (!EntryID_2.HasValue ? "" : (", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true)))
 				+ (!PatientFK_1.HasValue ? "" : (", @PatientFK_1= " + Utils.valNull(PatientFK_1.ToString(), true)))

@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP +
-            " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "null") +
-            "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "null") +
+            " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
+            "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
             (EntryID_1 == null ? "" : ", @EntryID_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (PayHistoryUnremittedFK_1 == null ? "" : ", @PayHistoryUnremittedFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_1.ToString(), true)) +

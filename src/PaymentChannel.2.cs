@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string sql = "EXEC " + PaymentChannel.SysDataSP + " @OperationName = 'ALL'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + ", @Search = " + MyCode.Utils.valNull(search)
                             + ", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                             + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             string sql = "EXEC " + PaymentChannel.SysDataSP + " @OperationName = 'RowFirst'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID,"1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,"1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + ", @Search = " + MyCode.Utils.valNull(search)
                             + ", @CurrentRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -181,8 +181,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             string sql = "EXEC " + PaymentChannel.SysDataSP + " @OperationName = 'RowLast'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + ", @Search = " + MyCode.Utils.valNull(search)
                             + ", @CurrentRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             string sql = "EXEC " + PaymentChannel.SysDataSP + " @OperationName = 'RowPrevious'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + ", @Search = " + MyCode.Utils.valNull(search)
                             + ", @CurrentRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -201,8 +201,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             string sql = "EXEC " + PaymentChannel.SysDataSP + " @OperationName = 'RowNext'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + ", @Search = " + MyCode.Utils.valNull(search)
                             + ", @CurrentRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -251,8 +251,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "EXEC " + SysDataSP + " @OperationName = 'SEARCH'"
-                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")
-                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1")
+                            + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")
+                            + ", @Session  = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")
                             + (!EntryID_1.HasValue ? "" : ", @SearchEntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 							+ (!EntryID_2.HasValue ? "" : ", @SearchEntryID2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                             + (PaymentChannelName_1 == null ? "" : ", @SearchPaymentChannelName = " + MyCode.Utils.valNull(PaymentChannelName_1, false));

@@ -205,8 +205,8 @@ namespace ErpWeb.Services.Models
             // The first argument, 1000, is positional. T-SQL requires positional arguments to come
             // before any named ones, so the named arguments must stay after it.
             string search = " EXECUTE " + SysDataSP + " 1000 "
-                + ",@Session_Entry_ID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ",@Session_Session_ID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + ",@Session_Entry_ID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ",@Session_Session_ID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1 == null ? "" : ",@EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_AsEndValue = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (EmployeeFK_1 == null ? "" : ",@EmployeeFK = " + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true))

@@ -137,8 +137,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
-                         + ""               + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-                         + ""               + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0") + ", "
+                         + ""               + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+                         + ""               + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0") + ", "
                          + "@Search = N'("  + ErpWeb.Services.MyCode.Utils.valNull(search)     + ")', "
                          + "@PageNo  = "    + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)    + ", "
                          + "@PageSize = "   + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id,   string search = "") 
         {
             return "EXEC " + SysDataSP + " "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0") + ", "
                            + "@Search = N'(" + ErpWeb.Services.MyCode.Utils.valNull(search)     + ")', "
                            + "@RowFirst = "  + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id,     string search = "")  
         {
             return "EXEC " + SysDataSP + " "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0") + ", "
                            + "@Search = N'(" + ErpWeb.Services.MyCode.Utils.valNull(search)     + ")', "
                            + "@RowLast = "   + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")  
         {  
             return "EXEC " + SysDataSP + " "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0") + ", "
                            + "@Search = N'(" + ErpWeb.Services.MyCode.Utils.valNull(search)     + ")', "
                            + "@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -176,8 +176,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id,     string search = "")  
         {
             return "EXEC " + SysDataSP + " "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+                           + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0") + ", "
                            + "@Search = N'(" + ErpWeb.Services.MyCode.Utils.valNull(search)     + ")', "
                            + "@RowNext = "   + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }        

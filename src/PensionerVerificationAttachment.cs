@@ -210,35 +210,35 @@ namespace ErpWeb.Services.Models
         /// Data Service Procedure
         /// </summary>
         #if REPEAT // built in PensionerVerificationAttachment.2.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
         #if REPEAT // built in PensionerVerificationAttachment.2.cs
-        public static string RowFirst(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
         #if REPEAT // built in PensionerVerificationAttachment.2.cs
-        public static string RowLast(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
         #if REPEAT // built in PensionerVerificationAttachment.2.cs
-        public static string RowPrevious(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
         #if REPEAT // built in PensionerVerificationAttachment.2.cs
-        public static string RowNext(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
     }
 
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"exec [{SysDataSP}]" 
-				+ $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + $@"" + (this.EntryID_1 == null ? "" : "&EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true)) + ""
+				+ $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + $@"" + (this.EntryID_1 == null ? "" : "&EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true)) + ""
 				 + $@"" + (this.EntryID_2 == null ? "" : "&EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true)) + ""
 				 + $@"" + (this.PensionerVerificationFK_1 == null ? "" : "&PensionerVerificationFK_1=" + MyCode.Utils.valNull(this.PensionerVerificationFK_1.ToString(),true)) + ""
 				 + $@"" + (this.PensionerVerificationFK_2 == null ? "" : "&PensionerVerificationFK_2=" + MyCode.Utils.valNull(this.PensionerVerificationFK_2.ToString(),true)) + ""

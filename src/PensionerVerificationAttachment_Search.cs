@@ -48,8 +48,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " " +
-            ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", "
-            + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,   "0")
+            ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", "
+            + ""              + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,   "0")
             + ((EntryID_1 == null) ? ""                : ", @EntryID_1 = "                + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + ((EntryID_2 == null) ? ""                : ", @EntryID_2 = "                + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + ((PensionerVerificationFK_1 == null) ? ""                : ", @PensionerVerificationFK_1 = "                + ErpWeb.Services.MyCode.Utils.valNull(PensionerVerificationFK_1.ToString(), true))

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return "exec " + ErpWeb.Services.MyCode.Utils.GetString(ErpWeb.Services.MyCode.Sessions.SP, "PgPaymentGet") + "";
+                return "exec " + ErpWeb.Services.MyCode.Utils.GetString(ErpWeb.Services.Models.Sessions.SP, "PgPaymentGet") + "";
             }
         }
         
@@ -195,8 +195,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
 @Command = N'PgPayment.ALL'
-,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
-,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
 ,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
 ,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
 ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -207,8 +207,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
 @Command = N'PgPayment.RowFirst'
-,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
-,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
 ,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
 @Command = N'PgPayment.RowLast'
-,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
-,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
 ,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
@@ -229,8 +229,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
 @Command = N'PgPayment.RowPrevious'
-,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
-,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
 ,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
@@ -240,8 +240,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
 @Command = N'PgPayment.RowNext'
-,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @"
-,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @"
+,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
+,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
 ,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;

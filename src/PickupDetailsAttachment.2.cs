@@ -163,8 +163,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(
-                                            ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                    ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                                            ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                    ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                     ",@se=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@pn=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ",@ps=" + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ",@se=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                         ",@fi=" + id.ToString(CultureInfo.InvariantCulture) +
                         ""
@@ -186,8 +186,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ",@se=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                         ",@la=" + id.ToString(CultureInfo.InvariantCulture) +
                         ""
@@ -197,8 +197,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ",@se=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                         ",@pr=" + id.ToString(CultureInfo.InvariantCulture) +
                         ""
@@ -208,8 +208,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP +
-                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                   " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                   ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ",@se=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                         ",@ne=" + id.ToString(CultureInfo.InvariantCulture) +
                         ""

@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -79,8 +79,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-1, "
 				+ "-1, "
@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-2, "
 				+ "-2, "
@@ -107,8 +107,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-3, "
 				+ "-3, "
@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-4, "
 				+ "-4, "

@@ -16,8 +16,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC dbo."
 				+ this.SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1")
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1")
 				+ (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.PickupDetailsAttachmentTypeName_1 == null ? "" : ", @PickupDetailsAttachmentTypeName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PickupDetailsAttachmentTypeName_1, false))

@@ -73,8 +73,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP +
-                " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                        ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                " @un=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                        ",@ss=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                         
                         (EntryID_1.HasValue ? ",@in=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                         (EntryID_2.HasValue ? ",@ia=" + Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -89,8 +89,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-1, "
 				+ "-1, "
@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-2, "
 				+ "-2, "
@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-3, "
 				+ "-3, "
@@ -131,8 +131,8 @@ namespace ErpWeb.Services.Models
 			string retVal = "EXEC dbo."
 				+ SysDataSP
 				+ "'', "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", "
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") + ", "
 				+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "-4, "
 				+ "-4, "

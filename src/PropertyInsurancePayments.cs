@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageIndex=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -87,8 +87,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowFirst
@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowLast
@@ -109,8 +109,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowPrevious
@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowNext
@@ -229,8 +229,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             #region EntryID
                 + ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                 + ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)

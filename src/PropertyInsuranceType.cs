@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageIndex=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -131,8 +131,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowFirst
@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowLast
@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowPrevious
@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowNext
@@ -190,8 +190,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP
-                + " @UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
             #region EntryID
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

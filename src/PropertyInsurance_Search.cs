@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 			// nothing marks which fields they came from. Start and end of each field go next to
 			// each other, in the order listed here, and the receiving side reads them in that
 			// order.
-			return "PartialView(" + SysDataSP + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "")
+			return "PartialView(" + SysDataSP + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "")
 				+ (EntryID_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (AddressLocationFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true))

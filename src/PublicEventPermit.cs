@@ -214,8 +214,8 @@ namespace ErpWeb.Services.Models
         
     #if REPEAT // built in PublicEventPermit.2.cs
     public static string ALL(string search = "", int pageNo=1, int pageSize=25) => "EXEC " + SysDataSP +
-           " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-           ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+           " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+           ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
            ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
            ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
            ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -223,23 +223,23 @@ namespace ErpWeb.Services.Models
     
     #if REPEAT // built in PublicEventPermit.2.cs
     public static string RowFirst(int id,  string search = "") => "EXEC " + SysDataSP +
-			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
 			 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 			 ",@StartEntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
     public static string RowLast(int id,  string search = "") => "EXEC " + SysDataSP +
-			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
 			 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 			 ",@EndEntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
     public static string RowPrevious(int id,  string search = "") => "EXEC " + SysDataSP +
-			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
 			 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 			 ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
     public static string RowNext(int id,  string search = "") => "EXEC " + SysDataSP +
-			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
 			 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 			 ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
     #endif

@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
             return A.OTWB.B(5722) + 
             SysDataSP + 
             A.OTWB.B(16373) + 
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, A.OTWB.B(1525)) +
                 A.OTWB.B(16392) +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, A.OTWB.B(1525)) +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, A.OTWB.B(1525)) +
             (EntryID_1.HasValue ? "" + A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
             (EntryID_2.HasValue ? "" + A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
             (ReversalRequestFK_1.HasValue ? "" + A.OTWB.B(709589) + ErpWeb.Services.MyCode.Utils.valNull(ReversalRequestFK_1.ToString(), true) + "" : "") +

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 						// Page numbers use the invariant culture so the digits do not depend on
 						// the server's locale. The string opens with "{" and, unlike
 						// ToStringUrlParameters, has no closing brace.
-						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}			
 	
 		/// <summary>
@@ -161,19 +161,19 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+						return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "&SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
     } 
 		 	
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 			// Each start value (_1) is sent under the plain column name and each end value (_2)
 			// under the column name with "_1" appended, so EntryID_1=5, EntryID_2=9 becomes
 			// "&EntryID=5&EntryID_1=9". A criterion left null adds nothing to the request.
-			return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) + 
+			return "{" + SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + 
 			(!EntryID_1.HasValue ? "" : "&EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			(!EntryID_2.HasValue ? "" : "&EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(!ScheduledReportFK_1.HasValue ? "" : "&ScheduledReportFK=" + ErpWeb.Services.MyCode.Utils.valNull(ScheduledReportFK_1.ToString(), true)) +

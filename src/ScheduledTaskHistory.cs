@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			var sql = @"EXEC ["+SysDataSP+'_'+
 				@"ALL] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				@",@search="+Utils.valNull(search)+
 				@",@pageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+
 				@",@pageSize="+pageSize.ToString(CultureInfo.InvariantCulture)+
@@ -180,8 +180,8 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id,string search="") {
 			var sql = @"EXEC ["+SysDataSP+'_'+
 				@"FIRST] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				@",@search="+Utils.valNull(search)+
 				@",@id="+id.ToString(CultureInfo.InvariantCulture)+
 				"";
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id,string search="") {
 			var sql = @"EXEC ["+SysDataSP+'_'+
 				@"LAST] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				@",@search="+Utils.valNull(search)+
 				@",@EntryID="+id.ToString(CultureInfo.InvariantCulture)+
 				"";
@@ -202,8 +202,8 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id,string search="") {
 			var sql = @"EXEC ["+SysDataSP+'_'+
 				@"PREVIOUS] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				@",@search="+Utils.valNull(search)+
 				@",@EntryID="+id.ToString(CultureInfo.InvariantCulture)+
 				"";
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id,string search="") {
 			var sql = @"EXEC ["+SysDataSP+'_'+
 				@"NEXT] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				@",@search="+Utils.valNull(search)+
 				@",@EntryID="+id.ToString(CultureInfo.InvariantCulture)+
 				"";
@@ -296,8 +296,8 @@ namespace ErpWeb.Services.Models {
 			var sqls = 
 				@"EXEC ["+SysDataSP+'_'+
 				@"ALL] "+
-				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) +
-				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID)+
+				@"@UserFK="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
+				@",@SessionId="+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)+
 				(!EntryID_1.HasValue ? "" : "&EntryID="+Utils.valNull(EntryID_1.ToString(), true)+"") +
 				(!EntryID_2.HasValue ? "" : "&EntryID_2="+Utils.valNull(EntryID_2.ToString(), true)+"") +
 				(!ScheduledTaskFK_1.HasValue ? "" : "&ScheduledTaskFK="+Utils.valNull(ScheduledTaskFK_1.ToString(), true)) +

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public System.String Search()
 		{
 			return ""
-				 + " Exec " + SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + ""
+				 + " Exec " + SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ""
 				+ (!EntryID_1.HasValue ? "" : " AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (!UserDataFK_1.HasValue ? "" : " AND UserDataFK >= " + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true))
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "" 
-				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") 
+				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
 				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ " ,@PageNo " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ " ,@PageSize " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		public static String RowFirst(int id, String search = "")
 		{
 			return "" 
-				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") 
+				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
 				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ " ,@PageNo " + "0" 
 				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		public static String RowLast(int id, String search = "")
 		{
 			return "" 
-				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") 
+				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
 				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ " ,@PageNo " + "-1" 
 				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		public static String RowPrevious(int id, String search = "")
 		{
 			return "" 
-				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") 
+				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
 				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ " ,@PageNo " + "-10" 
 				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		public static String RowNext(int id, String search = "")
 		{
 			return "" 
-				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") 
+				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
 				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ " ,@PageNo " + "-11" 
 				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		public System.String Search()
 		{
 			return ""
-				 + " Exec " + SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + ""
+				 + " Exec " + SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ""
 				+ (!EntryID_1.HasValue ? "" : " AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (UserDataAttachmentTypeName_1 == null ? "" : " AND UserDataAttachmentTypeName LIKE " + ErpWeb.Services.MyCode.Utils.valNull(UserDataAttachmentTypeName_1, false))

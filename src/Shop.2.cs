@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT " + SysDataSP + " ("
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "',"
               + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
               + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -206,8 +206,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
-             + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-             + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
+             + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+             + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "',"
              + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -236,8 +236,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "SELECT " + SysDataSP + " ("
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "',"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "',"
               + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "SELECT " + SysDataSP + " ("
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + ",'"
-              + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",'"
+              + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
               + (!EntryID_1.HasValue ? "" : " AND EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
               + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + Utils.valNull(EntryID_2.ToString(), true))
               + (!ShopOwner_1.HasValue ? "" : " AND ShopOwner = " + Utils.valNull(ShopOwner_1.ToString(), true))

@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-            + " @UserName=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-            + " ,@SessionID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+            + " @UserName=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)
+            + " ,@SessionID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
             + (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (DestinationNumber_1 == null ? "" : " ,@DestinationNumber_1=" + Utils.valNull(DestinationNumber_1.ToString(), true))

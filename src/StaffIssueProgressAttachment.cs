@@ -89,35 +89,35 @@ namespace ErpWeb.Services.Models
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
+            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
                    $", {ErpWeb.Services.MyCode.Utils.valNull(search)}" +
                    $", {pageNo.ToString(CultureInfo.InvariantCulture)}"+
                    $", {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
+            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
                    $", {ErpWeb.Services.MyCode.Utils.valNull(search)}" +
                    $", -1" +
                    $", "+id.ToString(CultureInfo.InvariantCulture);
          }
         public static string RowLast(int id, string search = "")
         {
-            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
+            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
                    $", {ErpWeb.Services.MyCode.Utils.valNull(search)}" +
                    $", 1"+
                    $", "+id.ToString(CultureInfo.InvariantCulture);
          }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
+            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
                    $", {ErpWeb.Services.MyCode.Utils.valNull(search)}" +
                    $", -2" +
                    $", "+id.ToString(CultureInfo.InvariantCulture);
          }
         public static string RowNext(int id, string search = "")
         {
-            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
+            return $"Execute {SysDataSP} '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-99")?.Replace("'", "''")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-99")?.Replace("'", "''")}'" +
                    $", {ErpWeb.Services.MyCode.Utils.valNull(search)}" +
                    $", 2"+
                    $", "+id.ToString(CultureInfo.InvariantCulture);

@@ -150,8 +150,8 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 		static public String ALL(String search="",int pageNo=1 ,int pageSize = 25)
 		{
 			return Strings.B(5722) + SysDataSP + Strings.B(16373) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
 			ErpWeb.Services.MyCode.Utils.valNull(search) + Strings.B(16452) + 
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.B(16477) +
 			 pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -159,32 +159,32 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 		static public String RowFirst(int id,String search="")
 		{
 			return Strings.B(5722) + SysDataSP + Strings.B(16373) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
 			ErpWeb.Services.MyCode.Utils.valNull(search) + Strings.B(16506) +
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		static public String RowLast(int id,String search="")
 		{
 			return Strings.B(5722) + SysDataSP + Strings.B(16373) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
 			ErpWeb.Services.MyCode.Utils.valNull(search) + Strings.B(16535) +
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		static public String RowPrevious(int id,String search="")
 		{
 			return Strings.B(5722) + SysDataSP + Strings.B(16373) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
 			ErpWeb.Services.MyCode.Utils.valNull(search) + Strings.B(16562) +
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		static public String RowNext(int id,String search="")
 		{
 			return Strings.B(5722) + SysDataSP + Strings.B(16373) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID,Strings.B(1525)) + Strings.B(16392) +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID,Strings.B(1525)) + Strings.B(16427) +
 			ErpWeb.Services.MyCode.Utils.valNull(search) + Strings.B(16597) +
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

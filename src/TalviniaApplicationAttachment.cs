@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                    ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                    ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -161,28 +161,28 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                    ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                    ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                    ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                    ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                    ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXECUTE " + this.SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return "EXECUTE " + this.SysDataSP + " @EntryPersonFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                      // Parameters [Start]
                     (!EntryID_1.HasValue ? "" : ", @EntryID_1 = "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))+
                     (!EntryID_2.HasValue ? "" : ", @EntryID_2 = "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+

@@ -105,8 +105,8 @@ namespace ErpWeb.Services.Models {
             // than empty. The procedure name, user and session always come first, and a missing
             // session value becomes an empty string after "=".
             return "SysDataSP = " + SysDataSP + ";" +
-  "UserID = " + ( ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") )  + ";" +
-  "SessionID = " + ( ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") )  + ";" +
+  "UserID = " + ( ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") )  + ";" +
+  "SessionID = " + ( ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") )  + ";" +
   (EntryID_1 == null ? "" : "EntryID_1 = " + (ErpWeb.Services.MyCode.Utils.valNull( EntryID_1.ToString(), true ) ) + ";") +
   (EntryID_2 == null ? "" : "EntryID_2 = " + (ErpWeb.Services.MyCode.Utils.valNull( EntryID_2.ToString(), true ) ) + ";") +
   (TaxAuditFK_1 == null ? "" : "TaxAuditFK_1 = " + (ErpWeb.Services.MyCode.Utils.valNull( TaxAuditFK_1.ToString(), true ) ) + ";") +

@@ -128,8 +128,8 @@ public TaxFilingPayments_Search(){}
             return
 "EXEC " +
 this.SysDataSP +
- " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "-1") +
-" , @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "-1") +
+ " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "-1") +
+" , @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "-1") +
 (!this.EntryID_1.HasValue? "" : " , @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true) ) +
 (!this.EntryID_2.HasValue? "" : " , @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true) ) +
 (!this.TaxFilingFK_1.HasValue? "" : " , @TaxFilingFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_1.ToString(),true) ) +

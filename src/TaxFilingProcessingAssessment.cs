@@ -324,13 +324,13 @@ namespace ErpWeb.Services.Models
         /// holds are taken from whichever session is current at that moment. ALL and the Row*
         /// builders below read both session values again on every call instead.
         /// </summary>
-        private static string sURL = "" + TaxFilingProcessingAssessment.SysDataSP + "&UserEntry_FK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID);
+        private static string sURL = "" + TaxFilingProcessingAssessment.SysDataSP + "&UserEntry_FK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID);
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // A paged listing request. Page numbers are formatted with the invariant culture, so
             // the digits stay culture-neutral. The search text passes through valNull before it
             // goes into the query.
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&Page={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&Page={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -338,22 +338,22 @@ namespace ErpWeb.Services.Models
             // The Row* builders differ only in the parameter that carries id: EntryID,
             // LastEntryID, PreviousEntryID or NextEntryID. The search filter goes along so
             // navigation stays within the filtered set.
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Static
     }
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
         /// search object was created. Search() reads the session again rather than using this
         /// string.
         /// </summary>
-        private string sURL = "" + TaxFilingProcessingAssessment.SysDataSP + "&UserEntry_FK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID);
+        private string sURL = "" + TaxFilingProcessingAssessment.SysDataSP + "&UserEntry_FK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID);
         public string Search()
         {
 
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
             // value under the name with a "2" suffix, and bounds without a value are left out.
             // Dates go through ToDateString rather than Convert.ToString, and unlike the other
             // fields they are passed to valNull without the second argument.
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)}" +
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}" +
                 (EntryID_1.HasValue ? "&EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(Convert.ToString(EntryID_1), true) : "") + 
                 (EntryID_2.HasValue ? "&EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(Convert.ToString(EntryID_2), true) : "") + 
                 (TaxFilingProcessingFK_1.HasValue ? "&TaxFilingProcessingFK=" + ErpWeb.Services.MyCode.Utils.valNull(Convert.ToString(TaxFilingProcessingFK_1), true) : "") + 

@@ -120,23 +120,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxPayerCategory.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'First', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'First', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "NULL") + @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "NULL") + @", '-op','TaxPayerCategory-ALL'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

@@ -169,23 +169,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "") + ",0" + MyCode.Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

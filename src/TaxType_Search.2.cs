@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
             + "ActionName=N'TaxType_Search'"
-            + ",UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "null")
-            + ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "null")
+            + ",UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+            + ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
             + "" + (EntryID_1.HasValue ? (",EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             : "")
             + "" + (EntryID_2.HasValue ? (",EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

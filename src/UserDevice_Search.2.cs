@@ -561,8 +561,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Search = "exec " + this.SysDataSP + ".UserDevice_Search " +
-                             "@UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "," +
-                             "@SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "" +
+                             "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," +
+                             "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "" +
                             
                             (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                             (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +

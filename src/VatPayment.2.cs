@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public static string RowFirst(int id, string search = "") =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @first = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public static string RowLast(int id, string search = "") =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @last = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -126,8 +126,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public static string RowPrevious(int id, string search = "") =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @prev = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public static string RowNext(int id, string search = "") =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @next = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -214,8 +214,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VatPayment.cs
         public string Search() =>
             "exec " + SysDataSP +
-            " @user = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+            " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) +
             ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) +
             ", @VatFilingFK_1 = " + MyCode.Utils.valNull(VatFilingFK_1.ToString(), true) +

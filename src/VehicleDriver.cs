@@ -142,8 +142,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() + "'" +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3='" + Utils.valNull(search) + "'" +
             ", @par4='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
             ", @par5='" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() + "'" +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3='" + Utils.valNull(search) + "'" +
             ", @par4='First'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() + "'" +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3='" + Utils.valNull(search) + "'" +
             ", @par4='Last'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() + "'" +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3='" + Utils.valNull(search) + "'" +
             ", @par4='Previous'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
@@ -178,8 +178,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() + "'" +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3='" + Utils.valNull(search) + "'" +
             ", @par4='Next'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
@@ -236,8 +236,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC @@" + SysDataSP +
-            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "1").ToString() + "'" +
-            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "1").ToString() +
+            " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
+            ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() +
             (EntryID_1.HasValue ? "', @par3='" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (!EntryID_2.HasValue ? "" : "', @par4='" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!VehicleFK_1.HasValue ? "" : "', @par5='" + Utils.valNull(VehicleFK_1.ToString(), true)) +

@@ -57,8 +57,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string search = " exec " + SysDataSP + " " +
-                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID, "-1") + ", " +
-                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Common.Sessions.SessionID, "-1")
+                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
+                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
                      + (EntryID_1.HasValue ? " and EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                      + (EntryID_2.HasValue ? " and EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                      + (VehicleFK_1.HasValue ? " and VehicleFK = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true) : "")

@@ -20,8 +20,8 @@ namespace ErpWeb.Services.Models
             {
                 return
                      "EXEC " + SysDataSP
-                    + " @UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@PageNumber = " + (pageNo).ToString(CultureInfo.InvariantCulture)
                     + ",@PageSize = " + (pageSize).ToString(CultureInfo.InvariantCulture);
@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
             {
                 return
                      "EXEC " + SysDataSP
-                    + " @UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
             {
                 return
                      "EXEC " + SysDataSP
-                    + " @UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -48,8 +48,8 @@ namespace ErpWeb.Services.Models
             {
                 return
                      "EXEC " + SysDataSP
-                    + " @UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -57,8 +57,8 @@ namespace ErpWeb.Services.Models
             {
                 return
                      "EXEC " + SysDataSP
-                    + " @UserEntryID = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }

@@ -61,9 +61,9 @@ namespace ErpWeb.Services.Models
             get
             {
                 return "select *, " +
-                            "'TBL.VehiclePlateNumberAppn' + ErpWeb.Services.Sessions.DefaultDecode + cast([VehiclePlateNumberAppnFK] as varchar(max)) as _VehiclePlateNumberAppnFK_Url , VehiclePlateNumberAppnFK as _VehiclePlateNumberAppnFK_Val, " +
-                            "'TBL.VehiclePlateNumberAppnProcessingAction' + ErpWeb.Services.Sessions.DefaultDecode + cast([VehiclePlateNumberAppnProcessingActionFK] as varchar(max)) as _VehiclePlateNumberAppnProcessingActionFK_Url , VehiclePlateNumberAppnProcessingActionFK as _VehiclePlateNumberAppnProcessingActionFK_Val, " +
-                            "'TBL.Employee' + ErpWeb.Services.Sessions.DefaultDecode + cast([ActionBy] as varchar(max)) as _ActionBy_Url , ActionBy as _ActionBy_Val " +
+                            "'TBL.VehiclePlateNumberAppn' + ErpWeb.Services.Models.Sessions.DefaultDecode + cast([VehiclePlateNumberAppnFK] as varchar(max)) as _VehiclePlateNumberAppnFK_Url , VehiclePlateNumberAppnFK as _VehiclePlateNumberAppnFK_Val, " +
+                            "'TBL.VehiclePlateNumberAppnProcessingAction' + ErpWeb.Services.Models.Sessions.DefaultDecode + cast([VehiclePlateNumberAppnProcessingActionFK] as varchar(max)) as _VehiclePlateNumberAppnProcessingActionFK_Url , VehiclePlateNumberAppnProcessingActionFK as _VehiclePlateNumberAppnProcessingActionFK_Val, " +
+                            "'TBL.Employee' + ErpWeb.Services.Models.Sessions.DefaultDecode + cast([ActionBy] as varchar(max)) as _ActionBy_Url , ActionBy as _ActionBy_Val " +
                        "from [dbo].[tbVehiclePlateNumberAppnProcessing] as tbVehiclePlateNumberAppnProcessing ";
             }
         }

@@ -30,14 +30,14 @@ namespace ErpWeb.Services.Models
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment()
             {
-                return DTO.VesselAttachment(await Utils.GetReaderAsync(ErpWeb.Services.Models.VesselAttachment.ALL("", 1, 25)));
+                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL("", 1, 25)));
             }
             /// <summary>
             /// VesselAttachment select by EntryID
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(int EntryID)
             {
-                return DTO.VesselAttachment(await Utils.GetReaderAsync("select * from VesselAttachment where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+                return DTO.VesselAttachment(await Utils.V("select * from VesselAttachment where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
             }
             /// <summary>
             /// VesselAttachment select validating the passed parameters are the right data type
@@ -53,28 +53,28 @@ namespace ErpWeb.Services.Models
                     throw new Exception("CRUD Select Stored Procedure Second Input Parameter is larger than 250 characters");
                 }
 
-                return DTO.VesselAttachment(await Utils.GetReaderAsync("exec spVesselAttachment " + colName + ", " + Utils.SingleQuotesExceptNull(colValue)));
+                return DTO.VesselAttachment(await Utils.V("exec spVesselAttachment " + colName + ", " + Utils.SingleQuotesExceptNull(colValue)));
             }
             /// <summary>
             /// VesselAttachment select of one page of rows
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(string colOrder, int start, int length)
             {
-                return DTO.VesselAttachment(await Utils.GetReaderAsync(ErpWeb.Services.Models.VesselAttachment.ALL(colOrder, start, length)));
+                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL(colOrder, start, length)));
             }
             /// <summary>
             /// VesselAttachment select with an added column filter
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(string col, string colName, int colValue, int EntryID, int ParentID)
             {
-                return DTO.VesselAttachment(await Utils.GetReaderAsync(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + " and " + colName + " = " + colValue.ToString(CultureInfo.InvariantCulture)));
+                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + " and " + colName + " = " + colValue.ToString(CultureInfo.InvariantCulture)));
             }
             /// <summary>
             /// VesselAttachment select with an appended order clause
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(string col, int EntryID, int ParentID, string colOrder)
             {
-                return DTO.VesselAttachment(await Utils.GetReaderAsync(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + colOrder));
+                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + colOrder));
             }
             /// <summary>
             /// VesselAttachment CRUD Validation on VesselAttachment Edit or Delete before posting
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 strWhereIdentity = BEA.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(strWhereIdentity)) strWhereIdentity = "null";
                 strALog = strALog + " and EntryID = " + strWhereIdentity;
-                return await Utils.DeleteRecordAsync("VesselAttachment", strALog.Substring(5).Replace("Null", ""));
+                return await Utils.M("VesselAttachment", strALog.Substring(5).Replace("Null", ""));
             }
             /// <summary>
             /// VesselAttachment CRUD Edit, posting only the changed columns
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
                 if (strSPLog != "")
                 {
-                    SqlDataReader dataReader = await Utils.UpdateRecordAsync("VesselAttachment", strSPLog.Substring(2), strALog.Substring(5).Replace("Null", ""));
+                    SqlDataReader dataReader = await Utils.K("VesselAttachment", strSPLog.Substring(2), strALog.Substring(5).Replace("Null", ""));
                     return DTO.VesselAttachment(dataReader);
                 }
                 return null;

@@ -104,27 +104,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC dbo." + SysDataSP + @" 'All', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" 'All', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst (int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast (int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious (int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext (int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 	}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search ()
 		{
-			return "EXEC dbo." + SysDataSP + @" 'SearchArguments', "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+			return "EXEC dbo." + SysDataSP + @" 'SearchArguments', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
 				 + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				 + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				 + (VesselOwnershipAppnAttachmentTypeName_1 == null ? "" : ", @VesselOwnershipAppnAttachmentTypeName_1="+ Utils.valNull(VesselOwnershipAppnAttachmentTypeName_1, false))

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return @global::A.OTWB.B(974479);
+				return global::A.OTWB.B(974479);
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return @global::A.OTWB.B(974536);
+				return global::A.OTWB.B(974536);
 			}
 		}
 		
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return @global::A.OTWB.B(974597);
+				return global::A.OTWB.B(974597);
 			}
 		}
  		#endregion
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public override string ToString()
         {
-			return ToStringUrlParameters().Replace(@global::A.OTWB.B(10112), @global::A.OTWB.B(4394)).Replace(@global::A.OTWB.B(15062), @global::A.OTWB.B(8419)).Replace(@global::A.OTWB.B(6461), @"");
+			return ToStringUrlParameters().Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), @"");
         }
         #endif
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
@@ -187,37 +187,37 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public string ToStringJson(bool withParents = true)
         {
-			return ToStringUrlParameters(withParents).Replace(@global::A.OTWB.B(10112), @global::A.OTWB.B(4394)).Replace(@global::A.OTWB.B(15062), @global::A.OTWB.B(8419)).Replace(@global::A.OTWB.B(3788), @global::A.OTWB.B(11900)).Replace(@global::A.OTWB.B(15067), @global::A.OTWB.B(3604)).Replace(@global::A.OTWB.B(15074), @global::A.OTWB.B(15079));
+			return ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079));
         }
         #endif
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
         //Keep the Parent details true that FKed to the StringURL returned 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return @global::A.OTWB.B(8419) +
-            $@"{((EntryID < 1) ? @global::A.OTWB.B(15109) : @global::A.OTWB.B(15084) + $@"{EntryID}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((VesselRegisterAppnFK < 1) ? "" : (withParents ? @global::A.OTWB.B(973747) + VesselRegisterAppnVesselRegisterAppnFK.ToStringUrlParameters(withParents) + @global::A.OTWB.B(3607) : @global::A.OTWB.B(973696) + $@"{VesselRegisterAppnFK}" + @global::A.OTWB.B(6461)))}" + 
-            $@"{((string.IsNullOrEmpty(Filename)) ? @global::A.OTWB.B(23574) : @global::A.OTWB.B(23547) + $@"{Filename}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((!(FileSize.HasValue)) ? @global::A.OTWB.B(23630) : @global::A.OTWB.B(23603) + $@"{FileSize}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((string.IsNullOrEmpty(MimeType)) ? @global::A.OTWB.B(23686) : @global::A.OTWB.B(23659) + $@"{MimeType}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((string.IsNullOrEmpty(Notes)) ? @global::A.OTWB.B(15845) : @global::A.OTWB.B(15824) + $@"{Notes}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((!(AttachmentType.HasValue)) ? "" : (withParents ? @global::A.OTWB.B(23754) + VesselRegisterAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + @global::A.OTWB.B(3607) : @global::A.OTWB.B(23715) + $@"{AttachmentType}" + @global::A.OTWB.B(6461)))}" + 
-            $@"{((!(CreatedBy.HasValue)) ? @global::A.OTWB.B(15897) : @global::A.OTWB.B(15868) + $@"{CreatedBy}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((!(CreatedOn.HasValue)) ? @global::A.OTWB.B(15957) : @global::A.OTWB.B(15928) + $@"{CreatedOn}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((!(UpdatedBy.HasValue)) ? @global::A.OTWB.B(16017) : @global::A.OTWB.B(15988) + $@"{UpdatedBy}" + @global::A.OTWB.B(6461))}" + 
-            $@"{((!(UpdatedOn.HasValue)) ? @global::A.OTWB.B(16077) : @global::A.OTWB.B(16048) + $@"{UpdatedOn}" + @global::A.OTWB.B(6461))}" + 
-            @global::A.OTWB.B(16108) + $@"{IsDeleted}" + 
-            @global::A.OTWB.B(16137) + $@"{SysRowVersion}" + 
-            $@"{(@global::A.OTWB.B(6461))}" + 
-            $@"{((string.IsNullOrEmpty(SysRef)) ? @global::A.OTWB.B(16199) : @global::A.OTWB.B(16176) + $@"{SysRef}" + @global::A.OTWB.B(6461))}" + 
-            @global::A.OTWB.B(16224);
+            return global::A.OTWB.B(8419) +
+            $@"{((EntryID < 1) ? global::A.OTWB.B(15109) : global::A.OTWB.B(15084) + $@"{EntryID}" + global::A.OTWB.B(6461))}" + 
+            $@"{((VesselRegisterAppnFK < 1) ? "" : (withParents ? global::A.OTWB.B(973747) + VesselRegisterAppnVesselRegisterAppnFK.ToStringUrlParameters(withParents) + global::A.OTWB.B(3607) : global::A.OTWB.B(973696) + $@"{VesselRegisterAppnFK}" + global::A.OTWB.B(6461)))}" + 
+            $@"{((string.IsNullOrEmpty(Filename)) ? global::A.OTWB.B(23574) : global::A.OTWB.B(23547) + $@"{Filename}" + global::A.OTWB.B(6461))}" + 
+            $@"{((!(FileSize.HasValue)) ? global::A.OTWB.B(23630) : global::A.OTWB.B(23603) + $@"{FileSize}" + global::A.OTWB.B(6461))}" + 
+            $@"{((string.IsNullOrEmpty(MimeType)) ? global::A.OTWB.B(23686) : global::A.OTWB.B(23659) + $@"{MimeType}" + global::A.OTWB.B(6461))}" + 
+            $@"{((string.IsNullOrEmpty(Notes)) ? global::A.OTWB.B(15845) : global::A.OTWB.B(15824) + $@"{Notes}" + global::A.OTWB.B(6461))}" + 
+            $@"{((!(AttachmentType.HasValue)) ? "" : (withParents ? global::A.OTWB.B(23754) + VesselRegisterAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + global::A.OTWB.B(3607) : global::A.OTWB.B(23715) + $@"{AttachmentType}" + global::A.OTWB.B(6461)))}" + 
+            $@"{((!(CreatedBy.HasValue)) ? global::A.OTWB.B(15897) : global::A.OTWB.B(15868) + $@"{CreatedBy}" + global::A.OTWB.B(6461))}" + 
+            $@"{((!(CreatedOn.HasValue)) ? global::A.OTWB.B(15957) : global::A.OTWB.B(15928) + $@"{CreatedOn}" + global::A.OTWB.B(6461))}" + 
+            $@"{((!(UpdatedBy.HasValue)) ? global::A.OTWB.B(16017) : global::A.OTWB.B(15988) + $@"{UpdatedBy}" + global::A.OTWB.B(6461))}" + 
+            $@"{((!(UpdatedOn.HasValue)) ? global::A.OTWB.B(16077) : global::A.OTWB.B(16048) + $@"{UpdatedOn}" + global::A.OTWB.B(6461))}" + 
+            global::A.OTWB.B(16108) + $@"{IsDeleted}" + 
+            global::A.OTWB.B(16137) + $@"{SysRowVersion}" + 
+            $@"{(global::A.OTWB.B(6461))}" + 
+            $@"{((string.IsNullOrEmpty(SysRef)) ? global::A.OTWB.B(16199) : global::A.OTWB.B(16176) + $@"{SysRef}" + global::A.OTWB.B(6461))}" + 
+            global::A.OTWB.B(16224);
         }
         //Converts the basic Model object back to the appropriate string representation that can be used in a URL
         #if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(@global::A.OTWB.B(8419), @"").Replace(@global::A.OTWB.B(16224), @"")
-                    .Replace(@global::A.OTWB.B(6461), @"");
+            return ToStringUrlParameters().Replace(global::A.OTWB.B(8419), @"").Replace(global::A.OTWB.B(16224), @"")
+                    .Replace(global::A.OTWB.B(6461), @"");
         }
         #endif
 		

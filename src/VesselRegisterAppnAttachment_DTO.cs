@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
+using System.Configuration;
 using System.Web;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;

@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
             var y = "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSz=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search="")
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search="")
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -197,8 +197,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
         {
             return "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ((EntryID_1.HasValue)?", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true):"")
 				+ ((EntryID_2.HasValue)?", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true):"")
 				+ ((ViolationTypeName_1 == null)?"":", @ViolationTypeName_1=" + Utils.valNull(ViolationTypeName_1))

@@ -202,8 +202,8 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
             var y = "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSz=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search="")
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -222,8 +222,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search="")
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -231,8 +231,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -240,8 +240,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
-                + ", @UserEntryID=" + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -24,16 +24,16 @@ namespace ErpWeb.Services.Models
 		private DateTime? _UpdatedOn;
 		private bool _IsDeleted;
 		private long _SysRowVersion;
-		private static string _ModelKey = AC.Q(681265);
-		public string _ModelName { get { return AC.Q(680966); } }
-		public string _TableName { get { return AC.Q(681009); } }
+		private static string _ModelKey = A.OTWB.B(681265);
+		public string _ModelName { get { return A.OTWB.B(680966); } }
+		public string _TableName { get { return A.OTWB.B(681009); } }
 
 
-		public string _SelectSQL { get { return AC.Q(681056); } }
+		public string _SelectSQL { get { return A.OTWB.B(681056); } }
 				
 		public override string ToString() 
 		{ 
- 			return ToStringUrlParameters().Replace(AC.Q(10112),AC.Q(4394)).Replace(AC.Q(15062),AC.Q(8419)).Replace(AC.Q(6461),""); 
+ 			return ToStringUrlParameters().Replace(A.OTWB.B(10112),A.OTWB.B(4394)).Replace(A.OTWB.B(15062),A.OTWB.B(8419)).Replace(A.OTWB.B(6461),""); 
 		} 
 		
 		/// <summary>
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>a coded url parameter string</returns>
 		public string ToStringJson(bool withParents = true) 
 		{
- 			return ToStringUrlParameters(withParents).Replace(AC.Q(10112),AC.Q(4394)).Replace(AC.Q(15062),AC.Q(8419)).Replace(AC.Q(3788),AC.Q(11900)).Replace(AC.Q(15067),AC.Q(3604)).Replace(AC.Q(15074),AC.Q(15079)); 
+ 			return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112),A.OTWB.B(4394)).Replace(A.OTWB.B(15062),A.OTWB.B(8419)).Replace(A.OTWB.B(3788),A.OTWB.B(11900)).Replace(A.OTWB.B(15067),A.OTWB.B(3604)).Replace(A.OTWB.B(15074),A.OTWB.B(15079)); 
 		} 
 			
 		/// <summary>
@@ -52,9 +52,9 @@ namespace ErpWeb.Services.Models
 		/// <returns>a coded url parameter string</returns>
 		public string ToStringUrlParameters(bool withParents = false)
 		{
-			return AC.Q(8419) +(EntryID >= 1 ? 
-			AC.Q(15084) + EntryID.ToString() + AC.Q(6461) 
-			: AC.Q(15109)) +(string.IsNullOrEmpty(VisitorAttachmentTypeName) ? AC.Q(681202) : AC.Q(681141) + VisitorAttachmentTypeName + AC.Q(6461)) + AC.Q(24846) + IsRequired.ToString() + AC.Q(6461) +(CreatedBy == null ? AC.Q(15897) : AC.Q(15868) + CreatedBy.ToString() + AC.Q(6461)) +(CreatedOn == null ? AC.Q(15957) : AC.Q(15928) + CreatedOn.ToString() + AC.Q(6461)) +(UpdatedBy == null ? AC.Q(16017) : AC.Q(15988) + UpdatedBy.ToString() + AC.Q(6461)) +(UpdatedOn == null ? AC.Q(16077) : AC.Q(16048) + UpdatedOn.ToString() + AC.Q(6461)) + AC.Q(16108) + IsDeleted.ToString() + AC.Q(16137) + SysRowVersion.ToString() + AC.Q(24877); 
+			return A.OTWB.B(8419) +(EntryID >= 1 ? 
+			A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461) 
+			: A.OTWB.B(15109)) +(string.IsNullOrEmpty(VisitorAttachmentTypeName) ? A.OTWB.B(681202) : A.OTWB.B(681141) + VisitorAttachmentTypeName + A.OTWB.B(6461)) + A.OTWB.B(24846) + IsRequired.ToString() + A.OTWB.B(6461) +(CreatedBy == null ? A.OTWB.B(15897) : A.OTWB.B(15868) + CreatedBy.ToString() + A.OTWB.B(6461)) +(CreatedOn == null ? A.OTWB.B(15957) : A.OTWB.B(15928) + CreatedOn.ToString() + A.OTWB.B(6461)) +(UpdatedBy == null ? A.OTWB.B(16017) : A.OTWB.B(15988) + UpdatedBy.ToString() + A.OTWB.B(6461)) +(UpdatedOn == null ? A.OTWB.B(16077) : A.OTWB.B(16048) + UpdatedOn.ToString() + A.OTWB.B(6461)) + A.OTWB.B(16108) + IsDeleted.ToString() + A.OTWB.B(16137) + SysRowVersion.ToString() + A.OTWB.B(24877); 
 		} 		
 	
 		/// <summary>
@@ -63,8 +63,8 @@ namespace ErpWeb.Services.Models
 		/// <returns>Url encoded parameter string</returns>
 		public string ToStringUrl() 
 		{
-			return ToStringUrlParameters().Replace(AC.Q(8419),"")
-			.Replace(AC.Q(16224),"").Replace(AC.Q(6461),"");
+			return ToStringUrlParameters().Replace(A.OTWB.B(8419),"")
+			.Replace(A.OTWB.B(16224),"").Replace(A.OTWB.B(6461),"");
 		}
 
 		#region Stored procedure code
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the stored procedure command syntax as a string</returns>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + AC.Q(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Build the stored procedure command for the First Row.
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the stored procedure command syntax as a string</returns>
         public static string RowFirst(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16506) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);            
         }
         /// <summary>
         /// Build the stored procedure command for the Last Row.
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the stored procedure command syntax as a string</returns>
         public static string RowLast(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16535) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);            
         }
         /// <summary>
         /// Build the stored procedure command for the Previous Row.
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the stored procedure command syntax as a string</returns>
         public static string RowPrevious(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16562) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);            
         }
         /// <summary>
         /// Build the stored procedure command for the Next Row.
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the stored procedure command syntax as a string</returns>
         public static string RowNext(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16597) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);            
         }
 		#endregion Stored procedure code
 	}

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 		private bool _IsDeleted;
 		private long _SysRowVersion;
 		private string _JsonResult;
-		private static string _ModelName = AC.Q(681488);
+		private static string _ModelName = A.OTWB.B(681488);
 
 		/// <summary>
 		/// Foreign keys where this table is the parent.
@@ -42,30 +42,30 @@ namespace ErpWeb.Services.Models
 		public virtual WasteCharge WasteChargeWasteChargeFK
 		{
 			get
-			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(AC.Q(681387) + WasteChargeFK).Result[0]); }
+			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(A.OTWB.B(681387) + WasteChargeFK).Result[0]); }
 		}
 		#endif
 
 		#if REPEAT // built in WasteBilling.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + AC.Q(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16506) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);            
         }
         public static string RowLast(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16535) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);            
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16562) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);            
         }
         public static string RowNext(int id, string search = "")
         {
-            return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16427) + Utils.valNull(search) + AC.Q(16597) + id.ToString(CultureInfo.InvariantCulture);            
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);            
         }
 		#endif
 	} 

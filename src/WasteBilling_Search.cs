@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		public string WebGUID_1 { get; set; }
 		public bool? IsFullyPaid_1 { get; set; }
 		#endif
-		private string _ModelName = AC.Q(681488);
+		private string _ModelName = A.OTWB.B(681488);
 
 		/// <summary>
 		/// Create Sql String to filter data.
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WasteBilling_Search.2.cs
 		public string Search()
 		{
-			return AC.Q(5722) + SysDataSP + AC.Q(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + AC.Q(16392) + Utils.GetSessionValue(Sessions.SessionID) + AC.Q(16669) + Utils.valNull(EntryID_1.ToString(), true) + AC.Q(16700) + Utils.valNull(EntryID_2.ToString(), true) + AC.Q(681525) + Utils.valNull(WasteChargeFK_1.ToString(), true) + AC.Q(681568) + Utils.valNull(WasteChargeFK_2.ToString(), true) + AC.Q(289111) + Utils.valNull(AmountDue_1.ToString(), true) + AC.Q(289146) + Utils.valNull(AmountDue_2.ToString(), true) + AC.Q(192125) + Utils.valNull(Utils.ToDateString(DueDate_1)) + AC.Q(192156) + Utils.valNull(Utils.ToDateString(DueDate_2)) + AC.Q(300905) + Utils.valNull(WebGUID_1, false) + AC.Q(362559) + Utils.valNull(IsFullyPaid_1.ToString(), true);
+			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) + A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true) + A.OTWB.B(681525) + Utils.valNull(WasteChargeFK_1.ToString(), true) + A.OTWB.B(681568) + Utils.valNull(WasteChargeFK_2.ToString(), true) + A.OTWB.B(289111) + Utils.valNull(AmountDue_1.ToString(), true) + A.OTWB.B(289146) + Utils.valNull(AmountDue_2.ToString(), true) + A.OTWB.B(192125) + Utils.valNull(Utils.ToDateString(DueDate_1)) + A.OTWB.B(192156) + Utils.valNull(Utils.ToDateString(DueDate_2)) + A.OTWB.B(300905) + Utils.valNull(WebGUID_1, false) + A.OTWB.B(362559) + Utils.valNull(IsFullyPaid_1.ToString(), true);
 		}
 		#endif
 	}

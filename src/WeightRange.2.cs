@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "'"
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "'"
 			+ ", " + Utils.valNull(search) 
 			+ ", " + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ", " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -131,16 +131,16 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "'"
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "'"
 			+ ", " + Utils.valNull(search) 
 			+ ", 'first', " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "'"
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "'"
 			+ ", " + Utils.valNull(search) 
 			+ ", 'last', " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "'"
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "'"
 			+ ", " + Utils.valNull(search)
 			+ ", 'previous', " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + "'"
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "'"
 			+ ", " + Utils.valNull(search)
 			+ ", 'next', " + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec "+ SysDataSP
-			+ " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+			+ " " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+			+ ", '" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
 			+ (!EntryID_1.HasValue ? "" : "" + ", @" + "EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) 
 			+ (!EntryID_2.HasValue ? "" : "" + ", @" + "EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (WeightRangeName_1 == null ? "" : "" + ", @" + "WeightRangeName_1=" + Utils.valNull(WeightRangeName_1, false)) 

@@ -163,21 +163,21 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "" +
-            "EXEC " + SysDataSP + " 'A',"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +"," 
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";pageNo="
+            "EXEC " + SysDataSP + " 'A',"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +"," 
+            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";pageNo="
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "" +
-            "EXEC " + SysDataSP + " 'A2'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "," 
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " 'A2'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "," 
+            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "" +
-            "EXEC " + SysDataSP + " 'A3'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "," 
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " 'A3'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "," 
+            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => "" +
-            "EXEC " + SysDataSP + " 'A4'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "," 
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " 'A4'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "," 
+            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => "" +
-            "EXEC " + SysDataSP + " 'A5'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "," 
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " 'A5'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "," 
+            + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ",'search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ";next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
 

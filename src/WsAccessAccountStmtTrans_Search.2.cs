@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-                + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+                + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)
+                + ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
                 + (EntryID_1.HasValue ? (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
                 + (EntryID_2.HasValue ? (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")
                 + (WsAccessAccountStmtFK_1.HasValue ? (", @WsAccessAccountStmtFK_1 = " + Utils.valNull(WsAccessAccountStmtFK_1.ToString(), true)) : "")

@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
             "\"_search_fields\":" +
             "{" +
             "\"SysDataSP\":\"" + SysDataSP + "\"" +
-            ",\"SysUserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-            ",\"SysSession\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            ",\"SysUserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+            ",\"SysSession\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
             (EntryID_1 == null ? "" : ",\"EntryID_1\":" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ",\"EntryID_2\":" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (WsAccessAuthorizationTokenFK_1 == null ? "" : ",\"WsAccessAuthorizationTokenFK_1\":" + Services.MyCode.Utils.valNull(WsAccessAuthorizationTokenFK_1.ToString(), true)) +

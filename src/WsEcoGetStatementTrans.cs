@@ -81,11 +81,11 @@ namespace ErpWeb.Services.Models{
         private static string _SP_SysData = "WsEcoGetStatementTrans_SysData";
         public static string SysDataSP { private get { return _SP_SysData; } set { _SP_SysData = value; } }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
     public partial class WsEcoGetStatementTrans_Search
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models{
 
         public string Search()
         {
-                        return "CALL " + SysDataSP + "('Search', '" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") +
+                        return "CALL " + SysDataSP + "('Search', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
                                (!EntryID_1.HasValue ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true)) +
                                (!EntryID_2.HasValue ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) +
                                (!WsEcoGetStatementFK_1.HasValue ? "" : ", '" + Utils.valNull(WsEcoGetStatementFK_1.ToString(), true)) +

@@ -509,8 +509,8 @@ private int? _EntryID2 = null;
         {
 			return
 			" , @pgSize=" + SysDataSP +
-			" , @LoggedInUser=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) +
-			" , @SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) +
+			" , @LoggedInUser=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+			" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 			(EntryID_1 == null ? "" : " , @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : " , @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(WsFidelityApiFK_1 == null ? "" : " , @WsFidelityApiFK=" + MyCode.Utils.valNull(WsFidelityApiFK_1.ToString(), true)) +

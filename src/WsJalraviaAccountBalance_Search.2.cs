@@ -203,8 +203,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsJalraviaAccountBalance_Search.cs
         public string Search()
         {
-            return SysDataSP + @"[" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") +
-                     @"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+            return SysDataSP + @"[" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
+                     @"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
                      (!EntryID_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                      (!EntryID_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                      (!WsJalraviaApiFK_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(WsJalraviaApiFK_1.ToString(), true)) +

@@ -132,8 +132,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " exec dbo." + SysDataSP + " "
-                + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "'"
-                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "'"
+                + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
+                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
                 + ", @PageNo ='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                 + ", @PageSize ='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -142,8 +142,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return " exec dbo." + SysDataSP + " "
-                + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "'"
-                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "'"
+                + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
+                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
                 + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return " exec dbo." + SysDataSP + " "
-                + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "'"
-                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "'"
+                + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
+                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
                 + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return " exec dbo." + SysDataSP + " "
-                + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "'"
-                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "'"
+                + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
+                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
                 + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return " exec dbo." + SysDataSP + " "
-                + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "'"
-                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + "'"
+                + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
+                + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
                 + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

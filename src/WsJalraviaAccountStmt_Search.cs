@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
         {
             return ""
             + " exec dbo." + SysDataSP + " "
-            + " @UserID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + "' "
-            + " , @SessionID ='" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "")
+            + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
+            + " , @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
             + (EntryID_1 == null ? "" : ", @EntryID_1 ='" + MyCode.Utils.valNull(EntryID_1.ToString(),true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 ='" + MyCode.Utils.valNull(EntryID_2.ToString(),true))
             + (WsJalraviaApiFK_1 == null ? "" : ", @WsJalraviaApiFK_1 ='" + MyCode.Utils.valNull(WsJalraviaApiFK_1.ToString(),true))

@@ -91,8 +91,8 @@ namespace ErpWeb.Services.Models
   public  string SysDataSP{ private get; set;} = AppClass.mAppClass.Util.GetDataSP("WsNqrAPI");
     public string Search(){
       return " exec " + SysDataSP + " N'Search' " +
-      "@UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID,"-1") +
-      ",@SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID,"-1") +
+      "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") +
+      ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") +
     ((EntryID_1 == null)?"": ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
     ((EntryID_2 == null)?"": ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
     ((FunctionName_1 == null)?"": ",@FunctionName_1 = " + MyCode.Utils.valNull(FunctionName_1, false)) +

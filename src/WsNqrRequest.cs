@@ -510,8 +510,8 @@ namespace ErpWeb.Services.Models
       ///<summary>For use in MyCode</summary> 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
       {
-        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + 
-          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @Search = N" + 
+        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + 
+          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @Search = N" + 
           Utils.valNull(search) + ", @PageNo =  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
           ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
@@ -519,32 +519,32 @@ namespace ErpWeb.Services.Models
       ///<summary>For use in MyCode</summary> 
       public static string RowFirst(int id, string search = "") 
       {
-        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + 
-          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @Search = N" + 
+        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + 
+          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @Search = N" + 
           Utils.valNull(search) + ", @Find = 1, @Where =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
 
       ///<summary>For use in MyCode</summary> 
       public static string RowLast(int id, string search = "") 
       {
-        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + 
-          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @Search = N" + 
+        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + 
+          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @Search = N" + 
           Utils.valNull(search) + ", @Find = 3, @Where =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
 
       ///<summary>For use in MyCode</summary> 
       public static string RowPrevious(int id, string search = "") 
       {
-        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + 
-          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @Search = N" + 
+        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + 
+          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @Search = N" + 
           Utils.valNull(search) + ", @Find = 4, @Where =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
 
       ///<summary>For use in MyCode</summary> 
       public static string RowNext(int id, string search = "") 
       {
-        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + 
-          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ", @Search = N" + 
+        return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + 
+          ", @SessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + ", @Search = N" + 
           Utils.valNull(search) + ", @Find = 5, @Where =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
     }

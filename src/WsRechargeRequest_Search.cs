@@ -17,8 +17,8 @@ namespace ErpWeb.Services.Models
     {
       return
         "Exec " + SysDataSP +
-        " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") +
-        ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+        " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
+        ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
         (WsRechargeAPIFK_1 == null ? "" : ", @WsRechargeAPIFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRechargeAPIFK_1.ToString(), true)) +

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
     /// <param name="pageSize">opt: The number of rows consisting of one page</param>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat) +
       @", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowFirst(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowLast(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowPrevious(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowNext(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }  }
 }

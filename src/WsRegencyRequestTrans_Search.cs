@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
 			string QueryString = 
 				"execute " + SysDataSP
 				
-				+ "\n" + " @xSysUserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")
-					+ "\n" + " ,@xSysUserSessionID = " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")
+				+ "\n" + " @xSysUserEntryID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0")
+					+ "\n" + " ,@xSysUserSessionID = " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0")
 				
 				+ "\n" +  (EntryID_1 != null ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "" )
 				+ "\n" +  (EntryID_2 != null ? ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "" )

@@ -92,8 +92,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " +
-            "@UserEntryID=" + MyCode.Utils.GetSessionValue(Common.Sessions.UserEntryID) +
-            ",@SessionID=" + MyCode.Utils.GetSessionValue(Common.Sessions.SessionID) +
+            "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+            ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (WsRmtAccountEnquiryHdrFK_1 == null ? "" : ",@WsRmtAccountEnquiryHdrFK_1=" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +

@@ -79,7 +79,7 @@ public string SysDataSP { private get; set; } = Reference.enSP;
   public int? SenderFK_2 { get; set; }
   public string Search()
   {
-  return $"exec {SysDataSP} @SearchFlag=N'1',@UserID={Utils.GetSessionValue(Common.Sessions.UserEntryID,Common.Reference.enDefaultSessionValue)},@SessionID={Utils.GetSessionValue(Common.Sessions.SessionID,Common.Reference.enDefaultSessionValue)}"
+  return $"exec {SysDataSP} @SearchFlag=N'1',@UserID={Utils.GetSessionValue(Sessions.UserEntryID,Common.Reference.enDefaultSessionValue)},@SessionID={Utils.GetSessionValue(Sessions.SessionID,Common.Reference.enDefaultSessionValue)}"
    + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
    + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
    + (WsRmtGatewayFunctionsFK_1.HasValue ? ",@WsRmtGatewayFunctionsFK_1=" + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "")

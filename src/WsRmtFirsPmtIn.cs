@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25)
 		{
 			return "exec " + SysDataSP + "_S " +
-			   Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-			   "" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "," +
+			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
 			   "N'" + Utils.valNull(search) + "'," +
 				pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
 				pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id , string search = "")
 		{
 			return "exec " + SysDataSP + "_S " +
-			   Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-			   "" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "," +
+			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
 			   "N'" + Utils.valNull(search) + "'" +
 			   ",-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -206,8 +206,8 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id , string search = "")
 		{
 			return "exec " + SysDataSP + "_S " +
-			   Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-			   "" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "," +
+			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
 			   "N'" + Utils.valNull(search) + "'" + "," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id , string search = "")
 		{
 			return "exec " + SysDataSP + "_S " +
-			   Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-			   "" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "," +
+			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
 			   "N'" + Utils.valNull(search) + "'" + ",-1," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -236,8 +236,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id , string search = "")
 		{
 			return "exec " + SysDataSP + "_S " +
-			   Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-			   "" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "," +
+			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
 			   "N'" + Utils.valNull(search) + "'" + ",1," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

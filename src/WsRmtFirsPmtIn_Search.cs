@@ -24,8 +24,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP + "_S " +
-				Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "," +
-				"" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+				Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
+				"" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +
 				(EntryID_1 == null ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString() , true)) +
 				(EntryID_2 == null ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString() , true)) +
 				(WsRmtFirsPmtHdrFK_1 == null ? "" : " , @WsRmtFirsPmtHdrFK_1 = " + Utils.valNull(WsRmtFirsPmtHdrFK_1.ToString() , true)) +

@@ -309,8 +309,8 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string Q = " exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ValType.Long)
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ValType.Long)
+            string Q = " exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ValType.Long)
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ValType.Long)
 
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

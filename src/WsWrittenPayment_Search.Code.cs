@@ -15,8 +15,8 @@ namespace ErpWeb.Services.Models
         {
             string tsql =
                         " USE " + SysDataSP + 
-                        " DECLARE @_UserID INT = " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "-1") +
-                        " DECLARE @SessionID UNIQUEIDENTIFIER = '" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "-1") + "'" +
+                        " DECLARE @_UserID INT = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+                        " DECLARE @SessionID UNIQUEIDENTIFIER = '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
                         (EntryID_1 != null ? " DECLARE @EntryID_1 INT = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                         (EntryID_2 != null ? " DECLARE @EntryID_2 INT = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                         (WsWrittenApiFK_1 != null ? " DECLARE @WsWrittenApiFK_1 INT = " + Utils.valNull(WsWrittenApiFK_1.ToString(), true) : "") +

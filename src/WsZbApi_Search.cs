@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations;
-using System.ComponentModel;
+using DataAnnotations = System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
 

@@ -30,87 +30,87 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName
         {
-            get { return _S(1023356); }
+            get { return A.OTWB.B(1023356); }
         }
 
         public string _TableName
         {
-            get { return _S(1023395); }
+            get { return A.OTWB.B(1023395); }
         }
 
-        private static string _sysDataSP = _S(1024176);
+        private static string _sysDataSP = A.OTWB.B(1024176);
 
         public string _SelectSQL
         {
-            get { return _S(1023438); }
+            get { return A.OTWB.B(1023438); }
         }
 
         #region Parameters for URL/JSON serializing
 
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace(_S(10112), _S(4394)).Replace(_S(15062), _S(8419)).Replace(_S(6461), "");
+            return ToStringUrlParameters().Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(_S(10112), _S(4394)).Replace(_S(15062), _S(8419))
-                .Replace(_S(3788), _S(11900)).Replace(_S(15067), _S(3604)).Replace(_S(15074), _S(15079));
+            return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419))
+                .Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return _S(8419) +
-        ((EntryID < 1) ? (_S(15109)) : (_S(15084) + EntryID.ToString() + _S(6461))) +
-            ((WsZbApiFK < 1) ? ("") : ((withParents) ? (_S(1023548) + WsZbApiWsZbApiFK.ToStringUrlParameters(withParents) + _S(3607)) : (_S(1023519) + WsZbApiFK.ToString() + _S(6461)))) +
-            ((string.IsNullOrEmpty(TransactionId)) ? (_S(979952)) : (_S(979915) + TransactionId + _S(6461))) +
-            _S(1023577) +
+            return A.OTWB.B(8419) +
+        ((EntryID < 1) ? (A.OTWB.B(15109)) : (A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461))) +
+            ((WsZbApiFK < 1) ? ("") : ((withParents) ? (A.OTWB.B(1023548) + WsZbApiWsZbApiFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(1023519) + WsZbApiFK.ToString() + A.OTWB.B(6461)))) +
+            ((string.IsNullOrEmpty(TransactionId)) ? (A.OTWB.B(979952)) : (A.OTWB.B(979915) + TransactionId + A.OTWB.B(6461))) +
+            A.OTWB.B(1023577) +
             IsAsynch.ToString() +
-            _S(6461) +
-            ((string.IsNullOrEmpty(CompanyCode)) ? (_S(1023637)) : (_S(1023604) + CompanyCode + _S(6461))) +
-            ((string.IsNullOrEmpty(UserID)) ? (_S(1023695)) : (_S(1023672) + UserID + _S(6461))) +
-            ((string.IsNullOrEmpty(Password)) ? (_S(189495)) : (_S(189468) + Password + _S(6461))) +
-            ((string.IsNullOrEmpty(BulkDebitReference)) ? (_S(1023767)) : (_S(1023720) + BulkDebitReference + _S(6461))) +
-            _S(1023816) +
+            A.OTWB.B(6461) +
+            ((string.IsNullOrEmpty(CompanyCode)) ? (A.OTWB.B(1023637)) : (A.OTWB.B(1023604) + CompanyCode + A.OTWB.B(6461))) +
+            ((string.IsNullOrEmpty(UserID)) ? (A.OTWB.B(1023695)) : (A.OTWB.B(1023672) + UserID + A.OTWB.B(6461))) +
+            ((string.IsNullOrEmpty(Password)) ? (A.OTWB.B(189495)) : (A.OTWB.B(189468) + Password + A.OTWB.B(6461))) +
+            ((string.IsNullOrEmpty(BulkDebitReference)) ? (A.OTWB.B(1023767)) : (A.OTWB.B(1023720) + BulkDebitReference + A.OTWB.B(6461))) +
+            A.OTWB.B(1023816) +
             IsUseSingleDebitMultiplecredit.ToString() +
-            _S(6461) +
-            ((string.IsNullOrEmpty(HashValue)) ? (_S(1008702)) : (_S(1008673) + HashValue + _S(6461))) +
-            ((string.IsNullOrEmpty(ResponseDescription)) ? (_S(939646)) : (_S(939597) + ResponseDescription + _S(6461))) +
-            ((string.IsNullOrEmpty(ResponseCode)) ? (_S(939560)) : (_S(939525) + ResponseCode + _S(6461))) +
-            ((!TotalFailed.HasValue) ? (_S(1023920)) : (_S(1023887) + TotalFailed.ToString() + _S(6461))) +
-            ((!TotalProcessed.HasValue) ? (_S(1023994)) : (_S(1023955) + TotalProcessed.ToString() + _S(6461))) +
-            ((!TotalRecordReceived.HasValue) ? (_S(1024084)) : (_S(1024035) + TotalRecordReceived.ToString() + _S(6461))) +
-            ((SenderFK < 1) ? ("") : ((withParents) ? (_S(188979) + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + _S(3607)) : (_S(188952) + SenderFK.ToString() + _S(6461)))) +
-            ((!CreatedBy.HasValue) ? (_S(15897)) : (_S(15868) + CreatedBy.ToString() + _S(6461))) +
-            ((!CreatedOn.HasValue) ? (_S(15957)) : (_S(15928) + CreatedOn.ToString() + _S(6461))) +
-            ((!UpdatedBy.HasValue) ? (_S(16017)) : (_S(15988) + UpdatedBy.ToString() + _S(6461))) +
-            ((!UpdatedOn.HasValue) ? (_S(16077)) : (_S(16048) + UpdatedOn.ToString() + _S(6461))) +
-            _S(16108) +
+            A.OTWB.B(6461) +
+            ((string.IsNullOrEmpty(HashValue)) ? (A.OTWB.B(1008702)) : (A.OTWB.B(1008673) + HashValue + A.OTWB.B(6461))) +
+            ((string.IsNullOrEmpty(ResponseDescription)) ? (A.OTWB.B(939646)) : (A.OTWB.B(939597) + ResponseDescription + A.OTWB.B(6461))) +
+            ((string.IsNullOrEmpty(ResponseCode)) ? (A.OTWB.B(939560)) : (A.OTWB.B(939525) + ResponseCode + A.OTWB.B(6461))) +
+            ((!TotalFailed.HasValue) ? (A.OTWB.B(1023920)) : (A.OTWB.B(1023887) + TotalFailed.ToString() + A.OTWB.B(6461))) +
+            ((!TotalProcessed.HasValue) ? (A.OTWB.B(1023994)) : (A.OTWB.B(1023955) + TotalProcessed.ToString() + A.OTWB.B(6461))) +
+            ((!TotalRecordReceived.HasValue) ? (A.OTWB.B(1024084)) : (A.OTWB.B(1024035) + TotalRecordReceived.ToString() + A.OTWB.B(6461))) +
+            ((SenderFK < 1) ? ("") : ((withParents) ? (A.OTWB.B(188979) + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(188952) + SenderFK.ToString() + A.OTWB.B(6461)))) +
+            ((!CreatedBy.HasValue) ? (A.OTWB.B(15897)) : (A.OTWB.B(15868) + CreatedBy.ToString() + A.OTWB.B(6461))) +
+            ((!CreatedOn.HasValue) ? (A.OTWB.B(15957)) : (A.OTWB.B(15928) + CreatedOn.ToString() + A.OTWB.B(6461))) +
+            ((!UpdatedBy.HasValue) ? (A.OTWB.B(16017)) : (A.OTWB.B(15988) + UpdatedBy.ToString() + A.OTWB.B(6461))) +
+            ((!UpdatedOn.HasValue) ? (A.OTWB.B(16077)) : (A.OTWB.B(16048) + UpdatedOn.ToString() + A.OTWB.B(6461))) +
+            A.OTWB.B(16108) +
             IsDeleted.ToString() +
-            _S(16137) +
+            A.OTWB.B(16137) +
             SysRowVersion.ToString() +
-            _S(6461) +
-            ((string.IsNullOrEmpty(SysRef)) ? (_S(16199)) : (_S(16176) + SysRef + _S(6461))) +
-            ((!IcePaymentFK.HasValue) ? ("") : ((withParents) ? (_S(212700) + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + _S(3607)) : (_S(212665) + IcePaymentFK.ToString() + _S(6461)))) +
-            ((!DateConfirmed.HasValue) ? (_S(189864)) : (_S(189827) + DateConfirmed.ToString() + _S(6461))) +
-            ((!CustomerMandateFK.HasValue) ? ("") : ((withParents) ? (_S(224482) + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + _S(3607)) : (_S(224437) + CustomerMandateFK.ToString() + _S(6461)))) +
-            ((!IppFundingAccountFK.HasValue) ? ("") : ((withParents) ? (_S(227202) + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + _S(3607)) : (_S(227153) + IppFundingAccountFK.ToString() + _S(6461)))) +
-            _S(16224);
+            A.OTWB.B(6461) +
+            ((string.IsNullOrEmpty(SysRef)) ? (A.OTWB.B(16199)) : (A.OTWB.B(16176) + SysRef + A.OTWB.B(6461))) +
+            ((!IcePaymentFK.HasValue) ? ("") : ((withParents) ? (A.OTWB.B(212700) + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(212665) + IcePaymentFK.ToString() + A.OTWB.B(6461)))) +
+            ((!DateConfirmed.HasValue) ? (A.OTWB.B(189864)) : (A.OTWB.B(189827) + DateConfirmed.ToString() + A.OTWB.B(6461))) +
+            ((!CustomerMandateFK.HasValue) ? ("") : ((withParents) ? (A.OTWB.B(224482) + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(224437) + CustomerMandateFK.ToString() + A.OTWB.B(6461)))) +
+            ((!IppFundingAccountFK.HasValue) ? ("") : ((withParents) ? (A.OTWB.B(227202) + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + A.OTWB.B(3607)) : (A.OTWB.B(227153) + IppFundingAccountFK.ToString() + A.OTWB.B(6461)))) +
+            A.OTWB.B(16224);
         }
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(_S(8419), "").Replace(_S(16224), "").Replace(_S(6461), "");
+            return ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
         }
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsZbSendRequestUserFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval_X(_S(944) + EntryID.ToString() + sqlFilter);
+            return await DTO.CustomerMandateApproval_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransWsZbSendRequestUserFKs(string sqlFilter = "")
         {
-            return await DTO.WsZbSendRequestTrans_X(_S(944) + EntryID.ToString() + sqlFilter);
+            return await DTO.WsZbSendRequestTrans_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
         }
 
         [ForeignKey("WsZbApiFK")]
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_WsZbApiWsZbApiFK == null)
                     {
-                        _WsZbApiWsZbApiFK = DTO.WsZbApi_X(_S(1024135) + WsZbApiFK.ToString())[0];
+                        _WsZbApiWsZbApiFK = DTO.WsZbApi_X(A.OTWB.B(1024135) + WsZbApiFK.ToString())[0];
                     }
                 }
                 else
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountSenderFK == null)
                     {
-                        _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(_S(22075) + SenderFK.ToString())[0];
+                        _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + SenderFK.ToString())[0];
                     }
                 }
                 else
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_IcePaymentIcePaymentFK == null)
                     {
-                        _IcePaymentIcePaymentFK = DTO.IcePayment_X(_S(190235) + IcePaymentFK.ToString())[0];
+                        _IcePaymentIcePaymentFK = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString())[0];
                     }
                 }
                 else
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerMandateCustomerMandateFK == null)
                     {
-                        _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(_S(224611) + CustomerMandateFK.ToString())[0];
+                        _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(A.OTWB.B(224611) + CustomerMandateFK.ToString())[0];
                     }
                 }
                 else
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_IppFundingAccountIppFundingAccountFK == null)
                     {
-                        _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(_S(228003) + IppFundingAccountFK.ToString())[0];
+                        _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(A.OTWB.B(228003) + IppFundingAccountFK.ToString())[0];
                     }
                 }
                 else
@@ -225,28 +225,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return _S(5722) + SysDataSP + _S(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _S(1525)) + _S(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, _S(1525)) + _S(16427) + MyCode.Utils.valNull(search) + _S(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + _S(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return _S(5722) + SysDataSP + _S(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _S(1525)) + _S(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, _S(1525)) + _S(16427) + MyCode.Utils.valNull(search) + _S(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return _S(5722) + SysDataSP + _S(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _S(1525)) + _S(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, _S(1525)) + _S(16427) + MyCode.Utils.valNull(search) + _S(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return _S(5722) + SysDataSP + _S(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _S(1525)) + _S(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, _S(1525)) + _S(16427) + MyCode.Utils.valNull(search) + _S(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return _S(5722) + SysDataSP + _S(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _S(1525)) + _S(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, _S(1525)) + _S(16427) + MyCode.Utils.valNull(search) + _S(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

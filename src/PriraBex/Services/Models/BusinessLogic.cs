@@ -5,9 +5,12 @@ using System.Linq.Expressions;
 using System.Linq.Dynamic;
 using System.Data.Entity;
 using System.Web;
+using static ErpWeb.Services.MyCode.Utils;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
 using System.Data.Entity.SqlServer;
 
 namespace PriraBex.Services.Models

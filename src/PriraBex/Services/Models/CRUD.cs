@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
 
 namespace PriraBex.Services.Models
 {

@@ -4,6 +4,8 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
 using System.Dynamic;
 using System.Net.Http;
 using System.Net.Http.Headers;

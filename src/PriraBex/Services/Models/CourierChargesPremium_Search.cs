@@ -1,3 +1,4 @@
+using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;

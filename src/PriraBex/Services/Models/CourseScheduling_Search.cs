@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
+using ErpWeb.Services.MyCode;
 using System.Web;
 using ErpWeb.Services.Models;
 

@@ -2,6 +2,7 @@ using System.Web;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using ErpWeb.Services.MyCode;
 
 namespace PriraBex.Services.Models
 {

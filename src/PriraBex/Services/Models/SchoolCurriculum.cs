@@ -1,3 +1,4 @@
+using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -8,7 +9,7 @@ using System.Web.Mvc;
 
 
 
-namespace PriraBex.Services.Models {
+namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// tbSchoolCurriculum
 	/// </summary>
